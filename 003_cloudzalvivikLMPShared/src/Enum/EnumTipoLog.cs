@@ -1,0 +1,25 @@
+using System;
+
+namespace cloud.zalvivik.LMP.Shared.Enum
+{
+    /// <summary>
+    /// Values are numbered from 1 and stored as ints in LogLMP.Tipo, so they must not be
+    /// renumbered.
+    /// </summary>
+    public enum EnumTipoLog
+    {
+        ExecucaoAplicacao = 1,
+        ExceptionServico = 2,
+        ExceptionGenerico = 3,
+        ErroTolerancia = 4,
+        ErroWebService = 5,
+        ErroPeriferico = 6,
+        ExceptionComunicacao = 7,
+        ExceptionExclusaoFk = 8,
+        LogDeAlerta = 9,
+        LogDeMonitoramento = 10,
+        LogDeAlteracaoCadastral = 11,
+        Performance = 12,
+        LogMitPlayer = 13
+    }
+}

@@ -1,0 +1,8 @@
+namespace ConfiguraService.Entidade
+{
+    public class EServidorHardkey
+    {
+        public string IP { get; set; }
+        public int Porta { get; set; }
+    }
+}

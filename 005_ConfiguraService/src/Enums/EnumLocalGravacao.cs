@@ -1,0 +1,11 @@
+namespace ConfiguraService.Enums
+{
+    /// <summary>
+    /// Read back through Enum.Parse by name, so renaming a member breaks saved files.
+    /// </summary>
+    public enum EnumLocalGravacao
+    {
+        PastaRede = 0,
+        URL = 1
+    }
+}

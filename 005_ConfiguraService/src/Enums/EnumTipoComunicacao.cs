@@ -1,0 +1,12 @@
+namespace ConfiguraService.Enums
+{
+    /// <summary>
+    /// Chooses which model and address fields CarregaEntidade reads from the section.
+    /// </summary>
+    public enum EnumTipoComunicacao
+    {
+        Serial = 0,
+        Ethernet = 1,
+        Firex_CSE488_CSE111_CSE222 = 2
+    }
+}

@@ -1,0 +1,9 @@
+using System;
+
+namespace VelsaTec.Enum
+{
+    public enum EnumTipoAgentMGV7
+    {
+        Default,
+    }
+}

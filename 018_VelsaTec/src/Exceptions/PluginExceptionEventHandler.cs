@@ -1,0 +1,4 @@
+namespace VelsaTec.Exceptions
+{
+    public delegate void PluginExceptionEventHandler(object sender, PluginExceptionEventArgs e);
+}

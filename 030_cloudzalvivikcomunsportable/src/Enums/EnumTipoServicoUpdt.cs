@@ -1,0 +1,14 @@
+namespace cloud.zalvivik.comuns.portable.Enums
+{
+    /// <summary>
+    /// Implicit ordinals; inserting a member shifts later values.
+    /// </summary>
+    public enum EnumTipoServicoUpdt
+    {
+        CPSLinux,
+        CPSWindows,
+        LMP, // mgv
+        CRP, // prism
+        ISPARM
+    }
+}

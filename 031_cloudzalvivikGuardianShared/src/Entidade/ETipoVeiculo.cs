@@ -1,0 +1,12 @@
+using cloud.zalvivik.comuns.core.Entidade;
+
+namespace cloud.zalvivik.Guardian.Shared.Entidade
+{
+    /// <summary>
+    /// Has no members of its own; everything it carries comes from EBase.
+    /// </summary>
+    public class ETipoVeiculo : EBase
+    {
+        public ETipoVeiculo() { }
+    }
+}

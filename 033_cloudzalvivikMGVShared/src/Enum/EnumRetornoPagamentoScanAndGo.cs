@@ -1,0 +1,11 @@
+namespace cloud.zalvivik.MGV.Shared.Enum
+{
+    /// <summary>
+    /// Numbering starts at 1, so 0 means no response.
+    /// </summary>
+    public enum EnumRetornoPagamentoScanAndGo
+    {
+        Aprovado = 1,
+        Negado = 2
+    }
+}

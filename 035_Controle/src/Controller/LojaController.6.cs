@@ -1,0 +1,379 @@
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using System.Reflection;
+using Alnolor.Componentes.Logger;
+using Alnolor.MGV7.Comunicacao.Handlers;
+using Alnolor.MGV7.Comunicacao.RedeFast;
+using Alnolor.MGV7.Comuns;
+using Alnolor.MGV7.Comuns.Enums;
+using Alnolor.MGV7.Comuns.TOs;
+using Alnolor.MGV7.Negocio.Persistencia;
+
+namespace Controle.Controller
+{
+	internal partial class LojaController
+	{
+		private void DadosFast_OnPedidoCamposExtra4(object sender, PedidoMessage e)
+  {
+			try
+			{
+				using (CampoExtra4Negocio campoExtra4Negocio = new CampoExtra4Negocio(CodigoLojaInt))
+				{
+					// This logs the retrieval as finished and sent before any query runs, so the
+					// log entry is written even if the load below fails.
+					LogAlnolorMessageNegocio.ObtemInstancia(CodigoLojaInt).GeraLogProcesso11(((e.OpcaoComunicacao == OpcoesComunicacaoEnum.ViaArquivo) ? EventosLogEnumP11.ResgataCamposExtraArquivo4 : EventosLogEnumP11.ResgataCamposExtra4), RetornoMsgLogEnum.Finalizado, LogAlnolorMessageSituacaoEnum.SucessoAoEnviar, e.Balanca);
+					using (LimiteDadosNegocio limiteDadosNegocio = new LimiteDadosNegocio(CodigoLojaInt))
+					{
+						int codigoTipoBalanca = e.ObjBalanca.CodigoTipoBalanca;
+						List<AbstractTO> list = limiteDadosNegocio.ConsultaPorTipoDadoECodTipoBalanca(TipoDadoEnum.CamposExtras4, codigoTipoBalanca);
+						// When no limit row exists for this scale type, the sender keeps its
+						// current line limit for extra fields. Only the first row is used.
+						if (list != null && list.Count() > 0)
+						{
+							LimiteDadoTO limiteDadoTO = list[0] as LimiteDadoTO;
+							(sender as DadosRedeFast).LimiteLinhasCampoExtra4 = limiteDadoTO.NumMaxLinhas;
+						}
+					}
+					if (e.OpcaoComunicacao == OpcoesComunicacaoEnum.ViaArquivo)
+					{
+						(sender as DadosRedeFast).CamposExtra4Balanca = campoExtra4Negocio.ConsultaCamposExtras4AssociadosBalanca(e.Balanca, true, false);
+					}
+					else
+					{
+						// The full list is read up front so it can replace the changed list if the
+						// threshold is reached. This costs one extra query on every incremental
+						// request.
+						List<AbstractTO> source = campoExtra4Negocio.ConsultaCamposExtras4AssociadosBalanca(e.Balanca, true, false);
+						(sender as DadosRedeFast).CamposExtra4Balanca = campoExtra4Negocio.ConsultaCamposExtras4AssociadosBalanca(e.Balanca, true, true);
+						(sender as DadosRedeFast).CamposExtra4ExcluidosBalanca = campoExtra4Negocio.ConsultaInformacaoAExcluir(e.Balanca);
+						int num = (sender as DadosRedeFast).CamposExtra4Balanca.Count + (sender as DadosRedeFast).CamposExtra4ExcluidosBalanca.Count;
+						// Switches to a full reload when changed plus deleted records reach half
+						// the scale's associated records. Example: 10 associated, 3 changed, 2
+						// deleted gives 10 / 2 = 5 <= 5, so the full list is sent. Dividing as
+						// double keeps odd totals exact, so 7 associated needs 4 changes, not 3.
+						// Nothing switches when num is 0, when mantemCargaDeAlterados is set, or
+						// when the sender already communicates by file.
+						if (!mantemCargaDeAlterados && num > 0 && source.Count / 2d <= num && !(sender as DadosRedeFast).ComunicacaoViaArquivo)
+						{
+							GeraLogMudancaAlterados(TipoDadoEnum.CamposExtras4, num, e.Balanca);
+							e.OpcaoComunicacao = OpcoesComunicacaoEnum.ViaArquivo;
+							// The scale's stored option is changed as well as the request's, so
+							// the rest of this exchange treats this data type as a file load for
+							// this scale.
+							e.ObjBalanca.ConfiguracaoComunicacao.ListaOpcoesComunicacao[TipoDadoEnum.CamposExtras4] = OpcoesComunicacaoEnum.ViaArquivo;
+							(sender as DadosRedeFast).CamposExtra4Balanca = source;
+							(sender as DadosRedeFast).CamposExtra4ExcluidosBalanca.Clear();
+						}
+					}
+				}
+			}
+			catch (Exception ex)
+			{
+				(sender as DadosRedeFast).CamposExtra4Balanca = null;
+				(sender as DadosRedeFast).CamposExtra4ExcluidosBalanca = null;
+				LoggerApp.GeraLog(CategoriaLogAplicacao.Erro, ex, GetType().ToString(), MethodBase.GetCurrentMethod().Name, true, true);
+			}
+		}
+
+		private void DadosFast_OnPedidoTaras(object sender, PedidoMessage e)
+  {
+			try
+			{
+				using (TaraNegocio taraNegocio = new TaraNegocio(CodigoLojaInt))
+				{
+					LogAlnolorMessageNegocio.ObtemInstancia(CodigoLojaInt).GeraLogProcesso11(EventosLogEnumP11.ResgataTaras, RetornoMsgLogEnum.Finalizado, LogAlnolorMessageSituacaoEnum.SucessoAoEnviar, e.Balanca);
+					// Tares are loaded only for file requests. Any other option leaves
+					// TarasBalanca unchanged.
+					if (e.OpcaoComunicacao == OpcoesComunicacaoEnum.ViaArquivo)
+					{
+						(sender as DadosRedeFast).TarasBalanca = taraNegocio.ConsultaTarasAssociadasBalanca(e.Balanca);
+					}
+				}
+			}
+			catch (Exception ex)
+			{
+				(sender as DadosRedeFast).TarasBalanca = null;
+				LoggerApp.GeraLog(CategoriaLogAplicacao.Erro, ex, GetType().ToString(), MethodBase.GetCurrentMethod().Name, true, true);
+			}
+		}
+
+		private void DadosFast_OnPedidoFracionadores(object sender, PedidoMessage e)
+  {
+			try
+			{
+				using (FracionadorNegocio fracionadorNegocio = new FracionadorNegocio(CodigoLojaInt))
+				{
+					LogAlnolorMessageNegocio.ObtemInstancia(CodigoLojaInt).GeraLogProcesso11((e.OpcaoComunicacao == OpcoesComunicacaoEnum.ViaArquivo) ? EventosLogEnumP11.ResgataFracionadoresArquivo : EventosLogEnumP11.ResgataFracionadores, RetornoMsgLogEnum.Finalizado, LogAlnolorMessageSituacaoEnum.SucessoAoEnviar, e.Balanca);
+					using (LimiteDadosNegocio limiteDadosNegocio = new LimiteDadosNegocio(CodigoLojaInt))
+					{
+						int codigoTipoBalanca = e.ObjBalanca.CodigoTipoBalanca;
+						List<AbstractTO> list = limiteDadosNegocio.ConsultaPorTipoDadoECodTipoBalanca(TipoDadoEnum.Fracionadores, codigoTipoBalanca);
+						if (list != null && list.Count() > 0)
+						{
+							LimiteDadoTO limiteDadoTO = list[0] as LimiteDadoTO;
+							(sender as DadosRedeFast).LimiteLinhasFracionador = limiteDadoTO.NumMaxLinhas;
+						}
+					}
+					if (e.OpcaoComunicacao == OpcoesComunicacaoEnum.ViaArquivo)
+					{
+						(sender as DadosRedeFast).FracionadoresBalanca = fracionadorNegocio.ConsultaFracionadoresAssociadasBalanca(e.Balanca, "selecionarFracionadoresAssociadosTX");
+					}
+					else
+					{
+						List<AbstractTO> source = fracionadorNegocio.ConsultaFracionadoresAssociadasBalanca(e.Balanca, "selecionarFracionadoresAssociadosTX");
+						(sender as DadosRedeFast).FracionadoresBalanca = fracionadorNegocio.ConsultaFracionadoresAssociadasBalanca(e.Balanca, "selecionarFracionadoresAlteradosAssociadosTX");
+						(sender as DadosRedeFast).FracionadoresExcluidosBalanca = ((AbstractNegocio)fracionadorNegocio).ConsultaInformacaoAExcluir(e.Balanca, "selecionarFracionadoresExcluidosTX", porCodigoInfoTipoInfo: false);
+						int num = (sender as DadosRedeFast).FracionadoresBalanca.Count + (sender as DadosRedeFast).FracionadoresExcluidosBalanca.Count;
+						if (!mantemCargaDeAlterados && num > 0 && source.Count / 2d <= num && !(sender as DadosRedeFast).ComunicacaoViaArquivo)
+						{
+							GeraLogMudancaAlterados(TipoDadoEnum.Fracionadores, num, e.Balanca);
+							e.OpcaoComunicacao = OpcoesComunicacaoEnum.ViaArquivo;
+							e.ObjBalanca.ConfiguracaoComunicacao.ListaOpcoesComunicacao[TipoDadoEnum.Fracionadores] = OpcoesComunicacaoEnum.ViaArquivo;
+							(sender as DadosRedeFast).FracionadoresBalanca = source;
+							(sender as DadosRedeFast).FracionadoresExcluidosBalanca.Clear();
+						}
+					}
+				}
+			}
+			catch (Exception ex)
+			{
+				(sender as DadosRedeFast).FracionadoresBalanca = null;
+				(sender as DadosRedeFast).FracionadoresExcluidosBalanca = null;
+				LoggerApp.GeraLog(CategoriaLogAplicacao.Erro, ex, GetType().ToString(), MethodBase.GetCurrentMethod().Name, true, true);
+			}
+		}
+
+		private void DadosFast_OnPedidoConservacoes(object sender, PedidoMessage e)
+  {
+			try
+			{
+				using (ConservacaoNegocio conservacaoNegocio = new ConservacaoNegocio(CodigoLojaInt))
+				{
+					LogAlnolorMessageNegocio.ObtemInstancia(CodigoLojaInt).GeraLogProcesso11((e.OpcaoComunicacao == OpcoesComunicacaoEnum.ViaArquivo) ? EventosLogEnumP11.ResgataConservacacoesArquivo : EventosLogEnumP11.ResgataConservacacoes, RetornoMsgLogEnum.Finalizado, LogAlnolorMessageSituacaoEnum.SucessoAoEnviar, e.Balanca);
+					using (LimiteDadosNegocio limiteDadosNegocio = new LimiteDadosNegocio(CodigoLojaInt))
+					{
+						int codigoTipoBalanca = e.ObjBalanca.CodigoTipoBalanca;
+						List<AbstractTO> list = limiteDadosNegocio.ConsultaPorTipoDadoECodTipoBalanca(TipoDadoEnum.Conservacoes, codigoTipoBalanca);
+						if (list != null && list.Count() > 0)
+						{
+							LimiteDadoTO limiteDadoTO = list[0] as LimiteDadoTO;
+							(sender as DadosRedeFast).LimiteLinhasConservacao = limiteDadoTO.NumMaxLinhas;
+						}
+					}
+					if (e.OpcaoComunicacao == OpcoesComunicacaoEnum.ViaArquivo)
+					{
+						(sender as DadosRedeFast).ConservacoesBalanca = conservacaoNegocio.ConsultaConservacoesAssociadasBalanca(e.Balanca, "selecionarConservacoesAssociadasTX");
+					}
+					else
+					{
+						List<AbstractTO> source = conservacaoNegocio.ConsultaConservacoesAssociadasBalanca(e.Balanca, "selecionarConservacoesAssociadasTX");
+						(sender as DadosRedeFast).ConservacoesBalanca = conservacaoNegocio.ConsultaConservacoesAssociadasBalanca(e.Balanca, "selecionarConservacoesAlteradasAssociadasTX");
+						(sender as DadosRedeFast).ConservacoesExcluidasBalanca = ((AbstractNegocio)conservacaoNegocio).ConsultaInformacaoAExcluir(e.Balanca, "selecionarConservacoesExcluidasTX", porCodigoInfoTipoInfo: false);
+						int num = (sender as DadosRedeFast).ConservacoesBalanca.Count + (sender as DadosRedeFast).ConservacoesExcluidasBalanca.Count;
+						if (!mantemCargaDeAlterados && num > 0 && source.Count / 2d <= num && !(sender as DadosRedeFast).ComunicacaoViaArquivo)
+						{
+							GeraLogMudancaAlterados(TipoDadoEnum.Conservacoes, num, e.Balanca);
+							e.OpcaoComunicacao = OpcoesComunicacaoEnum.ViaArquivo;
+							e.ObjBalanca.ConfiguracaoComunicacao.ListaOpcoesComunicacao[TipoDadoEnum.Conservacoes] = OpcoesComunicacaoEnum.ViaArquivo;
+							(sender as DadosRedeFast).ConservacoesBalanca = source;
+							(sender as DadosRedeFast).ConservacoesExcluidasBalanca.Clear();
+						}
+					}
+				}
+			}
+			catch (Exception ex)
+			{
+				(sender as DadosRedeFast).ConservacoesBalanca = null;
+				(sender as DadosRedeFast).ConservacoesExcluidasBalanca = null;
+				LoggerApp.GeraLog(CategoriaLogAplicacao.Erro, ex, GetType().ToString(), MethodBase.GetCurrentMethod().Name, true, true);
+			}
+		}
+
+		private void DadosFast_OnPedidoFornecedores(object sender, PedidoMessage e)
+  {
+			try
+			{
+				using (FornecedorNegocio fornecedorNegocio = new FornecedorNegocio(CodigoLojaInt))
+				{
+					LogAlnolorMessageNegocio.ObtemInstancia(CodigoLojaInt).GeraLogProcesso11((e.OpcaoComunicacao == OpcoesComunicacaoEnum.ViaArquivo) ? EventosLogEnumP11.ResgataFornecedoresArquivo : EventosLogEnumP11.ResgataFornecedores, RetornoMsgLogEnum.Finalizado, LogAlnolorMessageSituacaoEnum.SucessoAoEnviar, e.Balanca);
+					using (LimiteDadosNegocio limiteDadosNegocio = new LimiteDadosNegocio(CodigoLojaInt))
+					{
+						int codigoTipoBalanca = e.ObjBalanca.CodigoTipoBalanca;
+						List<AbstractTO> list = limiteDadosNegocio.ConsultaPorTipoDadoECodTipoBalanca(TipoDadoEnum.Fornecedores, codigoTipoBalanca);
+						if (list != null && list.Count() > 0)
+						{
+							LimiteDadoTO limiteDadoTO = list[0] as LimiteDadoTO;
+							(sender as DadosRedeFast).LimiteLinhasFornecedor = limiteDadoTO.NumMaxLinhas;
+						}
+					}
+					if (e.OpcaoComunicacao == OpcoesComunicacaoEnum.ViaArquivo)
+					{
+						(sender as DadosRedeFast).FornecedoresBalanca = fornecedorNegocio.ConsultaFornecedoresAssociadosBalanca(e.Balanca, "selecionarFornecedoresAssociadosTX");
+					}
+					else
+					{
+						bool flag = false;
+						bool comunicacaoViaArquivo = (sender as DadosRedeFast).ComunicacaoViaArquivo;
+						if (!mantemCargaDeAlterados)
+						{
+							int num = fornecedorNegocio.ConsultaQtdInformacoesAssociadasBalanca(e.Balanca, "selecionarQtdFornecedoresAssociadosTX");
+							int num2 = fornecedorNegocio.ConsultaQtdInformacoesAssociadasBalanca(e.Balanca, "selecionarQtdFornecedoresAlteradosAssociadosTX");
+							int num3 = fornecedorNegocio.ConsultaQtdInformacoesAssociadasBalanca(e.Balanca, "selecionarQtdFornecedoresExcluidosTX");
+							int num4 = num2 + num3;
+							// Counts are queried first so that only one record list is loaded:
+							// either the full list or the changed and deleted ones. The rule is
+							// the same half threshold as for extra fields, where all three lists
+							// are read before deciding.
+							if (num4 > 0 && num / 2d <= num4 && !comunicacaoViaArquivo)
+							{
+								flag = true;
+								GeraLogMudancaAlterados(TipoDadoEnum.Fornecedores, num4, e.Balanca);
+							}
+						}
+						if (flag)
+						{
+							e.OpcaoComunicacao = OpcoesComunicacaoEnum.ViaArquivo;
+							// The switch is recorded on the scale before the full supplier list is
+							// loaded, so it stays in effect if that query throws.
+							e.ObjBalanca.ConfiguracaoComunicacao.ListaOpcoesComunicacao[TipoDadoEnum.Fornecedores] = OpcoesComunicacaoEnum.ViaArquivo;
+							(sender as DadosRedeFast).FornecedoresBalanca = fornecedorNegocio.ConsultaFornecedoresAssociadosBalanca(e.Balanca, "selecionarFornecedoresAssociadosTX");
+						}
+						else
+						{
+							(sender as DadosRedeFast).FornecedoresBalanca = fornecedorNegocio.ConsultaFornecedoresAssociadosBalanca(e.Balanca, "selecionarFornecedoresAlteradosAssociadosTX");
+							(sender as DadosRedeFast).FornecedoresExcluidosBalanca = ((AbstractNegocio)fornecedorNegocio).ConsultaInformacaoAExcluir(e.Balanca, "selecionarFornecedoresExcluidosTX", porCodigoInfoTipoInfo: false);
+						}
+					}
+				}
+			}
+			catch (Exception ex)
+			{
+				(sender as DadosRedeFast).FornecedoresBalanca = null;
+				(sender as DadosRedeFast).FornecedoresExcluidosBalanca = null;
+				LoggerApp.GeraLog(CategoriaLogAplicacao.Erro, ex, GetType().ToString(), MethodBase.GetCurrentMethod().Name, true, true);
+			}
+		}
+
+		private void DadosFast_OnPedidoInformacoesNutricionais(object sender, PedidoMessage e)
+  {
+			try
+			{
+				// Nutrition data uses one of two standards chosen by the sender's setting. Any
+				// value other than ResD333_2011 takes the ANVISA path.
+				if ((sender as DadosRedeFast).PadraoInformacaoNutricional == EnumPadraoInfoNutricional.ResD333_2011)
+				{
+					CarregaInformacoesNutricionaisColombia_RES_333_2011(sender, e);
+				}
+				else
+				{
+					CarregaInformacoesNutricionaisANVISA_RDC_359_360(sender, e);
+				}
+			}
+			catch (Exception ex)
+			{
+				(sender as DadosRedeFast).InformacoesNutricionaisBalanca = null;
+				(sender as DadosRedeFast).InformacoesNutricionaisExcluidasBalanca = null;
+				LoggerApp.GeraLog(CategoriaLogAplicacao.Erro, ex, GetType().ToString(), MethodBase.GetCurrentMethod().Name, true, true);
+			}
+		}
+
+		private void CarregaInformacoesNutricionaisColombia_RES_333_2011(object sender, PedidoMessage e)
+		{
+			using (InformacaoNutricional_333_2011Negocio informacaoNutricional_333_2011Negocio = new InformacaoNutricional_333_2011Negocio(CodigoLojaInt))
+			{
+				LogAlnolorMessageNegocio.ObtemInstancia(CodigoLojaInt).GeraLogProcesso11((e.OpcaoComunicacao == OpcoesComunicacaoEnum.ViaArquivo) ? EventosLogEnumP11.ResgataInformacoesNutricionaisArquivo : EventosLogEnumP11.ResgataInformacoesNutricionais, RetornoMsgLogEnum.Finalizado, LogAlnolorMessageSituacaoEnum.SucessoAoEnviar, e.Balanca);
+				List<AbstractTO> list = null;
+				if (e.OpcaoComunicacao == OpcoesComunicacaoEnum.ViaArquivo)
+				{
+					// Records are ordered by IN_CODIGO on the full, changed and deleted queries
+					// alike.
+					list = informacaoNutricional_333_2011Negocio.ConsultaInformacoesAssociadasBalanca(e.Balanca, "SELECT * FROM TBSUPERVISAOINFONUTRI INF JOIN TBSUPERVISAOBALIN BALIN ON INF.IN_CODIGO = BALIN.IN_CODIGO WHERE BALIN.BAL_CODIGO = @BAL_CODIGO ORDER BY BALIN.IN_CODIGO");
+				}
+				else
+				{
+					bool flag = false;
+					bool comunicacaoViaArquivo = (sender as DadosRedeFast).ComunicacaoViaArquivo;
+					if (!mantemCargaDeAlterados)
+					{
+						int num = informacaoNutricional_333_2011Negocio.ConsultaQtdInformacoesAssociadasBalanca(e.Balanca, "SELECT COUNT(BALIN.IN_CODIGO) FROM TBSUPERVISAOBALIN BALIN WHERE BALIN.BAL_CODIGO = @BAL_CODIGO");
+						// BIN_ESTADO = 2 marks an association as changed. The changed-list query
+						// below uses the same filter, so the count and the list agree.
+						int num2 = informacaoNutricional_333_2011Negocio.ConsultaQtdInformacoesAssociadasBalanca(e.Balanca, "SELECT COUNT(BALIN.IN_CODIGO) FROM TBSUPERVISAOBALIN BALIN WHERE BALIN.BAL_CODIGO = @BAL_CODIGO AND BALIN.BIN_ESTADO = 2");
+						int num3 = informacaoNutricional_333_2011Negocio.ConsultaQtdInformacoesAssociadasBalanca(e.Balanca, "SELECT COUNT(IN_CODIGO)  FROM tbExclusaoBalIN WHERE (BAL_CODIGO = @BAL_CODIGO)");
+						int num4 = num2 + num3;
+						if (num4 > 0 && num / 2d <= num4 && !comunicacaoViaArquivo)
+						{
+							flag = true;
+							GeraLogMudancaAlterados(TipoDadoEnum.InformacoesNutricionais, num4, e.Balanca);
+						}
+					}
+					if (flag)
+					{
+						e.OpcaoComunicacao = OpcoesComunicacaoEnum.ViaArquivo;
+						e.ObjBalanca.ConfiguracaoComunicacao.ListaOpcoesComunicacao[TipoDadoEnum.InformacoesNutricionais] = OpcoesComunicacaoEnum.ViaArquivo;
+						list = informacaoNutricional_333_2011Negocio.ConsultaInformacoesAssociadasBalanca(e.Balanca, "SELECT * FROM TBSUPERVISAOINFONUTRI INF JOIN TBSUPERVISAOBALIN BALIN ON INF.IN_CODIGO = BALIN.IN_CODIGO WHERE BALIN.BAL_CODIGO = @BAL_CODIGO ORDER BY BALIN.IN_CODIGO");
+					}
+					else
+					{
+						list = informacaoNutricional_333_2011Negocio.ConsultaInformacoesAssociadasBalanca(e.Balanca, "SELECT * FROM TBSUPERVISAOINFONUTRI INF JOIN TBSUPERVISAOBALIN BALIN ON INF.IN_CODIGO = BALIN.IN_CODIGO WHERE BALIN.BAL_CODIGO = @BAL_CODIGO AND BALIN.BIN_ESTADO = 2 ORDER BY BALIN.IN_CODIGO");
+						(sender as DadosRedeFast).InformacoesNutricionaisExcluidasBalanca = ((AbstractNegocio)informacaoNutricional_333_2011Negocio).ConsultaInformacaoAExcluir(e.Balanca, "SELECT IN_CODIGO FROM tbExclusaoBalIN WHERE(BAL_CODIGO = @BAL_CODIGO) ORDER BY IN_CODIGO", porCodigoInfoTipoInfo: false);
+					}
+				}
+				// The daily values are recalculated only on a list that was loaded. The result is
+				// assigned even when it is null.
+				if (list != null)
+				{
+					informacaoNutricional_333_2011Negocio.AtualizaValoresDiarios(ref list);
+				}
+				(sender as DadosRedeFast).InformacoesNutricionaisBalanca = list;
+			}
+		}
+
+		private void CarregaInformacoesNutricionaisANVISA_RDC_359_360(object sender, PedidoMessage e)
+		{
+			using (InformacaoNutricionalNegocio informacaoNutricionalNegocio = new InformacaoNutricionalNegocio(CodigoLojaInt))
+			{
+				LogAlnolorMessageNegocio.ObtemInstancia(CodigoLojaInt).GeraLogProcesso11((e.OpcaoComunicacao == OpcoesComunicacaoEnum.ViaArquivo) ? EventosLogEnumP11.ResgataInformacoesNutricionaisArquivo : EventosLogEnumP11.ResgataInformacoesNutricionais, RetornoMsgLogEnum.Finalizado, LogAlnolorMessageSituacaoEnum.SucessoAoEnviar, e.Balanca);
+				List<AbstractTO> list = null;
+				if (e.OpcaoComunicacao == OpcoesComunicacaoEnum.ViaArquivo)
+				{
+					list = informacaoNutricionalNegocio.ConsultaInformacoesAssociadasBalanca(e.Balanca, "selecionarInfoNutriAssociadasTX");
+				}
+				else
+				{
+					bool flag = false;
+					bool comunicacaoViaArquivo = (sender as DadosRedeFast).ComunicacaoViaArquivo;
+					if (!mantemCargaDeAlterados)
+					{
+						int num = informacaoNutricionalNegocio.ConsultaQtdInformacoesAssociadasBalanca(e.Balanca, "selecionarQtdInfoNutriAssociadasTX");
+						int num2 = informacaoNutricionalNegocio.ConsultaQtdInformacoesAssociadasBalanca(e.Balanca, "selecionarQtdInfoNutriAlteradasAssociadasTX");
+						int num3 = informacaoNutricionalNegocio.ConsultaQtdInformacoesAssociadasBalanca(e.Balanca, "selecionarQtdInfoNutriExcluidasTX");
+						int num4 = num2 + num3;
+						if (num4 > 0 && num / 2d <= num4 && !comunicacaoViaArquivo)
+						{
+							flag = true;
+							GeraLogMudancaAlterados(TipoDadoEnum.InformacoesNutricionais, num4, e.Balanca);
+						}
+					}
+					if (flag)
+					{
+						e.OpcaoComunicacao = OpcoesComunicacaoEnum.ViaArquivo;
+						e.ObjBalanca.ConfiguracaoComunicacao.ListaOpcoesComunicacao[TipoDadoEnum.InformacoesNutricionais] = OpcoesComunicacaoEnum.ViaArquivo;
+						list = informacaoNutricionalNegocio.ConsultaInformacoesAssociadasBalanca(e.Balanca, "selecionarInfoNutriAssociadasTX");
+					}
+					else
+					{
+						list = informacaoNutricionalNegocio.ConsultaInformacoesAssociadasBalanca(e.Balanca, "selecionarInfoNutriAlteradasAssociadasTX");
+						(sender as DadosRedeFast).InformacoesNutricionaisExcluidasBalanca = ((AbstractNegocio)informacaoNutricionalNegocio).ConsultaInformacaoAExcluir(e.Balanca, "selecionarInfoNutriExcluidasTX", porCodigoInfoTipoInfo: false);
+					}
+				}
+				if (list != null)
+				{
+					informacaoNutricionalNegocio.AtualizaValoresDiarios(ref list);
+				}
+				(sender as DadosRedeFast).InformacoesNutricionaisBalanca = list;
+			}
+		}
+	}
+}

@@ -1,0 +1,10 @@
+namespace priralix.iot.cloud.prix.core.Constantes
+{
+    public class VersoesImagem
+    {
+        /// <summary>
+        /// Single payload layout.
+        /// </summary>
+        public const string VERSAO_00 = "0";
+    }
+}

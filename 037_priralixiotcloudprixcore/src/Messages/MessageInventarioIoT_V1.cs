@@ -1,0 +1,34 @@
+using System;
+using priralix.iot.cloud.prix.core.Interfaces;
+using priralix.iot.cloud.prix.core.MessagesData;
+namespace priralix.iot.cloud.prix.core.Messages
+
+{
+    [Serializable]
+    public class MessageInventarioIoT_V1 : AbstractMessageIoT
+    {
+        public MessageInventarioIoT_V1()
+            : base()
+        {
+        }
+
+        /// <summary>
+        /// Same tipo and opcode as the other inventory versions; versao "V1" is what distinguishes
+        /// this payload.
+        /// </summary>
+        public override void DefineConteudo(string id, string aplicacao, IDadosMessageIoT dados)
+        {
+            deviceid = id;
+            versao = "V1";
+            this.aplicacao = aplicacao;
+            tipo = "MONITORAMENTO";
+            opcode = "OPCODE_INVENTARIO_010";
+            this.dados = dados.GeraDadosSerializados();
+        }
+
+        public override IDadosMessageIoT ConstroiObjetoDados()
+        {
+            return new DadosMessageInventarioIoT_V1();
+        }
+    }
+}

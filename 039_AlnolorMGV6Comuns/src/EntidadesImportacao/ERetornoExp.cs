@@ -1,0 +1,21 @@
+using System.Runtime.Serialization;
+
+namespace Alnolor.MGV6.Comuns.EntidadesImportacao
+{
+    [DataContract]
+    public class ERetornoExp : IERetorno
+    {
+        #region IERetorno Members
+
+        [DataMember]
+        public string Codigo { get; set; }
+
+        [DataMember]
+        public string Msg { get; set; }
+
+        #endregion
+
+        [DataMember]
+        public int CodigoDaLoja { get; set; }
+    }
+}

@@ -1,0 +1,9 @@
+namespace Alnolor.MGV6.Comuns.EntidadesImportacao
+{
+    public interface IERetorno
+    {
+        string Codigo { get; set; }
+        string Msg { get; set; }
+
+    }
+}

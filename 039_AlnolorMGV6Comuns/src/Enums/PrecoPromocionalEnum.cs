@@ -1,0 +1,27 @@
+using System.ComponentModel;
+using Alnolor.Componentes.Atributos;
+
+namespace Alnolor.MGV6.Comuns.Enums
+{
+    public enum PrecoPromocionalEnum
+    {
+        /// <summary>
+        /// Each value states which price goes into the barcode and for how many printed prices it
+        /// applies.
+        /// </summary>
+        [Description("Normal no código de barras em etiquetas com 1 ou 2 preços")]
+        [TraducaoTag(1527)]
+        precoNormal = 0,
+
+        [Description("Promocional no código de barras em etiquetas com 1 preço")]
+        [TraducaoTag(1528)]
+        precoPromocional = 1,
+
+        /// <summary>
+        /// Value 2 differs from 1 only in being for labels with two prices.
+        /// </summary>
+        [Description("Promocional no código de barras em etiquetas com 2 preços")]
+        [TraducaoTag(1529)]
+        precoPromocionalNoCodigoBarras = 2
+    }
+}

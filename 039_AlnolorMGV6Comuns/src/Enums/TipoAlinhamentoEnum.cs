@@ -1,0 +1,12 @@
+namespace Alnolor.MGV6.Comuns.Enums
+{
+    /// <summary>
+    /// Centralizado is 2, after Direita, not between the two sides.
+    /// </summary>
+    public enum TipoAlinhamentoEnum
+    {
+        Esquerda = 0,
+        Direita = 1,
+        Centralizado = 2
+    }
+}

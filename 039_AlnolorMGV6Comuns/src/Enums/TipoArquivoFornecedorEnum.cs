@@ -1,0 +1,16 @@
+using System.ComponentModel;
+
+namespace Alnolor.MGV6.Comuns.Enums
+{
+    /// <summary>
+    /// Each Description is the supplier file name read for that choice.
+    /// </summary>
+    [DefaultValue(TXFORN)]
+    public enum TipoArquivoFornecedorEnum
+    {
+        [Description("TXFORN.TXT")]
+        TXFORN = 0,
+        [Description("RECFOR.TXT")]
+        RECFOR = 1
+    }
+}

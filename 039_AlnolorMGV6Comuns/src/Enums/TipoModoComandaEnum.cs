@@ -1,0 +1,25 @@
+using System;
+using System.ComponentModel;
+using Alnolor.Componentes.Atributos;
+using Alnolor.Componentes.PRIRALIX.Atributos;
+
+namespace Alnolor.MGV6.Comuns.Enums
+{
+    /// <summary>
+    /// Desligado is 0 and LigadoSemBarcode 1, but LigadoComBarcode is pinned to 3, leaving 2
+    /// unused; keep the gap when adding members.
+    /// </summary>
+    [DefaultValue(TipoModoComandaEnum.Desligado)]
+    public enum TipoModoComandaEnum
+    {
+        [TraducaoTag((UInt32)TraducaoGeralEnum.Desligado)]
+        [Description("DesligadoXX")]
+        Desligado,
+        [TraducaoTag((UInt32)TraducaoGeralEnum.LigadoSemBarcode)]
+        [Description("Ligado, sem impressão do código de barrasXX")]
+        LigadoSemBarcode,
+        [TraducaoTag((UInt32)TraducaoGeralEnum.LigadoComBarcode)]
+        [Description("Ligado, com impressão do código de barrasXX")]
+        LigadoComBarcode = 3
+    }
+}

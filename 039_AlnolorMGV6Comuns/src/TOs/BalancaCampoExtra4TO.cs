@@ -1,0 +1,9 @@
+namespace Alnolor.MGV6.Comuns.TOs
+{
+    /// <summary>
+    /// Entidade de campos extra de balanças
+    /// </summary>
+    public class BalancaCampoExtra4TO : EntidadeAssociavelTO
+    {
+    }
+}

@@ -1,0 +1,3 @@
+namespace Alnolor.MGV6.Negocio.Importacao
+{
+}

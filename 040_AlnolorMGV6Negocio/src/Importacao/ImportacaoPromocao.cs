@@ -1,0 +1,4 @@
+using System.Runtime.CompilerServices;
+namespace Alnolor.MGV6.Negocio.Importacao
+{
+}

@@ -1,0 +1,237 @@
+using System;
+using System.Collections.Generic;
+using System.Data;
+using System.Data.SqlClient;
+using Alnolor.Componentes;
+using Alnolor.MGV6.Comuns;
+using Alnolor.MGV6.Comuns.BD_SQL.Tabela;
+using Alnolor.MGV6.Comuns.Enums;
+using Alnolor.MGV6.Comuns.Exceptions;
+using Alnolor.MGV6.Comuns.Excecoes.Banco_de_Dados;
+using Alnolor.MGV6.Comuns.TOs;
+
+namespace Alnolor.MGV6.Negocio.Persistencia
+{
+    public class BalancaCampoExtra3Negocio : AbstractNegocio, IAssociavelABalanca, INegocio
+    {
+        private BalancaCampoExtra3TO FBalancaCampoExtra3TO;
+        /// <summary>
+        /// Both constructors go through here, so the current TO is never null after construction.
+        /// </summary>
+        private void ConstroiClasse()
+        {
+            FBalancaCampoExtra3TO = new BalancaCampoExtra3TO();
+            SQLObj = new tbCE3();
+            Tabela = SQLObj.Nome;
+            Chave = SQLObj.Identity;
+        }
+        public BalancaCampoExtra3Negocio()
+        {
+            ConstroiClasse();
+        }
+        public BalancaCampoExtra3Negocio(int unidadeNegocio) : base(unidadeNegocio)
+        {
+            ConstroiClasse();
+        }
+        public override void AtualizaDados(DataSet dados)
+        {
+            // Only the first row is used. An empty result clears the fields and raises the empty
+            // event, and the updated event is raised in both cases.
+            if (dados.Tables[0].Rows.Count > 0)
+            {
+                DataRow dr = dados.Tables[0].Rows[0];
+                Codigo = dr["BC3_CODIGO"].ToString();
+                FBalancaCampoExtra3TO = MontaTO(dr);
+            }
+            else
+                LimpaCampos();
+            ChamaEventoDadoAtualizado();
+        }
+        /// <summary>
+        /// Copies only scale, entity, state and manual onto the current TO and leaves Codigo as it
+        /// is. A null argument changes nothing.
+        /// </summary>
+        public void AtualizaDados(BalancaCampoExtra3TO balancaCampoExtra3TO)
+        {
+            if (balancaCampoExtra3TO != null)
+            {
+                FBalancaCampoExtra3TO.CodBalanca = balancaCampoExtra3TO.CodBalanca;
+                FBalancaCampoExtra3TO.CodEntidade = balancaCampoExtra3TO.CodEntidade;
+                FBalancaCampoExtra3TO.Estado = balancaCampoExtra3TO.Estado;
+                FBalancaCampoExtra3TO.Manual = balancaCampoExtra3TO.Manual;
+            }
+        }
+        public override void LimpaCampos()
+        {
+            Codigo = string.Empty;
+            FBalancaCampoExtra3TO = new BalancaCampoExtra3TO();
+            ChamaEventoCadastroVazio();
+        }
+        protected override SqlParameter[] ObtemParametros()
+        {
+            SqlParameter[] sqlparametros = new SqlParameter[5];
+            sqlparametros[0] = new SqlParameter(TabelaBase.GetParametro("BC3_CODIGO"), FBalancaCampoExtra3TO.Codigo);
+            sqlparametros[1] = new SqlParameter(TabelaBase.GetParametro("BAL_CODIGO"), FBalancaCampoExtra3TO.CodBalanca);
+            sqlparametros[2] = new SqlParameter(TabelaBase.GetParametro("CE3_CODIGO"), FBalancaCampoExtra3TO.CodEntidade);
+            sqlparametros[3] = new SqlParameter(TabelaBase.GetParametro("BC3_ESTADO"), FBalancaCampoExtra3TO.Estado);
+            sqlparametros[4] = new SqlParameter(TabelaBase.GetParametro("BC3_MANUAL"), FBalancaCampoExtra3TO.Manual);
+            return sqlparametros;
+        }
+        public override void ValidaSalvar()
+        {
+            if (!CamposObrigatoriosPreenchidos())
+            {
+                throw new CampoObrigatorioException("20000");
+            }
+        }
+        private bool CamposObrigatoriosPreenchidos()
+        {
+            return true;
+        }
+        public void AssociaBalanca(EntidadeAssociavelTO entidadeAssociavelTO)
+        {
+            BalancaCampoExtra3TO balancaCampoExtra3TO = new BalancaCampoExtra3TO();
+            balancaCampoExtra3TO.CodBalanca = entidadeAssociavelTO.CodBalanca;
+            balancaCampoExtra3TO.CodEntidade = entidadeAssociavelTO.CodEntidade;
+            // A new assignment is always stored as Associada, whatever the caller passes in.
+            balancaCampoExtra3TO.Estado = EstadoBalancaEnum.Associada;
+            balancaCampoExtra3TO.Manual = entidadeAssociavelTO.Manual;
+            // The flag is set before the data is copied and saved, so Salva inserts a row instead
+            // of updating the current Codigo.
+            NovoRegistro = true;
+            AtualizaDados(balancaCampoExtra3TO);
+            Salva();
+        }
+        public TipoDadoEnum TipoDado()
+        {
+            return TipoDadoEnum.CampoExtra3BalancaTO;
+        }
+        public override List<AbstractTO> SelecionaTOs()
+        {
+            List<AbstractTO> l = new List<AbstractTO>();
+            DataSet ds = Seleciona("selecionarTodos");
+            // A result with no table gives an empty list, not an exception.
+            if (ds.Tables.Count > 0)
+            {
+                foreach (DataRow r in ds.Tables[0].Rows)
+                {
+                    l.Add(MontaTO(r));
+                }
+            }
+            return l;
+        }
+        public List<AbstractTO> SelecionaEntidadeTOs()
+        {
+            CampoExtra3Negocio campoExtra3Negocio = new CampoExtra3Negocio(NumeroUnidadeNegocio);
+            return campoExtra3Negocio.SelecionaTOs();
+        }
+        /// <summary>
+        /// Builds a fresh TO from one row and does not touch the current record.
+        /// </summary>
+        private BalancaCampoExtra3TO MontaTO(DataRow dr)
+        {
+            BalancaCampoExtra3TO balancaCampoExtra3TO = new BalancaCampoExtra3TO();
+            balancaCampoExtra3TO.Codigo = dr["BC3_CODIGO"].ToString();
+            // Convert.ToInt16 throws OverflowException for scale codes outside -32768..32767, and
+            // DBNull in any of these columns throws when converted.
+            balancaCampoExtra3TO.CodBalanca = Convert.ToInt16(dr["BAL_CODIGO"]);
+            balancaCampoExtra3TO.CodEntidade = Convert.ToInt32(dr["CE3_CODIGO"]);
+            // The state is converted through its text form, so an empty or non-numeric value
+            // throws FormatException before the enum cast.
+            balancaCampoExtra3TO.Estado = (EstadoBalancaEnum)Convert.ToInt16(dr["BC3_ESTADO"].ToString());
+            balancaCampoExtra3TO.Manual = Convert.ToBoolean(dr["BC3_MANUAL"]);
+            return balancaCampoExtra3TO;
+        }
+        /// <summary>
+        /// Atualiza o campo BC3_MANUAL na tabela tbBalCE3.
+        /// </summary>
+        /// <param name="tipoManual">
+        /// True = campo será gravado como MANUAL e será gravado no arquivo de configuração.
+        /// False = campo será gravado como AUTOMATICO e não será gravado no arquivo de configuração.
+        /// </param>
+        /// <param name="codigoCE3">código do campo extra 3 que terá o campo BC3_MANUAL alterado.</param>
+        /// <param name="codigoBalanca">código da balanca que terá o campo BC3_MANUAL alterado.</param>
+        public void AtualizaTipoAssociacao(bool tipoManual, int? codigoCE3, int codigoBalanca)
+        {
+            SqlParameter[] SQLParametros = new SqlParameter[3];
+            SQLParametros[0] = new SqlParameter(TabelaBase.GetParametro("BAL_CODIGO"), codigoBalanca);
+            SQLParametros[1] = new SqlParameter(TabelaBase.GetParametro("BC3_MANUAL"), tipoManual);
+            SQLParametros[2] = new SqlParameter(TabelaBase.GetParametro("CE3_CODIGO"), codigoCE3);
+            // Updates every row for this scale and campo pair, so duplicate pairs all change
+            // together.
+            Executa(string.Format("UPDATE tbBalCE3 SET BC3_MANUAL = @BC3_MANUAL WHERE CE3_CODIGO = @CE3_CODIGO AND BAL_CODIGO = @BAL_CODIGO"), SQLParametros, false);
+        }
+        public void ExcluiAssociacao(int codCampoExtra3, int codBalana)
+        {
+            Executa("DELETE FROM tbBalCE3 WHERE BAL_CODIGO = @BAL_CODIGO AND CE3_CODIGO = @CE3_CODIGO", ObtemParametros(), false);
+        }
+        public void ExcluiAssociacao(BalancaCampoExtra2TO balancaCampoExtra2TO)
+        {
+            Codigo = balancaCampoExtra2TO.Codigo;
+            Exclui();
+        }
+
+        /// <summary>
+        /// Returns null when the pair has no row. If more than one row matches, only the first is
+        /// used.
+        /// </summary>
+        public EntidadeAssociavelTO ConsultaPorCodEntidadeCodBalanca(int codEntidade, int codBalanca)
+        {
+            SqlParameter[] sqlparametros = new SqlParameter[2];
+            sqlparametros[0] = new SqlParameter(TabelaBase.GetParametro("CE3_CODIGO"), codEntidade);
+            sqlparametros[1] = new SqlParameter(TabelaBase.GetParametro("BAL_CODIGO"), codBalanca);
+
+            DataSet ds = Seleciona("SELECT * FROM tbBalCE3 WHERE CE3_CODIGO = @CE3_CODIGO AND BAL_CODIGO = @BAL_CODIGO", sqlparametros);
+
+            BalancaCampoExtra3TO balancaCampoExtra3TO = null;
+
+            if (ds.Tables[0].Rows.Count > 0)
+            {
+                DataRow r = ds.Tables[0].Rows[0];
+                balancaCampoExtra3TO = MontaTO(r);
+            }
+
+            return balancaCampoExtra3TO;
+        }
+
+        public void AtualizaTipoAssociacao(Boolean Manual, int codBalancaCampoExtra3)
+        {
+        }
+
+        /// <summary>
+        /// Exclui as associações automaticas do Campo Extra 3
+        /// </summary>
+        /// <param name="manterAssociacaoManual">true exclui apenas quando não há uma associação manual para o campo extra 3 e balança, e false quando há apenas uma associação manual para o campo extra 3 e balança.</param>
+        public void DesassociacaoAutomatica(Boolean manterAssociacaoManual)
+        {
+            SqlParameter[] SQLParametros = new SqlParameter[1];
+            // The flag is sent as a bit, and the SQL compares it with 0, so only false reaches the
+            // branch that deletes manual rows.
+            SQLParametros[0] = new SqlParameter(TabelaBase.GetParametro("BC3_MANUAL"), manterAssociacaoManual);
+            // Manual rows are deleted only when the flag is false; with true they all stay.
+            // Automatic rows are deleted when no item carrying this campo extra 3 code is linked
+            // to this scale in tbItemBalanca. For example, with true, an automatic row for scale 5
+            // and campo 12 goes once no item with CE3_CODIGO 12 is still on scale 5. With false,
+            // every manual row is removed as well.
+            Executa("DELETE tbBalCE3 FROM tbBalCE3 balCE3 WHERE (balCE3.BC3_MANUAL = 1 AND 0 = @BC3_MANUAL) OR (balCE3.BC3_MANUAL = 0 AND not exists (SELECT 'x' FROM tbItens ,tbItemBalanca where tbItens.CE3_CODIGO = balCE3.CE3_CODIGO AND tbItemBalanca.BAL_CODIGO = balCE3.BAL_CODIGO AND tbItemBalanca.ITN_CODIGO = tbItens.ITN_CODIGO  ))", SQLParametros, false);
+
+        }
+
+        /// <summary>
+        /// Joins the codes with ", ", for example [3, 7] gives "3, 7". An empty list gives ""
+        /// because the trailing separator is trimmed only when something was added.
+        /// </summary>
+        private String MontaClasulaIN(List<int> codigos)
+        {
+            String clausula = "";
+            foreach (int i in codigos)
+            {
+                clausula = clausula + i + ", ";
+            }
+            if (codigos.Count > 0)
+                clausula = clausula.Remove(clausula.Length - 2);
+
+            return clausula;
+        }
+    }
+}

@@ -1,0 +1,12 @@
+namespace Alnolor.Componentes.Enum;
+
+/// <summary>
+/// Each member builds on the previous one: nenhuma 0, baixa 2, media 5, alta 9.
+/// </summary>
+public enum CompactacaoEnum
+{
+    nenhuma = 0,
+    baixa = CompactacaoEnum.nenhuma + 2,
+    media = CompactacaoEnum.baixa + 3,
+    alta = CompactacaoEnum.media + 4,
+}

@@ -1,0 +1,116 @@
+using System;
+using System.Threading;
+using System.Timers;
+using Alnolor.Componentes;
+
+namespace Alnolor.Componentes
+{
+    public class LeitorZebraUSB : Leitor
+    {
+        private System.Timers.Timer _reinicia;
+        private int timeoutReinicializa = 8000;
+
+        public LeitorZebraUSB()
+        {
+        }
+
+        public override bool Abre()
+        {
+            ConfiguraTimerReinicializa();
+            return base.Abre();
+        }
+
+        public override bool Fecha()
+        {
+            bool retorno = base.Fecha();
+            _reinicia.Enabled = false;
+            return retorno;
+        }
+
+        private void ConfiguraTimerReinicializa()
+        {
+            _reinicia = new System.Timers.Timer();
+            _reinicia.Interval = 10;
+            _reinicia.Elapsed -= new ElapsedEventHandler(ReinicializaTimerVerificaPermissao);
+            _reinicia.Elapsed += new ElapsedEventHandler(ReinicializaTimerVerificaPermissao);
+            _reinicia.Enabled = false;
+        }
+
+        public override void DisparaTimer()
+        {
+            // Reading is switched off until the result is confirmed or rejected; the timer checks
+            // every 10 ms for a timeout.
+            DesligaLeitura(); //Desabilitando o Leitor
+            _reinicia.Enabled = true;
+        }
+
+        public override void ConfirmarLeitura()
+        {
+            // Stopping the timer first keeps a late tick from sending a reject after the confirm.
+            _reinicia.Enabled = false;
+            LigaLeitura();
+        }
+
+        public override void NegarLeitura()
+        {
+            _reinicia.Enabled = false;
+            // Reject is signalled before reading is switched back on.
+            EnviaMensagemNegado();
+            LigaLeitura();
+        }
+
+        private void EnviaMensagemNegado()
+        {
+            byte[] Dados = new byte[7];
+            Dados[0] = 0x05;
+            Dados[1] = 0xE6;
+            Dados[2] = 0x04;
+            Dados[3] = 0x00;
+            Dados[4] = 0x01;
+            Dados[5] = 0xFF;
+            Dados[6] = 0x10;
+
+            EnviaComandoPorta(Dados);
+        }
+
+        public override void LigaLeitura()
+        {
+            byte[] Dados = new byte[6];
+            Dados[0] = 0x04;
+            Dados[1] = 0xE9;
+            Dados[2] = 0x00;
+            Dados[3] = 0x08;
+            Dados[4] = 0xFF;
+            Dados[5] = 0x0B;
+            EnviaMensagemPorta(Dados);
+        }
+
+        public override void DesligaLeitura()
+        {
+            byte[] Dados = new byte[6];
+            Dados[0] = 0x04;
+            Dados[1] = 0xEA;
+            Dados[2] = 0x00;
+            Dados[3] = 0x08;
+            Dados[4] = 0xFF;
+            Dados[5] = 0x0A;
+            EnviaComandoPorta(Dados);
+        }
+
+        private void ReinicializaTimerVerificaPermissao(object sender, ElapsedEventArgs e)
+        {
+            // One-shot check: disabled on entry and re-armed only while still within the timeout.
+            _reinicia.Enabled = false;
+            TimeSpan tsEntreEventos = DateTime.Now.Subtract(ultimaMensagemLidoEnviada);
+            // With 8000 ms, a read left unanswered for over 8 s is rejected automatically and
+            // reading is restored.
+            if (tsEntreEventos.TotalMilliseconds > timeoutReinicializa)
+            {
+                EnviaMensagemNegado();
+                LigaLeitura();
+                return;
+            }
+            _reinicia.Enabled = true;
+        }
+    }
+}

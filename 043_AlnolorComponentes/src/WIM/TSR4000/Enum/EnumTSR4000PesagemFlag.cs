@@ -1,0 +1,19 @@
+using Alnolor.Componentes.Atributos;
+
+namespace Alnolor.Componentes.WIM.TSR4000.Enum
+{
+    /// <summary>
+    /// Each member is tagged with a single-character code in its Flag attribute.
+    /// </summary>
+    public enum EnumTSR4000PesagemFlag
+    {
+        [Flag('W')]
+        Veiculo = 0,
+
+        [Flag('N')]
+        LocomotivoOuOutros,
+
+        [Flag('E')]
+        Desconhecido,
+    }
+}

@@ -1,0 +1,12 @@
+namespace Alnolor.Componentes.WiFi
+{
+    /// <summary>
+    /// Implicit values start at zero.
+    /// </summary>
+    public enum EnumAuthenticationMode
+    {
+        OpenKey,
+        SharedKey,
+        Other,
+    }
+}

@@ -1,0 +1,29 @@
+using System.Runtime.Serialization;
+
+namespace Alnolor.MGV7.Comuns.EntidadesImportacao
+{
+    [DataContract]
+    public class ERetornoExp : IERetorno 
+    {
+        [DataMember]
+        public string Codigo
+        {
+            get;
+            set;
+        }
+
+        [DataMember]
+        public string Msg
+        {
+            get;
+            set;
+        }
+
+        [DataMember]
+        public int CodigoDaLoja
+        {
+            get;
+            set;
+        }       
+    }
+}

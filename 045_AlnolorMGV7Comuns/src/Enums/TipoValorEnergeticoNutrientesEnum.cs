@@ -1,0 +1,22 @@
+namespace Alnolor.MGV7.Comuns.Enums
+{
+    /// <summary>
+    /// Values run 0 to 12 without gaps; CamposAdicionais closes the fixed nutrient list.
+    /// </summary>
+    public enum TipoValorEnergeticoNutrientesEnum
+    {
+        ValorEnergetico = 0,
+        Carboidratos = 1,
+        Proteinas = 2,
+        GordurasTotais = 3,
+        FibrasAlimentares = 4,
+        GordurasSaturadas = 5,
+        GordurasTrans = 6,
+        Sodio = 7,
+        AcucaresTotais = 8,
+        AcucaresAdicionados = 9, 
+        Lactose = 10,
+        Galactose = 11,
+        CamposAdicionais = 12
+    }
+}

@@ -1,0 +1,31 @@
+using Alnolor.Componentes.Atributos;
+
+namespace Alnolor.MGV7.Comuns.Enums
+{
+    /// <summary>
+    /// Values jump from 5 to 14 for the two break modes, so 6 to 13 are undefined here.
+    /// </summary>
+    public enum TipoVendaEnum
+    {
+        [TraducaoTag(8016)]
+        Peso = 0,
+
+        [TraducaoTag(8017)]
+        Unidade = 1,
+
+        [TraducaoTag(8019)]
+        EAN13PorPeso = 2,
+
+        [TraducaoTag(8076)]
+        Glaciado = 3,
+
+        [TraducaoTag(8077)]
+        Drenado = 4,
+
+        [TraducaoTag(8078)]
+        EAN13PorUnidade = 5,
+
+        ModoQuebraPeso = 14,
+        ModoQuebraUnidade = 15
+    }
+}

@@ -1,0 +1,9 @@
+using System;
+
+namespace Alnolor.MGV7.Comuns.Exceptions
+{
+    public class ImpossivelInicializarDriverDeAudioException : System.ApplicationException
+    {
+        public ImpossivelInicializarDriverDeAudioException() : base() { }
+    }
+}

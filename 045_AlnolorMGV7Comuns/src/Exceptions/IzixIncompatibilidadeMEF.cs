@@ -1,0 +1,7 @@
+namespace Alnolor.MGV7.Comuns.Exceptions
+{
+    public class IzixIncompatibilidadeMEF : IzixException
+    {
+        public IzixIncompatibilidadeMEF(string msgErro) : base(msgErro) { }
+    }
+}

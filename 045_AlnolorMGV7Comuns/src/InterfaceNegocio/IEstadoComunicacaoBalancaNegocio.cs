@@ -1,0 +1,21 @@
+using System;
+
+using Alnolor.MGV7.Comuns.TOs;
+
+namespace Alnolor.MGV7.Comuns.InterfaceNegocio
+{
+	public partial interface IEstadoComunicacaoBalancaNegocio : IAbstractNegocio, INegocio, ICadastro, IAcessoBanco, IDisposable
+	{
+		string Descricao { get; set; }
+
+		/// <summary>
+		/// Numeric value that goes with the description of the state.
+		/// </summary>
+		int Valor { get; set; }
+
+		/// <summary>
+		/// Looks up one scale communication state by its code.
+		/// </summary>
+		EstadoComunicacaoBalancaTO SelecionaPorCodigo(int codigoEstadoComunicacaoBal);
+	}
+}

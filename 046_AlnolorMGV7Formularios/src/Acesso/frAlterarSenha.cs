@@ -1,0 +1,490 @@
+namespace Alnolor.MGV7.Formularios.Acesso
+{
+    // Token: 0x02000470 RID: 1136
+    public class frAlterarSenha : Alnolor.MGV7.Formularios.Acesso.frAcessoBase
+    {
+        // Token: 0x0600B3FB RID: 46075 RVA: 0x001DE1D0 File Offset: 0x001DC3D0
+        public frAlterarSenha()
+        {
+            try
+            {
+                this.InitializeComponent();
+                this.InicializaControles();
+            }
+            catch (global::System.Data.SqlClient.SqlException ex)
+            {
+                global::Alnolor.MGV7.Comuns.LoggerApp.GeraLog(global::Alnolor.Componentes.Logger.CategoriaLogAplicacao.Erro, (global::System.Exception)ex, base.GetType().ToString(), global::System.Reflection.MethodBase.GetCurrentMethod().Name, global::Alnolor.MGV7.Comuns.Utils.InformacoesMGV.CodigoUsuarioCorrente, null);
+                global::Alnolor.MGV7.Comuns.Mensagem.Erro(this, global::Alnolor.MGV7.Comuns.Utils.Funcoes.TrataErro((global::System.Exception)ex));
+            }
+        }
+
+        // Token: 0x17002290 RID: 8848
+        // (get) Token: 0x0600B3FC RID: 46076 RVA: 0x001DE264 File Offset: 0x001DC464
+        public global::Alnolor.MGV7.Comuns.TOs.PoliticaSegurancaUserTO PoliticaSeguranca
+        {
+            get
+            {
+                if (this.FPoliticaSeguranca == null)
+                {
+                    global::Alnolor.MGV7.Negocio.Persistencia.UsuarioNegocio usuarioNegocio = new global::Alnolor.MGV7.Negocio.Persistencia.UsuarioNegocio(global::Alnolor.MGV7.Comuns.Utils.InformacoesMGV.CodigoLojaOuMatriz());
+                    this.FPoliticaSeguranca = usuarioNegocio.ConsultaPoliticasUsuarioLogado(this.txtLogin.Text);
+                }
+                return this.FPoliticaSeguranca;
+            }
+        }
+
+        // Token: 0x17002291 RID: 8849
+        // (get) Token: 0x0600B3FD RID: 46077 RVA: 0x001DE2B0 File Offset: 0x001DC4B0
+        public global::Alnolor.MGV7.Negocio.Persistencia.SenhaNegocio Senha_Negocio
+        {
+            get
+            {
+                if (this.FSenhaNegocio == null)
+                {
+                    this.FSenhaNegocio = new global::Alnolor.MGV7.Negocio.Persistencia.SenhaNegocio(global::Alnolor.MGV7.Comuns.Utils.InformacoesMGV.CodigoLojaOuMatriz());
+                }
+                return this.FSenhaNegocio;
+            }
+        }
+
+        // Token: 0x0600B3FE RID: 46078 RVA: 0x001DE2D0 File Offset: 0x001DC4D0
+        private void SenhaNegocio_OnErroConexao(object sender, global::System.EventArgs e)
+        {
+            this.ErroConexao();
+        }
+
+        // Token: 0x0600B3FF RID: 46079 RVA: 0x001DE2D8 File Offset: 0x001DC4D8
+        private void InicializaControles()
+        {
+            try
+            {
+                new global::Alnolor.MGV7.Negocio.Persistencia.AcessoSistemaNegocio(global::Alnolor.MGV7.Comuns.Utils.InformacoesMGV.CodigoLojaOuMatriz());
+                string usuarioLogado = global::Alnolor.MGV7.Comuns.Utils.InformacoesMGV.UsuarioLogado;
+                if (!string.IsNullOrEmpty(usuarioLogado))
+                {
+                    this.txtLogin.Text = usuarioLogado;
+                }
+                global::Alnolor.MGV7.Comuns.TOs.LojaTO lojaLogada = global::Alnolor.MGV7.Comuns.Utils.InformacoesMGV.LojaLogada;
+                if (lojaLogada != null)
+                {
+                    this.txtLoja.Text = lojaLogada.DescricaoTO;
+                }
+            }
+            catch (global::System.Exception ex)
+            {
+                global::Alnolor.MGV7.Comuns.LoggerApp.GeraLog(global::Alnolor.Componentes.Logger.CategoriaLogAplicacao.Erro, ex, base.GetType().ToString(), global::System.Reflection.MethodBase.GetCurrentMethod().Name, global::Alnolor.MGV7.Comuns.Utils.InformacoesMGV.CodigoUsuarioCorrente, null);
+                global::Alnolor.MGV7.Comuns.Mensagem.Erro(this, global::Alnolor.MGV7.Comuns.Utils.Funcoes.TrataErro(ex));
+            }
+        }
+
+        // Token: 0x0600B400 RID: 46080 RVA: 0x001DE3B1 File Offset: 0x001DC5B1
+        private void btnOK_Click(object sender, global::System.EventArgs e)
+        {
+            try
+            {
+                this.FProvedorErros.Clear();
+                string senha;
+                using (global::Alnolor.MGV7.Negocio.Persistencia.UsuarioNegocio usuarioNegocio = new global::Alnolor.MGV7.Negocio.Persistencia.UsuarioNegocio(global::Alnolor.MGV7.Comuns.Utils.InformacoesMGV.CodigoLojaOuMatriz()))
+                {
+                    senha = usuarioNegocio.ConsultaUsuarioPorLogin(this.txtLogin.Text).Senha;
+                }
+                if (senha != this.txtSenhaAtual.Text.Trim())
+                {
+                    this.FProvedorErros.SetError(this.txtSenhaAtual, this.TraduzTag("41501"));
+                    throw new global::System.Exception(this.TraduzTag("41501"));
+                }
+                this.txtSenhaAtual.Text = this.txtSenhaAtual.Text.Trim();
+                this.txtNovaSenha.Text = this.txtNovaSenha.Text.Trim();
+                this.txtConfirmacaoNovaSenha.Text = this.txtConfirmacaoNovaSenha.Text.Trim();
+                global::System.Collections.Generic.List<global::System.Windows.Forms.Control> list = new global::System.Collections.Generic.List<global::System.Windows.Forms.Control>();
+                list.Add(this.txtLogin);
+                list.Add(this.txtSenhaAtual);
+                list.Add(this.txtNovaSenha);
+                list.Add(this.txtConfirmacaoNovaSenha);
+                list.Add(this.txtLoja);
+                this.ValidaDados(list);
+                bool flag = false;
+                this.Senha_Negocio.NovoRegistro = false;
+                this.Senha_Negocio.Loja = this.txtLoja.Text;
+                this.Senha_Negocio.Login = this.txtLogin.Text;
+                this.Senha_Negocio.NovaSenha = this.txtNovaSenha.Text;
+                this.Senha_Negocio.SenhaAtual = this.txtSenhaAtual.Text;
+                this.Senha_Negocio.ConfirmacaoNovaSenha = this.txtConfirmacaoNovaSenha.Text;
+                try
+                {
+                    flag = this.Senha_Negocio.Salva();
+                    base.DialogResult = global::System.Windows.Forms.DialogResult.OK;
+                    base.Close();
+                }
+                catch (global::System.Exception ex)
+                {
+                    if (ex is global::Alnolor.MGV7.Comuns.Exceptions.ConfirmacaoSenhaException)
+                    {
+                        this.FProvedorErros.SetError(this.txtNovaSenha, ex.Message);
+                    }
+                    if (ex is global::Alnolor.MGV7.Comuns.Exceptions.SenhaInvalidaException)
+                    {
+                        this.FProvedorErros.SetError(this.txtNovaSenha, ex.Message);
+                    }
+                    if (ex is global::Alnolor.MGV7.Comuns.Exceptions.NegocioException)
+                    {
+                        if (!flag && this.Senha_Negocio.MensagemErroCadastro != null)
+                        {
+                            this.MontaErroProvider(this.Senha_Negocio.MensagemErroCadastro);
+                            this.MostraMensagem(this.Senha_Negocio.MensagemErroCadastro);
+                        }
+                    }
+                    else
+                    {
+                        this.FProvedorErros.SetError(this.txtSenhaAtual, ex.Message);
+                    }
+                }
+            }
+            catch (global::System.Exception ex2)
+            {
+                if (!(ex2 is global::Alnolor.MGV7.Comuns.Exceptions.DadosInvalidosException))
+                {
+                    global::Alnolor.MGV7.Comuns.LoggerApp.GeraLog(global::Alnolor.Componentes.Logger.CategoriaLogAplicacao.Erro, ex2, base.GetType().ToString(), global::System.Reflection.MethodBase.GetCurrentMethod().Name, global::Alnolor.MGV7.Comuns.Utils.InformacoesMGV.CodigoUsuarioCorrente, null);
+                }
+                global::Alnolor.MGV7.Comuns.Mensagem.Erro(this, global::Alnolor.MGV7.Comuns.Utils.Funcoes.TrataErro(ex2));
+            }
+        }
+
+        // Token: 0x0600B402 RID: 46082 RVA: 0x001DE66C File Offset: 0x001DC86C
+        private void MontaErroProvider(string mensagemErroNegocio)
+        {
+            string text = this.TraduzTag("41500");
+            if (mensagemErroNegocio == text)
+            {
+                this.FErrorProvider.SetError(this.txtNovaSenha, text);
+                this.FErrorProvider.SetError(this.txtConfirmacaoNovaSenha, text);
+                return;
+            }
+            string text2 = string.Format(this.TraduzTag("40993"), this.PoliticaSeguranca.TamanhoMinimo);
+            if (mensagemErroNegocio == text2)
+            {
+                this.FErrorProvider.SetError(this.txtNovaSenha, text2);
+                this.FErrorProvider.SetError(this.txtConfirmacaoNovaSenha, text2);
+                return;
+            }
+            string text3 = string.Format(this.TraduzTag("41503"), this.PoliticaSeguranca.UtilizaHistoricoSenha);
+            if (mensagemErroNegocio == text3)
+            {
+                this.FErrorProvider.SetError(this.txtNovaSenha, text3);
+                this.FErrorProvider.SetError(this.txtConfirmacaoNovaSenha, text3);
+                return;
+            }
+            string text4 = this.TraduzTag("41501");
+            if (mensagemErroNegocio == text4)
+            {
+                this.FErrorProvider.SetError(this.txtSenhaAtual, text4);
+                return;
+            }
+        }
+
+        // Token: 0x0600B403 RID: 46083 RVA: 0x001DE762 File Offset: 0x001DC962
+        private void btnCancelar_Click(object sender, global::System.EventArgs e)
+        {
+            try
+            {
+                base.DialogResult = global::System.Windows.Forms.DialogResult.Cancel;
+                base.Close();
+            }
+            catch (global::System.Exception ex)
+            {
+                global::Alnolor.MGV7.Comuns.LoggerApp.GeraLog(global::Alnolor.Componentes.Logger.CategoriaLogAplicacao.Erro, ex, base.GetType().ToString(), global::System.Reflection.MethodBase.GetCurrentMethod().Name, global::Alnolor.MGV7.Comuns.Utils.InformacoesMGV.CodigoUsuarioCorrente, null);
+                global::Alnolor.MGV7.Comuns.Mensagem.Erro(this, global::Alnolor.MGV7.Comuns.Utils.Funcoes.TrataErro(ex));
+            }
+        }
+
+        // Token: 0x0600B405 RID: 46085 RVA: 0x001DE7E4 File Offset: 0x001DC9E4
+        private void frAlterarSenha_Load(object sender, global::System.EventArgs e)
+        {
+            try
+            {
+                this.Senha_Negocio.OnErroConexao += this.SenhaNegocio_OnErroConexao;
+                global::Alnolor.MGV7.Comuns.Utils.TraducaoAlnolor.ObtemInstancia().RealizaTraducao(this);
+                if (!string.IsNullOrEmpty(this.Senha_Negocio.Login))
+                {
+                    this.txtLogin.Text = this.Senha_Negocio.Login;
+                }
+                if (global::Alnolor.MGV7.Comuns.Utils.InformacoesMGV.ModoCentral)
+                {
+                    this.lbLoja.Visible = false;
+                    this.txtLoja.Visible = false;
+                }
+            }
+            catch (global::System.Exception ex)
+            {
+                global::Alnolor.MGV7.Comuns.LoggerApp.GeraLog(global::Alnolor.Componentes.Logger.CategoriaLogAplicacao.Erro, ex, base.GetType().ToString(), global::System.Reflection.MethodBase.GetCurrentMethod().Name, global::Alnolor.MGV7.Comuns.Utils.InformacoesMGV.CodigoUsuarioCorrente, null);
+                global::Alnolor.MGV7.Comuns.Mensagem.Erro(this, global::Alnolor.MGV7.Comuns.Utils.Funcoes.TrataErro(ex));
+            }
+        }
+
+        // Token: 0x0600B406 RID: 46086 RVA: 0x001DE8B8 File Offset: 0x001DCAB8
+        private void txtNovaSenha_TextChanged(object sender, global::System.EventArgs e)
+        {
+            string error = this.FErrorProvider.GetError(this.txtNovaSenha);
+            string text = string.Format(this.TraduzTag("40993"), this.PoliticaSeguranca.TamanhoMinimo);
+            if (error == text && this.txtNovaSenha.Text.Length > this.PoliticaSeguranca.TamanhoMinimo)
+            {
+                this.FErrorProvider.SetError(this.txtNovaSenha, string.Empty);
+            }
+            if (!string.IsNullOrEmpty(this.txtNovaSenha.Text))
+            {
+                this.FErrorProvider.SetError(this.txtNovaSenha, string.Empty);
+            }
+        }
+
+        // Token: 0x0600B407 RID: 46087 RVA: 0x001DE95C File Offset: 0x001DCB5C
+        private void txtConfirmacaoNovaSenha_TextChanged(object sender, global::System.EventArgs e)
+        {
+            string error = this.FErrorProvider.GetError(this.txtConfirmacaoNovaSenha);
+            string text = string.Format(this.TraduzTag("40993"), this.PoliticaSeguranca.TamanhoMinimo);
+            if (error == text && this.txtConfirmacaoNovaSenha.Text.Length > this.PoliticaSeguranca.TamanhoMinimo)
+            {
+                this.FErrorProvider.SetError(this.txtConfirmacaoNovaSenha, string.Empty);
+            }
+            if (!string.IsNullOrEmpty(this.txtConfirmacaoNovaSenha.Text))
+            {
+                this.FErrorProvider.SetError(this.txtConfirmacaoNovaSenha, string.Empty);
+            }
+        }
+
+        // Token: 0x0600B408 RID: 46088 RVA: 0x001DEA00 File Offset: 0x001DCC00
+        private void txtSenhaAtual_TextChanged(object sender, global::System.EventArgs e)
+        {
+            if (string.IsNullOrEmpty(this.txtSenhaAtual.Text))
+            {
+                this.FErrorProvider.SetError(this.txtSenhaAtual, string.Empty);
+            }
+            if (!string.IsNullOrEmpty(this.txtSenhaAtual.Text.Trim()))
+            {
+                this.FErrorProvider.SetError(this.txtSenhaAtual, string.Empty);
+            }
+        }
+
+        // Token: 0x0600B409 RID: 46089 RVA: 0x001DEA58 File Offset: 0x001DCC58
+        private void txtNovaSenha_KeyPress(object sender, global::System.Windows.Forms.KeyPressEventArgs e)
+        {
+            if (e.KeyChar == global::System.Convert.ToChar(" "))
+            {
+                string text = global::Alnolor.MGV7.Comuns.Utils.TraducaoAlnolor.ObtemInstancia().TraduzTag("115463");
+                global::Alnolor.MGV7.Comuns.Mensagem.Exclamacao(this, text);
+                e.Handled = true;
+            }
+        }
+
+        // Token: 0x0600B40A RID: 46090 RVA: 0x001DEA98 File Offset: 0x001DCC98
+        private void txtConfirmacaoNovaSenha_KeyPress(object sender, global::System.Windows.Forms.KeyPressEventArgs e)
+        {
+            if (e.KeyChar == global::System.Convert.ToChar(" "))
+            {
+                string text = global::Alnolor.MGV7.Comuns.Utils.TraducaoAlnolor.ObtemInstancia().TraduzTag("115463");
+                global::Alnolor.MGV7.Comuns.Mensagem.Exclamacao(this, text);
+                e.Handled = true;
+            }
+        }
+
+        // Token: 0x0600B40B RID: 46091 RVA: 0x001DEAD8 File Offset: 0x001DCCD8
+        protected override void Dispose(bool disposing)
+        {
+            if (disposing && this.components != null)
+            {
+                this.components.Dispose();
+            }
+            base.Dispose(disposing);
+        }
+
+        // Token: 0x0600B40C RID: 46092 RVA: 0x001DEAF4 File Offset: 0x001DCCF4
+        private void InitializeComponent()
+        {
+            this.components = new global::System.ComponentModel.Container();
+            global::System.ComponentModel.ComponentResourceManager componentResourceManager = new global::System.ComponentModel.ComponentResourceManager(typeof(global::Alnolor.MGV7.Formularios.Acesso.frAlterarSenha));
+            this.btnCancelar = new global::System.Windows.Forms.Button();
+            this.btnOK = new global::System.Windows.Forms.Button();
+            this.lbLoja = new global::System.Windows.Forms.Label();
+            this.lbSenhaAtual = new global::System.Windows.Forms.Label();
+            this.lbUsuario = new global::System.Windows.Forms.Label();
+            this.lbConfirmar = new global::System.Windows.Forms.Label();
+            this.lbNovaSenha = new global::System.Windows.Forms.Label();
+            this.txtLogin = new global::System.Windows.Forms.TextBox();
+            this.txtSenhaAtual = new global::System.Windows.Forms.TextBox();
+            this.txtLoja = new global::System.Windows.Forms.TextBox();
+            this.txtNovaSenha = new global::System.Windows.Forms.TextBox();
+            this.txtConfirmacaoNovaSenha = new global::System.Windows.Forms.TextBox();
+            this.FProvedorErros = new global::System.Windows.Forms.ErrorProvider(this.components);
+            ((global::System.ComponentModel.ISupportInitialize)this.FProvedorErros).BeginInit();
+            base.SuspendLayout();
+            this.btnCancelar.DialogResult = global::System.Windows.Forms.DialogResult.Cancel;
+            this.btnCancelar.Location = new global::System.Drawing.Point(188, 180);
+            this.btnCancelar.Name = "btnCancelar";
+            this.btnCancelar.Size = new global::System.Drawing.Size(75, 23);
+            this.btnCancelar.TabIndex = 11;
+            this.btnCancelar.Tag = "41007";
+            this.btnCancelar.Text = "CancelarXX";
+            this.btnCancelar.TextImageRelation = global::System.Windows.Forms.TextImageRelation.ImageBeforeText;
+            this.btnCancelar.UseVisualStyleBackColor = true;
+            this.btnCancelar.Click += new global::System.EventHandler(this.btnCancelar_Click);
+            this.btnOK.Location = new global::System.Drawing.Point(93, 180);
+            this.btnOK.Name = "btnOK";
+            this.btnOK.Size = new global::System.Drawing.Size(75, 23);
+            this.btnOK.TabIndex = 10;
+            this.btnOK.Tag = "41006";
+            this.btnOK.Text = "OKXX";
+            this.btnOK.TextImageRelation = global::System.Windows.Forms.TextImageRelation.ImageBeforeText;
+            this.btnOK.UseVisualStyleBackColor = true;
+            this.btnOK.Click += new global::System.EventHandler(this.btnOK_Click);
+            this.lbLoja.AutoSize = true;
+            this.lbLoja.Location = new global::System.Drawing.Point(8, 70);
+            this.lbLoja.Name = "lbLoja";
+            this.lbLoja.Size = new global::System.Drawing.Size(44, 13);
+            this.lbLoja.TabIndex = 4;
+            this.lbLoja.Tag = "41003";
+            this.lbLoja.Text = "Loja:XX";
+            this.lbSenhaAtual.AutoSize = true;
+            this.lbSenhaAtual.Location = new global::System.Drawing.Point(8, 46);
+            this.lbSenhaAtual.Name = "lbSenhaAtual";
+            this.lbSenhaAtual.Size = new global::System.Drawing.Size(55, 13);
+            this.lbSenhaAtual.TabIndex = 2;
+            this.lbSenhaAtual.Tag = "41002";
+            this.lbSenhaAtual.Text = "Senha:XX";
+            this.lbUsuario.AutoSize = true;
+            this.lbUsuario.Location = new global::System.Drawing.Point(8, 21);
+            this.lbUsuario.Name = "lbUsuario";
+            this.lbUsuario.Size = new global::System.Drawing.Size(60, 13);
+            this.lbUsuario.TabIndex = 0;
+            this.lbUsuario.Tag = "41001";
+            this.lbUsuario.Text = "Usuário:XX";
+            this.lbConfirmar.AutoSize = true;
+            this.lbConfirmar.Location = new global::System.Drawing.Point(8, 141);
+            this.lbConfirmar.Name = "lbConfirmar";
+            this.lbConfirmar.Size = new global::System.Drawing.Size(68, 13);
+            this.lbConfirmar.TabIndex = 8;
+            this.lbConfirmar.Tag = "41005";
+            this.lbConfirmar.Text = "Confirmar:XX";
+            this.lbNovaSenha.AutoSize = true;
+            this.lbNovaSenha.Location = new global::System.Drawing.Point(8, 115);
+            this.lbNovaSenha.Name = "lbNovaSenha";
+            this.lbNovaSenha.Size = new global::System.Drawing.Size(82, 13);
+            this.lbNovaSenha.TabIndex = 6;
+            this.lbNovaSenha.Tag = "41004";
+            this.lbNovaSenha.Text = "Nova senha:XX";
+            this.txtLogin.Location = new global::System.Drawing.Point(113, 21);
+            this.txtLogin.Name = "txtLogin";
+            this.txtLogin.ReadOnly = true;
+            this.txtLogin.Size = new global::System.Drawing.Size(150, 20);
+            this.txtLogin.TabIndex = 1;
+            this.txtLogin.TabStop = false;
+            this.txtSenhaAtual.Location = new global::System.Drawing.Point(113, 46);
+            this.txtSenhaAtual.MaxLength = 20;
+            this.txtSenhaAtual.Name = "txtSenhaAtual";
+            this.txtSenhaAtual.Size = new global::System.Drawing.Size(150, 20);
+            this.txtSenhaAtual.TabIndex = 3;
+            this.txtSenhaAtual.UseSystemPasswordChar = true;
+            this.txtSenhaAtual.TextChanged += new global::System.EventHandler(this.txtSenhaAtual_TextChanged);
+            this.txtLoja.Location = new global::System.Drawing.Point(113, 70);
+            this.txtLoja.Name = "txtLoja";
+            this.txtLoja.ReadOnly = true;
+            this.txtLoja.Size = new global::System.Drawing.Size(150, 20);
+            this.txtLoja.TabIndex = 5;
+            this.txtLoja.TabStop = false;
+            this.txtNovaSenha.Location = new global::System.Drawing.Point(113, 115);
+            this.txtNovaSenha.MaxLength = 20;
+            this.txtNovaSenha.Name = "txtNovaSenha";
+            this.txtNovaSenha.Size = new global::System.Drawing.Size(150, 20);
+            this.txtNovaSenha.TabIndex = 7;
+            this.txtNovaSenha.UseSystemPasswordChar = true;
+            this.txtNovaSenha.TextChanged += new global::System.EventHandler(this.txtNovaSenha_TextChanged);
+            this.txtNovaSenha.KeyPress += new global::System.Windows.Forms.KeyPressEventHandler(this.txtNovaSenha_KeyPress);
+            this.txtConfirmacaoNovaSenha.Location = new global::System.Drawing.Point(113, 141);
+            this.txtConfirmacaoNovaSenha.MaxLength = 20;
+            this.txtConfirmacaoNovaSenha.Name = "txtConfirmacaoNovaSenha";
+            this.txtConfirmacaoNovaSenha.Size = new global::System.Drawing.Size(150, 20);
+            this.txtConfirmacaoNovaSenha.TabIndex = 9;
+            this.txtConfirmacaoNovaSenha.UseSystemPasswordChar = true;
+            this.txtConfirmacaoNovaSenha.TextChanged += new global::System.EventHandler(this.txtConfirmacaoNovaSenha_TextChanged);
+            this.txtConfirmacaoNovaSenha.KeyPress += new global::System.Windows.Forms.KeyPressEventHandler(this.txtConfirmacaoNovaSenha_KeyPress);
+            this.FProvedorErros.ContainerControl = this;
+            base.AcceptButton = this.btnOK;
+            this.AutoScaleDimensions = new global::System.Drawing.SizeF(6f, 13f);
+            this.AutoScaleMode = global::System.Windows.Forms.AutoScaleMode.Font;
+            base.CancelButton = this.btnCancelar;
+            base.ClientSize = new global::System.Drawing.Size(284, 216);
+            base.Controls.Add(this.txtConfirmacaoNovaSenha);
+            base.Controls.Add(this.txtNovaSenha);
+            base.Controls.Add(this.txtLoja);
+            base.Controls.Add(this.txtSenhaAtual);
+            base.Controls.Add(this.txtLogin);
+            base.Controls.Add(this.btnCancelar);
+            base.Controls.Add(this.btnOK);
+            base.Controls.Add(this.lbLoja);
+            base.Controls.Add(this.lbSenhaAtual);
+            base.Controls.Add(this.lbUsuario);
+            base.Controls.Add(this.lbConfirmar);
+            base.Controls.Add(this.lbNovaSenha);
+            base.FormBorderStyle = global::System.Windows.Forms.FormBorderStyle.FixedDialog;
+            base.Icon = (global::System.Drawing.Icon)componentResourceManager.GetObject("$this.Icon");
+            base.MaximizeBox = false;
+            base.MinimizeBox = false;
+            base.Name = "frAlterarSenha";
+            base.ShowInTaskbar = false;
+            base.SizeGripStyle = global::System.Windows.Forms.SizeGripStyle.Hide;
+            base.StartPosition = global::System.Windows.Forms.FormStartPosition.CenterScreen;
+            this.Tag = "41000";
+            this.Text = "Alterar SenhaXX";
+            base.Load += new global::System.EventHandler(this.frAlterarSenha_Load);
+            ((global::System.ComponentModel.ISupportInitialize)this.FProvedorErros).EndInit();
+            base.ResumeLayout(false);
+            base.PerformLayout();
+        }
+
+        // Token: 0x04005ECF RID: 24271
+        private global::Alnolor.MGV7.Comuns.TOs.PoliticaSegurancaUserTO FPoliticaSeguranca;
+
+        // Token: 0x04005ED0 RID: 24272
+        private global::Alnolor.MGV7.Negocio.Persistencia.SenhaNegocio FSenhaNegocio;
+
+        // Token: 0x04005ED1 RID: 24273
+        private global::System.ComponentModel.IContainer components;
+
+        // Token: 0x04005ED2 RID: 24274
+        private global::System.Windows.Forms.Button btnCancelar;
+
+        // Token: 0x04005ED3 RID: 24275
+        private global::System.Windows.Forms.Button btnOK;
+
+        // Token: 0x04005ED4 RID: 24276
+        private global::System.Windows.Forms.Label lbLoja;
+
+        // Token: 0x04005ED5 RID: 24277
+        private global::System.Windows.Forms.Label lbSenhaAtual;
+
+        // Token: 0x04005ED6 RID: 24278
+        private global::System.Windows.Forms.Label lbUsuario;
+
+        // Token: 0x04005ED7 RID: 24279
+        private global::System.Windows.Forms.Label lbConfirmar;
+
+        // Token: 0x04005ED8 RID: 24280
+        private global::System.Windows.Forms.Label lbNovaSenha;
+
+        // Token: 0x04005ED9 RID: 24281
+        private global::System.Windows.Forms.TextBox txtLogin;
+
+        // Token: 0x04005EDA RID: 24282
+        private global::System.Windows.Forms.TextBox txtSenhaAtual;
+
+        // Token: 0x04005EDB RID: 24283
+        private global::System.Windows.Forms.TextBox txtLoja;
+
+        // Token: 0x04005EDC RID: 24284
+        private global::System.Windows.Forms.TextBox txtNovaSenha;
+
+        // Token: 0x04005EDD RID: 24285
+        private global::System.Windows.Forms.TextBox txtConfirmacaoNovaSenha;
+
+        // Token: 0x04005EDE RID: 24286
+        private global::System.Windows.Forms.ErrorProvider FProvedorErros;
+    }
+}

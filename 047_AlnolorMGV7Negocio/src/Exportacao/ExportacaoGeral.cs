@@ -1,0 +1,22 @@
+using Alnolor.MGV7.Comuns.Excecoes;
+using Alnolor.MGV7.Comuns.TOs;
+using Alnolor.MGV7.Comuns.Utils;
+using Alnolor.MGV7.Negocio.Importacao;
+using Alnolor.MGV7.Negocio.Persistencia;
+
+namespace Alnolor.MGV7.Negocio.Exportacao
+{
+    /// <summary>
+    /// This exporter uses the base template. Its errors go to ErroExportacaoGeral.log.
+    /// </summary>
+    class ExportacaoGeral : ExportacaoTemplateAbstract
+    {
+        public ExportacaoGeral(ExportaArquivoTO exportarArquivoTO, ILayoutArquivo layout, int unidadeNegocio)
+            : base(exportarArquivoTO, layout, unidadeNegocio)
+        {
+            BarraProgresso.ExibeProgresso("79501");
+            LogErro.NomeArquivoLogExportacao = "ErroExportacaoGeral.log";
+            LogErro.NumeroUnidadeNegocio = unidadeNegocio;
+        }
+    }
+}

@@ -1,0 +1,3 @@
+namespace Alnolor.MGV7.Negocio.Importacao
+{
+}

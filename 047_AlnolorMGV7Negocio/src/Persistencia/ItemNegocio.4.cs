@@ -1,0 +1,453 @@
+using System;
+using System.Collections.Generic;
+using System.Data;
+using System.Data.SqlClient;
+using System.Linq;
+using System.Reflection;
+using System.Text;
+using Alnolor.Componentes;
+using Alnolor.Componentes.Logger;
+using Alnolor.MGV7.Comuns;
+using Alnolor.MGV7.Comuns.BD_SQL.Tabela;
+using Alnolor.MGV7.Comuns.Enums;
+using Alnolor.MGV7.Comuns.InterfaceNegocio;
+using Alnolor.MGV7.Comuns.TOs;
+using Alnolor.MGV7.Comuns.Utils;
+
+namespace Alnolor.MGV7.Negocio.Persistencia
+{
+  public partial class ItemNegocio : AbstractNegocio, IItemNegocio, IAbstractNegocio, INegocio, ICadastro, IAcessoBanco, IDisposable, IExportaDadosBalancaFTP, IConsultaRelatorioNegocio
+  {
+    /// <summary>
+    /// Buffers the current item and its department, supplier, tare and disabled-scale links as new
+    /// DataRows for a later bulk insert. The buffer tables are created only on the first call,
+    /// while TabelaRegistrosEmLote is still null. Each later call only appends rows.
+    /// </summary>
+    protected override void ArmazenaNoDataTableEmLote()
+    {
+      if (this.TabelaRegistrosEmLote == null)
+      {
+        // Filtering on key value 0 loads only the column layout of the item table into a
+        // DataTable. That table then becomes the batch buffer.
+        DataSet set = this.ListaRegistros("*", this.Tabela, this.Chave + "=0", this.Chave, (System.Data.IDbTransaction) this.Transaction, false);
+        if (set != null && set.Tables != null && set.Tables.Count == 1)
+          this.TabelaRegistrosEmLote = set.Tables[0];
+
+        tbDeptosItem tbDeptosItem = new tbDeptosItem();
+        set = this.ListaRegistros("*", ((Componentes.TabelaBase) tbDeptosItem).Nome, ((Componentes.TabelaBase) tbDeptosItem).Identity + "=0", ((Componentes.TabelaBase) tbDeptosItem).Identity, (System.Data.IDbTransaction) this.Transaction, false);
+        if (set != null && set.Tables != null && set.Tables.Count == 1)
+        {
+          this._TabelaDeptosItemRegistroEmLote = set.Tables[0];
+          // The identity column is dropped from the buffer, so the link rows only ever carry
+          // DPT_CODIGO and ITN_CODIGO.
+          this._TabelaDeptosItemRegistroEmLote.Columns.Remove("DPI_CODIGO");
+        }
+
+        tbFornecedoresItem tbFornecedoresItem = new tbFornecedoresItem();
+        set = this.ListaRegistros("*", ((Componentes.TabelaBase) tbFornecedoresItem).Nome, ((Componentes.TabelaBase) tbFornecedoresItem).Identity + "=0", ((Componentes.TabelaBase) tbFornecedoresItem).Identity, (System.Data.IDbTransaction) this.Transaction, false);
+        if (set != null && set.Tables != null && set.Tables.Count == 1)
+        {
+          this._TabelaFornecedoresItemRegistroEmLote = set.Tables[0];
+          // The identity column is dropped for the same reason as in the department link buffer.
+          this._TabelaFornecedoresItemRegistroEmLote.Columns.Remove("FOI_CODIGO");
+        }
+
+        tbTarasItem tbTarasItem = new tbTarasItem();
+        set = this.ListaRegistros("*", ((Componentes.TabelaBase) tbTarasItem).Nome, ((Componentes.TabelaBase) tbTarasItem).Identity + "=0", ((Componentes.TabelaBase) tbTarasItem).Identity, (System.Data.IDbTransaction) this.Transaction, false);
+        if (set != null && set.Tables != null && set.Tables.Count == 1)
+        {
+          this._TabelaTarasItemRegistroEmLote = set.Tables[0];
+          // The identity column is dropped for the same reason as in the department link buffer.
+          this._TabelaTarasItemRegistroEmLote.Columns.Remove("TAI_CODIGO");
+        }
+
+        tbBalItemDesativado tbBalItemDesativado = new tbBalItemDesativado();
+        set = this.ListaRegistros("*", ((Componentes.TabelaBase) tbBalItemDesativado).Nome, ((Componentes.TabelaBase) tbBalItemDesativado).Identity + "=0", ((Componentes.TabelaBase) tbBalItemDesativado).Identity, (System.Data.IDbTransaction) this.Transaction, false);
+        if (set != null && set.Tables != null && set.Tables.Count == 1)
+        {
+          this._TabelaBalancaItemDesativadoItemRegistroEmLote = set.Tables[0];
+          // The identity column is dropped for the same reason as in the department link buffer.
+          this._TabelaBalancaItemDesativadoItemRegistroEmLote.Columns.Remove("BID_CODIGO");
+        }
+      }
+
+      // If the item layout could not be loaded, nothing is buffered, not even the links.
+      if (this.TabelaRegistrosEmLote == null)
+        return;
+      DataRow row = this.TabelaRegistrosEmLote.NewRow();
+      row["ITN_CODIGO"] = (object) this.Codigo;
+      row["ITN_TIPO"] = (object) this.TipoVenda;
+      row["ITN_PRECO"] = (object) this.Preco;
+      row["ITN_PROMOCAO"] = (object) this.PrecoPromocional;
+      row["ITN_PRECO_3"] = (object) this.Preco3;
+      row["DPT_CODIGO"] = (object) this.CodDepartamento;
+      row["ITN_DESCRITIVO"] = (object) this.Descricao;
+      row["ITN_DESCRITIVO_EXTRA"] = (object) this.DescricaoExtra;
+      row["ITN_DATA"] = (object) this.Data;
+      row["ITN_VALIDADE_BALANCA"] = (object) this.AtivaValidadeBalanca;
+      row["ITN_VALIDADE"] = (object) this.DiasValidade;
+      row["ITN_IMP_EMBALAGEM"] = (object) this.AtivaImprDataEmbalagem;
+      row["ITN_IMP_VALIDADE"] = (object) this.AtivaImprDataValidade;
+      row["ITN_EAN"] = (object) this.CodEAN;
+      row["ITN_VS_PRECO_IU"] = (object) this.IndicadorUso;
+      row["ITN_CODIGO_ESPECIAL"] = (object) this.CodEspecial;
+      // Lote is formatted only when it has text. A null lote is written as DBNull.
+      string s = this.Lote;
+      if (!string.IsNullOrEmpty(s))
+        s = ItemTO.FormataLote(s);
+      row["ITN_LOTE"] = (object) Metodos.NullAsDBNull((object) s);
+      row["IET_CODIGO"] = (object) Metodos.NullAsDBNull((object) this.CodInfoExtra);
+      // Each Utiliza flag is overwritten from whether its code has a value. For example, CodTara =
+      // null gives UtilizaTara = false and TAR_CODIGO = DBNull. The flags are assigned before
+      // being copied into the ITN_UTILIZA_* columns below, so the row and the object always agree.
+      this.UtilizaInfoExtra = this.CodInfoExtra.HasValue;
+      row["IMG_CODIGO"] = (object) Metodos.NullAsDBNull((object) this.CodImagem);
+      this.UtilizaImagem = this.CodImagem.HasValue;
+      row["TAR_CODIGO"] = (object) Metodos.NullAsDBNull((object) this.CodTara);
+      this.UtilizaTara = this.CodTara.HasValue;
+      row["FRN_CODIGO"] = (object) Metodos.NullAsDBNull((object) this.CodFornecedor);
+      this.UtilizaFornecedor = this.CodFornecedor.HasValue;
+      row["SOM_CODIGO"] = (object) Metodos.NullAsDBNull((object) this.CodSom);
+      this.UtilizaSom = this.CodSom.HasValue;
+      row["FRC_CODIGO"] = (object) Metodos.NullAsDBNull((object) this.CodFracionador);
+      this.UtilizaFracionador = this.CodFracionador.HasValue;
+      row["CNS_CODIGO"] = (object) Metodos.NullAsDBNull((object) this.CodConservacao);
+      this.UtilizaConservacao = this.CodConservacao.HasValue;
+      row["CE1_CODIGO"] = (object) Metodos.NullAsDBNull((object) this.CodCampoExtra1);
+      this.UtilizaCampoExtra1 = this.CodCampoExtra1.HasValue;
+      row["CE2_CODIGO"] = (object) Metodos.NullAsDBNull((object) this.CodCampoExtra2);
+      this.UtilizaCampoExtra2 = this.CodCampoExtra2.HasValue;
+      row["IN_CODIGO"] = (object) Metodos.NullAsDBNull((object) this.CodInfoNutricional);
+      this.UtilizaInfoNutricional = this.CodInfoNutricional.HasValue;
+      row["PGL_CODIGO"] = (object) Metodos.NullAsDBNull((object) this.CodGlaciamento);
+      this.UtilizaGlaciamento = this.CodGlaciamento.HasValue;
+      row["MID_CODIGO"] = (object) Metodos.NullAsDBNull((object) this.CodMidia);
+      this.UtilizaMidia = this.CodMidia.HasValue;
+      row["CE3_CODIGO"] = (object) Metodos.NullAsDBNull((object) this.CodCampoExtra3);
+      this.UtilizaCampoExtra3 = this.CodCampoExtra3.HasValue;
+      row["CE4_CODIGO"] = (object) Metodos.NullAsDBNull((object) this.CodCampoExtra4);
+      this.UtilizaCampoExtra4 = this.CodCampoExtra4.HasValue;
+      row["ITN_UTILIZA_IET_CODIGO"] = (object) this.UtilizaInfoExtra;
+      row["ITN_UTILIZA_IMG_CODIGO"] = (object) this.UtilizaImagem;
+      row["ITN_UTILIZA_TAR_CODIGO"] = (object) this.UtilizaTara;
+      row["ITN_UTILIZA_FRN_CODIGO"] = (object) this.UtilizaFornecedor;
+      row["ITN_UTILIZA_SOM_CODIGO"] = (object) this.UtilizaSom;
+      row["ITN_UTILIZA_FRC_CODIGO"] = (object) this.UtilizaFracionador;
+      row["ITN_UTILIZA_CNS_CODIGO"] = (object) this.UtilizaConservacao;
+      row["ITN_UTILIZA_CE1_CODIGO"] = (object) this.UtilizaCampoExtra1;
+      row["ITN_UTILIZA_CE2_CODIGO"] = (object) this.UtilizaCampoExtra2;
+      row["ITN_UTILIZA_IN_CODIGO"] = (object) this.UtilizaInfoNutricional;
+      row["ITN_UTILIZA_PGL_CODIGO"] = (object) this.UtilizaGlaciamento;
+      row["ITN_UTILIZA_MID_CODIGO"] = (object) this.UtilizaMidia;
+      row["ITN_UTILIZA_CE3_CODIGO"] = (object) this.UtilizaCampoExtra3;
+      row["ITN_UTILIZA_CE4_CODIGO"] = (object) this.UtilizaCampoExtra4;
+      row["ITN_ATIVO"] = (object) this.Ativo;
+      row["ITN_SOLICITA_FORN_BAL"] = (object) this.SolicitaFornecedorNaBalanca;
+      row["ITN_SOLICITA_TARA_OPERACAO"] = (object) this.FSolicitaTaraOpereracao;
+      row["ITN_INFO_PLU"] = (object) Metodos.NullAsDBNull((object) this.InfoPlu1);
+      row["ITN_INFO_PLU2"] = (object) Metodos.NullAsDBNull((object) this.InfoPlu2);
+      row["ITN_INDUSTRIALIZADO"] = (object) this.ItemIndustrializado;
+      this.TabelaRegistrosEmLote.Rows.Add(row);
+      // The three link loops below rely on their buffer tables having loaded above. The lists
+      // themselves are iterated without a null check.
+      foreach (DeptosItemTO departo in this.FListaDeptosAssociados)
+      {
+        DataRow row1 = this._TabelaDeptosItemRegistroEmLote.NewRow();
+        row1["DPT_CODIGO"] = (object) departo.CodigoDepto;
+        row1["ITN_CODIGO"] = (object) departo.CodigoItem;
+        this.TabelaDeptosItemRegistroEmLote.Rows.Add(row1);
+      }
+      foreach (FornecedorItemTO fornecedor in this.FListaFornecedoresAssociados)
+      {
+        DataRow row2 = this._TabelaFornecedoresItemRegistroEmLote.NewRow();
+        row2["FRN_CODIGO"] = (object) fornecedor.CodigoDoFornecedor;
+        row2["ITN_CODIGO"] = (object) fornecedor.CodigoItem;
+        this.TabelaFornecedoresItemRegistroEmLote.Rows.Add(row2);
+      }
+      foreach (TaraItemTO itemTo in this.FListaTarasAssociadas)
+      {
+        DataRow row3 = this._TabelaTarasItemRegistroEmLote.NewRow();
+        row3["TAR_CODIGO"] = (object) itemTo.CodigoDaTara;
+        row3["ITN_CODIGO"] = (object) itemTo.CodigoItem;
+        this.TabelaTarasItemRegistroEmLote.Rows.Add(row3);
+      }
+      // Only the disabled-scale list may be null or empty. In that case the method ends here with
+      // the item and the other links already buffered.
+      if (this.FlistaBalancasDesativadas == null || this.FlistaBalancasDesativadas.Count <= 0)
+        return;
+      foreach (BalancaItemDesativadoTO itemDesativadoTo in this.FlistaBalancasDesativadas)
+      {
+        DataRow row4 = this._TabelaBalancaItemDesativadoItemRegistroEmLote.NewRow();
+        row4["BAL_CODIGO"] = (object) itemDesativadoTo.CodigoDaBalanca;
+        row4["ITN_CODIGO"] = (object) itemDesativadoTo.CodigoItem;
+        this._TabelaBalancaItemDesativadoItemRegistroEmLote.Rows.Add(row4);
+      }
+    }
+
+    /// <summary>
+    /// Saves the item and its links in one transaction, flags affected scales for reload, and
+    /// writes an audit log entry only after a successful commit. The legend dictionary is read
+    /// before the transaction starts. The connection is kept open (TrabalharDesconectado = false)
+    /// until the finally block.
+    /// </summary>
+    internal override void Atualiza()
+    {
+      TransactionFacade transactionFacade = TransactionFacade.ObtemInstancia((IAbstractNegocio) this);
+      try
+      {
+        StringBuilder stringBuilder = new StringBuilder();
+        this.AbreConexao();
+        Dictionary<int, string> dicionarioLegendasCached = this.DicionarioLegendasCached;
+        this.TrabalharDesconectado = false;
+        transactionFacade.BeginTransaction();
+        // A department change takes a separate path. ChecaAlteracoesDepartamento classifies the
+        // change before base.Atualiza writes the row. Exactly one of the three Alterou* branches
+        // then decides how the scale links are updated, or none of them if no flag is set.
+        if (this.CodDepartamento != this.CodDepartamentoAntigo)
+        {
+          this.ChecaAlteracoesDepartamento();
+          base.Atualiza();
+          if (this.AlterouSomenteDepartamentos)
+          {
+            this.AlteraComMudancaDept();
+            stringBuilder.AppendFormat(TraducaoAlnolor.TraduzTagCache(8095, ""), (object) this.Codigo, (object) this.NumeroUnidadeNegocio);
+          }
+          else if (this.AlterouSomenteDeptEPrecos)
+          {
+            this.AlteraComMudancaDeptEPreco();
+            stringBuilder.AppendFormat(TraducaoAlnolor.TraduzTagCache(8096, ""), (object) this.Codigo, (object) this.NumeroUnidadeNegocio);
+          }
+          else if (this.AlterouDeptOutrasInform)
+          {
+            this.AlteraComMudancaDeptOutrasInf();
+            stringBuilder.AppendFormat(TraducaoAlnolor.TraduzTagCache(8097, ""), (object) this.Codigo, (object) this.NumeroUnidadeNegocio);
+          }
+          // The new department becomes the baseline, so a second save without edits does not take
+          // this branch again.
+          this.CodDepartamentoAntigo = this.CodDepartamento;
+        }
+        else
+        {
+          // Here the change flags decide which scale states are set. A log line is added only when
+          // the check reports a change.
+          bool alterou = this.ChecaAlteracoesDepartamento();
+          base.Atualiza();
+          this.AlteraSemMudancaDept();
+          if (alterou)
+            stringBuilder = stringBuilder.AppendFormat(TraducaoAlnolor.TraduzTagCache(8098, ""), (object) this.Codigo, (object) this.Descricao, (object) this.NumeroUnidadeNegocio);
+        }
+        // Keys 1, 2 and 3 must exist in the legend dictionary. A missing key throws inside the try
+        // block and rolls the whole save back.
+        if (this.FAlterouPreco)
+          stringBuilder.AppendFormat(TraducaoAlnolor.TraduzTagCache(123008, ""), (object) dicionarioLegendasCached[1], (object) this.PrecoAntigo, (object) this.Preco);
+        if (this.FAlterouPrecoPromocional)
+          stringBuilder.AppendFormat(TraducaoAlnolor.TraduzTagCache(123008, ""), (object) dicionarioLegendasCached[2], (object) this.PrecoPromocionalAntigo, (object) this.PrecoPromocional);
+        if (this.FAlterouPreco3)
+          stringBuilder.AppendFormat(TraducaoAlnolor.TraduzTagCache(123008, ""), (object) dicionarioLegendasCached[3], (object) this.Preco3Antigo, (object) this.Preco3);
+        if (this.alterouDiasValidade)
+          stringBuilder.AppendFormat(TraducaoAlnolor.TraduzTagCache(2002226, ""), (object) this.diasValidadeAntigo, (object) this.DiasValidade);
+        if (this.alterouFlagUtilizaValidade)
+          stringBuilder.AppendFormat(TraducaoAlnolor.TraduzTagCache(2002228, ""), (object) this.flagUtilizaValidadeAntigo, (object) this.AtivaImprDataValidade);
+        if (this.FAlterouItemIndustrializado)
+          stringBuilder.AppendFormat(TraducaoAlnolor.TraduzTagCache(2002785, ""), (object) this.Codigo, (object) ItemIndustrializadoAntigo, (object) ItemIndustrializado);
+        // The lists are rebuilt before saving. Duplicate departments are removed before
+        // SalvaListaDeptosItem receives the list.
+        this.PreencheListaDepartamento();
+        this.ExcluiDepartamentosDuplicados();
+        this.PreencheListaFornecedor();
+        this.PreencheListaTara();
+        DeptosItemNegocio deptosItemNegocio = transactionFacade.Fabrica<DeptosItemNegocio>(this.NumeroUnidadeNegocio);
+        deptosItemNegocio.Link((AbstractNegocio) this);
+        // Codigo is converted with Convert.ToInt32, so a value that does not fit in an int throws
+        // and the save rolls back.
+        deptosItemNegocio.SalvaListaDeptosItem(this.FListaDeptosAssociados, Convert.ToInt32(this.Codigo));
+        using (FornecedorItemNegocio fornecedorItemNegocio = transactionFacade.Fabrica<FornecedorItemNegocio>(this.NumeroUnidadeNegocio))
+        {
+          fornecedorItemNegocio.Link((AbstractNegocio) this);
+          fornecedorItemNegocio.SalvaListaFornecedoresItem(this.FListaFornecedoresAssociados, Convert.ToInt32(this.Codigo));
+        }
+        using (TaraItemNegocio taraItemNegocio = transactionFacade.Fabrica<TaraItemNegocio>(this.NumeroUnidadeNegocio))
+        {
+          taraItemNegocio.Link((AbstractNegocio) this);
+          taraItemNegocio.SalvaListaTarasItem(this.FListaTarasAssociadas, Convert.ToInt32(this.Codigo));
+        }
+        using (BalancaItemDesativadoNegocio itemDesativadoNegocio = transactionFacade.Fabrica<BalancaItemDesativadoNegocio>(this.NumeroUnidadeNegocio))
+        {
+          itemDesativadoNegocio.Link((AbstractNegocio) this);
+          itemDesativadoNegocio.SalvaListaDeItensDesativados(this.FlistaBalancasDesativadas, Convert.ToInt32(this.Codigo));
+        }
+        // A description change is copied to price history and smart promotions inside the same
+        // transaction.
+        if (this.FAlterouDescricao)
+        {
+          using (HistPrecoNegocio histPrecoNegocio = transactionFacade.Fabrica<HistPrecoNegocio>(this.NumeroUnidadeNegocio))
+          {
+            histPrecoNegocio.Link((AbstractNegocio) this);
+            histPrecoNegocio.AlterarDescricaoItem(Convert.ToInt32(this.Codigo), this.Descricao);
+          }
+          using (PromocoesInteligentesNegocio promocoesInteligentesNegocio = transactionFacade.Fabrica<PromocoesInteligentesNegocio>(this.NumeroUnidadeNegocio))
+          {
+            promocoesInteligentesNegocio.Link((AbstractNegocio) this);
+            promocoesInteligentesNegocio.AlterarDescricaoItem(Convert.ToInt32(this.Codigo), this.Descricao);
+          }
+        }
+        // Commit happens before logging, so a failed save never produces an audit entry. "$#$"
+        // markers in the translated texts are turned into spaces.
+        transactionFacade.CommitTransaction();
+        if (stringBuilder.Length > 0)
+          LoggerApp.GeraLog(stringBuilder.ToString().Replace("$#$", " "), CategoriaLogAplicacao.Log, new int?(), this.Codigo, InformacoesMGV.CodigoUsuarioCorrente, false, true);
+      }
+      catch (Exception ex)
+      {
+        // The transaction is rolled back and the error is recorded. The user-facing message is
+        // taken from the SQL error code when there is one, and the exception is then rethrown with
+        // its original stack.
+        transactionFacade.RollBackTransaction();
+        LoggerApp.GeraLog(CategoriaLogAplicacao.Erro, ex, this.GetType().ToString(), MethodBase.GetCurrentMethod().Name, InformacoesMGV.CodigoUsuarioCorrente, (string) null);
+        if (ex is SqlException)
+          this.MensagemErroCadastro = TransformaErroSGBD.GetErrorCode(ex as SqlException);
+        else
+          this.MensagemErroCadastro = ex.Message;
+        throw;
+      }
+      finally
+      {
+        // Disconnected mode is restored and the connection closed whether the save succeeded or
+        // failed.
+        this.TrabalharDesconectado = true;
+        this.FinalizaConexao();
+      }
+    }
+
+    /// <summary>
+    /// Marks every scale link of this item as AlteradoReferenciaBase and bumps each scale's program
+    /// load number, so every linked scale gets the item again.
+    /// </summary>
+    public void AlteraEstadoItemBalanca()
+    {
+      TransactionFacade transactionFacade = TransactionFacade.ObtemInstancia((IAbstractNegocio) this);
+      BalancaNegocio balancaNegocio = transactionFacade.Fabrica<BalancaNegocio>(this.NumeroUnidadeNegocio);
+      ItemBalancaNegocio itemBalancaNegocio = transactionFacade.Fabrica<ItemBalancaNegocio>(this.NumeroUnidadeNegocio);
+      foreach (ItemBalancaTO itemBalancaTo in itemBalancaNegocio.ConsultaPorCodItem(Convert.ToInt32(this.Codigo)))
+      {
+        itemBalancaNegocio.AtualizaEstado(EstadoItemBalancaEnum.AlteradoReferenciaBase, Convert.ToInt32(itemBalancaTo.Codigo));
+        balancaNegocio.AtualizaNumeroCargaPrograma(itemBalancaTo.CodigoBalanca);
+      }
+    }
+
+    /// <summary>
+    /// Updates scale link states when the department did not change. A price-only change sets
+    /// AlteradoPreco, but a link already in AlteradoReferenciaBase is left as it is. Other
+    /// information changes always set AlteradoReferenciaBase. A change flagged only as a department
+    /// change sets no state and bumps no load number.
+    /// </summary>
+    private void AlteraSemMudancaDept()
+    {
+      TransactionFacade transactionFacade = TransactionFacade.ObtemInstancia((IAbstractNegocio) this);
+      BalancaNegocio balancaNegocio = transactionFacade.Fabrica<BalancaNegocio>(this.NumeroUnidadeNegocio);
+      ItemBalancaNegocio itemBalancaNegocio = transactionFacade.Fabrica<ItemBalancaNegocio>(this.NumeroUnidadeNegocio);
+      foreach (ItemBalancaTO itemBalancaTo in itemBalancaNegocio.ConsultaPorCodItem(Convert.ToInt32(this.Codigo)))
+      {
+        bool flag = false;
+        if (this.FAlterouSomenteDepartamento || this.FAlterouSomentePreco || this.FAlterouOutrasInform)
+        {
+          if (this.FAlterouSomentePreco && itemBalancaTo.Estado != EstadoItemBalancaEnum.AlteradoReferenciaBase)
+          {
+            itemBalancaNegocio.AtualizaEstado(EstadoItemBalancaEnum.AlteradoPreco, Convert.ToInt32(itemBalancaTo.Codigo));
+            flag = true;
+          }
+          else if (this.FAlterouOutrasInform)
+          {
+            itemBalancaNegocio.AtualizaEstado(EstadoItemBalancaEnum.AlteradoReferenciaBase, Convert.ToInt32(itemBalancaTo.Codigo));
+            flag = true;
+          }
+          // The load number is bumped only for links whose state was actually written.
+          if (flag)
+            balancaNegocio.AtualizaNumeroCargaPrograma(itemBalancaTo.CodigoBalanca);
+        }
+      }
+    }
+
+    /// <summary>
+    /// Department plus other information changed. Every link gets association type false and state
+    /// AlteradoReferenciaBase, and its scale's load number is bumped. The first query's result is
+    /// iterated without a null check, while the MGVIII result may be null and is then skipped.
+    /// </summary>
+    private void AlteraComMudancaDeptOutrasInf()
+    {
+      TransactionFacade transactionFacade = TransactionFacade.ObtemInstancia((IAbstractNegocio) this);
+      ItemBalancaNegocio itemBalancaNegocio = transactionFacade.Fabrica<ItemBalancaNegocio>(this.NumeroUnidadeNegocio);
+      ItemBalancaMGVIIINegocio balancaMGVIiiNegocio = transactionFacade.Fabrica<ItemBalancaMGVIIINegocio>(this.NumeroUnidadeNegocio);
+      List<AbstractTO> abstractTOList1 = itemBalancaNegocio.ConsultaPorCodItem(Convert.ToInt32(this.Codigo));
+      List<AbstractTO> abstractTOList2 = balancaMGVIiiNegocio.ConsultaPorCodItem(Convert.ToInt32(this.Codigo));
+      foreach (ItemBalancaTO itemBalancaTo in abstractTOList1)
+      {
+        itemBalancaNegocio.AtualizaTipoAssociacao(false, Convert.ToInt32(itemBalancaTo.Codigo));
+        itemBalancaNegocio.AtualizaEstado(EstadoItemBalancaEnum.AlteradoReferenciaBase, Convert.ToInt32(itemBalancaTo.Codigo));
+        transactionFacade.Fabrica<BalancaNegocio>(this.NumeroUnidadeNegocio).AtualizaNumeroCargaPrograma(itemBalancaTo.CodigoBalanca);
+      }
+      if (abstractTOList2 != null)
+      {
+        foreach (ItemBalancaMGVIIITO balancaMgviiiTo in abstractTOList2)
+          balancaMGVIiiNegocio.AtualizaTipoAssociacao(false, Convert.ToInt32(balancaMgviiiTo.Codigo));
+      }
+      this.AlteraTipoAssociacaoEntidades(abstractTOList1);
+      if (abstractTOList2 == null)
+        return;
+      this.AlteraTipoAssociacaoEntidadesBalancaMGVIII(abstractTOList2);
+    }
+
+    /// <summary>
+    /// Department plus price changed. Every link gets association type false and its scale's load
+    /// number is bumped. Only links currently in AlteradoReferenciaBase have their state set, to
+    /// AlteradoPreco.
+    /// </summary>
+    private void AlteraComMudancaDeptEPreco()
+    {
+      TransactionFacade transactionFacade = TransactionFacade.ObtemInstancia((IAbstractNegocio) this);
+      ItemBalancaNegocio itemBalancaNegocio = transactionFacade.Fabrica<ItemBalancaNegocio>(this.NumeroUnidadeNegocio);
+      ItemBalancaMGVIIINegocio balancaMGVIiiNegocio = transactionFacade.Fabrica<ItemBalancaMGVIIINegocio>(this.NumeroUnidadeNegocio);
+      List<AbstractTO> abstractTOList1 = itemBalancaNegocio.ConsultaPorCodItem(Convert.ToInt32(this.Codigo));
+      List<AbstractTO> abstractTOList2 = balancaMGVIiiNegocio.ConsultaPorCodItem(Convert.ToInt32(this.Codigo));
+      foreach (ItemBalancaTO itemBalancaTo in abstractTOList1)
+      {
+        itemBalancaNegocio.AtualizaTipoAssociacao(false, Convert.ToInt32(itemBalancaTo.Codigo));
+        if (itemBalancaTo.Estado == EstadoItemBalancaEnum.AlteradoReferenciaBase)
+          itemBalancaNegocio.AtualizaEstado(EstadoItemBalancaEnum.AlteradoPreco, Convert.ToInt32(itemBalancaTo.Codigo));
+        transactionFacade.Fabrica<BalancaNegocio>(this.NumeroUnidadeNegocio).AtualizaNumeroCargaPrograma(itemBalancaTo.CodigoBalanca);
+      }
+      if (abstractTOList2 != null)
+      {
+        foreach (ItemBalancaMGVIIITO balancaMgviiiTo in abstractTOList2)
+          balancaMGVIiiNegocio.AtualizaTipoAssociacao(false, Convert.ToInt32(balancaMgviiiTo.Codigo));
+      }
+      this.AlteraTipoAssociacaoEntidades(abstractTOList1);
+      if (abstractTOList2 == null)
+        return;
+      this.AlteraTipoAssociacaoEntidadesBalancaMGVIII(abstractTOList2);
+    }
+
+    /// <summary>
+    /// Department-only change. Association types are reset, but no link state is set and no load
+    /// number is bumped. Unlike the two methods above, the MGVIII entities are handled here before
+    /// AlteraTipoAssociacaoEntidades.
+    /// </summary>
+    private void AlteraComMudancaDept()
+    {
+      TransactionFacade transactionFacade = TransactionFacade.ObtemInstancia((IAbstractNegocio) this);
+      ItemBalancaNegocio itemBalancaNegocio = transactionFacade.Fabrica<ItemBalancaNegocio>(this.NumeroUnidadeNegocio);
+      ItemBalancaMGVIIINegocio balancaMgviiiNegocio = transactionFacade.Fabrica<ItemBalancaMGVIIINegocio>(this.NumeroUnidadeNegocio);
+      List<AbstractTO> list1 = itemBalancaNegocio.ConsultaPorCodItem(Convert.ToInt32(this.Codigo));
+      List<AbstractTO> list2 = balancaMgviiiNegocio.ConsultaPorCodItem(Convert.ToInt32(this.Codigo));
+      foreach (ItemBalancaTO itemBalancaTo in list1)
+        itemBalancaNegocio.AtualizaTipoAssociacao(false, Convert.ToInt32(itemBalancaTo.Codigo));
+      if (list2 != null)
+      {
+        foreach (ItemBalancaMGVIIITO balancaMgviiiTo in list2)
+          balancaMgviiiNegocio.AtualizaTipoAssociacao(false, Convert.ToInt32(balancaMgviiiTo.Codigo));
+        this.AlteraTipoAssociacaoEntidadesBalancaMGVIII(list2);
+      }
+      this.AlteraTipoAssociacaoEntidades(list1);
+    }
+  }
+}

@@ -1,0 +1,67 @@
+using System;
+using System.Data;
+using Alnolor.MGV7.Comuns.BD_SQL.Tabela;
+using Alnolor.MGV7.Comuns.Enums;
+using Alnolor.MGV6.Comuns.TOs;
+using Alnolor.MGV7.Comuns.TOs;
+using Alnolor.MGV7.Comuns.Utils;
+using Alnolor.MGV7.Comuns.Utils.Vendas;
+using Alnolor.MGV7.Comuns.Utils.Vendas.Enums;
+using Alnolor.MGV7.Comuns.Utils.Vendas.Models;
+using Alnolor.MGV7.Comuns.Utils.Vendas.Models.Etiqueta;
+using Alnolor.MGV7.Comuns.Utils.Vendas.Models.Formatacao;
+using Alnolor.MGV7.Comuns.Utils.Vendas.Models.Preco.Produto;
+using Alnolor.MGV7.Comuns.Utils.Vendas.TO;
+using Alnolor.MGV7.Comuns.Utils.Vendas.TO.Recalculo;
+using Alnolor.MGV7.Negocio.Persistencia;
+using Alnolor.MGV7.Negocio.Validacoes;
+using Alnolor.MGV7.Negocio.Configurador.WizardComunicacao;
+
+namespace Alnolor.MGV7.Negocio
+{
+    /// <summary>
+    /// Imports scheduling rows from the wizard data set. Each row is inserted or updated depending
+    /// on whether its key already exists.
+    /// </summary>
+    public class WizardAgendamentoController : ImportacaoWizardController
+    {
+
+        public override void Importa(DataSet dados, TransactionFacade transactionFacade)
+        {
+            if (dados.Tables.Contains("tbAgendamento"))
+            {
+                AgendamentoNegocio agendamentoNegocio = transactionFacade.Fabrica<AgendamentoNegocio>(InformacoesMGV.CodigoLojaOuMatriz());
+                foreach (DataRow dr in dados.Tables["tbAgendamento"].Rows)
+                {
+                    try
+                    {
+
+                        // The key is looked up before the row is loaded, so the insert-or-update
+                        // decision reflects the database and not the incoming values.
+                        bool registroNovo = !agendamentoNegocio.Localiza((Convert.ToInt32(dr[agendamentoNegocio.Chave])), agendamentoNegocio.Transaction);
+
+                        agendamentoNegocio.CarregaValoresDataRow(dr, dados, true);
+                        // This flag is set after CarregaValoresDataRow, so the loaded values
+                        // cannot overwrite it.
+                        agendamentoNegocio.NovoRegistro = registroNovo;
+
+                        // The communication configuration code is emptied before saving.
+                        agendamentoNegocio.ConfComunicacaoTO.Codigo = string.Empty;
+
+                        if (!agendamentoNegocio.Salva())
+                        {
+                            // A failed save becomes an exception so that the catch below records
+                            // its message. The remaining rows still import.
+                            throw new Exception(agendamentoNegocio.MensagemErroCadastro);
+                        }
+                    }
+                    catch (Exception exc)
+                    {
+                        AdicionaMensagem(exc.Message);
+                    }
+
+                }
+            }
+        }
+    }
+}

@@ -1,0 +1,50 @@
+using System;
+using System.Data;
+using Alnolor.MGV7.Comuns.BD_SQL.Tabela;
+using Alnolor.MGV7.Comuns.Enums;
+using Alnolor.MGV6.Comuns.TOs;
+using Alnolor.MGV7.Comuns.TOs;
+using Alnolor.MGV7.Comuns.Utils;
+using Alnolor.MGV7.Comuns.Utils.Vendas;
+using Alnolor.MGV7.Comuns.Utils.Vendas.Enums;
+using Alnolor.MGV7.Comuns.Utils.Vendas.Models;
+using Alnolor.MGV7.Comuns.Utils.Vendas.Models.Etiqueta;
+using Alnolor.MGV7.Comuns.Utils.Vendas.Models.Formatacao;
+using Alnolor.MGV7.Comuns.Utils.Vendas.Models.Preco.Produto;
+using Alnolor.MGV7.Comuns.Utils.Vendas.TO;
+using Alnolor.MGV7.Comuns.Utils.Vendas.TO.Recalculo;
+using Alnolor.MGV7.Negocio.Persistencia;
+using Alnolor.MGV7.Negocio.Validacoes;
+using Alnolor.MGV7.Negocio.Configurador.WizardComunicacao;
+
+namespace Alnolor.MGV7.Negocio
+{
+    /// <summary>
+    /// Imports keyboard rows. The whole data set is passed along so that each row can read related
+    /// tables.
+    /// </summary>
+    public class WizardTecladoController : ImportacaoWizardController
+    {
+
+        public override void Importa(DataSet dados, TransactionFacade transactionFacade)
+        {
+            if (dados.Tables.Contains("tbTeclado"))
+            {
+                TecladoNegocio tecladoNegocio = transactionFacade.Fabrica<TecladoNegocio>(InformacoesMGV.CodigoLojaOuMatriz());
+                foreach (DataRow dr in dados.Tables["tbTeclado"].Rows)
+                {
+                    try
+                    {
+                        tecladoNegocio.ImportaDataRow(dr, dados);
+                    }
+                    catch (Exception exc)
+                    {
+                        // A row that fails is recorded as a message, and the loop goes on with the
+                        // next row.
+                        AdicionaMensagem(exc.Message);
+                    }
+                }
+            }
+        }
+    }
+}

@@ -1,0 +1,6 @@
+namespace Alnolor.MGV6.Formularios.Comuns.WizardConfigMgv
+{
+    partial class frWizardConfiguracao
+    {
+    }
+}

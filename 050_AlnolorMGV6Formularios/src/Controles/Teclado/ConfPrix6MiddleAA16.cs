@@ -1,0 +1,126 @@
+#region
+
+
+using System.Collections.Generic;
+using System.Drawing;
+using System.Drawing.Drawing2D;
+using Alnolor.MGV6.Comuns.Enums;
+using Alnolor.MGV6.Comuns.TOs;
+using Alnolor.MGV6.Formularios.Controles.Enums;
+
+#endregion
+
+namespace Alnolor.MGV6.Formularios.Controles.Teclado
+{
+    /// <summary>
+    /// Layout of a 4 by 4 key page; each page holds 16 keys, and the navigation buttons move
+    /// between pages.
+    /// </summary>
+    public class ConfPrix6MiddleAA16 : Configuracao
+    {
+        public List<TeclaTO> ListaTeclas { get; set; }
+
+        public ConfPrix6MiddleAA16(List<TeclaTO> teclas, float fator)
+        {
+            ListaTeclas = teclas;
+            ColunasTeclado = 4;
+            LinhasTeclado = 4;
+
+            CorTecla = Color.White;
+            CorTeclado = Color.FromArgb(186, 186, 186);
+            CorNumeracao = Color.Black;
+            FatorTamanho = fator;
+
+            EspacamentoTeclasX = 5 * FatorTamanho;
+            EspacamentoTeclasY = 5 * FatorTamanho;
+
+            PosicaoAreaTeclado = new Point(0, 0);
+            PosicaoAreaTeclas = new PointF(20 * FatorTamanho, 20 * FatorTamanho);
+            PosicaoNumeracao = new PointF(183 * FatorTamanho, 78 * FatorTamanho);
+
+            // Zero radius draws keys and keyboard with square corners.
+            RaioTecla = 0 * FatorTamanho;
+            RaioTeclado = 0 * FatorTamanho;
+            RaioAba = 22 * FatorTamanho;
+            FonteBotaoReservado = new Font("Arial Narrow", 15 * FatorTamanho, FontStyle.Bold, GraphicsUnit.Pixel);
+
+            TamanhoTecla = new SizeF(200 * FatorTamanho, 90 * FatorTamanho);
+            TamanhoTeclado = new SizeF(960 * FatorTamanho, 408 * FatorTamanho);
+            LarguraLabelNumeracao = 21;
+
+            // Model code "9" is the value the navigation handler parses to choose how to reload
+            // keys, so it must stay a numeric string.
+            ModeloTeclado = new ModeloTecladoTO { Codigo = "9" };
+
+            TipoDeAba = TipoAbaEnum.NenhumaAba;
+            BotaoNavegacao = true;
+            BotaoNavegacaoQuantidade = 2;
+            BotaoNavegacaoDescricao[0] = "<";
+            BotaoNavegacaoDescricao[1] = ">";
+            BotaoNavegacaoTipo[0] = TipoBotaoNavegacao.TipoBotaoNavegacaoEnum.Voltar;
+            BotaoNavegacaoTipo[1] = TipoBotaoNavegacao.TipoBotaoNavegacaoEnum.Proximo;
+
+            // Height spans three key rows plus two gaps: with factor 0.9, 81 * 3 + 4.5 * 2 = 252.
+            // The vertical gap uses the X spacing, which only gives the same result while both
+            // spacings are equal.
+            BotaoNavegacaoTamanho[0] = new SizeF(50 * FatorTamanho,
+                (TamanhoTecla.Height * (LinhasTeclado - 1)) + (EspacamentoTeclasX * (LinhasTeclado - 2)));
+            BotaoNavegacaoTamanho[1] = new SizeF(50 * FatorTamanho,
+                (TamanhoTecla.Height * (LinhasTeclado - 1)) + EspacamentoTeclasX * (LinhasTeclado - 2));
+
+            BotaoNavegacaoPosicao[0] = new PointF(PosicaoAreaTeclado.X, PosicaoAreaTeclado.Y);
+            // The right button sits after four keys, five gaps and one button width, one row down
+            // from the top.
+            BotaoNavegacaoPosicao[1] = new PointF(
+                PosicaoAreaTeclado.X + EspacamentoTeclasX * (ColunasTeclado + 1) + TamanhoTecla.Width * ColunasTeclado +
+                BotaoNavegacaoTamanho[1].Width, PosicaoAreaTeclado.Y + TamanhoTecla.Height + EspacamentoTeclasY);
+
+            // Runs after the grid size is set, because MontaTelcas sizes its array from
+            // ColunasTeclado and LinhasTeclado.
+            TeclasTO = MontaTelcas(teclas);
+        }
+
+        public ConfPrix6MiddleAA16(List<TeclaTO> teclas)
+            : this(teclas, 0.9f)
+        {
+        }
+
+        /// <summary>
+        /// Método que gera as teclas caso o prix não tenha retornado todos os índices
+        /// </summary>
+        public TeclaTO[,] MontaTelcas(List<TeclaTO> teclasP)
+        {
+            Dictionary<int, Point> indiceParaPosicao = new Dictionary<int, Point>();
+            TeclaTO[,] teclasTO = new TeclaTO[ColunasTeclado, LinhasTeclado];
+            // Offset of the current page: page 1 gives indices 1 to 16, page 2 gives 17 to 32.
+            // This assumes PosicaoNavegacao starts at 1.
+            int constante = (PosicaoNavegacao - 1) * 16;
+
+            int cont = 0; //[i,j]
+            for (int j = 0; j < LinhasTeclado; j++)
+            {
+                for (int i = 0; i < ColunasTeclado; i++)
+                {
+                    // Fills the grid row by row, so index 5 lands at column 0, row 1. Every cell
+                    // gets a default key, so no cell is left null.
+                    teclasTO[i, j] = new TeclaTO(++cont + constante);
+                    indiceParaPosicao.Add(cont + constante, new Point(i, j));
+                }
+            }
+            if (teclasP != null)
+            {
+                foreach (TeclaTO tecla in teclasP)
+                {
+                    // Keys whose index falls outside this page are ignored. If two keys share an
+                    // index, the last one in the list wins.
+                    if (indiceParaPosicao.ContainsKey(tecla.Indice))
+                    {
+                        Point p = indiceParaPosicao[tecla.Indice];
+                        teclasTO[p.X, p.Y] = tecla;
+                    }
+                }
+            }
+            return teclasTO;
+        }
+    }
+}

@@ -1,0 +1,7 @@
+namespace Alnolor.MIT.Comuns.VO
+{
+	public class TipoAcessoVO : PadraoVO
+	{
+		public string Descricao { get; set; }
+	}
+}

@@ -1,0 +1,18 @@
+namespace talnevan.lmp.comuns.Enums
+{
+    /// <summary>
+    /// Values are not in time order: disk OK (8) comes after Erro and Cancelado.
+    /// </summary>
+    public enum EnumStatusMonitoramentoDonwloadSoftware
+    {
+        Solicitado = 1,
+        EmAndamento = 2,
+        VersaoVerificada = 3,
+        Baixando = 4,
+        SoftwareNoBancoOK = 5,
+        Erro = 6,
+        Cancelado = 7,
+        SoftwareEmDiscoOK = 8,
+        Finalizado = 9
+    }
+}

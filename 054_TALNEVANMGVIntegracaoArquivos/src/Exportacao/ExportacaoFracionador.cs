@@ -1,0 +1,19 @@
+using cloud.zalvivik.MGV.Shared.TO;
+using TALNEVAN.MGV.Integracao.Arquivos.Interfaces;
+using TALNEVAN.MGV.Integracao.Arquivos.Services;
+
+namespace TALNEVAN.MGV.Integracao.Arquivos.Exportacao
+{
+    /// <summary>
+    /// Exports the fractionator file; the base class does the writing and this constructor only
+    /// reports progress.
+    /// </summary>
+    public class ExportacaoFracionador : ExportacaoTemplateAbstract
+    {
+        public ExportacaoFracionador(ExportaArquivoTO exportarArquivoTO, ILayoutArquivo layout, int unidadeNegocio, int assinatura) :
+                    base(exportarArquivoTO,layout, unidadeNegocio, assinatura)
+        {
+            ProgressoIntegracao.ExibeProgresso("65501");
+        }
+    }
+}

@@ -1,0 +1,8 @@
+namespace TALNEVAN.MGV.Integracao.Arquivos.Interfaces
+{
+    public interface IERetorno
+    {
+        string Codigo { get; set; }
+        string Msg { get; set; }        
+    }
+}
