@@ -1,6 +1,5 @@
 using cloud.zalvivik.comuns.portable.Implementation;
 using System;
-using priralix.iot.cloud.prix.core.API;
 
 namespace priralix.iot.cloud.prix.core {
     /// <summary>

@@ -1,4 +1,3 @@
-using cloud.zalvivik.comuns.portable.UTIL;
 using Newtonsoft.Json;
 using System;
 using System.Collections.Generic;

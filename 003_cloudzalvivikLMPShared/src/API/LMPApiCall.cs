@@ -1,4 +1,4 @@
-using priralix.iot.cloud.zalvivik.core.TOs;
+using priralix.iot.cloud.prix.core.TOs;
 using cloud.zalvivik.comuns.portable.Implementation;
 using cloud.zalvivik.comuns.portable.Static;
 using cloud.zalvivik.comuns.portable.TO;
@@ -199,7 +199,7 @@ namespace cloud.zalvivik.LMP.Shared.API
             //Monta o objeto de Solicitação de API
             DadosSolicitacaoAPI solicitacaoAPI = new DadosSolicitacaoAPI();
             // For registration-style calls, the user's email serves as the request Id.
-            solicitacaoAPI.Id = registroLMP.Email;
+            solicitacaoAPI.Id = registroLMP.EmailContato;
             solicitacaoAPI.Parametros = MetodosShared.ZipObjToBase64(registroLMP);
 
             //Executa o POST
@@ -232,7 +232,7 @@ namespace cloud.zalvivik.LMP.Shared.API
             DadosSolicitacaoAPI solicitacaoAPI = new DadosSolicitacaoAPI();
             // The response payload is unpacked as a ContainerLicencasLMP, the same as in license
             // generation.
-            solicitacaoAPI.Id = registroLMP.Email;
+            solicitacaoAPI.Id = registroLMP.EmailContato;
             solicitacaoAPI.Parametros = MetodosShared.ZipObjToBase64(registroLMP);
 
             //Executa o POST
@@ -263,7 +263,7 @@ namespace cloud.zalvivik.LMP.Shared.API
             
             //Monta o objeto de Solicitação de API
             DadosSolicitacaoAPI solicitacaoAPI = new DadosSolicitacaoAPI();
-            solicitacaoAPI.Id = registroLMP.Email;
+            solicitacaoAPI.Id = registroLMP.EmailContato;
             solicitacaoAPI.Parametros = MetodosShared.ZipObjToBase64(registroLMP);
 
             //Executa o POST

@@ -12,7 +12,7 @@ namespace talnevan.standard.componentes.Security
 
         private const int TAMANHO_MAXIMO_COLOCAR_FUNCAO = 8;
         private const int DIVISOR_CRIPTOGRAFIA = 8;
-        public const string FORMATO_HEXA = "{0:X}";
+        public const string FORMATO_HEXA = "{0:X2}";
 
         #endregion
 
@@ -350,7 +350,7 @@ namespace talnevan.standard.componentes.Security
                     oEmbCriptografia.Criptografar(pByteAuxiliar, pByteEntrada);
 
                     for (int i = 0; i < 8; i++)
-                        Retorno = Retorno + String.Format(FORMATO_HEXA, pByteAuxiliar[i]);
+                        Retorno = Retorno + String.Format(FORMATO_HEXA, pByteEntrada[i]);
                 }
             }
 

@@ -3,6 +3,7 @@ using System.Net.Http;
 using System.Text;
 using System.Threading.Tasks;
 using cloud.zalvivik.comuns.Constantes;
+using static cloud.zalvivik.comuns.portable.Constantes.Constantes;
 using cloud.zalvivik.comuns.portable.Helper;
 using cloud.zalvivik.comuns.portable.Implementation;
 using cloud.zalvivik.comuns.portable.TO;

@@ -1,4 +1,3 @@
-using static cloud.zalvivik.comuns.Funcoes;
 
 namespace cloud.zalvivik.comuns.Enums
 {

@@ -1,5 +1,4 @@
 using cloud.zalvivik.comuns.Interfaces;
-using cloud.zalvivik.comuns.validationComponents;
 using Newtonsoft.Json;
 using System.ComponentModel.DataAnnotations;
 

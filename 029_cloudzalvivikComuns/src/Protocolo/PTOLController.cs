@@ -124,10 +124,10 @@ namespace cloud.zalvivik.comuns.Protocolo
         private Thread _controleTimeOutChaveDinamica;
 
         //Coleção que resevará todas as sessões recebidas dos clients (cada peça de modelo conectado).
-        private ConcurrentDictionary<Int32, PTOLSessionController> _collHandlesAtivos = new ConcurrentDictionary<Int32, PTOLSessionController>();
+        private ConcurrentDictionary<Int32, PTOLv3> _collHandlesAtivos = new ConcurrentDictionary<Int32, PTOLv3>();
 
         //Métodos técnicos de controle e auxílio
-        private ConcurrentDictionary<int, ThreadReader> _collThreadsWorker = new ConcurrentDictionary<int, ThreadReader>();
+        private ConcurrentDictionary<int, FilaThread> _collThreadsWorker = new ConcurrentDictionary<int, FilaThread>();
         private int _ultimaThreadWorkerEntrouNaFila;
         private ConcurrentDictionary<int, int> _mapaHandleNumeroDaThreadWorker = new ConcurrentDictionary<int, int>();
 
@@ -137,7 +137,7 @@ namespace cloud.zalvivik.comuns.Protocolo
             set;
         }
 
-        internal PTOLSessionController _gerenciadorOcupado;
+        internal PTOLv3 _gerenciadorOcupado;
 
         private bool _rodando;
         public bool Ativo { get { return _rodando; } }
@@ -331,11 +331,11 @@ namespace cloud.zalvivik.comuns.Protocolo
                 return;
             }
 
-            DadosPTOL d = new DadosPTOL();
-            d._SetDado(vetor);
-            d._SetDado(handleRemetente);
-            d._SetDado(ipRemetente);
-            DadosPTOL insereDivisao = d;
+            DadosRecebidos d = new DadosRecebidos();
+            d.Dados = vetor;
+            d.HandleRemetente = handleRemetente;
+            d.IpRemetente = ipRemetente;
+            DadosRecebidos insereDivisao = d;
 
             Int32 numeroThread;
             // Each handle is pinned to a single worker, so one handle's messages are dequeued in
@@ -365,7 +365,7 @@ namespace cloud.zalvivik.comuns.Protocolo
             }
 
             //enfileira o dado a ser tratado na thread referente ao handle
-            _collThreadsWorker[numeroThread].TableSplit().Enqueue(insereDivisao);
+            _collThreadsWorker[numeroThread].FilaParaTratar.Enqueue(insereDivisao);
         }
 
         /// <summary>
@@ -378,10 +378,10 @@ namespace cloud.zalvivik.comuns.Protocolo
             
             try
             {
-                foreach (ThreadReader t in _collThreadsWorker.Values.ToList())
+                foreach (FilaThread t in _collThreadsWorker.Values.ToList())
                 {
-                    sNome.AppendLine("Thread Name => " + t.Thread().Name);
-                    sNome.AppendLine(string.Format("Data On Queue => {0}", t.TableSplit().Count()));
+                    sNome.AppendLine("Thread Name => " + t.ThreadPDrabevio.Name);
+                    sNome.AppendLine(string.Format("Data On Queue => {0}", t.FilaParaTratar.Count()));
                 }
 
                 return sNome.ToString();
@@ -404,19 +404,18 @@ namespace cloud.zalvivik.comuns.Protocolo
             // Every reader must be in _collThreadsWorker before any worker starts, because each
             // worker looks up its own queue by the index passed to Start.
             _totalThreadsParaGerenciamento = totalThreads;
-            _gerenciadorOcupado = new PTOLSessionController(this);
+            _gerenciadorOcupado = new PTOLv3(this);
 
             Thread t;
             for (int i = 0; i < _totalThreadsParaGerenciamento; i++)
             {
                 t = new Thread(WorkerThread);
                 t.IsBackground = true;
-                t.Name = "thProcessadorDados_";
-                t.Name += i.ToString();
+                t.Name = "thProcessadorDados_" + i.ToString();
 
-                ThreadReader reader = new ThreadReader();
-                reader.TableSplit(new ConcurrentQueue<DadosPTOL>());
-                reader.Thread(t);
+                FilaThread reader = new FilaThread();
+                reader.FilaParaTratar = new ConcurrentQueue<DadosRecebidos>();
+                reader.ThreadPDrabevio = t;
                 _collThreadsWorker.TryAdd(i, reader);
             }
 
@@ -426,7 +425,7 @@ namespace cloud.zalvivik.comuns.Protocolo
 
             for (int i = 0; i < _totalThreadsParaGerenciamento; i++)
             {
-                _collThreadsWorker[i].Thread().Start(i);
+                _collThreadsWorker[i].ThreadPDrabevio.Start(i);
             }
             #endregion
 
@@ -448,7 +447,7 @@ namespace cloud.zalvivik.comuns.Protocolo
         {
             // _gerenciadorOcupado is created only in Inicia, so this needs Inicia to have run
             // first.
-            return _gerenciadorOcupado.Gera(mensagem, opCode);
+            return _gerenciadorOcupado.GeraMensagem(mensagem, opCode);
         }
 
         /// <summary>
@@ -468,20 +467,20 @@ namespace cloud.zalvivik.comuns.Protocolo
                 #region Limpa sessoes de handles
                 _collHandlesAtivos.Clear();
 
-                foreach (KeyValuePair<int, ThreadReader> thd in _collThreadsWorker)
+                foreach (KeyValuePair<int, FilaThread> thd in _collThreadsWorker)
                 {
                     // Workers keep the queue reference they captured at start. Replacing the queue
                     // here leaves the old one to them and gives Dump an empty one.
-                    thd.Value.TableSplit(new ConcurrentQueue<DadosPTOL>());
+                    thd.Value.FilaParaTratar = new ConcurrentQueue<DadosRecebidos>();
                 }
 
                 if (useAbort)
                 {
-                    foreach (ThreadReader thd in _collThreadsWorker.Values)
+                    foreach (FilaThread thd in _collThreadsWorker.Values)
                     {
-                        if (thd.Thread().IsAlive)
+                        if (thd.ThreadPDrabevio.IsAlive)
                         {
-                            thd.Thread().Abort();
+                            thd.ThreadPDrabevio.Abort();
                         }
                     }
                 }
@@ -517,12 +516,12 @@ namespace cloud.zalvivik.comuns.Protocolo
                 try
                 {
                     removeIds.Clear();
-                    foreach (KeyValuePair<Int32, PTOLSessionController> p in _collHandlesAtivos)
+                    foreach (KeyValuePair<Int32, PTOLv3> p in _collHandlesAtivos)
                     {
                         // The sweep runs about once a minute. With a timeout of 5 minutes, a
                         // silent session is removed between roughly 5 and 6 minutes after its last
                         // key exchange.
-                        if (p.Value.UltimaTroca().Elapsed.TotalMinutes >= this.Cfg.TimeOutParaConsiderarHandleInativoEmMinutos)
+                        if (p.Value.swUltimoFrameRecebido.Elapsed.TotalMinutes >= this.Cfg.TimeOutParaConsiderarHandleInativoEmMinutos)
                         {//remove se esta sem trocar a chave dinamica mais do que o configurado
                             removeIds.Add(p.Key);
                         }
@@ -532,7 +531,7 @@ namespace cloud.zalvivik.comuns.Protocolo
                     {
                         foreach (Int32 i in removeIds)
                         {
-                            PTOLSessionController s;
+                            PTOLv3 s;
                             if (_collHandlesAtivos.TryRemove(i, out s))
                             {
                                 s.Dispose();
@@ -560,9 +559,9 @@ namespace cloud.zalvivik.comuns.Protocolo
         /// </summary>
         private void WorkerThread(Object numero)
         {
-            PTOLSessionController c;
-            DadosPTOL dados;
-            ConcurrentQueue<DadosPTOL> myTableSplit = _collThreadsWorker[(Int32)numero].TableSplit();
+            PTOLv3 c;
+            DadosRecebidos dados;
+            ConcurrentQueue<DadosRecebidos> myTableSplit = _collThreadsWorker[(Int32)numero].FilaParaTratar;
             while (this.Ativo)
 			{
 				try
@@ -574,22 +573,22 @@ namespace cloud.zalvivik.comuns.Protocolo
 							// A known handle only has its latest address refreshed. An unknown one
 							// gets a new session on its first message, including a handle whose
 							// session was removed by the timeout sweep.
-							if (_collHandlesAtivos.TryGetValue(dados.Handle(), out c))
+							if (_collHandlesAtivos.TryGetValue(dados.HandleRemetente, out c))
 							{
-								c.UltimoEnderecoAtividade().EnderecoString(dados.Endereco());
+								c.DadosCliente.IpRemetente = dados.IpRemetente;
 							}
 							else
 							{
-                                EnderecoPTOL novoEndereco = new EnderecoPTOL();
+                                DadosCliente novoEndereco = new DadosCliente();
 
-                                novoEndereco.HandleString(dados.Handle());
-                                novoEndereco.EnderecoString(dados.Endereco());
+                                novoEndereco.HandleRemetente = dados.HandleRemetente;
+                                novoEndereco.IpRemetente = dados.IpRemetente;
 
-                                c = new PTOLSessionController(novoEndereco, this);
-                                _collHandlesAtivos.TryAdd(dados.Handle(), c);
+                                c = new PTOLv3(novoEndereco, this);
+                                _collHandlesAtivos.TryAdd(dados.HandleRemetente, c);
                             }
 
-                            c.ReceiveData(dados.DadosReceb());
+                            c.TrataDados(dados.Dados);
                         }
                     }
 

@@ -319,7 +319,7 @@ public class ApiCallAdmFenleLor
 	}
 
 	/// <summary>
-	/// This has the same shape as the call above, but the list element type is AdicaoCelulaPrixTO.
+	/// This has the same shape as the call above, but the list element type is AdicaoCelulaZalvivikTO.
 	/// </summary>
 	public static ResultCallApi VerificaTarefaAdicionarCelulaMGDLC(InfoGatewayTO dadosMGDLC)
 	{
@@ -330,7 +330,7 @@ public class ApiCallAdmFenleLor
 			resultCallApi.Sucesso = dadosRetornoAPI.Sucesso;
 			if (resultCallApi.Sucesso)
 			{
-				resultCallApi.RetornoObj = JsonConvert.DeserializeObject<List<AdicaoCelulaPrixTO>>(dadosRetornoAPI.RetornoString);
+				resultCallApi.RetornoObj = JsonConvert.DeserializeObject<List<AdicaoCelulaZalvivikTO>>(dadosRetornoAPI.RetornoString);
 			}
 		}
 		return resultCallApi;

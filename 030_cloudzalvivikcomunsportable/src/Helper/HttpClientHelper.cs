@@ -304,7 +304,7 @@ namespace cloud.zalvivik.comuns.portable.Helper
 				// cache key.
 				hash = MetodosShared.CalculaCRCByteArray(Encoding.UTF8.GetBytes(lsConteudoSerializado));
 
-				if (!fdicCacheHttpClientHandler.ContainsKey(hash) || !fdicCacheHttpClientHandler[hash].fbExpirado())
+				if (!fdicCacheHttpClientHandler.ContainsKey(hash) || fdicCacheHttpClientHandler[hash].fbExpirado())
 				{
 					ConfiguracaoPoolHttpClient foConfiguracao;
 

@@ -1,5 +1,4 @@
 using cloud.zalvivik.comuns.portable.Enums;
-using cloud.zalvivik.comuns.portable.Interfaces;
 namespace cloud.zalvivik.comuns.portable.Implementation
 {
 	/// <summary>

@@ -1,5 +1,4 @@
 using System;
-using cloud.zalvivik.comuns.portable.Interfaces;
 namespace cloud.zalvivik.comuns.portable.Implementation
 {
 	/// <summary>

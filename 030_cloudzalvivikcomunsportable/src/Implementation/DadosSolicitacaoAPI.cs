@@ -1,5 +1,4 @@
 using System;
-using cloud.zalvivik.comuns.portable.Interface;
 using cloud.zalvivik.comuns.portable.ViewModels;
 
 namespace cloud.zalvivik.comuns.portable.Implementation

@@ -1,6 +1,5 @@
 using System.ComponentModel.DataAnnotations;
 using Newtonsoft.Json;
-using cloud.zalvivik.comuns.portable.Interfaces;
 
 namespace cloud.zalvivik.comuns.portable.Implementation
 {

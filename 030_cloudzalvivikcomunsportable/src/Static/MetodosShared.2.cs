@@ -3,7 +3,7 @@ using System.Collections.Generic;
 
 namespace cloud.zalvivik.comuns.portable.Static {
     // Uma classe statica de métodos compartilhados por muitas referências do framework
-    public static class MetodosShared {
+    public static partial class MetodosShared {
 
         /// <summary>
         /// Return every day from <paramref name="startInclusive"/> up to and including <paramref name="endInclusive"/>.

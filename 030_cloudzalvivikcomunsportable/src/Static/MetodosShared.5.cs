@@ -1,5 +1,4 @@
 using cloud.zalvivik.comuns.portable.TO;
-using cloud.zalvivik.comuns.portable.ViewModel;
 using Newtonsoft.Json;
 using System;
 using System.Collections.Generic;
@@ -7,7 +6,7 @@ using System.Runtime.CompilerServices;
 
 namespace cloud.zalvivik.comuns.portable.Static
 {
-    public static class MetodosShared
+    public static partial class MetodosShared
     {
         /// <summary>
         /// Yields qtdDias + 1 values, today included, each keeping the current UTC time of day. For

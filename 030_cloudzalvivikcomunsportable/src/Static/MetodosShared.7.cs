@@ -3,7 +3,7 @@ using System.Collections.Generic;
 
 namespace cloud.zalvivik.comuns.portable.Static {
 
-    public static class MetodosShared {
+    public static partial class MetodosShared {
         #region Dias consecutivos
 
         /// <summary>

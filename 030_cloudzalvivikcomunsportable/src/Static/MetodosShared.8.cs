@@ -16,7 +16,7 @@ using cloud.zalvivik.comuns.portable.Objeto.Cidadaos;
 using Newtonsoft.Json;
 
 namespace cloud.zalvivik.comuns.portable.Static {
-    public static class MetodosShared {
+    public static partial class MetodosShared {
 
         /// <summary>
         ///  Lê o arquivo sql e separa os scripts pelas linhas "GO"

@@ -8,7 +8,7 @@ namespace cloud.zalvivik.comuns.portable.Static
     /// <summary>
     /// Classe de métodos compartilhados utilizada pelo Pacote Zalvivik Informa e outros projetos baseados no Pacote Zalvivik Informa
     /// </summary>
-    public static class MetodosShared
+    public static partial class MetodosShared
     {
         /// <summary>
         /// Retorna a lista de dias entre duas datas. Trata apenas datas apartir da data de Início até a data Final

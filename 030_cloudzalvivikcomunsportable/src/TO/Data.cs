@@ -1,5 +1,6 @@
 namespace cloud.zalvivik.comuns.portable.TO {
     using System;
+    using Customer = CartaoCreditoTO.Customer;
     /// <summary>
     /// Charge payload from the payment gateway. The snake_case property names match the gateway
     /// JSON keys and must not be renamed.

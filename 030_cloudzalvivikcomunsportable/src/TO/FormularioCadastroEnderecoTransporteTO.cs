@@ -1,4 +1,3 @@
-using cloud.zalvivik.comuns.portable.TO.Analytics;
 using cloud.zalvivik.comuns.portable.TO.Chatbot.EnderecoTransporte;
 using cloud.zalvivik.comuns.portable.ViewModel;
 using System;

@@ -1,4 +1,3 @@
-using cloud.zalvivik.comuns.Comm.Models;
 using Newtonsoft.Json;
 using System;
 using System.Collections.Generic;
@@ -58,8 +57,8 @@ namespace priralix.iot.cloud.prix.core.MessagesData
     /// </summary>
     public class DadosMensagemAlertaIoT_V1 : DadosMensagemAlertaIoT_V0
     {
-        cloud.zalvivik.comuns.Enums.EnumModoAlerta _modoAlerta;
-        public cloud.zalvivik.comuns.Enums.EnumModoAlerta modoAlerta { get { return _modoAlerta; } set { _modoAlerta = value; } }
+        global::cloud.zalvivik.comuns.Enums.EnumModoAlerta _modoAlerta;
+        public global::cloud.zalvivik.comuns.Enums.EnumModoAlerta modoAlerta { get { return _modoAlerta; } set { _modoAlerta = value; } }
         string _emails = string.Empty;
         public string emails { get { return _emails; } set { _emails = value; } }
         string _dadosTelefones = string.Empty;

@@ -1,7 +1,6 @@
 using System;
 using System.Linq;
 using cloud.zalvivik.comuns;
-using cloud.zalvivik.comuns.Comm.Models;
 using Newtonsoft.Json;
 using priralix.iot.cloud.prix.core.Interfaces;
 using System.Reflection;

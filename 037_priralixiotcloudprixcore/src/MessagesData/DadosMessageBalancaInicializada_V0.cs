@@ -1,4 +1,3 @@
-using cloud.zalvivik.comuns.Comm.Models;
 using Newtonsoft.Json;
 using System;
 using System.Linq;

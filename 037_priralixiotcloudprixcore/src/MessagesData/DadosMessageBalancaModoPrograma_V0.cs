@@ -1,4 +1,3 @@
-using cloud.zalvivik.comuns.Comm.Models;
 using cloud.zalvivik.comuns.Enums;
 using Newtonsoft.Json;
 using System;

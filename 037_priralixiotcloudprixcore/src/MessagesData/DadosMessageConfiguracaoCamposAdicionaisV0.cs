@@ -1,5 +1,3 @@
-using cloud.zalvivik.comuns.Comm.Models;
-using cloud.zalvivik.comuns.Modelos.Configuracoes;
 using Newtonsoft.Json;
 using System;
 using System.Linq;

@@ -78,7 +78,7 @@ namespace cloud.zalvivik.comuns.Protocolo
             // from CalculaCheckSum.
             if (_ptolController.Cfg.ComCriptografia)
             {
-                var criptEventoArgs = _ptolController.Criptografa(Mensagem);
+                var criptEventoArgs = _ptolController.EventOnCriptografa(Mensagem);
                 buffCriptografado = criptEventoArgs.DadosProcessados;
                 ckSum = criptEventoArgs.CKS;
             }
@@ -154,7 +154,7 @@ namespace cloud.zalvivik.comuns.Protocolo
                 // Thread abort is not reported, so shutting down the worker thread raises no
                 // protocol error.
                 if (!(ex is System.Threading.ThreadAbortException))
-                    _ptolController.GeraErroTratamentoProtocolo(ex);
+                    _ptolController.EventOnErro(ex);
             }
         }
         /// <summary>
@@ -274,7 +274,7 @@ namespace cloud.zalvivik.comuns.Protocolo
                 {
                     // Descryptography runs before the checksum, so the checksum is checked on the
                     // plain bytes, as on send.
-                    var evtArgs = _ptolController.Descriptografa(_msgRecebida.ToArray());
+                    var evtArgs = _ptolController.EventOnDescriptografa(_msgRecebida.ToArray());
                     dadosProntos = evtArgs.DadosProcessados;
                     qtdBytesValidos = evtArgs.DadosProcessados.Length;
                 }
@@ -307,7 +307,7 @@ namespace cloud.zalvivik.comuns.Protocolo
                     d.DadoPronto = dadosProntos;
                     d.QtdBytes = qtdBytesValidos;
                     d.Opcode = _OpCodeRecebido;
-                    _ptolController.DisparaEventoDadosProntos(d);
+                    _ptolController.EventOnMensagemValida(d);
                 }
                 else
                 {
@@ -341,7 +341,7 @@ namespace cloud.zalvivik.comuns.Protocolo
             e.QtdBytes = _msgRecebida.Count;
             e.Opcode = this._OpCodeRecebido;
             e.EnderecoRemetente = DadosCliente.IpRemetente;
-            _ptolController.DisparaEventoErroCheckSum(e);
+            _ptolController.EventOnErroCheckSum(e);
         }
         /// <summary>
         /// Libera recursos alocados pela classe

@@ -1,0 +1,10 @@
+namespace cloud.zalvivik.comuns.Azure
+{
+    /// <summary>
+    /// Arquivo guardado no Azure Storage (EstiloCartazIAFenleLorMIT7.FileInfo).
+    /// </summary>
+    public class FileDataInfo
+    {
+
+    }
+}

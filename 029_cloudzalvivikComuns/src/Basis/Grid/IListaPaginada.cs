@@ -1,0 +1,10 @@
+namespace cloud.zalvivik.comuns.Basis.Grid
+{
+    /// <summary>
+    /// Lista paginada de uma grade (ListaPaginada).
+    /// </summary>
+    public interface IListaPaginada
+    {
+
+    }
+}
