@@ -102,5 +102,40 @@ namespace Alnolor.Componentes
 
             return retorno;
         }
+        /// <summary>
+        /// Lê os dados da chave aberta por InicializaHardKey
+        /// </summary>
+        /// <returns>True caso a leitura seja realizada</returns>
+        public bool LeKey(byte[] dados, int tamanho)
+        {
+            try
+            {
+                if (Compilacao64Bits && Environment.Is64BitOperatingSystem)
+                    return NPKLIB64.KlcRead(HK, dados, tamanho) == tamanho;
+                return NPKLIB.KlcRead(HK, dados, tamanho) == tamanho;
+            }
+            catch
+            {
+                return false;
+            }
+        }
+
+        /// <summary>
+        /// Grava os dados na chave aberta por InicializaHardKey
+        /// </summary>
+        /// <returns>True caso a gravação seja realizada</returns>
+        public bool GravaKey(byte[] dados)
+        {
+            try
+            {
+                if (Compilacao64Bits && Environment.Is64BitOperatingSystem)
+                    return NPKLIB64.KlcWrite(HK, dados, dados.Length) == dados.Length;
+                return NPKLIB.KlcWrite(HK, dados, dados.Length) == dados.Length;
+            }
+            catch
+            {
+                return false;
+            }
+        }
     }
 }

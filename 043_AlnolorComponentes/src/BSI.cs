@@ -1,4 +1,3 @@
-using Alnolor.Componentes.ProtocolosComunicacao;
 using System.IO.Ports;
 using System.Timers;
 using System;

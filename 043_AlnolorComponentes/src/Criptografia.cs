@@ -1,6 +1,6 @@
 using System;
 using System.Collections.Generic;
-using Emb1406;
+using Emb = talnevan.standard.emb.Emb1406;
 using System.IO;
 
 namespace Alnolor.Componentes

@@ -2,6 +2,7 @@ using System;
 using System.Net;
 using System.Net.Mail;
 using System.IO;
+using System.Net.Mime;
 using System.Text;
 
 namespace Alnolor.Componentes

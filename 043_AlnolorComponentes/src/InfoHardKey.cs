@@ -149,6 +149,68 @@ namespace Alnolor.Componentes
         /// Fills the properties from a raw key dump. Extra bytes past the struct size are cut off.
         /// A shorter buffer is passed on as it is.
         /// </summary>
+        private TInfoHK dadosLidos;
+        /// <summary>Posição na chave de cada licença da lista licencas.</summary>
+        private readonly List<int> posicoesLicencas = new List<int>();
+
+        /// <summary>Checksum do número de série gravado na chave.</summary>
+        public byte CKS
+        {
+            get { return dadosLidos.CKS; }
+        }
+
+        public byte Estado
+        {
+            get { return dadosLidos.InfoUpdateMGV.Estado; }
+        }
+
+        public string DadosExpiracaoHardkeyMGV
+        {
+            get { return dadosLidos.InfoUpdateMGV.DataExpiracao == null ? string.Empty : Metodos.ConvertByteListToString(dadosLidos.InfoUpdateMGV.DataExpiracao).Replace("\0", string.Empty); }
+        }
+
+        public void AlteraNumeroLicencas(int indice, byte quantidade)
+        {
+            dadosLidos.Licencas[posicoesLicencas[indice]].NumLicencas = quantidade;
+        }
+
+        public void AlteraSoftware(int indice, string software)
+        {
+            CopiaTexto(software, dadosLidos.Licencas[posicoesLicencas[indice]].Software);
+        }
+
+        public void AlteraCodigo(int indice, string codigo)
+        {
+            CopiaTexto(codigo, dadosLidos.Licencas[posicoesLicencas[indice]].Codigo);
+        }
+
+        public void AlteraTipoHardKey(byte tipo)
+        {
+            dadosLidos.TipoDeHK = tipo;
+            tipoHardKey = (char)tipo;
+        }
+
+        /// <summary>Apaga os dados de atualização do MGV (balanças e expiração).</summary>
+        public void AnulaDadosMGV()
+        {
+            Array.Clear(dadosLidos.InfoUpdateMGV.DadosBalanca, 0, dadosLidos.InfoUpdateMGV.DadosBalanca.Length);
+            Array.Clear(dadosLidos.InfoUpdateMGV.DataExpiracao, 0, dadosLidos.InfoUpdateMGV.DataExpiracao.Length);
+            DadosBalancaMGV = string.Empty;
+        }
+
+        /// <summary>Bytes para gravar na chave, no mesmo formato lido por Carrega.</summary>
+        public byte[] Dados()
+        {
+            return Metodos.StructureToByteArray(dadosLidos);
+        }
+
+        private static void CopiaTexto(string texto, byte[] destino)
+        {
+            Array.Clear(destino, 0, destino.Length);
+            byte[] origem = Metodos.ConvertStringToByteList(texto);
+            Array.Copy(origem, destino, Math.Min(origem.Length, destino.Length));
+        }
+
         public void Carrega(byte[] dadosRec)
         {
             TInfoHK infoHK = new TInfoHK();
@@ -161,6 +223,8 @@ namespace Alnolor.Componentes
             // infoHK is a struct, so it was boxed into x for the ref call. Unboxing it here is
             // what brings the filled values back.
             infoHK = (TInfoHK)x;
+            dadosLidos = infoHK;
+            posicoesLicencas.Clear();
 
             char[] dadosRecString = new char[dadosRec.Length];
             for (int i = 0; i < dadosRec.Length; i++)
@@ -181,8 +245,12 @@ namespace Alnolor.Componentes
                 novaLicenca.numLicencas = infoHK.Licencas[i].NumLicencas;
                 novaLicenca.software = Metodos.ConvertByteListToString(infoHK.Licencas[i].Software).Replace("\0", string.Empty);
                 novaLicenca.codigo = Metodos.ConvertByteListToString(infoHK.Licencas[i].Codigo).Replace("\0", string.Empty);
+                novaLicenca.Funcionalidades = infoHK.Licencas[i].Funcionalidades;
                 if ((novaLicenca.software.Trim() != "") && (novaLicenca.codigo.Trim() != ""))
+                {
                     licencas.Add(novaLicenca);
+                    posicoesLicencas.Add(i);
+                }
             }
 
             // NUL padding is removed, so a blank field gives a shorter string and not one full of

@@ -6,7 +6,7 @@ namespace Alnolor.Componentes
 	{
 		private int numeroLicensasAtual;
 
-		private ai dadosHardKey;
+		private InfoHardKey dadosHardKey;
 
 		private uint idHardKey;
 
@@ -32,7 +32,7 @@ namespace Alnolor.Componentes
 		{
 			get
 			{
-				return dadosHardKey.nf();
+				return dadosHardKey.DadosBalancaMGV;
 			}
 		}
 
@@ -40,7 +40,7 @@ namespace Alnolor.Componentes
 		{
 			get
 			{
-				return dadosHardKey.nh();
+				return dadosHardKey.numeroSerie;
 			}
 		}
 
@@ -48,7 +48,7 @@ namespace Alnolor.Componentes
 		{
 			get
 			{
-				return dadosHardKey.fya();
+				return dadosHardKey.tipoHardKey;
 			}
 		}
 
@@ -56,7 +56,7 @@ namespace Alnolor.Componentes
 		{
 			get
 			{
-				return dadosHardKey.ng();
+				return dadosHardKey.DadosExpiracaoHardkeyMGV;
 			}
 		}
 
@@ -64,7 +64,7 @@ namespace Alnolor.Componentes
 		{
 			get
 			{
-				return (char)dadosHardKey.fxy();
+				return (char)dadosHardKey.Estado;
 			}
 		}
 
@@ -98,7 +98,7 @@ namespace Alnolor.Componentes
 		/// </summary>
 		public bool HardHeyValida()
 		{
-			return FazLeituraHardKey() && dadosHardKey.fya() != '\u0010';
+			return FazLeituraHardKey() && dadosHardKey.tipoHardKey != '\u0010';
 		}
 
 		/// <summary>
@@ -117,11 +117,11 @@ namespace Alnolor.Componentes
 					byte[] array = new byte[1024];
 					acessoHK.LeKey(array, array.Length);
 					num++;
-					dadosHardKey = new ai();
-					dadosHardKey.nf(array);
-					if (dadosHardKey.nh() != string.Empty)
+					dadosHardKey = new InfoHardKey();
+					dadosHardKey.Carrega(array);
+					if (dadosHardKey.numeroSerie != string.Empty)
 					{
-						result = (FuncoesCalculo.CalculaCheckSum(Metodos.ConvertStringToByteList(dadosHardKey.nh()), dadosHardKey.nh().Length) == dadosHardKey.fyd());
+						result = (FuncoesCalculo.CalculaCheckSum(Metodos.ConvertStringToByteList(dadosHardKey.numeroSerie), dadosHardKey.numeroSerie.Length) == dadosHardKey.CKS);
 					}
 				}
 				acessoHK.FinalizaUsoKey();
@@ -152,16 +152,16 @@ namespace Alnolor.Componentes
 			if (HardHeyValida())
 			{
 				result = 13;
-				for (int i = 0; result != 1 && i < dadosHardKey.fxz().Count; i++)
+				for (int i = 0; result != 1 && i < dadosHardKey.licencas.Count; i++)
 				{
-					if (Software.Equals(dadosHardKey.fxz()[i].software))
+					if (Software.Equals(dadosHardKey.licencas[i].software))
 					{
 						result = 14;
-						if (Codigo.Equals(dadosHardKey.fxz()[i].codigo))
+						if (Codigo.Equals(dadosHardKey.licencas[i].codigo))
 						{
 							sistemaLogado = Sistema;
 							result = 1;
-							NumeroLicensasAtual = dadosHardKey.fxz()[i].numLicencas;
+							NumeroLicensasAtual = dadosHardKey.licencas[i].numLicencas;
 						}
 					}
 				}
@@ -175,16 +175,16 @@ namespace Alnolor.Componentes
 			if (HardHeyValida())
 			{
 				result = 13;
-				for (int i = 0; result != 1 && i < dadosHardKey.fxz().Count; i++)
+				for (int i = 0; result != 1 && i < dadosHardKey.licencas.Count; i++)
 				{
-					if (Software.Equals(dadosHardKey.fxz()[i].software))
+					if (Software.Equals(dadosHardKey.licencas[i].software))
 					{
 						result = 14;
-						if (Codigo.Equals(dadosHardKey.fxz()[i].codigo))
+						if (Codigo.Equals(dadosHardKey.licencas[i].codigo))
 						{
 							// The caller's array length decides how many bytes are copied, so it
 							// must not be longer than the stored feature array.
-							Buffer.BlockCopy(dadosHardKey.fxz()[i].Funcionalidades, 0, Funcionalidades, 0, Funcionalidades.Length);
+							Buffer.BlockCopy(dadosHardKey.licencas[i].Funcionalidades, 0, Funcionalidades, 0, Funcionalidades.Length);
 							result = 1;
 						}
 					}
@@ -200,8 +200,8 @@ namespace Alnolor.Componentes
 				AcessoHK acessoHK = new AcessoHK();
 				if (acessoHK.InicializaHardKey(uID))
 				{
-					dadosHardKey.fyb();
-					byte[] array = dadosHardKey.fyc();
+					dadosHardKey.AnulaDadosMGV();
+					byte[] array = dadosHardKey.Dados();
 					acessoHK.GravaKey(array);
 					acessoHK.FinalizaUsoKey();
 				}
@@ -221,19 +221,19 @@ namespace Alnolor.Componentes
 				AcessoHK acessoHK = new AcessoHK();
 				if (acessoHK.InicializaHardKey(uID))
 				{
-					for (int i = 0; i < dadosHardKey.fxz().Count; i++)
+					for (int i = 0; i < dadosHardKey.licencas.Count; i++)
 					{
-						if (dadosHardKey.fxz()[i].software == software && dadosHardKey.fxz()[i].codigo == codigo)
+						if (dadosHardKey.licencas[i].software == software && dadosHardKey.licencas[i].codigo == codigo)
 						{
 							result = false;
-							if (dadosHardKey.fxz()[i].numLicencas == quantidadeAtual)
+							if (dadosHardKey.licencas[i].numLicencas == quantidadeAtual)
 							{
-								dadosHardKey.nf(i, novaQuantidade);
+								dadosHardKey.AlteraNumeroLicencas(i, novaQuantidade);
 								result = true;
 							}
 						}
 					}
-					byte[] array = dadosHardKey.fyc();
+					byte[] array = dadosHardKey.Dados();
 					acessoHK.GravaKey(array);
 					acessoHK.FinalizaUsoKey();
 				}
@@ -253,21 +253,21 @@ namespace Alnolor.Componentes
 				AcessoHK acessoHK = new AcessoHK();
 				if (acessoHK.InicializaHardKey(uID))
 				{
-					for (int i = 0; i < dadosHardKey.fxz().Count; i++)
+					for (int i = 0; i < dadosHardKey.licencas.Count; i++)
 					{
-						if (dadosHardKey.fxz()[i].software == softwareAtual && dadosHardKey.fxz()[i].codigo == codigo)
+						if (dadosHardKey.licencas[i].software == softwareAtual && dadosHardKey.licencas[i].codigo == codigo)
 						{
 							result = false;
-							if (dadosHardKey.fxz()[i].numLicencas == quantidadeAtual)
+							if (dadosHardKey.licencas[i].numLicencas == quantidadeAtual)
 							{
-								dadosHardKey.nf(i, novaQuantidade);
-								dadosHardKey.nf(i, novoSoftware);
-								dadosHardKey.ng(i, novoCodigo);
+								dadosHardKey.AlteraNumeroLicencas(i, novaQuantidade);
+								dadosHardKey.AlteraSoftware(i, novoSoftware);
+								dadosHardKey.AlteraCodigo(i, novoCodigo);
 								result = true;
 							}
 						}
 					}
-					byte[] array = dadosHardKey.fyc();
+					byte[] array = dadosHardKey.Dados();
 					acessoHK.GravaKey(array);
 					acessoHK.FinalizaUsoKey();
 				}
@@ -282,8 +282,8 @@ namespace Alnolor.Componentes
 			if (FazLeituraHardKey() && acessoHK.InicializaHardKey(uID))
 			{
 				// Type 16 is the value HardHeyValida rejects.
-				dadosHardKey.nh(16);
-				byte[] array = dadosHardKey.fyc();
+				dadosHardKey.AlteraTipoHardKey(16);
+				byte[] array = dadosHardKey.Dados();
 				acessoHK.GravaKey(array);
 				result = acessoHK.FinalizaUsoKey();
 			}
@@ -296,8 +296,8 @@ namespace Alnolor.Componentes
 			AcessoHK acessoHK = new AcessoHK();
 			if (FazLeituraHardKey() && acessoHK.InicializaHardKey(uID))
 			{
-				dadosHardKey.nh(15);
-				byte[] array = dadosHardKey.fyc();
+				dadosHardKey.AlteraTipoHardKey(15);
+				byte[] array = dadosHardKey.Dados();
 				acessoHK.GravaKey(array);
 				result = acessoHK.FinalizaUsoKey();
 			}

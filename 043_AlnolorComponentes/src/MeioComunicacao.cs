@@ -1,7 +1,7 @@
 namespace Alnolor.Componentes;
 
 /// <summary>
-/// EthernetClient is 0, so it is the default. The values run from 0 to 8.
+/// EthernetClient is 0, so it is the default. The values run from 0 to 23.
 /// </summary>
 public enum MeioComunicacao
 {
@@ -13,5 +13,20 @@ public enum MeioComunicacao
     ByPASS,
     ThirdParty,
     Indereta,
-    Custom
+    Custom,
+    Ethernet,
+    EthernetRede,
+    TCPClient,
+    UDPClient,
+    RS485,
+    GerenciadorRede,
+    GERENCIADOR_REDE,
+    SOCKET,
+    BIDIRECIONAL,
+    REMOTO,
+    SOCKET_FTP_ACLAS,
+    WindowsSocket,
+    WindowsSocketBalanca,
+    SocketClient2,
+    TCPIP
 }

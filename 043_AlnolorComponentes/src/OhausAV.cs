@@ -16,10 +16,7 @@ using System.Xml.Serialization;
 using System.Windows.Forms.Design;
 using System.Security.AccessControl;
 
-using Emb1406;
-using Componentes.BO;
 
-using PRIRALIX.Componentes.Auxiliares;
 using System.Net.NetworkInformation;
 using System.Management.Instrumentation;
 using System.Drawing.Imaging;

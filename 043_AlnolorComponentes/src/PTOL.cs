@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using System.Collections.Concurrent;
+using static Alnolor.Componentes.Constantes;
 
 
 namespace Alnolor.Componentes
@@ -315,7 +316,7 @@ namespace Alnolor.Componentes
                         var criptoHC = new HCCripto() { Tabela128 = _tipoCriptografia == TipoCriptografia.HCCripto128 };
                         criptoHC.IniciaDescriptografia();
                         criptoHC.DescriptografaAdicionaBuffer(msgRec, bytesMsgRec);
-                        size = criptoHC.FinalizaCriptografia(out retVal);                        
+                        size = (int)criptoHC.FinalizaCriptografia(out retVal);                        
                     }
                 }
 

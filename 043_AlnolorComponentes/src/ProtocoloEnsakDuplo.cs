@@ -1,5 +1,4 @@
 using System;
-using Alnolor.Common;
 
 namespace Alnolor.Componentes
 {

@@ -26,7 +26,7 @@ namespace Alnolor.Componentes
         /// </summary>
         /// <param name="value"></param>
         /// <returns></returns>
-        public static String GetStringValue(Enum value)
+        public static String GetStringValue(System.Enum value)
         {
             // Returns null when the value does not match a declared member name, such as a
             // combined flags value or an undefined number, and also when the member has no

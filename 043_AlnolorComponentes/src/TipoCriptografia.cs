@@ -7,5 +7,7 @@ public enum TipoCriptografia
 {
     Cripto32,
     HCCripto,
-    HCCripto128
+    HCCripto128,
+    /// <summary>Nome usado pelo PTOL para Cripto32 (classe Criptografia).</summary>
+    HC01 = Cripto32
 }

@@ -1,4 +1,3 @@
-using Alnolor.Componentes.Tecnologias;
 using System;
 using System.Timers;
 using System.Collections.Generic;

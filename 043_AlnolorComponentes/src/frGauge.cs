@@ -1,7 +1,6 @@
 using System.Drawing;
 using System.Windows.Forms;
 
-using Alnolor.Internacionalizacao;
 
 namespace Alnolor.Componentes
 {

@@ -6,8 +6,6 @@ using System.Data.SqlClient;
 using System.Drawing;
 using System.Windows.Forms;
 
-using Alnolor.Internacionalizacao;
-using Alnolor.Componentes.MsForms;
 
 namespace Alnolor.Componentes
 {

@@ -13,7 +13,7 @@ namespace Alnolor.Componentes.Atributos
         /// <summary>
         /// The array is stored as given, not copied.
         /// </summary>
-        public ByteAttribute(byte[] dados)
+        public ByteAttribute(params byte[] dados)
         {
             Dados = dados;
         }

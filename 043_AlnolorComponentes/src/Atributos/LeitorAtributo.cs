@@ -24,7 +24,7 @@ namespace Alnolor.Componentes.Atributos
             return (atributo[0].Value != null) ? atributo[0].Value : null;
         }
 
-        public static string RecuperaDescriptionAttribute(Enum valor)
+        public static string RecuperaDescriptionAttribute(System.Enum valor)
         {
             var atributo =
                 (DescriptionAttribute[])
@@ -39,7 +39,7 @@ namespace Alnolor.Componentes.Atributos
                 return (atributo[0].Description != null) ? atributo[0].Description : bt.xx(-742170205);
         }
 
-        public static object RecuperaTraducaoTagAttribute(Enum valor)
+        public static object RecuperaTraducaoTagAttribute(System.Enum valor)
         {
             var atributo = (TraducaoTagAttribute[])
                            valor.GetType().GetField(valor.ToString()).GetCustomAttributes(typeof (TraducaoTagAttribute), false);
@@ -77,7 +77,7 @@ namespace Alnolor.Componentes.Atributos
             return atributo.Auditavel;
         }
 
-        public static Byte[] RecuperaByteAttribute(Enum valor)
+        public static Byte[] RecuperaByteAttribute(System.Enum valor)
         {
             var atributo =
                 (ByteAttribute[])
@@ -88,7 +88,7 @@ namespace Alnolor.Componentes.Atributos
             return atributo[0].Dados;
         }
 
-        public static Boolean RecuperaDadosbinariosAttribute(Enum valor)
+        public static Boolean RecuperaDadosbinariosAttribute(System.Enum valor)
         {
             var atributo =
                 (DadosbinariosAttribute[])
@@ -99,7 +99,7 @@ namespace Alnolor.Componentes.Atributos
             return atributo[0].Dadosbinarios;
         }
 
-        public static int RecuperaSizeAttribute(Enum valor, int valorDefault)
+        public static int RecuperaSizeAttribute(System.Enum valor, int valorDefault)
         {
             var atributo =
                 (SizeAttribute[])

@@ -1,4 +1,3 @@
-using Microsoft.SqlServer.Management.Smo;
 
 using System;
 using System.Collections.Generic;
@@ -8,7 +7,7 @@ using Alnolor.Componentes;
 
 namespace Alnolor.Componentes.Logger
 {
-    public class NVSLogAplicacao : Cadastro
+    public partial class NVSLogAplicacao : Cadastro
     {
         private LogAplicacaoEntidade cie;
 
@@ -188,6 +187,9 @@ namespace Alnolor.Componentes.Logger
                 retorno = InsereLog(Entidade);
 
                 AtualizaChaveAtual();
+
+                if (RealizaLimpezaLogsAoLogar)
+                    ApagarLogs(QtdeMaximaRegistrosManterLog);
             }
             catch (Exception erro)
             {

@@ -1,7 +1,6 @@
 using System;
 using System.Xml.Serialization;
 using System.Management;  
-using Alnolor.Componentes.Desenvolvimento;
 using Alnolor.Componentes.MCA.Configuracoes;
 
 
@@ -42,8 +41,8 @@ namespace Alnolor.Componentes.MCA
             // Both arrays get one slot per EventosMCA value. Events are stored at (int)evento - 1,
             // so the enum values are taken to start at 1 and run without gaps. Otherwise GetAcoes
             // and SetAcoes would index out of range.
-            m_arrConfigAcoes = new ConfiguracaoAcoes[(int)Enum.GetValues(typeof(EventosMCA)).Length];
-            TempoRetardoEvento = new int[(int)Enum.GetValues(typeof(EventosMCA)).Length];
+            m_arrConfigAcoes = new ConfiguracaoAcoes[(int)System.Enum.GetValues(typeof(EventosMCA)).Length];
+            TempoRetardoEvento = new int[(int)System.Enum.GetValues(typeof(EventosMCA)).Length];
             CarregaDefault();
         }
 
@@ -480,7 +479,7 @@ namespace Alnolor.Componentes.MCA
         private string FrameConfigGeral_SeriaisETempoRetardo(string versaoMCA)
         {
             string frame = string.Empty;
-            for (int i = 0; i < (int)Enum.GetValues(typeof(EventosMCA)).Length; i++)
+            for (int i = 0; i < (int)System.Enum.GetValues(typeof(EventosMCA)).Length; i++)
             {
                 if (i != (int)EventosMCA.FimAutomacao)
                 {
@@ -1073,13 +1072,13 @@ namespace Alnolor.Componentes.MCA
             CanalSerial4.BitsParada = 2;     // (2) Num de Bits de Parada, // 1 - 1bit/ 2 - 1.5 bits /  3 - 2 bits 
 
             // Todos os tempos de delay estajvam zerados por default no MCA 7.0.087
-            for (int i = 0; i < (int)Enum.GetValues(typeof(EventosMCA)).Length; i++)//Delay sendo iniciado       
+            for (int i = 0; i < (int)System.Enum.GetValues(typeof(EventosMCA)).Length; i++)//Delay sendo iniciado       
             {
                 this.TempoRetardoEvento[i] = 0; 
             }
             
             // Percorre Cada Evento e Seta configurações Default. Obs: Sempre Modificar as Configurações Default adicionadas, os arrays têm o mesmo tamanho   
-            foreach (EventosMCA evento in Enum.GetValues(typeof(EventosMCA)))
+            foreach (EventosMCA evento in System.Enum.GetValues(typeof(EventosMCA)))
             {
                 // Entries start out null in a fresh array. The assignments below therefore only
                 // work if ConfiguracaoAcoes is a value type, which SetAcoes then stores back.

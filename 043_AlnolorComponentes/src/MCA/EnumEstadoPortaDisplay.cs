@@ -1,4 +1,3 @@
-using Alnolor.Componentes.CLP;
 
 namespace Alnolor.Componentes.MCA
 {

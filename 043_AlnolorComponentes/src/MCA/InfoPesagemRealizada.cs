@@ -1,6 +1,5 @@
 using System;
 using System.Xml.Serialization;
-using Alnolor.Componentes.MCA.Utilitarios;
 
 namespace Alnolor.Componentes.MCA
 {

@@ -9,7 +9,7 @@ namespace Alnolor.Componentes.Mail
 	/// with it.
 	/// </summary>
 	[Serializable]
-	public class EAnexoMail : EBase
+	public partial class EAnexoMail : EBase
 	{
 		#region Construtores
 		public EAnexoMail() : base() { }

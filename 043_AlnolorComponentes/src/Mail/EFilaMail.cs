@@ -9,7 +9,7 @@ namespace Alnolor.Componentes.Mail
 	/// One queued e-mail with its own SMTP settings, so each message can use a different server.
 	/// </summary>
 	[Serializable]
-	public class EFilaMail : EBase
+	public partial class EFilaMail : EBase
 	{
 		#region Construtores
 		public EFilaMail()

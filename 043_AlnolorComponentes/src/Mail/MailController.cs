@@ -193,7 +193,7 @@ public class MailController
 			filaMailNegocio.TrabalharDesconectado = false;
 			try
 			{
-				filaMailNegocio.gdg();
+				filaMailNegocio.ApagaEmailsAntigos();
 				using DataSet registros = filaMailNegocio.ListaRegistros(filaMailNegocio.SQLObj.Nome, bt.xx(-742195001) + 0.ToString(), false);
 				// Rows are processed only when exactly one table comes back. Anything else counts
 				// as an empty pass that still returns true.
@@ -201,7 +201,7 @@ public class MailController
 				{
 					foreach (DataRow row in registros.Tables[0].Rows)
 					{
-						filaMailNegocio.CarregaEntidade(row, carregarAnexo: true);
+						filaMailNegocio.CarregaEntidade(row, preencherEntidadeNVS: true);
 						// Reset for each row so a record stores only its own send error.
 						mensagemErro = string.Empty;
 						if (EnviaMensagem(filaMailNegocio.Entidade))
@@ -252,7 +252,7 @@ public class MailController
 		bool result = false;
 		try
 		{
-			using MailMessage mailMessage = Email.PreparaEmail(ent.From, ent.To, ent.Subject, ent.Body, sendAscII: false);
+			using MailMessage mailMessage = Email.PreparaEmail(ent.From, ent.To, ent.Subject, ent.Body);
 			foreach (EAnexoMail item in ent.AnexosMail)
 			{
 				mailMessage.Attachments.Add(Email.PreparaAnexo(item.NomeArquivo, item.Arquivo));

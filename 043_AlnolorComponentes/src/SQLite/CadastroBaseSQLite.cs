@@ -281,7 +281,7 @@ namespace Alnolor.Componentes.SQLite
                 VerificaCamposExclusivos();
 
                 Alnolor.Componentes.Enum.TipoOperacaoEnum TipoOperacao = NovoRegistro
-                                                                  ? Alnolor.Componentes.Enum.TipoOperacaoEnum.insercao
+                                                                  ? Alnolor.Componentes.Enum.TipoOperacaoEnum.inclusao
                                                                   : Alnolor.Componentes.Enum.TipoOperacaoEnum.alteracao;
 
                 // When authorization or justification is refused, the method returns false without

@@ -3,7 +3,6 @@ using System.Data;
 using System.Data.SQLite;
 using Alnolor.Componentes.AuditoriaAlnolor;
 using Alnolor.Componentes.Atributos;
-using Alnolor.Componentes.AlnolorLog;
 using Alnolor.Componentes.Eventos;
 using Alnolor.Componentes.Utils;
 using Alnolor.Componentes.Enum;

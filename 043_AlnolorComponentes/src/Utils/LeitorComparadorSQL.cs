@@ -14,7 +14,7 @@ namespace Alnolor.Componentes.Utils
         }
         #endregion              
 
-        public static string ObtemComparador(Enum enumerador)
+        public static string ObtemComparador(System.Enum enumerador)
         {
             try
             {

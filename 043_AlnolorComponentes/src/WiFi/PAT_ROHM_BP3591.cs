@@ -1,6 +1,5 @@
 using System;
 
-using Alnolor.Componentes.Formatos;
 
 namespace Alnolor.Componentes.WiFi
 {

@@ -10,7 +10,6 @@ namespace Alnolor.Componentes.WiFi
     using System.Diagnostics;
 
     using System.IO.Ports;
-    using Alnolor.Componentes.WiFi.Comunicacao;
     #endregion
 
 

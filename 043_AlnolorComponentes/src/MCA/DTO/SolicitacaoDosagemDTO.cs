@@ -1,5 +1,4 @@
 using System.Xml.Serialization;
-using Alnolor.Componentes.MCA.Utilitarios;
 
 namespace Alnolor.Componentes.MCA.DTO
 {

@@ -1,0 +1,107 @@
+using System;
+using System.Linq;
+using System.Net;
+using System.Net.Sockets;
+using System.Text;
+using System.Threading;
+using Alnolor.Componentes;
+using Xunit;
+
+namespace Tests
+{
+    /// <summary>Quadros PTOL, o servidor e o cliente TCP do 043 pelo loopback, e o protocolo MT-SICS.</summary>
+    public class ComunicacaoTests
+    {
+        private static byte[] Quadro(string opcode, string dados)
+        {
+            PTOL gerador = new PTOL { OpCode = opcode };
+            byte[] quadro;
+            int tamanho = gerador.GeraMensagem(Encoding.ASCII.GetBytes(dados), out quadro);
+            return quadro.Take(tamanho).ToArray();
+        }
+
+        [Fact]
+        public void PtolQuadroGeradoEhLidoDeVolta()
+        {
+            byte[] quadro = Quadro("A", "PESO=12345");
+            Assert.Equal(0x02, quadro[0]);
+
+            PTOL leitor = new PTOL();
+            DadosProntosPTOLEventArgs recebido = default(DadosProntosPTOLEventArgs);
+            using (ManualResetEventSlim chegou = new ManualResetEventSlim())
+            {
+                leitor.OnMensagemPTOLValida += (s, e) => { recebido = e; chegou.Set(); };
+                leitor.TrataDados(quadro);
+                Assert.True(chegou.Wait(5000));
+            }
+            Assert.Equal("A", recebido.Opcode);
+            Assert.Equal("PESO=12345", recebido.DadoProntoAsString);
+        }
+
+        [Fact]
+        public void PtolQuadroAlteradoDaErroDeChecksum()
+        {
+            byte[] quadro = Quadro("A", "PESO=12345");
+            quadro[3] ^= 0x01;
+
+            PTOL leitor = new PTOL();
+            bool valida = false;
+            using (ManualResetEventSlim erro = new ManualResetEventSlim())
+            {
+                leitor.OnMensagemPTOLValida += (s, e) => valida = true;
+                leitor.OnErroCheckSum += (s, e) => erro.Set();
+                leitor.TrataDados(quadro);
+                Assert.True(erro.Wait(5000));
+            }
+            Assert.False(valida);
+        }
+
+        [Fact]
+        public void ClienteTcpEnviaAoServidorPeloLoopback()
+        {
+            TcpListener livre = new TcpListener(IPAddress.Loopback, 0);
+            livre.Start();
+            int porta = ((IPEndPoint)livre.LocalEndpoint).Port;
+            livre.Stop();
+
+            TCPServerAlnolor servidor = new TCPServerAlnolor { AplicacaoSemFormularioWindows = true };
+            string recebido = null;
+            using (ManualResetEventSlim chegou = new ManualResetEventSlim())
+            {
+                servidor.OnChegadaDadosTCP += (s, e) => { recebido = Encoding.ASCII.GetString(e.Dado, 0, e.QtdBytes); chegou.Set(); };
+                servidor.Inicializa(porta);
+                TCPClientAlnolor cliente = new TCPClientAlnolor { IP = "127.0.0.1", Porta = porta };
+                try
+                {
+                    Assert.True(cliente.Abre(), "Abre: " + cliente.ErroClient);
+                    byte[] dados = Encoding.ASCII.GetBytes("OLA BALANCA");
+                    Assert.True(cliente.Envia(dados, dados.Length));
+                    Assert.True(chegou.Wait(10000), "Servidor: " + servidor.ErroServer);
+                }
+                finally
+                {
+                    cliente.Fecha();
+                    servidor.Para();
+                }
+            }
+            Assert.Equal("OLA BALANCA", recebido);
+        }
+
+        [Fact]
+        public void MtSicsPesoETaraSaoDecodificados()
+        {
+            ProtocoloMTSICS protocolo = new ProtocoloMTSICS();
+            DadosDePesagemGenerico pesagem = default(DadosDePesagemGenerico);
+            using (ManualResetEventSlim pronto = new ManualResetEventSlim())
+            {
+                protocolo.OnDadosProntos += (s, e) => { pesagem = e; pronto.Set(); };
+                protocolo.TrataDados(Encoding.ASCII.GetBytes("S S      12.345 kg\r\nTA A       0.500 kg\r\n"));
+                Assert.True(pronto.Wait(5000));
+            }
+            Assert.Equal(12.345m, pesagem.Peso);
+            Assert.Equal(0.5m, pesagem.Tara);
+            Assert.False(pesagem.Movimento);
+            Assert.False(pesagem.PesoNegativo);
+        }
+    }
+}
