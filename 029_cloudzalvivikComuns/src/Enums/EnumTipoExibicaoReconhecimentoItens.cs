@@ -18,6 +18,9 @@ namespace cloud.zalvivik.comuns.Enums
 
         [TraducaoTag(124770)]
         [Description("Matriz 5x4XX")]
-        Matriz5x4 = 20
+        Matriz5x4 = 20,
+
+        // Columns set in the parameters rather than a fixed matrix (default of ParametrosEspeciaisIATO).
+        PadraoColunasParametrizaveis = 0
     }
 }

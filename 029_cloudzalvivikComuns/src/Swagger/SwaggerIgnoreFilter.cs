@@ -3,11 +3,12 @@ using Swashbuckle.AspNetCore.SwaggerGen;
 using System;
 using System.Linq;
 using System.Reflection;
+using cloud.zalvivik.comuns.Attributes;
 
 namespace cloud.zalvivik.comuns.Swagger
 {
     /// <summary>
-    /// Removes members marked with this type as an attribute from the documented schema.
+    /// Removes members marked with [SwaggerIgnore] from the documented schema.
     /// </summary>
     public class SwaggerIgnoreFilter : ISchemaFilter
     {
@@ -23,7 +24,7 @@ namespace cloud.zalvivik.comuns.Swagger
             // Names are mapped to the camelCase keys the schema uses; a "Llast_" prefix is
             // stripped first so backing fields match their property key.
             foreach (var prop in schemaFilterContext.Type.GetFields(BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.Instance).Cast<MemberInfo>()
-                .Concat(schemaFilterContext.Type.GetProperties(BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.Instance)).Where(t => t.IsDefined(typeof(SwaggerIgnoreFilter), true)).Select(t=> ToCamelCase(t.Name.Replace("Llast_", ""))))
+                .Concat(schemaFilterContext.Type.GetProperties(BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.Instance)).Where(t => t.IsDefined(typeof(SwaggerIgnoreAttribute), true)).Select(t=> ToCamelCase(t.Name.Replace("Llast_", ""))))
             {
                 if (schema.Properties.ContainsKey(prop))
                     schema.Properties.Remove(prop);

@@ -341,7 +341,7 @@ namespace cloud.zalvivik.comuns.portable.Static
             }
         }
 
-        public static string NullAsString(object valor)
+        public static string NullAsString(this object valor)
         {
             return valor?.ToString() ?? string.Empty;
         }

@@ -1,5 +1,3 @@
-using cloud.zalvivik.comuns.Validacoes;
-using cloud.zalvivik.Guardian.Shared.Serializacao;
 
 namespace cloud.zalvivik.Guardian.Shared.Entidade
 {

@@ -1,5 +1,4 @@
 using System.Runtime.Serialization;
-using Wiggle.Comuns.Padrao;
 using cloud.zalvivik.Guardian.Shared.Enums;
 
 namespace cloud.zalvivik.Guardian.Shared.Entidade

@@ -1,5 +1,4 @@
 using System.Runtime.Serialization;
-using Wiggle.Comuns.Padrao;
 
 namespace cloud.zalvivik.Guardian.Shared.Entidade
 {

@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
 using System.Runtime.Serialization;
-using Wiggle.Comuns.Padrao;
 using cloud.zalvivik.Guardian.Shared.Enums;
 using cloud.zalvivik.comuns.Email ;
 

@@ -1,6 +1,5 @@
 using System;
 using System.Runtime.Serialization;
-using Wiggle.Comuns.Padrao;
 
 namespace cloud.zalvivik.Guardian.Shared.Entidade
 {

@@ -1,4 +1,3 @@
-using Wiggle.Comuns.Padrao;
 using System;
 using System.Runtime.Serialization;
 

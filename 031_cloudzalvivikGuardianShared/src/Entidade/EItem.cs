@@ -3,7 +3,6 @@ using System.ComponentModel.DataAnnotations;
 using System.Runtime.Serialization;
 using cloud.zalvivik.Guardian.Shared.Enums;
 using Swashbuckle.AspNetCore.Annotations;
-using Wiggle.Comuns.Padrao;
 
 namespace cloud.zalvivik.Guardian.Shared.Entidade
 {

@@ -1,5 +1,4 @@
 using cloud.zalvivik.Guardian.Shared.Enums;
-using cloud.zalvivik.Guardian.Shared.Objetos;
 
 namespace cloud.zalvivik.Guardian.Shared.Entidade
 {

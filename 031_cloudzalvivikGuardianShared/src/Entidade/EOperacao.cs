@@ -1,4 +1,3 @@
-using cloud.zalvivik.Guardian.Shared.Objetos;
 
 namespace cloud.zalvivik.Guardian.Shared.Entidade
 {

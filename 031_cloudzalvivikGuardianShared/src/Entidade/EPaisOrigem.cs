@@ -1,5 +1,3 @@
-using cloud.zalvivik.comuns.jsonConverts;
-using cloud.zalvivik.Guardian.Shared.Objetos;
 
 namespace cloud.zalvivik.Guardian.Shared.Entidade
 {

@@ -1,6 +1,5 @@
 using System;
 using System.Runtime.Serialization;
-using cloud.zalvivik.Guardian.Shared.Objetos;
 
 namespace cloud.zalvivik.Guardian.Shared.Entidade
 {

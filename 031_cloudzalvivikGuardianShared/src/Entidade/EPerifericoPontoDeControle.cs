@@ -1,5 +1,4 @@
 using System.Runtime.Serialization;
-using cloud.zalvivik.Guardian.Shared.Objetos;
 
 namespace cloud.zalvivik.Guardian.Shared.Entidade
 {

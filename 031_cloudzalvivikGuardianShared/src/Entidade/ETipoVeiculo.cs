@@ -1,4 +1,3 @@
-using cloud.zalvivik.comuns.core.Entidade;
 
 namespace cloud.zalvivik.Guardian.Shared.Entidade
 {

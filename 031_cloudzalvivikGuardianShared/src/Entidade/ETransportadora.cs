@@ -1,4 +1,3 @@
-using cloud.zalvivik.comuns.core.Entidade;
 using Swashbuckle.AspNetCore.Annotations;
 using System;
 using System.ComponentModel.DataAnnotations;

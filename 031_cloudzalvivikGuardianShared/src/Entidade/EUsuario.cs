@@ -1,4 +1,3 @@
-using cloud.zalvivik.comuns.core.Entidade;
 using System;
 using System.Collections.Generic;
 using System.Runtime.Serialization;

@@ -18,6 +18,7 @@ namespace cloud.zalvivik.Guardian.Shared.Enums
         ConfiguracoesNuvem,
         APIWSCadastraTicket,
         SincronizacaoAgendas,
-        EdicaoPreCadastroOnline
+        EdicaoPreCadastroOnline,
+        AcoesTotem
     }
 }

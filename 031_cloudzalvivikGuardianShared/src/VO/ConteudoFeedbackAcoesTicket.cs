@@ -1,5 +1,6 @@
 using cloud.zalvivik.comuns.Enums;
 using cloud.zalvivik.Guardian.Shared.Entidade;
+using cloud.zalvivik.Guardian.Shared.Enums;
 using System.Collections.Generic;
 
 namespace cloud.zalvivik.Guardian.Shared.VO

@@ -1,6 +1,5 @@
 using System.Collections.Generic;
 using System.Text.Json;
-using priralix.iot.cloud.zalvivik.enumeradores;
 using cloud.zalvivik.MGV.Shared.Integracao;
 
 namespace cloud.zalvivik.MGV.Shared.API

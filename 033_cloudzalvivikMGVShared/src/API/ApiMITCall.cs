@@ -1,7 +1,6 @@
 using cloud.zalvivik.comuns;
 using cloud.zalvivik.comuns.Constantes;
 using cloud.zalvivik.comuns.Enums;
-using cloud.zalvivik.comuns.portable.Enumeradores;
 using cloud.zalvivik.comuns.portable.Implementation;
 using cloud.zalvivik.comuns.portable.Static;
 using cloud.zalvivik.comuns.portable.TO;
@@ -13,7 +12,6 @@ using Newtonsoft.Json;
 using System;
 using System.Collections.Generic;
 using System.Threading.Tasks;
-using priralix.iot.cloud.zalvivik.core.TO.Senha.v3;
 using static cloud.zalvivik.comuns.portable.Constantes.Constantes;
 
 namespace cloud.zalvivik.MGV.Shared.API {

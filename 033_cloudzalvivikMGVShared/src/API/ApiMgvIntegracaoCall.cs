@@ -1157,7 +1157,7 @@ namespace cloud.zalvivik.MGV.Shared.API
         /// Importa os parametros da Balanca do MGV
         /// </summary>
         /// <returns>Retorna True caso ocorrer sucesso, False caso erro de dados do pai, quando não vamos reenviar o pacote</returns>
-        public static List<RetornoIntegracaoAPI> ExecutaApiImportaParametrosBalanca(InfoParametroBalancaV3 p)
+        public static List<RetornoIntegracaoAPI> ExecutaApiImportaParametrosBalanca(ParametroParametroBalanca p)
         {
             if (TipoChamadaApiImportacaoMGV == EnumTipoChamadaAPIImportacaoMGV.Sincrono)
             {

@@ -15,7 +15,7 @@ namespace cloud.zalvivik.MGV.Shared.Attributes
         /// Returns true only when the enum member itself carries this attribute; a combined or
         /// undefined value has no matching field, so the result is false.
         /// </summary>
-        public static bool IsTerminal(Enum valor)
+        public static bool IsTerminal(System.Enum valor)
         {
             System.Reflection.FieldInfo fi = valor.GetType().GetField(valor.ToString());
             if (fi == null)

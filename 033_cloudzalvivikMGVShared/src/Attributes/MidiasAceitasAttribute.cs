@@ -12,7 +12,7 @@ namespace cloud.zalvivik.MGV.Shared.Attributes
         /// </summary>
         public EnumTipoMidia[] enumTipoMidia;
 
-        public MidiasAceitasAttribute(EnumTipoMidia[] enumTipoMidia)
+        public MidiasAceitasAttribute(params EnumTipoMidia[] enumTipoMidia)
         {
             this.enumTipoMidia = enumTipoMidia;
         }

@@ -1,6 +1,6 @@
 using System;
 
-using priralix.iot.cloud.zalvivik.core.Enums;
+using priralix.iot.cloud.prix.core.Enums;
 
 
 namespace cloud.zalvivik.MGV.Shared.Attributes
@@ -10,7 +10,7 @@ namespace cloud.zalvivik.MGV.Shared.Attributes
     {
         private EnumProdutoTALNEVAN[] _modelos;
 
-        public ModeloTreinamentoAttribute(EnumProdutoTALNEVAN[] modelos)
+        public ModeloTreinamentoAttribute(params EnumProdutoTALNEVAN[] modelos)
         {
             Modelos = modelos;
         }

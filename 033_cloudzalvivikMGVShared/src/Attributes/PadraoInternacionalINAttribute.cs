@@ -22,7 +22,7 @@ namespace cloud.zalvivik.MGV.Shared.Attributes
         {
             _PadraoInternacionalIN = PadraoInternacionalIN;
         }
-        public static bool RecuperaAtributo(Enum valor)
+        public static bool RecuperaAtributo(System.Enum valor)
         {
             PadraoInternacionalINAttribute[] attributes = new PadraoInternacionalINAttribute[0];
 

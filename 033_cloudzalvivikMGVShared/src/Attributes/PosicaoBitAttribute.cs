@@ -18,7 +18,7 @@ namespace cloud.zalvivik.MGV.Shared.Attributes
 
 
         //Método para verificar atributo
-        public static int RecuperaAtributo(Enum valor) { 
+        public static int RecuperaAtributo(System.Enum valor) { 
         
             PosicaoBitAttribute[] atributos = new PosicaoBitAttribute[1];
 

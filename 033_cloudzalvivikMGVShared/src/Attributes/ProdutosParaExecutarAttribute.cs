@@ -1,6 +1,6 @@
 using System;
 
-using priralix.iot.cloud.zalvivik.core.Enums;
+using priralix.iot.cloud.prix.core.Enums;
 
 
 namespace cloud.zalvivik.MGV.Shared.Attributes
@@ -16,7 +16,7 @@ namespace cloud.zalvivik.MGV.Shared.Attributes
         /// </summary>
         private readonly EnumProdutoTALNEVAN[] _produtos;
 
-        public ProdutosParaExecutarAttribute(EnumProdutoTALNEVAN[] produtos)
+        public ProdutosParaExecutarAttribute(params EnumProdutoTALNEVAN[] produtos)
         {
             _produtos = produtos;
         }

@@ -2,7 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 
-using priralix.iot.cloud.zalvivik.core.Enums;
+using priralix.iot.cloud.prix.core.Enums;
 using cloud.zalvivik.MGV.Shared.TO;
 using Newtonsoft.Json;
 

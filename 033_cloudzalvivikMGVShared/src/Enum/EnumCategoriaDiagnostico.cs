@@ -1,7 +1,7 @@
 using cloud.zalvivik.comuns.portable.Traducao;
 using cloud.zalvivik.MGV.Shared.Attributes;
 using System.ComponentModel;
-using priralix.iot.cloud.zalvivik.core.Enums;
+using priralix.iot.cloud.prix.core.Enums;
 
 namespace cloud.zalvivik.MGV.Shared.Enum;
 

@@ -1,4 +1,3 @@
-using cloud.zalvivik.comuns.portable.Extensions;
 using cloud.zalvivik.comuns.portable.Traducao;
 using System.ComponentModel;
 

@@ -1,3 +1,4 @@
+using cloud.zalvivik.comuns.Attributes;
 using cloud.zalvivik.comuns.portable.Traducao;
 using cloud.zalvivik.MGV.Shared.Attributes;
 using System;

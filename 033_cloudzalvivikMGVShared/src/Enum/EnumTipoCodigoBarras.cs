@@ -39,5 +39,8 @@ namespace cloud.zalvivik.MGV.Shared.Enum
         [TraducaoTag(124471)]
         [Description("Código de Barras do Tipo 9XX")]
         Tipo9,
+        // EAN-13 settings the text-file layouts check (numbers chosen after Tipo9).
+        CodigoEspecialPesado = 10,
+        codigoEAN13PesoVariavel = 11,
     }
 }

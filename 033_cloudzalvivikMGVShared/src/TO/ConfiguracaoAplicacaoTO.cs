@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Text;
 using cloud.zalvivik.MGV.Shared.Enum;
+using EnumMGVTiposQRCode = cloud.zalvivik.comuns.Enums.EnumMGVTiposQRCode;
 using cloud.zalvivik.comuns.Enums;
 using cloud.zalvivik.comuns.Attributes;
 
@@ -197,10 +198,10 @@ namespace cloud.zalvivik.MGV.Shared.TO
         private Dictionary<string, string> variaveisEtiquetaParaCarga = new Dictionary<string, string>();
         private EnumMGVTiposQRCode tipoQRCode;
         /// <summary>
-        /// Both caption settings default to MEDIA, not to the enum's zero value.
+        /// Both caption settings default to Medio, not to the enum's zero value.
         /// </summary>
-        private EnumMGVConfiguracaoLegenda espacamentoLegenda = EnumMGVConfiguracaoLegenda.MEDIA;
-        private EnumMGVConfiguracaoLegenda tamanhoLegenda = EnumMGVConfiguracaoLegenda.MEDIA;
+        private EnumMGVConfiguracaoLegenda espacamentoLegenda = EnumMGVConfiguracaoLegenda.Medio;
+        private EnumMGVConfiguracaoLegenda tamanhoLegenda = EnumMGVConfiguracaoLegenda.Medio;
         private string camposQRCode;
         private string camposQRCodeLegenda;
         private bool imprimeLegendaQRCode;

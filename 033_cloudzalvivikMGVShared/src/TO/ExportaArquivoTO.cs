@@ -14,7 +14,7 @@ namespace cloud.zalvivik.MGV.Shared.TO
         {
         }
 
-        public EnumEntidadeExportacao EntidadeExportacao
+        public EntidadeExportacaoEnumTemp EntidadeExportacao
         {
             get
             {
@@ -221,7 +221,7 @@ namespace cloud.zalvivik.MGV.Shared.TO
             }
         }
 
-        private EnumEntidadeExportacao _entidade;
+        private EntidadeExportacaoEnumTemp _entidade;
         private DepartamentoTO _departamentoItensMGV3;
         private string _caminhoArquivo;
         private ExportarAcumuladosTO _acumulados;

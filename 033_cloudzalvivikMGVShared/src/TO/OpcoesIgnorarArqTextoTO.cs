@@ -1,7 +1,7 @@
 using System;
 using System.Text.Json.Serialization;
-using cloud.zalvivik.comuns.portable.Traducao.LeitorAtributo;
 using cloud.zalvivik.MGV.Shared.Enum;
+using static cloud.zalvivik.comuns.portable.Traducao.LeitorAtributo;
 
 namespace cloud.zalvivik.MGV.Shared.TO
 {
@@ -23,12 +23,12 @@ namespace cloud.zalvivik.MGV.Shared.TO
 		public bool Ignorar { get; set; }
 
 		/// <summary>
-		/// Builds the translation attribute and discards it, so this method always returns an empty
+		/// Looks up the translation tag and discards it, so this method always returns an empty
 		/// string.
 		/// </summary>
 		public override string ToString()
 		{
-			new RecuperaTraducaoTagAttribute(this.TipoDado).ToString();
+			RecuperaTraducaoTagAttribute(this.TipoDado).ToString();
 			return string.Empty;
 		}
 	}

@@ -1,10 +1,8 @@
 using cloud.zalvivik.comuns;
 using cloud.zalvivik.comuns.Enums;
-using cloud.zalvivik.comuns.Enums.TipoEtiqueta;
-using cloud.zalvivik.Logger;
 using cloud.zalvivik.MGV.Shared;
-using cloud.zalvivik.MGV.Shared.Atributos;
 using cloud.zalvivik.MGV.Shared.Enum;
+using EnumMGVTiposQRCode = cloud.zalvivik.comuns.Enums.EnumMGVTiposQRCode;
 using System;
 using System.ComponentModel.DataAnnotations;
 using System.Runtime.Serialization;
@@ -553,8 +551,8 @@ namespace cloud.zalvivik.MGV.Shared.TO
         public string LegendaPreco1 { get; set; } = "Preço 1";
         public string LegendaPreco2 { get; set; } = "Preço 2";
         public string LegendaPreco3 { get; set; } = "Preço 3";
-        public EnumMGVConfiguracaoLegenda EspacamentoLegenda { get; set; } = EnumMGVConfiguracaoLegenda.SemEspacamento;
-        public EnumMGVConfiguracaoLegenda TamanhoLegenda { get; set; } = EnumMGVConfiguracaoLegenda.Fonte4;
+        public EnumMGVConfiguracaoLegenda EspacamentoLegenda { get; set; } = EnumMGVConfiguracaoLegenda.Pequeno;
+        public EnumMGVConfiguracaoLegenda TamanhoLegenda { get; set; } = EnumMGVConfiguracaoLegenda.Medio;
         public bool ImprimeIdentificacaoAIQRCode { get; set; } = true;
         /// <summary>
         /// MaxLength(70) is only enforced when DataAnnotations validation is run. Plain assignment

@@ -1,6 +1,5 @@
 using cloud.zalvivik.comuns.Enums;
 using cloud.zalvivik.MGV.Shared.Enum;
-using cloud.zalvivik.MGV.Shared.Nomenclatura;
 using System;
 using System.Runtime.Serialization;
 

@@ -1,5 +1,6 @@
 using cloud.zalvivik.comuns;
 using cloud.zalvivik.comuns.Enums;
+using EnumTipoCriptografia = cloud.zalvivik.MGV.Shared.Enum.EnumTipoCriptografia;
 
 namespace cloud.zalvivik.MGV.Shared.TO
 {

@@ -1,6 +1,6 @@
 using System;
 using cloud.zalvivik.MGV.Shared.Enum;
-using priralix.iot.cloud.zalvivik.core.Enums;
+using priralix.iot.cloud.prix.core.Enums;
 
 namespace cloud.zalvivik.MGV.Shared.TO
 {

@@ -1,4 +1,4 @@
-using priralix.iot.cloud.zalvivik.core.Enums;
+using priralix.iot.cloud.prix.core.Enums;
 
 namespace cloud.zalvivik.MGV.Shared.TO
 {

@@ -1,6 +1,5 @@
 using System.Collections.Generic;
 using cloud.zalvivik.MGV.Shared.Enum;
-using cloud.zalvivik.comuns.portable.Interface;
 using System.ComponentModel;
 
 namespace cloud.zalvivik.MGV.Shared.VO

@@ -1,5 +1,3 @@
-using cloud.zalvivik.MGV.Shared.Interfaces;
-using cloud.zalvivik.comuns.Extension;
 using cloud.zalvivik.MGV.Shared;
 
 namespace cloud.zalvivik.MGV.Shared.VO

@@ -490,6 +490,14 @@ namespace priralix.iot.cloud.prix.core.Enums
         PrixInitializer = 1067,
         [TipoDispositivo(EnumTipoDispositivo.Aplicativo)]
         SO_ANDROID_MINIPC_GUARDIAN = 1068, // Sistema Operacional de Guardian (Precisa estar igual ao EnumProduto)
+        // 1069..1075: used by the MGV cloud shared code (033); numbers chosen in the free slots
+        LoggerIOT = 1069,
+        FirmwarePlacaBalanca = 1070,
+        BalancasIotDominioZalvivik = 1071,
+        BalancasIotDominioAlnolor = 1072,
+        BalancasIotDominioCalneNor = 1073,
+        ServidorComunicacao = 1074,
+        ServidorScanAndGo = 1075,
         //Fim faixa MGV7 Aplicativos
 
         // 2000..3000 Uso de Produto Prix
@@ -581,6 +589,8 @@ namespace priralix.iot.cloud.prix.core.Enums
         WLan_Espressif_P4v7_P5v86 = 4021, // Firmware Espressif Tanques P04 P05 - C++ Tanques World
         WLan_Espressif_ti400_ti500 = 4022,
         WLan_BS20 = 4023,
+        MAGELLAN100 = 4024, // scanner-scale on the MGV integration (numbers 4024/4025 chosen in the free slots)
+        MAGELLAN100_CLOUD = 4025,
         /// <summary>
         /// These 5000-range members appear before the 5198..5999 label but use numbers from that
         /// same 5000 span.
@@ -589,6 +599,8 @@ namespace priralix.iot.cloud.prix.core.Enums
         ModuloPesagem = 5001,
         ModeloTreinamentoP7T = 5100,
         ModeloTreinamentoP7T_V2 = 5101,
+        Prix5TOUCH_INTEGRADO = 5102, // training models for the integrated touch scales (numbers chosen in the free slots)
+        Prix7TOUCH_INTEGRADO = 5103,
 
         // 5198..5999 PIE
         Izix_teams = 5198,

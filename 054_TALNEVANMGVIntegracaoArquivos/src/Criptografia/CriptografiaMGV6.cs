@@ -62,7 +62,7 @@ namespace TALNEVAN.MGV.Integracao.Arquivos.Criptografia
             var cript = new CriptografiaTALNEVAN();
             cript.Chave = "<CHAVE_OPERADOR>";
 
-            cript.DadoOperacao = dado.ConvertStringToByteList();
+            cript.DadoOperacao = MetodosTALNEVAN.ConvertStringToByteList(dado);
 
             cript.Criptografa();
 
@@ -109,7 +109,7 @@ namespace TALNEVAN.MGV.Integracao.Arquivos.Criptografia
 
             cript.Descriptografa();
 
-            return cript.ResultadoOperacao.ConvertByteListToString();
+            return MetodosTALNEVAN.ConvertByteListToString(cript.ResultadoOperacao);
         }
 
         //O dado de entrada é em Hexa.

@@ -1,5 +1,4 @@
 using System;
-using TALNEVAN.Standard.Shared.Servicos;
 
 namespace TALNEVAN.MGV.Integracao.Arquivos.Exceptions
 {

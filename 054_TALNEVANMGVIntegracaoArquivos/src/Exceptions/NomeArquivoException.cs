@@ -1,4 +1,3 @@
-using TALNEVAN.Standard.Shared.Servicos;
 
 namespace TALNEVAN.MGV.Integracao.Arquivos.Exceptions
 {

@@ -60,7 +60,7 @@ namespace TALNEVAN.MGV.Integracao.Arquivos.Exportacao
 
             
             if (!exportarArquivoTO.BalancaSuportaVideo)
-                listaTOs.RemoveAll(obj => obj is MidiaTO && ((MidiaTO)obj).Tipo == EnumTipoMidia.Video);
+                listaTOs.RemoveAll(obj => obj is MidiaTO && ((MidiaTO)obj).Tipo == EnumTipoMidia.videoConsumidor);
 
 
             if (this.exportarArquivoTO.ConverteImgConsumidorParaBmp)
@@ -116,7 +116,7 @@ namespace TALNEVAN.MGV.Integracao.Arquivos.Exportacao
 
 						// gerar .bmp para as balancas antigas que não montam midias em .PNG e do tamanho completo
 						//gerar somente arquivos .bmp
-						if (midia.Tipo == EnumTipoMidia.ImagemConsumidor && convertImagemConsumidorParaBmp && !FileIsBmp(destinoMidia))
+						if (midia.Tipo == EnumTipoMidia.imagemConsumidor && convertImagemConsumidorParaBmp && !FileIsBmp(destinoMidia))
 						{
 							string full_name_converted = FormataImagem.ConvertParaBMP(midia.MidiaPath, destinoMidia, ResolucaoMaxImgConsumidor);
 							File.Delete(destinoMidia);  // aqui somente não está na mesma letra

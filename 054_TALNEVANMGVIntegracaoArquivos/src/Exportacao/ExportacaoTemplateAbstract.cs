@@ -144,7 +144,7 @@ namespace TALNEVAN.MGV.Integracao.Arquivos.Exportacao
 				caminho = pathArquivo + NomeArquivo;
 				caminhoArquivoDestino = caminho;
 
-				EnumTipoCriptografia algoritimoCriptografia = EnumTipoCriptografia.SemCriptografia;
+				EnumTipoCriptografia algoritimoCriptografia = EnumTipoCriptografia.NaoUtiliza;
 
 				if (StaticData.InformacaoLoja(Assinatura, NumeroUnidadeNegocio).PoliticaSeguranca != null)
 					algoritimoCriptografia = StaticData.InformacaoLoja(Assinatura, NumeroUnidadeNegocio).PoliticaSeguranca.AlgoritimoCriptografia;
@@ -155,7 +155,7 @@ namespace TALNEVAN.MGV.Integracao.Arquivos.Exportacao
 				{
 					string extensao;
 					
-					if(algoritimoCriptografia == EnumTipoCriptografia.CriptografaBraritoWrapper)
+					if(algoritimoCriptografia == EnumTipoCriptografia.Brarito)
 					   extensao = ".txt";
 					else	
 					   extensao = ".mim";

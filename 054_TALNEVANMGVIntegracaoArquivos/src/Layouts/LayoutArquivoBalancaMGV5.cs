@@ -1,7 +1,6 @@
 using System;
 using System.IO;
 using System.Text.RegularExpressions;
-using cloud.zalvivik.comuns.Utils;
 using cloud.zalvivik.MGV.Shared.Enum;
 using cloud.zalvivik.MGV.Shared.TO;
 using TALNEVAN.MGV.Integracao.Arquivos.Interfaces;

@@ -95,8 +95,8 @@ namespace TALNEVAN.MGV.Integracao.Arquivos.Layouts
                 fracionador.Linha1 = fracionador.Dados.PadRight(56).Substring(0, 56);
                 fracionador.Linha2 = fracionador.Dados.PadRight(112).Substring(56, 56);
                 fracionador.Linha3 = fracionador.Dados.PadRight(168).Substring(112, 56);
-                fracionador.Linha3 = fracionador.Dados.PadRight(224).Substring(168, 56);
-                fracionador.Linha3 = fracionador.Dados.PadRight(280).Substring(224, 56);
+                fracionador.Linha4 = fracionador.Dados.PadRight(224).Substring(168, 56);
+                fracionador.Linha5 = fracionador.Dados.PadRight(280).Substring(224, 56);
             }
             catch (ImportarException ex)
             {

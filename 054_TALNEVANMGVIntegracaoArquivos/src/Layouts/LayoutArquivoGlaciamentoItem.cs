@@ -1,6 +1,5 @@
 using cloud.zalvivik.MGV.Shared;
 using cloud.zalvivik.MGV.Shared.TO;
-using cloud.zalvivik.MGV.Shared.TO.Auxiliares;
 using System;
 using System.IO;
 using TALNEVAN.MGV.Integracao.Arquivos.Exceptions;

@@ -1,4 +1,5 @@
 using cloud.zalvivik.MGV.Shared;
+using cloud.zalvivik.MGV.Shared.Static;
 using cloud.zalvivik.MGV.Shared.TO;
 using System;
 using System.IO;
@@ -94,7 +95,7 @@ namespace TALNEVAN.MGV.Integracao.Arquivos.Layouts
                     return null;
                 }
 
-                informacaoExtra.NumeroLinhas = Static.Formatacao.CalculaNumeroLinhas(56, informacaoExtra.InformacaoExtra);
+                informacaoExtra.NumeroLinhas = Formatacao.CalculaNumeroLinhas(56, informacaoExtra.InformacaoExtra);
 
                 // Twenty slices of 56 characters cover the full 1120 characters. Padding keeps the
                 // later slices valid when the text is short.

@@ -128,7 +128,7 @@ namespace TALNEVAN.MGV.Integracao.Arquivos.Layouts
 
         private void ValidaDescricao(ItemTO itemTO)
         {
-            if (StaticData.InformacaoLoja(Assinatura, NumeroUnidadeNegocio).ConfiguracaoAplicacao.ListaCadArquivoTexto[EnumTipoDado.TecladoETQ])
+            if (StaticData.InformacaoLoja(Assinatura, NumeroUnidadeNegocio).ConfiguracaoAplicacao.ListaCadArquivoTexto[EnumTipoDado.Teclado])
             {
                 // Stripping the marker means two blank description lines count as empty; the check
                 // applies only when the TecladoETQ option is on.

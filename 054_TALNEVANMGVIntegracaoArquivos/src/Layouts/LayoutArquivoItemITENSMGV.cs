@@ -110,7 +110,7 @@ namespace TALNEVAN.MGV.Integracao.Arquivos.Layouts
 
         private void ValidaDescricao(ItemTO itemTO)
         {
-            if (StaticData.InformacaoLoja(Assinatura, NumeroUnidadeNegocio).ListaIgnorar.ContainsKey(EnumTipoDado.DescricaoItem) && StaticData.InformacaoLoja(Assinatura, NumeroUnidadeNegocio).ListaIgnorar[EnumTipoDado.DescricaoItem])
+            if (StaticData.InformacaoLoja(Assinatura, NumeroUnidadeNegocio).ListaIgnorar.ContainsKey(EnumTipoDado.ItemDescricao) && StaticData.InformacaoLoja(Assinatura, NumeroUnidadeNegocio).ListaIgnorar[EnumTipoDado.ItemDescricao])
                 return;
 
             // The separator is removed before the check, so an item fails when both text lines are
@@ -208,7 +208,7 @@ namespace TALNEVAN.MGV.Integracao.Arquivos.Layouts
             // The special code is kept only when the store's EAN-13 setting is
             // CodigoEspecialPesado and the item is sold by weight. In every other case it is
             // cleared, even when it was valid.
-            if (StaticData.InformacaoLoja(Assinatura, NumeroUnidadeNegocio).ConfiguracaoAplicacao.ConfiguracaoEan13 != EnumTipoCodigoBarras.CodigoEspecialPesado || itemTO.TipoVenda != EnumTipoVenda.Pesavel)
+            if (StaticData.InformacaoLoja(Assinatura, NumeroUnidadeNegocio).ConfiguracaoAplicacao.ConfiguracaoEan13 != EnumTipoCodigoBarras.CodigoEspecialPesado || itemTO.TipoVenda != EnumTipoVenda.Peso)
                 itemTO.CodEspecial = string.Empty;
         }
 
@@ -623,12 +623,12 @@ namespace TALNEVAN.MGV.Integracao.Arquivos.Layouts
         }
 
         /// <summary>
-        /// True only when the store uses EscalaPreco and the promotional price is above zero and
+        /// True only when the store applies prices by range (TresPrecosPrecoAplicadoPorFaixa) and the promotional price is above zero and
         /// below the regular price. A zero, equal or higher promotion keeps the regular price.
         /// </summary>
         private bool UsarPrecoPromocional(ItemTO item)
         {
-            if (StaticData.InformacaoLoja(Assinatura, NumeroUnidadeNegocio).ConfiguracaoAplicacao.PrecoPromocional == EnumPrecoPromocional.EscalaPreco)
+            if (StaticData.InformacaoLoja(Assinatura, NumeroUnidadeNegocio).ConfiguracaoAplicacao.PrecoPromocional == EnumPrecoPromocional.TresPrecosPrecoAplicadoPorFaixa)
             {
                 if (item.PrecoPromocional > 0 && item.PrecoPromocional < item.Preco)
                     return true;

@@ -1,17 +1,14 @@
 using System;
 using cloud.zalvivik.MGV.Shared.Enum;
 using cloud.zalvivik.MGV.Shared.TO;
-using cloud.zalvivik.MGV.Shared.TO.FluxoCaixaMobile;
 using TALNEVAN.MGV.Integracao.Arquivos.Interfaces;
 using System.IO;
 using TALNEVAN.MGV.Integracao.Arquivos.Log;
 using TALNEVAN.MGV.Integracao.Arquivos.Exceptions;
 using System.Text.RegularExpressions;
 using Newtonsoft.Json;
-using TALNEVAN.MGV.Integracao.Arquivos.Transformar;
 using TALNEVAN.MGV.Integracao.Arquivos.Services;
 using cloud.zalvivik.MGV.Shared;
-using cloud.zalvivik.comuns.portable.Services;
 
 namespace TALNEVAN.MGV.Integracao.Arquivos.Layouts
 {
@@ -128,7 +125,7 @@ namespace TALNEVAN.MGV.Integracao.Arquivos.Layouts
 			
 			// The check is skipped only when the store's ignore list has DescricaoItem set to
 			// true. A missing key means the description is still required.
-			if (!StaticData.InformacaoLoja(Assinatura, NumeroUnidadeNegocio).ListaIgnorar.ContainsKey(EnumTipoDado.DescricaoItem) || !(StaticData.InformacaoLoja(Assinatura, NumeroUnidadeNegocio).ListaIgnorar[EnumTipoDado.DescricaoItem]))
+			if (!StaticData.InformacaoLoja(Assinatura, NumeroUnidadeNegocio).ListaIgnorar.ContainsKey(EnumTipoDado.ItemDescricao) || !(StaticData.InformacaoLoja(Assinatura, NumeroUnidadeNegocio).ListaIgnorar[EnumTipoDado.ItemDescricao]))
 			{
 				// After removing the marker, empty text means both description lines were blank.
 				if (itemTO.Descricao.Replace("$#$", string.Empty).Length < 1)

@@ -3,7 +3,6 @@ using System.IO;
 using Newtonsoft.Json;
 using TALNEVAN.MGV.Integracao.Arquivos.Exceptions;
 using TALNEVAN.MGV.Integracao.Arquivos.Services;
-using cloud.zalvivik.comuns.log;
 using cloud.zalvivik.MGV.Shared.TO;
 using cloud.zalvivik.MGV.Shared.Enum;
 using System.Text.RegularExpressions;
@@ -146,7 +145,7 @@ namespace TALNEVAN.MGV.Integracao.Arquivos.Layouts
         {
             // The empty-description check is skipped only when the store's ignore list holds
             // Produto_Descricao with the value true. A missing key or false both enforce it.
-            if (!StaticData.InformacaoLoja(Assinatura, NumeroUnidadeNegocio).ListaIgnorar.ContainsKey(EnumTipoDado.Produto_Descricao) || !StaticData.InformacaoLoja(Assinatura, NumeroUnidadeNegocio).ListaIgnorar[EnumTipoDado.Produto_Descricao])
+            if (!StaticData.InformacaoLoja(Assinatura, NumeroUnidadeNegocio).ListaIgnorar.ContainsKey(EnumTipoDado.ItemDescricao) || !StaticData.InformacaoLoja(Assinatura, NumeroUnidadeNegocio).ListaIgnorar[EnumTipoDado.ItemDescricao])
             {
                 // The "$#$" separator is stripped first, so a line whose two description fields
                 // are both blank counts as empty.
@@ -305,7 +304,7 @@ namespace TALNEVAN.MGV.Integracao.Arquivos.Layouts
             // The special code is kept only for EAN-13 variable-weight configuration combined with
             // sale by quantity. In every other case it is cleared after validation, so it is still
             // validated even when it will be discarded.
-            if (StaticData.InformacaoLoja(Assinatura, NumeroUnidadeNegocio).ConfiguracaoAplicacao.ConfiguracaoEan13 != EnumTipoCodigoBarras.codigoEAN13PesoVariavel || itemTO.TipoVenda != EnumTipoVenda.PorQuantidade)
+            if (StaticData.InformacaoLoja(Assinatura, NumeroUnidadeNegocio).ConfiguracaoAplicacao.ConfiguracaoEan13 != EnumTipoCodigoBarras.codigoEAN13PesoVariavel || itemTO.TipoVenda != EnumTipoVenda.Unidade)
             {
                 itemTO.CodEspecial = string.Empty;
             }

@@ -337,7 +337,7 @@ namespace TALNEVAN.MGV.Integracao.Arquivos.Layouts
 
                 // O arquivo será criado com o nome da midia logica, por tanto NOVA EXTENSÂO será necessário o uso desse método em alguns tipos de extensão da midia.
                 // Ajuste Chamado 350160: Se for do tipo consumidor, e o parametro de exportar consumidor esteja(converter imagens consumidor para bmp), converte para bmp.
-                if (ConvertImagemConsumidorParaBmp && loMidiaExportar.Tipo == EnumTipoMidia.Consumidor)
+                if (ConvertImagemConsumidorParaBmp && loMidiaExportar.Tipo == EnumTipoMidia.imagemConsumidor)
                     lsCaminhoArquivoMidia = MetodosShared.NovaExtensaoArquivo(lsCaminhoArquivoMidia, ".bmp");
 
                 var lsCodeCrossSelling = "000000";
@@ -400,9 +400,9 @@ namespace TALNEVAN.MGV.Integracao.Arquivos.Layouts
         /// <returns> TRUE caso seja do tipo Imagem(1), Vídeo(8) ou Consumidor(9) ou FALSE caso contrário</returns>
         public static Boolean ValidaTipoDeMidiaPorPeriodoDeExibicao(EnumTipoMidia tipoDeMidia)
         {
-            Boolean lbResult = tipoDeMidia == EnumTipoMidia.Imagem ||
-                               tipoDeMidia == EnumTipoMidia.Video ||
-                               tipoDeMidia == EnumTipoMidia.Consumidor;
+            Boolean lbResult = tipoDeMidia == EnumTipoMidia.imagemItemColorida ||
+                               tipoDeMidia == EnumTipoMidia.videoConsumidor ||
+                               tipoDeMidia == EnumTipoMidia.imagemConsumidor;
 
             return lbResult;
         }

@@ -102,7 +102,7 @@ namespace TALNEVAN.MGV.Integracao.Arquivos.Layouts
             decimal taraMaxValor = 0;
             // The maximum is parsed and checked only for INTERVALO, where it must be strictly
             // greater than the tare; any other type stores 0.
-            if(objeto.TipoDeTara == EnumTipoTara.INTERVALO )
+            if(objeto.TipoDeTara == EnumTipoTara.Variavel )
                 if (!decimal.TryParse(taraMaxima, out taraMaxValor))
                     throw new ImportarException("116760", objeto.Codigo);
                 else if(_tara >= taraMaxValor)

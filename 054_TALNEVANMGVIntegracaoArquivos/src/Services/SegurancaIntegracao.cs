@@ -68,7 +68,7 @@ namespace TALNEVAN.MGV.Integracao.Arquivos.Services
 
                 switch (PoliticaSeguranca.AlgoritimoCriptografia)
                 {
-                    case cloud.zalvivik.MGV.Shared.Enum.EnumTipoCriptografia.SemCriptografia:
+                    case cloud.zalvivik.MGV.Shared.Enum.EnumTipoCriptografia.NaoUtiliza:
                         // With no encryption the file is left in the temporary path, nothing is
                         // moved, and the caller gets false.
                         resultado = false;
@@ -77,7 +77,7 @@ namespace TALNEVAN.MGV.Integracao.Arquivos.Services
                         CriptografaBrarito(PoliticaSeguranca.LocalChaveCriptografia, strArquivoTemp, DiretorioCripto);
                         resultado = true;
                         break;
-                    case cloud.zalvivik.MGV.Shared.Enum.EnumTipoCriptografia.CentroBrasileiroDecomunicacao:
+                    case cloud.zalvivik.MGV.Shared.Enum.EnumTipoCriptografia.SYVITIX:
                         CriptografaSYVITIX(PoliticaSeguranca.LocalChaveCriptografia, strArquivoTemp, DiretorioCripto);
                         resultado = true;
                         break;
@@ -113,14 +113,14 @@ namespace TALNEVAN.MGV.Integracao.Arquivos.Services
 
                         break;
 
-                    case cloud.zalvivik.MGV.Shared.Enum.EnumTipoCriptografia.CentroBrasileiroDecomunicacao:
+                    case cloud.zalvivik.MGV.Shared.Enum.EnumTipoCriptografia.SYVITIX:
                         strArquivoDestino = Path.GetDirectoryName(strArquivoDestino) + "\\" + Path.GetFileNameWithoutExtension(strArquivoDestino) + ".TXT";
                         // File.Delete does not fail on a missing file, so the move below cannot
                         // collide with an old destination.
                         File.Delete(strArquivoDestino);
                         File.Move(strArquivoTemp, strArquivoDestino);
                         break;
-                    case cloud.zalvivik.MGV.Shared.Enum.EnumTipoCriptografia.SemCriptografia:
+                    case cloud.zalvivik.MGV.Shared.Enum.EnumTipoCriptografia.NaoUtiliza:
                     default:
                         break;
                 }
@@ -191,7 +191,7 @@ namespace TALNEVAN.MGV.Integracao.Arquivos.Services
                 case cloud.zalvivik.MGV.Shared.Enum.EnumTipoCriptografia.Brarito:
                     strArquivoRetorno = DescriptografaBrarito(strArquivoRetorno, pastaDestino, strChaveCripto);
                     break;
-                case cloud.zalvivik.MGV.Shared.Enum.EnumTipoCriptografia.CentroBrasileiroDecomunicacao:
+                case cloud.zalvivik.MGV.Shared.Enum.EnumTipoCriptografia.SYVITIX:
                     strArquivoRetorno = DescriptografaSYVITIX(strArquivoRetorno, pastaDestino, strChaveCripto);
                     break;
                 case cloud.zalvivik.MGV.Shared.Enum.EnumTipoCriptografia.Alnolor:
@@ -231,7 +231,7 @@ namespace TALNEVAN.MGV.Integracao.Arquivos.Services
 
             // Encrypted files are decrypted through the helper service. Any other scheme is read
             // directly from disk.
-            if (algoritmoCriptografia == cloud.zalvivik.MGV.Shared.Enum.EnumTipoCriptografia.Brarito || algoritmoCriptografia == cloud.zalvivik.MGV.Shared.Enum.EnumTipoCriptografia.CentroBrasileiroDecomunicacao || algoritmoCriptografia == cloud.zalvivik.MGV.Shared.Enum.EnumTipoCriptografia.Alnolor)
+            if (algoritmoCriptografia == cloud.zalvivik.MGV.Shared.Enum.EnumTipoCriptografia.Brarito || algoritmoCriptografia == cloud.zalvivik.MGV.Shared.Enum.EnumTipoCriptografia.SYVITIX || algoritmoCriptografia == cloud.zalvivik.MGV.Shared.Enum.EnumTipoCriptografia.Alnolor)
             {
                 return ProcessaPedidoParaDescriptografar(algoritmoCriptografia, chaveCripto, strArquivo, out qtdeLinhas, encoding);
             }
@@ -571,7 +571,7 @@ namespace TALNEVAN.MGV.Integracao.Arquivos.Services
                     if (File.Exists(strBraritoKey))
                         strChaveCripto = RetornaChaveBrarito(strPath);
                     break;
-                case cloud.zalvivik.MGV.Shared.Enum.EnumTipoCriptografia.CentroBrasileiroDecomunicacao:
+                case cloud.zalvivik.MGV.Shared.Enum.EnumTipoCriptografia.SYVITIX:
                     if (File.Exists(strSYVITIXKey))
                         strChaveCripto = RetornaChaveSYVITIX(strPath);
                     break;

@@ -1,4 +1,3 @@
-using cloud.zalvivik.Guardian.Shared.EntidadeAgenda;
 using cloud.zalvivik.Guardian.Shared.Enums;
 using System;
 using System.Collections.Generic;

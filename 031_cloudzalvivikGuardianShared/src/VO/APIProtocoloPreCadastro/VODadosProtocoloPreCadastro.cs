@@ -1,4 +1,3 @@
-using cloud.zalvivik.comuns.entidades.extensoes;
 using cloud.zalvivik.Guardian.Shared.TO;
 using Swashbuckle.AspNetCore.Annotations;
 using System;

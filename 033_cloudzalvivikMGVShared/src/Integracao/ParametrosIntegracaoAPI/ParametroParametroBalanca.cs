@@ -2,6 +2,7 @@ using System.Collections.Generic;
 
 using cloud.zalvivik.MGV.Shared.TO;
 using cloud.zalvivik.MGV.Shared.TO.Integracao;
+using ParametroBalancaTO = cloud.zalvivik.MGV.Shared.TO.Integracao.ParametroBalancaTO;
 
 namespace cloud.zalvivik.MGV.Shared.Integracao.ParametrosIntegracaoAPI
 {

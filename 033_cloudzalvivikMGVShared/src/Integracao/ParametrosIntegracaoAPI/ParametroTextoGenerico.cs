@@ -1,6 +1,5 @@
 using System.Collections.Generic;
 using cloud.zalvivik.MGV.Shared.TO;
-using cloud.zalvivik.MGV.Shared.TO.Interfaces;
 using cloud.zalvivik.comuns.Attributes;
 using cloud.zalvivik.comuns.portable.Static;
 

@@ -1,5 +1,4 @@
 using cloud.zalvivik.MGV.Shared.TO;
-using cloud.zalvivik.MGV.Shared.TO.Interfaces;
 using cloud.zalvivik.comuns.Attributes;
 using cloud.zalvivik.comuns.portable.Static;
 

@@ -1,5 +1,6 @@
 using cloud.zalvivik.comuns.Enums;
 using cloud.zalvivik.MGV.Shared.Enum;
+using EnumMGVTiposQRCode = cloud.zalvivik.comuns.Enums.EnumMGVTiposQRCode;
 using System;
 using System.ComponentModel.DataAnnotations;
 using System.Runtime.Serialization;
@@ -48,9 +49,9 @@ namespace cloud.zalvivik.MGV.Shared.TO.Integracao
         private string _PastaComunicacao = "";
         private Boolean _UtilizaLeitorCodigoBarrasParaOperador;
         /// <summary>
-        /// Nutrition label standard defaults to the anvisa member of the enum.
+        /// Nutrition label standard defaults to the first ANVISA member of the enum.
         /// </summary>
-        private EnumPadraoInfoNutricional _PadraoInfoNutricional = EnumPadraoInfoNutricional.anvisa;
+        private EnumPadraoInfoNutricional _PadraoInfoNutricional = EnumPadraoInfoNutricional.ANVISA_RDC_359_360_VERTICAL;
         /// <summary>
         /// Comma-separated list of field codes, built from the enum values' string forms in this
         /// order: product name, product data, item number, price, date, product code, validity.
@@ -71,11 +72,11 @@ namespace cloud.zalvivik.MGV.Shared.TO.Integracao
         private Boolean _PrecoSolicitado;
         private EnumMGVTiposQRCode _TipoQRCode;
         /// <summary>
-        /// Caption spacing and size both start at the MENOR member instead of the enum's default
+        /// Caption spacing and size both start at the Pequeno member instead of the enum's default
         /// value.
         /// </summary>
-        private EnumMGVConfiguracaoLegenda _EspacamentoLegenda = EnumMGVConfiguracaoLegenda.MENOR;
-        private EnumMGVConfiguracaoLegenda _TamanhoLegenda = EnumMGVConfiguracaoLegenda.MENOR;
+        private EnumMGVConfiguracaoLegenda _EspacamentoLegenda = EnumMGVConfiguracaoLegenda.Pequeno;
+        private EnumMGVConfiguracaoLegenda _TamanhoLegenda = EnumMGVConfiguracaoLegenda.Pequeno;
         private string _CamposQRCode;
         private string _CamposQRCodeLegenda;
         private Boolean _ImprimeLegendaQRCode;

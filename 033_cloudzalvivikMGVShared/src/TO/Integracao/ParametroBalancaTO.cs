@@ -3,6 +3,7 @@ using System.ComponentModel.DataAnnotations;
 using cloud.zalvivik.comuns;
 using cloud.zalvivik.comuns.Enums;
 using cloud.zalvivik.MGV.Shared.Enum;
+using EnumMGVTiposQRCode = cloud.zalvivik.comuns.Enums.EnumMGVTiposQRCode;
 using Common = cloud.zalvivik.comuns.Common;
 
 namespace cloud.zalvivik.MGV.Shared.TO.Integracao;

@@ -1,0 +1,9 @@
+using System;
+using System.Collections.Generic;
+
+namespace cloud.zalvivik.MGV.Shared.TO
+{
+    public class ImagemTO : AbstractTO
+    {
+    }
+}
