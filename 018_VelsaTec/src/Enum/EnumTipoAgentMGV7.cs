@@ -5,5 +5,6 @@ namespace VelsaTec.Enum
     public enum EnumTipoAgentMGV7
     {
         Default,
+        VendaBalcao,
     }
 }

@@ -26,6 +26,8 @@ namespace cloud.zalvivik.comuns.portable.Enums
         /// </summary>
         [AcaoDefaultAgentIA("Categorize este prompt com base nos tópico(s) possívei(s)")]
         AgenteIADeterminarTopicos,
-        AgenteIAConfirmacaoUsuario
+        AgenteIAConfirmacaoUsuario,
+        SeletorDeAgentes,
+        GPTImage
     }
 }

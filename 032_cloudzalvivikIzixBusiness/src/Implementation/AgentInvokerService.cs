@@ -229,7 +229,7 @@ namespace cloud.zalvivik.Izix.Business.Implementation
                 maxNumberOfFunctions: 10,
                 loggerFactory: null,
                 options: null,
-                vectorStoreCollectionName: "functions");
+                collectionName: "functions");
 
             thread.AIContextProviders.Add(provider);
             // As the kernel.Plugins are comming exactly the same as the provided functions, the

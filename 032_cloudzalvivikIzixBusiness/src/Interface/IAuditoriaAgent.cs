@@ -4,7 +4,7 @@ using cloud.zalvivik.Izix.Business.Memory.Model;
 using cloud.zalvivik.Izix.Business.Implementation.Model;
 using Microsoft.SemanticKernel;
 using cloud.zalvivik.comuns.portable.Enums;
-using priralix.iot.cloud.zalvivik.core.Enums;
+using priralix.iot.cloud.prix.core.Enums;
 
 namespace cloud.zalvivik.Izix.Business.Interface
 {

@@ -43,7 +43,7 @@ Importante:
                 retrys = 1;
             try
             {
-                int maxRetries = retrys = 1;
+                int maxRetries = retrys;
                 int attempt = 0;
                 bool success = false;
                 ChatMessageContent result = null;

@@ -239,11 +239,11 @@ namespace cloud.zalvivik.Izix.Business.SharedAgentes
 		{
 			switch (resolucao)
 			{
-				case EnumGPTImage1Resolutions.Horizontal1536x1024:
+				case EnumGPTImage1Resolutions._1536x1024:
 					return "1536x1024";
-				case EnumGPTImage1Resolutions.Vertical1024x1536:
+				case EnumGPTImage1Resolutions._1024x1536:
 					return "1024x1536";
-				case EnumGPTImage1Resolutions.Square1024x1024:
+				case EnumGPTImage1Resolutions._1024x1024:
 				default:
 					return "1024x1024";
 			}

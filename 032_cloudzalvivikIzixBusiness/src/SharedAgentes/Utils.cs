@@ -2,6 +2,7 @@ using Microsoft.SemanticKernel;
 using Newtonsoft.Json;
 using OpenAI.Chat;
 using System;
+using ChatMessageContent = Microsoft.SemanticKernel.ChatMessageContent;
  
 namespace cloud.zalvivik.Izix.Business.SharedAgentes
 {

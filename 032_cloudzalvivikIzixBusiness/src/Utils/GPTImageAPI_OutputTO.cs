@@ -1,4 +1,3 @@
-using cloud.zalvivik.comuns.portable.Extensions;
 using Newtonsoft.Json;
 using System.Collections.Generic;
 

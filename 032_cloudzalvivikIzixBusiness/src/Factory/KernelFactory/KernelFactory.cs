@@ -4,7 +4,9 @@ using Microsoft.Extensions.DependencyInjection;
 using Microsoft.Extensions.Logging;
 using Microsoft.SemanticKernel;
 using Microsoft.SemanticKernel.Connectors.OpenAI;
+using System;
 using System.Diagnostics;
+using System.Net.Http;
 
 namespace cloud.zalvivik.Izix.Business.Factory.KernelFactory
 {
@@ -14,6 +16,7 @@ namespace cloud.zalvivik.Izix.Business.Factory.KernelFactory
     public class KernelFactory
     {
         private readonly IKernelBuilder _kernelBuilder;
+        private readonly HttpClient? _httpClient;
 
         /// <summary>
         /// Initializes a new instance of the KernelFactory class.
@@ -21,6 +24,20 @@ namespace cloud.zalvivik.Izix.Business.Factory.KernelFactory
         public KernelFactory()
         {
             _kernelBuilder = Kernel.CreateBuilder();
+        }
+
+        /// <summary>
+        /// The connectors use a client from the factory, or a new one when only the timeout is given;
+        /// with neither, their own default client.
+        /// </summary>
+        public KernelFactory(IHttpClientFactory? httpClientFactory, TimeSpan? timeout) : this()
+        {
+            if (httpClientFactory != null || timeout.HasValue)
+            {
+                _httpClient = httpClientFactory?.CreateClient() ?? new HttpClient();
+                if (timeout.HasValue)
+                    _httpClient.Timeout = timeout.Value;
+            }
         }
 
         /// <summary>
@@ -32,7 +49,7 @@ namespace cloud.zalvivik.Izix.Business.Factory.KernelFactory
         {
             // Uses Azure OpenAI, so CompletionsDeployment is a deployment name, not a model name.
             _kernelBuilder.AddAzureOpenAIChatCompletion(openAiSettings.CompletionsDeployment, openAiSettings.Endpoint, openAiSettings.Key,
-                apiVersion: openAiSettings.APIVersion
+                httpClient: _httpClient, apiVersion: openAiSettings.APIVersion
             );
             return this;
         }
@@ -46,7 +63,7 @@ namespace cloud.zalvivik.Izix.Business.Factory.KernelFactory
         {
             // Needed by the contextual function provider, which asks the kernel for an embedding
             // generator.
-            _kernelBuilder.AddAzureOpenAIEmbeddingGenerator(openAiSettings.EmbeddingsDeployment, openAiSettings.Endpoint, openAiSettings.Key);
+            _kernelBuilder.AddAzureOpenAIEmbeddingGenerator(openAiSettings.EmbeddingsDeployment, openAiSettings.Endpoint, openAiSettings.Key, httpClient: _httpClient);
             return this;
         }
 

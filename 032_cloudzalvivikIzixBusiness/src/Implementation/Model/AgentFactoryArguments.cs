@@ -1,6 +1,8 @@
 using System.Collections.Generic;
 using Microsoft.SemanticKernel;
 using cloud.zalvivik.Izix.Business.Interface;
+using cloud.zalvivik.comuns.portable.Enums;
+using priralix.iot.cloud.prix.core.Enums;
 
 namespace cloud.zalvivik.Izix.Business.Implementation.Model
 {
@@ -27,6 +29,33 @@ namespace cloud.zalvivik.Izix.Business.Implementation.Model
         public string? Produto { get; set; }
 
         public int IdUsuario { get; set; }
+
+        public string? DeviceID { get; set; }
+
+        public string? SharedKey { get; set; }
+
+        public int? IdAssinatura { get; set; }
+
+        public EnumProdutoTALNEVAN? ProdutoTALNEVAN { get; set; }
+
+        public string? Plataforma { get; set; }
+
+        public EnumLiberacaoAcessoAgenteIA? TipoLiberacao { get; set; }
+
+        public int? FuncionalidadeDeProdutoUtilizada { get; set; }
+
+        public int? FuncionalidadeFenleLorUtilizada { get; set; }
+
+        public string? GuidExecucaoAtual { get; set; }
+
+        public ISystemPromptRetriever? SystemPromptRetriever { get; set; }
+
+        public IAuditoriaAgent? AuditoriaAgent { get; set; }
+
+        /// <summary>
+        /// Agents the selector may choose from: id and description.
+        /// </summary>
+        public Dictionary<int, string>? AgentesDisponiveis { get; set; }
 
         public string IdentificadorUsuario
         {

@@ -12,13 +12,8 @@ namespace PRIRALIX.Izix.WindowsForms.UserControls
 {
     public partial class ChatControl : UserControl
     {
-        private string _javascript;
-        private string _imgLikeSVG;
-        private string _imgDislikeSVG;
-        private string _imgSourceDocumentPath;
-        private string[] _meses;
         private string _msgTrocaTopicosAutomatica = "A opção \\\"{0}\\\" do filtro de tópicos foi selecionada. Deseja continuar trocando ou gostaria de usar outra opção do filtro?";
-        private JsInterop _interop;
+        private JsInterop _interop = new JsInterop();
 
         public void Inicializar()
         {
@@ -34,6 +29,12 @@ namespace PRIRALIX.Izix.WindowsForms.UserControls
             {
                 InitializeWebViewAsync();
             }
+        }
+
+        public ChatControl()
+        {
+            this.Load += ChatControl2_Load;
+            InitializeComponent();
         }
 
         public ChatControl(string cssFile, string javascriptFile)

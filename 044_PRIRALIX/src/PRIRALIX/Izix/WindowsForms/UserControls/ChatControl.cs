@@ -1,5 +1,3 @@
-using CorrigeTextoAjustado;
-using ExtendedIOLib;
 using Microsoft.Web.WebView2.Core;
 using Microsoft.Web.WebView2.WinForms;
 using Newtonsoft.Json;
@@ -10,8 +8,6 @@ using System.ComponentModel;
 using System.IO;
 using System.Linq;
 using System.Windows.Forms;
-using PRIRALIX.Izix.WindowsForms.UserControls.Helpers;
-using PRIRALIX.Izix.WindowsForms.UserControls.Models.WebView2;
 
 namespace PRIRALIX.Izix.WindowsForms.UserControls
 {

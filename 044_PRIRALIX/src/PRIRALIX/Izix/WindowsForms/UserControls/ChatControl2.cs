@@ -7,55 +7,12 @@ using System.ComponentModel;
 using System.Net;
 using System.Threading.Tasks;
 using System.Windows.Forms;
-using PRIRALIX.Izix.WindowsForms.UserControls.Helpers;
 using Alnolor.Izix.WindowsForms.UI.TO;
 
 namespace PRIRALIX.Izix.WindowsForms.UserControls
 {
     public partial class ChatControl : UserControl
     {
-        #region Private variables 
-
-        private string _stringSelecione;
-        private string _imgBotImagePath;
-        private string _imgLikeSVG;
-        private string _imgDislikeSVG;
-        private string _imgSourceDocumentPath;
-        private string _imgSendPromptIconPath;
-        private string _imgLoadingPromptPath;
-        private string _imgLogotipoIzixDesignMaiorBase64;
-        private string _imgLogotipoIzixDesignMenorBase64;
-        private string _imgNovaConversaBase64;
-        private string _imgFiltroAtivo;
-        private string _imgFiltroNaoAtivo;
-        private string _imgAbrirFiltroExpandido;
-        private string _imgIdeiaPrompt;
-        private string _fontFamilySteelFishNormal;
-        private string _fontFamilyRubikItalic;
-        private string _fontFamilyExo2SemiBold;
-        private string _fontFamilyExo2Regular;
-        private string _fontFamilyRubikRegular;
-        private string[] _meses;
-        private string _txtBotaoIniciarNovaConversa;
-        private string _txtApagarConversa;
-        private string _txtMsgIzix;
-        private string _txtMsgBotBoasVindas;
-        private Dictionary<int, string> _traducoesMotivoDislike;
-        private string _stringBotaoFechar;
-        private string _stringBotaoEnviar;
-        private string _stringMensagemObrigatoria;
-        private string _stringMensagemTitulo;
-        private string _stringMensagemTituloSelection;
-        private string _stringMensagemTituloCampoObservacao;
-        private string _stringTituloModalConsultarFonteDeDados;
-        private string _stringConfirmacaoApagarMensagens;
-        private string _stringBotaoSim;
-        private string _stringBotaoNao;
-        private string _stringPlaceHolderTextArea;
-        private int _LimiteMaximoCaracteresInputUsuario;
-        private string _stringTituloAreaFiltro;
-
-        #endregion
 
         private string MontaHTMLInicial()
         {
@@ -586,7 +543,7 @@ namespace PRIRALIX.Izix.WindowsForms.UserControls
             await AdicionarMensagemNoWebBrowser(msgHtml);
         }
 
-        public async Task AddMessageBot(string mensage, string id, EnumTipoMensagemBot tipoMensagem, bool? avaliacao = null, bool ragUtilizado = true, bool functionCalling = false)
+        public async Task AddMessageBot(string mensage, string id, EnumTipoMensagemBot tipoMensagem = EnumTipoMensagemBot.Resposta, bool? avaliacao = null, bool ragUtilizado = true, bool functionCalling = false)
         {
             string msgHtml = MontaMsgIzix(mensage, id, tipoMensagem, avaliacao, ragUtilizado, functionCalling);
             await AdicionarMensagemNoWebBrowser(msgHtml);
