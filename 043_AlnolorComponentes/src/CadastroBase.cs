@@ -694,7 +694,7 @@ namespace Alnolor.Componentes
 		/// <param name="queryAlias_or_command">O comando SQL a ser executado</param>
 		/// <param name="parametros">Os Parâmetros (caso haja) a serem inseridos dinamicamente na string</param>
 		/// <returns>um inteiro positivo</returns>
-		protected int ExecutaComandoSQL(string queryAlias_or_command, SqlParameter[] parametros, bool confirmaTransacao = false, bool expoeExcecao = false)
+		protected int ExecutaComandoSQL(string queryAlias_or_command, SqlParameter[] parametros = null, bool confirmaTransacao = false, bool expoeExcecao = false)
 		{
 			UltimoErroOcorrido = null;
 			string query;

@@ -78,12 +78,12 @@ namespace Alnolor.Componentes
             return valor as byte[] ?? new byte[0];
         }
 
-        public static object NullAsDBNull(object valor)
+        public static object NullAsDBNull(this object valor)
         {
             return valor ?? DBNull.Value;
         }
 
-        public static object NullIntAsDBNull(int? valor)
+        public static object NullIntAsDBNull(this int? valor)
         {
             return valor.HasValue ? (object)valor.Value : DBNull.Value;
         }
@@ -93,17 +93,17 @@ namespace Alnolor.Componentes
             return valor == DBNull.Value ? null : valor;
         }
 
-        public static string DBNullAsString(object valor)
+        public static string DBNullAsString(this object valor)
         {
             return NullAsString(valor);
         }
 
-        public static int DBNullAsInt(object valor, int padrao = 0)
+        public static int DBNullAsInt(this object valor, int padrao = 0)
         {
             return TryConvert(valor, padrao);
         }
 
-        public static int? DBNullAsIntNullable(object valor)
+        public static int? DBNullAsIntNullable(this object valor)
         {
             if (valor == null || valor == DBNull.Value)
                 return null;
@@ -125,7 +125,7 @@ namespace Alnolor.Componentes
             return TryConvert(valor, padrao);
         }
 
-        public static bool DBNullAsBoolean(object valor)
+        public static bool DBNullAsBoolean(this object valor)
         {
             if (valor == null || valor == DBNull.Value)
                 return false;
@@ -140,12 +140,12 @@ namespace Alnolor.Componentes
             return texto.Equals("S", StringComparison.OrdinalIgnoreCase);
         }
 
-        public static DateTime DBNullAsDateTime(object valor)
+        public static DateTime DBNullAsDateTime(this object valor)
         {
             return valor == null || valor == DBNull.Value ? DateTime.MinValue : Convert.ToDateTime(valor);
         }
 
-        public static DateTime? DBNullAsDateTimeNullable(object valor)
+        public static DateTime? DBNullAsDateTimeNullable(this object valor)
         {
             return valor == null || valor == DBNull.Value ? (DateTime?)null : Convert.ToDateTime(valor);
         }
@@ -210,7 +210,7 @@ namespace Alnolor.Componentes
             return NullAsString(texto).PadRight(tamanho, caractere);
         }
 
-        public static string TruncString(string texto, int tamanho)
+        public static string TruncString(this string texto, int tamanho)
         {
             texto = NullAsString(texto);
             return texto.Length > tamanho ? texto.Substring(0, tamanho) : texto;

@@ -375,7 +375,7 @@ namespace Alnolor.Componentes
                             }
                         }
 
-                        else if ((line.Length == 2) && (line.ToUpper() == "FIM") && (sb.Length > 0))
+                        else if ((line.Length == 3) && (line.ToUpper() == "FIM") && (sb.Length > 0))
                         {
                             String sCmdSql = sb.ToString();
                             String sq = sb.ToString().ToUpper();

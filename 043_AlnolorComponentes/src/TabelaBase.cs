@@ -241,8 +241,9 @@ namespace Alnolor.Componentes
 
 
         /// <summary>
-        /// Fields are read from a public nested type named exactly "Dado" when one exists,
-        /// otherwise from the entity type itself.
+        /// Fields are read from a public nested type named exactly "Dado" (or "CAMPOS", as the
+        /// table classes of the BD_SQL files name it) when one exists, otherwise from the entity
+        /// type itself.
         /// </summary>
         public FieldInfo[] GetFieldsInfo()
         {
@@ -252,7 +253,7 @@ namespace Alnolor.Componentes
              */
             foreach (Type nested in type.GetNestedTypes())
             {
-                if (nested.Name.Equals("Dado"))
+                if (nested.Name.Equals("Dado") || nested.Name.Equals("CAMPOS"))
                 {
                     type = nested;
                     break;

@@ -9,12 +9,12 @@ using System.Diagnostics;
 using System.Linq;
 using System.Reflection;
 using System.Threading;
-using priralix.iot.cloud.prix.core.TOs.MsgsParaExcecutar;
 using talnevan.lmp.comuns;
 using talnevan.lmp.comuns.Log;
 using talnevan.lmp.comuns.Negocio;
 using talnevan.lmp.comuns.TOs;
 using Alnolor.Componentes;
+using Alnolor.Componentes.Logger;
 
 /// <summary>
 /// Fetches pending cloud feedback for each license, stores it in the local database and waits for

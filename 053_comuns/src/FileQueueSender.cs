@@ -13,6 +13,7 @@ using talnevan.lmp.comuns.Log;
 using talnevan.lmp.comuns.Negocio;
 using talnevan.lmp.comuns.TOs;
 using Alnolor.Componentes;
+using Alnolor.Componentes.Logger;
 
 /// <summary>
 /// Sends queued file-data messages from each licensed site's database to the cloud; the queue is

@@ -67,13 +67,17 @@ namespace Tests
             TCPServerAlnolor servidor = new TCPServerAlnolor { AplicacaoSemFormularioWindows = true };
             string recebido = null;
             using (ManualResetEventSlim chegou = new ManualResetEventSlim())
+            using (ManualResetEventSlim conectou = new ManualResetEventSlim())
             {
                 servidor.OnChegadaDadosTCP += (s, e) => { recebido = Encoding.ASCII.GetString(e.Dado, 0, e.QtdBytes); chegou.Set(); };
+                // The server hands the data of a new client on only once it has registered it.
+                servidor.OnConexaoClient += (s, e) => conectou.Set();
                 servidor.Inicializa(porta);
                 TCPClientAlnolor cliente = new TCPClientAlnolor { IP = "127.0.0.1", Porta = porta };
                 try
                 {
                     Assert.True(cliente.Abre(), "Abre: " + cliente.ErroClient);
+                    Assert.True(conectou.Wait(10000), "Servidor: " + servidor.ErroServer);
                     byte[] dados = Encoding.ASCII.GetBytes("OLA BALANCA");
                     Assert.True(cliente.Envia(dados, dados.Length));
                     Assert.True(chegou.Wait(10000), "Servidor: " + servidor.ErroServer);

@@ -85,7 +85,7 @@ namespace cloud.zalvivik.comuns.portable.Static
         /// <summary>
         /// Desfaz ZipObjToBase64. Texto vazio devolve o valor padrão de T.
         /// </summary>
-        public static T UnzipObjFromBase64<T>(string base64)
+        public static T UnzipObjFromBase64<T>(this string base64)
         {
             if (string.IsNullOrEmpty(base64))
                 return default(T);
@@ -344,6 +344,11 @@ namespace cloud.zalvivik.comuns.portable.Static
         public static string NullAsString(this object valor)
         {
             return valor?.ToString() ?? string.Empty;
+        }
+
+        public static object NullAsDBNull(object valor)
+        {
+            return valor ?? System.DBNull.Value;
         }
 
         #endregion

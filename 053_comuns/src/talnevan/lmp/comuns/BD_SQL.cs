@@ -287,6 +287,24 @@ namespace talnevan.lmp.comuns
                     CampoCodigoTabela = ("MVS_CODIGO");
                 }
 
+                // Column names under which MonitoramentoVersaoSoftwareNegocio reads this table.
+                public const string colCodigo = CAMPOS.MVS_CODIGO;
+                public const string colproduto = CAMPOS.MVS_PRODUTO_ID;
+                public const string coldataUltimaVerificacao = CAMPOS.MVS_DATA_ULTIMA_VERIFICACAO;
+                public const string colultimaVersaoDownload = CAMPOS.MVS_ULTIMA_VERSAO_DOWNLOAD;
+                public const string coltipoMonitoramento = CAMPOS.MVS_TIPO_MONITORAMENTO;
+                public const string colstatusMonitoramento = CAMPOS.MVS_STATUS_MONITORAMENTO;
+                public const string coldataSolicitacaoMonitoramento = CAMPOS.MVS_DATA_SOLICITACAO_MONITORAMENTO;
+                public const string coldadosDMP = CAMPOS.MVS_DADOS_DMP;
+                public const string colassinatura = CAMPOS.MVS_ASSINATURA;
+                public const string colloja = CAMPOS.MVS_LOJA;
+                public const string colversaoVerificadaPelaCloud = CAMPOS.MVS_RESPOSTA_CLOUD;
+                public const string colenderecoBalancaLoja = CAMPOS.MVS_ENDERECO_BALANCA_LOJA;
+                public const string colrequisicaoMsg = CAMPOS.MVS_REQUISICAO_MSG;
+                public const string colstatusCloud = CAMPOS.MVS_STATUS_CLOUD;
+                public const string coldmpRelevante = CAMPOS.MVS_DMP_RELEVANTE;
+                public const string AddGuid = COMANDOS.CriaTabela;
+
                 public struct COMANDOS
                 {
                     /// <summary>
@@ -430,6 +448,28 @@ namespace talnevan.lmp.comuns
                     Identity = "VSF_ID";
                     ChaveIdentity = true;
                     CampoCodigoTabela = ("VSF_ID");
+                }
+
+                // Names under which VersaoSoftwareNegocio reads this table.
+                public struct Dic_Tab
+                {
+                    public const string NomeTabela = "tbVersaoSoftware";
+                }
+
+                public struct Dic_Col
+                {
+                    public const string Codigo = CAMPOS.VSF_ID;
+                    public const string Arquivo = CAMPOS.VSF_ARQUIVO;
+                    public const string VersaoSoftwareId = CAMPOS.VSF_VERSAO_ID;
+                    public const string Data = CAMPOS.VSF_DATA;
+                    public const string DataUltimaVerificacao = CAMPOS.VSF_DATA;
+                    public const string CRC = CAMPOS.VSF_CRC;
+                    public const string Produto = CAMPOS.VSF_PRODUTO_ID;
+                    public const string Versao = CAMPOS.VSF_VERSAO;
+                    public const string NomeArquivo = CAMPOS.VSF_NOME_ARQUIVO;
+                    public const string DataImplantacao = CAMPOS.VSF_DATA_IMPLANTACAO;
+                    public const string Dependencias_CRC = CAMPOS.VSF_DEPENDENCIA_CRC;
+                    public const string Dependencias_JSON = CAMPOS.VSF_DEPENDENCIA_JSON;
                 }
 
                 public struct CAMPOS
@@ -622,6 +662,13 @@ namespace talnevan.lmp.comuns
                     ChaveIdentity = true;
                     CampoCodigoTabela = "RAF_SEQUENCIAL";
                 }
+
+                // Column names under which RequisicaoVerificarAtualizacaoFirmwareNegocio reads this table.
+                public const string colCodigo = CAMPOS.RAF_SEQUENCIAL;
+                public const string coldata = CAMPOS.RAF_DATA_SOLICITACAO;
+                public const string colsolicitacaoAtendidada = CAMPOS.RAF_SOLICITACAO_ATENDIDA;
+                public const string colloja = CAMPOS.RAF_SOLICITACAO_LOJA;
+                public const string AddColumnRequisicoesGlobais = COMANDOS.CriaTabela;
 
                 public struct CAMPOS
                 {

@@ -125,22 +125,27 @@ namespace talnevan.lmp.comuns
                             negocio.Entidade.Chave = item.Chave;
                             negocio.Entidade.Principal = true;
                             negocio.Entidade.SituacaoCadastro = Enums.EnumSituacaoCadastroDispositivo.Cadastrado;
-                            negocio.Entidade.TipoDispositivo = EnumProdutoTALNEVAN.NaoInformado;
+                            negocio.Entidade.TipoDispositivo = EnumProdutoTALNEVAN.Undefined;
 
                             if (!negocio.Salva())
                             {
                                 string erro = negocio.UltimaExcecao?.ToString() + Environment.NewLine + negocio.UltimoErroOcorrido?.ToString();
 
-                                LoggerLMP.GeraLog("Erro ao salvar dispositivo geral: " + erro, Logger.CategoriaLogAplicacao.SistemaErro);
+                                LoggerLMP.GeraLog("Erro ao salvar dispositivo geral: " + erro, Alnolor.Componentes.Logger.CategoriaLogAplicacao.SistemaErro);
                             }
                         }
                     }
                 }
                 else if (LMPIni.GeraLogDebug)
                 {
-                    LoggerLMP.GeraLog("Não foi identificado uma string de conexão para o dispositivo. ID: " + item.Id, Logger.CategoriaLogAplicacao.SistemaErro);
+                    LoggerLMP.GeraLog("Não foi identificado uma string de conexão para o dispositivo. ID: " + item.Id, Alnolor.Componentes.Logger.CategoriaLogAplicacao.SistemaErro);
                 }
             }
+        }
+
+        public void Le()
+        {
+            LeRegistro();
         }
 
         public void LeRegistro()
@@ -231,7 +236,7 @@ namespace talnevan.lmp.comuns
             }
             catch (Exception ex)
             {
-                LoggerLMP.GeraLog("Erro ao ler configuração do LMP no registro: " + ex.ToString(), Logger.CategoriaLogAplicacao.SistemaErro);
+                LoggerLMP.GeraLog("Erro ao ler configuração do LMP no registro: " + ex.ToString(), Alnolor.Componentes.Logger.CategoriaLogAplicacao.SistemaErro);
             }
         }
 
@@ -282,11 +287,11 @@ namespace talnevan.lmp.comuns
                         if (negocio.MensagemErroCadastro != null)
                             erro = erro + Environment.NewLine + negocio.MensagemErroCadastro;
 
-                        LoggerLMP.GeraLog("Erro ao salvar dispositivo com dado estendido: " + erro, Logger.CategoriaLogAplicacao.SistemaErro);
+                        LoggerLMP.GeraLog("Erro ao salvar dispositivo com dado estendido: " + erro, Alnolor.Componentes.Logger.CategoriaLogAplicacao.SistemaErro);
 
                         JObject dadosLog = JObject.FromObject(negocio.Entidade);
                         dadosLog.Remove("Chave");
-                        LoggerLMP.GeraLog("Falha no envio id dispositivoioT, dados a salvar: " + dadosLog.ToString(Formatting.None) + " Fim do log falha envio.", Logger.CategoriaLogAplicacao.SistemaErro);
+                        LoggerLMP.GeraLog("Falha no envio id dispositivoioT, dados a salvar: " + dadosLog.ToString(Formatting.None) + " Fim do log falha envio.", Alnolor.Componentes.Logger.CategoriaLogAplicacao.SistemaErro);
 
                     }
                 }

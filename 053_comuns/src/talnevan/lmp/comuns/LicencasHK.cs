@@ -1,7 +1,7 @@
 using System;
 using System.Collections.Generic;
 using talnevan.lmp.comuns.TOs;
-using talnevan.lmp.comuns.Constantes;
+using static talnevan.lmp.comuns.Constantes;
 using System.Diagnostics;
 using talnevan.lmp.comuns.Erros;
 

@@ -11,6 +11,7 @@ using talnevan.lmp.comuns.Enums;
 using talnevan.lmp.comuns.Log;
 using talnevan.lmp.comuns.TOs;
 using Alnolor.Componentes;
+using Alnolor.Componentes.Logger;
 
 namespace talnevan.lmp.comuns
 {

@@ -111,20 +111,20 @@ namespace talnevan.lmp.comuns.API
         /// </summary>
         public static string PortalFenleLorFunctions(string ambiente)
         {
-            var url = Constantes.UrlPortais.UrlPortalFenleLor_FUNCTIONS_Oficial;
+            var url = cloud.zalvivik.comuns.portable.Constantes.Constantes.UrlPortais.UrlPortalFenleLor_FUNCTIONS_Oficial;
 
             switch (ambiente)
             {
-                case Constantes.Portais.AMBIENTE_DEV:
-                    url = Constantes.UrlPortais.UrlPortalFenleLor_FUNCTIONS_Dev;
+                case cloud.zalvivik.comuns.portable.Constantes.Constantes.Portais.AMBIENTE_DEV:
+                    url = cloud.zalvivik.comuns.portable.Constantes.Constantes.UrlPortais.UrlPortalFenleLor_FUNCTIONS_Dev;
                     break;
 
-                case Constantes.Portais.AMBIENTE_HOMOLOG:
-                    url = Constantes.UrlPortais.UrlPortalFenleLor_FUNCTIONS_Homolog;
+                case cloud.zalvivik.comuns.portable.Constantes.Constantes.Portais.AMBIENTE_HOMOLOG:
+                    url = cloud.zalvivik.comuns.portable.Constantes.Constantes.UrlPortais.UrlPortalFenleLor_FUNCTIONS_Homolog;
                     break;
 
                 default:
-                    url = Constantes.UrlPortais.UrlPortalFenleLor_FUNCTIONS_Oficial;
+                    url = cloud.zalvivik.comuns.portable.Constantes.Constantes.UrlPortais.UrlPortalFenleLor_FUNCTIONS_Oficial;
                     break;
             }
 
@@ -142,11 +142,11 @@ namespace talnevan.lmp.comuns.API
 
             switch (ambiente)
             {
-                case Constantes.Portais.AMBIENTE_DEV:
+                case cloud.zalvivik.comuns.portable.Constantes.Constantes.Portais.AMBIENTE_DEV:
                     code = LMP_CODE_DEV;
                     break;
 
-                case Constantes.Portais.AMBIENTE_HOMOLOG:
+                case cloud.zalvivik.comuns.portable.Constantes.Constantes.Portais.AMBIENTE_HOMOLOG:
                     code = LMP_CODE_HOMOLOG;
                     break;
 
@@ -175,7 +175,7 @@ namespace talnevan.lmp.comuns.API
             if (proxySettings == null)
                 proxySettings = HelperLMP.MontaProxySettingsLMP();
 
-            var resultadoApi = await MetodosShared.ExecPostAPIAsync(MontaUrl(Constantes.UrlPortaisLMP.BUSCA_ASSINATURAS), MetodosShared.ZipObjToBase64(dados), proxySettings: proxySettings);
+            var resultadoApi = await MetodosShared.ExecPostAPIAsync(MontaUrl(cloud.zalvivik.comuns.portable.Constantes.Constantes.UrlPortaisLMP.BUSCA_ASSINATURAS), MetodosShared.ZipObjToBase64(dados), proxySettings: proxySettings);
 
             if (resultadoApi.IsSuccessStatusCode)
             {
@@ -192,7 +192,7 @@ namespace talnevan.lmp.comuns.API
             if (proxySettings == null)
                 proxySettings = HelperLMP.MontaProxySettingsLMP();
 
-            var resultadoApi = await MetodosShared.ExecPostAPIAsync(MontaUrl(Constantes.UrlPortaisLMP.BUSCA_ASSINATURAS_ESPEFICIA), MetodosShared.ZipObjToBase64(dados), proxySettings: proxySettings);
+            var resultadoApi = await MetodosShared.ExecPostAPIAsync(MontaUrl(cloud.zalvivik.comuns.portable.Constantes.Constantes.UrlPortaisLMP.BUSCA_ASSINATURAS_ESPEFICIA), MetodosShared.ZipObjToBase64(dados), proxySettings: proxySettings);
 
             if (resultadoApi.IsSuccessStatusCode)
             {
@@ -212,7 +212,7 @@ namespace talnevan.lmp.comuns.API
             // Unlike the subscription searches, the payload here is sent as-is, not zipped. The
             // positional arguments (3, 100, false, false, empty, proxy, null) replace the defaults
             // the other calls use.
-            var resultadoApi = await MetodosShared.ExecPostAPIAsync(MontaUrl(Constantes.UrlPortaisLMP.BUSCA_IDENTIFICACAO_DISPOSITIVO), dados, 3, 100, false, false, string.Empty, proxySettings, null);
+            var resultadoApi = await MetodosShared.ExecPostAPIAsync(MontaUrl(cloud.zalvivik.comuns.portable.Constantes.Constantes.UrlPortaisLMP.BUSCA_IDENTIFICACAO_DISPOSITIVO), dados, 3, 100, false, false, string.Empty, proxySettings, null);
 
             if (resultadoApi.IsSuccessStatusCode)
             {
@@ -231,7 +231,7 @@ namespace talnevan.lmp.comuns.API
 
             // Goes to the base host (without "/appLMP") and zips the payload. The fifth argument
             // is true here, unlike the device lookup.
-            var resultadoApi = await MetodosShared.ExecPostAPIAsync(MontaUrlBase(Constantes.UrlPortaisLMP.EXTERNAL_LOGIN), MetodosShared.ZipObjToBase64(dados), 3, 100, true, false, string.Empty, proxySettings, null);
+            var resultadoApi = await MetodosShared.ExecPostAPIAsync(MontaUrlBase(cloud.zalvivik.comuns.portable.Constantes.Constantes.UrlPortaisLMP.EXTERNAL_LOGIN), MetodosShared.ZipObjToBase64(dados), 3, 100, true, false, string.Empty, proxySettings, null);
 
             if (resultadoApi.IsSuccessStatusCode)
             {
@@ -248,7 +248,7 @@ namespace talnevan.lmp.comuns.API
             if (proxySettings == null)
                 proxySettings = HelperLMP.MontaProxySettingsLMP();
 
-            var resultadoApi = await MetodosShared.ExecPostAPIAsync(MontaUrl(Constantes.UrlPortaisLMP.VALIDA_CREDITO_ATIVACACAO), dados, proxySettings: proxySettings);
+            var resultadoApi = await MetodosShared.ExecPostAPIAsync(MontaUrl(cloud.zalvivik.comuns.portable.Constantes.Constantes.UrlPortaisLMP.VALIDA_CREDITO_ATIVACACAO), dados, proxySettings: proxySettings);
 
             if (resultadoApi.IsSuccessStatusCode)
             {
@@ -265,9 +265,9 @@ namespace talnevan.lmp.comuns.API
             if (proxySettings == null)
                 proxySettings = HelperLMP.MontaProxySettingsLMP();
 
-            // Environment comes from Constantes.Portais.GetAmbiente() on each call; the key is
+            // Environment comes from cloud.zalvivik.comuns.portable.Constantes.Constantes.Portais.GetAmbiente() on each call; the key is
             // passed in the query string built by MontaLink.
-            var resultadoApi = await MetodosShared.ExecGetAPIAsync(MontaLink(Constantes.MetodosFunctions.OBTEM_CONFIGURACOES, CodePortalFunctions(Constantes.Portais.GetAmbiente())), 3, 100, true, proxySettings, null);
+            var resultadoApi = await MetodosShared.ExecGetAPIAsync(MontaLink(cloud.zalvivik.comuns.portable.Constantes.Constantes.MetodosFunctions.OBTEM_CONFIGURACOES, CodePortalFunctions(cloud.zalvivik.comuns.portable.Constantes.Constantes.Portais.GetAmbiente())), 3, 100, true, proxySettings, null);
 
             if (resultadoApi.IsSuccessStatusCode)
             {
@@ -284,7 +284,7 @@ namespace talnevan.lmp.comuns.API
             if (proxySettings == null)
                 proxySettings = HelperLMP.MontaProxySettingsLMP();
 
-            var resultadoApi = await MetodosShared.ExecPostAPIAsync(MontaUrl(Constantes.UrlPortaisLMP.BANCO_DADOS), dados, proxySettings: proxySettings);
+            var resultadoApi = await MetodosShared.ExecPostAPIAsync(MontaUrl(cloud.zalvivik.comuns.portable.Constantes.Constantes.UrlPortaisLMP.BANCO_DADOS), dados, proxySettings: proxySettings);
 
             if (resultadoApi.IsSuccessStatusCode)
             {
@@ -303,7 +303,7 @@ namespace talnevan.lmp.comuns.API
 
             // The whole HashSet is handed to the shared post helper as the body; on failure an
             // empty ResultCallApi is returned.
-            var resultadoApi = await MetodosShared.ExecPostAPIAsync(MontaUrl(Constantes.UrlPortaisLMP.ENVIA_LOG), dados, proxySettings: proxySettings);
+            var resultadoApi = await MetodosShared.ExecPostAPIAsync(MontaUrl(cloud.zalvivik.comuns.portable.Constantes.Constantes.UrlPortaisLMP.ENVIA_LOG), dados, proxySettings: proxySettings);
 
             if (resultadoApi.IsSuccessStatusCode)
             {
@@ -321,7 +321,7 @@ namespace talnevan.lmp.comuns.API
                 proxySettings = HelperLMP.MontaProxySettingsLMP();
 
             // Uses the base host, like external login, and sends the data without zipping.
-            var resultadoApi = await MetodosShared.ExecPostAPIAsync(MontaUrlBase(Constantes.UrlPortaisLMP.ESQUECEU_SENHA), dados, proxySettings: proxySettings);
+            var resultadoApi = await MetodosShared.ExecPostAPIAsync(MontaUrlBase(cloud.zalvivik.comuns.portable.Constantes.Constantes.UrlPortaisLMP.ESQUECEU_SENHA), dados, proxySettings: proxySettings);
 
             if (resultadoApi.IsSuccessStatusCode)
             {
@@ -395,7 +395,7 @@ namespace talnevan.lmp.comuns.API
         /// </summary>
         public static async Task<string> ExecAuthenticationAsync(string portal, string dado)
         {
-            var url = $"{Constantes.Portais.Protocolo}://{portal}{Constantes.UrlPortaisLMP.VERIFICA_AUTENTICACAO}";
+            var url = $"{cloud.zalvivik.comuns.portable.Constantes.Constantes.Portais.Protocolo}://{portal}{cloud.zalvivik.comuns.portable.Constantes.Constantes.UrlPortaisLMP.VERIFICA_AUTENTICACAO}";
 
             var corpo = new AuthenticationData() { obj = dado };
 
@@ -409,7 +409,7 @@ namespace talnevan.lmp.comuns.API
         /// </summary>
         public static string ExecAuthentication(string portal, string dado)
         {
-            var url = $"{Constantes.Portais.Protocolo}://{portal}{Constantes.UrlPortaisLMP.VERIFICA_AUTENTICACAO}";
+            var url = $"{cloud.zalvivik.comuns.portable.Constantes.Constantes.Portais.Protocolo}://{portal}{cloud.zalvivik.comuns.portable.Constantes.Constantes.UrlPortaisLMP.VERIFICA_AUTENTICACAO}";
 
             var corpo = new AuthenticationData() { obj = dado };
 
@@ -423,7 +423,7 @@ namespace talnevan.lmp.comuns.API
         /// </summary>
         public static string ExecExit(string portal, string dado)
         {
-            var url = $"{Constantes.Portais.Protocolo}://{portal}{Constantes.UrlPortaisLMP.SAIR}";
+            var url = $"{cloud.zalvivik.comuns.portable.Constantes.Constantes.Portais.Protocolo}://{portal}{cloud.zalvivik.comuns.portable.Constantes.Constantes.UrlPortaisLMP.SAIR}";
 
             var corpo = new AuthenticationData() { obj = dado };
 
@@ -512,7 +512,7 @@ namespace talnevan.lmp.comuns.API
         {
             // Second MFA step; builds the URL the same way as ExecAuthenticationAsync and returns
             // the raw response text, empty on failure.
-            var url = $"{Constantes.Portais.Protocolo}://{portal}{Constantes.UrlPortaisLMP.VERIFICA_MFACODE}";
+            var url = $"{cloud.zalvivik.comuns.portable.Constantes.Constantes.Portais.Protocolo}://{portal}{cloud.zalvivik.comuns.portable.Constantes.Constantes.UrlPortaisLMP.VERIFICA_MFACODE}";
 
             var corpo = new AuthenticationData() { obj = dado };
 

@@ -53,6 +53,10 @@ namespace talnevan.lmp.comuns.Interfaces
 
         string ConsultaUrlNovidades(string software, string versao);
 
+        string ConsultaUrlComparaTempoCarga(string software, string versao);
+
+        cloud.zalvivik.comuns.portable.TO.ProxySettingsTO GetConfiguracoesProxy();
+
         /// <summary>
         /// Optional defaults on interface members are compiled into each call site that goes
         /// through this interface. Changing a default here only affects callers once they are
@@ -78,6 +82,10 @@ namespace talnevan.lmp.comuns.Interfaces
         MonitoramentoDownloadTO GetMonitoramentoPorAssinaturaLojaEndereco(int loja, int assinatura, int enderecoBalanca, EnumStatusMonitoramentoDonwloadSoftware status, bool verificaIntegridadeTabela = false);
 
         void DeletarRegistrosAntigosRequisicoesAtt(DateTime dataAtual, int quantidadeDias, bool verificaIntegridadeTabela = false);
+
+        List<VersaoSoftwareTO> ObtemVersoesSoftwareAntigas(DateTime dataAtual, int quantidadeDias, bool verificaIntegridadeTabela = false);
+
+        void DeletarRegistrosAntigosRequisicoesGlobaisAtt(DateTime dataAtual, int quantidadeHoras, bool verificaIntegridadeTabela = false);
 
         RequisicaoVerificacaoSoftwareTO ConsultaSolicitacaoPendenteLoja(int loja, bool verificaIntegridadeTabela = false);
 

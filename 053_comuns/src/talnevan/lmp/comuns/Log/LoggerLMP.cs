@@ -85,8 +85,8 @@ namespace talnevan.lmp.comuns.Log
 
 			GeraLogAssincrono(log =>
 			{
-				log.Mensagem = mensagem;
-				log.Categoria = categoria;
+				log.InfoLog = mensagem;
+				log.Categoria = (int)categoria;
 				log.Usuario = usuario;
 				log.Referencia = referencia;
 				log.Periferico = periferico;

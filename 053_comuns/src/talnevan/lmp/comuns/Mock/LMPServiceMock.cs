@@ -1,17 +1,13 @@
 using System;
 using System.Collections.Generic;
 using talnevan.lmp.comuns.Interfaces;
-using cloud.zalvivik.LMP.Shared.Helper;
 using talnevan.lmp.comuns.TOs;
 using talnevan.lmp.comuns.Enums;
 using priralix.iot.cloud.prix.core.Enums;
 
 using cloud.zalvivik.LMP.Shared.TO;
 
-using priralix.iot.cloud.prix.core.Cripto;
-using priralix.iot.cloud.prix.core.Bytes;
 using System.Diagnostics.Contracts;
-using cloud.zalvivik.MGV.Shared.Helper;
 
 using priralix.iot.cloud.prix.core.TOs;
 
@@ -96,8 +92,8 @@ namespace talnevan.lmp.comuns.Mock
             var retorno = new List<FuncionalidadeLicenciamento>();
             if (software == StringDecoder.ff(-400542259) && versao == StringDecoder.ff(-400542214))
             {
-                retorno.Add(new FuncionalidadeLicenciamento() { TipoFuncionalidade = cloud.zalvivik.comuns.Enums.EnumFuncionalidades.SUPORTE_TEF, AtivaParaAssinatura = true, DisponivelGratis = true });
-                retorno.Add(new FuncionalidadeLicenciamento() { TipoFuncionalidade = cloud.zalvivik.comuns.Enums.EnumFuncionalidades.ACESSO_DIRETO_PLUGINS_VIA_FILA, AtivaParaAssinatura = false, DisponivelGratis = true });
+                retorno.Add(new FuncionalidadeLicenciamento() { TipoFuncionalidade = cloud.zalvivik.comuns.Enums.EnumFuncionalidades.Carga, AtivaParaAssinatura = true, DisponivelGratis = true });
+                retorno.Add(new FuncionalidadeLicenciamento() { TipoFuncionalidade = cloud.zalvivik.comuns.Enums.EnumFuncionalidades.IntegracoesDaLoja, AtivaParaAssinatura = false, DisponivelGratis = true });
             }
             return retorno;
         }
@@ -163,8 +159,8 @@ namespace talnevan.lmp.comuns.Mock
 
             if (software == StringDecoder.ff(-400542259) && versao == StringDecoder.ff(-400542214))
             {
-                retorno.Add(new CadastroLicenciamento() { TipoCadastro = cloud.zalvivik.comuns.Enums.EnumCadastros.PRODUTOS, AtivaParaAssinatura = true });
-                retorno.Add(new CadastroLicenciamento() { TipoCadastro = cloud.zalvivik.comuns.Enums.EnumCadastros.ABA_CADASTROS, AtivaParaAssinatura = false });
+                retorno.Add(new CadastroLicenciamento() { TipoCadastro = cloud.zalvivik.comuns.Enums.EnumCadastros.Itens, AtivaParaAssinatura = true });
+                retorno.Add(new CadastroLicenciamento() { TipoCadastro = cloud.zalvivik.comuns.Enums.EnumCadastros.Lojas, AtivaParaAssinatura = false });
             }
 
             return retorno;
@@ -235,6 +231,75 @@ namespace talnevan.lmp.comuns.Mock
         public bool InserirPedidoDownloadFirmwareCloud(int versaoSoftware, string CRC, int numeroLoja, EnumProdutoTALNEVAN produto, int assinatura, int enderecoBalanca)
         {
             return true;
+        }
+
+        public string ConsultaUrlComparaTempoCarga(string software, string versao)
+        {
+            return string.Empty;
+        }
+
+        public cloud.zalvivik.comuns.portable.TO.ProxySettingsTO GetConfiguracoesProxy()
+        {
+            return null;
+        }
+
+        public DispositivoIoT ConsultaDispositivoLicenciamentoAssinatura()
+        {
+            return null;
+        }
+
+        public DispositivoIoT AssociaDispositivo(string codigo, int dispositivoPai, EnumProdutoTALNEVAN produto)
+        {
+            return null;
+        }
+
+        public DispositivoIoT ConsultaDispositivo(int sequencial)
+        {
+            return null;
+        }
+
+        public DispositivoIoT DesassociaDispositivo(int sequencial)
+        {
+            return null;
+        }
+
+        public bool FazAdicaoNaFilaMensagens(IoTMsg mensagem, int unidade, int segundosValidade)
+        {
+            return false;
+        }
+
+        public bool FazAdicaoNaFilaArquivos(IoTMsg mensagem, int unidade, int segundosValidade)
+        {
+            return false;
+        }
+
+        public void SolicitaMonitoramentoVersaoSoftware(IList<MonitoramentoVersaoSoftwareTO> produtos)
+        {
+        }
+
+        public bool RegistraPedidoSolicitacaoVerificacaoFirmware(cloud.zalvivik.comuns.TO.RequisicaoAttAutomaticaFirmwareTO pedido, EnumProdutoTALNEVAN produto, bool verificaIntegridadeTabela = false)
+        {
+            return false;
+        }
+
+        public bool ExecutaPedidosSolicitacaoVerificacaoFirmware(int loja, bool verificaIntegridadeTabela = false)
+        {
+            return false;
+        }
+
+        public List<MonitoramentoDownloadTO> GetAllSoftwareBancoOK(int loja, bool verificaIntegridadeTabela = false)
+        {
+            return null;
+        }
+
+        public VersaoSoftwareTO VerificaSoftwareNoBanco(int versaoSoftwareID, bool obtemArquivo, bool verificaIntegridadeTabela = false)
+        {
+            return null;
+        }
+
+        public bool AtualizaStatusSolicitacaoVerificacaoFirmware(MonitoramentoDownloadTO monitoramento, EnumStatusMonitoramentoDonwloadSoftware status, bool verificaIntegridadeTabela = false)
+        {
+            return false;
         }
     }
 }

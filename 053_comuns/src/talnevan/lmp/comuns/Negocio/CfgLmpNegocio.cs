@@ -1,8 +1,7 @@
 using System;
 using System.Data;
 using System.Data.SqlClient;
-using talnevan.lmp.comuns.BD_SQL.Tabela;
-using BD_SQL;
+using static talnevan.lmp.comuns.BD_SQL.Tabela;
 using Alnolor.Componentes;
 using talnevan.lmp.comuns.TOs;
 

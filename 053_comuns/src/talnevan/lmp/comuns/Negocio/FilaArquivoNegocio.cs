@@ -2,9 +2,8 @@ using System;
 using System.Data;
 using System.Data.SqlClient;
 using System.Text;
-using BD_SQL.Tabela;
+using static talnevan.lmp.comuns.BD_SQL.Tabela;
 using System.Collections.Generic;
-using BD_SQL;
 using Alnolor.Componentes;
 using talnevan.lmp.comuns.TOs;
 

@@ -3,9 +3,8 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Data;
 using Alnolor.Componentes;
-using BD_SQL.Tabela;
+using static talnevan.lmp.comuns.BD_SQL.Tabela;
 using System.Data.SqlClient;
-using BD_SQL;
 using static cloud.zalvivik.comuns.portable.Static.MetodosShared;
 using talnevan.lmp.comuns;
 using talnevan.lmp.comuns.Enums;
@@ -32,7 +31,7 @@ namespace talnevan.lmp.comuns.Negocio
         /// Runs the same setup as the public constructors, so Entidade is never null right after
         /// construction, but leaves StringConexao unset.
         /// </summary>
-        private MonitoramentoVersaoSoftwareNegocio()
+        public MonitoramentoVersaoSoftwareNegocio()
         {
             IniciarValoresAuxiliares();
         }
@@ -312,7 +311,7 @@ namespace talnevan.lmp.comuns.Negocio
             // unset nullable fields into DBNull.
             return new SqlParameter[]
                     {
-                         Funcoes.CriaParametro(SQLObj.Chave, NullAsDBNull(Entidade.Codigo))
+                         Funcoes.CriaParametro(SQLObj.CampoCodigoTabela, NullAsDBNull(Entidade.Codigo))
                          ,Funcoes.CriaParametro( tbMonitoramentoDownload.coldataUltimaVerificacao               , NullAsDBNull(Entidade.DataUltimaVefificacao           ))
                          ,Funcoes.CriaParametro( tbMonitoramentoDownload.colproduto                             , NullAsDBNull(Entidade.Produto) )
                          ,Funcoes.CriaParametro( tbMonitoramentoDownload.colultimaVersaoDownload                , NullAsDBNull(Entidade.UltimaVersaoDownload            ))
@@ -342,10 +341,10 @@ namespace talnevan.lmp.comuns.Negocio
             // column, one as text and one as an int.
             MonitoramentoDownloadTO entidade = new MonitoramentoDownloadTO()
             {
-                Codigo = row[SQLObj.Chave].ToString(),
+                Codigo = row[SQLObj.CampoCodigoTabela].ToString(),
                 DataUltimaVefificacao = Convert.ToDateTime(row[tbMonitoramentoDownload.coldataUltimaVerificacao]),
                 Produto = (EnumProdutoTALNEVAN)Convert.ToInt32(row[tbMonitoramentoDownload.colproduto]),
-                Sequencial = Convert.ToInt32(row[SQLObj.Chave]),
+                Sequencial = Convert.ToInt32(row[SQLObj.CampoCodigoTabela]),
                 UltimaVersaoDownload = row[tbMonitoramentoDownload.colultimaVersaoDownload].ToString(),
                 TipoMonitoramento = (int?)Metodos.DBNullAsNull(row[tbMonitoramentoDownload.coltipoMonitoramento]),
                 StatusMonitoramento = (int?)Metodos.DBNullAsNull(row[tbMonitoramentoDownload.colstatusMonitoramento]),

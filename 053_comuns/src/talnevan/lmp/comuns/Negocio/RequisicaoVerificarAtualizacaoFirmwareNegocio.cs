@@ -1,9 +1,8 @@
 using System;
 using System.Data;
 using Alnolor.Componentes;
-using BD_SQL.Tabela;
+using static talnevan.lmp.comuns.BD_SQL.Tabela;
 using System.Data.SqlClient;
-using BD_SQL;
 using static cloud.zalvivik.comuns.portable.Static.MetodosShared;
 using talnevan.lmp.comuns;
 using talnevan.lmp.comuns.TOs;
@@ -74,7 +73,7 @@ namespace talnevan.lmp.comuns.Negocio
             // NullAsDBNull, which turns an unset value into DBNull.
             return new SqlParameter[]
                     {
-                         Funcoes.CriaParametro(SQLObj.Chave, Entidade.Codigo)
+                         Funcoes.CriaParametro(SQLObj.CampoCodigoTabela, Entidade.Codigo)
                         ,Funcoes.CriaParametro( tbRequisicaoVerificarAtualizacaoFirmware.coldata                      , NullAsDBNull(Entidade.Data                      ))
                         ,Funcoes.CriaParametro( tbRequisicaoVerificarAtualizacaoFirmware.colsolicitacaoAtendidada     , NullAsDBNull(Entidade.SolicitacaoAtendidada     ))
                         ,Funcoes.CriaParametro( tbRequisicaoVerificarAtualizacaoFirmware.colloja                      , NullAsDBNull(Entidade.Loja                      ))
@@ -92,7 +91,7 @@ namespace talnevan.lmp.comuns.Negocio
                       // so a NULL in any of them throws.
                       RequisicaoVerificacaoSoftwareTO entidade = new RequisicaoVerificacaoSoftwareTO()
                       {
-                           Codigo=row[SQLObj.Chave].ToString()
+                           Codigo=row[SQLObj.CampoCodigoTabela].ToString()
                           ,Data                             = Convert.ToDateTime(row[tbRequisicaoVerificarAtualizacaoFirmware.coldata                      ])
                           ,SolicitacaoAtendidada            = Convert.ToBoolean(row[tbRequisicaoVerificarAtualizacaoFirmware.colsolicitacaoAtendidada     ])
                           ,Loja                             = Convert.ToInt32(row[tbRequisicaoVerificarAtualizacaoFirmware.colloja                      ])

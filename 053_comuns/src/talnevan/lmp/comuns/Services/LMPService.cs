@@ -19,8 +19,10 @@ using talnevan.lmp.comuns.Negocio;
 using talnevan.lmp.comuns.Log;
 using talnevan.lmp.comuns.TOs;
 using cloud.zalvivik.comuns.Enums;
+using EnumSituacaoCobrancaAssinatura = cloud.zalvivik.comuns.Enums.EnumStatusCobranca;
 using cloud.zalvivik.comuns.TO;
 using cloud.zalvivik.comuns.portable.Static;
+using cloud.zalvivik.comuns.portable.TO;
 using priralix.iot.cloud.prix.core.Enums;
 using priralix.iot.cloud.prix.core.TOs;
 
@@ -75,7 +77,7 @@ namespace talnevan.lmp.comuns.Services
                 disp.StringConexao = _stringConexao;
                 // The licence lives on the device identified by the app name and the principal
                 // user; without that record nothing can be validated.
-                if (disp.Localiza(MetodosShared.AppName, UsuarioAppDispositivo.Principal, false))
+                if (disp.Localiza(UsuarioAppDispositivo.Campos, UsuarioAppDispositivo.Principal, false))
                 {
                     if (!string.IsNullOrEmpty(disp.Entidade.Dados))
                     {
@@ -86,7 +88,7 @@ namespace talnevan.lmp.comuns.Services
                         ret.ComunicaoAtivaComFenleLor = disp.Entidade.StatusComunicacao;
                         if (container.DadosEstendidos != null)
                         {
-                            LicencaLMP lic = container.DadosEstendidos.Licencas.FirstOrDefault(p => p.CodigoProduto == software);
+                            LicencaLMP lic = container.DadosEstendidos.Licencas.FirstOrDefault(p => p.Software == software);
                             // A licence counts only when the product code matches and the validity
                             // date is still in the future. Units, features and registrations are
                             // still filled from the container when this is false.
@@ -158,7 +160,7 @@ namespace talnevan.lmp.comuns.Services
             using (DispositivoIoTNegocio disp = new DispositivoIoTNegocio())
             {
                 disp.StringConexao = _stringConexao;
-                if (disp.Localiza(MetodosShared.AppName, UsuarioAppDispositivo.Principal, false))
+                if (disp.Localiza(UsuarioAppDispositivo.Campos, UsuarioAppDispositivo.Principal, false))
                 {
                     ret = (DispositivoIoT)disp.Entidade.Clone();
                 }
@@ -458,6 +460,23 @@ namespace talnevan.lmp.comuns.Services
             return urlNovidades;
         }
 
+        /// <summary>
+        /// Same rule as ConsultaUrlNovidades, for the page that compares load times.
+        /// </summary>
+        public string ConsultaUrlComparaTempoCarga(string software, string versao)
+        {
+            string urlNovidades = ConsultaUrlNovidades(software, versao);
+            return string.IsNullOrEmpty(urlNovidades) ? urlNovidades : urlNovidades.Replace("/NovidadesLMP/", "/ComparaTempoCarga/");
+        }
+
+        /// <summary>
+        /// Proxy settings of the LMP installation.
+        /// </summary>
+        public ProxySettingsTO GetConfiguracoesProxy()
+        {
+            return HelperLMP.MontaProxySettingsLMP();
+        }
+
         private void OnLogEvent(object sender, cloud.zalvivik.comuns.portable.EventArgsShared.LogEventArgs e)
         {
             LoggerLMP.GeraMonitoramentoDownload(e.MontaLog(), CategoriaLogAplicacao.Debug);
@@ -608,7 +627,7 @@ namespace talnevan.lmp.comuns.Services
             using (DispositivoIoTNegocio disp = new DispositivoIoTNegocio())
             {
                 disp.StringConexao = _stringConexao;
-                if (disp.Localiza(MetodosShared.AppName, UsuarioAppDispositivo.Principal, false))
+                if (disp.Localiza(UsuarioAppDispositivo.Campos, UsuarioAppDispositivo.Principal, false))
                 {
                     if (!string.IsNullOrEmpty(disp.Entidade.Dados))
                     {

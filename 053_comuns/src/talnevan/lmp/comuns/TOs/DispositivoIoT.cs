@@ -118,5 +118,10 @@ namespace talnevan.lmp.comuns.TOs
             get { return vigencia; }
             internal set { vigencia = value; }
         }
+
+        public object Clone()
+        {
+            return MemberwiseClone();
+        }
     }
 }

@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using cloud.zalvivik.LMP.Shared.TO;
 using cloud.zalvivik.comuns.Enums;
+using EnumSituacaoCobrancaAssinatura = cloud.zalvivik.comuns.Enums.EnumStatusCobranca;
 using cloud.zalvivik.comuns.TO;
 
 namespace talnevan.lmp.comuns.TOs

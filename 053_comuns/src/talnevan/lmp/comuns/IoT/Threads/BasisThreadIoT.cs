@@ -6,7 +6,6 @@ using priralix.iot.cloud.prix.core;
 using priralix.iot.cloud.prix.core.Constantes;
 using priralix.iot.cloud.prix.core.Enums;
 using Alnolor.Componentes.Logger;
-using talnevan.lmp.comuns.IoT.Base;
 using talnevan.lmp.comuns.Log;
 using talnevan.lmp.comuns.TOs;
 

@@ -7,15 +7,11 @@ using cloud.zalvivik.comuns.portable;
 using cloud.zalvivik.comuns.portable.Implementation;
 using cloud.zalvivik.comuns.portable.Static;
 using priralix.iot.cloud.prix.core.API;
-using talnevan.lmp.comuns.Mensagem;
 using talnevan.lmp.comuns.Negocio;
 using cloud.zalvivik.comuns.TO;
-using Alnolor.Componentes.Mensagem;
 using priralix.iot.cloud.prix.core.TOs;
 using talnevan.lmp.comuns.TOs;
-using talnevan.lmp.comuns.Grid;
 using cloud.zalvivik.comuns.portable.EventArgsShared;
-using priralix.cloud.prix.comuns.API;
 
 namespace talnevan.lmp.comuns.IoT.Threads
 {
@@ -109,8 +105,8 @@ namespace talnevan.lmp.comuns.IoT.Threads
                                         // UpdateTabela.
                                         if (!integridadaeTabelaMonitoramentoVersaoSoftware)
                                         {
-                                            mvsNgc.CriaTabela();
-                                            mvsNgc.UpdateTabela();
+                                            mvsNgc.CreateTable();
+                                            mvsNgc.CreateConstraints();
                                             integridadaeTabelaMonitoramentoVersaoSoftware = true;
                                         }
 

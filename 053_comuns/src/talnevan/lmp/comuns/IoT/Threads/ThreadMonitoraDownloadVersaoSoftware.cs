@@ -257,7 +257,7 @@ namespace talnevan.lmp.comuns.IoT.Threads
 
         private void ApiCall_OnErro(object sender, cloud.zalvivik.comuns.portable.EventArgsShared.LogEventArgs e)
         {
-            LoggerLMP.GeraMonitoramentoDownload(e.MontaLog());
+            LoggerLMP.GeraMonitoramentoDownload(e.MontaLog(), CategoriaLogAplicacao.LogCritico);
         }
     }
 }

@@ -255,13 +255,13 @@ namespace talnevan.lmp.comuns.IoT.Threads
                 if (resultadoCloud.Sucesso && !resultadoCloud.DeveAtualizarSoftware)
                 {
                     mvsNgc.Entidade.RequisicaoMsg = resultadoCloud.Exception;
-                    mvsNgc.Entidade.StatusMonitoramento = (int)EnumStatusMonitoramentoDonwloadSoftware.Concluido;
+                    mvsNgc.Entidade.StatusMonitoramento = (int)EnumStatusMonitoramentoDonwloadSoftware.Finalizado;
                 }
                 else
                 {
                     mvsNgc.Entidade.RequisicaoMsg = resultadoCloud.Exception;
                     mvsNgc.Entidade.StatusMonitoramento =
-                        (int)EnumStatusMonitoramentoDonwloadSoftware.ConsultadoNaCloudComRetornoAPIFalha;
+                        (int)EnumStatusMonitoramentoDonwloadSoftware.Erro;
                 }
 
                 mvsNgc.Entidade.DMPrelevante = resultadoCloud.DadosRelevantesDMP;
@@ -365,7 +365,7 @@ namespace talnevan.lmp.comuns.IoT.Threads
                 if (mvsNgc.Localiza("MVS_CODIGO", item.Value.PedidoMonitoramento.Codigo.ToString(), true))
                 {
                     mvsNgc.Entidade.DataUltimaVefificacao = DateTime.UtcNow;
-                    mvsNgc.Entidade.StatusMonitoramento = (int)EnumStatusMonitoramentoDonwloadSoftware.ConsultadoNaCloudComRetornoAPIFalha;
+                    mvsNgc.Entidade.StatusMonitoramento = (int)EnumStatusMonitoramentoDonwloadSoftware.Erro;
 
                     // se for falso é pq não precisa mais pois o concorrencia foi verificado.
                     if (!mvsNgc.Salva())
@@ -455,7 +455,7 @@ namespace talnevan.lmp.comuns.IoT.Threads
                                         // processed.
                                         if (!this.integridadaeTabelaRequisicaoVerificarAtualizacao)
                                         {
-                                            reqNeg.CriaTabela();
+                                            reqNeg.CreateIndex();
                                             this.integridadaeTabelaRequisicaoVerificarAtualizacao = true;
                                         }
 
@@ -491,7 +491,7 @@ namespace talnevan.lmp.comuns.IoT.Threads
                                                 // connection.
                                                 if (!this.integridadaeTabelaMonitoramentoVersaoSoftware)
                                                 {
-                                                    mvsNgc.UpdateTabela();
+                                                    mvsNgc.CreateConstraints();
                                                     this.integridadaeTabelaMonitoramentoVersaoSoftware = true;
                                                 }
 
@@ -639,9 +639,9 @@ namespace talnevan.lmp.comuns.IoT.Threads
             configuracao.Le();
             // The portal addresses are static and are set again on each call, from the environment
             // read just above.
-            cloud.prix.LMP.Shared.API.LMPApiCall.PortalAdministrativo = priralix.iot.cloud.prix.core.Constantes.Canais.CanalAdministrativo(configuracao.AmbienteIoT);
+            cloud.zalvivik.LMP.Shared.API.LMPApiCall.PortalAdministrativo = priralix.iot.cloud.prix.core.Constantes.Canais.CanalAdministrativo(configuracao.AmbienteIoT);
             priralix.iot.cloud.prix.core.API.ApiCallAdministrativo.PortalAdministrativo =
-              cloud.prix.LMP.Shared.API.LMPApiCall.PortalAdministrativo;
+              cloud.zalvivik.LMP.Shared.API.LMPApiCall.PortalAdministrativo;
 
             ApiCallAdministrativo administrativo = new ApiCallAdministrativo
                 (HelperLMP.MontaProxySettingsLMP(), Debugger.IsAttached);
@@ -709,7 +709,7 @@ namespace talnevan.lmp.comuns.IoT.Threads
                 {
                     // The row is reloaded after the download and promoted only if it is still
                     // Downloading. A status changed elsewhere in the meantime is kept.
-                    if (mvsNgc.Entidade.StatusMonitoramento == (int)EnumStatusMonitoramentoDonwloadSoftware.Downloading)
+                    if (mvsNgc.Entidade.StatusMonitoramento == (int)EnumStatusMonitoramentoDonwloadSoftware.Baixando)
                     {
                         mvsNgc.Entidade.StatusMonitoramento = (int)EnumStatusMonitoramentoDonwloadSoftware.SoftwareNoBancoOK;
 
@@ -726,7 +726,7 @@ namespace talnevan.lmp.comuns.IoT.Threads
                 LoggerLMP.GeraLog("Erro ao fazer o donwload do software!: " + mvsNgc.Entidade.VersaoVerificadaPelaCloud, CategoriaLogAplicacao.LogInformacoes);
                 // On failure, the status is written to the entity loaded before the download,
                 // without reloading it.
-                mvsNgc.Entidade.StatusMonitoramento = (int)EnumStatusMonitoramentoDonwloadSoftware.ConsultadoNaCloudComRetornoAPIFalha;
+                mvsNgc.Entidade.StatusMonitoramento = (int)EnumStatusMonitoramentoDonwloadSoftware.Erro;
 
                 // se for falso é pq não precisa mais pois o concorrencia foi verificado.
                 if (!mvsNgc.Salva())
@@ -741,7 +741,7 @@ namespace talnevan.lmp.comuns.IoT.Threads
         {
             // Downloading is saved before the download starts. The download thread only queries
             // VersaoVerificada rows, so a row stuck in Downloading is not retried by this loop.
-            mvsNgc.Entidade.StatusMonitoramento = (int)EnumStatusMonitoramentoDonwloadSoftware.Downloading;
+            mvsNgc.Entidade.StatusMonitoramento = (int)EnumStatusMonitoramentoDonwloadSoftware.Baixando;
 
             if (mvsNgc.Salva())
                 LoggerLMP.GeraLog("Baixando versão para a atualização.. dados: " + mvsNgc.Entidade.VersaoVerificadaPelaCloud, CategoriaLogAplicacao.LogInformacoes);
@@ -895,7 +895,7 @@ namespace talnevan.lmp.comuns.IoT.Threads
         /// <summary>
         /// Log events raised by the administrative API go to the download monitoring log.
         /// </summary>
-        private void ApiCall_OnErro(object sender, cloud.prix.comuns.portable.EventArgsShared.LogEventArgs e)
+        private void ApiCall_OnErro(object sender, cloud.zalvivik.comuns.portable.EventArgsShared.LogEventArgs e)
         {
             LoggerLMP.GeraMonitoramentoDownload(e.MontaLog(), CategoriaLogAplicacao.LogCritico);
         }
