@@ -1178,7 +1178,7 @@ namespace ConexaoMCA
             this.ClientSize = new System.Drawing.Size(1008, 676);
             this.Controls.Add(this.gbMCA);
             this.Controls.Add(this.gbHardkey);
-            this.Icon = ((System.Drawing.Icon)(resources.GetObject("$this.Icon")));
+            // The form icon came from the designer .resx, which is not in the tree; the default icon is used.
             this.MaximizeBox = false;
             this.Name = "frPrincipal";
             this.StartPosition = System.Windows.Forms.FormStartPosition.CenterScreen;

@@ -358,7 +358,7 @@ namespace ExemploCSE
             this.Controls.Add(this.gbBalancaUm);
             this.Controls.Add(this.gbHardKey);
             this.FormBorderStyle = System.Windows.Forms.FormBorderStyle.FixedSingle;
-            this.Icon = ((System.Drawing.Icon)(resources.GetObject("$this.Icon")));
+            // The form icon came from the designer .resx, which is not in the tree; the default icon is used.
             this.Margin = new System.Windows.Forms.Padding(4);
             this.MaximizeBox = false;
             this.MinimizeBox = false;

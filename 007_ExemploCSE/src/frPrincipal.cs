@@ -2,6 +2,7 @@ using System;
 using System.Windows.Forms;
 using System.Threading;
 using System.ComponentModel;
+using SRV_PCLINK7.Funcoes;
 
 namespace ExemploCSE
 {

@@ -874,7 +874,7 @@ namespace WindowsFormsApplication1
             this.Controls.Add(this.groupSerial);
             this.Controls.Add(this.groupEthernet);
             this.Controls.Add(this.gbHardkey);
-            this.Icon = ((System.Drawing.Icon)(resources.GetObject("$this.Icon")));
+            // The form icon came from the designer .resx, which is not in the tree; the default icon is used.
             this.Margin = new System.Windows.Forms.Padding(4);
             this.Name = "FrExemploLeitor";
             this.StartPosition = System.Windows.Forms.FormStartPosition.CenterScreen;

@@ -1,6 +1,8 @@
 using System;
 using System.Threading;
 using System.Windows.Forms;
+using ConfiguraService.Enums;
+using SRV_PCLINK7.Funcoes;
 
 namespace ExemploMultithread
 {
@@ -29,7 +31,7 @@ namespace ExemploMultithread
 
         public string PesoTara { get; protected set; }
 
-        public EnumTipoEquipamento Tipo { get; private set; }
+        public EnumModeloBalancaEthernet Tipo { get; private set; }
 
         public int Retorno { get; private set; }
 
@@ -40,9 +42,9 @@ namespace ExemploMultithread
         public ConexaoBalanca(string ip, int tipo, int conexao)
         {
             IP = ip;
-            // The int is cast without a range check, so a value outside EnumTipoEquipamento is
+            // The int is cast without a range check, so a value outside EnumModeloBalancaEthernet is
             // passed on to WAbre as is.
-            Tipo = (EnumTipoEquipamento)tipo;
+            Tipo = (EnumModeloBalancaEthernet)tipo;
             Conexao = conexao;
             // Runs after the fields are set because the thread reads Conexao, Tipo and IP as soon
             // as it starts.

@@ -1,4 +1,5 @@
 using System.Text;
+using SRV_PCLINK7.Funcoes;
 
 namespace ExemploMultithread
 {

@@ -1,6 +1,8 @@
 using System;
 using System.Collections.Concurrent;
 using System.Windows.Forms;
+using ConfiguraService.Enums;
+using SRV_PCLINK7.Funcoes;
 
 namespace ExemploMultithread
 {
@@ -81,12 +83,12 @@ namespace ExemploMultithread
         {
             // Models without a dedicated subclass use the base ConexaoBalanca. The instance is
             // also kept in the balanca field.
-            switch ((EnumTipoEquipamento)tipo)
+            switch ((EnumModeloBalancaEthernet)tipo)
             {
-                case EnumTipoEquipamento.W9091WEB:
+                case EnumModeloBalancaEthernet.TP9091Web:
                     balanca = new ConexaoBalanca9091WEB(ip, tipo, conexao);
                     break;
-                case EnumTipoEquipamento.TI400:
+                case EnumModeloBalancaEthernet.TI400:
                     balanca = new ConexaoBalancaTI400(ip, tipo, conexao);
                     break;
                 default:

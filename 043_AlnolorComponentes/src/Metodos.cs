@@ -53,7 +53,7 @@ namespace Alnolor.Componentes
         #endregion
 
         #region Valores nulos e de banco
-        public static string NullAsString(object valor)
+        public static string NullAsString(this object valor)
         {
             return valor == null || valor == DBNull.Value ? string.Empty : valor.ToString();
         }

@@ -179,12 +179,27 @@ namespace Alnolor.Componentes
 
         #region Envio
         /// <summary>
-        /// Envia os bytes pelo meio aberto. Pelo TCP, com quebraPacote, a mensagem vai em pedaços de
-        /// tipoConexao bytes.
+        /// Monta a mensagem pelo ProtocoloComunicacao (GeraMensagem) e envia pelo meio aberto. Pelo
+        /// TCP, com quebraPacote, a mensagem vai em pedaços de tipoConexao bytes.
         /// </summary>
         public bool EnviaMensagemPeriferico(byte[] dado, bool quebraPacote = false, int tipoConexao = TCPClientAlnolor.DEFAULT_MAX_BUFFER_PACOTE_QUEBRADO)
         {
-            return EnviaBytes(dado, quebraPacote, tipoConexao);
+            byte[] mensagem = dado;
+            try
+            {
+                if (ProtocoloComunicacao != null)
+                {
+                    int tamanho = ProtocoloComunicacao.GeraMensagem(dado, out mensagem);
+                    if (mensagem.Length != tamanho)
+                        Array.Resize(ref mensagem, tamanho);
+                }
+            }
+            catch (Exception ex)
+            {
+                UltimaExcecao = ex;
+                return false;
+            }
+            return EnviaBytes(mensagem, quebraPacote, tipoConexao);
         }
 
         private bool EnviaBytes(byte[] dado, bool quebraPacote, int tipoConexao)

@@ -63,7 +63,7 @@ namespace ConfiguraService.Controller
 
         private string CaminhoArquivoINI()
         {
-            arquivoINI = Path.GetDirectoryName(Assembly.GetExecutingAssembly().GetName().CodeBase).Replace(@"file:\", string.Empty);
+            arquivoINI = Path.GetDirectoryName(new Uri(Assembly.GetExecutingAssembly().GetName().CodeBase).LocalPath);
             arquivoINI += @"\";
             arquivoINI += "PCLink7Conf.INI";
 

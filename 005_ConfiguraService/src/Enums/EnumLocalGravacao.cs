@@ -6,6 +6,9 @@ namespace ConfiguraService.Enums
     public enum EnumLocalGravacao
     {
         PastaRede = 0,
-        URL = 1
+        URL = 1,
+        // Names used by the service (042) for the same values.
+        END_REDE = PastaRede,
+        API = URL
     }
 }

@@ -7,6 +7,8 @@ namespace ConfiguraService.Enums
     {
         Serial = 0,
         Ethernet = 1,
-        Firex_CSE488_CSE111_CSE222 = 2
+        Firex_CSE488_CSE111_CSE222 = 2,
+        // Name used by the service (042) for the same value.
+        Firex = Firex_CSE488_CSE111_CSE222
     }
 }

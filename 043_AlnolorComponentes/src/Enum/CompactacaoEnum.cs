@@ -9,4 +9,5 @@ public enum CompactacaoEnum
     baixa = CompactacaoEnum.nenhuma + 2,
     media = CompactacaoEnum.baixa + 3,
     alta = CompactacaoEnum.media + 4,
+    Normal = CompactacaoEnum.media,
 }

@@ -28,7 +28,10 @@ namespace Alnolor.Componentes.Eventos
             Arg4 = arg4;
         }
 
-        public EventoPadrao(string arg1, string arg2, string arg3)
+        /// <summary>
+        /// Tradução (TraducaoBase.PegaTexto): Arg1 é a tag, Arg3 o texto original e Arg2 o resultado.
+        /// </summary>
+        public EventoPadrao(string arg1, string arg3, string arg2)
         {
             Arg1 = arg1;
             Arg2 = arg2;
