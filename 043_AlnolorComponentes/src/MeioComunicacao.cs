@@ -1,7 +1,7 @@
 namespace Alnolor.Componentes;
 
 /// <summary>
-/// EthernetClient is 0, so it is the default. The values run from 0 to 23.
+/// EthernetClient is 0, so it is the default. The values run from 0 to 21; SOCKET and GERENCIADOR_REDE are aliases.
 /// </summary>
 public enum MeioComunicacao
 {
@@ -20,13 +20,15 @@ public enum MeioComunicacao
     UDPClient,
     RS485,
     GerenciadorRede,
-    GERENCIADOR_REDE,
-    SOCKET,
     BIDIRECIONAL,
     REMOTO,
     SOCKET_FTP_ACLAS,
     WindowsSocket,
     WindowsSocketBalanca,
     SocketClient2,
-    TCPIP
+    TCPIP,
+    // Names the MGV7 scale factory uses: a direct socket is the Ethernet link, the network manager
+    // link is EthernetRede.
+    SOCKET = Ethernet,
+    GERENCIADOR_REDE = EthernetRede
 }

@@ -5,15 +5,13 @@ using System.Data.SqlClient;
 using System.IO;
 using System.Linq;
 using System.Reflection;
-using BD_SQL.Tabela;
+using static Alnolor.MIT.Comuns.BD_SQL.Tabela;
 using LibVLCSharp.Shared;
 using Alnolor.Componentes;
 using Alnolor.Componentes.Logger;
 using Alnolor.Componentes.Enum;
 using Alnolor.MIT.Comuns.GradeLight;
 using Alnolor.MIT.Comuns.VO;
-using Alnolor.MIT.MobileLib.Biblioteca.Outros;
-using Alnolor.MIT.MobileLib.TO;
 using System.Drawing;
 
 namespace Alnolor.MIT.Comuns
@@ -700,7 +698,7 @@ namespace Alnolor.MIT.Comuns
                                         // unzipping, so the extracted folder matches ARQ_CONTEUDO
                                         // rather than the file that failed the check.
                                         string caminhoArquivo = AtualizaArquivoZIP(Conexao, pastaDestino, idArquivo);
-                                        ZipUtil.UnZipFiles(caminhoArquivo, pastaDestino);
+                                        ZipUtil.UnZipFiles(caminhoArquivo, pastaDestino, null, false, true, true, null);
 
                                         // posicaoPasta points just past the first occurrence of
                                         // PastaWeb. The tail after it is re-rooted under the
@@ -747,7 +745,7 @@ namespace Alnolor.MIT.Comuns
                                         // The hash matched, so the existing zip is unzipped as it
                                         // is. Here the variable file is refreshed for web content
                                         // as well as for posters.
-                                        ZipUtil.UnZipFiles(caminhoZip, pastaDestino);
+                                        ZipUtil.UnZipFiles(caminhoZip, pastaDestino, null, false, true, true, null);
 
                                         int posicaoPasta = caminho.IndexOf(FuncoesGerais.PastaWeb) + FuncoesGerais.PastaWeb.Length;
 
@@ -1006,7 +1004,7 @@ namespace Alnolor.MIT.Comuns
                 if(Directory.Exists(pastaDescompactado))
                     FuncoesGerais.ExcluiDiretorio(pastaDescompactado);
 
-                ZipUtil.UnZipFiles(arquivoZip, destino);
+                ZipUtil.UnZipFiles(arquivoZip, destino, null, false, true, true, null);
                 return pastaDescompactado;
             }
             return string.Empty;
@@ -1067,7 +1065,7 @@ namespace Alnolor.MIT.Comuns
 
                 if (Path.GetExtension(caminhoArquivo).Equals(".zip", StringComparison.OrdinalIgnoreCase))
                 {
-                    ZipUtil.UnZipFiles(caminhoArquivo, pastaDestino);
+                    ZipUtil.UnZipFiles(caminhoArquivo, pastaDestino, null, false, true, true, null);
 
                     var diretorios = Directory.GetDirectories(pastaDestino);
                     string antigoCaminho = nomeDiretorioAntigo.Replace(".zip", "");
@@ -1150,7 +1148,7 @@ namespace Alnolor.MIT.Comuns
 
                 if (Path.GetExtension(caminhoArquivo).Equals(".zip", StringComparison.OrdinalIgnoreCase))
                 {
-                    ZipUtil.UnZipFiles(caminhoArquivo, pastaDestino);
+                    ZipUtil.UnZipFiles(caminhoArquivo, pastaDestino, null, false, true, true, null);
 
                     var diretorios = Directory.GetDirectories(pastaDestino);
                     string antigoCaminho = nomeDiretorioAntigo.Replace(".zip", "");
@@ -1209,9 +1207,9 @@ namespace Alnolor.MIT.Comuns
             string caminhoDoArquivo = Path.Combine(destinoZip, nome);
 
             if (utilizaSenha)
-                ZipUtil.ZipFiles(caminhoWebSite, caminhoDoArquivo, CONSTANTES.PW_SITE_COMPACTADO, true, CompactacaoEnum.Compresso);
+                ZipUtil.ZipFiles(caminhoWebSite, caminhoDoArquivo, CONSTANTES.PW_SITE_COMPACTADO, true, CompactacaoEnum.media);
             else
-                ZipUtil.ZipFiles(caminhoWebSite, caminhoDoArquivo, null, true, CompactacaoEnum.Compresso);
+                ZipUtil.ZipFiles(caminhoWebSite, caminhoDoArquivo, null, true, CompactacaoEnum.media);
 
             return caminhoDoArquivo;
 
@@ -1291,7 +1289,7 @@ namespace Alnolor.MIT.Comuns
                                 Directory.CreateDirectory(pastaDestino);
 
                             string caminhoArquivo = AtualizaArquivoZIP(Conexao, pastaDestino, idArquivo);
-                            ZipUtil.UnZipFiles(caminhoArquivo, pastaDestino);
+                            ZipUtil.UnZipFiles(caminhoArquivo, pastaDestino, null, false, true, true, null);
 
                             int posicaoPasta = caminho.IndexOf(FuncoesGerais.PastaWeb) + FuncoesGerais.PastaWeb.Length;
                             //Pega a pasta do cartaz.
@@ -1304,7 +1302,7 @@ namespace Alnolor.MIT.Comuns
                             //Atualiza arquivo zipado para atualizar dppara o dispositivo android
                             string caminhoPasta = caminhoCompleto.Substring(0, caminhoCompleto.LastIndexOf("\\"));
                             //Zipa o arquivo para enviar ao dispositivo
-                            ZipUtil.ZipFiles(caminhoPasta, caminhoArquivo, CONSTANTES.PW_SITE_COMPACTADO, true, CompactacaoEnum.Compresso, false);
+                            ZipUtil.ZipFiles(caminhoPasta, caminhoArquivo, CONSTANTES.PW_SITE_COMPACTADO, true, CompactacaoEnum.media, false);
 
 
                             retorno.Id = idArquivo;

@@ -9,9 +9,8 @@ using System.Reflection;
 using Alnolor.Componentes;
 using Alnolor.Componentes.Logger;
 using Alnolor.MIT.Comuns.GradeLight;
-using Alnolor.MIT.Comuns.Helpers;
+using Alnolor.MIT.Comuns.Enumerates;
 using Alnolor.MIT.Comuns.VO;
-using Alnolor.MIT.MobileLib.Enumerates;
 
 namespace Alnolor.MIT.Comuns
 {

@@ -968,7 +968,9 @@ namespace Alnolor.MIT.Comuns
                     this.XMLPesquisa = "";
                 }
 
-                public struct CAMPOS
+                public class CONSTANTES : CAMPOS { }
+
+                public class CAMPOS
                 {
                     public const string MPL_SEQUENCIAL = "MPL_SEQUENCIAL";
                     public const string BAL_CODIGO = "BAL_CODIGO";
@@ -1426,13 +1428,6 @@ namespace Alnolor.MIT.Comuns
 
             public class tbMitPlayerLight : Componentes.TabelaBase
             {
-                public const string MPL_ULTIMA_MSG_SENHA = "MPL_ULTIMA_MSG_SENHA";
-                public const string MPL_HISTORICO_SENHAS = "MPL_HISTORICO_SENHAS";
-                public const string MPL_ULTIMA_SENHA_NORMAL = "MPL_ULTIMA_SENHA_NORMAL";
-                public const string MPL_ULTIMA_SENHA_PREFERENCIAL = "MPL_ULTIMA_SENHA_PREFERENCIAL";
-                public const string MPL_ULTIMA_SENHA_PREFERENCIAL_MAIS = "MPL_ULTIMA_SENHA_PREFERENCIAL_MAIS";
-                public const string MPL_TIPO = "MPL_TIPO";
-
                 public tbMitPlayerLight()
                 {
                     this.Nome = "tbMitPlayerLight";
@@ -1442,7 +1437,17 @@ namespace Alnolor.MIT.Comuns
                     this.XMLPesquisa = "";
                 }
 
-                public struct CAMPOS
+                public class CONSTANTES : CAMPOS
+                {
+                    public const string MPL_ULTIMA_MSG_SENHA = "MPL_ULTIMA_MSG_SENHA";
+                    public const string MPL_HISTORICO_SENHAS = "MPL_HISTORICO_SENHAS";
+                    public const string MPL_ULTIMA_SENHA_NORMAL = "MPL_ULTIMA_SENHA_NORMAL";
+                    public const string MPL_ULTIMA_SENHA_PREFERENCIAL = "MPL_ULTIMA_SENHA_PREFERENCIAL";
+                    public const string MPL_ULTIMA_SENHA_PREFERENCIAL_MAIS = "MPL_ULTIMA_SENHA_PREFERENCIAL_MAIS";
+                    public const string MPL_TIPO = "MPL_TIPO";
+                }
+
+                public class CAMPOS
                 {
                     public const string MPL_SEQUENCIAL = "MPL_SEQUENCIAL";
                     public const string MPL_CODIGO = "MPL_CODIGO";
@@ -1518,7 +1523,9 @@ namespace Alnolor.MIT.Comuns
                     this.XMLPesquisa = "";
                 }
 
-                public struct CAMPOS
+                public class CONSTANTES : CAMPOS { }
+
+                public class CAMPOS
                 {
                     public const string MCP_SEQUENCIAL = "MCP_SEQUENCIAL";
                     public const string MCP_CODIGO = "MCP_CODIGO";
@@ -1733,6 +1740,17 @@ namespace Alnolor.MIT.Comuns
 
             public class tbTotemSenha : Componentes.TabelaBase
             {
+                public const string STR_TTS_SEQUENCIAL = CAMPOS.TTS_SEQUENCIAL;
+                public const string STR_TTS_CODIGO = CAMPOS.TTS_CODIGO;
+                public const string STR_TTS_GUID = CAMPOS.TTS_GUID;
+                public const string STR_TTS_DESCRICAO = CAMPOS.TTS_DESCRICAO;
+                public const string STR_TTS_SISOPERACIONAL = CAMPOS.TTS_SISOPERACIONAL;
+                public const string STR_TTS_MULTIDEP = CAMPOS.TTS_MULTIDEP;
+                public const string STR_TTS_VERSAO = CAMPOS.TTS_VERSAO;
+                public const string STR_TTS_DATA = CAMPOS.TTS_DATA;
+                public const string STR_TTS_EXIBESETA = CAMPOS.TTS_EXIBESETA;
+                public const string STR_TTS_IP = CAMPOS.TTS_IP;
+
                 public tbTotemSenha()
                 {
                     this.Nome = "tbTotemSenha";
@@ -1767,6 +1785,8 @@ namespace Alnolor.MIT.Comuns
 
             public class tbGridTotem : Componentes.TabelaBase
             {
+                public const string STR_GRT_SEQUENCIAL = CAMPOS.GRT_SEQUENCIAL;
+
                 public tbGridTotem()
                 {
                     this.Nome = "tbGridTotem";

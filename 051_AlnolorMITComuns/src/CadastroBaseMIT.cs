@@ -157,7 +157,7 @@ namespace Alnolor.MIT.Comuns {
             return gravado;
         }
 
-        public DataSet Seleciona(String query, SqlParameter[] parametros) {
+        public DataSet Seleciona(String query, SqlParameter[] parametros = null) {
             DataSet ds = new DataSet();
             try {
                 AbreConexao();

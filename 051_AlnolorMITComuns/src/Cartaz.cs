@@ -1,4 +1,4 @@
-using BD_SQL.Tabela;
+using static Alnolor.MIT.Comuns.BD_SQL.Tabela;
 using System;
 using System.Collections.Generic;
 using System.Data;
@@ -6,7 +6,6 @@ using System.Data.SqlClient;
 using System.IO;
 using System.Reflection;
 using System.Windows.Forms;
-using Alnolor.MIT.Comuns.Helpers;
 using Alnolor.MIT.Comuns.VO;
 using Alnolor.Componentes;
 using Alnolor.Componentes.Logger;

@@ -202,7 +202,7 @@ namespace Alnolor.MIT.Comuns
                     InformacoesMIT.LojaLogada,
                     System.Reflection.MethodBase.GetCurrentMethod().Name,
                     "Não há itens cadastrados no banco.",
-                    Logger.CategoriaLogAplicacao.LogAplicacaoIntegracao);
+                    Componentes.Logger.CategoriaLogAplicacao.LogAplicacaoIntegracao);
             }
             return sb;
         }

@@ -1,5 +1,5 @@
-using BD_SQL;
-using BD_SQL.Tabela;
+using static Alnolor.MIT.Comuns.BD_SQL;
+using static Alnolor.MIT.Comuns.BD_SQL.Tabela;
 using System;
 using System.Collections.Generic;
 using System.Data;

@@ -2,7 +2,6 @@ using System;
 using System.Data;
 using System.Data.SqlClient;
 using Alnolor.Componentes;
-using Alnolor.MIT.Comuns.Helpers;
 using Alnolor.MIT.Comuns.VO;
 
 namespace Alnolor.MIT.Comuns

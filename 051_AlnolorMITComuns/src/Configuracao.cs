@@ -7,10 +7,9 @@ using System.Linq;
 using System.Text;
 using Alnolor.Componentes;
 using Alnolor.Componentes.Logger;
-using Alnolor.MIT.Comuns.Helpers;
 using Alnolor.MIT.Comuns.VO;
 using System.Reflection;
-using static Alnolor.MIT.Comuns.Enumerates;
+using Alnolor.MIT.Comuns.Enumerates;
 
 namespace Alnolor.MIT.Comuns
 {

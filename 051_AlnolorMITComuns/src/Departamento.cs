@@ -3,14 +3,11 @@ using System.Collections.Generic;
 using System.Linq;
 using sc = System.Collections;
 using d = Alnolor.MIT.Comuns.VO.DepartamentoVO;
-using Alnolor.MIT.Comuns.Meta;
+using Meta = Alnolor.MIT.Comuns;
 using System.Data.SqlClient;
 using System.Data;
-using CDT;
 using System.Threading.Tasks;
 using Alnolor.MIT.Comuns.Enumerates;
-using Alnolor.MIT.Comuns.Entidades.Parametros;
-using Alnolor.MIT.Comuns.Helpers;
 
 namespace Alnolor.MIT.Comuns
 {
@@ -731,7 +728,7 @@ namespace Alnolor.MIT.Comuns
             }
             catch (Exception ex)
             {
-                LoggerApp.GeraLogTXT(System.Reflection.MethodBase.GetCurrentMethod().Name, ex.ToString());
+                LoggerApp.GeraLogTXT(System.Reflection.MethodBase.GetCurrentMethod().Name, ex.ToString(), Alnolor.Componentes.Logger.CategoriaLogAplicacao.Sistema);
             }
         }
     }

@@ -1,9 +1,8 @@
 using System;
 using System.Data;
 using System.Data.SqlClient;
-using Alnolor.MIT.Comuns.Backend.Utils;
 using Alnolor.MIT.Comuns.VO;
-using TBD = BD_SQL.Tabela;
+using TBD = Alnolor.MIT.Comuns.BD_SQL.Tabela;
 
 namespace Alnolor.MIT.Comuns
 {

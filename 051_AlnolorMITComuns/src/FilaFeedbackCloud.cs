@@ -6,7 +6,7 @@ using Alnolor.Componentes;
 using Alnolor.Componentes.Logger;
 using Alnolor.MIT.Comuns.Enumerates;
 using Alnolor.MIT.Comuns.VO;
-using TBD = BD_SQL.Tabela;
+using TBD = Alnolor.MIT.Comuns.BD_SQL.Tabela;
 
 namespace Alnolor.MIT.Comuns
 {

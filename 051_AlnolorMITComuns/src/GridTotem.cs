@@ -3,7 +3,7 @@ using System.Collections.Generic;
 using System.Data;
 using System.Data.SqlClient;
 using System.Linq;
-using BD_SQL.Tabela;
+using static Alnolor.MIT.Comuns.BD_SQL.Tabela;
 using Alnolor.Componentes;
 using Alnolor.MIT.Comuns.Enumerates;
 using Alnolor.MIT.Comuns.GradeLight;

@@ -1,17 +1,13 @@
 namespace Alnolor.MIT.Comuns
 {
-	using BD_SQL.Construtoras;
-	using Componentes.Tools;
 	using System;
 	using System.Data.SqlClient;
 	using System.Diagnostics;
 	using System.Threading;
-	using Alnolor.Comum;
 	using talnevan.lmp.comuns.Factories;
 	using Alnolor.Componentes;
 	using Alnolor.Componentes.Logger;
 	using Alnolor.MIT.Comuns.Enumerates;
-	using Alnolor.MIT.Comuns.Helpers;
 	using talnevan.lmp.comuns.TOs;
 
 	public class HKController

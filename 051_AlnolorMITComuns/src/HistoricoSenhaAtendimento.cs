@@ -5,9 +5,8 @@ using System.Collections.Generic;
 using System.Linq;
 using Alnolor.MIT.Comuns.Enumerates;
 using Alnolor.MIT.Comuns.VO;
-using BD_SQL.Tabela;
+using static Alnolor.MIT.Comuns.BD_SQL.Tabela;
 using Alnolor.Componentes;
-using Alnolor.MIT.Comuns.Helpers;
 
 namespace Alnolor.MIT.Comuns
 {

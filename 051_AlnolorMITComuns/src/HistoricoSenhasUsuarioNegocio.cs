@@ -2,8 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Data;
 using System.Data.SqlClient;
-using BD_SQL.Tabela;
-using Alnolor.MIT.Comuns.Helpers;
+using static Alnolor.MIT.Comuns.BD_SQL.Tabela;
 using Alnolor.MIT.Comuns.VO;
 
 namespace Alnolor.MIT.Comuns

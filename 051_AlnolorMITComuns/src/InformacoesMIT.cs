@@ -4,7 +4,6 @@ namespace Alnolor.MIT.Comuns
     using System.Collections.Generic;
     using System.IO;
     using System.Reflection;
-    using Alnolor.Comum;
     using Alnolor.Componentes;
     using Alnolor.Componentes.Logger;
     using Alnolor.MIT.Comuns.Enumerates;

@@ -1,7 +1,7 @@
 namespace Alnolor.MIT.Comuns
 {
     using System;
-    using BD_SQL.Tabela;
+    using static BD_SQL.Tabela;
     using System.Data.SqlClient;
     using System.Data;
     using Alnolor.MIT.Comuns.VO;

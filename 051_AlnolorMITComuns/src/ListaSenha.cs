@@ -1,6 +1,6 @@
 using System;
 using System.Collections.Generic;
-using BD_SQL.Tabela;
+using static Alnolor.MIT.Comuns.BD_SQL.Tabela;
 using Alnolor.MIT.Comuns.Enumerates;
 using Alnolor.MIT.Comuns.VO;
 using EnumTipoAtendimento = Alnolor.MIT.Comuns.Enumerates.EnumTipoAtendimento;

@@ -7,7 +7,6 @@ using System.Windows.Forms;
 using Alnolor.Componentes;
 using Alnolor.Componentes.Logger;
 using Alnolor.MIT.Comuns.VO;
-using Alnolor.MIT.Comuns.Helpers;
 using System.Linq;
 
 namespace Alnolor.MIT.Comuns

@@ -7,8 +7,7 @@ namespace Alnolor.MIT.Comuns
     using System.Data.SqlClient;
     using System.IO;
     using System.Linq;
-    using BD_SQL.Tabela;
-    using cloud.zalvivik.Comuns.Retaguarda;
+    using static BD_SQL.Tabela;
     using Alnolor.Componentes;
     using Alnolor.MIT.Comuns.Enumerates;
     using Alnolor.MIT.Comuns.VO;
@@ -997,7 +996,7 @@ namespace Alnolor.MIT.Comuns
                 bool salva = true;
                 // Repeated sequence numbers are skipped except for full-screen RSS and local news,
                 // which are written every time they occur.
-                if (item.TipoNoticia != TipoNoticia.RSSTelaCheia && item.TipoNoticia != TipoNoticia.Local)
+                if (item.TipoNoticia != TipoNoticia.RSSTelaCheia && item.TipoNoticia != TipoNoticia.LocalTelaCheia)
                 {
                     DataRow[] rows = ds.Tables[0].Select("SEQ_NOTICIA = " + item.Sequencial.ToString());
                     salva = rows.Length == 0;
@@ -1129,7 +1128,7 @@ namespace Alnolor.MIT.Comuns
             filesToZip.Add(arqItensTabela);
 
             //comprimi o arquivo de dados em um único arquivo zip para evitar bloqueio de rede
-            ZipUtil.AddToZipFile(arqPathFileItens, filesToZip, "ZIP_PASSWORD_PLACEHOLDER");
+            ZipUtil.AddToZipFile(arqPathFileItens, filesToZip, "ZIP_PASSWORD_PLACEHOLDER", null);
 
             try
             {
@@ -1485,7 +1484,7 @@ namespace Alnolor.MIT.Comuns
             }
             else
             {
-                LoggerApp.GeraLogBD(this.StringConexao, InformacoesMIT.LojaLogada, System.Reflection.MethodBase.GetCurrentMethod().Name, "Arquivo não encontrado: " + conteudoVO.Midia.Local);
+                LoggerApp.GeraLogBD(this.StringConexao, InformacoesMIT.LojaLogada, System.Reflection.MethodBase.GetCurrentMethod().Name, "Arquivo não encontrado: " + conteudoVO.Midia.Local, Alnolor.Componentes.Logger.CategoriaLogAplicacao.Sistema);
             }
         }
 
@@ -1567,7 +1566,7 @@ namespace Alnolor.MIT.Comuns
             }
             else
             {
-                LoggerApp.GeraLogBD(this.StringConexao, InformacoesMIT.LojaLogada, System.Reflection.MethodBase.GetCurrentMethod().Name, "Arquivo não encontrado: " + conteudoVO.TabelaPreco.ImagemFundo);
+                LoggerApp.GeraLogBD(this.StringConexao, InformacoesMIT.LojaLogada, System.Reflection.MethodBase.GetCurrentMethod().Name, "Arquivo não encontrado: " + conteudoVO.TabelaPreco.ImagemFundo, Alnolor.Componentes.Logger.CategoriaLogAplicacao.Sistema);
 
             }
         }
@@ -1616,7 +1615,7 @@ namespace Alnolor.MIT.Comuns
             }
             catch (Exception ex)
             {
-                LoggerApp.GeraLogBD(this.StringConexao, InformacoesMIT.LojaLogada, System.Reflection.MethodBase.GetCurrentMethod().Name, string.Format("Erro: {0}", ex.Message));
+                LoggerApp.GeraLogBD(this.StringConexao, InformacoesMIT.LojaLogada, System.Reflection.MethodBase.GetCurrentMethod().Name, string.Format("Erro: {0}", ex.Message), Alnolor.Componentes.Logger.CategoriaLogAplicacao.Sistema);
             }
         }
 
@@ -1672,7 +1671,7 @@ namespace Alnolor.MIT.Comuns
 
                 Directory.Move(dirOrigem, dirView);
 
-                ZipUtil.ZipFiles(dirView, zip);
+                ZipUtil.ZipFiles(dirView, zip, null);
 
                 retorno = zip;
 
@@ -1681,7 +1680,7 @@ namespace Alnolor.MIT.Comuns
             }
             catch (Exception ex)
             {
-                LoggerApp.GeraLogBD(StringConexao, InformacoesMIT.LojaLogada, System.Reflection.MethodBase.GetCurrentMethod().Name, string.Format("Erro: {0}", ex.Message));
+                LoggerApp.GeraLogBD(StringConexao, InformacoesMIT.LojaLogada, System.Reflection.MethodBase.GetCurrentMethod().Name, string.Format("Erro: {0}", ex.Message), Alnolor.Componentes.Logger.CategoriaLogAplicacao.Sistema);
                 retorno = string.Empty;
             }
 
@@ -2004,7 +2003,7 @@ namespace Alnolor.MIT.Comuns
                             }
                             else
                             {
-                                LoggerApp.GeraLogBD(ConString, InformacoesMIT.LojaLogada, System.Reflection.MethodBase.GetCurrentMethod().Name, "Arquivo não encontrado: " + caminhoArquivo);
+                                LoggerApp.GeraLogBD(ConString, InformacoesMIT.LojaLogada, System.Reflection.MethodBase.GetCurrentMethod().Name, "Arquivo não encontrado: " + caminhoArquivo, Alnolor.Componentes.Logger.CategoriaLogAplicacao.Sistema);
                             }
                         }
                     }

@@ -1,4 +1,4 @@
-using BD_SQL.Tabela;
+using static Alnolor.MIT.Comuns.BD_SQL.Tabela;
 using System;
 using System.Collections.Generic;
 using System.Data.SqlClient;

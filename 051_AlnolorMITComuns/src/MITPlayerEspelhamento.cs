@@ -2,8 +2,8 @@ using System.Data;
 using System.Data.SqlClient;
 using System.Collections.Generic;
 using Alnolor.MIT.Comuns.VO;
+using Alnolor.MIT.Comuns.Implementation;
 using Alnolor.Componentes;
-using Alnolor.MIT.MobileLib.Implementation;
 
 namespace Alnolor.MIT.Comuns
 {

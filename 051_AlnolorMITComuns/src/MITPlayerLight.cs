@@ -1,4 +1,4 @@
-using BD_SQL.Tabela;
+using static Alnolor.MIT.Comuns.BD_SQL.Tabela;
 using cloud.zalvivik.comuns.portable;
 using System;
 using System.Collections.Generic;
@@ -9,12 +9,11 @@ using System.Threading.Tasks;
 using System.Windows.Forms;
 using talnevan.lmp.comuns;
 using Alnolor.Componentes;
-using Alnolor.MIT.Comuns.Daos;
 using Alnolor.MIT.Comuns.Enumerates;
 using Alnolor.MIT.Comuns.GradeLight;
-using Alnolor.MIT.Comuns.Helpers;
 using Alnolor.MIT.Comuns.Implementation;
 using Alnolor.MIT.Comuns.VO;
+using HKDadosLidos = Alnolor.MIT.Comuns.HKController.InformacoesHK;
 
 namespace Alnolor.MIT.Comuns
 {
@@ -920,7 +919,7 @@ namespace Alnolor.MIT.Comuns
             {
                 // Every player row is read in one query, and the layouts are then checked in
                 // memory.
-                DataSet ds = mit.ListaRegistros(todos: true);
+                DataSet ds = mit.ListaRegistros();
                 if (ds.Tables.Count > 0)
                 {
                     DataTable dt = ds.Tables[0];

@@ -1,5 +1,5 @@
 using System.Data.SqlClient;
-using BD_SQL.Tabela;
+using static Alnolor.MIT.Comuns.BD_SQL.Tabela;
 using Alnolor.Componentes;
 using Alnolor.MIT.Comuns.VO;
 

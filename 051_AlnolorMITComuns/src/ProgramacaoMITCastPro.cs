@@ -4,7 +4,7 @@ using System.Data.SqlClient;
 using System.Data;
 using Alnolor.Componentes;
 using Alnolor.MIT.Comuns.VO;
-using BD_SQL.Tabela;
+using static Alnolor.MIT.Comuns.BD_SQL.Tabela;
 
 
 namespace Alnolor.MIT.Comuns

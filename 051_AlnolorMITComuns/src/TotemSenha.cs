@@ -6,7 +6,7 @@ namespace Alnolor.MIT.Comuns
     using System.Linq;
     using System.Reflection;
     using System.Transactions;
-    using BD_SQL.Tabela;
+    using static BD_SQL.Tabela;
     using Alnolor.Componentes;
     using Alnolor.Componentes.Logger;
     using Alnolor.MIT.Comuns.Enumerates;
@@ -370,7 +370,7 @@ namespace Alnolor.MIT.Comuns
             using (var grid = new GridTotem())
             {
                 grid.StringConexao = conexao;
-                grid.Chave = global::BD_SQL.Tabela.tbGridTotem.STR_GRT_SEQUENCIAL;
+                grid.Chave = BD_SQL.Tabela.tbGridTotem.STR_GRT_SEQUENCIAL;
                 // The grid is located by its sequential id, passed as text.
                 grid.Localiza(grid.Chave, idGrid.ToString(), true);
                 entidade = grid.Entidade;

@@ -4,7 +4,6 @@ using System.Data;
 using System.Data.SqlClient;
 using Alnolor.Componentes;
 using Alnolor.MIT.Comuns.Enumerates;
-using Alnolor.MIT.Comuns.Helpers;
 using Alnolor.MIT.Comuns.VO;
 
 namespace Alnolor.MIT.Comuns {

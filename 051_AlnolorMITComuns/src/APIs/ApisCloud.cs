@@ -12,11 +12,8 @@ using System.Text;
 using System.Threading.Tasks;
 using Alnolor.Componentes.Logger;
 using Alnolor.MIT.Comuns.TO;
-using Alnolor.MIT.Comuns.Utilidades;
-using Alnolor.MIT.MobileLib.Helper;
-using Alnolor.MIT.MobileLib.Implementation;
-using Alnolor.MIT.Plugins;
 using cloud.zalvivik.comuns.portable.Helper;
+using ResultCallApi = cloud.zalvivik.comuns.portable.Implementation.ResultCallApi;
 using Newtonsoft.Json;
 
 namespace Alnolor.MIT.Comuns.APIs

@@ -5,7 +5,6 @@ using System.Net.Http.Headers;
 using System.Reflection;
 using System.Text;
 using Alnolor.Componentes.Logger;
-using Alnolor.MIT.Comuns.Utilidades;
 using cloud.zalvivik.comuns.portable.Helper;
 using Newtonsoft.Json;
 

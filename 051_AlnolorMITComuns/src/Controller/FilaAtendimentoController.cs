@@ -7,7 +7,6 @@ using System.Reflection;
 using System.Transactions;
 using Newtonsoft.Json;
 using Alnolor.MIT.Comuns.Enumerates;
-using Alnolor.MIT.Comuns.Exception;
 using Alnolor.MIT.Comuns.Helper;
 using Alnolor.MIT.Comuns.TO;
 using Alnolor.MIT.Comuns.VO;

@@ -8,11 +8,9 @@ using System.Reflection;
 using System.Threading;
 
 using Alnolor.Componentes;
-using Alnolor.Componentes.ExceptionHandler;
 using Alnolor.Componentes.Logger;
 
 using Alnolor.MIT.Comuns.Enumerates;
-using Alnolor.MIT.Comuns.Helpers;
 using Alnolor.MIT.Comuns.Persistencia;
 using Alnolor.MIT.Comuns.VO;
 

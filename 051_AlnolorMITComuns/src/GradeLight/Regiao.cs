@@ -2,10 +2,8 @@ using System;
 using System.Collections.Generic;
 using System.ComponentModel;
 using System.Drawing;
-using Alnolor.MIT.Comuns.Entidades;
 using Alnolor.MIT.Comuns.Implementation;
  
-using Alnolor.MIT.Comuns.Properties;
 
 namespace Alnolor.MIT.Comuns.GradeLight
 {

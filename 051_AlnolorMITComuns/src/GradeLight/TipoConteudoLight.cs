@@ -46,6 +46,11 @@ namespace Alnolor.MIT.Comuns.GradeLight
         [EnumMember(Value = "Imagem URL"), PermiteMultiSelecao(true), Description("Imagem URL")]
         ImagemURL = 15,
         [EnumMember(Value = "Vídeo URL"), PermiteMultiSelecao(true), Description("Vídeo URL")]
-        VideoURL = 16
+        VideoURL = 16,
+        // Types that MetodosShared, ConteudoTotem, GradeCastPro and MITPlayerLight handle; numbered after the others.
+        TextoDescritivo = 17,
+        Personalizado = 18,
+        MENSAGEMRESPONSAVEL = 19,
+        MultiSenha = 20
     }
 }

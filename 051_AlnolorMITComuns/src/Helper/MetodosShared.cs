@@ -1,7 +1,5 @@
 using Alnolor.Componentes;
 using Alnolor.Componentes.Logger;
-using Alnolor.MIT.Comuns.Helpers;
-using Alnolor.MIT.MobileLib.GradeLight;
 using System;
 using System.Collections.Generic;
 using System.ComponentModel;
@@ -11,6 +9,7 @@ using System.Reflection;
 using System.Diagnostics;
 using System.Runtime.CompilerServices;
 using System.Threading;
+using Alnolor.MIT.Comuns.GradeLight;
 
 namespace Alnolor.MIT.Comuns.Helper
 {

@@ -2,14 +2,8 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using Alnolor.MIT.Comuns.Interfaces;
-using Alnolor.MIT.Javis.Persistencia.Dao;
-using Alnolor.MIT.Javis.Persistencia.Entidades;
-using Alnolor.MIT.Comuns.Vos;
 using Alnolor.MIT.Comuns.Enumerates;
 using System.ServiceModel;
-using Alnolor.MIT.Comuns.Farejador;
-using Alnolor.MIT.Comuns.Wcf;
-using Alnolor.MIT.Comuns.Comunicacao;
 
 namespace Alnolor.MIT.Comuns.Implementation
 {

@@ -3,12 +3,7 @@ using System.Linq;
 using System.ServiceModel;
 using Alnolor.MIT.Comuns.Interfaces;
 using Alnolor.MIT.Comuns.Enumerates;
-using Alnolor.MIT.Javis.Persistencia.Entidades;
 using System.ServiceModel.Description;
-using Alnolor.MIT.Comuns.Util;
-using Alnolor.MIT.Comuns.Config;
-using Alnolor.MIT.Helper;
-using Alnolor.MIT.Comuns.Wcf;
 using Alnolor.MIT.Player.Enumerates;
 
 namespace Alnolor.MIT.Comuns.Implementation

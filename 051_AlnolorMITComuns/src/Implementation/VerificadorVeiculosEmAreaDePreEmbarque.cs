@@ -2,17 +2,10 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using Alnolor.MIT.Comuns.Interfaces;
-using Alnolor.MIT.Javis.Persistencia.Dao;
-using Alnolor.MIT.Javis.Persistencia.Entidades;
 using System.ServiceModel;
-using Alnolor.MIT.Comuns.Util;
 using Alnolor.MIT.Comuns.Enumerates;
 using System.Diagnostics;
 using System.Threading;
-using Alnolor.MIT.Comuns.Wcf;
-using Alnolor.MIT.Helper;
-using Alnolor.MIT.Comuns.PortTypes;
-using Alnolor.MIT.Comuns.Original;
 
 namespace Alnolor.MIT.Comuns.Implementation
 {

@@ -1,4 +1,4 @@
-using BD_SQL.Tabela;
+using static Alnolor.MIT.Comuns.BD_SQL.Tabela;
 using System;
 using System.Collections.Generic;
 using System.Data;
@@ -1164,7 +1164,7 @@ namespace Alnolor.MIT.Comuns.Importacao
                 EventAtualizaProgressoImportacao ev = new EventAtualizaProgressoImportacao()
                 {
                     ProgressValue = (int)etapa,
-                    Mensagem = etapa.RecuperaDescricao(),
+                    Mensagem = Enumerador.RecuperaDescricao(etapa),
                     LogErro = false
                 };
                 OnAtualizaProgresso(this, ev);

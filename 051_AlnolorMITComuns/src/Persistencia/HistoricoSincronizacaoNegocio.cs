@@ -4,7 +4,6 @@ using System.Data;
 using System.Data.SqlClient;
 using Alnolor.Componentes;
 using Alnolor.MIT.Comuns.VO;
-using Alnolor.MIT.Comuns.Helpers;
 
 namespace Alnolor.MIT.Comuns.Persistencia
 {

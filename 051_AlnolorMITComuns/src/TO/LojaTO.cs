@@ -1,6 +1,6 @@
 using System;
 using System.Collections.Generic;
-using Alnolor.Componentes.CheckBanco;
+using static Alnolor.Componentes.CheckBanco;
 using Alnolor.MIT.Comuns.Delegate;
 
 namespace Alnolor.MIT.Comuns.TO

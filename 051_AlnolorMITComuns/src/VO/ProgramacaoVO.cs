@@ -1,5 +1,4 @@
-using Alnolor.MIT.MobileLib.Enumerates;
-
+using Alnolor.MIT.Comuns.Enumerates;
 namespace Alnolor.MIT.Comuns.VO
 {
     /// <summary>

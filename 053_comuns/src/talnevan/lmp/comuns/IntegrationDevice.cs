@@ -8,7 +8,7 @@ namespace talnevan.lmp.comuns
     /// <summary>
     /// <see cref="ConfigIntegracaoTO"/> com os dados extended.
     /// </summary>
-    internal sealed class IntegrationDevice
+    public sealed class IntegrationDevice
     {
         /// <inheritdoc cref="ConfigIntegracaoTO.Id"/>
         public int Id { get; set; }
