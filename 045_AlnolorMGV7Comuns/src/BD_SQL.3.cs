@@ -1,8 +1,6 @@
 using Alnolor.MGV7.Comuns.Enums;
 using Alnolor.MGV7.Comuns.Utils;
 using Alnolor.Componentes;
-using Alnolor.MGV7.Comuns.Enums.CentralDeMensagens;
-using Alnolor.MGV7.Comuns.Emprezas;
 
 namespace Alnolor.MGV7.Comuns
 {

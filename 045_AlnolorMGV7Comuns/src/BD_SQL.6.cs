@@ -3,17 +3,17 @@ using Alnolor.Componentes;
 namespace Alnolor.MGV7.Comuns
 {
     //Responsavel por armazenar os comandos e rotinas ligadas ao SQL
-    public class BD_SQL
+    public partial class BD_SQL
     {
         /// <summary>
         /// Contem a lista das tabelas do banco de dados
         /// </summary>
-        public class Tabela
+        public partial class Tabela
         {
             /// <summary>
             /// Classe de tbPedidoSincronizacaoDetalhe
             /// </summary>
-            public class tbPedidoSincronizacaoDetalhe : TabelaBase
+            public partial class tbPedidoSincronizacaoDetalhe : TabelaBase
             {
                 /// <summary>
                 /// SQL text for sync request detail rows.

@@ -1,8 +1,6 @@
 using cloud.zalvivik.comuns;
 using System;
 using Alnolor.MGV7.Comuns;
-using Alnolor.RMGV.MGV.Comuns;
-using TpzErro = Alnolor.TpzLibrary.Comuns.TpzErro;
 
 namespace Alnolor.MGV7.Comuns
 {

@@ -25,7 +25,13 @@ namespace Alnolor.MGV7.Comuns
         /// text.
         /// </summary>
         [TraducaoTag(119150)]
-        EnvioTransacoesLojaGlobal = 4
+        EnvioTransacoesLojaGlobal = 4,
+        WebService,
+        INSERIR,
+        Global,
+        ExportacaoHierarquica,
+        Auto,
+        PADRAO,
     }
 
     [DefaultValue(TipoDePedidoEnum.Manual)]
@@ -51,6 +57,14 @@ namespace Alnolor.MGV7.Comuns
         /// Sincronização global
         /// </summary>
         [TraducaoTag(119155)]
-        SincronizacaoGlobal = 2
+        SincronizacaoGlobal = 2,
+        ContingenciaEmRede,
+        LojasNaConfiguracaoLojasPrincipais,
+        Sincronizacao,
+        Replicacao,
+        REQUISICAO,
+        REPLICACAO,
+        Global,
+        Contingencia,
     }
 }

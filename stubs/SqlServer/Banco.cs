@@ -39,19 +39,34 @@ namespace SqlServerStub
         /// <summary>
         /// A host that shadow-copies assemblies (a test runner) leaves the native SQLite library behind:
         /// it is copied beside the shadow copy of the loader, where the loader looks for it.
+        /// Then the library is loaded with RTLD_DEEPBIND, so that it keeps to its own sqlite3_* functions
+        /// when another SQLite (System.Data.SQLite's SQLite.Interop) is already in the process.
         /// </summary>
         static void PreparaNativo()
         {
             const string rel = "runtimes/linux-x64/native/libe_sqlite3.so";
-            foreach (var carregador in new[] { typeof(SQLitePCL.Batteries_V2).Assembly, typeof(SQLitePCL.raw).Assembly, typeof(SQLitePCL.SQLite3Provider_dynamic_cdecl).Assembly })
+            lock (typeof(Dados))
             {
-                string alvo = Path.Combine(Path.GetDirectoryName(carregador.Location), rel);
-                string origem = Path.Combine(Path.GetDirectoryName(new Uri(carregador.CodeBase).LocalPath), rel);
-                if (File.Exists(alvo) || !File.Exists(origem)) continue;
-                Directory.CreateDirectory(Path.GetDirectoryName(alvo));
-                File.Copy(origem, alvo);
+                if (nativoPronto || Environment.OSVersion.Platform != PlatformID.Unix) return;
+                nativoPronto = true;
+                foreach (var carregador in new[] { typeof(SQLitePCL.Batteries_V2).Assembly, typeof(SQLitePCL.raw).Assembly, typeof(SQLitePCL.SQLite3Provider_dynamic_cdecl).Assembly })
+                {
+                    string alvo = Path.Combine(Path.GetDirectoryName(carregador.Location), rel);
+                    string origem = Path.Combine(Path.GetDirectoryName(new Uri(carregador.CodeBase).LocalPath), rel);
+                    if (!File.Exists(alvo) && File.Exists(origem))
+                    {
+                        Directory.CreateDirectory(Path.GetDirectoryName(alvo));
+                        File.Copy(origem, alvo);
+                    }
+                    if (File.Exists(alvo)) dlopen(alvo, RTLD_NOW | RTLD_DEEPBIND);
+                }
             }
         }
+
+        static bool nativoPronto;
+        const int RTLD_NOW = 2, RTLD_DEEPBIND = 8;
+        [System.Runtime.InteropServices.DllImport("libdl.so.2")]
+        static extern IntPtr dlopen(string arquivo, int modo);
 
         /// <summary>The file of a database, found whatever the case of its name; null when there is none.</summary>
         public string Arquivo(string nome)

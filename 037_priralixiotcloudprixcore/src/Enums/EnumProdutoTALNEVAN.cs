@@ -140,6 +140,7 @@ namespace priralix.iot.cloud.prix.core.Enums
         Reservado_MGV_53 = 53,
         Reservado_MGV_54 = 54,
         Reservado_MGV_55 = 55,
+        FenleLorMGV55 = 55,
         Reservado_MGV_56 = 56,
         Reservado_MGV_57 = 57,
         Reservado_MGV_58 = 58,
@@ -659,5 +660,9 @@ namespace priralix.iot.cloud.prix.core.Enums
         /// enum's default value and has to be assigned explicitly.
         /// </summary>
         Undefined = 9999,
+        /// <summary>
+        /// Produto de teste do assistente de licenciamento (LMPWizard), outside every assigned range.
+        /// </summary>
+        Teste = 9998,
     }
 }

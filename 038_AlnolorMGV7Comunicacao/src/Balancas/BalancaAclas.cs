@@ -4,8 +4,6 @@ using System.Linq;
 using System.Net.Sockets;
 using System.IO;
 using System.Threading;
-using Alnolor.FAST2.Comuns;
-using Alnolor.FAST2.Comuns.Betim;
 using Alnolor.MGV7.Comuns;
 using Alnolor.MGV7.Comuns.Enums;
 using Alnolor.Componentes;
@@ -13,14 +11,11 @@ using Alnolor.Componentes.Logger;
 using Alnolor.MGV7.Comunicacao.Handlers;
 using System.Reflection;
 using System.Windows.Forms;
-using Alnolor.Comunicacao;
 using System.Security.Cryptography;
-using Alnolor.MGV7.Comuns.DAO;
-using Binarios = Alnolor.Componentes.Binarios;
 using Metodos = Alnolor.Componentes.Metodos;
 using Newtonsoft.Json;
 using Alnolor.MGV7.Comuns.TOs;
-using static Alnolor.MGV7.Comunicacao.BalancaPrixTransferenciaArquivo;
+using static Alnolor.MGV7.Comunicacao.Balancas.BalancaPrixTransferenciaArquivo;
 
 namespace Alnolor.MGV7.Comunicacao.Balancas
 {
@@ -168,7 +163,7 @@ namespace Alnolor.MGV7.Comunicacao.Balancas
         /// Skips the whole transfer when a firmware update is requested, and in that case returns
         /// Enviando without marking progress at 100.
         /// </summary>
-        internal override EstadoComunicacaoBalancaEnum TransmitirArquivosPraDispositivo(int tentativa)
+        internal override EstadoComunicacaoBalancaEnum BalancaPrix_RtornaVerificaValidadeHeaderESendFin(int tentativa)
         {
             ZeraVariaveisProcessoEnvio();
             Tentativa = tentativa;
@@ -432,6 +427,6 @@ namespace Alnolor.MGV7.Comunicacao.Balancas
             return listaCommando;
         }
 
-        internal override void PreparaArquivosTransmissao() { }
+        internal override void BalancaPrix_PreparaTabelasParaTransmitir() { }
     }
 }

@@ -1,7 +1,7 @@
 using System.Collections.Generic;
 using Alnolor.MGV7.Comuns.Enums;
 using Alnolor.MGV7.Comuns.TOs;
-using static Alnolor.MGV7.Comunicacao.BalancaPrixTransferenciaArquivo;
+using static Alnolor.MGV7.Comunicacao.Balancas.BalancaPrixTransferenciaArquivo;
 using Metodos = Alnolor.Componentes.Metodos;
 
 namespace Alnolor.MGV7.Comunicacao.Balancas

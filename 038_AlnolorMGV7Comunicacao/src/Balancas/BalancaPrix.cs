@@ -11,7 +11,6 @@ using Alnolor.Componentes;
 using Alnolor.Componentes.Eventos;
 using Alnolor.Componentes.Logger;
 using Alnolor.MGV7.Comunicacao.Handlers;
-using Alnolor.MGV7.Comunicacao.Redes;
 using Alnolor.MGV7.Comuns.Enums;
 using Alnolor.MGV7.Comuns.TOs;
 
@@ -1767,9 +1766,8 @@ namespace Alnolor.MGV7.Comunicacao.Balancas
       byte[] atualCode = new byte[3];
       byte[] desiredHost = new byte[3];
 
-      // The code is formatted to six digits, and only its first two characters go to the BCD
-      // conversion.
-      string sCodBal = String.Format("{0:000000}", this.Codigo);
+      // The code is formatted to two digits, which go to the BCD conversion.
+      string sCodBal = String.Format("{0:00}", this.Codigo);
 
       atualCode[0] = (byte)sCodBal[0];   // O char converte de forma implícita para byte de acordo com a tabela ascii. 
       atualCode[1] = (byte)sCodBal[1];   // O char converte de forma implícita para byte de acordo com a tabela ascii.
@@ -1950,6 +1948,8 @@ namespace Alnolor.MGV7.Comunicacao.Balancas
         totalBytes++;
       }
 
+      // The scale answers a load frame with its frame number (TrataRetornoRedeFast matches it).
+      __codigo = frame;
       // BitConverter gives the bytes low-order first on the little-endian hosts this runs on.
       // Writing index 1 and then index 0 sends the low 16 bits high-order first, and any higher
       // bits are dropped. Example: frame 258 goes out as 0x01 0x02.

@@ -11,7 +11,6 @@ using Alnolor.MGV7.Comuns.Enums;
 using Alnolor.Componentes;
 using Alnolor.Componentes.Logger;
 using Alnolor.MGV7.Comuns.TOs;
-using Alnolor.MGV7.Comuns.Interfaces;
 
 namespace Alnolor.MGV7.Comunicacao.Balancas
 {
@@ -54,7 +53,7 @@ namespace Alnolor.MGV7.Comunicacao.Balancas
 
         #region Métodos
 
-        internal override void PreparaBufferTx(TipoDadoEnum TipoCmd, OpcoesComunicacaoEnum OpcoesServico)
+        internal override void PreparaDadosTabela(TipoDadoEnum TipoCmd, OpcoesComunicacaoEnum OpcoesServico)
         {
             _dadosFast.Balanca = Codigo;
             _dadosFast.ObjetoBalanca = this;
@@ -189,7 +188,7 @@ namespace Alnolor.MGV7.Comunicacao.Balancas
         /// Builds the firmware buffer before the load. The result is true only when that buffer has
         /// content, and it is false for every type other than the two firmware types.
         /// </summary>
-        internal override bool PreparaBufferTxAnterior(TipoDadoEnum TipoCmd, OpcoesComunicacaoEnum OpcoesServico)
+        internal override bool PreparaTabelaPendente(TipoDadoEnum TipoCmd, OpcoesComunicacaoEnum OpcoesServico)
         {
             _dadosFast.Balanca = Codigo;
             _dadosFast.ObjetoBalanca = this;
@@ -251,9 +250,9 @@ namespace Alnolor.MGV7.Comunicacao.Balancas
         /// scale answers and its version differs from VersaoFirmware. That difference is also what
         /// PodeAtualizarFirmware is set to.
         /// </summary>
-        internal override bool VerificaFirmwareBalanca(int CodigoBalanca)
+        internal override bool VerificaCondicoesEnvioPendentes(int CodigoBalanca)
         {
-            bool retorno_ = base.VerificaFirmwareBalanca(CodigoBalanca);
+            bool retorno_ = base.VerificaCondicoesEnvioPendentes(CodigoBalanca);
             if (!String.IsNullOrEmpty(_dadosFast.VersaoFirmware))
             { 
                 if (!_dadosFast.ForcaUpdateFirmware)
@@ -292,7 +291,7 @@ namespace Alnolor.MGV7.Comunicacao.Balancas
             return retorno_;
         }
 
-        internal override void PreparaBufferExclusao(TipoDadoEnum TipoCmd)
+        internal override void AplicaOpcoesComunicacao(TipoDadoEnum TipoCmd)
         {
             _dadosFast.Balanca = Codigo;
             _dadosFast.ObjetoBalanca = this;
@@ -360,7 +359,7 @@ namespace Alnolor.MGV7.Comunicacao.Balancas
             }
         }
 
-        internal override void FinalizaComunicacaoTxFarol()
+        internal override void BalancaPrix_TerminaThreadDePreparacao()
         {
             _dadosFast.PreparaDadoParaTx(true);
         }
@@ -630,7 +629,7 @@ namespace Alnolor.MGV7.Comunicacao.Balancas
             return (RetornoTx == RetornosRedeFastTX.Sucesso);
         }
 
-        internal override void ResetaBufferTx()
+        internal override void BalancaPrix_PreparaTabelasParaTransmitir()
         {
             _dadosFast.ListaBufferAlteradosToTx.Clear();
             _dadosFast.ListaBytesToTx.Clear();
@@ -642,7 +641,7 @@ namespace Alnolor.MGV7.Comunicacao.Balancas
         /// TxBalFast, and the first buffer that fails stops the rest. If nothing is queued, the
         /// method reports success without talking to the scale.
         /// </summary>
-        internal override EstadoComunicacaoBalancaEnum PreparaDadosParaTxInterno(int CodIte)
+        internal override EstadoComunicacaoBalancaEnum BalancaPrix_RtornaVerificaValidadeHeaderESendFin(int CodIte)
         {
             EstadoComunicacaoBalancaEnum Retorno = EstadoComunicacaoBalancaEnum.Erro_Recepcao;
 
@@ -820,7 +819,7 @@ namespace Alnolor.MGV7.Comunicacao.Balancas
         /// Item totals are read first. The general total with clearing is asked for only if that
         /// read succeeds, so totals are never cleared on the scale after a failed read.
         /// </summary>
-        internal override EstadoComunicacaoBalancaEnum ReceberAcumulados(int CodIte)
+        internal override EstadoComunicacaoBalancaEnum BalancaPrix_EnviaMsgCMOVEL(int CodIte)
         {
             EstadoComunicacaoBalancaEnum retorno_ = EstadoComunicacaoBalancaEnum.Erro_Recepcao;
 
@@ -836,7 +835,7 @@ namespace Alnolor.MGV7.Comunicacao.Balancas
         /// Labels per hour are read, then transactions per hour. Overload records are read only
         /// when both succeed and the scale supports them.
         /// </summary>
-        internal override EstadoComunicacaoBalancaEnum ReceberTransacoesPorHoraEHoraDoSistema(int CodigoBalanca)
+        internal override EstadoComunicacaoBalancaEnum BalancaPrix_EnviaMsgRedeRede(int CodigoBalanca)
         {
             EstadoComunicacaoBalancaEnum retorno_ = EstadoComunicacaoBalancaEnum.Erro_Recepcao;
 
@@ -859,7 +858,7 @@ namespace Alnolor.MGV7.Comunicacao.Balancas
         /// Sends a scale reply to its handler. The 2-byte header is dropped, and the type comes
         /// from the high nibble of the third byte. Returns false only if handling throws.
         /// </summary>
-        internal override bool RespostaProtocoloEspecifico(byte[] TmpBuffer)
+        internal override bool TrataHandshaking(byte[] TmpBuffer)
         {
             bool resposta_ = true;
             try

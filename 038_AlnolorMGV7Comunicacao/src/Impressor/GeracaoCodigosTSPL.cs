@@ -18,6 +18,7 @@ using Alnolor.MGV7.Comuns.Utils;
 using Alnolor.MGV7.Comunicacao.RedeFast;
 using cloud.zalvivik.MGV.Shared.Attributes;
 using cloud.zalvivik.MGV.Shared.Enum;
+using InformacaoNutricionalRDC429TO = cloud.zalvivik.MGV.Shared.TO.InformacaoNutricionalRDC429TO;
 
 #endregion usings
 
@@ -2688,7 +2689,7 @@ namespace Alnolor.MGV7.Comunicacao.Impressor
             // Tag, because Texto is written to the result without a null check.
             var listaCampoAd = MontaListaTraduzidaCloud(typeof(cloud.zalvivik.comuns.Enums.EnumINCampoAdicional)).ToList();
             // The indentation level comes from the enum's attribute and moves the label right.
-            int fator = Alnolor.MGV7.Comunicacao.RedeFast.NivelIdentacaoAttribute.RecuperaAtributo(campo);
+            int fator = cloud.zalvivik.comuns.Attributes.NivelIdentacaoAttribute.RecuperaAtributo(campo);
             int[] campoAdicional = Alnolor.MGV7.Comunicacao.RedeFast.CampoAdicionalAttribute.RecuperaAtributo(campo);
             stringBuilder = new StringBuilder();
             // One block is produced for each additional-field code linked to the enum value.

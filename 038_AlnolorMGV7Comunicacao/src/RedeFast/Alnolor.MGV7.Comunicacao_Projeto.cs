@@ -1,53 +1,11 @@
 using Newtonsoft.Json;
 using System;
 using System.Windows.Forms.VisualStyles;
-using Alnolor.MGV.Comuns;
 using Alnolor.MGV7.Comunicacao.RedeFast;
-using PRIRALIX.MGV.Protocolo.ValoresParametrosEnviados.BalancaAntiga;
+using cloud.zalvivik.comuns.Attributes;
 
 namespace Alnolor.MGV7.Comunicacao.RedeFast
 {
-    public class NivelIdentacaoAttribute : Attribute
-    {
-        /// <summary>
-        /// The level is how far a nutrition-table row is indented under its parent row, with 0 for
-        /// a top-level row.
-        /// </summary>
-        public NivelIdentacaoAttribute(int valor)
-        {
-            this.Valor = valor;
-        }
-        private int valor;
-        public int Valor { get => valor; set => valor = value; }
-        public static int RecuperaAtributo(Enum valor)
-        {
-            NivelIdentacaoAttribute[] atributos = new NivelIdentacaoAttribute[1];
-
-            var tipo = valor.GetType();
-
-            var nome = valor.ToString();
-            // GetField finds only public static fields, so a value that matches no member (an
-            // undefined number or a combination of flags) yields null and the array stays as
-            // allocated above.
-            var campo = tipo.GetField(nome);
-
-            if (campo != null)
-                atributos = (NivelIdentacaoAttribute[])campo.GetCustomAttributes(
-                    typeof(NivelIdentacaoAttribute), false);
-
-            // The one-slot array allocated above has Length 1, so this check only catches a member
-            // that has no NivelIdentacao attribute; a value with no matching field goes on to read
-            // a null element.
-            if (atributos.Length == 0)
-                return 0;
-
-            // If several NivelIdentacao attributes were ever applied to one member, only the first
-            // one returned by reflection is used.
-            return atributos[0].Valor;
-        }
-
-    }
-
     public class UnidadeAttribute : Attribute
     {
         /// <summary>
@@ -142,16 +100,16 @@ namespace Alnolor.MGV7.Comunicacao.RedeFast
     /// </summary>
     public enum EnumConfiguracaoInformacaoNutricionalRDC429
     {
-        [vv]
+        [Obrigatorio]
         [NivelIdentacao(0)]
         ValorEnergetico, 
-        [vv]
+        [Obrigatorio]
         [NivelIdentacao(0)]
         Carboidratos, 
-        [vv]
+        [Obrigatorio]
         [NivelIdentacao(1)]
         AcucaresTotais, 
-        [vv]
+        [Obrigatorio]
         [NivelIdentacao(2)]
         AcucaresAdicionados, 
         [NivelIdentacao(2)]
@@ -164,18 +122,18 @@ namespace Alnolor.MGV7.Comunicacao.RedeFast
         PolioisEspecificos, 
         [NivelIdentacao(1)]
         OutrosCarboidratos, 
-        [vv]
+        [Obrigatorio]
         [NivelIdentacao(0)]
         Proteinas, 
         [NivelIdentacao(1)]
         AminoacidosEspecificos, 
-        [vv]
+        [Obrigatorio]
         [NivelIdentacao(0)]
         GordurasTotais, 
-        [vv]
+        [Obrigatorio]
         [NivelIdentacao(1)]
         GordurasSaturadas, 
-        [vv]
+        [Obrigatorio]
         [NivelIdentacao(1)]
         GordurasTrans, 
         [NivelIdentacao(1)]
@@ -214,12 +172,12 @@ namespace Alnolor.MGV7.Comunicacao.RedeFast
         [NivelIdentacao(1)]
         [CampoAdicional(new int[] { 7 })]
         Colesterol, 
-        [vv]
+        [Obrigatorio]
         [NivelIdentacao(0)]
         Fibras, 
         [NivelIdentacao(1)]
         FibrasEspecificas, 
-        [vv]
+        [Obrigatorio]
         [NivelIdentacao(0)]
         Sodio, 
         /// <summary>
@@ -280,7 +238,6 @@ namespace Alnolor.MGV7.Comunicacao.Balancas
 namespace Alnolor.MGV7.Comunicacao.Handlers
 {
     using Balancas;
-    using Alnolor.MGV.Comuns;
 
     /// <summary>
     /// These signatures all follow the (sender, event data) pattern, so they can be used as event

@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using cloud.zalvivik.comuns.Attributes;
 
 namespace Alnolor.MGV7.Comunicacao.RedeFast
 {

@@ -1,6 +1,4 @@
 using cloud.zalvivik.comuns;
-using cloud.zalvivik.comuns.enums;
-using cloud.zalvivik.comuns.interfaces;
 using Newtonsoft.Json;
 using System;
 using System.Collections.Generic;
@@ -13,15 +11,10 @@ using System.Text;
 using System.Windows.Forms;
 using Alnolor.Componentes;
 using Alnolor.MGV7.Comuns;
-using Alnolor.MGV7.Comuns.Entidades;
 using Alnolor.MGV7.Comuns.Enums;
-using Alnolor.MGV7.Comuns.Restricoes;
 using Alnolor.MGV7.Comuns.TOs;
 using Alnolor.MGV7.Comunicacao.Balancas;
 using Alnolor.MGV7.Comunicacao.Handlers;
-using Alnolor.MGV7.Comunicacao.Memoria;
-using Alnolor.MGV7.MigracaoQueryFirst.Entidades;
-using static Alnolor.MGV7.Comuns.Constantes;
 namespace Alnolor.MGV7.Comunicacao.RedeFast
 {
 	#region Estruturas para gerar comando de barras, tranmissão ímagem, etc..
@@ -710,7 +703,7 @@ namespace Alnolor.MGV7.Comunicacao.RedeFast
         }
     }
 
-    public static class FormatacaoPrixH6
+    public static partial class FormatacaoPrixH6
     {
         private static byte[] bufferEntrada = new byte[24010];
         private static byte[] bufferSaida = new byte[24010];

@@ -4,10 +4,8 @@ using System.Runtime.InteropServices;
 using System.Text;
 using Alnolor.Componentes;
 using Alnolor.MGV7.Comuns.Enums;
-using Alnolor.MGV7.Comuns.Struct.Enum;
 using Alnolor.MGV7.Comuns.TOs;
 using Alnolor.MGV7.Comuns.Utils;
-using Alnolor.MGV7.EnumDescription;
 
 namespace Alnolor.MGV7.Comunicacao.RedeFast
 {

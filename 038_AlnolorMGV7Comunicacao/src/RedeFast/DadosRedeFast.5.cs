@@ -1,4 +1,3 @@
-using Alnolor.MGV7.Comunicacao.Base;
 using System;
 using System.Collections.Generic;
 using System.Linq;
@@ -14,12 +13,7 @@ using Alnolor.MGV7.Comunicacao.Handlers;
 using System.Reflection;
 using Alnolor.MGV7.Comuns.Enums;
 using Alnolor.Componentes.Logger;
-using Alnolor.MGV7.Comunicacao.Extensions;
-using Alnolor.MGV7.Comunicacao.Logger;
-using Alnolor.MGV7.Comuns.Extensions;
 using System.IO;
-using Alnolor.MGV7.Comunicacao.Utils;
-using Alnolor.MGV7.Comunicacao.Portable;
 
 
 namespace Alnolor.MGV7.Comunicacao.RedeFast

@@ -9,7 +9,6 @@ using Alnolor.MGV7.Comuns.Utils;
 using Newtonsoft.Json;
 using System.Reflection;
 using Alnolor.MGV7.Comuns;
-using Alnolor.MGV7.Comuns.Comunicacao;
 
 namespace Alnolor.MGV7.Comunicacao.RedeFast
 {

@@ -4,7 +4,6 @@ using System.Threading;
 using System.Runtime.InteropServices;
 using Alnolor.MGV7.Comuns.Enums;
 using Alnolor.MGV7.Comuns.TOs;
-using Alnolor.MGV7.Comuns.Protocolo;
 using Alnolor.MGV7.Comunicacao.Handlers;
 using Alnolor.MGV7.Comuns.Utils;
 using Alnolor.Componentes;

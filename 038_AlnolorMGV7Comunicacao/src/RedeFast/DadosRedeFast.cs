@@ -4,33 +4,14 @@ using System.Drawing;
 using System.Windows.Forms;
 using Alnolor.MGV7.Comuns.Enums;
 using Alnolor.MGV7.Comuns.TOs;
-using Alnolor.MGV7.Comuns.Constantes;
 using System.Net.Sockets;
 using Alnolor.MGV7.Comunicacao.Handlers;
 using Alnolor.MGV7.Comunicacao.Balancas;
-using Alnolor.Componentes.Net;
 using Alnolor.MGV7.Comuns;
 using Alnolor.Componentes;
 using Alnolor.Componentes.Eventos;
-using Alnolor.MGV7.Comunicacao.Properties;
-using Alnolor.Componentes.Desktop;
-using Alnolor.MGV7.Comunicacao.CalculosBegin;
 using System.Security.Cryptography;
 using System.Drawing.Imaging;
-using Alnolor.Componentes.Excecoes;
-using Alnolor.Componentes.Function;
-using Alnolor.MGV7.Comuns.Funcoes;
-using Alnolor.MGV7.Comunicacao.BalancasSimuladas;
-using Alnolor.MGV7.Comunicacao.Auxiliares;
-using Alnolor.MGV7.Comunicacao.Interfaces;
-using CldPrx.MGV.Shared.Enuns;
-using Alnolor.Componentes.Binario;
-using Alnolor.MGV7.Comuns.Constantes.Protocolos;
-using Alnolor.MGV7.Comunicacao.Auxiliares.EntidadesComunicacao;
-using Alnolor.MGV7.Comunicacao.Auxiliares.Pedidos;
-using Alnolor.MGV7.Comuns.Metodos;
-using Alnolor.MGV7.Comuns.Constantes.Regras;
-using Alnolor.Componentes.Binario.Classes;
 
 namespace Alnolor.MGV7.Comunicacao.RedeFast
 {

@@ -1,12 +1,10 @@
 using System;
 using System.Linq;
 using System.Runtime.InteropServices;
-using PRIRALIX.Comuns;
-using PRIRALIX.Comuns.Extensao;
 using Alnolor.Componentes;
 namespace Alnolor.MGV7.Comunicacao.RedeFast
 {
-    public static class FormatacaoPrixH7
+    public static partial class FormatacaoPrixH7
     {
         public const int TAM_BUFFER = 1000000;
 

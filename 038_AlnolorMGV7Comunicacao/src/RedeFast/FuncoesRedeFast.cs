@@ -1,7 +1,6 @@
 using System;
 using System.IO;
 using Alnolor.Componentes;
-using Alnolor.MGV7.Comuns.Libraries;
 
 namespace Alnolor.MGV7.Comunicacao.RedeFast
 {

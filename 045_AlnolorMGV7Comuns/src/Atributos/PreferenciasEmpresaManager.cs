@@ -1,7 +1,6 @@
 using System;
 using System.Reflection;
 using Alnolor.MGV7.Comuns.Atributos;
-using Alnolor.MGV7.Comuns.TOs.Preferencias;
 
 namespace Alnolor.MGV7.Comuns.Atributos
 {

@@ -14,6 +14,10 @@ namespace Alnolor.MGV7.Comuns.Enums
         /// </summary>
         EtiquetaPrecisaSerCriada = 0,
         EtiquetaIdenticaJaExistia = 1,
-		EtiquetaAtualizada = 2
-	}
+		EtiquetaAtualizada = 2,
+        Atualizou,
+        Nova,
+        N,
+        NÃoAtualizou,
+    }
 }

@@ -12,5 +12,6 @@ public enum AppsMGV7Enum
     Controle = 4, // 0x00000004
     GerenciadorWeb = 5, // 0x00000005
     CargaRemota = 6, // 0x00000006
-    Contingencia = 7, // 0x00000007
-}
+    Contingencia = 7, // 0x00000007,
+        ControleDasLojas,
+    }

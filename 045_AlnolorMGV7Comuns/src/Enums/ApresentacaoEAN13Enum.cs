@@ -21,4 +21,8 @@ public enum ApresentacaoEAN13Enum
     [TraducaoTag(1152)]
     [Description("Peso/QuantidadeXX")]
     PesoQuantidade,
-}
+        PesoOuQuantidade,
+        PluValor,
+        PrecoCaixa,
+        PrecoPeso,
+    }

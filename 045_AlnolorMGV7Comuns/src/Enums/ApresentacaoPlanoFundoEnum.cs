@@ -20,4 +20,8 @@ public enum ApresentacaoPlanoFundoEnum
     [TraducaoTag(1154)]
     [Description("AmpliadoXX")]
     Ampliado,
-}
+        Centralizada,
+        Alongada,
+        Ampliada,
+        PlanoFundoLheEtiqueta,
+    }

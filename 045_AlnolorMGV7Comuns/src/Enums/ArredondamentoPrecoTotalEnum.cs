@@ -15,4 +15,5 @@ public enum ArredondamentoPrecoTotalEnum
     [TraducaoTag(1237)]
     [Description("PDVs")]
     PDVs,
-}
+        DesprezaVirgula,
+    }

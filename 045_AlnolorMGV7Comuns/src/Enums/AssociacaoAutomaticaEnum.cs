@@ -20,4 +20,17 @@ public enum AssociacaoAutomaticaEnum
     [Description("SimulaçãoXX")]
     [TraducaoTag(106012)]
     SIMULACAO,
-}
+        Modelo,
+        NaoAssociar,
+        BALANCAMGV3,
+        MGV,
+        Nao,
+        NaoAutomatico,
+        TodosItensComDescricoesPersonalizadas,
+        depende_da_configuracao,
+        Ativada,
+        desassociarTodas,
+        TIPOENTIDADES,
+        Utilizada,
+        NENHUMA,
+    }

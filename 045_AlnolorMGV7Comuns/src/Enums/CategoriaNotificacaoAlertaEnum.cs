@@ -7,4 +7,7 @@ namespace Alnolor.MGV7.Comuns.Enums;
 public enum CategoriaNotificacaoAlertaEnum
 {
     FalhaAoIniciarServico = 1,
-}
+        Licenciamento,
+        Software,
+        Servicos,
+    }

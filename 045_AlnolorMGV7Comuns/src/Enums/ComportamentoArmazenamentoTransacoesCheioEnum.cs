@@ -16,4 +16,7 @@ public enum ComportamentoArmazenamentoTransacoesCheioEnum
     [Description("Parar operaçãoXX")]
     [TraducaoTag(2002837)]
     PararOperacao,
-}
+        SolicitarAprovacaoDados,
+        SALVAR_NOVA_E_APAGAR_MAIS_ANTIGA,
+        ApagarTodasTransacoes,
+    }

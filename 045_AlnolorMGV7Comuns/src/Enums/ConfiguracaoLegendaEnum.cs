@@ -14,4 +14,7 @@ public enum ConfiguracaoLegendaEnum
     Medio = 2,
     [Description("Grande")]
     Grande = 3,
-}
+        Normal,
+        MEDIO,
+        Double,
+    }

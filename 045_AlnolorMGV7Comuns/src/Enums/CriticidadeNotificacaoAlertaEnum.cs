@@ -10,4 +10,8 @@ public enum CriticidadeNotificacaoAlertaEnum
     Baixa = 1,
     Media = 2,
     Alta = 3,
-}
+        Critico,
+        Normal,
+        Aviso,
+        Critica,
+    }

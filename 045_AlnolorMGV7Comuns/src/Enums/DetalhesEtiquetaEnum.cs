@@ -83,5 +83,28 @@ public enum DetalhesEtiquetaEnum
     [Description("Lote")]
     Lote = 17, // 0x00000011
     [Description("Informação Nutricional")]
-    InformacaoNutricional = 18, // 0x00000012
-}
+    InformacaoNutricional = 18, // 0x00000012,
+        Derivacao,
+        ImprimeHora,
+        ImprimeDepartamento,
+        ImprimeEndereco,
+        ImprimeLote,
+        PossuiInfoNutricional,
+        Fornecedor,
+        Fornecedor2,
+        Fornecedor3,
+        Fornecedor4,
+        Fornecedor5,
+        Fracionador,
+        Fracionador2,
+        Fracionador3,
+        CampoExtra1,
+        CampoExtra12,
+        CampoExtra13,
+        CampoExtra2,
+        CampoExtra22,
+        CampoExtra23,
+        Conservacao,
+        Conservacao2,
+        Conservacao3,
+    }

@@ -108,6 +108,8 @@ namespace Alnolor.MGV7.Comuns.Enums
 
         [TraducaoTag(118004)]
         [Description("Balanca")]
-        Balancas = 24
+        Balancas = 24,
+        Agendamento,
+        EtiquetaLoja,
     }
 }

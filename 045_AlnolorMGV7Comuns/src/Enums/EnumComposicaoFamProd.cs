@@ -13,6 +13,13 @@ namespace Alnolor.MGV7.Comuns.Enums
         quinta_linha_OR,
 
         [Alnolor.Componentes.Atributos.TraducaoTag(117158)]
-        ConcatenarInfo
+        ConcatenarInfo,
+        PorDepartamento,
+        FamProdDescReg,
+        FamProdLinhaReg,
+        FamDescricaoReg,
+        FAMILIA_25_LINHA2_34,
+        FAMILIA_14_LINHA2_25,
+        FAMILIA_LINHA2_25_25_COM_NUMERO_REGISTRO,
     }
 }

@@ -7,5 +7,6 @@ namespace Alnolor.MGV7.Comuns.Enums
     {
         Inoperante = 0,
         Operante = 1,
+        MGVCloud,
     }
 }

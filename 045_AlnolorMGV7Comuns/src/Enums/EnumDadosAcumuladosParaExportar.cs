@@ -26,5 +26,10 @@ namespace Alnolor.MGV7.Comuns.Enums
 
         [Alnolor.Componentes.Atributos.TraducaoTag(114600)]
         TransacoesCanceladas,
+        PerformanceVendas,
+        ControleSobrecarga,
+        TransacaoOperador,
+        MidiaEVerba,
+        ConsultorPromotor,
     }
 }

@@ -12,6 +12,13 @@ namespace Alnolor.MGV7.Comuns.Enums
         [Alnolor.Componentes.Atributos.TraducaoTag(116774)]Quarta = 4,
         [Alnolor.Componentes.Atributos.TraducaoTag(116775)]Quinta = 5,
         [Alnolor.Componentes.Atributos.TraducaoTag(116776)]Sexta = 6,
-        [Alnolor.Componentes.Atributos.TraducaoTag(116777)]Sabado = 7
+        [Alnolor.Componentes.Atributos.TraducaoTag(116777)]Sabado = 7,
+        Monday,
+        Tuesday,
+        Wednesday,
+        Thursday,
+        Friday,
+        Saturday,
+        Sunday,
     }
 }

@@ -22,5 +22,8 @@ namespace Alnolor.MGV7.Comuns.Enums
         [Alnolor.Componentes.Atributos.TraducaoTag(114417)]
         [Description("txt")]
         TXT = 3,
+        RtfFiles,
+        XlsFiles,
+        PdfFiles,
     }
 }

@@ -8,5 +8,6 @@ namespace Alnolor.MGV7.Comuns.Enums
         Minuto = 1,
         Hora = 2,
         Dias = 3,
+        Dia,
     }
 }

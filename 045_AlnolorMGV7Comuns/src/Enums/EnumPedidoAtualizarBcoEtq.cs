@@ -18,5 +18,16 @@ namespace Alnolor.MGV7.Comuns.Enums
 
         [Description("Última sincronização com falha")]
         UltimaSincronizacaoComFalha = 3,
+        Default,
+        Pedido,
+        AtualizaBancoEtiquetasMGV,
+        FinalizcaoComFalha,
+        Solicitado,
+        Nenhum,
+        PedidoRealizado,
+        PedidoNaoEnviado,
+        EstadoPendente,
+        Em_andamento,
+        Falhou,
     }
 }

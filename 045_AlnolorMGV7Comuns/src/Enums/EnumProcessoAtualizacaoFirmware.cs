@@ -28,5 +28,11 @@ namespace Alnolor.MGV7.Comuns.Enums
 
         [Description("SucessoComunicacao")]
         SucessoComunicacao = 6,
+        ERRO,
+        CANCELADO,
+        AguardandoDownloadFirmware,
+        BalancaEnviaoPedidoUpdateFirmware,
+        BalanaguardandoDownloadFirmware,
+        CONCLUIDO,
     }
 }

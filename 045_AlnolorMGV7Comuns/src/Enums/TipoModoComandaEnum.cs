@@ -25,5 +25,6 @@ namespace Alnolor.MGV7.Comuns.Enums
         [Description("Ligado, com impressão do código de QrCodeXX")]
         [TraducaoTag(3514)]
         LigadoComQrcode,
+        Desativado,
     }
 }

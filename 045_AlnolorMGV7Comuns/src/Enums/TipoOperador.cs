@@ -6,6 +6,9 @@ namespace Alnolor.MGV7.Comuns.Enums
     public enum TipoOperador
     {
         Operador = 0,
-        SenhaContingencia = 1
+        SenhaContingencia = 1,
+        Comum,
+        Master,
+        Contingencia,
     }
 }

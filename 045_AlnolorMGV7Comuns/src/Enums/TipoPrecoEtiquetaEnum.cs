@@ -23,6 +23,7 @@ namespace Alnolor.MGV7.Comuns.Enums
 
         [Description("Três preços - 3 preços na etiqueta")]
         [TraducaoTag(122132)]
-        TresPrecosTodosPrecosEtq = 4
+        TresPrecosTodosPrecosEtq = 4,
+        Etiqueta_comum,
     }
 }

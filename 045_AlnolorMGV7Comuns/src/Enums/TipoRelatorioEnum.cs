@@ -6,6 +6,7 @@ namespace Alnolor.MGV7.Comuns.Enums
     public enum TipoRelatorioEnum
     {
         Tabular = 1,
-        Grafico = 2
+        Grafico = 2,
+        Relatorio,
     }
 }

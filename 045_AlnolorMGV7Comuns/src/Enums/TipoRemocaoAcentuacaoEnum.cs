@@ -6,6 +6,10 @@ namespace Alnolor.MGV7.Comuns.Enums
     public enum TipoRemocaoAcentuacaoEnum
     {
         Completa = 0,
-        Modo1 = 1
+        Modo1 = 1,
+        semAcentos,
+        Acentuacao_Grafica,
+        Todos,
+        Padrao_ASCII,
     }
 }

@@ -30,6 +30,13 @@ namespace Alnolor.MGV7.Comuns.Enums
 
         [Description("Som Ambiente / Promocional CXX")]
         [TraducaoTag(7012)]
-        SomAmbienteC = 5
+        SomAmbienteC = 5,
+        TipoA,
+        CaixaAgrupadaMistura,
+        Etiqueta,
+        CaixaAgrupada,
+        PromocaoAtiva,
+        PromocaoInativa,
+        Agrupada,
     }
 }

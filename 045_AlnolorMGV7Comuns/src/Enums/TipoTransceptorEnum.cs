@@ -10,6 +10,7 @@ namespace Alnolor.MGV7.Comuns.Enums
         [Description("RS-485")]
         RS485 = 0,
         [Description("Ethernet")]
-        Ethernet = 1
+        Ethernet = 1,
+        TRM,
     }
 }

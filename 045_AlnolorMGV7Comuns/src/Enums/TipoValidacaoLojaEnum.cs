@@ -8,6 +8,8 @@ namespace Alnolor.MGV7.Comuns.Enums
     {
         Nenhuma = 0,
         LojaAtual = 1,
-        TodasLojas = 2
+        TodasLojas = 2,
+        LojaUsuarioLogado,
+        LojaDiferenteUsuarioLogado,
     }
 }

@@ -19,6 +19,15 @@ namespace Alnolor.MGV7.Comuns.Enums
 
         [Description("un")]
         [TraducaoTag(15055)]
-        unidade = 2
+        unidade = 2,
+        Nenhum,
+        _g,
+        Porcao,
+        G,
+        Ml,
+        Un,
+        _ml,
+        EmMililitros,
+        Grama,
     }
 }

@@ -13,6 +13,16 @@ namespace Alnolor.MGV7.Comuns.Enums
         PesoMedio = 5,
         TotaisPorOperador = 6,
         TotaisPorItemPorOperador = 7,
-        TransacoesIndividuais = 8
+        TransacoesIndividuais = 8,
+        MensalHora,
+        DiarioHora,
+        Diario,
+        ItensIndividuais,
+        OcorrenciasPorIntervalo,
+        PesoMedioPorIntervalo,
+        DiarioPorPeriodo,
+        MensalPorPeriodo,
+        Detalhado,
+        Resumido,
     }
 }

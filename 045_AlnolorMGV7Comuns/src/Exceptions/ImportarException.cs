@@ -1,4 +1,3 @@
-using Alnolor.MGV7.Comuns.Resources;
 using System;
 
 

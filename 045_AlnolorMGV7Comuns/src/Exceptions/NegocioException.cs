@@ -1,5 +1,4 @@
 using System.Data.SqlClient;
-using Alnolor.MGV7.Comuns.Configuracao;
 using System;
 
 namespace Alnolor.MGV7.Comuns.Exceptions

@@ -1,6 +1,7 @@
 using System;
 
 using Alnolor.MGV7.Comuns.TOs;
+using EstadoComunicacaoTO = cloud.zalvivik.MGV.Shared.TO.EstadoComunicacaoTO;
 
 namespace Alnolor.MGV7.Comuns.InterfaceNegocio
 {

@@ -4,7 +4,6 @@ using System.Data;
 using Alnolor.MGV7.Comuns.Enums;
 using Alnolor.MGV7.Comuns.Exceptions;
 using Alnolor.MGV7.Comuns.TOs;
-using Alnolor.MGV7.Comuns.Utilitarios;
 
 namespace Alnolor.MGV7.Comuns.InterfaceNegocio
 {

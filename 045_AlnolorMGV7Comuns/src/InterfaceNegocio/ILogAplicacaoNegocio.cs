@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using Alnolor.MGV7.Comuns.EntidadesImportacao;
 using Alnolor.MGV7.Comuns.Enums;
 using Alnolor.MGV7.Comuns.TOs;
-using Alnolor.MGV7.Comuns.Utilitarios;
 
 namespace Alnolor.MGV7.Comuns.InterfaceNegocio
 {

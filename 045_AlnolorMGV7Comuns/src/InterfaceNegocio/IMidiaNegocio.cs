@@ -5,7 +5,6 @@ using System.IO;
 using Alnolor.MGV7.Comuns.EntidadesImportacao;
 using Alnolor.MGV7.Comuns.Enums;
 using Alnolor.MGV7.Comuns.TOs;
-using Alnolor.MGV7.Comuns.Utilitarios;
 
 namespace Alnolor.MGV7.Comuns.InterfaceNegocio
 {

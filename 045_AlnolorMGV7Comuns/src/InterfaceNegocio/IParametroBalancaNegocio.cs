@@ -4,6 +4,8 @@ using System.Data;
 using System.IO;
 using Alnolor.MGV7.Comuns.Enums;
 using Alnolor.MGV7.Comuns.TOs;
+using ParametrosEspeciaisIATO = cloud.zalvivik.MGV.Shared.TO.ParametrosEspeciaisIATO;
+using EnumTiposSolicitacoesTara = cloud.zalvivik.MGV.Shared.Enum.EnumTiposSolicitacoesTara;
 
 namespace Alnolor.MGV7.Comuns.InterfaceNegocio
 {

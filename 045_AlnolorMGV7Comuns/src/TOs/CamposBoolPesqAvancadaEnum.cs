@@ -7,6 +7,10 @@ namespace Alnolor.MGV7.Comuns.TOs {
 
         sim,
 
-        nao   
+        nao,
+        Sim,
+        NaoContem,
+        Ativo,
+        Desativo,
     }
 }

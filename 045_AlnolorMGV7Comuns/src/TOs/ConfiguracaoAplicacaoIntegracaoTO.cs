@@ -1,8 +1,8 @@
 using System;
 using cloud.zalvivik.comuns.Enums;
-using cloud.zalvivik.MGV.Shared.Enum;
 using System.Runtime.Serialization;
 using Alnolor.MGV7.Comuns.Enums;
+using EnumSelecaoEtiqueta = cloud.zalvivik.MGV.Shared.Enum.EnumSelecaoEtiqueta;
 
 namespace Alnolor.MGV7.Comuns.TOs
 {

@@ -1,7 +1,6 @@
 using System;
 using System.Data.SqlClient;
 using Alnolor.MGV7.Comuns.Enums;
-using Alnolor.MGV7.Comuns.DAOs;
 using System.Runtime.Serialization;
 
 namespace Alnolor.MGV7.Comuns.TOs

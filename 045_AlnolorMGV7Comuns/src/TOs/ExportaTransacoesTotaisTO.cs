@@ -2,10 +2,7 @@ using System;
 using System.Data.SqlClient;
 using System.Data.OleDb;
 using Alnolor.MGV7.Comuns;
-using Alnolor.MGV7.Comuns.DAOs;
-using Alnolor.MGV7.Comuns.Filtros;
 using Alnolor.MGV7.Comuns.Enums;
-using Alnolor.MGV7.Comuns.FuncoesAux;
 using System.Runtime.Serialization;
 
 namespace Alnolor.MGV7.Comuns.TOs

@@ -1,5 +1,7 @@
 using System;
 using Alnolor.MGV7.Comuns.Enums;
+using EnumTipoRedeBalanca = cloud.zalvivik.MGV.Shared.Enum.EnumTipoRedeBalanca;
+using EnumTipoCriptoWifiBal = cloud.zalvivik.MGV.Shared.Enum.EnumTipoCriptoWifiBal;
 
 namespace Alnolor.MGV7.Comuns.TOs
 {

@@ -1,7 +1,7 @@
 #region Using...
 using System;
 using System.Linq;
-using Alnolor.Componentes.CheckBanco;
+using static Alnolor.Componentes.CheckBanco;
 using Alnolor.MGV7.Comuns.Utils;
 using System.Collections.Generic;
 #endregion
@@ -172,7 +172,7 @@ namespace Alnolor.MGV7.Comuns.TOs
             get
             {
                 if (SelecionaLojasSecundariasTO != null)
-                    _lojasSecundarias = _lojasSecundarias ?? SelecionaLojasSecundariasTO(Convert.ToInt32(Codigo));
+                    _lojasSecundarias = _lojasSecundarias ?? SelecionaLojasSecundariasTO(Convert.ToInt32(Codigo), CodigoInt);
 
                 return _lojasSecundarias;
             }

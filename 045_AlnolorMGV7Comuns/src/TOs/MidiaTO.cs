@@ -3,16 +3,10 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Runtime.Serialization;
 using Alnolor.Componentes;
-using Alnolor.Componentes.Excecoes;
-using Alnolor.Componentes.Log;
 using Alnolor.Componentes.Utils;
 using Alnolor.MGV7.Comuns.Enums;
-using Alnolor.MGV7.Comuns.Excecoes;
-using Alnolor.MGV7.Comuns.Utils.Extencoes;
 using System.IO;
 using System.Linq.Expressions;
-using Alnolor.MGV7.Comuns.Utils.Log;
-using Alnolor.MGV7.Comuns.Utils.Pais;
 
 namespace Alnolor.MGV7.Comuns.TOs
 {

@@ -4,7 +4,6 @@ using Alnolor.MGV7.Comuns.Enums;
 using System.Runtime.Serialization;
 using Alnolor.Componentes.Atributos;
 using Alnolor.MGV7.Comuns.Utils;
-using Alnolor.MGV7.Comuns.Utils.Extencoes;
 
 namespace Alnolor.MGV7.Comuns.TOs
 {

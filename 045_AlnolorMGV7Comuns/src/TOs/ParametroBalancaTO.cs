@@ -3,6 +3,8 @@ using System.Runtime.Serialization;
 using Alnolor.MGV7.Comuns.Atributos;
 using Alnolor.MGV7.Comuns.Enums;
 using cloud.zalvivik.comuns.Enums;
+using cloud.zalvivik.MGV.Shared.TO;
+using EnumTiposSolicitacoesTara = cloud.zalvivik.MGV.Shared.Enum.EnumTiposSolicitacoesTara;
 
 namespace Alnolor.MGV7.Comuns.TOs
 {

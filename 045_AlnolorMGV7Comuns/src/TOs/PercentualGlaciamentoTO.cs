@@ -1,11 +1,7 @@
 using System;
-using Alnolor.Componentes.Log;
-using Alnolor.MGV7.Comuns.Utils.Atributos;
 using Alnolor.Componentes.Utils;
 using System.Runtime.Serialization;
-using Alnolor.Componentes.Excecoes;
 using Alnolor.Componentes;
-using Alnolor.Componentes.SQL.SQLs;
 
 namespace Alnolor.MGV7.Comuns.TOs
 {

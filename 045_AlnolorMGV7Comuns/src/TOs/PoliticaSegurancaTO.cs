@@ -1,6 +1,5 @@
 using System;
 using Alnolor.MGV7.Comuns.Enums;
-using Alnolor.MGV7.Comuns.Persistencia;
 namespace Alnolor.MGV7.Comuns.TOs
 {
     /// <summary>

@@ -1,6 +1,5 @@
 using System;
 using System.Windows.Forms;
-using Alnolor.MGV7.Comuns.Tool;
 using System.Runtime.Serialization;
 
 namespace Alnolor.MGV7.Comuns.TOs

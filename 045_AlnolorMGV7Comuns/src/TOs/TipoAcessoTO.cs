@@ -1,6 +1,5 @@
 using System;
 using System.Data.Common;
-using Alnolor.MGV7.Comuns.Persistencia;
 
 namespace Alnolor.MGV7.Comuns.TOs
 {

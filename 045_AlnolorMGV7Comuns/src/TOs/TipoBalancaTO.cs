@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
 using System.Collections;
-using Alnolor.MGV7.Comuns.DAOs;
 
 namespace Alnolor.MGV7.Comuns.TOs
 {

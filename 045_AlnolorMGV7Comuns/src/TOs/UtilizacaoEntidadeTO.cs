@@ -1,5 +1,4 @@
 using Alnolor.MGV7.Comuns.Enums;
-using Alnolor.MGV7.Comuns.Persistencia;
 
 namespace Alnolor.MGV7.Comuns.TOs
 {

@@ -25,7 +25,6 @@ using Alnolor.Componentes.Atributos;
 using Alnolor.Componentes.Eventos;
 using Alnolor.Componentes.Logger;
 using Alnolor.MGV7.Comuns.Enums;
-using Alnolor.MGV7.Comuns.Event;
 using Alnolor.MGV7.Comuns.Exceptions;
 using Alnolor.MGV7.Comuns.TOs;
 
@@ -2623,6 +2622,50 @@ namespace Alnolor.MGV7.Comuns.Utils
         public static int GetLojaLogada()
         {
             return InformacoesMGV.CodigoLojaLogada;
+        }
+
+        /// <summary>
+        /// Inclui a barra no fim do caminho (Metodos.IncluiBarra).
+        /// </summary>
+        public static string IncluiBarra(string caminho)
+        {
+            return Metodos.IncluiBarra(caminho);
+        }
+
+        /// <summary>
+        /// Junta pasta e arquivo num caminho completo (Metodos.CompositeFullPath).
+        /// </summary>
+        public static string CompositeFullPath(string caminho, string arquivo)
+        {
+            return Metodos.CompositeFullPath(caminho, arquivo);
+        }
+
+        public static string DBNullAsString(object valor)
+        {
+            return Metodos.DBNullAsString(valor);
+        }
+
+        public static DateTime? DBNullAsDateTimeNullable(object valor)
+        {
+            return Metodos.DBNullAsDateTimeNullable(valor);
+        }
+
+        public static int? DBNullAsIntNullable(object valor)
+        {
+            return Metodos.DBNullAsIntNullable(valor);
+        }
+
+        public static object NullAsDBNull(object valor)
+        {
+            return Metodos.NullAsDBNull(valor);
+        }
+
+        /// <summary>
+        /// Define o código da Loja Logada
+        /// </summary>
+        public static void SetLojaLogada(int codigoLoja)
+        {
+            InformacoesMGV.CodigoLojaLogada = codigoLoja;
         }
 
         /// <summary>

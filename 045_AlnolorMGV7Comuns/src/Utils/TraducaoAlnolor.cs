@@ -7,9 +7,6 @@ using System.Windows.Forms;
 
 using Alnolor.Componentes;
 using Alnolor.Componentes.Eventos;
-using Alnolor.Componentes.PacoteBD;
-using Alnolor.Componentes.Util;
-using Alnolor.MGV.Shared.Comuns;
 
 namespace Alnolor.MGV7.Comuns.Utils
 {

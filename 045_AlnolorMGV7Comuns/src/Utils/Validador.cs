@@ -1,5 +1,4 @@
 using System.Windows.Forms;
-using Alnolor.MGV7.Comuns.Configuracao;
 using System.Text.RegularExpressions;
 using Alnolor.MGV7.Comuns.Exceptions;
 using System.Collections.Concurrent;

@@ -2,17 +2,31 @@ using System;
 using Alnolor.Componentes;
 using PRIRALIX.MGV.Comunicacao.DesktopService;
 
-namespace PRIRALIX.MGV.Comunicacao;
+namespace Alnolor.Componentes;
 
-internal sealed class EncryptedPtolProtocol : PTOL
+public class MensagemPTOL : PTOL
 {
 	private int _headerMode;
 
 	private int _keepSubCode;
 
-	public EncryptedPtolProtocol()
+	public MensagemPTOL()
 	{
 		base.ValidaChecksumRecepcao = false;
+	}
+
+	/// <summary>Transceptor of the scale: 0 sends opcode and payload from byte 4 on.</summary>
+	public int ConfigFormat
+	{
+		get { return GetHeaderMode(); }
+		set { SetHeaderMode(value); }
+	}
+
+	/// <summary>Scale code: with a transceptor, non-zero keeps the sub-code bytes.</summary>
+	public int ConfigReceiverAddress
+	{
+		get { return GetKeepSubCode(); }
+		set { SetKeepSubCode(value); }
 	}
 
 	public int GetHeaderMode()

@@ -1,0 +1,12 @@
+namespace Alnolor.MGV7.Comuns.Enums
+{
+    /// <summary>
+    /// Members are those its callers use.
+    /// </summary>
+    public enum EnumSituacaoUpdateFirmware
+    {
+        Concluido,
+        Ativo,
+        PedidoPendente
+    }
+}

@@ -1,0 +1,10 @@
+namespace Alnolor.MGV7.Comuns.Enums
+{
+    /// <summary>
+    /// Members are those its callers use.
+    /// </summary>
+    public enum EstadoComunicacaoBalEnum
+    {
+        Esperando
+    }
+}

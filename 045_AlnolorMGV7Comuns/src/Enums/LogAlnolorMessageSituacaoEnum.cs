@@ -1,0 +1,23 @@
+namespace Alnolor.MGV7.Comuns.Enums
+{
+    /// <summary>
+    /// Members are those its callers use.
+    /// </summary>
+    public enum LogAlnolorMessageSituacaoEnum
+    {
+        OperacaoEfetuadaComSucesso,
+        SucessoAoEnviar,
+        RecebeBalanca,
+        Sucesso,
+        Aguardando,
+        EnviaBalancaSemComunicacao,
+        Usuario,
+        ProcessadoCentral,
+        SucessoAoAlterar_IPBalanca,
+        FalhaAoAlterar_IPBalanca,
+        ItemExcluido,
+        ItemNaoEncontrado,
+        sucesso,
+        falha,
+    }
+}

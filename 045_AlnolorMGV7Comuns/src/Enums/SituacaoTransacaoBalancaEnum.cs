@@ -1,0 +1,45 @@
+using Alnolor.Componentes.Atributos;
+
+namespace Alnolor.MGV7.Comuns.Enums
+{
+    /// <summary>
+    /// Values are character codes, for example 'E' is 69, so the stored value is the letter itself.
+    /// </summary>
+    public enum SituacaoTransacaoBalancaEnum
+    {
+        /// <summary>
+        /// Changing a letter changes the value that is persisted or exchanged for that state.
+        /// </summary>
+        [TraducaoTag(1218)]
+        Embalada = 'E',
+        [TraducaoTag(1219)]
+        Comercializada = 'B',
+        [TraducaoTag(1220)]
+        Vencida = 'V',
+        [TraducaoTag(1221)]
+        DescarteGenerico = 'G',
+        [TraducaoTag(1222)]
+        DescarteVencido = 'D',
+        [TraducaoTag(114604)]
+        Cancelada = 'C',
+        Valida,
+        ReprovadoPorPeso,
+        ReprovadoPorGramatura,
+        PerdaPorVencimentoOuOutroMotivo,
+        EmbaladoParaVenda,
+        EMBALADO,
+        TransacaoCompleta,
+        Validada,
+        EtiquetaValidadaDescartada,
+        EtiquetaDescartada,
+        ProdutoVencido,
+        Vendido,
+        ACancelarGenerica,
+        ACancelarPrazoValidade,
+        OperadorValido,
+        OperadorInvalido,
+        CANCELADA,
+        FINALIZADA,
+        SituacaoTransacaoBalanca_Embalado,
+    }
+}

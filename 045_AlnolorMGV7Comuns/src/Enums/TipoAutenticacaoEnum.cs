@@ -1,0 +1,13 @@
+namespace Alnolor.MGV7.Comuns.Enums
+{
+    /// <summary>
+    /// Members are those its callers use.
+    /// </summary>
+    public enum TipoAutenticacaoEnum
+    {
+        UsuarioSenha,
+        Bearer,
+        CertificadoDigital,
+        SemAutenticacao
+    }
+}

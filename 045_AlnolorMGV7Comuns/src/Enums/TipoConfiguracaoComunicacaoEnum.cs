@@ -1,0 +1,132 @@
+using System.ComponentModel;
+
+namespace Alnolor.MGV7.Comuns.Enums
+{
+    /// <summary>
+    /// Tipos de configuração para balanças MGVII
+    /// </summary>
+    [DefaultValue(Transmissao)]
+    public enum TipoConfiguracaoComunicacaoEnum
+    {
+        /// <summary>
+        /// Transmissão para a balança
+        /// </summary>
+        Transmissao = 1,
+
+        /// <summary>
+        /// Recepção da balança
+        /// </summary>
+        Recepcao = 2,
+
+        /// <summary>
+        /// Modo de verificação da balança
+        /// </summary>
+        Verificacao = 3,
+
+        /// <summary>
+        /// Detalhes da verificação da balança
+        /// </summary>
+        DetalheVerificacao = 4,
+
+        /// <summary>
+        /// Recepção e Transmissão da balança
+        /// </summary>
+        RecepcaoTransmissao = 5,
+
+        /// <summary>
+        /// Transmissão via carga automática
+        /// </summary>
+        TransmissaoViaCargaAutomatica = 6,
+
+        /// <summary>
+        /// Atualização do firmware
+        /// </summary>
+        AtualizacaoFirmware = 7,
+
+        /// <summary>
+        /// Solicita ao PCOL um teste do gerenciador de Rede para conexão da balança
+        /// </summary>
+        TesteGerenciadorRede = 8,
+
+        /// <summary>
+        /// Solicita ao PCOL um backup da balança
+        /// </summary>
+        RecebeBackupBalanca = 9,
+        ComandoGeral,
+        ENVIA_CARGA_PARCIAL_AUTO,
+        ENVIA_CARGA_TODA,
+        ENVIA_CARGA_PARCIAL,
+        RECUPERA_DETALHES_BALANCA,
+        ENVIA_CARGA_TODA_AUTO,
+        BalancaEWE,
+        CargaBalanca,
+        CargaAutomaticaBalanca,
+        TCPIP,
+        Serial,
+        SOLICITA_INFORMACAO,
+        EFETIVA_CARGA,
+        DESBLOQUEIA_MAIOR_VALOR,
+        DESBLOQUEIA_SENHA_COMERCIAL,
+        RecorrenteEwe,
+        AtualizarFirmwareBalancas,
+        RECUPERA_ESTADO_BALANCA,
+        CargaBalancas,
+        Carga,
+        AtualizacaoOTAAutomatica,
+        ConexaoAutomaticaEthernet,
+        FENLELOR,
+        ConsultaAlteradosPreco,
+        PreEnvioDados,
+        EnviaTodosDados,
+        AssistenteAjustesBalanca,
+        EnviaTabelasPendentes,
+        IniciaBalanca,
+        EnviaTabelasPendentesPorDependencia,
+        EnviaPromocao,
+        EnviarBackup,
+        CargaAutomatica,
+        CargaAutomaticaPorNumeroBalanca,
+        IZIX,
+        ServidorToAll,
+        RECUPERA_DETALHES_GERENCIADOR_REDE,
+        SOLICITA_RECEPCAO_BACKUP_BALANCA,
+        ComunicaTodosProdutos,
+        ComunicaTodosPLU,
+        ComunicaTodosPLUTipoPrecoEAgenda,
+        ComunicaPLUAgendadoETipoPreco,
+        ComunicaTodosPrecosDoPLU,
+        ComunicaTodosPrecos,
+        ComunicaTodosTexto,
+        ComunicaPrecosUnidadeMedida,
+        RecepcaoBalanca,
+        CCDireta,
+        CargaStatusImpressoes,
+        Envio,
+        Modo1,
+        NaoImpactaDados,
+        BackupArquivo,
+        AlteradosArquivo,
+        AlteradosViaGRBalanca,
+        CompletoViaGRBalanca,
+        Completo,
+        Alterados,
+        RecebeBackup,
+        ApagarComunicacaoBalanca,
+        EmissaoEtiqueta,
+        EmissaoReceita,
+        EnvioCodigosPlu,
+        Apagar,
+        GetSet,
+        CodigoBarras,
+        EnvioFoto,
+        Modo2,
+        Servico,
+        Continuo,
+        SolicitacaoManual,
+        DownloadTill,
+        BALANCA_LOJA,
+        SolicitarAtualizacao,
+        Balanca,
+        RecepcaoDados,
+    }
+}

@@ -1,0 +1,189 @@
+using System;
+using System.Collections.Generic;
+using Alnolor.Componentes;
+using Alnolor.MGV7.Comuns.Enums;
+using Alnolor.MGV7.Comuns.TOs;
+using priralix.iot.cloud.prix.core.Enums;
+
+namespace Alnolor.MGV7.Comuns.Utils
+{
+    /// <summary>
+    /// Contexto estático da sessão: modo de execução, loja e usuário logados e contadores
+    /// compartilhados pelas threads dos serviços.
+    /// Parâmetros lidos da linha de comando por DefineInformacoesMGV (sem distinção de caixa):
+    /// CENTRAL, CENTRALLOJA, SETUP, PAINELCONTROLE, INSTALASQL, UNINSTALL, TESTEVERSAO=versão,
+    /// AUTENTICADO, USER="login", SENHA=senha.
+    /// </summary>
+    public static class InformacoesMGV
+    {
+        public const string VERSAO_MGV = InfoVersao.VersaoAplicacao;
+
+        /// <summary>Nome da chave de desinstalação do MGV 7 no registro, também exibido no título.</summary>
+        public const string ChaveRegistroMGV = "MGV7";
+
+        public static readonly int CodigoProdutoCloudMGV7 = (int)EnumProdutoTALNEVAN.MGV7;
+
+        #region Modo de execução
+
+        public static bool ModoCentral { get; set; }
+
+        public static bool ModoCentralLoja { get; set; }
+
+        public static bool ModoLoja
+        {
+            get { return !ModoCentral && !ModoCentralLoja; }
+        }
+
+        public static bool ModoSetup { get; set; }
+
+        public static bool RodouWizard { get; set; }
+
+        public static bool AbrePainelDeControle { get; set; }
+
+        public static bool InstalaSQL { get; set; }
+
+        public static bool ModoUninstall { get; set; }
+
+        public static bool ModoTesteDeVersao { get; set; }
+
+        public static string VersaoParaTestar { get; set; } = string.Empty;
+
+        public static bool RestoreEmAndamento { get; set; }
+
+        public static bool AmbienteAlnolorDoBrasil { get; set; }
+
+        /// <summary>
+        /// Dispensa as verificações de hardkey de Funcoes. Nenhum parâmetro nem configuração a liga.
+        /// </summary>
+        public static bool IgnoraHardkey { get; private set; }
+
+        /// <summary>Equipamento configurado como cliente do MGV Global (cloud parcial).</summary>
+        public static bool VersaoMGVGlobalClient
+        {
+            get { return MGVInstallationData.RecuperaDados() != null && Funcoes.DetectaVersaoMGVGlobalClient(); }
+        }
+
+        #endregion
+
+        #region Loja e usuário
+
+        public static LojaTO LojaLogada { get; set; }
+
+        public static LojaTO LojaCentral { get; set; }
+
+        public static int CodigoLojaLogada { get; set; }
+
+        public static int? CodigoUsuarioCorrente { get; set; }
+
+        public static string UsuarioLogado { get; set; }
+
+        public static bool AutenticacaoAutomatica { get; set; }
+
+        public static string UsuarioLogin { get; set; } = string.Empty;
+
+        public static string SenhaLogin { get; set; } = string.Empty;
+
+        /// <summary>Iniciado como AUTENTICADO com usuário mas sem a senha.</summary>
+        public static bool TentativaDePassarSenhaExpirada { get; private set; }
+
+        public static List<TipoAcessoEnum> FuncionalidadesSistemaHabilitadas { get; set; }
+
+        #endregion
+
+        #region Licença e contadores
+
+        /// <summary>Máximo de lojas da licença LMP (carregado por Licenciamento.ValidaLicenca).</summary>
+        public static int MaxLojasLMP { get; set; }
+
+        public static readonly object lockTotalCargaEmAndamento = new object();
+
+        public static int TotalLojasComCargaEmAndamento { get; set; }
+
+        public static readonly object lockTotalImportacoesEmAndamento = new object();
+
+        public static int TotalImportacoesEmAndamento { get; set; }
+
+        #endregion
+
+        /// <summary>
+        /// Lê os parâmetros da linha de comando do programa.
+        /// </summary>
+        public static void DefineInformacoesMGV(string[] args)
+        {
+            bool autenticado = false;
+            string usuario = null;
+            string senha = null;
+
+            foreach (string arg in args ?? new string[0])
+            {
+                string nome = arg.Trim();
+                string valor = string.Empty;
+                int igual = nome.IndexOf('=');
+                if (igual >= 0)
+                {
+                    valor = nome.Substring(igual + 1).Trim().Trim('"');
+                    nome = nome.Substring(0, igual);
+                }
+
+                switch (nome.ToUpperInvariant())
+                {
+                    case "CENTRAL": ModoCentral = true; break;
+                    case "CENTRALLOJA": ModoCentralLoja = true; break;
+                    case "SETUP": ModoSetup = true; break;
+                    case "PAINELCONTROLE": AbrePainelDeControle = true; break;
+                    case "INSTALASQL": InstalaSQL = true; break;
+                    case "UNINSTALL": ModoUninstall = true; break;
+                    case "TESTEVERSAO": ModoTesteDeVersao = true; VersaoParaTestar = valor; break;
+                    case "AUTENTICADO": autenticado = true; break;
+                    case "USER": usuario = valor; break;
+                    case "SENHA": senha = valor; break;
+                }
+            }
+
+            if (autenticado)
+            {
+                AutenticacaoAutomatica = true;
+                UsuarioLogin = usuario ?? string.Empty;
+                SenhaLogin = senha ?? string.Empty;
+                TentativaDePassarSenhaExpirada = usuario != null && senha == null;
+            }
+        }
+
+        /// <summary>
+        /// Unidade da loja logada, ou a matriz nos modos central e central-loja (ou sem loja logada).
+        /// </summary>
+        public static int CodigoLojaOuMatriz()
+        {
+            if (ModoCentral || ModoCentralLoja || LojaLogada == null)
+            {
+                return ControleConexoesBancos.UN_MATRIZ;
+            }
+            return LojaLogada.CodigoInt;
+        }
+
+        /// <summary>
+        /// Unidade das tabelas de gerenciamento (usuários, políticas, funcionalidades): a matriz
+        /// quando há central configurada, senão a loja.
+        /// </summary>
+        public static int CodigoLojaTabelasGerenciamento()
+        {
+            return LojaCentral != null ? ControleConexoesBancos.UN_MATRIZ : CodigoLojaOuMatriz();
+        }
+
+        /// <summary>
+        /// Programa ativo: há licença LMP com lojas carregada.
+        /// </summary>
+        public static bool ProgramaAtivo(string stringConexao = null)
+        {
+            return MaxLojasLMP > 0;
+        }
+
+        /// <summary>
+        /// Texto a acrescentar ao título: o aviso dado quando o programa não está ativo.
+        /// </summary>
+        public static string TextoAtivacao(string textoNaoAtivado)
+        {
+            return ProgramaAtivo() ? string.Empty : " - " + textoNaoAtivado;
+        }
+    }
+}
