@@ -15,7 +15,7 @@ using System.Threading;
 using PRIRALIX.Componentes.Firewall;
 using talnevan.lmp.comuns;
 using talnevan.lmp.comuns.Backup;
-using talnevan.lmp.comuns.Constantes;
+using static talnevan.lmp.comuns.Constantes;
 using talnevan.lmp.comuns.Erros;
 using talnevan.lmp.comuns.Log;
 using talnevan.lmp.comuns.Negocio;
@@ -541,7 +541,7 @@ public sealed partial class LmpService : ServiceBase
       LimpaFlagLicencaUsada();
       foreach (var d in config.DadosLicencaLMP)
       {
-        AtualizaEstadoConexao(d.Id, EnumEstadoConexaoCloud.NaoAplicavelParaLicenca);
+        AtualizaEstadoConexao(d.Id, EnumEstadoConexaoCloud.EstabelecendoConexaoCloud);
         if (!_threadRodando) return true;
         bool achouLicenca = false;
         ContainerLicencasLMP licDescompactadas = null;
@@ -566,7 +566,7 @@ public sealed partial class LmpService : ServiceBase
           {
             // fazemos isso visando o fato de que a partir de determinada versão o ambiente v2 está pegando as opções de itens integração
             d.ConfiguracaoIntegracao = licDescompactadas.DadosEstendidos.OpcoesIntegracao;
-            licDescompactadas.DadosEstendidos.VersaoLMP = LMPIni.Versao;
+            licDescompactadas.DadosEstendidos.VersaoLMP = VersaoLMP.VERSAO_LMP;
           }
           else
           {
@@ -579,7 +579,7 @@ public sealed partial class LmpService : ServiceBase
           {
             config.RegistraDadosEstendidos(d, licDescompactadas, d.LicencasAtuais);
           }
-          AtualizaEstadoConexao(d.Id, EnumEstadoConexaoCloud.ConexaoComLMPObtida);
+          AtualizaEstadoConexao(d.Id, EnumEstadoConexaoCloud.SucessoConexaoCloud);
           encontradoNaCloud = true;
         }
         else
@@ -587,7 +587,7 @@ public sealed partial class LmpService : ServiceBase
           config.RegistraFalhaConexaoCloud(d);
           LogHK.Objeto.GravaLog("Falha ao consultar as licenças na Cloud" + rest.Erro.ToString(), EventLogEntryType.Error);
           LoggerLMP.Instancia.GeraLogLocal(CategoriaLogAplicacao.License, "Falha ao consultar as licenças na Cloud" + rest.Erro.ToString(), nameof(GetFromCloud), GetType().Name, ObtemIdCloud(d), 0, null);
-          AtualizaEstadoConexao(d.Id, EnumEstadoConexaoCloud.FalhaConexao);
+          AtualizaEstadoConexao(d.Id, EnumEstadoConexaoCloud.FalhaConexaoCloud);
           //carrega as licenças do banco para o local caso não consiga comunicação com a prix-iot.
           licDescompactadas = MetodosShared.UnzipObjFromBase64<ContainerLicencasLMP>(d.LicencasAtuais);
           if (licDescompactadas.ServidorReferencia != _machine || DateTime.UtcNow > licDescompactadas.Vigencia)
@@ -1263,7 +1263,7 @@ public sealed partial class LmpService : ServiceBase
   {
     try
     {
-      RetornoTCPServer ret = RetornoTCPServer.OK;
+      RetornoTCPServer ret = RetornoTCPServer.SucessoNoEnvio;
       Stopwatch tmr = new System.Diagnostics.Stopwatch();
       tmr.Start();
       //especifica um protocolo
@@ -1280,7 +1280,7 @@ public sealed partial class LmpService : ServiceBase
         ret = _dt.EnviaCliente(dadosMontados, nenvio, end, idHandlerIP);
 
       tmr.Stop();
-      if (ret != RetornoTCPServer.OK)
+      if (ret != RetornoTCPServer.SucessoNoEnvio)
       {
         TimeSpan pingTime = DateTime.Now.Subtract(horaRequisicao);
         double pingTimeSec = pingTime.TotalSeconds;
@@ -1605,7 +1605,7 @@ public sealed partial class LmpService : ServiceBase
       {
         if (!String.IsNullOrEmpty(d.LicencasAtuais))
         {
-          EnumEstadoConexaoCloud stateConnect = EnumEstadoConexaoCloud.NaoAplicavelParaLicenca;
+          EnumEstadoConexaoCloud stateConnect = EnumEstadoConexaoCloud.EstabelecendoConexaoCloud;
           if (_infoLicencasEstadoConexao.ContainsKey(d.Id))
           {
             stateConnect = _infoLicencasEstadoConexao[d.Id];
@@ -2088,17 +2088,32 @@ public sealed partial class LmpService : ServiceBase
   private sealed partial class LicenseMatchContext
   {
     public LicencaAlnolor Licence;
+
+    internal bool Matches(InfoLicenca info)
+    {
+      return Licence.Equals(info.LicencaAlnolor);
+    }
   }
 
   private sealed partial class LicenseRequestContext
   {
     public DadoLicencaLMP Licence;
+
+    internal bool IsSameLicence(DadoLicencaLMP licenca)
+    {
+      return licenca.Id == Licence.Id;
+    }
   }
 
   private sealed partial class ResetContext
   {
     public DadoLicencaLMP Licence;
     public LmpService Owner;
+
+    internal bool IsSameLicence(DadoLicencaLMP licenca)
+    {
+      return Owner.ObtemIdCloud(licenca) == Owner.ObtemIdCloud(Licence);
+    }
   }
 
   [Serializable]
@@ -2106,6 +2121,12 @@ public sealed partial class LmpService : ServiceBase
   {
     public static Func<Process, bool> MatchPredicate;
     public static readonly ProcessMatchCache Instance = new ProcessMatchCache();
+
+    //programas do LMP que mantêm os arquivos do serviço em uso
+    internal bool IsTargetProcess(Process processo)
+    {
+      return processo.ProcessName == "LmpService32" || processo.ProcessName == "LMPStatus";
+    }
   }
 
   #endregion

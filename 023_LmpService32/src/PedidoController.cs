@@ -117,7 +117,7 @@ namespace LmpService32
                         EInfoPedidoStart pedidoStart = Newtonsoft.Json.JsonConvert.DeserializeObject<EInfoPedidoStart>(json);
                         // Only restart requests are acted on; other request types are left in the
                         // folder.
-                        if (pedidoStart.TipoPedido == EnumTipoPedido.ReinicioServicoLMP)
+                        if (pedidoStart.TipoPedido == EnumTipoPedido.RestartLMPService)
                         {
                             //apagar o arquivo
                             File.Delete(arquivoPedido);

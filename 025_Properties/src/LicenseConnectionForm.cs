@@ -1,4 +1,5 @@
 using cloud.zalvivik.comuns.Constantes;
+using static cloud.zalvivik.comuns.portable.Constantes.Constantes;
 using cloud.zalvivik.comuns.portable;
 using cloud.zalvivik.comuns.portable.Implementation;
 using System;

@@ -30,6 +30,7 @@ using cloud.zalvivik.comuns.portable.TO;
 using cloud.zalvivik.comuns.portable.Implementation;
 
 using priralix.iot.cloud.prix.core.Enums;
+using ConfiguracaoIntegracaoTO = talnevan.lmp.comuns.IntegrationDevice;
 
 public sealed class LoginForm : talnevan.lmp.comuns.Translate.frTranslate
 {
@@ -106,7 +107,7 @@ public sealed class LoginForm : talnevan.lmp.comuns.Translate.frTranslate
     private System.Windows.Forms.ColumnHeader colConfiguracaoId;
     private System.Windows.Forms.Label lblConfiguracaoIntegracoes;
 
-    public LoginForm(bool ShowFirstScreen = false, EnumProdutoTALNEVAN newIntegracao = default(EnumProdutoTALNEVAN), EnumTipoIdioma idioma = EnumTipoIdioma.PORTUGUESBR, bool TalnevanDevelopment = false, string Ambiente = null, bool reVincularDispositivos = false)
+    public LoginForm(bool ShowFirstScreen = false, EnumProdutoTALNEVAN newIntegracao = default(EnumProdutoTALNEVAN), EnumTipoIdioma idioma = EnumTipoIdioma.Portugues, bool TalnevanDevelopment = false, string Ambiente = null, bool reVincularDispositivos = false)
     {
         _showFirstScreen = ShowFirstScreen;
         _TalnevanDevelopment = TalnevanDevelopment;
@@ -156,27 +157,27 @@ public sealed class LoginForm : talnevan.lmp.comuns.Translate.frTranslate
             // not updated when rows are added or removed later.
             _configCount = WizardConfig.DadosLicencaLMP.Count;
             CarregaDadosLicencas(WizardConfig.DadosLicencaLMP);
-            if (cloud.zalvivik.comuns.Constantes.Portais.AmbienteSelecionado == cloud.zalvivik.comuns.Constantes.Portais.EnumAmbiente.None)
+            if (cloud.zalvivik.comuns.portable.Constantes.Constantes.Portais.AmbienteSelecionado == cloud.zalvivik.comuns.portable.Constantes.Constantes.Portais.EnumAmbiente.None)
             {
                 if (WizardConfig.AmbienteIoT == StringResources.pg(1741922090))
                 {
-                    cloud.zalvivik.comuns.Constantes.Portais.DefineAmbiente(cloud.zalvivik.comuns.Constantes.Portais.EnumAmbiente.Homologacao);
+                    cloud.zalvivik.comuns.portable.Constantes.Constantes.Portais.DefineAmbiente(cloud.zalvivik.comuns.portable.Constantes.Constantes.Portais.EnumAmbiente.Homologacao);
                 }
                 else if (WizardConfig.AmbienteIoT == StringResources.pg(1741922104))
                 {
-                    cloud.zalvivik.comuns.Constantes.Portais.DefineAmbiente(cloud.zalvivik.comuns.Constantes.Portais.EnumAmbiente.Desenvolvimento);
+                    cloud.zalvivik.comuns.portable.Constantes.Constantes.Portais.DefineAmbiente(cloud.zalvivik.comuns.portable.Constantes.Constantes.Portais.EnumAmbiente.Desenvolvimento);
                 }
                 else
                 {
-                    cloud.zalvivik.comuns.Constantes.Portais.DefineAmbiente(cloud.zalvivik.comuns.Constantes.Portais.EnumAmbiente.Producao);
+                    cloud.zalvivik.comuns.portable.Constantes.Constantes.Portais.DefineAmbiente(cloud.zalvivik.comuns.portable.Constantes.Constantes.Portais.EnumAmbiente.Producao);
                 }
             }
         }
         // This guarantees an environment is set before any later call to GetAmbiente, including
         // when cloud licensing is off or no configuration was stored.
-        if(cloud.zalvivik.comuns.Constantes.Portais.AmbienteSelecionado == cloud.zalvivik.comuns.Constantes.Portais.EnumAmbiente.None)
+        if(cloud.zalvivik.comuns.portable.Constantes.Constantes.Portais.AmbienteSelecionado == cloud.zalvivik.comuns.portable.Constantes.Constantes.Portais.EnumAmbiente.None)
         {
-            cloud.zalvivik.comuns.Constantes.Portais.DefineAmbiente(cloud.zalvivik.comuns.Constantes.Portais.EnumAmbiente.Producao);
+            cloud.zalvivik.comuns.portable.Constantes.Constantes.Portais.DefineAmbiente(cloud.zalvivik.comuns.portable.Constantes.Constantes.Portais.EnumAmbiente.Producao);
         }
 
         //-------------------------------------------------------------------------------------------------------------
@@ -297,17 +298,17 @@ public sealed class LoginForm : talnevan.lmp.comuns.Translate.frTranslate
     /// Shows the selected environment by name on the licence step. Any value other than the three
     /// known ones, including None, shows the "no environment configured" text.
     /// </summary>
-    private void DefinePanelAmbienteAtual(cloud.zalvivik.comuns.Constantes.Portais.EnumAmbiente ambienteAtual)
+    private void DefinePanelAmbienteAtual(cloud.zalvivik.comuns.portable.Constantes.Constantes.Portais.EnumAmbiente ambienteAtual)
     {
         switch (ambienteAtual)
         {
-            case cloud.zalvivik.comuns.Constantes.Portais.EnumAmbiente.Homologacao:
+            case cloud.zalvivik.comuns.portable.Constantes.Constantes.Portais.EnumAmbiente.Homologacao:
                 lblAmbienteAtual.Text = "Homologação";
                 return;
-            case cloud.zalvivik.comuns.Constantes.Portais.EnumAmbiente.Desenvolvimento:
+            case cloud.zalvivik.comuns.portable.Constantes.Constantes.Portais.EnumAmbiente.Desenvolvimento:
                 lblAmbienteAtual.Text = "Desenvolvimento";
                 return;
-            case cloud.zalvivik.comuns.Constantes.Portais.EnumAmbiente.Producao:
+            case cloud.zalvivik.comuns.portable.Constantes.Constantes.Portais.EnumAmbiente.Producao:
                 lblAmbienteAtual.Text = "Produção";
                 return;
             default:
@@ -399,9 +400,9 @@ public sealed class LoginForm : talnevan.lmp.comuns.Translate.frTranslate
             else if (_newIntegracao == EnumProdutoTALNEVAN.Teste && _TalnevanDevelopment)
             {
                 WizardSteps.CurrentStepIndex = SetorNavegacao(NewLicenceStep.Name);
-                cloud.zalvivik.comuns.Constantes.Portais.ModoDebugPermitido = false;
-                talnevan.lmp.comuns.API.APICallLMP.PortalFenleLor = priralix.iot.cloud.prix.core.Constantes.Canais.CanalFenleLor(cloud.zalvivik.comuns.Constantes.Portais.GetAmbiente());
-                DefinePanelAmbienteAtual(cloud.zalvivik.comuns.Constantes.Portais.AmbienteSelecionado);
+                cloud.zalvivik.comuns.portable.Constantes.Constantes.Portais.ModoDebugPermitido = false;
+                talnevan.lmp.comuns.API.APICallLMP.PortalFenleLor = priralix.iot.cloud.prix.core.Constantes.Canais.CanalFenleLor(cloud.zalvivik.comuns.portable.Constantes.Constantes.Portais.GetAmbiente());
+                DefinePanelAmbienteAtual(cloud.zalvivik.comuns.portable.Constantes.Constantes.Portais.AmbienteSelecionado);
 
                 using (LicenseConnectionForm dialog = new LicenseConnectionForm(_TalnevanDevelopment, _Ambiente))
                 {
@@ -410,7 +411,7 @@ public sealed class LoginForm : talnevan.lmp.comuns.Translate.frTranslate
             }
             else if (!_usuarioAutenticado)
             {
-                cloud.zalvivik.comuns.Constantes.Portais.ModoDebugPermitido = false;
+                cloud.zalvivik.comuns.portable.Constantes.Constantes.Portais.ModoDebugPermitido = false;
                 bool modoTeste = false;
                 if (_newIntegracao == EnumProdutoTALNEVAN.Teste)
                 {
@@ -422,9 +423,9 @@ public sealed class LoginForm : talnevan.lmp.comuns.Translate.frTranslate
                 // the test product.
                 using (LoginForm2 login = new LoginForm2(_reVincularDispositivos, _configCount, _TalnevanDevelopment, !modoTeste))
                 {
-                    talnevan.lmp.comuns.API.APICallLMP.PortalFenleLor = priralix.iot.cloud.prix.core.Constantes.Canais.CanalFenleLor(cloud.zalvivik.comuns.Constantes.Portais.GetAmbiente());
+                    talnevan.lmp.comuns.API.APICallLMP.PortalFenleLor = priralix.iot.cloud.prix.core.Constantes.Canais.CanalFenleLor(cloud.zalvivik.comuns.portable.Constantes.Constantes.Portais.GetAmbiente());
                     login.ShowDialog();
-                    DefinePanelAmbienteAtual(cloud.zalvivik.comuns.Constantes.Portais.AmbienteSelecionado);
+                    DefinePanelAmbienteAtual(cloud.zalvivik.comuns.portable.Constantes.Constantes.Portais.AmbienteSelecionado);
                     _guid = login.GetUserEmail();
                     _usuarioAutenticado = login.IsAuthenticated();
                     dicAssinaturas = login.GetUserData();
@@ -439,7 +440,7 @@ public sealed class LoginForm : talnevan.lmp.comuns.Translate.frTranslate
 
                         using (LicenseConnectionForm dialog = new LicenseConnectionForm(_TalnevanDevelopment, _Ambiente))
                         {
-                            talnevan.lmp.comuns.API.APICallLMP.PortalFenleLor = priralix.iot.cloud.prix.core.Constantes.Canais.CanalFenleLor(cloud.zalvivik.comuns.Constantes.Portais.GetAmbiente());
+                            talnevan.lmp.comuns.API.APICallLMP.PortalFenleLor = priralix.iot.cloud.prix.core.Constantes.Canais.CanalFenleLor(cloud.zalvivik.comuns.portable.Constantes.Constantes.Portais.GetAmbiente());
                             await AdicionaLicencaCloud(dialog, false);
                         }
                     }
@@ -521,11 +522,11 @@ public sealed class LoginForm : talnevan.lmp.comuns.Translate.frTranslate
 
             if (!string.IsNullOrEmpty(ambiente))
             {
-                cloud.zalvivik.comuns.Constantes.Portais.DefineAmbiente(ambiente);
+                cloud.zalvivik.comuns.portable.Constantes.Constantes.Portais.DefineAmbiente(ambiente);
             }
 
-            talnevan.lmp.comuns.API.APICallLMP.PortalFenleLor = priralix.iot.cloud.prix.core.Constantes.Canais.CanalFenleLor(cloud.zalvivik.comuns.Constantes.Portais.GetAmbiente());
-            DefinePanelAmbienteAtual(cloud.zalvivik.comuns.Constantes.Portais.AmbienteSelecionado);
+            talnevan.lmp.comuns.API.APICallLMP.PortalFenleLor = priralix.iot.cloud.prix.core.Constantes.Canais.CanalFenleLor(cloud.zalvivik.comuns.portable.Constantes.Constantes.Portais.GetAmbiente());
+            DefinePanelAmbienteAtual(cloud.zalvivik.comuns.portable.Constantes.Constantes.Portais.AmbienteSelecionado);
 
             dicAssinaturas = conf.DadosLicencaLMP.ToDictionary(ss => ss.Id, ss => ss.Chave);
             talnevan.lmp.comuns.API.APICallLMP.AssinaturasComPermissao = conf.DadosLicencaLMP.ToDictionary(ss => ss.Id, ss => ss.Chave);
@@ -546,7 +547,7 @@ public sealed class LoginForm : talnevan.lmp.comuns.Translate.frTranslate
     /// </summary>
     private async Task AdicionaLicencaCloud(LicenseConnectionForm dialog, bool sairAoCancelar)
     {
-        talnevan.lmp.comuns.API.APICallLMP.PortalFenleLor = priralix.iot.cloud.prix.core.Constantes.Canais.CanalFenleLor(cloud.zalvivik.comuns.Constantes.Portais.GetAmbiente());
+        talnevan.lmp.comuns.API.APICallLMP.PortalFenleLor = priralix.iot.cloud.prix.core.Constantes.Canais.CanalFenleLor(cloud.zalvivik.comuns.portable.Constantes.Constantes.Portais.GetAmbiente());
 
         DialogResult Result = dialog.ShowDialog();
         if (Result == DialogResult.Cancel)
@@ -637,7 +638,7 @@ public sealed class LoginForm : talnevan.lmp.comuns.Translate.frTranslate
             // successful and no error object is returned; otherwise a warning is shown and the
             // step stays.
             List<InfoHK> hardkeys = new ControleHK().InicializaHardKey();
-            cloud.zalvivik.LMP.Shared.API.LMPApiCall.PortalFenleLor = priralix.iot.cloud.prix.core.Constantes.Canais.CanalFenleLor(cloud.zalvivik.comuns.Constantes.Portais.GetAmbiente());
+            cloud.zalvivik.LMP.Shared.API.LMPApiCall.PortalFenleLor = priralix.iot.cloud.prix.core.Constantes.Canais.CanalFenleLor(cloud.zalvivik.comuns.portable.Constantes.Constantes.Portais.GetAmbiente());
 
             InfoRegistroLMP registro = new InfoRegistroLMP();
             registro.Empresa = txtEmpresa.Text;
@@ -746,7 +747,7 @@ public sealed class LoginForm : talnevan.lmp.comuns.Translate.frTranslate
             Cursor.Current = Cursors.WaitCursor;
             try
             {
-                cloud.zalvivik.LMP.Shared.API.LMPApiCall.PortalFenleLor = priralix.iot.cloud.prix.core.Constantes.Canais.CanalFenleLor(cloud.zalvivik.comuns.Constantes.Portais.GetAmbiente());
+                cloud.zalvivik.LMP.Shared.API.LMPApiCall.PortalFenleLor = priralix.iot.cloud.prix.core.Constantes.Canais.CanalFenleLor(cloud.zalvivik.comuns.portable.Constantes.Constantes.Portais.GetAmbiente());
 
                 // Busca dados das licencas criadas pelo Cloud
                 ConfiguracaoLMP config = new ConfiguracaoLMP();
@@ -947,7 +948,7 @@ public sealed class LoginForm : talnevan.lmp.comuns.Translate.frTranslate
                     }
                     // Modules are cleaned when the stored environment differs from the current
                     // one, or when a cleanup is forced.
-                    AtualizaModulosIDLicencaLocal(config.AmbienteIoT, cloud.zalvivik.comuns.Constantes.Portais.GetAmbiente(), connectionString, forceUpdate);
+                    AtualizaModulosIDLicencaLocal(config.AmbienteIoT, cloud.zalvivik.comuns.portable.Constantes.Constantes.Portais.GetAmbiente(), connectionString, forceUpdate);
 
                     ProxySettingsTO proxy = HelperLMP.MontaProxySettingsLMP();
 
@@ -989,7 +990,7 @@ public sealed class LoginForm : talnevan.lmp.comuns.Translate.frTranslate
                         dadoLicenca.EmailUsuario = lvConfiguracaoLicencasLMPLocais?.Items[i]?.SubItems[2]?.Text;
 
                         config.DadosLicencaLMP.Add(dadoLicenca);
-                        config.AmbienteIoT = cloud.zalvivik.comuns.Constantes.Portais.GetAmbiente();
+                        config.AmbienteIoT = cloud.zalvivik.comuns.portable.Constantes.Constantes.Portais.GetAmbiente();
                         if (newInstallLicLMPCloud)
                         {
                             // The configuration is saved after each successful device. Devices
@@ -1309,11 +1310,11 @@ public sealed class LoginForm : talnevan.lmp.comuns.Translate.frTranslate
         // environment with "api/" removed.
         if (assinaturaId.Count() > 1)
         {
-            System.Diagnostics.Process.Start(priralix.iot.cloud.prix.core.Constantes.Canais.CanalFenleLor(cloud.zalvivik.comuns.Constantes.Portais.GetAmbiente()).Replace("api/", string.Empty) + StringResources.pg(1741918729));
+            System.Diagnostics.Process.Start(priralix.iot.cloud.prix.core.Constantes.Canais.CanalFenleLor(cloud.zalvivik.comuns.portable.Constantes.Constantes.Portais.GetAmbiente()).Replace("api/", string.Empty) + StringResources.pg(1741918729));
         }
         else
         {
-            System.Diagnostics.Process.Start(priralix.iot.cloud.prix.core.Constantes.Canais.CanalFenleLor(cloud.zalvivik.comuns.Constantes.Portais.GetAmbiente()).Replace("api/", string.Empty) + StringResources.pg(1741918742) + assinaturaId[0]);
+            System.Diagnostics.Process.Start(priralix.iot.cloud.prix.core.Constantes.Canais.CanalFenleLor(cloud.zalvivik.comuns.portable.Constantes.Constantes.Portais.GetAmbiente()).Replace("api/", string.Empty) + StringResources.pg(1741918742) + assinaturaId[0]);
         }
     }
 

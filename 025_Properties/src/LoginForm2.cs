@@ -6,6 +6,7 @@ using System.Linq;
 using System.Threading.Tasks;
 using System.Windows.Forms;
 using cloud.zalvivik.comuns.Constantes;
+using static cloud.zalvivik.comuns.portable.Constantes.Constantes;
 using cloud.zalvivik.comuns.portable.Implementation;
 using cloud.zalvivik.comuns.portable.Static;
 using cloud.zalvivik.comuns.portable.TO;
@@ -373,7 +374,7 @@ public sealed class LoginForm2 : frTranslate
             var ativado = false;
             var assinatura = 0;
 
-            var dados = _licMgr.DadosLicencaLMP.Select(x => x.InstalationId.ToString()).ToList();
+            var dados = _licMgr.DadosLicencaLMP.Select(x => x.IdAssinatura.ToString()).ToList();
             using (var dlg = new TokenActivationForm(Input, dados))
             {
                 resultado = dlg.ShowDialog();

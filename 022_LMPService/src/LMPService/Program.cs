@@ -22,15 +22,15 @@ namespace LMPService
             if (!System.Diagnostics.Debugger.IsAttached)
             {
                 var ServicesToRun = new ServiceBase[]
-                { new ServidorLicenciamento() };
+                { new LmpService() };
 
                 ServiceBase.Run(ServicesToRun);
             }
             else
             {
-                using (var tstService = new ServidorLicenciamento())
+                using (var tstService = new LmpService())
                 {
-                    tstService.IniciaServico(false);
+                    tstService.InitializeService(false);
                 }
             }
         }

@@ -30,7 +30,7 @@ namespace LMPService
         private void IniciaServico(string nomeServico, int timeoutMilisegundos)
         {
             // ServiceController also accepts the display name, so it finds the service installed
-            // as SrvLMP.
+            // as LMPService.
             System.ServiceProcess.ServiceController servico = new System.ServiceProcess.ServiceController(nomeServico);
 
             // Errors from Start, such as the service already running, are swallowed too, so they
@@ -73,7 +73,7 @@ namespace LMPService
             this.InstaladorServico.DisplayName = "Alnolor do Brasil - Licenciamento e Monitoramento Prix";
 
             // Nome de uso interno
-            this.InstaladorServico.ServiceName = "SrvLMP";
+            this.InstaladorServico.ServiceName = "LMPService";
 
             // Seta para iniciar o serviço junto com o sistema operacional
             this.InstaladorServico.StartType = ServiceStartMode.Automatic;

@@ -195,7 +195,7 @@ namespace LMPStatus
                 bool licencaVigente = true;
 
                 var statusEmpresa = string.Empty;
-                EnumEstadoConexaoCloud statusGeralConexao = EnumEstadoConexaoCloud.conectando;
+                EnumEstadoConexaoCloud statusGeralConexao = EnumEstadoConexaoCloud.EstabelecendoConexaoCloud;
                 foreach (string statusComVigencia in status)
                 {
                     if (!string.IsNullOrEmpty(statusComVigencia))
@@ -239,11 +239,11 @@ namespace LMPStatus
 									licencaVigente = false;
 									statusEmpresa += conectividadeComVigencia + " - Licença bloqueada" + Environment.NewLine;
                                 }
-                                else if (estadoconexao == EnumEstadoConexaoCloud.erro)
+                                else if (estadoconexao == EnumEstadoConexaoCloud.FalhaConexaoCloud)
                                 {
                                     // Once any entry reports erro, the overall state stays erro.
                                     // Between leitura and conectando, the later entry wins.
-                                    statusGeralConexao = EnumEstadoConexaoCloud.erro;
+                                    statusGeralConexao = EnumEstadoConexaoCloud.FalhaConexaoCloud;
                                     // The validity date is compared with UTC time.
                                     if (DateTime.UtcNow > dataVigencia)
                                     {
@@ -258,16 +258,16 @@ namespace LMPStatus
                                 }
                                 else
                                 {
-                                    if (estadoconexao == EnumEstadoConexaoCloud.leitura)
+                                    if (estadoconexao == EnumEstadoConexaoCloud.SucessoConexaoCloud)
                                     {
-                                        if (statusGeralConexao == EnumEstadoConexaoCloud.conectando)
-                                            statusGeralConexao = EnumEstadoConexaoCloud.leitura;
+                                        if (statusGeralConexao == EnumEstadoConexaoCloud.EstabelecendoConexaoCloud)
+                                            statusGeralConexao = EnumEstadoConexaoCloud.SucessoConexaoCloud;
                                         statusEmpresa += conectividadeComVigencia + " - Vigente e comunicando com a FenleLor" + Environment.NewLine;
                                     }
-                                    else if (estadoconexao == EnumEstadoConexaoCloud.conectando)
+                                    else if (estadoconexao == EnumEstadoConexaoCloud.EstabelecendoConexaoCloud)
                                     {
-                                        if (statusGeralConexao == EnumEstadoConexaoCloud.leitura)
-                                            statusGeralConexao = EnumEstadoConexaoCloud.conectando;
+                                        if (statusGeralConexao == EnumEstadoConexaoCloud.SucessoConexaoCloud)
+                                            statusGeralConexao = EnumEstadoConexaoCloud.EstabelecendoConexaoCloud;
                                         statusEmpresa += conectividadeComVigencia + " - Vigente e conectando na FenleLor..." + Environment.NewLine;
                                     }
                                 }
