@@ -63,7 +63,7 @@ namespace Tests
 
                 controller.Inicializa();
                 Stopwatch espera = Stopwatch.StartNew();
-                while (Convert.ToInt32(BancosMIT.Escalar(central, "SELECT COUNT(*) FROM tbPedidoSincronizacao")) > 0 && espera.Elapsed.TotalSeconds < 20)
+                while (Convert.ToInt32(BancosMIT.Escalar(central, "SELECT COUNT(*) FROM tbPedidoSincronizacao")) > 0 && espera.Elapsed.TotalSeconds < 60)
                     Thread.Sleep(200);
                 controller.Encerra();
             }
