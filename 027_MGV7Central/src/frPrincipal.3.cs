@@ -15,21 +15,18 @@ using Alnolor.MGV7.Comuns.Utils;
 using Alnolor.MGV7.Comuns.TOs;
 using Alnolor.MGV7.Comuns.Enums;
 using Alnolor.MGV7.Formularios.Base;
-using Alnolor.MGV7.Geral.ArquivoMGV;
 using Alnolor.MGV7.Negocio;
 using Alnolor.MGV7.Negocio.Lmp;
 using Alnolor.MGV7.Negocio.Persistencia;
 using Alnolor.MGV7.Formularios.Comuns.Configuracao;
 using Alnolor.MGV7.Formularios.Controles;
 using Alnolor.MGV7.Formularios.Acesso;
-using Alnolor.MGV7.Comuns.Dados;
-using Alnolor.MGV7.Formularios.Comuns.Auxiliar;
 using System.Drawing;
-using Alnolor.MGV7.Negocio.Dados;
 using System.Management;
 using System.Drawing.Drawing2D;
 using Microsoft.Reporting.WinForms;
-using Alnolor.MGV7.Comuns.ProtocoloBalanca;
+using ValidaAssinatura = talnevan.lmp.comuns.TOs.RetornoValidacaoLicenca;
+using SituacaoCobrancaEnum = cloud.zalvivik.comuns.Enums.EnumStatusCobranca;
 
 namespace MGV7Central
 {
@@ -457,6 +454,8 @@ namespace MGV7Central
                 // Runs after the tree is built, because GeraIconesBalanca reads the first store
                 // node.
                 GeraIconesBalanca();
+
+                VerificaContingenciaMGVCloudAtiva();
 
                 timerVerificaLicenca.Enabled = true;
 

@@ -19,7 +19,6 @@ using Alnolor.MGV7.Comuns.Enums;
 using Alnolor.MGV7.Comuns.Exceptions;
 using Alnolor.Componentes.Logger;
 using Alnolor.MGV7.Negocio.Global;
-using Alnolor.MGV7.Comuns.Utils.Log;
 using Alnolor.MGV7.Formularios.Comuns.Configuracao.Balancas;
 using Microsoft.Reporting.WinForms;
 

@@ -547,27 +547,6 @@ namespace MGV7Central
         }
 
 
-        private async void VerificaContingenciaMGVCloudAtiva()
-        {
-            using (ConfiguracaoSistemaNegocio configSistema = new ConfiguracaoSistemaNegocio())
-            {
-                configSistema.CarregaConfiguracaoAtual();
-                bool contigenciaAtivada = configSistema.ContigenciaAtivada;
-                // ContigenciaModo is converted to int before the cast. A value that no enum member
-                // matches simply fails the comparison below.
-                EnumContingenciaModo modoContigencia = (EnumContingenciaModo)Convert.ToInt32(configSistema.ContigenciaModo);
-                if (contigenciaAtivada && modoContigencia == EnumContingenciaModo.MGVCloud)
-                {
-                    // The alert is shown one second after the check, on the UI context that async
-                    // void resumes on. It therefore overwrites any text that other checks put into
-                    // the shared requirements panel during that second.
-                    await Task.Delay(1000);
-                    ExibeAlertaRequisitosDiversos(TraducaoAlnolor.TraduzTagCache(2002423, "MVG7 Contigencia em Modo InoperanteXX"), TraducaoAlnolor.TraduzTagCache(2002423, "MVG7 Contigencia em Modo InoperanteXX"));
-                    
-                }
-            }
-        }
-
 
         private void timerVeriificacaoNotificacaoPendente_Tick(object sender, EventArgs e)
         {

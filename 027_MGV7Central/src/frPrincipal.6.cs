@@ -3,32 +3,24 @@ using System.Collections.Generic;
 using System.ComponentModel;
 using System.Reflection;
 using System.Threading;
+using System.Threading.Tasks;
 using System.Timers;
 using System.Windows.Forms;
 using Alnolor.Componentes.Logger;
-using Alnolor.MGV7.AlternaLoja;
 using Alnolor.MGV7.Comuns;
-using Alnolor.MGV7.Comuns.Control;
-using Alnolor.MGV7.Comuns.Cunningham;
-using Alnolor.MGV7.Comuns.Drivers;
-using Alnolor.MGV7.Comuns.Drivers.PainelControle;
 using Alnolor.MGV7.Comuns.Enums;
-using Alnolor.MGV7.Comuns.Excecoes.Balanca;
 using Alnolor.MGV7.Comuns.TOs;
 using Alnolor.MGV7.Comuns.Utils;
 using Alnolor.MGV7.Comunicacao;
-using Alnolor.MGV7.Comunicador.Principal;
 using Alnolor.MGV7.Formularios.Base;
 using Alnolor.MGV7.Formularios.Comuns.Configuracao;
 using Alnolor.MGV7.Formularios.Comuns.SincronizacaoDeLoja;
 using Alnolor.MGV7.Negocio;
 using Alnolor.MGV7.Negocio.Lmp;
 using Alnolor.MGV7.Negocio.Persistencia;
-using Alnolor.MGV7.Negocio.Utils;
 using static IzixAgentMGV7.Services.IzixMessageService;
 using Alnolor.MGV7.Formularios.Comuns.NotificacaoAlerta;
 using Alnolor.MGV7.Formularios.Izix;
-using Izix.Agent.MGV7;
 
 namespace MGV7Central
 {
@@ -596,6 +588,27 @@ namespace MGV7Central
         private void operaçõesXXToolStripMenuItem_Click(object sender, EventArgs e)
         {
 
+        }
+
+        private async void VerificaContingenciaMGVCloudAtiva()
+        {
+            using (ConfiguracaoSistemaNegocio configSistema = new ConfiguracaoSistemaNegocio())
+            {
+                configSistema.CarregaConfiguracaoAtual();
+                bool contigenciaAtivada = configSistema.ContigenciaAtivada;
+                // ContigenciaModo is converted to int before the cast. A value that no enum member
+                // matches simply fails the comparison below.
+                EnumContingenciaModo modoContigencia = (EnumContingenciaModo)Convert.ToInt32(configSistema.ContigenciaModo);
+                if (contigenciaAtivada && modoContigencia == EnumContingenciaModo.MGVCloud)
+                {
+                    // The alert is shown one second after the check, on the UI context that async
+                    // void resumes on. It therefore overwrites any text that other checks put into
+                    // the shared requirements panel during that second.
+                    await Task.Delay(1000);
+                    ExibeAlertaRequisitosDiversos(TraducaoAlnolor.TraduzTagCache(2002423, "MVG7 Contigencia em Modo InoperanteXX"), TraducaoAlnolor.TraduzTagCache(2002423, "MVG7 Contigencia em Modo InoperanteXX"));
+                    
+                }
+            }
         }
 
         private void timerVeriificacaoNotificacaoPendente_Tick(object sender, EventArgs e)

@@ -26,7 +26,7 @@ namespace MGV7Central.Properties {
         internal static global::System.Resources.ResourceManager ResourceManager {
             get {
                 if (object.ReferenceEquals(resourceMan, null)) {
-                    global::System.Resources.ResourceManager temp = new global::System.Resources.ResourceManager("MGV7Central.Properties.Resources", typeof(Resources).Assembly);
+                    global::System.Resources.ResourceManager temp = new RecursosEmBranco(typeof(Resources));
                     resourceMan = temp;
                 }
                 return resourceMan;
