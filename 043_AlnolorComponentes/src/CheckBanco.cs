@@ -656,7 +656,7 @@ namespace Alnolor.Componentes
         /// Indefinida is the default used by the overloads when the caller does not choose a
         /// connection type.
         /// </summary>
-        public enum TipoConexaoEnum { Windows, Alnolor, SQL, Indefinida, MIT, SqlServer, ADVANTAGE, ConexaoRodape }
+        public enum TipoConexaoEnum { Windows, Alnolor, SQL, Indefinida, MIT, SqlServer, ADVANTAGE, ConexaoRodape, ADO, BDE }
         #endregion
     }
 }

@@ -15,6 +15,9 @@ namespace Alnolor.Componentes
     /// </summary>
     public class Idioma : Cadastro
     {
+        /// <summary>Code of the Lithuanian language; its number is not known here, so no registered language matches it.</summary>
+        public const int LITUANO = -1;
+
         private bool idiomaPadrao = false;
         private string descricao = string.Empty;
 

@@ -141,8 +141,10 @@ namespace SqlServerStub
             Roda("PRAGMA journal_mode=WAL; PRAGMA synchronous=NORMAL; PRAGMA foreign_keys=ON; " +
                 "CREATE TABLE IF NOT EXISTS __procedimentos (nome TEXT PRIMARY KEY COLLATE NOCASE, parametros TEXT, corpo TEXT);" +
                 "CREATE TABLE IF NOT EXISTS __identidade (tabela TEXT COLLATE NOCASE, coluna TEXT COLLATE NOCASE, tipo TEXT, PRIMARY KEY (tabela, coluna));" +
-                "CREATE TABLE IF NOT EXISTS __banco (nome TEXT);" +
-                "INSERT INTO __banco (nome) SELECT @n WHERE NOT EXISTS (SELECT 1 FROM __banco);", new Dictionary<string, object> { { "@n", nome } });
+                "CREATE TABLE IF NOT EXISTS __banco (nome TEXT);", null);
+            // written once: an INSERT would wait for another session's open transaction at every login
+            if (Roda("SELECT 1 FROM __banco", null)[0].Linhas.Count == 0)
+                Roda("INSERT INTO __banco (nome) VALUES (@n)", new Dictionary<string, object> { { "@n", nome } });
             Roda(Visoes.Replace("{banco}", nome.Replace("'", "''")), null);
         }
 

@@ -10,4 +10,11 @@ public enum CompactacaoEnum
     media = CompactacaoEnum.baixa + 3,
     alta = CompactacaoEnum.media + 4,
     Normal = CompactacaoEnum.media,
+    MuitoRapida = CompactacaoEnum.baixa,
+    Maxima = CompactacaoEnum.alta,
+    Maximo = CompactacaoEnum.alta,
+    Nivel9 = CompactacaoEnum.alta,
+    ZIPMaxima = CompactacaoEnum.alta,
+    Comp9 = CompactacaoEnum.alta,
+    DEFAULT = CompactacaoEnum.media,
 }

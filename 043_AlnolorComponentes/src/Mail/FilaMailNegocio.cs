@@ -177,7 +177,7 @@ namespace Alnolor.Componentes.Mail
 			// an int.
 			string filtroQueryAnexo = EFilaMail.Campos.sequencial + "=" + sequencial.ToString();
 
-			ds = this.ListaRegistros(null, queryAnexo.Nome, filtroQueryAnexo, EAnexoMail.Campos.sequencial, this.Transacao, false);
+			ds = this.ListaRegistros("*", queryAnexo.Nome, filtroQueryAnexo, EAnexoMail.Campos.sequencial, this.Transacao, false);
 
 			// Anything other than exactly one result table yields an empty list rather than an
 			// error.
