@@ -364,13 +364,15 @@ namespace Alnolor.Componentes
 
         public static void ByteArrayToStructure<T>(byte[] dados, ref T estrutura)
         {
-            int tamanho = Marshal.SizeOf(typeof(T));
+            // Callers box the structure into an object, so its layout is the runtime type's.
+            Type tipo = estrutura != null ? estrutura.GetType() : typeof(T);
+            int tamanho = Marshal.SizeOf(tipo);
             byte[] buffer = new byte[tamanho];
             Array.Copy(dados, buffer, Math.Min(tamanho, dados.Length));
             GCHandle handle = GCHandle.Alloc(buffer, GCHandleType.Pinned);
             try
             {
-                estrutura = (T)Marshal.PtrToStructure(handle.AddrOfPinnedObject(), typeof(T));
+                estrutura = (T)Marshal.PtrToStructure(handle.AddrOfPinnedObject(), tipo);
             }
             finally
             {

@@ -359,6 +359,10 @@ namespace Alnolor.MGV7.Comuns
 
             public class tbcfgComunicacaoBal : TabelaBase
             {
+                // Column names as 047 ConfiguracaoComunicacaoNegocio reads them.
+                public const string ccbTentativa = "CCB_TENTATIVA";
+                public const string ccbNumeroCargaBal = "CCB_NUMERO_CARGA_BAL";
+
                 #region Propriedades SQL 
                 public const string ECB_DESCRICAO = "ECB_DESCRICAO";
                 public const string BAL_ENDERECO_IP = "BAL_ENDERECO_IP";

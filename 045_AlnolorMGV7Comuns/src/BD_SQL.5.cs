@@ -379,6 +379,15 @@ namespace Alnolor.MGV7.Comuns
             #region TABELA DE LOG DE CARGA REMOTA
             public class tbLogCargaRemotaTCP : Componentes.TabelaBase
             {
+                // Column names as 047 LogCargaRemotaTCPNegocio reads them off its SQLObj.
+                public string ID { get { return CAMPOS.LCR_ID; } }
+                public string Balanca { get { return CAMPOS.LCR_BALANCA; } }
+                public string HandleComunicacao { get { return CAMPOS.LCR_COMUNICAO_HANDLE; } }
+                public string Descricao { get { return CAMPOS.LCR_DESCRICAO; } }
+                public string Data { get { return CAMPOS.LCR_DATA; } }
+                public string Tipo { get { return CAMPOS.LCR_TIPO; } }
+                public string Depto { get { return CAMPOS.LCR_DEPTO; } }
+
                 #region QUERY
                 /// <summary>
                 /// Parameter names for the row limit and the date range of the log query.
@@ -700,6 +709,14 @@ namespace Alnolor.MGV7.Comuns
             /// </summary>
             public class tbIdiomaTipoBalanca : Componentes.TabelaBase
             {
+                public const string NomeTabela = "tbIdiomaTipoBalanca";
+                public enum Campos
+                {
+                    ITB_CODIGO,
+                    TPB_CODIGO,
+                    IDM_CODIGO
+                }
+
                 #region CONSTRUTOR
                 public tbIdiomaTipoBalanca()
                 {

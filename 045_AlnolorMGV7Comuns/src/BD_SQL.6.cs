@@ -15,6 +15,14 @@ namespace Alnolor.MGV7.Comuns
             /// </summary>
             public partial class tbPedidoSincronizacaoDetalhe : TabelaBase
             {
+                public const string PSD_SEQUENCIAL = "PSD_SEQUENCIAL";
+                public const string PSC_SEQUENCIAL = "PSC_SEQUENCIAL";
+                public const string LOJ_CODIGO = "LOJ_CODIGO";
+                public const string PSD_NUMERO_TENTATIVA = "PSD_NUMERO_TENTATIVA";
+                public const string PSD_PERCENTUAL = "PSD_PERCENTUAL";
+                public const string PSD_DATA_ULTIMA_ATUALIZACAO = "PSD_DATA_ULTIMA_ATUALIZACAO";
+                public const string PSD_MENSAGEM = "PSD_MENSAGEM";
+
                 /// <summary>
                 /// SQL text for sync request detail rows.
                 /// </summary>
@@ -69,6 +77,8 @@ namespace Alnolor.MGV7.Comuns
             /// </summary>
             public class tbPedidoSincronizacao : TabelaBase
             {
+                public const string PSC_STATUS = "PSC_STATUS";
+
                 /// <summary>
                 /// Column names of tbPedidoSincronizacao.
                 /// </summary>
@@ -461,6 +471,14 @@ namespace Alnolor.MGV7.Comuns
             /// </summary>
             public class tbPrecoFuturo : TabelaBase
             {
+                public static class Colunas
+                {
+                    public const string PFTCODIGO = "PFT_CODIGO";
+                    public const string ITNCODIGO = "ITN_CODIGO";
+                    public const string PFTDTVIGENCIA = "PFT_DT_VIGENCIA";
+                    public const string PFTPRECO = "PFT_PRECO";
+                }
+
                 /// <summary>
                 /// Parameter names shared by SQL_PRECOS_POR_DATA; the caller must bind values under
                 /// these exact names.

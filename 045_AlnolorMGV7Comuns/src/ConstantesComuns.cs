@@ -281,6 +281,9 @@ namespace Alnolor.MGV7.Comuns
         public static string ArquivoImportacaoTeclado
             = Path.DirectorySeparatorChar + "TECLADO.DAT";
 
+        /// <summary>Key code that asks the scale for all keys in a file load (the MGV6 twin sends "0").</summary>
+        public const string ArquivoSolicitacaoTodasTeclas = "0";
+
         public static string ArquivoImportacaoMidias
             = Path.DirectorySeparatorChar + "MIDIA.DAT";
 

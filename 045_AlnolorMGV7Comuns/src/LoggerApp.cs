@@ -126,6 +126,16 @@ namespace Alnolor.MGV7.Comuns
             }
         }
 
+        public static void GeraLog(string mensagem)
+        {
+            GeraLog(mensagem, CategoriaLogAplicacao.INFO);
+        }
+
+        public static void GeraLog(string mensagem, CategoriaLogAplicacao categoria, int? usuario)
+        {
+            GeraLog(mensagem, categoria, null, null, usuario);
+        }
+
         public static void GeraLog(string mensagem, CategoriaLogAplicacao categoria, int? periferico, string referencia, int? usuario, bool bancoCentral = false, bool tentaSalvarNoBD = true)
         {
             lock (Locker)
@@ -152,7 +162,7 @@ namespace Alnolor.MGV7.Comuns
             }
         }
 
-        public static void GeraLog(CategoriaLogAplicacao categoria, Exception err, string classe, string metodo, int? usuario, string referencia)
+        public static void GeraLog(CategoriaLogAplicacao categoria, Exception err, string classe, string metodo, int? usuario, string referencia = null)
         {
             lock (Locker)
             {
@@ -168,7 +178,7 @@ namespace Alnolor.MGV7.Comuns
 
         #region CARGA REMOTA 
 
-        public static void GeraLogCRBD(int loja, string metodo, string classe, string msg, CategoriaLogAplicacao categoria)
+        public static void GeraLogCRBD(int loja, string metodo, string classe, string msg, CategoriaLogAplicacao categoria = CategoriaLogAplicacao.ERRO)
         {
             lock (Locker)
             {

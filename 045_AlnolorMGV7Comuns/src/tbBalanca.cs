@@ -19,6 +19,8 @@ namespace Alnolor.MGV7.Comuns
             /// </summary>
             public class tbBalanca : TabelaBase
             {
+                public const string balCodigo = "BAL_CODIGO";
+
                 public tbBalanca()
                 {
                     this.Nome = "tbBalanca";

@@ -17,6 +17,19 @@ namespace Alnolor.MGV7.Comuns
             /// </summary>
             public class tbOperador : TabelaBase
             {
+                // Column names as OperadorNegocio (047) reads them.
+                public const string P_BALANCA = "OPE_BALANCA";
+                public const string P_BLOQUEADO = "OPE_BLOQUEADO";
+                public const string P_CODIGO = "OPE_CODIGO";
+                public const string P_DATA = "OPE_DATA";
+                public const string P_ESTADO = "OPE_ESTADO";
+                public const string P_LOGOFF = "OPE_LOGOFF";
+                public const string P_NOME = "OPE_NOME";
+                public const string P_OPERADOR = "OPE_OPERADOR";
+                public const string P_SENHA = "OPE_SENHA";
+                public const string P_TEMPO_LOGOFF = "OPE_TEMPO_LOGOFF";
+                public const string P_TIPO_USUARIO = "OPE_TIPO_USUARIO";
+
                 #region Querys
 
                 /// <summary>

@@ -2,16 +2,12 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using System.Reflection;
-using Alnolor.MGV7.Comuns.Persistencia;
 using Alnolor.MGV7.Negocio.Persistencia;
-using Alnolor.MGV7.Negocio.Persistencia.PainelControle;
 using Alnolor.MGV7.Comuns;
 using Alnolor.MGV7.Comuns.InterfaceNegocio;
 using Alnolor.MGV7.Comuns.TOs;
-using Alnolor.MGV7.Negocio.Configurador.WizardComunicacao;
 using Alnolor.MGV7.Comuns.Utils;
-using Alnolor.MGV7.Negocio.Classificador;
-using Alnolor.MGV7.Comuns.BD_SQL.Tabela;
+using static Alnolor.MGV7.Comuns.BD_SQL.Tabela;
 using Alnolor.MGV7.Comuns.Enums;
 
 namespace Alnolor.MGV7.Negocio
@@ -222,7 +218,7 @@ namespace Alnolor.MGV7.Negocio
         public bool VerificarLojaExiste(int loja)
         {
             bool lojaExiste = false;
-            using (Alnolor.MGV6.Negocio.Persistencia.LojaNegocio lojaNegocio = new Alnolor.MGV6.Negocio.Persistencia.LojaNegocio())
+            using (Alnolor.MGV7.Negocio.Persistencia.LojaNegocio lojaNegocio = new Alnolor.MGV7.Negocio.Persistencia.LojaNegocio())
             {
                 var LojaTO = lojaNegocio.SelecionaPorCodigo(loja);
                 if (LojaTO != null && LojaTO.CodigoInt == loja)

@@ -284,6 +284,8 @@ namespace cloud.zalvivik.comuns.Enums
         [TraducaoTag(3741)]
         [INValorDiario(11)]
         [NivelIdentacao(0)]
-        Zinco = 41, 
+        Zinco = 41,
+        /// <summary>Sodium, as 047 InformacaoNutricionalNegocio rounds it; its number is not known.</summary>
+        Sodio = 42, 
     }
 }

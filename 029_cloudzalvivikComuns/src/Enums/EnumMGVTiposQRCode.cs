@@ -53,6 +53,8 @@ namespace cloud.zalvivik.comuns.Enums
         [LimiteMaximoCaracteres(279)]
         [LarguraCampoEtiqueta(237)]
         [AlturaCampoEtiqueta(195)]
-        QRCodeReduzidoComDigitalLink = 5
+        QRCodeReduzidoComDigitalLink = 5,
+        /// <summary>Default of the MGV7 application settings (047 ConfiguracaoAplicacaoNegocio); its number is not known.</summary>
+        ConsultaEPesoAsync = 6
     }
 }

@@ -219,6 +219,27 @@ namespace cloud.zalvivik.comuns.Static
 
 
         /// <summary>
+        /// Converts an image to a JPEG file at the destination (extension forced to .jpg), as ConvertParaBMP does for bitmaps.
+        /// </summary>
+        public static string ConvertParaJPEG(string arquivo, string arqDestino)
+        {
+            if (string.IsNullOrEmpty(arqDestino))
+                arqDestino = TrataNomeArquivo(arquivo, ".jpg");
+
+            arqDestino = TrataNomeArquivo(arqDestino, ".jpg");
+
+            if (File.Exists(arqDestino))
+                File.Delete(arqDestino);
+
+            using (System.Drawing.Image imagem = System.Drawing.Image.FromFile(arquivo))
+            {
+                imagem.Save(arqDestino, ImageFormat.Jpeg);
+            }
+            return arqDestino;
+        }
+
+
+        /// <summary>
         /// Trata nome de arquivo
         /// </summary>
         /// <param name="arq">nome do arquivo</param>

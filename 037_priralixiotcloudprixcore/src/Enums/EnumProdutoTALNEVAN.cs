@@ -397,6 +397,9 @@ namespace priralix.iot.cloud.prix.core.Enums
         GIPFase1 = 1020, // Precisa estar igual ao EnumProduto
         [TipoDispositivo(EnumTipoDispositivo.Aplicativo)]
         MGV7 = 1024,
+        /// <summary>Cloud-only MGV7, as 047 Licenciamento names it to the LMP installer; its number is not known.</summary>
+        [TipoDispositivo(EnumTipoDispositivo.Aplicativo)]
+        MGV7_CLOUD = 1025,
         [TipoDispositivo(EnumTipoDispositivo.Aplicativo)]
         IAInstalacao = 1026, // Precisa estar igual ao EnumProduto
         [TipoDispositivo(EnumTipoDispositivo.Aplicativo)]

@@ -118,7 +118,7 @@ namespace Alnolor.MGV7.Comunicacao.Balancas
 
         public BalancaAclas()
         {
-            MeioComunicacao = Alnolor.Componentes.MeioComunicacao.ArquivoServico;
+            MeioComunicacao = Alnolor.Componentes.MeioComunicacao.ThirdParty;
             DadosFast.RecebeSobrecarga = false;
         }
 

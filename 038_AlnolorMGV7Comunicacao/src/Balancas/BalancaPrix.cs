@@ -442,7 +442,7 @@ namespace Alnolor.MGV7.Comunicacao.Balancas
 
     public event LogComunicacaoHandler OnLogComunicacao;
 
-    public void GeraLogComunicacao(string metodo, Exception err, string classe, Alnolor.Componentes.Logger.CategoriaLogAplicacao categoriaLogAplicacao, string informacoesAdicionais = null)
+    public void GeraLogComunicacao(string metodo, Exception err, string classe, Alnolor.Componentes.Logger.CategoriaLogAplicacao categoriaLogAplicacao = Alnolor.Componentes.Logger.CategoriaLogAplicacao.FuncoesBalancaPrixRedeFast, string informacoesAdicionais = null)
     {
       if (OnLogComunicacao != null)
       {
@@ -507,7 +507,27 @@ namespace Alnolor.MGV7.Comunicacao.Balancas
     #region Em Uso
     public GerenciadorRede GerenciadorRede { get; set; }
 
-    public string ChaveCripto { get; set; }
+    /// <summary>
+    /// The scale's key; the link cipher (MensagemPTOL) takes it, as it takes the address and
+    /// format from Codigo and Transceptor.
+    /// </summary>
+    public string ChaveCripto
+    {
+      get
+      {
+        return _chaveCripto;
+      }
+      set
+      {
+        _chaveCripto = value;
+        if (ProtocoloComunicacao is MensagemPTOL)
+        {
+          (ProtocoloComunicacao as MensagemPTOL).Chave = value;
+        }
+      }
+    }
+
+    private string _chaveCripto;
 
     public EstadoComunicacaoBalancaEnum EstadoBalanca
     {
@@ -1511,12 +1531,12 @@ namespace Alnolor.MGV7.Comunicacao.Balancas
 
         this.__dados = null;
 
-        if (this._protocoloComunicacao != null)
+        if (this.ProtocoloComunicacao != null)
         {
-          this._protocoloComunicacao.Dispose();
+          this.ProtocoloComunicacao.Dispose();
         }
 
-        this._protocoloComunicacao = null;
+        this.ProtocoloComunicacao = null;
       }
       catch { }
     }

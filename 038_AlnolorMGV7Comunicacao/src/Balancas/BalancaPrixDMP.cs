@@ -11,6 +11,8 @@ using Alnolor.Componentes.Logger;
 using Alnolor.MGV7.Comuns.Enums;
 using Alnolor.MGV7.Comuns.TOs;
 using System.Resources;
+using EnumTipoRedeBalanca = cloud.zalvivik.MGV.Shared.Enum.EnumTipoRedeBalanca;
+using EnumTipoCriptoWifiBal = cloud.zalvivik.MGV.Shared.Enum.EnumTipoCriptoWifiBal;
 
 namespace Alnolor.MGV7.Comunicacao.Balancas
 {
@@ -156,10 +158,10 @@ namespace Alnolor.MGV7.Comunicacao.Balancas
                     InformacoesBalanca.InformacoesDMP.ChaveCripto = ConverteTextoDMP(estado.ChaveCripto);
                     InformacoesBalanca.InformacoesDMP.IPGerenciadorWeb = ConverteTextoDMP(estado.IPGerenciadorWeb);
                     InformacoesBalanca.InformacoesDMP.WIFI_SSID = ConverteTextoDMP(estado.WIFI_SSID);
-                    InformacoesBalanca.InformacoesDMP.WIFI_OWNCHAN = Convert.ToInt32(ConverteTextoDMP(estado.WIFI_OWNCHAN).NullAsInt(0));
-                    InformacoesBalanca.InformacoesDMP.WIFI_WEP_FLAG = (EnumTipoCriptoWifiBal)Convert.ToInt32(Metodos.ConvertByteListToString(estado.WIFI_OWNCHAN).NullAsInt(0));
+                    InformacoesBalanca.InformacoesDMP.WIFI_OWNCHAN = Convert.ToInt32(Metodos.NullAsInt(ConverteTextoDMP(estado.WIFI_OWNCHAN), 0));
+                    InformacoesBalanca.InformacoesDMP.WIFI_WEP_FLAG = (EnumTipoCriptoWifiBal)Convert.ToInt32(Metodos.NullAsInt(Metodos.ConvertByteListToString(estado.WIFI_OWNCHAN), 0));
                     InformacoesBalanca.InformacoesDMP.IP_MIT = ConverteTextoDMP(estado.IP_MIT);
-                    InformacoesBalanca.InformacoesDMP.IPPorta_MIT = Convert.ToInt32(ConverteTextoDMP(estado.IPPorta_MIT).NullAsInt(0));
+                    InformacoesBalanca.InformacoesDMP.IPPorta_MIT = Convert.ToInt32(Metodos.NullAsInt(ConverteTextoDMP(estado.IPPorta_MIT), 0));
                     InformacoesBalanca.InformacoesDMP.DataHoraUltimaCalibracao = ConverteDataDMP(estado.DataHoraUltimaCalibracao);
                     InformacoesBalanca.InformacoesDMP.DataHoraUltimaManutencao = ConverteDataDMP(estado.DataHoraUltimaManutencao);
                     InformacoesBalanca.InformacoesDMP.TemperaturaCPU = estado.TemperaturaCPU;

@@ -23,7 +23,7 @@ namespace Alnolor.MGV7.Comunicacao.Balancas
 
         public BalancaPrixFTP()
         {
-            base.MeioComunicacao = Alnolor.Componentes.MeioComunicacao.Rede_Midia;
+            base.MeioComunicacao = Alnolor.Componentes.MeioComunicacao.FTPClient;
             base.UsuarioFTP = "multifunction";
             base.SenhaFTP = "<FTP_PASSWORD>";
             base.onErroFTP += new EventHandler<EventoPadrao>(this.TrataErroFTP);

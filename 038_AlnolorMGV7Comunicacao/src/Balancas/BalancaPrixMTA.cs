@@ -25,7 +25,7 @@ namespace Alnolor.MGV7.Comunicacao.Balancas
 		/// </summary>
 		public BalancaPrixMTA()
 		{
-			MeioComunicacao = MeioComunicacao.FTPNochinelli;
+			MeioComunicacao = MeioComunicacao.MTAClient;
 			TimeOutEnvioMTAEmMs = 20000;
 			NotificacoesAssincronasMTA = false;
 			ZipaImagensBmp = true;

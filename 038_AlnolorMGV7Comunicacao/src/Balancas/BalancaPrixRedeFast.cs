@@ -19,6 +19,10 @@ namespace Alnolor.MGV7.Comunicacao.Balancas
         #region Variáveis
 
         private DadosRedeFast _dadosFast = new DadosRedeFast();
+        // Sequence byte of the next reception request (from the scale's last reply) and index of
+        // the frame being sent byte by byte; declared in no copy of the class.
+        private byte RetornoTmpTx;
+        private int CONTROLE_INDICE_ENVIO_BYTE_A_BYTE;
         private Dictionary<int, int> _controleResendeBufferTx = new Dictionary<int, int>();
 
         private long _tickHoraInicioGeracaoAcumulados;
@@ -223,8 +227,8 @@ namespace Alnolor.MGV7.Comunicacao.Balancas
                 var versoesParaDadosDeLog = new
                 {
                     codigoBalanca = Codigo.ToString(),
-                    versaoNoSistema = InformacoesBalanca.Versao.NullAsString().Replace(".", DadosFast.VersaoSoftwareFormatadaComPonto),
-                    versaoNabalanca = DadosFast.VersaoFirmware.Replace(".", DadosFast.VersaoSoftwareFormatadaComPonto)
+                    versaoNoSistema = FormatacaoVersao.FormataVersaoFirmware(InformacoesBalanca.Versao.NullAsString(), DadosFast.VersaoSoftwareFormatadaComPonto),
+                    versaoNabalanca = FormatacaoVersao.FormataVersaoFirmware(DadosFast.VersaoFirmware, DadosFast.VersaoSoftwareFormatadaComPonto)
                 };
 
                 result_ = Metodos.ComparaVersoesApp(versoesParaDadosDeLog.versaoNabalanca,
@@ -260,7 +264,7 @@ namespace Alnolor.MGV7.Comunicacao.Balancas
                     retorno_ = VerificaEstadoDetalhadoBalanca(false, CodigoBalanca);
                     if (retorno_)
                     {
-                        _dadosFast.PossuiFirmwareCompativel = (InformacoesBalanca.Versao.NullAsString().Replace(".", DadosFast.VersaoSoftwareFormatadaComPonto).CompareTo(_dadosFast.VersaoFirmware) == 0);
+                        _dadosFast.PossuiFirmwareCompativel = (FormatacaoVersao.FormataVersaoFirmware(InformacoesBalanca.Versao.NullAsString(), DadosFast.VersaoSoftwareFormatadaComPonto).CompareTo(_dadosFast.VersaoFirmware) == 0);
                         _dadosFast.PodeAtualizarFirmware = (!_dadosFast.PossuiFirmwareCompativel);
                         retorno_ = _dadosFast.PodeAtualizarFirmware;
                     }
@@ -415,14 +419,14 @@ namespace Alnolor.MGV7.Comunicacao.Balancas
                 // again whenever the frame size changes during the loop.
                 int NumeroPacotesTx = GetNumeroPacotesTx(buf, 0);
 
-                RetornoTx = RetornosRedeFastTX.EmComunicacao;
+                _retornoRedeFastTx = RetornosRedeFastTX.EmComunicacao;
 
                 int contRespondeErrorTx = 0;
                 decimal Ofst = 0;
                 int Indx = 0; // Indx de pacote
 
                 while (Indx < NumeroPacotesTx
-                    && RetornoTx == RetornosRedeFastTX.EmComunicacao
+                    && _retornoRedeFastTx == RetornosRedeFastTX.EmComunicacao
                     && !ComunicacaoCancelada
                     && !InterrompeComunicacao)
                 {
@@ -452,7 +456,7 @@ namespace Alnolor.MGV7.Comunicacao.Balancas
                         DateTime _TempoFinalTx;
                         long TicksLoc = DateTime.Now.Ticks;
                         TimeSpan TimeSpanLoc = new TimeSpan();
-                        // This polls the scale's reply every 2 ms until RetornoTx leaves
+                        // This polls the scale's reply every 2 ms until _retornoRedeFastTx leaves
                         // EmComunicacao, the timeout runs out, or communication is stopped. If it
                         // is still EmComunicacao afterwards, the frame timed out.
                         do
@@ -461,14 +465,14 @@ namespace Alnolor.MGV7.Comunicacao.Balancas
                             MonitoraRetornoPedidoEstadoBalanca();
                             _TempoFinalTx = DateTime.Now;
                             TimeSpanLoc = new TimeSpan((_TempoFinalTx.Ticks - TicksLoc));
-                        } while ((this.RetornoTx == RetornosRedeFastTX.EmComunicacao
+                        } while ((this._retornoRedeFastTx == RetornosRedeFastTX.EmComunicacao
                             && TimeSpanLoc.TotalMilliseconds < TimeoutTmp
                             && !InterrompeComunicacao));
 
-                        if (this.RetornoTx == RetornosRedeFastTX.EmComunicacao)
+                        if (this._retornoRedeFastTx == RetornosRedeFastTX.EmComunicacao)
                             GeraLogComunicacao(MethodBase.GetCurrentMethod().Name, String.Format("Time OUT -> Tentativa: '{0}'; ByteForFrame: '{1}'; Tx: '{2}' de '{3}'; TimeOut: '{4}'", CodIte, TamBufferTmp, CONTROLE_INDICE_ENVIO_BYTE_A_BYTE, NumeroPacotesTx, TimeoutTmp), CategoriaLogAplicacao.Informations, "");
 
-                        if (this.RetornoTx == RetornosRedeFastTX.Sucesso)
+                        if (this._retornoRedeFastTx == RetornosRedeFastTX.Sucesso)
                         {
                             // The first success at a size records that size with no failures. It
                             // can then be chosen later as a larger frame size to grow back to.
@@ -485,7 +489,7 @@ namespace Alnolor.MGV7.Comunicacao.Balancas
                             // EmComunicacao so the loop keeps going; only the last frame leaves
                             // Sucesso as the result.
                             if (CONTROLE_INDICE_ENVIO_BYTE_A_BYTE != NumeroPacotesTx)
-                                RetornoTx = RetornosRedeFastTX.EmComunicacao;
+                                _retornoRedeFastTx = RetornosRedeFastTX.EmComunicacao;
 
                             Indx++;
 
@@ -502,7 +506,7 @@ namespace Alnolor.MGV7.Comunicacao.Balancas
                                 // fewer than 2 times. Example: after frames of 256 bytes, sizes
                                 // from 512 up qualify; 600 with 1 failure would be picked, but 600
                                 // with 2 failures would be skipped.
-                                if (_qtdSucessoDetecYaoRede >= 5 && RetornoTx == RetornosRedeFastTX.EmComunicacao)
+                                if (_qtdSucessoDetecYaoRede >= 5 && _retornoRedeFastTx == RetornosRedeFastTX.EmComunicacao)
                                 {
                                     var maiorQtdBytesPorFrameSucesso = new { qtdBytesPorFrameSucesso = TamBufferTmp * 2 - 1 };
 
@@ -547,16 +551,16 @@ namespace Alnolor.MGV7.Comunicacao.Balancas
                             // the buffer is given up and the loop ends with FalhaComunicacao.
                             if (contRespondeErrorTx >= ConfiguracaoComunicacao.NumeroTentativas)
                             {
-                                RetornoTx = RetornosRedeFastTX.FalhaComunicacao;
+                                _retornoRedeFastTx = RetornosRedeFastTX.FalhaComunicacao;
 
                                 GeraLogComunicacao(MethodBase.GetCurrentMethod().Name, String.Format("FAIL -> Tentativa: '{0}'; ByteForFrame: '{1}'; Tx: '{2}' de '{3}' tentativas: '{4}'", CodIte, TamBufferTmp, CONTROLE_INDICE_ENVIO_BYTE_A_BYTE, NumeroPacotesTx, _controleResendeBufferTx[TamBufferTmp]), CategoriaLogAplicacao.Informations, "");
                             }
                             else
                             {
-                                if (this.RetornoTx == RetornosRedeFastTX.IgnorarTimeout)
+                                if (this._retornoRedeFastTx == RetornosRedeFastTX.IgnorarTimeout)
                                     GeraLogComunicacao(MethodBase.GetCurrentMethod().Name, String.Format("Tx com timeout esperado -> Tentativa: '{0}'; ByteForFrame: '{1}'; Tx: '{2}' de '{3}'", CodIte, TamBufferTmp, CONTROLE_INDICE_ENVIO_BYTE_A_BYTE, NumeroPacotesTx), CategoriaLogAplicacao.Informations, "");
 
-                                if (this.RetornoTx == RetornosRedeFastTX.ErroCRC)
+                                if (this._retornoRedeFastTx == RetornosRedeFastTX.ErroCRC)
                                 {
                                     GeraLogComunicacao(MethodBase.GetCurrentMethod().Name, String.Format("Erro no envio do frame (CRC Erro). -> Tentativa: '{0}'; ByteForFrame: '{1}'; Tx: '{2}' de '{3}'", CodIte, TamBufferTmp, CONTROLE_INDICE_ENVIO_BYTE_A_BYTE, NumeroPacotesTx), CategoriaLogAplicacao.Informations, "");
 
@@ -578,7 +582,7 @@ namespace Alnolor.MGV7.Comunicacao.Balancas
                                 // Any other failure that has not used up its attempts is treated
                                 // as something to retry. Putting this back to EmComunicacao keeps
                                 // the loop running and sends the same offset again.
-                                RetornoTx = RetornosRedeFastTX.EmComunicacao;
+                                _retornoRedeFastTx = RetornosRedeFastTX.EmComunicacao;
 
                                 if (balancaCompativelComDeteccaoAutomaticaDesempenhoRede == true)
                                 {
@@ -614,19 +618,19 @@ namespace Alnolor.MGV7.Comunicacao.Balancas
                     {
                         // If the frame could not be sent at all, the buffer fails right away with
                         // no retry inside this method.
-                        this.RetornoTx = RetornosRedeFastTX.FalhaComunicacao;
+                        this._retornoRedeFastTx = RetornosRedeFastTX.FalhaComunicacao;
                     }
                     MarcaEstadoBalanca(CodIte, (int)Percent, EstadoBalanca);
                 }
             }
             catch
             {
-                this.RetornoTx = RetornosRedeFastTX.FalhaComunicacao;
+                this._retornoRedeFastTx = RetornosRedeFastTX.FalhaComunicacao;
             }
 
-            // A cancel or stop ends the loop while RetornoTx is still EmComunicacao, so the method
+            // A cancel or stop ends the loop while _retornoRedeFastTx is still EmComunicacao, so the method
             // returns false.
-            return (RetornoTx == RetornosRedeFastTX.Sucesso);
+            return (_retornoRedeFastTx == RetornosRedeFastTX.Sucesso);
         }
 
         internal override void BalancaPrix_PreparaTabelasParaTransmitir()
@@ -736,6 +740,22 @@ namespace Alnolor.MGV7.Comunicacao.Balancas
         }
 
         /// <summary>
+        /// Asks the scale for a reception block ('S','R'), framed as the other scale commands
+        /// (EnviaComandoInicialSA): length, scale address (host first on a network), then the
+        /// reception type and the sequence byte of the block wanted.
+        /// </summary>
+        private bool EnviaSolicitacaoRecepcao(TipoRecepcao tipo, byte sequencia)
+        {
+            var msg = new List<byte> { (byte)'S', (byte)'R', 0, (byte)(Transceptor == 0 ? 2 : 3) };
+            if (Transceptor != 0)
+                msg.Add(hostBCD[0]);
+            msg.Add(balBCD[0]);
+            msg.Add((byte)tipo);
+            msg.Add(sequencia);
+            return EnviaDados(msg.ToArray(), msg.Count);
+        }
+
+        /// <summary>
         /// Asks the scale for one kind of data and keeps asking while replies report ContinuaRx. A
         /// timeout or a checksum failure resends with the same sequence byte, up to
         /// NumeroTentativas times. The result is OK only on FimRx, FimRXComDados or SemTabela.
@@ -751,8 +771,8 @@ namespace Alnolor.MGV7.Comunicacao.Balancas
                 RetornoTmpTx = (byte)'0';
                 int contResendeRx = 0;
 
-                RetornoRx = RetornosRedeFastRX.ContinuaRx;
-                while ((RetornoRx == RetornosRedeFastRX.ContinuaRx)
+                _retornoRedeFastRx = RetornosRedeFastRX.ContinuaRx;
+                while ((_retornoRedeFastRx == RetornosRedeFastRX.ContinuaRx)
                        && (contResendeRx < ConfiguracaoComunicacao.NumeroTentativas)
                        && (!InterrompeComunicacao))
                 {
@@ -774,12 +794,12 @@ namespace Alnolor.MGV7.Comunicacao.Balancas
                             MonitoraRetornoPedidoEstadoBalanca();
                             _TempoFinalRx = DateTime.Now;
                             _tt = new TimeSpan((_TempoFinalRx.Ticks - TicksLoc));
-                        } while ((this.RetornoRx == RetornosRedeFastRX.ContinuaRx
+                        } while ((this._retornoRedeFastRx == RetornosRedeFastRX.ContinuaRx
                         && _tt.TotalMilliseconds < TimeOutRecepcao
                         && !InterrompeComunicacao));
                     }
 
-                    switch (RetornoRx)
+                    switch (_retornoRedeFastRx)
                     {
                         case RetornosRedeFastRX.ContinuaRx:
                         case RetornosRedeFastRX.FalhaCKS:
@@ -787,17 +807,17 @@ namespace Alnolor.MGV7.Comunicacao.Balancas
                                 contResendeRx++;
                                 if (contResendeRx < ConfiguracaoComunicacao.NumeroTentativas)
                                 {
-                                    RetornoRx = RetornosRedeFastRX.ContinuaRx;
+                                    _retornoRedeFastRx = RetornosRedeFastRX.ContinuaRx;
                                     RetornoTmpTx = TmpSeq;
                                 }
                             } break;
                         // A block came in fine and more may follow. The loop goes on, and the
                         // retry count is not reset.
-                        case RetornosRedeFastRX.SucessoIntermediario: { RetornoRx = RetornosRedeFastRX.ContinuaRx; } break;
+                        case RetornosRedeFastRX.SucessoIntermediario: { _retornoRedeFastRx = RetornosRedeFastRX.ContinuaRx; } break;
                     }
                 }
 
-                if ((RetornoRx == RetornosRedeFastRX.FimRx) || (RetornoRx == RetornosRedeFastRX.FimRXComDados) || (RetornoRx == RetornosRedeFastRX.SemTabela))
+                if ((_retornoRedeFastRx == RetornosRedeFastRX.FimRx) || (_retornoRedeFastRx == RetornosRedeFastRX.FimRXComDados) || (_retornoRedeFastRx == RetornosRedeFastRX.SemTabela))
                 {
                     status = EstadoComunicacaoBalancaEnum.Processo_Recepcao_Ok;
                 }
@@ -877,16 +897,16 @@ namespace Alnolor.MGV7.Comunicacao.Balancas
                     case TipoRespostaRecepcao.Recebe_Etiquetas_Hora_Novo:
                         {
                             ReceberEtiquetasPorHora(bytes_);
-                            RetornoRx = RetornosRedeFastRX.FimRx;
+                            _retornoRedeFastRx = RetornosRedeFastRX.FimRx;
                         } break;
                     case TipoRespostaRecepcao.Recebe_Sobrecargas_Prix5_Plus:
                         {
                             ReceberSobrecargas(bytes_);
-                            RetornoRx = RetornosRedeFastRX.FimRx;
+                            _retornoRedeFastRx = RetornosRedeFastRX.FimRx;
                         } break;
                     default:
                         {
-                            RetornoRx = RetornosRedeFastRX.FimRx;
+                            _retornoRedeFastRx = RetornosRedeFastRX.FimRx;
                         } break;
                 }
             }
@@ -909,7 +929,7 @@ namespace Alnolor.MGV7.Comunicacao.Balancas
             }
 
             Object misc = estruturaRXByteMGV;
-            valores.ByteArrayToStructure(ref misc);
+            Metodos.ByteArrayToStructure(valores, ref misc);
             estruturaRXByteMGV = (EstruturasRedeFast.RespostaAcumulados)misc;
 
             // Only the low nibble of the sequence is kept, turned into an ASCII digit from '0' to
@@ -924,11 +944,11 @@ namespace Alnolor.MGV7.Comunicacao.Balancas
                         // FalhaCKS, and the block is asked for again.
                         if (!_dadosFast.ValidaBCCNaRecepcaoAcumulados || VerificaValidadeBCC(valores, estruturaRXByteMGV.Bcc, valores.Length))
                         {
-                            RetornoRx = ReceberItensAcumulados(estruturaRXByteMGV.Itens, (int)estruturaRXByteMGV.QuantidadeItens);
+                            _retornoRedeFastRx = ReceberItensAcumulados(estruturaRXByteMGV.Itens, (int)estruturaRXByteMGV.QuantidadeItens);
                         }
                         else
                         {
-                            RetornoRx = RetornosRedeFastRX.FalhaCKS;
+                            _retornoRedeFastRx = RetornosRedeFastRX.FalhaCKS;
                         }
                     } break;
 
@@ -938,11 +958,11 @@ namespace Alnolor.MGV7.Comunicacao.Balancas
                         // the status byte itself.
                         if (estruturaRXByteMGV.Bcc != estruturaRXByteMGV.Status)
                         {
-                            RetornoRx = RetornosRedeFastRX.FalhaCKS;
+                            _retornoRedeFastRx = RetornosRedeFastRX.FalhaCKS;
                         }
                         else
                         {
-                            RetornoRx = RetornosRedeFastRX.FimRx;
+                            _retornoRedeFastRx = RetornosRedeFastRX.FimRx;
                         }
                     } break;
 
@@ -950,17 +970,17 @@ namespace Alnolor.MGV7.Comunicacao.Balancas
                     {
                         if (estruturaRXByteMGV.Bcc != estruturaRXByteMGV.Status)
                         {
-                            RetornoRx = RetornosRedeFastRX.FalhaCKS;
+                            _retornoRedeFastRx = RetornosRedeFastRX.FalhaCKS;
                         }
                         else
                         {
-                            RetornoRx = RetornosRedeFastRX.SemTabela;
+                            _retornoRedeFastRx = RetornosRedeFastRX.SemTabela;
                         }
                     } break;
 
                 default:
                     {
-                        RetornoRx = RetornosRedeFastRX.FimRx;
+                        _retornoRedeFastRx = RetornosRedeFastRX.FimRx;
                     } break;
             }
         }
@@ -1077,7 +1097,7 @@ namespace Alnolor.MGV7.Comunicacao.Balancas
         {
             EstruturasRedeFast.RespostaAcumuladoGeral estruturaRXByteMGV = new EstruturasRedeFast.RespostaAcumuladoGeral();
             Object misc = estruturaRXByteMGV;
-            valores.ByteArrayToStructure(ref misc);
+            Metodos.ByteArrayToStructure(valores, ref misc);
             estruturaRXByteMGV = (EstruturasRedeFast.RespostaAcumuladoGeral)misc;
 
             RetornoTmpTx = (byte)((estruturaRXByteMGV.Sequencia) & (byte)(0xf));
@@ -1089,16 +1109,16 @@ namespace Alnolor.MGV7.Comunicacao.Balancas
                 case '1':
                 case '2':
                     {
-                        RetornoRx = RetornosRedeFastRX.FalhaCKS;
+                        _retornoRedeFastRx = RetornosRedeFastRX.FalhaCKS;
                     } break;
                 case '3':
                     {
                         ReceberCaptura(estruturaRXByteMGV);
-                        RetornoRx = RetornosRedeFastRX.FimRXComDados;
+                        _retornoRedeFastRx = RetornosRedeFastRX.FimRXComDados;
                     } break;
                 default:
                     {
-                        RetornoRx = RetornosRedeFastRX.FimRx;
+                        _retornoRedeFastRx = RetornosRedeFastRX.FimRx;
                     } break;
             }
         }
@@ -1145,7 +1165,7 @@ namespace Alnolor.MGV7.Comunicacao.Balancas
             }
 
             Object misc = estruturaRXByteMGV;
-            cmd.ByteArrayToStructure(ref misc);
+            Metodos.ByteArrayToStructure(cmd, ref misc);
             estruturaRXByteMGV = (EstruturasRedeFast.RespostaTransacoesHora)misc;
 
             RetornoTmpTx = (byte)((estruturaRXByteMGV.Sequencia) & (byte)(0xf));
@@ -1155,11 +1175,11 @@ namespace Alnolor.MGV7.Comunicacao.Balancas
             if ((RetornoTmpTx == (byte)(0x38)) || (estruturaRXByteMGV.Indicador == 8))
             {
                 ReceberTransacoesPorHora(estruturaRXByteMGV);
-                RetornoRx = RetornosRedeFastRX.FimRXComDados;
+                _retornoRedeFastRx = RetornosRedeFastRX.FimRXComDados;
             }
             else
             {
-                RetornoRx = RetornosRedeFastRX.ContinuaRx;
+                _retornoRedeFastRx = RetornosRedeFastRX.ContinuaRx;
             }
         }
 
@@ -1252,7 +1272,7 @@ namespace Alnolor.MGV7.Comunicacao.Balancas
             }
 
             Object misc = estruturaRXByteMGV;
-            cmd.ByteArrayToStructure(ref misc);
+            Metodos.ByteArrayToStructure(cmd, ref misc);
             estruturaRXByteMGV = (EstruturasRedeFast.RespostaEtiquetasHora)misc;
 
             RetornoTmpTx = (byte)((estruturaRXByteMGV.Sequencia) & (byte)(0xf));
@@ -1260,11 +1280,11 @@ namespace Alnolor.MGV7.Comunicacao.Balancas
             if ((RetornoTmpTx == (byte)(0x38)) || (estruturaRXByteMGV.Indicador == 8))
             {
                 ReceberEtiquetasPorHora(estruturaRXByteMGV);
-                RetornoRx = RetornosRedeFastRX.FimRXComDados;
+                _retornoRedeFastRx = RetornosRedeFastRX.FimRXComDados;
             }
             else
             {
-                RetornoRx = RetornosRedeFastRX.ContinuaRx;
+                _retornoRedeFastRx = RetornosRedeFastRX.ContinuaRx;
             }
         }
 
@@ -1368,7 +1388,7 @@ namespace Alnolor.MGV7.Comunicacao.Balancas
                 }
 
                 Object misc = estruturaRXByteMGV;
-                cmd.ByteArrayToStructure(ref misc);
+                Metodos.ByteArrayToStructure(cmd, ref misc);
                 estruturaRXByteMGV = (EstruturasRedeFast.RespostaSobrecargas)misc;
 
                 RetornoTmpTx = (byte)((estruturaRXByteMGV.Sequencia) & (byte)(0xf));
@@ -1378,16 +1398,16 @@ namespace Alnolor.MGV7.Comunicacao.Balancas
                 if (RetornoTmpTx == (byte)(0x0))
                 {
                     ReceberSobrecargas(estruturaRXByteMGV);
-                    RetornoRx = RetornosRedeFastRX.FimRXComDados;
+                    _retornoRedeFastRx = RetornosRedeFastRX.FimRXComDados;
                 }
                 else
                 {
-                    RetornoRx = RetornosRedeFastRX.FalhaCKS;
+                    _retornoRedeFastRx = RetornosRedeFastRX.FalhaCKS;
                 }
             }
             else
             {
-                RetornoRx = RetornosRedeFastRX.FimRx;
+                _retornoRedeFastRx = RetornosRedeFastRX.FimRx;
             }
         }
 
@@ -1506,8 +1526,8 @@ namespace Alnolor.MGV7.Comunicacao.Balancas
 
                     if (!string.IsNullOrEmpty(versaoBalanca_))
                     {
-                        string versaoTextoEmComparacao_ = versaoBalanca_.DBNullAsString().Replace(".", DadosFast.VersaoSoftwareFormatadaComPonto);
-                        string versaoTextoBalancaCompativelComIN_RDC_429_ = DadosFast.VersaoBalancaCompativelComIN_RDC_429.DBNullAsString().Replace(".", DadosFast.VersaoSoftwareFormatadaComPonto);
+                        string versaoTextoEmComparacao_ = FormatacaoVersao.FormataVersaoFirmware(versaoBalanca_.DBNullAsString(), DadosFast.VersaoSoftwareFormatadaComPonto);
+                        string versaoTextoBalancaCompativelComIN_RDC_429_ = FormatacaoVersao.FormataVersaoFirmware(DadosFast.VersaoBalancaCompativelComIN_RDC_429.DBNullAsString(), DadosFast.VersaoSoftwareFormatadaComPonto);
 
                         result_ = Metodos.ComparaVersoesApp(versaoTextoEmComparacao_, versaoTextoBalancaCompativelComIN_RDC_429_) >= 0;
                     }
@@ -1573,8 +1593,8 @@ namespace Alnolor.MGV7.Comunicacao.Balancas
 
                     if (!string.IsNullOrEmpty(versaoBalanca_))
                     {
-                        string versaoTextoEmComparacao_ = versaoBalanca_.DBNullAsString().Replace(".", DadosFast.VersaoSoftwareFormatadaComPonto);
-                        string versaoTextoBalancaCompativelComIN_RDC_429_ = DadosFast.VersaoTrabalhaComInformacaoNutricionalChile.DBNullAsString().Replace(".", DadosFast.VersaoSoftwareFormatadaComPonto);
+                        string versaoTextoEmComparacao_ = FormatacaoVersao.FormataVersaoFirmware(versaoBalanca_.DBNullAsString(), DadosFast.VersaoSoftwareFormatadaComPonto);
+                        string versaoTextoBalancaCompativelComIN_RDC_429_ = FormatacaoVersao.FormataVersaoFirmware(DadosFast.VersaoTrabalhaComInformacaoNutricionalChile.DBNullAsString(), DadosFast.VersaoSoftwareFormatadaComPonto);
 
                         result_ = Metodos.ComparaVersoesApp(versaoTextoEmComparacao_, versaoTextoBalancaCompativelComIN_RDC_429_) >= 0;
                     }
@@ -1636,8 +1656,8 @@ namespace Alnolor.MGV7.Comunicacao.Balancas
 
                     if (!string.IsNullOrEmpty(versaoBalanca_))
                     {
-                        string versaoTextoEmComparacao_ = versaoBalanca_.DBNullAsString().Replace(".", DadosFast.VersaoSoftwareFormatadaComPonto);
-                        string versaoTextoBalancaCompativelComIN_RDC_429_ = DadosFast.VersaoBalancaControleImpressaoLactoseGalactose.DBNullAsString().Replace(".", DadosFast.VersaoSoftwareFormatadaComPonto);
+                        string versaoTextoEmComparacao_ = FormatacaoVersao.FormataVersaoFirmware(versaoBalanca_.DBNullAsString(), DadosFast.VersaoSoftwareFormatadaComPonto);
+                        string versaoTextoBalancaCompativelComIN_RDC_429_ = FormatacaoVersao.FormataVersaoFirmware(DadosFast.VersaoBalancaControleImpressaoLactoseGalactose.DBNullAsString(), DadosFast.VersaoSoftwareFormatadaComPonto);
 
                         result_ = Metodos.ComparaVersoesApp(versaoTextoEmComparacao_, versaoTextoBalancaCompativelComIN_RDC_429_) >= 0;
                     }
@@ -1672,8 +1692,8 @@ namespace Alnolor.MGV7.Comunicacao.Balancas
 
                     if (!string.IsNullOrEmpty(versaoBalanca_))
                     {
-                        string versaoTextoEmComparacao_ = versaoBalanca_.DBNullAsString().Replace(".", DadosFast.VersaoSoftwareFormatadaComPonto);
-                        string versaoTextoBalancaCompativelComIN_RDC_429_ = DadosFast.VersaoBalancaTrabalhaComFracaoMedidaCaseiraPersonalizada.DBNullAsString().Replace(".", DadosFast.VersaoSoftwareFormatadaComPonto);
+                        string versaoTextoEmComparacao_ = FormatacaoVersao.FormataVersaoFirmware(versaoBalanca_.DBNullAsString(), DadosFast.VersaoSoftwareFormatadaComPonto);
+                        string versaoTextoBalancaCompativelComIN_RDC_429_ = FormatacaoVersao.FormataVersaoFirmware(DadosFast.VersaoBalancaTrabalhaComFracaoMedidaCaseiraPersonalizada.DBNullAsString(), DadosFast.VersaoSoftwareFormatadaComPonto);
 
                         result_ = Metodos.ComparaVersoesApp(versaoTextoEmComparacao_, versaoTextoBalancaCompativelComIN_RDC_429_) >= 0;
                     }

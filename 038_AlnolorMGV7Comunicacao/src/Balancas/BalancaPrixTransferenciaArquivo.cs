@@ -368,7 +368,7 @@ namespace Alnolor.MGV7.Comunicacao.Balancas
                     arquivoZIP,
                     "*.bin",
                     false,
-                    CompactacaoEnum.Alta,
+                    CompactacaoEnum.alta,
                     false);
 
                 if (!File.Exists(arquivoZIP))
@@ -1105,9 +1105,9 @@ namespace Alnolor.MGV7.Comunicacao.Balancas
             {
                 Tentativa = tentativa;
                 int ackRetorno2 = 0;
-                this.retornoRedeFastRx = RetornosRedeFastRX.ContinuaRx;
+                this._retornoRedeFastRx = RetornosRedeFastRX.ContinuaRx;
 
-                while (this.retornoRedeFastRx == RetornosRedeFastRX.ContinuaRx && ackRetorno2 < ConfiguracaoComunicacao.NumeroTentativas)
+                while (this._retornoRedeFastRx == RetornosRedeFastRX.ContinuaRx && ackRetorno2 < ConfiguracaoComunicacao.NumeroTentativas)
                 {
                     // This is how many times per request a "scale is processing" notice may
                     // restart the timeout. It allows at most 20 extensions, so a scale that keeps
@@ -1125,7 +1125,7 @@ namespace Alnolor.MGV7.Comunicacao.Balancas
 
                             if (this.VerificaSeChegouArquivoRetornoAcumulados())
                             {
-                                this.retornoRedeFastRx = RetornosRedeFastRX.FimRXComDados;
+                                this._retornoRedeFastRx = RetornosRedeFastRX.FimRXComDados;
                             }
                             else
                             {
@@ -1150,12 +1150,12 @@ namespace Alnolor.MGV7.Comunicacao.Balancas
                             horaInicio = DateTime.Now;
                             ts = new TimeSpan(horaInicio.Ticks - ticksInicio);
 
-                        } while (this.retornoRedeFastRx == RetornosRedeFastRX.ContinuaRx
+                        } while (this._retornoRedeFastRx == RetornosRedeFastRX.ContinuaRx
                                     &&
                                     ts.TotalMilliseconds < this.TimeOutRecepcao);
                     }
 
-                    switch (this.retornoRedeFastRx)
+                    switch (this._retornoRedeFastRx)
                     {
                         case RetornosRedeFastRX.ContinuaRx:
                         case RetornosRedeFastRX.FalhaCKS:
@@ -1163,13 +1163,13 @@ namespace Alnolor.MGV7.Comunicacao.Balancas
                             break;
 
                         case RetornosRedeFastRX.SucessoIntermediario:
-                            this.retornoRedeFastRx = RetornosRedeFastRX.ContinuaRx;
+                            this._retornoRedeFastRx = RetornosRedeFastRX.ContinuaRx;
                             break;
                     }
                 }
 
-                if (this.retornoRedeFastRx == RetornosRedeFastRX.FimRx || this.retornoRedeFastRx == RetornosRedeFastRX.FimRXComDados
-                    || this.retornoRedeFastRx == RetornosRedeFastRX.SemTabela)
+                if (this._retornoRedeFastRx == RetornosRedeFastRX.FimRx || this._retornoRedeFastRx == RetornosRedeFastRX.FimRXComDados
+                    || this._retornoRedeFastRx == RetornosRedeFastRX.SemTabela)
                 {
                     retorno = EstadoComunicacaoBalancaEnum.Sucesso;
                 }

@@ -12,7 +12,7 @@ namespace Alnolor.MGV7.Comunicacao.RedeFast
 			byte[] array;
 			global::System.Collections.Generic.List<byte[]> list = new global::System.Collections.Generic.List<byte[]>();
 			global::EstruturasFast.RegistroCampoExtra2 registro = default(global::EstruturasFast.RegistroCampoExtra2);
-			global::Alnolor.MGV7.Comunicacao.RedeFast.HeaderFast.QtdCharFrameCampoExtra2 = 56;
+			this.HeaderFast.QtdCharFrameCampoExtra2 = 56;
 			foreach (global::Alnolor.MGV7.Comuns.TOs.CampoExtra2TO campoExtra2TO in this.CamposExtra2Balanca)
 			{
 				int num = 0;
@@ -26,7 +26,7 @@ namespace Alnolor.MGV7.Comunicacao.RedeFast
 				// The code is trimmed and left-padded with '0' to 4 characters. Only the first 4
 				// bytes are copied, so a longer code is cut to its leading 4 characters.
 				byte[] array2 = global::Alnolor.Componentes.Metodos.ConvertStringToByteList(campoExtra2TO.Codigo.Trim().PadLeft(4, '0'));
-				global::MemoriaNativa.Copiar(&registro.ID.Valor, array2, 4);
+				global::PRIRALIX.MGV.Comunicacao.DesktopService.ScaleUtilities.CopyBytes(&registro.ID.Valor, array2, 4);
 				num += 4;
 				// Clamp the line count to the lower of the item's own count and the configured
 				// limit, with a hard cap of 3 for this 4-digit-code layout. The text length below
@@ -37,7 +37,7 @@ namespace Alnolor.MGV7.Comunicacao.RedeFast
 					num2 = 3;
 				}
 				byte[] array3 = global::Alnolor.Componentes.Metodos.ConvertStringToByteList(string.Format(global::TextosProtegidos.Obter(1150038921), num2));
-				global::MemoriaNativa.Copiar(&registro.NumLinh.Valor, array3, array3.Length);
+				global::PRIRALIX.MGV.Comunicacao.DesktopService.ScaleUtilities.CopyBytes(&registro.NumLinh.Valor, array3, array3.Length);
 				num += array3.Length;
 				// Each text line is 56 bytes, so the text block is fixed by the line count. For
 				// example, 3 lines give 168 bytes and 0 lines give no text at all.
@@ -50,7 +50,7 @@ namespace Alnolor.MGV7.Comunicacao.RedeFast
 					// array.
 					global::System.Array.Resize<byte>(ref array4, num3);
 				}
-				global::MemoriaNativa.Copiar(&registro.Texto.Valor, array4, num3);
+				global::PRIRALIX.MGV.Comunicacao.DesktopService.ScaleUtilities.CopyBytes(&registro.Texto.Valor, array4, num3);
 				num += num3;
 				byte[] array5 = global::Alnolor.Componentes.Metodos.StructureToByteArray(registro);
 				// Cut the serialized structure down to the bytes actually filled: 4 (code) + the
@@ -60,20 +60,20 @@ namespace Alnolor.MGV7.Comunicacao.RedeFast
 				// Header counters only advance when the record passes verification. The record is
 				// still added to the list either way, so the list length and the header counts can
 				// differ.
-				if (this.VerificarDadosTransferencia(array5, false, 0))
+				if (this.AdicionaDados(array5, false, 0))
 				{
 					// A full load counts toward the plain transmit total. A changed-records load
 					// counts separately and also raises the shared changed-data total.
-					if (global::Alnolor.MGV7.Comunicacao.RedeFast.DadosRedeFast.PREPARAR_TX_CE2_COMPLETO)
+					if (this._controleTransmissao.PREPARAR_TX_CE2_COMPLETO)
 					{
-						global::Alnolor.MGV7.Comunicacao.RedeFast.HeaderFast.CampoExtra2Transmitir += 1;
+						this.HeaderFast.CampoExtra2Transmitir += 1;
 					}
 					else
 					{
-						global::Alnolor.MGV7.Comunicacao.RedeFast.HeaderFast.CamposExtras2AlteradosTransmitir += 1;
-						global::Alnolor.MGV7.Comunicacao.RedeFast.DadosRedeFast.QTD_DADOS_ALTERADOS += 1;
+						this.HeaderFast.CamposExtras2AlteradosTransmitir += 1;
+						this._controleTransmissao.QTD_DADOS_ALTERADOS += 1;
 					}
-					global::Alnolor.MGV7.Comunicacao.RedeFast.HeaderFast.QtdCharFrameCampoExtra2 = 56;
+					this.HeaderFast.QtdCharFrameCampoExtra2 = 56;
 				}
 				list.Add(array5);
 			}
@@ -88,7 +88,7 @@ namespace Alnolor.MGV7.Comunicacao.RedeFast
 			byte[] array;
 			global::System.Collections.Generic.List<byte[]> list = new global::System.Collections.Generic.List<byte[]>();
 			global::EstruturasFast.RegistroCampoExtra2Dados20000 registro = default(global::EstruturasFast.RegistroCampoExtra2Dados20000);
-			global::Alnolor.MGV7.Comunicacao.RedeFast.HeaderFast.QtdCharFrameCampoExtra2 = 56;
+			this.HeaderFast.QtdCharFrameCampoExtra2 = 56;
 			foreach (global::Alnolor.MGV7.Comuns.TOs.CampoExtra2TO campoExtra2TO in this.CamposExtra2Balanca)
 			{
 				int num = 0;
@@ -98,7 +98,7 @@ namespace Alnolor.MGV7.Comunicacao.RedeFast
 				global::Alnolor.Componentes.Metodos.ByteArrayToStructure(array, ref obj);
 				registro = (global::EstruturasFast.RegistroCampoExtra2Dados20000)obj;
 				byte[] array2 = global::Alnolor.Componentes.Metodos.ConvertStringToByteList(campoExtra2TO.Codigo.Trim().PadLeft(6, '0'));
-				global::MemoriaNativa.Copiar(&registro.ID.Valor, array2, 6);
+				global::PRIRALIX.MGV.Comunicacao.DesktopService.ScaleUtilities.CopyBytes(&registro.ID.Valor, array2, 6);
 				num += 6;
 				int num2 = global::System.Math.Min(campoExtra2TO.NumeroLinhas, this.LimiteLinhasCampoExtra2);
 				// The 5-line cap belongs to this layout. At 56 bytes per line, the text block here
@@ -108,7 +108,7 @@ namespace Alnolor.MGV7.Comunicacao.RedeFast
 					num2 = 5;
 				}
 				byte[] array3 = global::Alnolor.Componentes.Metodos.ConvertStringToByteList(string.Format(global::TextosProtegidos.Obter(1150058215), num2));
-				global::MemoriaNativa.Copiar(&registro.NumLinh.Valor, array3, array3.Length);
+				global::PRIRALIX.MGV.Comunicacao.DesktopService.ScaleUtilities.CopyBytes(&registro.NumLinh.Valor, array3, array3.Length);
 				num += array3.Length;
 				int num3 = num2 * 56;
 				byte[] array4 = global::Alnolor.Componentes.Metodos.ConvertStringToByteList(global::Alnolor.MGV7.Comuns.Utils.Funcoes.RemoverAcentos(campoExtra2TO.Dados, this.TipoRemocaoAcentuacao));
@@ -116,23 +116,23 @@ namespace Alnolor.MGV7.Comunicacao.RedeFast
 				{
 					global::System.Array.Resize<byte>(ref array4, num3);
 				}
-				global::MemoriaNativa.Copiar(&registro.Texto.Valor, array4, num3);
+				global::PRIRALIX.MGV.Comunicacao.DesktopService.ScaleUtilities.CopyBytes(&registro.Texto.Valor, array4, num3);
 				num += num3;
 				byte[] array5 = global::Alnolor.Componentes.Metodos.StructureToByteArray(registro);
 				// The record length is 6 + the line-count field + num2*56 bytes.
 				global::System.Array.Resize<byte>(ref array5, num);
-				if (this.VerificarDadosTransferencia(array5, false, 0))
+				if (this.AdicionaDados(array5, false, 0))
 				{
-					if (global::Alnolor.MGV7.Comunicacao.RedeFast.DadosRedeFast.PREPARAR_TX_CE2_COMPLETO)
+					if (this._controleTransmissao.PREPARAR_TX_CE2_COMPLETO)
 					{
-						global::Alnolor.MGV7.Comunicacao.RedeFast.HeaderFast.CampoExtra2Transmitir += 1;
+						this.HeaderFast.CampoExtra2Transmitir += 1;
 					}
 					else
 					{
-						global::Alnolor.MGV7.Comunicacao.RedeFast.HeaderFast.CamposExtras2AlteradosTransmitir += 1;
-						global::Alnolor.MGV7.Comunicacao.RedeFast.DadosRedeFast.QTD_DADOS_ALTERADOS += 1;
+						this.HeaderFast.CamposExtras2AlteradosTransmitir += 1;
+						this._controleTransmissao.QTD_DADOS_ALTERADOS += 1;
 					}
-					global::Alnolor.MGV7.Comunicacao.RedeFast.HeaderFast.QtdCharFrameCampoExtra2 = 56;
+					this.HeaderFast.QtdCharFrameCampoExtra2 = 56;
 				}
 				list.Add(array5);
 			}
@@ -150,7 +150,7 @@ namespace Alnolor.MGV7.Comunicacao.RedeFast
 			this.SolicitarCamposExtra2(opcaoComunicacao);
 			if (this.ComunicacaoViaArquivo)
 			{
-				if (this.CamposExtra2Balanca != null && this.EvtGerarArquivoDadosExportacao != null)
+				if (this.CamposExtra2Balanca != null && this._onPedidoExportacao != null)
 				{
 					global::Alnolor.MGV7.Comunicacao.Handlers.DadosExportacao dadosExportacao = null;
 					// The export type follows the requested option, not the option the host may
@@ -163,7 +163,7 @@ namespace Alnolor.MGV7.Comunicacao.RedeFast
 					{
 						dadosExportacao = new global::Alnolor.MGV7.Comunicacao.Handlers.DadosExportacao(global::Alnolor.MGV7.Comuns.Enums.EntidadeExportacaoEnum.CampoExtra2, this.CamposExtra2Balanca, this.PastaParaSalvarArquivosFTP, global::Alnolor.MGV7.Comunicacao.Handlers.DadosExportacao.TipoExportacaoEnum.Alterados, 0);
 					}
-					this.EvtGerarArquivoDadosExportacao(this, dadosExportacao);
+					this._onPedidoExportacao(this, dadosExportacao);
 				}
 				return null;
 			}
@@ -171,9 +171,9 @@ namespace Alnolor.MGV7.Comunicacao.RedeFast
 			// On a full load, the header is flagged to clear extra text 2 on the scale. This
 			// happens even when the list is empty, so an empty full load still clears the stored
 			// data.
-			if (this.solicitarCE2 && global::Alnolor.MGV7.Comunicacao.RedeFast.DadosRedeFast.PREPARAR_TX_CE2_COMPLETO)
+			if (this.solicitarCE2 && this._controleTransmissao.PREPARAR_TX_CE2_COMPLETO)
 			{
-				global::Alnolor.MGV7.Comunicacao.RedeFast.HeaderFast.LimparCampoExtra2 = true;
+				this.HeaderFast.LimparCampoExtra2 = true;
 			}
 			// Returns an empty list, not null, when nothing was requested or the host supplied no
 			// items.
@@ -198,16 +198,16 @@ namespace Alnolor.MGV7.Comunicacao.RedeFast
 		{
 			if (!this.solicitarCE2)
 			{
-				this.PrepararPedido();
+				this.PreparaControleTransmissao();
 				// Clear both lists before raising the event, so any non-null list afterwards came
 				// from this request's handler.
 				this.CamposExtra2Balanca = null;
 				this.CamposExtra2ExcluidosBalanca = null;
-				if (this.EvtPedidoCE2 != null)
+				if (this.diw != null)
 				{
 					global::Alnolor.MGV7.Comuns.Enums.OpcoesComunicacaoEnum opcaoComunicacao2 = opcaoComunicacao;
 					global::Alnolor.MGV7.Comunicacao.Handlers.PedidoMessage pedidoMessage = new global::Alnolor.MGV7.Comunicacao.Handlers.PedidoMessage(this.Balanca, ref opcaoComunicacao2, this.ObjetoBalanca);
-					this.EvtPedidoCE2(this, pedidoMessage);
+					this.diw(this, pedidoMessage);
 					// The request counts as answered only if the host filled at least one list and
 					// scale parameters exist. If no handler is attached, solicitarCE2 stays false
 					// and the next call asks again.
@@ -216,7 +216,7 @@ namespace Alnolor.MGV7.Comunicacao.RedeFast
 					{
 						// The handler may change OpcaoComunicacao through the message, and its
 						// choice, not the caller's, decides full versus changed mode.
-						global::Alnolor.MGV7.Comunicacao.RedeFast.DadosRedeFast.PREPARAR_TX_CE2_COMPLETO = pedidoMessage.OpcaoComunicacao == global::Alnolor.MGV7.Comuns.Enums.OpcoesComunicacaoEnum.DadosCompleto;
+						this._controleTransmissao.PREPARAR_TX_CE2_COMPLETO = pedidoMessage.OpcaoComunicacao == global::Alnolor.MGV7.Comuns.Enums.OpcoesComunicacaoEnum.DadosCompleto;
 					}
 				}
 			}
@@ -231,10 +231,10 @@ namespace Alnolor.MGV7.Comunicacao.RedeFast
 			this.SolicitarCamposExtra2(opcaoComunicacao);
 			if (this.ComunicacaoViaArquivo)
 			{
-				if (this.CamposExtra2ExcluidosBalanca != null && this.EvtGerarArquivoDadosExportacao != null)
+				if (this.CamposExtra2ExcluidosBalanca != null && this._onPedidoExportacao != null)
 				{
 					global::Alnolor.MGV7.Comunicacao.Handlers.DadosExportacao dadosExportacao = new global::Alnolor.MGV7.Comunicacao.Handlers.DadosExportacao(global::Alnolor.MGV7.Comuns.Enums.EntidadeExportacaoEnum.CampoExtra2, this.CamposExtra2ExcluidosBalanca, this.PastaParaSalvarArquivosFTP, global::Alnolor.MGV7.Comunicacao.Handlers.DadosExportacao.TipoExportacaoEnum.Excluidos, 0);
-					this.EvtGerarArquivoDadosExportacao(this, dadosExportacao);
+					this._onPedidoExportacao(this, dadosExportacao);
 				}
 				return null;
 			}
@@ -268,14 +268,14 @@ namespace Alnolor.MGV7.Comunicacao.RedeFast
 				global::Alnolor.Componentes.Metodos.ByteArrayToStructure(array, ref obj);
 				registro = (global::EstruturasFast.RegistroExclusaoCampoExtra2)obj;
 				byte[] array2 = global::Alnolor.Componentes.Metodos.ConvertStringToByteList(abstractTO.Codigo.Trim().PadLeft(4, '0'));
-				global::MemoriaNativa.Copiar(&registro.ID.Valor, array2, 4);
+				global::PRIRALIX.MGV.Comunicacao.DesktopService.ScaleUtilities.CopyBytes(&registro.ID.Valor, array2, 4);
 				byte[] array3 = global::Alnolor.Componentes.Metodos.StructureToByteArray(registro);
 				// Unlike load records, delete records keep the full structure size and are not
 				// trimmed.
-				if (this.VerificarDadosTransferencia(array3, false, 0))
+				if (this.AdicionaDados(array3, false, 0))
 				{
-					global::Alnolor.MGV7.Comunicacao.RedeFast.HeaderFast.CamposExtras2Excluir += 1;
-					global::Alnolor.MGV7.Comunicacao.RedeFast.DadosRedeFast.QTD_DADOS_ALTERADOS += 1;
+					this.HeaderFast.CamposExtras2Excluir += 1;
+					this._controleTransmissao.QTD_DADOS_ALTERADOS += 1;
 				}
 				list.Add(array3);
 			}
@@ -294,12 +294,12 @@ namespace Alnolor.MGV7.Comunicacao.RedeFast
 				global::Alnolor.Componentes.Metodos.ByteArrayToStructure(array, ref obj);
 				registro = (global::EstruturasFast.RegistroExclusaoCampoExtra2Dados20000)obj;
 				byte[] array2 = global::Alnolor.Componentes.Metodos.ConvertStringToByteList(abstractTO.Codigo.Trim().PadLeft(6, '0'));
-				global::MemoriaNativa.Copiar(&registro.ID.Valor, array2, 6);
+				global::PRIRALIX.MGV.Comunicacao.DesktopService.ScaleUtilities.CopyBytes(&registro.ID.Valor, array2, 6);
 				byte[] array3 = global::Alnolor.Componentes.Metodos.StructureToByteArray(registro);
-				if (this.VerificarDadosTransferencia(array3, false, 0))
+				if (this.AdicionaDados(array3, false, 0))
 				{
-					global::Alnolor.MGV7.Comunicacao.RedeFast.HeaderFast.CamposExtras2Excluir += 1;
-					global::Alnolor.MGV7.Comunicacao.RedeFast.DadosRedeFast.QTD_DADOS_ALTERADOS += 1;
+					this.HeaderFast.CamposExtras2Excluir += 1;
+					this._controleTransmissao.QTD_DADOS_ALTERADOS += 1;
 				}
 				list.Add(array3);
 			}
@@ -371,7 +371,7 @@ namespace Alnolor.MGV7.Comunicacao.RedeFast
 			byte[] array;
 			global::System.Collections.Generic.List<byte[]> list = new global::System.Collections.Generic.List<byte[]>();
 			global::EstruturasFast.RegistroCampoExtra3Dados20000 registro = default(global::EstruturasFast.RegistroCampoExtra3Dados20000);
-			global::Alnolor.MGV7.Comunicacao.RedeFast.HeaderFast.QtdCharFrameCampoExtra3 = 56;
+			this.HeaderFast.QtdCharFrameCampoExtra3 = 56;
 			foreach (global::Alnolor.MGV7.Comuns.TOs.CampoExtra3TO campoExtra3TO in this.CamposExtra3Balanca)
 			{
 				int num = 0;
@@ -381,7 +381,7 @@ namespace Alnolor.MGV7.Comunicacao.RedeFast
 				global::Alnolor.Componentes.Metodos.ByteArrayToStructure(array, ref obj);
 				registro = (global::EstruturasFast.RegistroCampoExtra3Dados20000)obj;
 				byte[] array2 = global::Alnolor.Componentes.Metodos.ConvertStringToByteList(campoExtra3TO.Codigo.Trim().PadLeft(6, '0'));
-				global::MemoriaNativa.Copiar(&registro.ID.Valor, array2, 6);
+				global::PRIRALIX.MGV.Comunicacao.DesktopService.ScaleUtilities.CopyBytes(&registro.ID.Valor, array2, 6);
 				num += 6;
 				int num2 = global::System.Math.Min(campoExtra3TO.NumeroLinhas, this.LimiteLinhasCampoExtra3);
 				if (num2 > 5)
@@ -389,7 +389,7 @@ namespace Alnolor.MGV7.Comunicacao.RedeFast
 					num2 = 5;
 				}
 				byte[] array3 = global::Alnolor.Componentes.Metodos.ConvertStringToByteList(string.Format(global::TextosProtegidos.Obter(1150058215), num2));
-				global::MemoriaNativa.Copiar(&registro.NumLinh.Valor, array3, array3.Length);
+				global::PRIRALIX.MGV.Comunicacao.DesktopService.ScaleUtilities.CopyBytes(&registro.NumLinh.Valor, array3, array3.Length);
 				num += array3.Length;
 				int num3 = num2 * 56;
 				byte[] array4 = global::Alnolor.Componentes.Metodos.ConvertStringToByteList(global::Alnolor.MGV7.Comuns.Utils.Funcoes.RemoverAcentos(campoExtra3TO.Dados, this.TipoRemocaoAcentuacao));
@@ -397,22 +397,22 @@ namespace Alnolor.MGV7.Comunicacao.RedeFast
 				{
 					global::System.Array.Resize<byte>(ref array4, num3);
 				}
-				global::MemoriaNativa.Copiar(&registro.Texto.Valor, array4, num3);
+				global::PRIRALIX.MGV.Comunicacao.DesktopService.ScaleUtilities.CopyBytes(&registro.Texto.Valor, array4, num3);
 				num += num3;
 				byte[] array5 = global::Alnolor.Componentes.Metodos.StructureToByteArray(registro);
 				global::System.Array.Resize<byte>(ref array5, num);
-				if (this.VerificarDadosTransferencia(array5, false, 0))
+				if (this.AdicionaDados(array5, false, 0))
 				{
-					if (global::Alnolor.MGV7.Comunicacao.RedeFast.DadosRedeFast.PREPARAR_TX_CE3_COMPLETO)
+					if (this._controleTransmissao.PREPARAR_TX_CE3_COMPLETO)
 					{
-						global::Alnolor.MGV7.Comunicacao.RedeFast.HeaderFast.CampoExtra3Transmitir += 1;
+						this.HeaderFast.CampoExtra3Transmitir += 1;
 					}
 					else
 					{
-						global::Alnolor.MGV7.Comunicacao.RedeFast.HeaderFast.CamposExtras3AlteradosTransmitir += 1;
-						global::Alnolor.MGV7.Comunicacao.RedeFast.DadosRedeFast.QTD_DADOS_ALTERADOS += 1;
+						this.HeaderFast.CamposExtras3AlteradosTransmitir += 1;
+						this._controleTransmissao.QTD_DADOS_ALTERADOS += 1;
 					}
-					global::Alnolor.MGV7.Comunicacao.RedeFast.HeaderFast.QtdCharFrameCampoExtra3 = 56;
+					this.HeaderFast.QtdCharFrameCampoExtra3 = 56;
 				}
 				list.Add(array5);
 			}
@@ -423,7 +423,7 @@ namespace Alnolor.MGV7.Comunicacao.RedeFast
 			this.SolicitarCamposExtra3(opcaoComunicacao);
 			if (this.ComunicacaoViaArquivo)
 			{
-				if (this.CamposExtra3Balanca != null && this.EvtGerarArquivoDadosExportacao != null)
+				if (this.CamposExtra3Balanca != null && this._onPedidoExportacao != null)
 				{
 					global::Alnolor.MGV7.Comunicacao.Handlers.DadosExportacao dadosExportacao = null;
 					if (opcaoComunicacao == global::Alnolor.MGV7.Comuns.Enums.OpcoesComunicacaoEnum.DadosCompleto)
@@ -434,14 +434,14 @@ namespace Alnolor.MGV7.Comunicacao.RedeFast
 					{
 						dadosExportacao = new global::Alnolor.MGV7.Comunicacao.Handlers.DadosExportacao(global::Alnolor.MGV7.Comuns.Enums.EntidadeExportacaoEnum.CampoExtra3, this.CamposExtra3Balanca, this.PastaParaSalvarArquivosFTP, global::Alnolor.MGV7.Comunicacao.Handlers.DadosExportacao.TipoExportacaoEnum.Alterados, 0);
 					}
-					this.EvtGerarArquivoDadosExportacao(this, dadosExportacao);
+					this._onPedidoExportacao(this, dadosExportacao);
 				}
 				return null;
 			}
 			global::System.Collections.Generic.List<byte[]> list = new global::System.Collections.Generic.List<byte[]>();
-			if (this.solicitarCE3 && global::Alnolor.MGV7.Comunicacao.RedeFast.DadosRedeFast.PREPARAR_TX_CE3_COMPLETO)
+			if (this.solicitarCE3 && this._controleTransmissao.PREPARAR_TX_CE3_COMPLETO)
 			{
-				global::Alnolor.MGV7.Comunicacao.RedeFast.HeaderFast.LimparCampoExtra3 = true;
+				this.HeaderFast.LimparCampoExtra3 = true;
 			}
 			// Without PossuiDados20000, no extra-text-3 records are built, but the clear flag
 			// above may still have been set on a full load.
@@ -459,7 +459,7 @@ namespace Alnolor.MGV7.Comunicacao.RedeFast
 		{
 			if (!this.solicitarCE3)
 			{
-				this.PrepararPedido();
+				this.PreparaControleTransmissao();
 				this.CamposExtra3Balanca = null;
 				this.CamposExtra3ExcluidosBalanca = null;
 				if (this.EvtPedidoCE3 != null)
@@ -470,7 +470,7 @@ namespace Alnolor.MGV7.Comunicacao.RedeFast
 					this.solicitarCE3 = (this.CamposExtra3Balanca != null || this.CamposExtra3ExcluidosBalanca != null) && this.ParametrosBalanca != null;
 					if (this.solicitarCE3)
 					{
-						global::Alnolor.MGV7.Comunicacao.RedeFast.DadosRedeFast.PREPARAR_TX_CE3_COMPLETO = pedidoMessage.OpcaoComunicacao == global::Alnolor.MGV7.Comuns.Enums.OpcoesComunicacaoEnum.DadosCompleto;
+						this._controleTransmissao.PREPARAR_TX_CE3_COMPLETO = pedidoMessage.OpcaoComunicacao == global::Alnolor.MGV7.Comuns.Enums.OpcoesComunicacaoEnum.DadosCompleto;
 					}
 				}
 			}
@@ -481,10 +481,10 @@ namespace Alnolor.MGV7.Comunicacao.RedeFast
 			this.SolicitarCamposExtra3(opcaoComunicacao);
 			if (this.ComunicacaoViaArquivo)
 			{
-				if (this.CamposExtra3ExcluidosBalanca != null && this.EvtGerarArquivoDadosExportacao != null)
+				if (this.CamposExtra3ExcluidosBalanca != null && this._onPedidoExportacao != null)
 				{
 					global::Alnolor.MGV7.Comunicacao.Handlers.DadosExportacao dadosExportacao = new global::Alnolor.MGV7.Comunicacao.Handlers.DadosExportacao(global::Alnolor.MGV7.Comuns.Enums.EntidadeExportacaoEnum.CampoExtra3, this.CamposExtra3ExcluidosBalanca, this.PastaParaSalvarArquivosFTP, global::Alnolor.MGV7.Comunicacao.Handlers.DadosExportacao.TipoExportacaoEnum.Excluidos, 0);
-					this.EvtGerarArquivoDadosExportacao(this, dadosExportacao);
+					this._onPedidoExportacao(this, dadosExportacao);
 				}
 				return null;
 			}
@@ -512,12 +512,12 @@ namespace Alnolor.MGV7.Comunicacao.RedeFast
 				global::Alnolor.Componentes.Metodos.ByteArrayToStructure(array, ref obj);
 				registro = (global::EstruturasFast.RegistroExclusaoCampoExtra3Dados20000)obj;
 				byte[] array2 = global::Alnolor.Componentes.Metodos.ConvertStringToByteList(abstractTO.Codigo.Trim().PadLeft(6, '0'));
-				global::MemoriaNativa.Copiar(&registro.ID.Valor, array2, 6);
+				global::PRIRALIX.MGV.Comunicacao.DesktopService.ScaleUtilities.CopyBytes(&registro.ID.Valor, array2, 6);
 				byte[] array3 = global::Alnolor.Componentes.Metodos.StructureToByteArray(registro);
-				if (this.VerificarDadosTransferencia(array3, false, 0))
+				if (this.AdicionaDados(array3, false, 0))
 				{
-					global::Alnolor.MGV7.Comunicacao.RedeFast.HeaderFast.CamposExtras3Excluir += 1;
-					global::Alnolor.MGV7.Comunicacao.RedeFast.DadosRedeFast.QTD_DADOS_ALTERADOS += 1;
+					this.HeaderFast.CamposExtras3Excluir += 1;
+					this._controleTransmissao.QTD_DADOS_ALTERADOS += 1;
 				}
 				list.Add(array3);
 			}
@@ -581,7 +581,7 @@ namespace Alnolor.MGV7.Comunicacao.RedeFast
 			byte[] array;
 			global::System.Collections.Generic.List<byte[]> list = new global::System.Collections.Generic.List<byte[]>();
 			global::EstruturasFast.RegistroCampoExtra4Dados20000 registro = default(global::EstruturasFast.RegistroCampoExtra4Dados20000);
-			global::Alnolor.MGV7.Comunicacao.RedeFast.HeaderFast.QtdCharFrameCampoExtra4 = 56;
+			this.HeaderFast.QtdCharFrameCampoExtra4 = 56;
 			foreach (global::Alnolor.MGV7.Comuns.TOs.CampoExtra4TO campoExtra4TO in this.CamposExtra4Balanca)
 			{
 				int num = 0;
@@ -591,7 +591,7 @@ namespace Alnolor.MGV7.Comunicacao.RedeFast
 				global::Alnolor.Componentes.Metodos.ByteArrayToStructure(array, ref obj);
 				registro = (global::EstruturasFast.RegistroCampoExtra4Dados20000)obj;
 				byte[] array2 = global::Alnolor.Componentes.Metodos.ConvertStringToByteList(campoExtra4TO.Codigo.Trim().PadLeft(6, '0'));
-				global::MemoriaNativa.Copiar(&registro.ID.Valor, array2, 6);
+				global::PRIRALIX.MGV.Comunicacao.DesktopService.ScaleUtilities.CopyBytes(&registro.ID.Valor, array2, 6);
 				num += 6;
 				int num2 = global::System.Math.Min(campoExtra4TO.NumeroLinhas, this.LimiteLinhasCampoExtra4);
 				if (num2 > 5)
@@ -599,7 +599,7 @@ namespace Alnolor.MGV7.Comunicacao.RedeFast
 					num2 = 5;
 				}
 				byte[] array3 = global::Alnolor.Componentes.Metodos.ConvertStringToByteList(string.Format(global::TextosProtegidos.Obter(1150058215), num2));
-				global::MemoriaNativa.Copiar(&registro.NumLinh.Valor, array3, array3.Length);
+				global::PRIRALIX.MGV.Comunicacao.DesktopService.ScaleUtilities.CopyBytes(&registro.NumLinh.Valor, array3, array3.Length);
 				num += array3.Length;
 				int num3 = num2 * 56;
 				byte[] array4 = global::Alnolor.Componentes.Metodos.ConvertStringToByteList(global::Alnolor.MGV7.Comuns.Utils.Funcoes.RemoverAcentos(campoExtra4TO.Dados, this.TipoRemocaoAcentuacao));
@@ -607,22 +607,22 @@ namespace Alnolor.MGV7.Comunicacao.RedeFast
 				{
 					global::System.Array.Resize<byte>(ref array4, num3);
 				}
-				global::MemoriaNativa.Copiar(&registro.Texto.Valor, array4, num3);
+				global::PRIRALIX.MGV.Comunicacao.DesktopService.ScaleUtilities.CopyBytes(&registro.Texto.Valor, array4, num3);
 				num += num3;
 				byte[] array5 = global::Alnolor.Componentes.Metodos.StructureToByteArray(registro);
 				global::System.Array.Resize<byte>(ref array5, num);
-				if (this.VerificarDadosTransferencia(array5, false, 0))
+				if (this.AdicionaDados(array5, false, 0))
 				{
-					if (global::Alnolor.MGV7.Comunicacao.RedeFast.DadosRedeFast.PREPARAR_TX_CE4_COMPLETO)
+					if (this._controleTransmissao.PREPARAR_TX_CE4_COMPLETO)
 					{
-						global::Alnolor.MGV7.Comunicacao.RedeFast.HeaderFast.CampoExtra4Transmitir += 1;
+						this.HeaderFast.CampoExtra4Transmitir += 1;
 					}
 					else
 					{
-						global::Alnolor.MGV7.Comunicacao.RedeFast.HeaderFast.CamposExtras4AlteradosTransmitir += 1;
-						global::Alnolor.MGV7.Comunicacao.RedeFast.DadosRedeFast.QTD_DADOS_ALTERADOS += 1;
+						this.HeaderFast.CamposExtras4AlteradosTransmitir += 1;
+						this._controleTransmissao.QTD_DADOS_ALTERADOS += 1;
 					}
-					global::Alnolor.MGV7.Comunicacao.RedeFast.HeaderFast.QtdCharFrameCampoExtra4 = 56;
+					this.HeaderFast.QtdCharFrameCampoExtra4 = 56;
 				}
 				list.Add(array5);
 			}
@@ -633,7 +633,7 @@ namespace Alnolor.MGV7.Comunicacao.RedeFast
 			this.SolicitarCamposExtra4(opcaoComunicacao);
 			if (this.ComunicacaoViaArquivo)
 			{
-				if (this.CamposExtra4Balanca != null && this.EvtGerarArquivoDadosExportacao != null)
+				if (this.CamposExtra4Balanca != null && this._onPedidoExportacao != null)
 				{
 					global::Alnolor.MGV7.Comunicacao.Handlers.DadosExportacao dadosExportacao = null;
 					if (opcaoComunicacao == global::Alnolor.MGV7.Comuns.Enums.OpcoesComunicacaoEnum.DadosCompleto)
@@ -644,16 +644,16 @@ namespace Alnolor.MGV7.Comunicacao.RedeFast
 					{
 						dadosExportacao = new global::Alnolor.MGV7.Comunicacao.Handlers.DadosExportacao(global::Alnolor.MGV7.Comuns.Enums.EntidadeExportacaoEnum.CampoExtra4, this.CamposExtra4Balanca, this.PastaParaSalvarArquivosFTP, global::Alnolor.MGV7.Comunicacao.Handlers.DadosExportacao.TipoExportacaoEnum.Alterados, 0);
 					}
-					this.EvtGerarArquivoDadosExportacao(this, dadosExportacao);
+					this._onPedidoExportacao(this, dadosExportacao);
 				}
 				return null;
 			}
 			global::System.Collections.Generic.List<byte[]> list = new global::System.Collections.Generic.List<byte[]>();
 			// A full load flags the scale to clear extra text 4 before new records arrive, even if
 			// no records are built.
-			if (this.solicitarCE4 && global::Alnolor.MGV7.Comunicacao.RedeFast.DadosRedeFast.PREPARAR_TX_CE4_COMPLETO)
+			if (this.solicitarCE4 && this._controleTransmissao.PREPARAR_TX_CE4_COMPLETO)
 			{
-				global::Alnolor.MGV7.Comunicacao.RedeFast.HeaderFast.LimparCampoExtra4 = true;
+				this.HeaderFast.LimparCampoExtra4 = true;
 			}
 			if (this.solicitarCE4 && this.CamposExtra4Balanca != null && this.CamposExtra4Balanca.Count > 0 && this.PossuiDados20000)
 			{
@@ -669,7 +669,7 @@ namespace Alnolor.MGV7.Comunicacao.RedeFast
 		{
 			if (!this.solicitarCE4)
 			{
-				this.PrepararPedido();
+				this.PreparaControleTransmissao();
 				this.CamposExtra4Balanca = null;
 				this.CamposExtra4ExcluidosBalanca = null;
 				if (this.EvtPedidoCE4 != null)
@@ -680,7 +680,7 @@ namespace Alnolor.MGV7.Comunicacao.RedeFast
 					this.solicitarCE4 = (this.CamposExtra4Balanca != null || this.CamposExtra4ExcluidosBalanca != null) && this.ParametrosBalanca != null;
 					if (this.solicitarCE4)
 					{
-						global::Alnolor.MGV7.Comunicacao.RedeFast.DadosRedeFast.PREPARAR_TX_CE4_COMPLETO = pedidoMessage.OpcaoComunicacao == global::Alnolor.MGV7.Comuns.Enums.OpcoesComunicacaoEnum.DadosCompleto;
+						this._controleTransmissao.PREPARAR_TX_CE4_COMPLETO = pedidoMessage.OpcaoComunicacao == global::Alnolor.MGV7.Comuns.Enums.OpcoesComunicacaoEnum.DadosCompleto;
 					}
 				}
 			}
@@ -691,10 +691,10 @@ namespace Alnolor.MGV7.Comunicacao.RedeFast
 			this.SolicitarCamposExtra4(opcaoComunicacao);
 			if (this.ComunicacaoViaArquivo)
 			{
-				if (this.CamposExtra4ExcluidosBalanca != null && this.EvtGerarArquivoDadosExportacao != null)
+				if (this.CamposExtra4ExcluidosBalanca != null && this._onPedidoExportacao != null)
 				{
 					global::Alnolor.MGV7.Comunicacao.Handlers.DadosExportacao dadosExportacao = new global::Alnolor.MGV7.Comunicacao.Handlers.DadosExportacao(global::Alnolor.MGV7.Comuns.Enums.EntidadeExportacaoEnum.CampoExtra4, this.CamposExtra4ExcluidosBalanca, this.PastaParaSalvarArquivosFTP, global::Alnolor.MGV7.Comunicacao.Handlers.DadosExportacao.TipoExportacaoEnum.Excluidos, 0);
-					this.EvtGerarArquivoDadosExportacao(this, dadosExportacao);
+					this._onPedidoExportacao(this, dadosExportacao);
 				}
 				return null;
 			}
@@ -720,12 +720,12 @@ namespace Alnolor.MGV7.Comunicacao.RedeFast
 				global::Alnolor.Componentes.Metodos.ByteArrayToStructure(array, ref obj);
 				registro = (global::EstruturasFast.RegistroExclusaoCampoExtra4Dados20000)obj;
 				byte[] array2 = global::Alnolor.Componentes.Metodos.ConvertStringToByteList(abstractTO.Codigo.Trim().PadLeft(6, '0'));
-				global::MemoriaNativa.Copiar(&registro.ID.Valor, array2, 6);
+				global::PRIRALIX.MGV.Comunicacao.DesktopService.ScaleUtilities.CopyBytes(&registro.ID.Valor, array2, 6);
 				byte[] array3 = global::Alnolor.Componentes.Metodos.StructureToByteArray(registro);
-				if (this.VerificarDadosTransferencia(array3, false, 0))
+				if (this.AdicionaDados(array3, false, 0))
 				{
-					global::Alnolor.MGV7.Comunicacao.RedeFast.HeaderFast.CamposExtras4Excluir += 1;
-					global::Alnolor.MGV7.Comunicacao.RedeFast.DadosRedeFast.QTD_DADOS_ALTERADOS += 1;
+					this.HeaderFast.CamposExtras4Excluir += 1;
+					this._controleTransmissao.QTD_DADOS_ALTERADOS += 1;
 				}
 				list.Add(array3);
 			}

@@ -1,4 +1,5 @@
 using System;
+using PRIRALIX.MGV.Comunicacao.DesktopService;
 using System.Collections.Generic;
 using System.Drawing;
 using System.IO;
@@ -192,27 +193,27 @@ namespace Alnolor.MGV7.Comunicacao.RedeFast
         /// </summary>
         public void GeraLogComunicacao(String metodo, String err, String classe, CategoriaLogAplicacao categoriaLogAplicacao)
         {
-            if (_logComunicacao != null)
+            if (OnLogComunicacao != null)
             {
                 LogComunicacao le = new LogComunicacao();
                 le.Metodo = metodo;
                 le.Erro = new Exception(err + "\r\n" + Environment.StackTrace);
                 le.Classe = classe;
                 le.Categoria = categoriaLogAplicacao;
-                _logComunicacao(this, le);
+                OnLogComunicacao(this, le);
             }
         }
 
         public void GeraLogComunicacao(String metodo, Exception err, String classe, CategoriaLogAplicacao categoriaLogAplicacao)
         {
-            if (_logComunicacao != null)
+            if (OnLogComunicacao != null)
             {
                 LogComunicacao le = new LogComunicacao();
                 le.Metodo = metodo;
                 le.Erro = err;
                 le.Classe = classe;
                 le.Categoria = categoriaLogAplicacao;
-                _logComunicacao(this, le);
+                OnLogComunicacao(this, le);
             }
         }
 
@@ -222,12 +223,12 @@ namespace Alnolor.MGV7.Comunicacao.RedeFast
         /// </summary>
         public void GeraDebugComunicao(string mensagem)
         {
-            if (_debugComunicao != null)
+            if (OnDebugMsg != null)
             {
                 DebugMessage dm = new DebugMessage();
                 dm.Mensagem = mensagem;
                 dm.DataMensagem = DateTime.Now;
-                _debugComunicao (this, dm);
+                OnDebugMsg (this, dm);
             }
         }
 
@@ -368,11 +369,11 @@ namespace Alnolor.MGV7.Comunicacao.RedeFast
                         // The formatter is chosen by capability: H7 first, then H6 for the
                         // 20000-data layout, otherwise the default formatter.
                         if (PossuiH7)
-                            qtdBytesFrame1024 = FormatacaoPrixH7.FormataBuffer(Balanca, frameTx, frame1024, PadraoInformacaoNutricional, BalancaCompativelComControleImpressaoLactoseGalactose(), out crcToTx, out strErrFormatacao);
+                            qtdBytesFrame1024 = FormatacaoPrixH7.FormataBuffer(Balanca, frameTx, frame1024, PadraoInformacaoNutricional, ObjetoBalanca.BalancaCompativelComControleImpressaoLactoseGalactose(), out crcToTx, out strErrFormatacao);
                         else if (PossuiDados20000)
                             qtdBytesFrame1024 = FormatacaoPrixH6.FormataBuffer(Balanca, frameTx, frame1024, out crcToTx, out strErrFormatacao);
                         else
-                            qtdBytesFrame1024 = FormatacaoPrix.FormataBuffer(Balanca, frameTx, frame1024, this.PadraoInformacaoNutricional, BalancaCompativelComControleImpressaoLactoseGalactose(), out crcToTx, out strErrFormatacao);
+                            qtdBytesFrame1024 = FormatacaoPrix.FormataBuffer(Balanca, frameTx, frame1024, this.PadraoInformacaoNutricional, ObjetoBalanca.BalancaCompativelComControleImpressaoLactoseGalactose(), out crcToTx, out strErrFormatacao);
 
                         // A formatting error is logged but doesn't stop the method. The returned
                         // length still decides whether a frame is queued.

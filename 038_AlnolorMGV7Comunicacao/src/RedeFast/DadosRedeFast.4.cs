@@ -1,4 +1,5 @@
 using System;
+using PRIRALIX.MGV.Comunicacao.DesktopService;
 using System.Collections.Generic;
 using Alnolor.Componentes;
 using Alnolor.MGV7.Comuns.TOs;
@@ -19,7 +20,7 @@ namespace Alnolor.MGV7.Comunicacao.RedeFast
         /// Recupera a lista de itens a serem comunicados para a balança
         /// </summary>
         /// <returns></returns>
-        private unsafe List<Byte[]> eqf()
+        private unsafe List<Byte[]> MontaBufferItensFlex()
         {
             // Every frame is built from the struct layout, so its size comes from Marshal.SizeOf,
             // not from the data.
@@ -62,18 +63,18 @@ namespace Alnolor.MGV7.Comunicacao.RedeFast
                 // The PLU is right-aligned in six digits, for example "42" becomes "000042". A
                 // code longer than six characters is not shortened here.
                 buffer = Metodos.ConvertStringToByteList(((AbstractTO)itemTO).Codigo.Trim().PadLeft(6, '0'));
-                ConversorFast.Converter(&item.pluRedeFast.Valor, buffer, 6);
+                ScaleUtilities.CopyBytes(&item.pluRedeFast.Valor, buffer, 6);
 
                 // The description is split across two 25-byte fields. The first 25 bytes go to
                 // line 2, then bytes 25 to 49 are moved to the front and become line 1.
                 descricao = Metodos.ConvertStringToByteList(Funcoes.RemoverAcentos(itemTO.DescricaoParaComunicacao, TipoRemocaoAcentuacao));
-                ConversorFast.Converter(&item.descricao2linha.Valor, descricao, 25);
+                ScaleUtilities.CopyBytes(&item.descricao2linha.Valor, descricao, 25);
 
                 // BlockCopy needs the description array to hold at least 50 bytes. A shorter array
                 // makes it throw an ArgumentException.
                 Buffer.BlockCopy(descricao, 25, descricao, 0, 25);
                 Array.Resize(ref descricao, 25);
-                ConversorFast.Converter(&item.descricao1linha.Valor, descricao, 25);
+                ScaleUtilities.CopyBytes(&item.descricao1linha.Valor, descricao, 25);
 
                 item.departamento = (byte)itemTO.CodDepartamento;
 
@@ -115,18 +116,18 @@ namespace Alnolor.MGV7.Comunicacao.RedeFast
                 preco = djh(preco, precoPromocional);
 
                 byte[] precoBytes = Metodos.ConvertStringToByteList(string.Format(Resources.PadCorpoItem_9d, preco));
-                ConversorFast.Converter(&item.precoBase.Valor, precoBytes, precoBytes.Length);
+                ScaleUtilities.CopyBytes(&item.precoBase.Valor, precoBytes, precoBytes.Length);
 
                 byte[] precoPromocionalBytes = Metodos.ConvertStringToByteList(string.Format(Resources.PadCorpoItem_9d, precoPromocional));
-                ConversorFast.Converter(&item.precoPromocional1.Valor, precoPromocionalBytes, precoPromocionalBytes.Length);
+                ScaleUtilities.CopyBytes(&item.precoPromocional1.Valor, precoPromocionalBytes, precoPromocionalBytes.Length);
 
                 byte[] preco3Bytes = Metodos.ConvertStringToByteList(string.Format(Resources.PadCorpoItem_9d, preco3));
-                ConversorFast.Converter(&item.precoPreco3.Valor, preco3Bytes, preco3Bytes.Length);
+                ScaleUtilities.CopyBytes(&item.precoPreco3.Valor, preco3Bytes, preco3Bytes.Length);
 
                 byte[] diasValidadeBytes = Metodos.ConvertStringToByteList(string.Format(Resources.PadCorpoItem_05i, itemTO.DiasValidade));
-                ConversorFast.Converter(&item.diasValidade.Valor, diasValidadeBytes, diasValidadeBytes.Length);
+                ScaleUtilities.CopyBytes(&item.diasValidade.Valor, diasValidadeBytes, diasValidadeBytes.Length);
 
-                item.tipoVenda = ConversorFast.Converter((int)itemTO.TipoVenda);
+                item.tipoVenda = ScaleUtilities.ToDigitByte((int)itemTO.TipoVenda);
 
                 // An empty use indicator defaults to "3". The default is written back onto the
                 // item, and only its first character is sent.
@@ -134,49 +135,49 @@ namespace Alnolor.MGV7.Comunicacao.RedeFast
                     itemTO.IndicadorUso = "3";
                 item.indicadorUso = (byte)itemTO.IndicadorUso[0];
 
-                item.flagImpEmbalagem = ConversorFast.Converter(itemTO.AtivaImprDataEmbalagem);
-                item.flagImpValidade = ConversorFast.Converter(itemTO.AtivaImprDataValidade);
-                item.flagSolicitaFornec = ConversorFast.Converter(itemTO.SolicitaFornecedorNaBalanca);
-                item.flagSolicitaTara = ConversorFast.Converter(itemTO.SolicitaTaraOpereracao);
+                item.flagImpEmbalagem = ScaleUtilities.ToDigitByte(itemTO.AtivaImprDataEmbalagem);
+                item.flagImpValidade = ScaleUtilities.ToDigitByte(itemTO.AtivaImprDataValidade);
+                item.flagSolicitaFornec = ScaleUtilities.ToDigitByte(itemTO.SolicitaFornecedorNaBalanca);
+                item.flagSolicitaTara = ScaleUtilities.ToDigitByte(itemTO.SolicitaTaraOpereracao);
 
                 // The lot is right-aligned in 12 characters with leading zeros. Lote must not be
                 // null, because Trim would throw.
                 byte[] loteBytes = Metodos.ConvertStringToByteList(itemTO.Lote.Trim().PadLeft(12, '0'));
-                ConversorFast.Converter(&item.numLote.Valor, loteBytes, loteBytes.Length);
+                ScaleUtilities.CopyBytes(&item.numLote.Valor, loteBytes, loteBytes.Length);
 
                 // The barcode field depends on the sale type. See the string overload of djh.
                 byte[] codBarrasBytes = Metodos.ConvertStringToByteList(djh(itemTO));
-                ConversorFast.Converter(&item.codBarras.Valor, codBarrasBytes, codBarrasBytes.Length);
+                ScaleUtilities.CopyBytes(&item.codBarras.Valor, codBarrasBytes, codBarrasBytes.Length);
 
                 buffer = Metodos.ConvertStringToByteList(string.Format(Resources.PadCorpoItem_4d, itemTO.CodSom));
-                ConversorFast.Converter(&item.numMenSom.Valor, buffer, buffer.Length);
+                ScaleUtilities.CopyBytes(&item.numMenSom.Valor, buffer, buffer.Length);
 
                 buffer = Metodos.ConvertStringToByteList(string.Format(Resources.PadCorpoItem_9d, itemTO.CodInfoExtra));
-                ConversorFast.Converter(&item.numInfoExtra.Valor, buffer, buffer.Length);
+                ScaleUtilities.CopyBytes(&item.numInfoExtra.Valor, buffer, buffer.Length);
 
                 buffer = Metodos.ConvertStringToByteList(string.Format(Resources.PadCorpoItem_4d, itemTO.CodImagem));
-                ConversorFast.Converter(&item.numImagem.Valor, buffer, buffer.Length);
+                ScaleUtilities.CopyBytes(&item.numImagem.Valor, buffer, buffer.Length);
 
                 buffer = Metodos.ConvertStringToByteList(string.Format(Resources.PadCorpoItem_9d, itemTO.CodInfoNutricional));
-                ConversorFast.Converter(&item.numInfoNutricional.Valor, buffer, buffer.Length);
+                ScaleUtilities.CopyBytes(&item.numInfoNutricional.Valor, buffer, buffer.Length);
 
                 buffer = Metodos.ConvertStringToByteList(string.Format(Resources.PadCorpoItem_05i, itemTO.CodTara));
-                ConversorFast.Converter(&item.numTara.Valor, buffer, buffer.Length);
+                ScaleUtilities.CopyBytes(&item.numTara.Valor, buffer, buffer.Length);
 
                 buffer = Metodos.ConvertStringToByteList(string.Format(Resources.PadCorpoItem_4d, itemTO.CodFornecedor));
-                ConversorFast.Converter(&item.numFornecedor.Valor, buffer, buffer.Length);
+                ScaleUtilities.CopyBytes(&item.numFornecedor.Valor, buffer, buffer.Length);
 
                 buffer = Metodos.ConvertStringToByteList(string.Format(Resources.PadCorpoItem_4d, itemTO.CodConservacao));
-                ConversorFast.Converter(&item.numConservacao.Valor, buffer, buffer.Length);
+                ScaleUtilities.CopyBytes(&item.numConservacao.Valor, buffer, buffer.Length);
 
                 buffer = Metodos.ConvertStringToByteList(string.Format(Resources.PadCorpoItem_4d, itemTO.CodFracionador));
-                ConversorFast.Converter(&item.numFracionador.Valor, buffer, buffer.Length);
+                ScaleUtilities.CopyBytes(&item.numFracionador.Valor, buffer, buffer.Length);
 
                 buffer = Metodos.ConvertStringToByteList(string.Format(Resources.PadCorpoItem_4d, itemTO.CodCampoExtra1));
-                ConversorFast.Converter(&item.campoExtra1.Valor, buffer, buffer.Length);
+                ScaleUtilities.CopyBytes(&item.campoExtra1.Valor, buffer, buffer.Length);
 
                 buffer = Metodos.ConvertStringToByteList(string.Format(Resources.PadCorpoItem_4d, itemTO.CodCampoExtra2));
-                ConversorFast.Converter(&item.campoExtra2.Valor, buffer, buffer.Length);                
+                ScaleUtilities.CopyBytes(&item.campoExtra2.Valor, buffer, buffer.Length);                
 
                 // The struct is serialized first and then cut to the header length. With the
                 // reduced descriptive type this drops the trailing 25 bytes.
@@ -185,18 +186,18 @@ namespace Alnolor.MGV7.Comunicacao.RedeFast
 
                 // A record adds to the header counters only when this check reports a change, but
                 // every frame is returned either way.
-                bool alterado = djh(frame, false, 0);
+                bool alterado = AdicionaDados(frame, false, 0);
                 if (alterado)
                 {
                     // In a full transmission every changed item counts as an item to send. In a
                     // partial one it counts as a changed item and also adds to the shared change
                     // total.
-                    if (dcv.PREPARAR_TX_ITEM_COMPLETO)
+                    if (_controleTransmissao.PREPARAR_TX_ITEM_COMPLETO)
                         HeaderFast.ItensTransmitir++;
                     else
                     {
                         HeaderFast.ItensAlteradosTransmitir++;
-                        dcv.QTD_DADOS_ALTERADOS++;
+                        _controleTransmissao.QTD_DADOS_ALTERADOS++;
                     }
 
                     // This sets the same sizes as before the loop, so the header matches the
@@ -219,7 +220,7 @@ namespace Alnolor.MGV7.Comunicacao.RedeFast
         /// Recupera a lista de itens a serem comunicados para a balança - ESTRUTURA DESCRITIVO 50
         /// </summary>
         /// <returns></returns>
-        private unsafe List<Byte[]> eqi()
+        private unsafe List<Byte[]> MontaBufferItens20000()
         {
             var frames = new List<Byte[]>();
 
@@ -251,24 +252,24 @@ namespace Alnolor.MGV7.Comunicacao.RedeFast
                 item = (RedeFastItemTOCOMDESCRITIVO50)itemObj;
 
                 buffer = Metodos.ConvertStringToByteList(((AbstractTO)itemTO).Codigo.Trim().PadLeft(6, '0'));
-                ConversorFast.Converter(&item.pluRedeFast.Valor, buffer, 6);
+                ScaleUtilities.CopyBytes(&item.pluRedeFast.Valor, buffer, 6);
 
                 descricao = Metodos.ConvertStringToByteList(Funcoes.RemoverAcentos(itemTO.DescricaoParaComunicacao, TipoRemocaoAcentuacao));
-                ConversorFast.Converter(&item.descricao2linha.Valor, descricao, 25);
+                ScaleUtilities.CopyBytes(&item.descricao2linha.Valor, descricao, 25);
 
                 Buffer.BlockCopy(descricao, 25, descricao, 0, 25);
                 Array.Resize(ref descricao, 25);
-                ConversorFast.Converter(&item.descricao1linha.Valor, descricao, 25);
+                ScaleUtilities.CopyBytes(&item.descricao1linha.Valor, descricao, 25);
 
                 // The second description is split like the first one, but into 35-byte halves:
                 // bytes 0 to 34 go to line 2 and bytes 35 to 69 go to line 1. BlockCopy needs at
                 // least 70 bytes here.
                 descricao20000 = Metodos.ConvertStringToByteList(Funcoes.RemoverAcentos(itemTO.DescricaoParaComunicacao20000, TipoRemocaoAcentuacao));
-                ConversorFast.Converter(&item.descricao20000_2linha.Valor, descricao20000, 35);
+                ScaleUtilities.CopyBytes(&item.descricao20000_2linha.Valor, descricao20000, 35);
 
                 Buffer.BlockCopy(descricao20000, 35, descricao20000, 0, 35);
                 Array.Resize(ref descricao20000, 35);
-                ConversorFast.Converter(&item.descricao20000_1linha.Valor, descricao20000, 35);
+                ScaleUtilities.CopyBytes(&item.descricao20000_1linha.Valor, descricao20000, 35);
 
                 if (itemTO.TipoVenda == TipoVendaEnum.PorQuantidade ||
                     itemTO.TipoVenda == TipoVendaEnum.PorQuantidadeComPreço)
@@ -299,86 +300,86 @@ namespace Alnolor.MGV7.Comunicacao.RedeFast
                 preco = djh(preco, precoPromocional);
 
                 byte[] precoBytes = Metodos.ConvertStringToByteList(string.Format(Resources.PadCorpoItem_9d, preco));
-                ConversorFast.Converter(&item.precoBase.Valor, precoBytes, precoBytes.Length);
+                ScaleUtilities.CopyBytes(&item.precoBase.Valor, precoBytes, precoBytes.Length);
 
                 byte[] precoPromocionalBytes = Metodos.ConvertStringToByteList(string.Format(Resources.PadCorpoItem_9d, precoPromocional));
-                ConversorFast.Converter(&item.precoPromocional1.Valor, precoPromocionalBytes, precoPromocionalBytes.Length);
+                ScaleUtilities.CopyBytes(&item.precoPromocional1.Valor, precoPromocionalBytes, precoPromocionalBytes.Length);
 
                 byte[] diasValidadeBytes = Metodos.ConvertStringToByteList(string.Format(Resources.PadCorpoItem_05i, itemTO.DiasValidade));
-                ConversorFast.Converter(&item.diasValidade.Valor, diasValidadeBytes, diasValidadeBytes.Length);
+                ScaleUtilities.CopyBytes(&item.diasValidade.Valor, diasValidadeBytes, diasValidadeBytes.Length);
 
-                item.tipoVenda = ConversorFast.Converter((int)itemTO.TipoVenda);
+                item.tipoVenda = ScaleUtilities.ToDigitByte((int)itemTO.TipoVenda);
 
                 if (string.IsNullOrEmpty(itemTO.IndicadorUso))
                     itemTO.IndicadorUso = "3";
                 item.indicadorUso = (byte)itemTO.IndicadorUso[0];
 
-                item.flagImpEmbalagem = ConversorFast.Converter(itemTO.AtivaImprDataEmbalagem);
-                item.flagImpValidade = ConversorFast.Converter(itemTO.AtivaImprDataValidade);
-                item.flagSolicitaFornec = ConversorFast.Converter(itemTO.SolicitaFornecedorNaBalanca);
-                item.flagSolicitaTara = ConversorFast.Converter(itemTO.SolicitaTaraOpereracao);
+                item.flagImpEmbalagem = ScaleUtilities.ToDigitByte(itemTO.AtivaImprDataEmbalagem);
+                item.flagImpValidade = ScaleUtilities.ToDigitByte(itemTO.AtivaImprDataValidade);
+                item.flagSolicitaFornec = ScaleUtilities.ToDigitByte(itemTO.SolicitaFornecedorNaBalanca);
+                item.flagSolicitaTara = ScaleUtilities.ToDigitByte(itemTO.SolicitaTaraOpereracao);
 
                 byte[] loteBytes = Metodos.ConvertStringToByteList(itemTO.Lote.Trim().PadLeft(12, '0'));
-                ConversorFast.Converter(&item.numLote.Valor, loteBytes, loteBytes.Length);
+                ScaleUtilities.CopyBytes(&item.numLote.Valor, loteBytes, loteBytes.Length);
 
                 byte[] codBarrasBytes = Metodos.ConvertStringToByteList(djh(itemTO));
-                ConversorFast.Converter(&item.codBarras.Valor, codBarrasBytes, codBarrasBytes.Length);
+                ScaleUtilities.CopyBytes(&item.codBarras.Valor, codBarrasBytes, codBarrasBytes.Length);
 
                 // Unlike the first layout, every code in this layout uses the nine-digit pad.
                 buffer = Metodos.ConvertStringToByteList(string.Format(Resources.PadCorpoItem_9d, itemTO.CodSom));
-                ConversorFast.Converter(&item.numMenSom.Valor, buffer, buffer.Length);
+                ScaleUtilities.CopyBytes(&item.numMenSom.Valor, buffer, buffer.Length);
 
                 buffer = Metodos.ConvertStringToByteList(string.Format(Resources.PadCorpoItem_9d, itemTO.CodInfoExtra));
-                ConversorFast.Converter(&item.numInfoExtra.Valor, buffer, buffer.Length);
+                ScaleUtilities.CopyBytes(&item.numInfoExtra.Valor, buffer, buffer.Length);
 
                 buffer = Metodos.ConvertStringToByteList(string.Format(Resources.PadCorpoItem_9d, itemTO.CodImagem));
-                ConversorFast.Converter(&item.numImagem.Valor, buffer, buffer.Length);
+                ScaleUtilities.CopyBytes(&item.numImagem.Valor, buffer, buffer.Length);
 
                 buffer = Metodos.ConvertStringToByteList(string.Format(Resources.PadCorpoItem_9d, itemTO.CodInfoNutricional));
-                ConversorFast.Converter(&item.numInfoNutricional.Valor, buffer, buffer.Length);
+                ScaleUtilities.CopyBytes(&item.numInfoNutricional.Valor, buffer, buffer.Length);
 
                 buffer = Metodos.ConvertStringToByteList(string.Format(Resources.PadCorpoItem_9d, itemTO.CodTara));
-                ConversorFast.Converter(&item.numTara.Valor, buffer, buffer.Length);
+                ScaleUtilities.CopyBytes(&item.numTara.Valor, buffer, buffer.Length);
 
                 buffer = Metodos.ConvertStringToByteList(string.Format(Resources.PadCorpoItem_9d, itemTO.CodFornecedor));
-                ConversorFast.Converter(&item.numFornecedor.Valor, buffer, buffer.Length);
+                ScaleUtilities.CopyBytes(&item.numFornecedor.Valor, buffer, buffer.Length);
 
                 buffer = Metodos.ConvertStringToByteList(string.Format(Resources.PadCorpoItem_9d, itemTO.CodConservacao));
-                ConversorFast.Converter(&item.numConservacao.Valor, buffer, buffer.Length);
+                ScaleUtilities.CopyBytes(&item.numConservacao.Valor, buffer, buffer.Length);
 
                 buffer = Metodos.ConvertStringToByteList(string.Format(Resources.PadCorpoItem_9d, itemTO.CodFracionador));
-                ConversorFast.Converter(&item.numFracionador.Valor, buffer, buffer.Length);
+                ScaleUtilities.CopyBytes(&item.numFracionador.Valor, buffer, buffer.Length);
 
                 buffer = Metodos.ConvertStringToByteList(string.Format(Resources.PadCorpoItem_9d, itemTO.CodCampoExtra1));
-                ConversorFast.Converter(&item.campoExtra1.Valor, buffer, buffer.Length);
+                ScaleUtilities.CopyBytes(&item.campoExtra1.Valor, buffer, buffer.Length);
 
                 buffer = Metodos.ConvertStringToByteList(string.Format(Resources.PadCorpoItem_9d, itemTO.CodCampoExtra2));
-                ConversorFast.Converter(&item.campoExtra2.Valor, buffer, buffer.Length);
+                ScaleUtilities.CopyBytes(&item.campoExtra2.Valor, buffer, buffer.Length);
 
                 buffer = Metodos.ConvertStringToByteList(string.Format(Resources.PadCorpoItem_9d, itemTO.CodCampoExtra3));
-                ConversorFast.Converter(&item.campoExtra3.Valor, buffer, buffer.Length);
+                ScaleUtilities.CopyBytes(&item.campoExtra3.Valor, buffer, buffer.Length);
 
                 buffer = Metodos.ConvertStringToByteList(string.Format(Resources.PadCorpoItem_9d, itemTO.CodCampoExtra4));
-                ConversorFast.Converter(&item.campoExtra4.Valor, buffer, buffer.Length);
+                ScaleUtilities.CopyBytes(&item.campoExtra4.Valor, buffer, buffer.Length);
 
                 
-                item.flagSolicitaFornec = ConversorFast.Converter(itemTO.SolicitaFornecedorNaBalanca);
+                item.flagSolicitaFornec = ScaleUtilities.ToDigitByte(itemTO.SolicitaFornecedorNaBalanca);
 
-                item.flagSolicitaTara = ConversorFast.Converter(itemTO.SolicitaTaraOpereracao);
+                item.flagSolicitaTara = ScaleUtilities.ToDigitByte(itemTO.SolicitaTaraOpereracao);
 
                 
                 var frame = Metodos.StructureToByteArray(item);
                 Array.Resize(ref frame, HeaderFast.QtdCharFrameItens);
 
-                bool alterado = djh(frame, false, 0);
+                bool alterado = AdicionaDados(frame, false, 0);
                 if (alterado)
                 {
-                    if (dcv.PREPARAR_TX_ITEM_COMPLETO)
+                    if (_controleTransmissao.PREPARAR_TX_ITEM_COMPLETO)
                         HeaderFast.ItensTransmitir++;
                     else
                     {
                         HeaderFast.ItensAlteradosTransmitir++;
-                        dcv.QTD_DADOS_ALTERADOS++;
+                        _controleTransmissao.QTD_DADOS_ALTERADOS++;
                     }
 
                     HeaderFast.QtdCharFrameItens = Marshal.SizeOf(item);
@@ -396,7 +397,7 @@ namespace Alnolor.MGV7.Comunicacao.RedeFast
         /// Recupera a lista de itens a serem comunicados para a balança - ESTRUTURA DESCRITIVO 50
         /// </summary>
         /// <returns></returns>
-        private unsafe List<Byte[]> eqj()
+        private unsafe List<Byte[]> MontaBufferItensH7()
         {
             var frames = new List<Byte[]>();
 
@@ -425,25 +426,25 @@ namespace Alnolor.MGV7.Comunicacao.RedeFast
                 item = (RedeFastItemTOCOMMIDIA)itemObj;
 
                 buffer = Metodos.ConvertStringToByteList(((AbstractTO)itemTO).Codigo.Trim().PadLeft(6, '0'));
-                ConversorFast.Converter(&item.pluRedeFast.Valor, buffer, 6);                
+                ScaleUtilities.CopyBytes(&item.pluRedeFast.Valor, buffer, 6);                
 
                 item.departamento = (byte)itemTO.CodDepartamento;
 
                 descricao = Metodos.ConvertStringToByteList(Funcoes.RemoverAcentos(itemTO.DescricaoParaComunicacao, TipoRemocaoAcentuacao));
-                ConversorFast.Converter(&item.descricao2linha.Valor, descricao, 25);
+                ScaleUtilities.CopyBytes(&item.descricao2linha.Valor, descricao, 25);
 
                 Buffer.BlockCopy(descricao, 25, descricao, 0, 25);
                 Array.Resize(ref descricao, 25);
-                ConversorFast.Converter(&item.descricao1linha.Valor, descricao, 25);
+                ScaleUtilities.CopyBytes(&item.descricao1linha.Valor, descricao, 25);
 
                 // The second description is cut at 35 bytes, and the source must hold at least 70
                 // bytes for BlockCopy.
                 descricao20000 = Metodos.ConvertStringToByteList(Funcoes.RemoverAcentos(itemTO.DescricaoParaComunicacao20000, TipoRemocaoAcentuacao));
-                ConversorFast.Converter(&item.descricao20000_2linha.Valor, descricao20000, 35);
+                ScaleUtilities.CopyBytes(&item.descricao20000_2linha.Valor, descricao20000, 35);
 
                 Buffer.BlockCopy(descricao20000, 35, descricao20000, 0, 35);
                 Array.Resize(ref descricao20000, 35);
-                ConversorFast.Converter(&item.descricao20000_1linha.Valor, descricao20000, 35);
+                ScaleUtilities.CopyBytes(&item.descricao20000_1linha.Valor, descricao20000, 35);
 
                 if (itemTO.TipoVenda == TipoVendaEnum.PorQuantidade ||
                     itemTO.TipoVenda == TipoVendaEnum.PorQuantidadeComPreço)
@@ -477,88 +478,88 @@ namespace Alnolor.MGV7.Comunicacao.RedeFast
                 preco = djh(preco, precoPromocional);
 
                 buffer = Metodos.ConvertStringToByteList(string.Format(Resources.PadCorpoItem_9d, preco));
-                ConversorFast.Converter(&item.precoBase.Valor, buffer, buffer.Length);
+                ScaleUtilities.CopyBytes(&item.precoBase.Valor, buffer, buffer.Length);
 
                 buffer = Metodos.ConvertStringToByteList(string.Format(Resources.PadCorpoItem_9d, precoPromocional));
-                ConversorFast.Converter(&item.precoPromocional1.Valor, buffer, buffer.Length);
+                ScaleUtilities.CopyBytes(&item.precoPromocional1.Valor, buffer, buffer.Length);
 
                 buffer = Metodos.ConvertStringToByteList(string.Format(Resources.PadCorpoItem_9d, preco3));
-                ConversorFast.Converter(&item.precoPreco3.Valor, buffer, buffer.Length);
+                ScaleUtilities.CopyBytes(&item.precoPreco3.Valor, buffer, buffer.Length);
 
                 buffer = Metodos.ConvertStringToByteList(string.Format(Resources.PadCorpoItem_05i, itemTO.DiasValidade));
-                ConversorFast.Converter(&item.diasValidade.Valor, buffer, buffer.Length);
+                ScaleUtilities.CopyBytes(&item.diasValidade.Valor, buffer, buffer.Length);
 
-                item.tipoVenda = ConversorFast.Converter((int)itemTO.TipoVenda);
+                item.tipoVenda = ScaleUtilities.ToDigitByte((int)itemTO.TipoVenda);
 
                 if (string.IsNullOrEmpty(itemTO.IndicadorUso))
                     itemTO.IndicadorUso = "3";
                 item.indicadorUso = (byte)itemTO.IndicadorUso[0];
 
-                item.flagImpEmbalagem = ConversorFast.Converter(itemTO.AtivaImprDataEmbalagem);
-                item.flagImpValidade = ConversorFast.Converter(itemTO.AtivaImprDataValidade);
-                item.flagSolicitaFornec = ConversorFast.Converter(itemTO.SolicitaFornecedorNaBalanca);
-                item.flagSolicitaTara = ConversorFast.Converter(itemTO.SolicitaTaraOpereracao);
+                item.flagImpEmbalagem = ScaleUtilities.ToDigitByte(itemTO.AtivaImprDataEmbalagem);
+                item.flagImpValidade = ScaleUtilities.ToDigitByte(itemTO.AtivaImprDataValidade);
+                item.flagSolicitaFornec = ScaleUtilities.ToDigitByte(itemTO.SolicitaFornecedorNaBalanca);
+                item.flagSolicitaTara = ScaleUtilities.ToDigitByte(itemTO.SolicitaTaraOpereracao);
 
                 byte[] loteBytes = Metodos.ConvertStringToByteList(itemTO.Lote.Trim().PadLeft(12, '0'));
-                ConversorFast.Converter(&item.numLote.Valor, loteBytes, loteBytes.Length);
+                ScaleUtilities.CopyBytes(&item.numLote.Valor, loteBytes, loteBytes.Length);
 
                 byte[] codBarrasBytes = Metodos.ConvertStringToByteList(djh(itemTO));
-                ConversorFast.Converter(&item.codBarras.Valor, codBarrasBytes, codBarrasBytes.Length);
+                ScaleUtilities.CopyBytes(&item.codBarras.Valor, codBarrasBytes, codBarrasBytes.Length);
 
                 buffer = Metodos.ConvertStringToByteList(string.Format(Resources.PadCorpoItem_9d, itemTO.CodInfoExtra));
-                ConversorFast.Converter(&item.numInfoExtra.Valor, buffer, buffer.Length);
+                ScaleUtilities.CopyBytes(&item.numInfoExtra.Valor, buffer, buffer.Length);
 
                 buffer = Metodos.ConvertStringToByteList(string.Format(Resources.PadCorpoItem_9d, itemTO.CodImagem));
-                ConversorFast.Converter(&item.numImagem.Valor, buffer, buffer.Length);
+                ScaleUtilities.CopyBytes(&item.numImagem.Valor, buffer, buffer.Length);
 
                 buffer = Metodos.ConvertStringToByteList(string.Format(Resources.PadCorpoItem_9d, itemTO.CodInfoNutricional));
-                ConversorFast.Converter(&item.numInfoNutricional.Valor, buffer, buffer.Length);
+                ScaleUtilities.CopyBytes(&item.numInfoNutricional.Valor, buffer, buffer.Length);
 
                 buffer = Metodos.ConvertStringToByteList(string.Format(Resources.PadCorpoItem_9d, itemTO.CodTara));
-                ConversorFast.Converter(&item.numTara.Valor, buffer, buffer.Length);
+                ScaleUtilities.CopyBytes(&item.numTara.Valor, buffer, buffer.Length);
 
                 buffer = Metodos.ConvertStringToByteList(string.Format(Resources.PadCorpoItem_9d, itemTO.CodFornecedor));
-                ConversorFast.Converter(&item.numFornecedor.Valor, buffer, buffer.Length);
+                ScaleUtilities.CopyBytes(&item.numFornecedor.Valor, buffer, buffer.Length);
 
                 buffer = Metodos.ConvertStringToByteList(string.Format(Resources.PadCorpoItem_9d, itemTO.CodConservacao));
-                ConversorFast.Converter(&item.numConservacao.Valor, buffer, buffer.Length);
+                ScaleUtilities.CopyBytes(&item.numConservacao.Valor, buffer, buffer.Length);
 
                 buffer = Metodos.ConvertStringToByteList(string.Format(Resources.PadCorpoItem_9d, itemTO.CodFracionador));
-                ConversorFast.Converter(&item.numFracionador.Valor, buffer, buffer.Length);
+                ScaleUtilities.CopyBytes(&item.numFracionador.Valor, buffer, buffer.Length);
 
                 buffer = Metodos.ConvertStringToByteList(string.Format(Resources.PadCorpoItem_9d, itemTO.CodCampoExtra1));
-                ConversorFast.Converter(&item.campoExtra1.Valor, buffer, buffer.Length);
+                ScaleUtilities.CopyBytes(&item.campoExtra1.Valor, buffer, buffer.Length);
 
                 buffer = Metodos.ConvertStringToByteList(string.Format(Resources.PadCorpoItem_9d, itemTO.CodCampoExtra2));
-                ConversorFast.Converter(&item.campoExtra2.Valor, buffer, buffer.Length);
+                ScaleUtilities.CopyBytes(&item.campoExtra2.Valor, buffer, buffer.Length);
 
                 buffer = Metodos.ConvertStringToByteList(string.Format(Resources.PadCorpoItem_9d, itemTO.CodCampoExtra3));
-                ConversorFast.Converter(&item.campoExtra3.Valor, buffer, buffer.Length);
+                ScaleUtilities.CopyBytes(&item.campoExtra3.Valor, buffer, buffer.Length);
 
                 buffer = Metodos.ConvertStringToByteList(string.Format(Resources.PadCorpoItem_9d, itemTO.CodCampoExtra4));
-                ConversorFast.Converter(&item.campoExtra4.Valor, buffer, buffer.Length);
+                ScaleUtilities.CopyBytes(&item.campoExtra4.Valor, buffer, buffer.Length);
 
                 // The media code is the one field this layout adds over the 50-character
                 // descriptive layout.
                 buffer = Metodos.ConvertStringToByteList(string.Format(Resources.PadCorpoItem_9d, itemTO.CodMidia));
-                ConversorFast.Converter(&item.numMidia.Valor, buffer, buffer.Length);
+                ScaleUtilities.CopyBytes(&item.numMidia.Valor, buffer, buffer.Length);
 
-                item.flagSolicitaFornec = ConversorFast.Converter(itemTO.SolicitaFornecedorNaBalanca);
+                item.flagSolicitaFornec = ScaleUtilities.ToDigitByte(itemTO.SolicitaFornecedorNaBalanca);
 
-                item.flagSolicitaTara = ConversorFast.Converter(itemTO.SolicitaTaraOpereracao);
+                item.flagSolicitaTara = ScaleUtilities.ToDigitByte(itemTO.SolicitaTaraOpereracao);
 
                 var frame = Metodos.StructureToByteArray(item);
                 Array.Resize(ref frame, HeaderFast.QtdCharFrameItens);
 
-                bool alterado = djh(frame, false, 0);
+                bool alterado = AdicionaDados(frame, false, 0);
                 if (alterado)
                 {
-                    if (dcv.PREPARAR_TX_ITEM_COMPLETO)
+                    if (_controleTransmissao.PREPARAR_TX_ITEM_COMPLETO)
                         HeaderFast.ItensTransmitir++;
                     else
                     {
                         HeaderFast.ItensAlteradosTransmitir++;
-                        dcv.QTD_DADOS_ALTERADOS++;
+                        _controleTransmissao.QTD_DADOS_ALTERADOS++;
                     }
 
                     HeaderFast.QtdCharFrameItens = Marshal.SizeOf(item);
@@ -628,7 +629,7 @@ namespace Alnolor.MGV7.Comunicacao.RedeFast
         /// Recupera a lista de preços dos itens a serem comunicados para a balança.
         /// </summary>
         /// <returns></returns>
-        private unsafe List<Byte[]> djl()
+        private unsafe List<Byte[]> MontaBufferTabelaPrecos()
         {
             var frames = new List<Byte[]>();
 
@@ -654,7 +655,7 @@ namespace Alnolor.MGV7.Comunicacao.RedeFast
                 precoFrame = (RedeFastPrecoTO)precoObj;
                 
                 var pluBytes = Metodos.ConvertStringToByteList(((AbstractTO)itemTO).Codigo.Trim().PadLeft(6, '0'));
-                ConversorFast.Converter(&precoFrame.pluRedeFast.Valor, pluBytes, 6);
+                ScaleUtilities.CopyBytes(&precoFrame.pluRedeFast.Valor, pluBytes, 6);
                 
                 // The same EAN-13 price policy as the full records applies, so a price update
                 // cannot send a price the full record would have cleared.
@@ -686,18 +687,18 @@ namespace Alnolor.MGV7.Comunicacao.RedeFast
                 preco = djh(preco, precoPromocional);
 
                 precoBytes = Metodos.ConvertStringToByteList(string.Format(Resources.PadCorpoItem_9d, preco));
-                ConversorFast.Converter(&precoFrame.precoBase.Valor, precoBytes, precoBytes.Length);                
+                ScaleUtilities.CopyBytes(&precoFrame.precoBase.Valor, precoBytes, precoBytes.Length);                
 
                 var frame = Metodos.StructureToByteArray(precoFrame);
 
                 // Only changed prices add to the header count and to the shared change total.
-                bool alterado = djh(frame, false, 0);
+                bool alterado = AdicionaDados(frame, false, 0);
                 if (alterado)
                 {
                     HeaderFast.PrecosAlteradosTransmitir++;
                     HeaderFast.QtdCharFramePrecosAlterados = Marshal.SizeOf(precoFrame);
 
-                    dcv.QTD_DADOS_ALTERADOS++;
+                    _controleTransmissao.QTD_DADOS_ALTERADOS++;
                 }
 
                 frames.Add(frame);
@@ -731,7 +732,7 @@ namespace Alnolor.MGV7.Comunicacao.RedeFast
         /// Recupera a lista de itens a serem excluídos da balança
         /// </summary>
         /// <returns></returns>
-        private unsafe List<Byte[]> djm()
+        private unsafe List<Byte[]> MontaBufferExclusaoItensPrix()
         {
             var frames = new List<Byte[]>();
 
@@ -748,19 +749,19 @@ namespace Alnolor.MGV7.Comunicacao.RedeFast
                 exclusao = (RedeFastExcluirItemTO)exclusaoObj;
 
                 var pluBytes = Metodos.ConvertStringToByteList(itemExcluido.Codigo.Trim().PadLeft(6, '0'));
-                ConversorFast.Converter(&exclusao.pluRedeFast.Valor, pluBytes, 6);
+                ScaleUtilities.CopyBytes(&exclusao.pluRedeFast.Valor, pluBytes, 6);
                 
                 var frame = Metodos.StructureToByteArray(exclusao);                
 
                 // Every excluded item is returned as a frame, but only changed ones add to
                 // ItensExcluir and to the change total.
-                bool alterado = djh(frame, false, 0);
+                bool alterado = AdicionaDados(frame, false, 0);
                 if (alterado)
                 {
                     HeaderFast.ItensExcluir++;
 
                     HeaderFast.QtdCharFrameExclusaoItem = Marshal.SizeOf(exclusao);
-                    dcv.QTD_DADOS_ALTERADOS++;
+                    _controleTransmissao.QTD_DADOS_ALTERADOS++;
                 }
 
                 frames.Add(frame);
@@ -772,12 +773,12 @@ namespace Alnolor.MGV7.Comunicacao.RedeFast
         /// <summary>
         /// Recupera os itens a serem comunicados para balança
         /// </summary>
-        private void dji(OpcoesComunicacaoEnum opcao)
+        private void PreencheItensEstruturaDados(OpcoesComunicacaoEnum opcao)
         {
             if (!dcz)   //Só precisa solicitar se ainda não obteve as informações
             {
                 // Runs before the lists are cleared and the request is made.
-                epz();
+                PreparaControleTransmissao();
 
                 //Garantir que Memórias estão limpas
                 ItensBalanca = null;
@@ -804,7 +805,7 @@ namespace Alnolor.MGV7.Comunicacao.RedeFast
                     // The full-transmission flag changes only on a successful reply. It decides
                     // which header counter each changed item adds to.
                     if (dcz)
-                        dcv.PREPARAR_TX_ITEM_COMPLETO = (pedido.OpcaoComunicacao == OpcoesComunicacaoEnum.TransmitirItensCompleto);
+                        _controleTransmissao.PREPARAR_TX_ITEM_COMPLETO = (pedido.OpcaoComunicacao == OpcoesComunicacaoEnum.TransmitirItensCompleto);
                 }
             }
         }

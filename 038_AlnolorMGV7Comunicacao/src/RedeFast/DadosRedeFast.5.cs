@@ -1,4 +1,5 @@
 using System;
+using PRIRALIX.MGV.Comunicacao.DesktopService;
 using System.Collections.Generic;
 using System.Linq;
 using System.Text;
@@ -38,9 +39,9 @@ namespace Alnolor.MGV7.Comunicacao.RedeFast
             if (ComunicacaoViaArquivo)
             {
                 var registrosEstruturaDadosAEnviar = 0;
-                if (ItensBalanca != null && dhk != null)
+                if (ItensBalanca != null && _onPedidoExportacao != null)
                 {
-                    dhk.Invoke(this, new DadosExportacao(EntidadeExportacaoEnum.Itens,
+                    _onPedidoExportacao.Invoke(this, new DadosExportacao(EntidadeExportacaoEnum.Itens,
                                 ItensBalanca, PastaParaSalvarArquivosFTP,
                             opcaoComunicacao == OpcoesComunicacaoEnum.Completa
                                 ? DadosExportacao.TipoExportacaoEnum.Completa : DadosExportacao.TipoExportacaoEnum.Alterados, NCargaBalanca));
@@ -66,7 +67,7 @@ namespace Alnolor.MGV7.Comunicacao.RedeFast
 
                 if (registrosEstruturaDadosAEnviar > 0)
                 { 
-                    dhl.Invoke(this, new DadosExportacao(EntidadeExportacaoEnum.Itens,
+                    _onPedidoExportacaoNCarga.Invoke(this, new DadosExportacao(EntidadeExportacaoEnum.Itens,
                                 ItensBalanca, PastaParaSalvarArquivosFTP,
                             DadosExportacao.TipoExportacaoEnum.Alterados, NCargaBalanca));
                 }
@@ -83,7 +84,7 @@ namespace Alnolor.MGV7.Comunicacao.RedeFast
             if (dcz)
             {
                 // A full item load asks the scale to clear its items first.
-                if (dcv.PREPARAR_TX_ITEM_COMPLETO)
+                if (_controleTransmissao.PREPARAR_TX_ITEM_COMPLETO)
                     HeaderFast.LimparItens = true;
 
                 // Exactly one item layout is used, checked in the order H7, 20000, Flex, then Prix
@@ -108,7 +109,7 @@ namespace Alnolor.MGV7.Comunicacao.RedeFast
                 if (bufferFast.Count > 0)
                 {
                     if (EnviaNumeroCargaNoUltimoPacote)
-                        dcr = NCargaBalanca;
+                        _NCarga = NCargaBalanca;
                     else
                     {
                         HeaderFast.NCarga = NCargaBalanca;
@@ -116,7 +117,7 @@ namespace Alnolor.MGV7.Comunicacao.RedeFast
                     }
 
                     // This marks that the load number must be transmitted with this batch.
-                    dcv.TX_NCARGA = true;
+                    _controleTransmissao.TX_NCARGA = true;
                 }
             }
 
@@ -136,10 +137,10 @@ namespace Alnolor.MGV7.Comunicacao.RedeFast
 
             if (ComunicacaoViaArquivo)
             {
-                if (ItensExcluidosBalanca != null && dhk != null)
+                if (ItensExcluidosBalanca != null && _onPedidoExportacao != null)
                 {
 
-                    dhk.Invoke(this, new DadosExportacao(EntidadeExportacaoEnum.Itens,
+                    _onPedidoExportacao.Invoke(this, new DadosExportacao(EntidadeExportacaoEnum.Itens,
                                 ItensExcluidosBalanca, PastaParaSalvarArquivosFTP,
                             DadosExportacao.TipoExportacaoEnum.Excluidos, 0));
                 }
@@ -222,7 +223,7 @@ namespace Alnolor.MGV7.Comunicacao.RedeFast
                 }
 
                 var t = Metodos.ConvertStringToByteList(info.Codigo.Trim().PadLeft(6, '0'));
-                Soma.Funcao52997Ad9e67103bdd3411234f0fe1c5(ref informacoesExtrasFlex.bqq.bqu, t, 6);
+                ScaleUtilities.CopyBytes(ref informacoesExtrasFlex.bqq.bqu, t, 6);
                 size += 6;
 
                 // The line count is capped by LimiteLinhasIE, so the text field never grows past
@@ -236,9 +237,9 @@ namespace Alnolor.MGV7.Comunicacao.RedeFast
 
 
 
-                var informacaoExtraLinhas = Metodos.ConvertStringToByteList(string.Format(Strings.ep(1150038921), numeroLinhas));
+                var informacaoExtraLinhas = Metodos.ConvertStringToByteList(string.Format(TextosProtegidos.Obter(1150038921), numeroLinhas));
 
-                Soma.Funcao52997Ad9e67103bdd3411234f0fe1c5(ref informacoesExtrasFlex.bqp.bqt, informacaoExtraLinhas, informacaoExtraLinhas.Length);
+                ScaleUtilities.CopyBytes(ref informacoesExtrasFlex.bqp.bqt, informacaoExtraLinhas, informacaoExtraLinhas.Length);
                 size += informacaoExtraLinhas.Length;
 
                 // Each information line takes 56 bytes, so the text field is sized from the line
@@ -251,7 +252,7 @@ namespace Alnolor.MGV7.Comunicacao.RedeFast
                 if (informacaoExtraDescricao.Length != tamanhoTextoInforExtra)
                     Array.Resize(ref informacaoExtraDescricao, tamanhoTextoInforExtra);
 
-                Soma.Funcao52997Ad9e67103bdd3411234f0fe1c5(ref informacoesExtrasFlex.bqr.bqs, informacaoExtraDescricao, tamanhoTextoInforExtra);
+                ScaleUtilities.CopyBytes(ref informacoesExtrasFlex.bqr.bqs, informacaoExtraDescricao, tamanhoTextoInforExtra);
                 size += tamanhoTextoInforExtra;
 
                 temp = Metodos.StructureToByteArray(informacoesExtrasFlex);
@@ -264,14 +265,14 @@ namespace Alnolor.MGV7.Comunicacao.RedeFast
                 // Only frames accepted by the queue are counted. A full load adds to
                 // InforExtrasTransmitir; otherwise the frame counts as altered, and the
                 // altered-data total is raised as well.
-                if (AdicionarBufferAFilaDadosAEnviar(temp))
+                if (AdicionaDados(temp))
                 {
-                    if (dcv.PREPARAR_TX_IE_COMPLETA)
+                    if (_controleTransmissao.PREPARAR_TX_IE_COMPLETA)
                         HeaderFast.InforExtrasTransmitir++;
                     else
                     {
                         HeaderFast.InforExtrasAlteradasTransmitir++;
-                        dcv.QTD_DADOS_ALTERADOS++;
+                        _controleTransmissao.QTD_DADOS_ALTERADOS++;
                     }
 
                     HeaderFast.QtdCharFrameInforExtra = 56;
@@ -298,7 +299,7 @@ namespace Alnolor.MGV7.Comunicacao.RedeFast
             // lists it filled.
             if (!dda)
             {
-                BuscarParametrosBalanca();
+                PreparaControleTransmissao();
                 // The lists are cleared before the handler runs, so a handler that sets nothing
                 // leaves them null and the flag stays false.
                 InformacoesExtrasBalanca = null;
@@ -321,9 +322,9 @@ namespace Alnolor.MGV7.Comunicacao.RedeFast
                         // A full load is taken from the option the handler left in the request,
                         // which can differ from the one passed in.
                         if (pedido.OpcaoComunicacao == OpcoesComunicacaoEnum.Completa)
-                            dcv.PREPARAR_TX_IE_COMPLETA = true;
+                            _controleTransmissao.PREPARAR_TX_IE_COMPLETA = true;
                         else
-                            dcv.PREPARAR_TX_IE_COMPLETA = false;
+                            _controleTransmissao.PREPARAR_TX_IE_COMPLETA = false;
                     }
 
                 }
@@ -351,15 +352,15 @@ namespace Alnolor.MGV7.Comunicacao.RedeFast
                 } //transforma bytearray na estrutura
 
                 var codigo = Metodos.ConvertStringToByteList(informacoesExtra.Codigo.Trim().PadLeft(6, '0'));
-                Soma.Funcao52997Ad9e67103bdd3411234f0fe1c5(ref informacoesExtrasBin.apq.apu, codigo, 6);
+                ScaleUtilities.CopyBytes(ref informacoesExtrasBin.apq.apu, codigo, 6);
                 size += 6;
 
                 // This variant has no extra 5-line bound; only LimiteLinhasIE caps the count.
                 var numeroLinhas = Math.Min(informacoesExtra.NumeroLinhas, LimiteLinhasIE);
 
                 // campo que identifca o número de linhas de inforção extra
-                var informacaoExtraLinhas = Metodos.ConvertStringToByteList(string.Format(Strings.ep(1150058215), numeroLinhas));
-                Soma.Funcao52997Ad9e67103bdd3411234f0fe1c5(ref informacoesExtrasBin.app.apt, informacaoExtraLinhas, informacaoExtraLinhas.Length);
+                var informacaoExtraLinhas = Metodos.ConvertStringToByteList(string.Format(TextosProtegidos.Obter(1150058215), numeroLinhas));
+                ScaleUtilities.CopyBytes(ref informacoesExtrasBin.app.apt, informacaoExtraLinhas, informacaoExtraLinhas.Length);
                 size += informacaoExtraLinhas.Length;
 
                 var tamanhoTextoInforExtra = numeroLinhas * 56;
@@ -368,7 +369,7 @@ namespace Alnolor.MGV7.Comunicacao.RedeFast
                 if (informacaoExtraDescricao.Length != tamanhoTextoInforExtra)
                     Array.Resize(ref informacaoExtraDescricao, tamanhoTextoInforExtra);
 
-                Soma.Funcao52997Ad9e67103bdd3411234f0fe1c5(ref informacoesExtrasBin.apr.aps, informacaoExtraDescricao, tamanhoTextoInforExtra);
+                ScaleUtilities.CopyBytes(ref informacoesExtrasBin.apr.aps, informacaoExtraDescricao, tamanhoTextoInforExtra);
                 size += tamanhoTextoInforExtra;
 
                 byte[] buffer = Metodos.StructureToByteArray(informacoesExtrasBin); //transforma a estrutura em array de bytes
@@ -376,14 +377,14 @@ namespace Alnolor.MGV7.Comunicacao.RedeFast
                 // numeroLinhas * 56 bytes of text, so the field order in the structure matters.
                 Array.Resize(ref buffer, size);
 
-                if (AdicionarBufferAFilaDadosAEnviar(buffer))
+                if (AdicionaDados(buffer))
                 {
-                    if (dcv.PREPARAR_TX_IE_COMPLETA)
+                    if (_controleTransmissao.PREPARAR_TX_IE_COMPLETA)
                         HeaderFast.InforExtrasTransmitir++;
                     else
                     {
                         HeaderFast.InforExtrasAlteradasTransmitir++;
-                        dcv.QTD_DADOS_ALTERADOS++;
+                        _controleTransmissao.QTD_DADOS_ALTERADOS++;
                     }
                     HeaderFast.QtdCharFrameInforExtra = 56;
                 }
@@ -405,7 +406,7 @@ namespace Alnolor.MGV7.Comunicacao.RedeFast
             // returned instead of a list. Callers must expect null here.
             if (ComunicacaoViaArquivo)
             {
-                if (InformacoesExtrasBalanca != null && dhk != null)
+                if (InformacoesExtrasBalanca != null && _onPedidoExportacao != null)
                 {
                     DadosExportacao dados = null;
                     // The export type follows the requested option: Completa maps to a full
@@ -421,7 +422,7 @@ namespace Alnolor.MGV7.Comunicacao.RedeFast
                                 InformacoesExtrasBalanca, PastaParaSalvarArquivosFTP,
                             DadosExportacao.TipoExportacaoEnum.Alterados, 0);
 
-                    dhk.Invoke(this, dados);
+                    _onPedidoExportacao.Invoke(this, dados);
                 }
                 return null;
             }
@@ -430,7 +431,7 @@ namespace Alnolor.MGV7.Comunicacao.RedeFast
 
             // On a full load the header asks the scale to clear its stored information texts
             // before the new ones are applied.
-            if (dcv.PREPARAR_TX_IE_COMPLETA)
+            if (_controleTransmissao.PREPARAR_TX_IE_COMPLETA)
                 HeaderFast.LimparInformacaoExtra = true;
 
             if (InformacoesExtrasBalanca != null && InformacoesExtrasBalanca.Count > 0)
@@ -470,17 +471,17 @@ namespace Alnolor.MGV7.Comunicacao.RedeFast
                 }
 
                 var excluir = Metodos.ConvertStringToByteList(info.Codigo.Trim().PadLeft(6, '0'));
-                Soma.Funcao52997Ad9e67103bdd3411234f0fe1c5(ref excluirInforextra.ajv.ajw, excluir, 6);
+                ScaleUtilities.CopyBytes(ref excluirInforextra.ajv.ajw, excluir, 6);
 
                 temp = Metodos.StructureToByteArray(excluirInforextra);
 
                 // Header counters only advance for frames that AdicionarBufferAFilaDadosAEnviar
                 // accepted. The frame is still added to the returned list either way.
-                if (AdicionarBufferAFilaDadosAEnviar(temp))
+                if (AdicionaDados(temp))
                 {
                     HeaderFast.InforExtrasExcluir++;
                     HeaderFast.QtdCharFrameExclusaoInforExtra = Marshal.SizeOf(excluirInforextra);
-                    dcv.QTD_DADOS_ALTERADOS++;
+                    _controleTransmissao.QTD_DADOS_ALTERADOS++;
                 }
 
                 bufferFast.Add(temp);
@@ -501,13 +502,13 @@ namespace Alnolor.MGV7.Comunicacao.RedeFast
 
             if (ComunicacaoViaArquivo)
             {
-                if (InformacoesExtrasExcluidasBalanca != null && dhk != null)
+                if (InformacoesExtrasExcluidasBalanca != null && _onPedidoExportacao != null)
                 {
                     var dados = new DadosExportacao(EntidadeExportacaoEnum.InformacoesExtras,
                                         InformacoesExtrasExcluidasBalanca, PastaParaSalvarArquivosFTP,
                                     DadosExportacao.TipoExportacaoEnum.Excluidos, 0);
 
-                    dhk.Invoke(this, dados);
+                    _onPedidoExportacao.Invoke(this, dados);
                 }
                 return null;
             }
@@ -583,63 +584,63 @@ namespace Alnolor.MGV7.Comunicacao.RedeFast
                     }
 
                     var codigo = Metodos.ConvertStringToByteList(informacaoNutricional.Codigo.Trim().PadLeft(6, '0'));
-                    Soma.Funcao52997Ad9e67103bdd3411234f0fe1c5(ref informacoesNutricionaisPrix.alz.amz, codigo, 6);
+                    ScaleUtilities.CopyBytes(ref informacoesNutricionaisPrix.alz.amz, codigo, 6);
                     // Only the first character of the portion unit's name follows the quantity. An
                     // empty unit name would throw here, and the catch below would then skip only
                     // this item.
-                    var qtdPorcao = Metodos.ConvertStringToByteList(string.Format(Strings.ep(1150054605), informacaoNutricional.QtdPorcao) + informacaoNutricional.UnidadePorcao.ToString()[0]);
-                    Soma.Funcao52997Ad9e67103bdd3411234f0fe1c5(ref informacoesNutricionaisPrix.ama.anb, qtdPorcao, qtdPorcao.Length);
-                    var medidaCaseira = Metodos.ConvertStringToByteList(string.Format(Strings.ep(1150038921), informacaoNutricional.MedidaCaseira));
-                    Soma.Funcao52997Ad9e67103bdd3411234f0fe1c5(ref informacoesNutricionaisPrix.amb.amx, medidaCaseira, medidaCaseira.Length);
-                    informacoesNutricionaisPrix.amc = Soma.Funcao779Fd72f0dfe8ab438b6ca33735f5ade(informacaoNutricional.FracaoMedidaCaseira);
-                    informacoesNutricionaisPrix.amd = Soma.Funcao5F743eaf7f31061b26c97050baad5ebe(informacaoNutricional.DescricaoMedidaCaseira);
-                    var valorEnergetico = Metodos.ConvertStringToByteList(string.Format(Strings.ep(1150034279), informacaoNutricional.ValorEnergetico));
-                    Soma.Funcao52997Ad9e67103bdd3411234f0fe1c5(ref informacoesNutricionaisPrix.ame.amw, valorEnergetico, valorEnergetico.Length);
-                    var valorEnergeticokJ = Metodos.ConvertStringToByteList(string.Format(Strings.ep(1150034279), informacaoNutricional.ValorEnergeticokJ));
-                    Soma.Funcao52997Ad9e67103bdd3411234f0fe1c5(ref informacoesNutricionaisPrix.amf.anf, valorEnergeticokJ, valorEnergeticokJ.Length);
-                    var valorEnergeticoVD = Metodos.ConvertStringToByteList(string.Format(Strings.ep(1150054605), informacaoNutricional.ValorEnergeticoVD));
-                    Soma.Funcao52997Ad9e67103bdd3411234f0fe1c5(ref informacoesNutricionaisPrix.amg.amy, valorEnergeticoVD, valorEnergeticoVD.Length);
+                    var qtdPorcao = Metodos.ConvertStringToByteList(string.Format(TextosProtegidos.Obter(1150054605), informacaoNutricional.QtdPorcao) + informacaoNutricional.UnidadePorcao.ToString()[0]);
+                    ScaleUtilities.CopyBytes(ref informacoesNutricionaisPrix.ama.anb, qtdPorcao, qtdPorcao.Length);
+                    var medidaCaseira = Metodos.ConvertStringToByteList(string.Format(TextosProtegidos.Obter(1150038921), informacaoNutricional.MedidaCaseira));
+                    ScaleUtilities.CopyBytes(ref informacoesNutricionaisPrix.amb.amx, medidaCaseira, medidaCaseira.Length);
+                    informacoesNutricionaisPrix.amc = ScaleUtilities.ToDigitByte(informacaoNutricional.FracaoMedidaCaseira);
+                    informacoesNutricionaisPrix.amd = ScaleUtilities.ToDigitByte(informacaoNutricional.DescricaoMedidaCaseira);
+                    var valorEnergetico = Metodos.ConvertStringToByteList(string.Format(TextosProtegidos.Obter(1150034279), informacaoNutricional.ValorEnergetico));
+                    ScaleUtilities.CopyBytes(ref informacoesNutricionaisPrix.ame.amw, valorEnergetico, valorEnergetico.Length);
+                    var valorEnergeticokJ = Metodos.ConvertStringToByteList(string.Format(TextosProtegidos.Obter(1150034279), informacaoNutricional.ValorEnergeticokJ));
+                    ScaleUtilities.CopyBytes(ref informacoesNutricionaisPrix.amf.anf, valorEnergeticokJ, valorEnergeticokJ.Length);
+                    var valorEnergeticoVD = Metodos.ConvertStringToByteList(string.Format(TextosProtegidos.Obter(1150054605), informacaoNutricional.ValorEnergeticoVD));
+                    ScaleUtilities.CopyBytes(ref informacoesNutricionaisPrix.amg.amy, valorEnergeticoVD, valorEnergeticoVD.Length);
                     // Grams are sent as integers in tenths, truncated toward zero. For example,
                     // 12.37 becomes 123.7, which is sent as 123, and -0.05 becomes 0.
-                    var carboidrato = Metodos.ConvertStringToByteList(string.Format(Strings.ep(1150034279), (int)decimal.Truncate((decimal)(informacaoNutricional.Carboidrato * 10))));
-                    Soma.Funcao52997Ad9e67103bdd3411234f0fe1c5(ref informacoesNutricionaisPrix.amh.anl, carboidrato, carboidrato.Length);
-                    var carboidratoVD = Metodos.ConvertStringToByteList(string.Format(Strings.ep(1150054605), informacaoNutricional.CarboidratoVD));
-                    Soma.Funcao52997Ad9e67103bdd3411234f0fe1c5(ref informacoesNutricionaisPrix.ami.anm, carboidratoVD, carboidratoVD.Length);
-                    var proteina = Metodos.ConvertStringToByteList(string.Format(Strings.ep(1150054605), (int)decimal.Truncate((decimal)(informacaoNutricional.Proteina * 10))));
-                    Soma.Funcao52997Ad9e67103bdd3411234f0fe1c5(ref informacoesNutricionaisPrix.amj.ann, proteina, proteina.Length);
-                    var proteinaVD = Metodos.ConvertStringToByteList(string.Format(Strings.ep(1150054605), informacaoNutricional.ProteinaVD));
-                    Soma.Funcao52997Ad9e67103bdd3411234f0fe1c5(ref informacoesNutricionaisPrix.amk.ane, proteinaVD, proteinaVD.Length);
-                    var gorduraTotal = Metodos.ConvertStringToByteList(string.Format(Strings.ep(1150054605), (int)decimal.Truncate((decimal)(informacaoNutricional.GorduraTotal * 10))));
-                    Soma.Funcao52997Ad9e67103bdd3411234f0fe1c5(ref informacoesNutricionaisPrix.aml.anc, gorduraTotal, gorduraTotal.Length);
-                    var gorduraTotalVD = Metodos.ConvertStringToByteList(string.Format(Strings.ep(1150054605), informacaoNutricional.GorduraTotalVD));
-                    Soma.Funcao52997Ad9e67103bdd3411234f0fe1c5(ref informacoesNutricionaisPrix.amm.amv, gorduraTotalVD, gorduraTotalVD.Length);
-                    var gorduraSaturada = Metodos.ConvertStringToByteList(string.Format(Strings.ep(1150054605), (int)decimal.Truncate((decimal)(informacaoNutricional.GorduraSaturada * 10))));
-                    Soma.Funcao52997Ad9e67103bdd3411234f0fe1c5(ref informacoesNutricionaisPrix.amn.amu, gorduraSaturada, gorduraSaturada.Length);
-                    var gorduraSaturadaVD = Metodos.ConvertStringToByteList(string.Format(Strings.ep(1150054605), informacaoNutricional.GorduraSaturadaVD));
-                    Soma.Funcao52997Ad9e67103bdd3411234f0fe1c5(ref informacoesNutricionaisPrix.amo.anh, gorduraSaturadaVD, gorduraSaturadaVD.Length);
-                    var gorduraTrans = Metodos.ConvertStringToByteList(string.Format(Strings.ep(1150054605), (int)decimal.Truncate((decimal)(informacaoNutricional.GorduraTrans * 10))));
-                    Soma.Funcao52997Ad9e67103bdd3411234f0fe1c5(ref informacoesNutricionaisPrix.amp.anj, gorduraTrans, gorduraTrans.Length);
-                    var fibraAlimentar = Metodos.ConvertStringToByteList(string.Format(Strings.ep(1150054605), (int)decimal.Truncate((decimal)(informacaoNutricional.FibraAlimentar * 10))));
-                    Soma.Funcao52997Ad9e67103bdd3411234f0fe1c5(ref informacoesNutricionaisPrix.amq.ang, fibraAlimentar, fibraAlimentar.Length);
-                    var fibraAlimentarVD = Metodos.ConvertStringToByteList(string.Format(Strings.ep(1150054605), informacaoNutricional.FibraAlimentarVD));
-                    Soma.Funcao52997Ad9e67103bdd3411234f0fe1c5(ref informacoesNutricionaisPrix.amr.ana, fibraAlimentarVD, fibraAlimentarVD.Length);
+                    var carboidrato = Metodos.ConvertStringToByteList(string.Format(TextosProtegidos.Obter(1150034279), (int)decimal.Truncate((decimal)(informacaoNutricional.Carboidrato * 10))));
+                    ScaleUtilities.CopyBytes(ref informacoesNutricionaisPrix.amh.anl, carboidrato, carboidrato.Length);
+                    var carboidratoVD = Metodos.ConvertStringToByteList(string.Format(TextosProtegidos.Obter(1150054605), informacaoNutricional.CarboidratoVD));
+                    ScaleUtilities.CopyBytes(ref informacoesNutricionaisPrix.ami.anm, carboidratoVD, carboidratoVD.Length);
+                    var proteina = Metodos.ConvertStringToByteList(string.Format(TextosProtegidos.Obter(1150054605), (int)decimal.Truncate((decimal)(informacaoNutricional.Proteina * 10))));
+                    ScaleUtilities.CopyBytes(ref informacoesNutricionaisPrix.amj.ann, proteina, proteina.Length);
+                    var proteinaVD = Metodos.ConvertStringToByteList(string.Format(TextosProtegidos.Obter(1150054605), informacaoNutricional.ProteinaVD));
+                    ScaleUtilities.CopyBytes(ref informacoesNutricionaisPrix.amk.ane, proteinaVD, proteinaVD.Length);
+                    var gorduraTotal = Metodos.ConvertStringToByteList(string.Format(TextosProtegidos.Obter(1150054605), (int)decimal.Truncate((decimal)(informacaoNutricional.GorduraTotal * 10))));
+                    ScaleUtilities.CopyBytes(ref informacoesNutricionaisPrix.aml.anc, gorduraTotal, gorduraTotal.Length);
+                    var gorduraTotalVD = Metodos.ConvertStringToByteList(string.Format(TextosProtegidos.Obter(1150054605), informacaoNutricional.GorduraTotalVD));
+                    ScaleUtilities.CopyBytes(ref informacoesNutricionaisPrix.amm.amv, gorduraTotalVD, gorduraTotalVD.Length);
+                    var gorduraSaturada = Metodos.ConvertStringToByteList(string.Format(TextosProtegidos.Obter(1150054605), (int)decimal.Truncate((decimal)(informacaoNutricional.GorduraSaturada * 10))));
+                    ScaleUtilities.CopyBytes(ref informacoesNutricionaisPrix.amn.amu, gorduraSaturada, gorduraSaturada.Length);
+                    var gorduraSaturadaVD = Metodos.ConvertStringToByteList(string.Format(TextosProtegidos.Obter(1150054605), informacaoNutricional.GorduraSaturadaVD));
+                    ScaleUtilities.CopyBytes(ref informacoesNutricionaisPrix.amo.anh, gorduraSaturadaVD, gorduraSaturadaVD.Length);
+                    var gorduraTrans = Metodos.ConvertStringToByteList(string.Format(TextosProtegidos.Obter(1150054605), (int)decimal.Truncate((decimal)(informacaoNutricional.GorduraTrans * 10))));
+                    ScaleUtilities.CopyBytes(ref informacoesNutricionaisPrix.amp.anj, gorduraTrans, gorduraTrans.Length);
+                    var fibraAlimentar = Metodos.ConvertStringToByteList(string.Format(TextosProtegidos.Obter(1150054605), (int)decimal.Truncate((decimal)(informacaoNutricional.FibraAlimentar * 10))));
+                    ScaleUtilities.CopyBytes(ref informacoesNutricionaisPrix.amq.ang, fibraAlimentar, fibraAlimentar.Length);
+                    var fibraAlimentarVD = Metodos.ConvertStringToByteList(string.Format(TextosProtegidos.Obter(1150054605), informacaoNutricional.FibraAlimentarVD));
+                    ScaleUtilities.CopyBytes(ref informacoesNutricionaisPrix.amr.ana, fibraAlimentarVD, fibraAlimentarVD.Length);
                     // Sodium goes through the same tenths scaling as the other nutrients, but uses
                     // its own format string.
-                    var sodio = Metodos.ConvertStringToByteList(string.Format(Strings.ep(1150054619), (int)decimal.Truncate((decimal)(informacaoNutricional.Sodio * 10))));
-                    Soma.Funcao52997Ad9e67103bdd3411234f0fe1c5(ref informacoesNutricionaisPrix.ams.ani, sodio, sodio.Length);
-                    var sodioVD = Metodos.ConvertStringToByteList(string.Format(Strings.ep(1150054605), informacaoNutricional.SodioVD));
-                    Soma.Funcao52997Ad9e67103bdd3411234f0fe1c5(ref informacoesNutricionaisPrix.amt.ank, sodioVD, sodioVD.Length);
+                    var sodio = Metodos.ConvertStringToByteList(string.Format(TextosProtegidos.Obter(1150054619), (int)decimal.Truncate((decimal)(informacaoNutricional.Sodio * 10))));
+                    ScaleUtilities.CopyBytes(ref informacoesNutricionaisPrix.ams.ani, sodio, sodio.Length);
+                    var sodioVD = Metodos.ConvertStringToByteList(string.Format(TextosProtegidos.Obter(1150054605), informacaoNutricional.SodioVD));
+                    ScaleUtilities.CopyBytes(ref informacoesNutricionaisPrix.amt.ank, sodioVD, sodioVD.Length);
 
                     var buffer = Metodos.StructureToByteArray(informacoesNutricionaisPrix);
-                    if (AdicionarBufferAFilaDadosAEnviar(buffer))
+                    if (AdicionaDados(buffer))
                     {
 
-                        if (dcv.PREPARAR_TX_IN_COMPLETA)
+                        if (_controleTransmissao.PREPARAR_TX_IN_COMPLETA)
                             HeaderFast.InforNutricionaisTransmitir++;
                         else
                         {
                             HeaderFast.InforNutricionaisAlteradasTransmitir++;
-                            dcv.QTD_DADOS_ALTERADOS++;
+                            _controleTransmissao.QTD_DADOS_ALTERADOS++;
                         }
 
                         HeaderFast.QtdCharFrameInforNutricional = Marshal.SizeOf(informacoesNutricionaisPrix);

@@ -1,4 +1,5 @@
 using System;
+using PRIRALIX.MGV.Comunicacao.DesktopService;
 using System.Collections.Generic;
 using System.Runtime.InteropServices;
 using Alnolor.Componentes;
@@ -350,19 +351,19 @@ namespace Alnolor.MGV7.Comunicacao.RedeFast
                 byte[] destination1 = Metodos.StructureToByteArray((object) chileInformacoesBalanca);
                 // Only records that CompararBits accepts are counted for transmission. Every built
                 // frame is still added to the list, whatever the result.
-                if (this.CompararBits(destination1, false, 0))
+                if (this.AdicionaDados(destination1, false, 0))
                 {
                   // A full transmission counts the record toward the complete total. Otherwise, it
                   // counts toward both the changed-record total in the header and the global
                   // changed-data counter.
-                  if (this.dcv.PREPARAR_TX_IN_COMPLETA)
+                  if (this._controleTransmissao.PREPARAR_TX_IN_COMPLETA)
                   {
                     ++this.HeaderFast.InforNutricionaisTransmitir;
                   }
                   else
                   {
                     ++this.HeaderFast.InforNutricionaisAlteradasTransmitir;
-                    ++this.dcv.QTD_DADOS_ALTERADOS;
+                    ++this._controleTransmissao.QTD_DADOS_ALTERADOS;
                   }
 
                   // Repeats the size assignment made before the loop. The value is the same,
@@ -527,14 +528,14 @@ namespace Alnolor.MGV7.Comunicacao.RedeFast
           byte[] destination1 = Metodos.StructureToByteArray((object) chileInformacoesBalanca);
           // Same counting rule as in the Chilean builder. Full transmissions and changed records
           // go to separate totals, and the frame is added whether or not it is counted.
-          if (this.CompararBits(destination1, false, 0))
+          if (this.AdicionaDados(destination1, false, 0))
           {
-            if (this.dcv.PREPARAR_TX_IN_COMPLETA)
+            if (this._controleTransmissao.PREPARAR_TX_IN_COMPLETA)
               ++this.HeaderFast.InforNutricionaisTransmitir;
             else
             {
               ++this.HeaderFast.InforNutricionaisAlteradasTransmitir;
-              ++this.dcv.QTD_DADOS_ALTERADOS;
+              ++this._controleTransmissao.QTD_DADOS_ALTERADOS;
             }
                      
             this.HeaderFast.QtdCharFrameInforNutricional = Marshal.SizeOf((object) chileInformacoesBalanca);

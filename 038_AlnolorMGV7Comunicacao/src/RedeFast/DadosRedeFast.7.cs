@@ -2,18 +2,6 @@ namespace Alnolor.MGV7.Comunicacao.RedeFast
 {
     public partial class DadosRedeFast
     {
-        public System.Collections.Generic.List<Alnolor.MGV7.Comuns.TOs.AbstractTO> FornecedoresBalanca
-        {
-            get { return dig; }
-            set { dig = value; }
-        }
-
-        public System.Collections.Generic.List<Alnolor.MGV7.Comuns.TOs.AbstractTO> FornecedoresExcluidosBalanca
-        {
-            get { return dih; }
-            set { dih = value; }
-        }
-
         /// <summary>
         /// Builds one fixed-size frame per product for the RDC429 layout. A product is skipped when
         /// RDC429 is missing or QtdPorcao is zero or less. Any exception for one product is logged
@@ -203,12 +191,12 @@ namespace Alnolor.MGV7.Comunicacao.RedeFast
                         array = Alnolor.Componentes.Metodos.StructureToByteArray(n);
                         // The header counters only move when this check returns true. The frame is
                         // added to the list either way.
-                        if (this.VerificaEnviaRegistroSeDuplicado(array, false, 0))
+                        if (this.AdicionaDados(array, false, 0))
                         {
                             // A full transmission counts into the total. Otherwise the frame
                             // counts as a changed record and also raises the global changed-data
                             // count.
-                            if (this.dcv.PREPARAR_TX_IN_COMPLETA)
+                            if (this._controleTransmissao.PREPARAR_TX_IN_COMPLETA)
                             {
                                 HeaderRedeFast headerFast = this.HeaderFast;
                                 num2 = headerFast.InforNutricionaisTransmitir;
@@ -219,7 +207,7 @@ namespace Alnolor.MGV7.Comunicacao.RedeFast
                                 HeaderRedeFast headerFast2 = this.HeaderFast;
                                 num2 = headerFast2.InforNutricionaisAlteradasTransmitir;
                                 headerFast2.InforNutricionaisAlteradasTransmitir = num2 + 1;
-                                this.dcv.QTD_DADOS_ALTERADOS++;
+                                this._controleTransmissao.QTD_DADOS_ALTERADOS++;
                             }
                             this.HeaderFast.QtdCharFrameInforNutricional = System.Runtime.InteropServices.Marshal.SizeOf<Alnolor.Componentes.WinApi.Cs30.STR_INFORMACAO_NUTRICIONAL_RDC429>(n);
                         }
@@ -324,16 +312,16 @@ namespace Alnolor.MGV7.Comunicacao.RedeFast
                     array3 = Alnolor.Componentes.Metodos.StructureToByteArray(str_INFORMACAO_NUTRICIONAL_RESOLUCAO_333_);
                     // Counters only change when this check returns true. The frame is added
                     // regardless.
-                    if (this.VerificaEnviaRegistroSeDuplicado(array3, false, 0))
+                    if (this.AdicionaDados(array3, false, 0))
                     {
-                        if (this.dcv.PREPARAR_TX_IN_COMPLETA)
+                        if (this._controleTransmissao.PREPARAR_TX_IN_COMPLETA)
                         {
                             this.HeaderFast.InforNutricionaisTransmitir++;
                         }
                         else
                         {
                             this.HeaderFast.InforNutricionaisAlteradasTransmitir++;
-                            this.dcv.QTD_DADOS_ALTERADOS++;
+                            this._controleTransmissao.QTD_DADOS_ALTERADOS++;
                         }
                         this.HeaderFast.QtdCharFrameInforNutricional = System.Runtime.InteropServices.Marshal.SizeOf<Alnolor.Componentes.WinApi.Cs30.STR_INFORMACAO_NUTRICIONAL_RESOLUCAO_333_2011>(str_INFORMACAO_NUTRICIONAL_RESOLUCAO_333_);
                     }
@@ -360,8 +348,8 @@ namespace Alnolor.MGV7.Comunicacao.RedeFast
             {
                 // Both versions are normalised the same way before comparing them, so that the
                 // scale's version text and the required version are compared in one format.
-                string valor = Utilitarios.FormataVersao(Alnolor.Componentes.Metodos.DBNullAsString(this.ObjetoBalanca.InformacoesBalanca?.Versao), this.ObjetoBalanca.DadosFast.VersaoSoftwareFormatadaComPonto);
-                string valor2 = Utilitarios.FormataVersao(Alnolor.Componentes.Metodos.DBNullAsString(this.VersaoBalancaCompativelComIN_Colombia_RES_333_2011), this.ObjetoBalanca.DadosFast.VersaoSoftwareFormatadaComPonto);
+                string valor = FormatacaoVersao.FormataVersaoFirmware(Alnolor.Componentes.Metodos.DBNullAsString(this.ObjetoBalanca.InformacoesBalanca?.Versao), this.ObjetoBalanca.DadosFast.VersaoSoftwareFormatadaComPonto);
+                string valor2 = FormatacaoVersao.FormataVersaoFirmware(Alnolor.Componentes.Metodos.DBNullAsString(this.VersaoBalancaCompativelComIN_Colombia_RES_333_2011), this.ObjetoBalanca.DadosFast.VersaoSoftwareFormatadaComPonto);
                 // Colombian records are dropped entirely when the scale version is unknown, the
                 // feature is off, or the firmware is older than required. In that case the buffer
                 // comes back empty.
@@ -377,7 +365,7 @@ namespace Alnolor.MGV7.Comunicacao.RedeFast
             // Nothing is exported when either the data or the handler is null.
             if (this.ComunicacaoViaArquivo)
             {
-                if (this.InformacoesNutricionaisBalanca != null && this.dhk != null)
+                if (this.InformacoesNutricionaisBalanca != null && this._onPedidoExportacao != null)
                 {
                     Alnolor.MGV7.Comunicacao.Handlers.DadosExportacao dadosExportacao = null;
                     if (opcaoComunicacao == Alnolor.MGV7.Comuns.Enums.OpcoesComunicacaoEnum.Completo)
@@ -392,14 +380,14 @@ namespace Alnolor.MGV7.Comunicacao.RedeFast
                     // shares the generic one.
                     if(PadraoInformacaoNutricional == Alnolor.MGV7.Comuns.Enums.EnumPadraoInfoNutricional.Chile)
 						dadosExportacao.EntidadeExportacao = Alnolor.MGV7.Comuns.Enums.EntidadeExportacaoEnum.InformacaoNutricionalChile;
-                    this.dhk(this, dadosExportacao);
+                    this._onPedidoExportacao(this, dadosExportacao);
                 }
                 return null;
             }
             System.Collections.Generic.List<byte[]> list = new System.Collections.Generic.List<byte[]>();
             // A full transmission asks the scale to clear its stored nutrition data first, so
             // records not resent do not survive.
-            if (this.ddb && this.dcv.PREPARAR_TX_IN_COMPLETA)
+            if (this.ddb && this._controleTransmissao.PREPARAR_TX_IN_COMPLETA)
             {
                 this.HeaderFast.LimparInformacaoNutricional = true;
             }
@@ -524,11 +512,11 @@ namespace Alnolor.MGV7.Comunicacao.RedeFast
                 array3 = Alnolor.Componentes.Metodos.StructureToByteArray(str_EXCLUIR_INFORMACAO_NUTRICIONAL);
                 // Only frames that pass the check raise the delete and changed counters. The frame
                 // is added either way.
-                if (this.VerificaEnviaRegistroSeDuplicado(array3, false, 0))
+                if (this.AdicionaDados(array3, false, 0))
                 {
                     this.HeaderFast.InforNutricionaisExcluir++;
                     this.HeaderFast.QtdCharFrameExclusaoInforNutricional = System.Runtime.InteropServices.Marshal.SizeOf<Alnolor.Componentes.WinApi.Cs30.STR_EXCLUIR_INFORMACAO_NUTRICIONAL>(str_EXCLUIR_INFORMACAO_NUTRICIONAL);
-                    this.dcv.QTD_DADOS_ALTERADOS++;
+                    this._controleTransmissao.QTD_DADOS_ALTERADOS++;
                 }
                 list.Add(array3);
             }
@@ -560,7 +548,7 @@ namespace Alnolor.MGV7.Comunicacao.RedeFast
                         // The handler may change the option through the message. The
                         // full-versus-changed mode follows the option it returns, not the one
                         // requested.
-                        this.dcv.PREPARAR_TX_IN_COMPLETA = (pedidoMessage.OpcaoComunicacao == Alnolor.MGV7.Comuns.Enums.OpcoesComunicacaoEnum.Completo);
+                        this._controleTransmissao.PREPARAR_TX_IN_COMPLETA = (pedidoMessage.OpcaoComunicacao == Alnolor.MGV7.Comuns.Enums.OpcoesComunicacaoEnum.Completo);
                     }
                 }
             }
@@ -577,12 +565,12 @@ namespace Alnolor.MGV7.Comunicacao.RedeFast
             this.SolicitaDadosInformacaoNutricional(opcaoComunicacao);
             if (this.ComunicacaoViaArquivo)
             {
-                if (this.InformacoesNutricionaisExcluidasBalanca != null && this.dhk != null)
+                if (this.InformacoesNutricionaisExcluidasBalanca != null && this._onPedidoExportacao != null)
                 {
                     // Deletions are exported under the generic nutrition entity even for the
                     // Chilean rule.
                     Alnolor.MGV7.Comunicacao.Handlers.DadosExportacao dadosExportacao = new Alnolor.MGV7.Comunicacao.Handlers.DadosExportacao(Alnolor.MGV7.Comuns.Enums.EntidadeExportacaoEnum.InformacaoNutricional, this.InformacoesNutricionaisExcluidasBalanca, this.PastaParaSalvarArquivosFTP, Alnolor.MGV7.Comunicacao.Handlers.DadosExportacao.TipoExportacaoEnum.Excluidos, Alnolor.MGV7.Comuns.Enums.EnumCodigoTabelaInformacaoNutricional.NaoDefinido);
-                    this.dhk(this, dadosExportacao);
+                    this._onPedidoExportacao(this, dadosExportacao);
                 }
                 return null;
             }

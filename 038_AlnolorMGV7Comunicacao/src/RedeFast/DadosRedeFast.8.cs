@@ -1,4 +1,5 @@
 using System;
+using PRIRALIX.MGV.Comunicacao.DesktopService;
 using System.Collections.Generic;
 using System.Threading;
 using System.Runtime.InteropServices;
@@ -18,6 +19,18 @@ namespace Alnolor.MGV7.Comunicacao.RedeFast
         #region Propriedades
 
         #region Entidades Balança
+
+        public System.Collections.Generic.List<Alnolor.MGV7.Comuns.TOs.AbstractTO> FornecedoresBalanca
+        {
+            get { return dig; }
+            set { dig = value; }
+        }
+
+        public System.Collections.Generic.List<Alnolor.MGV7.Comuns.TOs.AbstractTO> FornecedoresExcluidosBalanca
+        {
+            get { return dih; }
+            set { dih = value; }
+        }
 
         #region Taras
 
@@ -211,12 +224,12 @@ namespace Alnolor.MGV7.Comunicacao.RedeFast
                 {
                     num2 = 3;
                 }
-                byte[] array3 = Metodos.ConvertStringToByteList(string.Format(Traducao.Traduzir((Enum)TraducoesLabelComunicacao.NumeroLinhasDaMensagem), num2));
+                byte[] array3 = Metodos.ConvertStringToByteList(string.Format(TextosProtegidos.Obter(1150038921), num2));
                 Marshal.Copy(array3, 0, (IntPtr)(&val.ans.anw), array3.Length);
                 num += array3.Length;
                 // Each line occupies 56 bytes, so 3 lines reserve 168 bytes of text.
                 int num3 = num2 * 56;
-                byte[] array4 = Metodos.ConvertStringToByteList(Funcoes.RemoverAcentos(((EntidadeComLinhasAbstractTO)fornecedorBalanca).Dados, TipoRemocaoAcentuacao));
+                byte[] array4 = Metodos.ConvertStringToByteList(Funcoes.RemoverAcentos(fornecedorBalanca.Dados, TipoRemocaoAcentuacao));
                 // Array.Resize truncates longer text and pads shorter text with zero bytes, not
                 // spaces, so exactly num3 bytes are copied into the structure.
                 if (array4.Length != num3)
@@ -231,19 +244,19 @@ namespace Alnolor.MGV7.Comunicacao.RedeFast
                 Array.Resize(ref source, num);
                 // Only frames accepted by djh are counted in the header, but every frame is still
                 // added to the returned list.
-                if (djh(source, false, 0))
+                if (AdicionaDados(source, false, 0))
                 {
                     // A full transmission counts toward the total supplier count. A changes-only
                     // transmission counts as altered and also raises the global altered-data
                     // counter.
-                    if (this.dcv.PREPARAR_TX_FORN_COMPLETO)
+                    if (this._controleTransmissao.PREPARAR_TX_FORN_COMPLETO)
                     {
                         this.HeaderFast.FornecedoresTransmitir++;
                     }
                     else
                     {
                         this.HeaderFast.FornecedoresAlteradosTransmitir++;
-                        this.dcv.QTD_DADOS_ALTERADOS++;
+                        this._controleTransmissao.QTD_DADOS_ALTERADOS++;
                     }
                     this.HeaderFast.QtdCharFrameFornecedores = 56;
                 }
@@ -281,12 +294,12 @@ namespace Alnolor.MGV7.Comunicacao.RedeFast
                 {
                     num2 = 5;
                 }
-                byte[] array3 = Metodos.ConvertStringToByteList(string.Format(Traducao.Traduzir((Enum)TraducoesLabelComunicacao.NumeroLinhasDaMensagem), num2));
+                byte[] array3 = Metodos.ConvertStringToByteList(string.Format(TextosProtegidos.Obter(1150058215), num2));
                 Marshal.Copy(array3, 0, (IntPtr)(&val.bls.blw), array3.Length);
                 num += array3.Length;
                 // Same 56 bytes per line; 5 lines reserve 280 bytes.
                 int num3 = num2 * 56;
-                byte[] array4 = Metodos.ConvertStringToByteList(Funcoes.RemoverAcentos(((EntidadeComLinhasAbstractTO)fornecedorBalanca).Dados, TipoRemocaoAcentuacao));
+                byte[] array4 = Metodos.ConvertStringToByteList(Funcoes.RemoverAcentos(fornecedorBalanca.Dados, TipoRemocaoAcentuacao));
                 if (array4.Length != num3)
                 {
                     Array.Resize(ref array4, num3);
@@ -295,16 +308,16 @@ namespace Alnolor.MGV7.Comunicacao.RedeFast
                 num += num3;
                 byte[] source = Metodos.StructureToByteArray((object)val);
                 Array.Resize(ref source, num);
-                if (djh(source, false, 0))
+                if (AdicionaDados(source, false, 0))
                 {
-                    if (dcv.PREPARAR_TX_FORN_COMPLETO)
+                    if (_controleTransmissao.PREPARAR_TX_FORN_COMPLETO)
                     {
                         HeaderFast.FornecedoresTransmitir++;
                     }
                     else
                     {
                         HeaderFast.FornecedoresAlteradosTransmitir++;
-                        this.dcv.QTD_DADOS_ALTERADOS++;
+                        this._controleTransmissao.QTD_DADOS_ALTERADOS++;
                     }
                     HeaderFast.QtdCharFrameFornecedores = 56;
                 }
@@ -324,7 +337,7 @@ namespace Alnolor.MGV7.Comunicacao.RedeFast
             if (ComunicacaoViaArquivo)
             {
                 //chama o evento de exportação - EXPORTAÇÃO COMPLETA E EXPORTAÇÃO ALTERADOS
-                if (FornecedoresBalanca != null && dhk != null)
+                if (FornecedoresBalanca != null && _onPedidoExportacao != null)
                 {
                     DadosExportacao dadosExportacao = null;
                     // The export type follows the option passed in here, not the full or
@@ -337,14 +350,14 @@ namespace Alnolor.MGV7.Comunicacao.RedeFast
                     {
                         dadosExportacao = new DadosExportacao(EntidadeExportacaoEnum.FornecedorRedeFast, FornecedoresBalanca, PastaParaSalvarArquivosFTP, DadosExportacao.TipoExportacaoEnum.Alterados);
                     }
-                    dhk.Invoke(this, dadosExportacao);
+                    _onPedidoExportacao.Invoke(this, dadosExportacao);
                 }
                 return null;
             }
             List<byte[]> list = new List<byte[]>();
             // A full transmission tells the scale to clear its suppliers first. This is set even
             // when there are no supplier records to send.
-            if (this.ddc && this.dcv.PREPARAR_TX_FORN_COMPLETO)
+            if (this.ddc && this._controleTransmissao.PREPARAR_TX_FORN_COMPLETO)
             {
                 HeaderFast.LimparFornecedor = true;
             }
@@ -373,7 +386,7 @@ namespace Alnolor.MGV7.Comunicacao.RedeFast
             {
                 return;
             }
-            epz();
+            PreparaControleTransmissao();
             // Both lists are cleared before the request, so a handler that fills neither leaves
             // ddc false.
             FornecedoresBalanca = null;
@@ -393,7 +406,7 @@ namespace Alnolor.MGV7.Comunicacao.RedeFast
                 {
                     // Read after the handler has run, so the option stored in the message after
                     // the call decides between a full transmission and a changes-only one.
-                    this.dcv.PREPARAR_TX_FORN_COMPLETO = pedidoMessage.OpcaoComunicacao == OpcoesComunicacaoEnum.AtualizarBalanca;
+                    this._controleTransmissao.PREPARAR_TX_FORN_COMPLETO = pedidoMessage.OpcaoComunicacao == OpcoesComunicacaoEnum.AtualizarBalanca;
                 }
             }
         }
@@ -410,10 +423,10 @@ namespace Alnolor.MGV7.Comunicacao.RedeFast
             if (ComunicacaoViaArquivo)
             {
                 //chama o evento de exportação - EXCLUIDOS
-                if (FornecedoresExcluidosBalanca != null && dhk != null)
+                if (FornecedoresExcluidosBalanca != null && _onPedidoExportacao != null)
                 {
                     DadosExportacao dadosExportacao = new DadosExportacao(EntidadeExportacaoEnum.FornecedorRedeFast, FornecedoresExcluidosBalanca, PastaParaSalvarArquivosFTP, DadosExportacao.TipoExportacaoEnum.Excluidos);
-                    dhk(this, dadosExportacao);
+                    _onPedidoExportacao(this, dadosExportacao);
                 }
                 return null;
             }
@@ -457,11 +470,11 @@ namespace Alnolor.MGV7.Comunicacao.RedeFast
                 byte[] item = Metodos.StructureToByteArray(val);
                 // Every counted deletion also raises the global altered-data counter, whether the
                 // transmission is full or changes-only.
-                if (djh(item, false, 0))
+                if (AdicionaDados(item, false, 0))
                 {
                     HeaderFast.FornecedoresExcluir++;
                     HeaderFast.QtdCharFrameExclusaoFornecedor = Marshal.SizeOf(val);
-                    this.dcv.QTD_DADOS_ALTERADOS++;
+                    this._controleTransmissao.QTD_DADOS_ALTERADOS++;
                 }
                 list.Add(item);
             }
@@ -488,11 +501,11 @@ namespace Alnolor.MGV7.Comunicacao.RedeFast
                 byte[] array2 = Metodos.ConvertStringToByteList(fornecedoresExcluidosBalanca.Codigo.Trim().PadLeft(6, '0'));
                 Marshal.Copy(array2, 0, (IntPtr)(&val.cqb.cqc), 6);
                 byte[] item = Metodos.StructureToByteArray(val);
-                if (djh(item, false, 0))
+                if (AdicionaDados(item, false, 0))
                 {
                     HeaderFast.FornecedoresExcluir++;
                     HeaderFast.QtdCharFrameExclusaoFornecedor = Marshal.SizeOf(val);
-                    this.dcv.QTD_DADOS_ALTERADOS++;
+                    this._controleTransmissao.QTD_DADOS_ALTERADOS++;
                 }
                 list.Add(item);
             }
@@ -543,7 +556,7 @@ namespace Alnolor.MGV7.Comunicacao.RedeFast
         {
             // Tares are not cached like suppliers and preservations. The host is asked again on
             // every call, always with the full-update option.
-            this.epz();
+            this.PreparaControleTransmissao();
             TarasBalanca = null;
             if (dik != null)
             {
@@ -556,18 +569,18 @@ namespace Alnolor.MGV7.Comunicacao.RedeFast
             if (ComunicacaoViaArquivo)
             {
                 //chama o evento de exportação
-                if (TarasBalanca != null && dhk != null)
+                if (TarasBalanca != null && _onPedidoExportacao != null)
                 {
                     DadosExportacao dadosExportacao = null;
                     dadosExportacao = new DadosExportacao(EntidadeExportacaoEnum.TaraRedeFast, TarasBalanca, PastaParaSalvarArquivosFTP, DadosExportacao.TipoExportacaoEnum.Completa, ObjetoBalanca);
-                    dhk(this, dadosExportacao);
+                    _onPedidoExportacao(this, dadosExportacao);
                 }
                 return null;
             }
             List<byte[]> list = new List<byte[]>();
             if (TarasBalanca != null && TarasBalanca.Count > 0)
             {
-                list.AddRange(dka());
+                list.AddRange(MontaFramesTaras());
             }
             return list;
         }
@@ -607,13 +620,13 @@ namespace Alnolor.MGV7.Comunicacao.RedeFast
                 {
                     num2 = 3;
                 }
-                byte[] array3 = Alnolor.Componentes.Metodos.ConvertStringToByteList(string.Format(Traducao.Traduzir((Enum)TraducoesLabelComunicacao.NumeroLinhasDaMensagem), num2));
+                byte[] array3 = Alnolor.Componentes.Metodos.ConvertStringToByteList(string.Format(TextosProtegidos.Obter(1150038921), num2));
                 Marshal.Copy(array3, 0, (IntPtr)(&val.bxd.bxh), array3.Length);
                 num += array3.Length;
                 // 56 bytes per line; the text is truncated or zero-padded to exactly this size
                 // below.
                 int num3 = num2 * 56;
-                byte[] array4 = Alnolor.Componentes.Metodos.ConvertStringToByteList(Funcoes.RemoverAcentos(((EntidadeComLinhasAbstractTO)conservacaoBalanca).Dados, TipoRemocaoAcentuacao));
+                byte[] array4 = Alnolor.Componentes.Metodos.ConvertStringToByteList(Funcoes.RemoverAcentos(conservacaoBalanca.Dados, TipoRemocaoAcentuacao));
                 if (array4.Length != num3)
                 {
                     Array.Resize(ref array4, num3);
@@ -623,18 +636,18 @@ namespace Alnolor.MGV7.Comunicacao.RedeFast
                 byte[] source = Alnolor.Componentes.Metodos.StructureToByteArray((object)val);
                 // Trimmed to 4 code bytes, the label bytes and the text bytes actually used.
                 Array.Resize(ref source, num);
-                if (djh(source, false, 0))
+                if (AdicionaDados(source, false, 0))
                 {
                     // Full transmission counts toward the total preservation count. Changes-only
                     // counts as altered and also raises the global altered-data counter.
-                    if (dcv.PREPARAR_TX_CONS_COMPLETA)
+                    if (_controleTransmissao.PREPARAR_TX_CONS_COMPLETA)
                     {
                         HeaderFast.ConservacoesTransmitir++;
                     }
                     else
                     {
                         HeaderFast.ConservacoesAlteradasTransmitir++;
-                        this.dcv.QTD_DADOS_ALTERADOS++;
+                        this._controleTransmissao.QTD_DADOS_ALTERADOS++;
                     }
                     HeaderFast.QtdCharFrameConsevacao = 56;
                 }
@@ -670,11 +683,11 @@ namespace Alnolor.MGV7.Comunicacao.RedeFast
                 {
                     num2 = 10;
                 }
-                byte[] array3 = Alnolor.Componentes.Metodos.ConvertStringToByteList(string.Format(Traducao.Traduzir((Enum)TraducoesLabelComunicacao.NumeroLinhasDaMensagem), num2));
+                byte[] array3 = Alnolor.Componentes.Metodos.ConvertStringToByteList(string.Format(TextosProtegidos.Obter(1150058215), num2));
                 Marshal.Copy(array3, 0, (IntPtr)(&val.bue.bui), array3.Length);
                 num += array3.Length;
                 int num3 = num2 * 56;
-                byte[] array4 = Alnolor.Componentes.Metodos.ConvertStringToByteList(Funcoes.RemoverAcentos(((EntidadeComLinhasAbstractTO)conservacaoBalanca).Dados, TipoRemocaoAcentuacao));
+                byte[] array4 = Alnolor.Componentes.Metodos.ConvertStringToByteList(Funcoes.RemoverAcentos(conservacaoBalanca.Dados, TipoRemocaoAcentuacao));
                 if (array4.Length != num3)
                 {
                     Array.Resize(ref array4, num3);
@@ -683,16 +696,16 @@ namespace Alnolor.MGV7.Comunicacao.RedeFast
                 num += num3;
                 byte[] source = Alnolor.Componentes.Metodos.StructureToByteArray((object)val);
                 Array.Resize(ref source, num);
-                if (djh(source, false, 0))
+                if (AdicionaDados(source, false, 0))
                 {
-                    if (dcv.PREPARAR_TX_CONS_COMPLETA)
+                    if (_controleTransmissao.PREPARAR_TX_CONS_COMPLETA)
                     {
                         HeaderFast.ConservacoesTransmitir++;
                     }
                     else
                     {
                         HeaderFast.ConservacoesAlteradasTransmitir++;
-                        this.dcv.QTD_DADOS_ALTERADOS++;
+                        this._controleTransmissao.QTD_DADOS_ALTERADOS++;
                     }
                     HeaderFast.QtdCharFrameConsevacao = 56;
                 }
@@ -712,7 +725,7 @@ namespace Alnolor.MGV7.Comunicacao.RedeFast
             if (ComunicacaoViaArquivo)
             {
                 //chama o evento de exportação - EXPORTAÇÃO COMPLETA E EXPORTAÇÃO ALTERADOS
-                if (ConservacoesBalanca != null && dhk != null)
+                if (ConservacoesBalanca != null && _onPedidoExportacao != null)
                 {
                     DadosExportacao dadosExportacao = null;
                     // Export type follows the option passed in, not the flag the host set in the
@@ -725,14 +738,14 @@ namespace Alnolor.MGV7.Comunicacao.RedeFast
                     {
                         dadosExportacao = new DadosExportacao(EntidadeExportacaoEnum.ConservacaoRedeFast, ConservacoesBalanca, PastaParaSalvarArquivosFTP, DadosExportacao.TipoExportacaoEnum.Alterados);
                     }
-                    dhk(this, dadosExportacao);
+                    _onPedidoExportacao(this, dadosExportacao);
                 }
                 return null;
             }
             List<byte[]> list = new List<byte[]>();
             // A full transmission tells the scale to clear preservations first, even when no
             // records follow.
-            if (ddd && this.dcv.PREPARAR_TX_CONS_COMPLETA)
+            if (ddd && this._controleTransmissao.PREPARAR_TX_CONS_COMPLETA)
             {
                 HeaderFast.LimparConservacao = true;
             }
@@ -758,7 +771,7 @@ namespace Alnolor.MGV7.Comunicacao.RedeFast
         {
             if (!ddd)
             {
-                epz();
+                PreparaControleTransmissao();
                 ConservacoesBalanca = null;
                 ConservacoesExcluidasBalanca = null;
                 if (din != null)
@@ -776,7 +789,7 @@ namespace Alnolor.MGV7.Comunicacao.RedeFast
                     {
                         // Taken from the message after the handler runs, so the handler's choice
                         // of option decides full or changes-only.
-                        this.dcv.PREPARAR_TX_CONS_COMPLETA = pedidoMessage.OpcaoComunicacao == OpcoesComunicacaoEnum.AtualizarBalanca;
+                        this._controleTransmissao.PREPARAR_TX_CONS_COMPLETA = pedidoMessage.OpcaoComunicacao == OpcoesComunicacaoEnum.AtualizarBalanca;
                     }
                 }
             }
@@ -795,10 +808,10 @@ namespace Alnolor.MGV7.Comunicacao.RedeFast
             if (ComunicacaoViaArquivo)
             {
                 //chama o evento de exportação - EXCLUIDOS
-                if ((ConservacoesExcluidasBalanca != null) && (dhk != null))
+                if ((ConservacoesExcluidasBalanca != null) && (_onPedidoExportacao != null))
                 {
                     DadosExportacao dadosExportacao = new DadosExportacao(EntidadeExportacaoEnum.ConservacaoRedeFast, ConservacoesExcluidasBalanca, PastaParaSalvarArquivosFTP, DadosExportacao.TipoExportacaoEnum.Excluidos);
-                    dhk(this, dadosExportacao);
+                    _onPedidoExportacao(this, dadosExportacao);
                 }
                 return null;
             }
@@ -838,10 +851,10 @@ namespace Alnolor.MGV7.Comunicacao.RedeFast
                 byte[] item2 = Alnolor.Componentes.Metodos.StructureToByteArray(val);
                 // Counted deletions raise both the preservation deletion count and the global
                 // altered-data counter.
-                if (djh(item2, false, 0))
+                if (AdicionaDados(item2, false, 0))
                 {
                     HeaderFast.ConservacoesExcluir++;
-                    this.dcv.QTD_DADOS_ALTERADOS++;
+                    this._controleTransmissao.QTD_DADOS_ALTERADOS++;
                 }
                 list.Add(item2);
             }
@@ -867,10 +880,10 @@ namespace Alnolor.MGV7.Comunicacao.RedeFast
                 byte[] array2 = Alnolor.Componentes.Metodos.ConvertStringToByteList(item.Codigo.Trim().PadLeft(6, '0'));
                 Marshal.Copy(array2, 0, (IntPtr)(&val.cpy.cpz), 6);
                 byte[] item2 = Alnolor.Componentes.Metodos.StructureToByteArray(val);
-                if (djh(item2, false, 0))
+                if (AdicionaDados(item2, false, 0))
                 {
                     HeaderFast.ConservacoesExcluir++;
-                    this.dcv.QTD_DADOS_ALTERADOS++;
+                    this._controleTransmissao.QTD_DADOS_ALTERADOS++;
                 }
                 list.Add(item2);
             }

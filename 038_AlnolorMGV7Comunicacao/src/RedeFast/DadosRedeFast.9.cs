@@ -1,4 +1,5 @@
 using System;
+using PRIRALIX.MGV.Comunicacao.DesktopService;
 using System.Collections.Generic;
 using System.Linq;
 using System.Runtime.InteropServices;
@@ -176,7 +177,7 @@ namespace Alnolor.MGV7.Comunicacao.RedeFast
                 // "0012". A code longer than 4 characters is not cut here, and only 4 bytes are
                 // passed on.
                 byte[] codigo = Metodos.ConvertStringToByteList(fracionador.Codigo.Trim().PadLeft(4, '0'));
-                Funcoes.ahn(registro.bup.but, codigo, 4);
+                ScaleUtilities.CopyBytes(registro.bup.but, codigo, 4);
                 tamanho += 4;
                 // The line count is the smaller of the record's own count and the configured
                 // limit, then capped at 3 for this layout. A zero or negative count gives no data
@@ -188,8 +189,8 @@ namespace Alnolor.MGV7.Comunicacao.RedeFast
                 }
                 // The line count is formatted with the text returned by OpcoesCOM.ahy, and all of
                 // its bytes are added to the frame size.
-                linhas = Metodos.ConvertStringToByteList(string.Format(OpcoesCOM.ahy(1150038921), quantidadeLinhas));
-                Funcoes.ahn(registro.buo.bus, linhas, linhas.Length);
+                linhas = Metodos.ConvertStringToByteList(string.Format(TextosProtegidos.Obter(1150038921), quantidadeLinhas));
+                ScaleUtilities.CopyBytes(registro.buo.bus, linhas, linhas.Length);
                 tamanho += linhas.Length;
                 // Each line takes 56 bytes, so 3 lines give 168 bytes of data.
                 tamanhoDados = quantidadeLinhas * 56;
@@ -201,25 +202,25 @@ namespace Alnolor.MGV7.Comunicacao.RedeFast
                 {
                     Array.Resize(ref dados, tamanhoDados);
                 }
-                Funcoes.ahn(registro.buq.bur, dados, tamanhoDados);
+                ScaleUtilities.CopyBytes(registro.buq.bur, dados, tamanhoDados);
                 tamanho += tamanhoDados;
                 byte[] frame = Metodos.StructureToByteArray(registro);
                 // The frame is cut down to the bytes actually filled in. With 2 lines and a 1-byte
                 // count field, that is 4 + 1 + 112 = 117 bytes, and the unused tail of the
                 // structure is dropped.
                 Array.Resize(ref frame, tamanho);
-                if (this.djh(frame, false, 0))
+                if (this.AdicionaDados(frame, false, 0))
                 {
                     // A full transmission counts toward the total to send. Otherwise the record
                     // counts as changed and also raises QTD_DADOS_ALTERADOS.
-                    if (this.dcv.PREPARAR_TX_FRAC_COMPLETO)
+                    if (this._controleTransmissao.PREPARAR_TX_FRAC_COMPLETO)
                     {
                         HeaderFast.FracionadoresTransmitir++;
                     }
                     else
                     {
                         HeaderFast.FracionadoresAlteradosTransmitir++;
-                        this.dcv.QTD_DADOS_ALTERADOS++;
+                        this._controleTransmissao.QTD_DADOS_ALTERADOS++;
                     }
                     HeaderFast.QtdCharFrameFracionador = 56;
                 }
@@ -251,7 +252,7 @@ namespace Alnolor.MGV7.Comunicacao.RedeFast
                 registro = (TP_Frac_Normal21Byte)objeto;
                 // Pads to 6 digits, so "12" becomes "000012".
                 byte[] codigo = Metodos.ConvertStringToByteList(fracionador.Codigo.Trim().PadLeft(6, '0'));
-                Funcoes.ahn(registro.atv.atz, codigo, 6);
+                ScaleUtilities.CopyBytes(registro.atv.atz, codigo, 6);
                 tamanho += 6;
                 quantidadeLinhas = Math.Min(fracionador.NumeroLinhas, this.LimiteLinhasFracionador);
                 // This layout allows at most 5 lines, so the data area is at most 5 × 56 = 280
@@ -260,8 +261,8 @@ namespace Alnolor.MGV7.Comunicacao.RedeFast
                 {
                     quantidadeLinhas = 5;
                 }
-                linhas = Metodos.ConvertStringToByteList(string.Format(OpcoesCOM.ahy(1150058215), quantidadeLinhas));
-                Funcoes.ahn(registro.atu.aty, linhas, linhas.Length);
+                linhas = Metodos.ConvertStringToByteList(string.Format(TextosProtegidos.Obter(1150058215), quantidadeLinhas));
+                ScaleUtilities.CopyBytes(registro.atu.aty, linhas, linhas.Length);
                 tamanho += linhas.Length;
                 tamanhoDados = quantidadeLinhas * 56;
                 byte[] dados = Metodos.ConvertStringToByteList(Funcoes.RemoverAcentos(fracionador.Dados, 
@@ -271,20 +272,20 @@ namespace Alnolor.MGV7.Comunicacao.RedeFast
                 {
                     Array.Resize(ref dados, tamanhoDados);
                 }
-                Funcoes.ahn(registro.atw.atx, dados, tamanhoDados);
+                ScaleUtilities.CopyBytes(registro.atw.atx, dados, tamanhoDados);
                 tamanho += tamanhoDados;
                 byte[] frame = Metodos.StructureToByteArray(registro);
                 Array.Resize(ref frame, tamanho);
-                if (this.djh(frame, false, 0))
+                if (this.AdicionaDados(frame, false, 0))
                 {
-                    if (this.dcv.PREPARAR_TX_FRAC_COMPLETO)
+                    if (this._controleTransmissao.PREPARAR_TX_FRAC_COMPLETO)
                     {
                         HeaderFast.FracionadoresTransmitir++;
                     }
                     else
                     {
                         HeaderFast.FracionadoresAlteradosTransmitir++;
-                        this.dcv.QTD_DADOS_ALTERADOS++;
+                        this._controleTransmissao.QTD_DADOS_ALTERADOS++;
                     }
                     HeaderFast.QtdCharFrameFracionador = 56;
                 }
@@ -305,7 +306,7 @@ namespace Alnolor.MGV7.Comunicacao.RedeFast
 
             if (ComunicacaoViaArquivo)
             {
-                if (this.FracionadoresBalanca != null && this.dhk != null)
+                if (this.FracionadoresBalanca != null && this._onPedidoExportacao != null)
                 {
                     DadosExportacao dadosExportacao = null;
 
@@ -318,7 +319,7 @@ namespace Alnolor.MGV7.Comunicacao.RedeFast
                         dadosExportacao = new DadosExportacao(EntidadeExportacaoEnum.Fracionador, this.FracionadoresBalanca,
                             PastaParaSalvarArquivosFTP, DadosExportacao.TipoExportacaoEnum.Alterados, 0);
 
-                    this.dhk(this, dadosExportacao);
+                    this._onPedidoExportacao(this, dadosExportacao);
                 }
 
                 return null;
@@ -327,7 +328,7 @@ namespace Alnolor.MGV7.Comunicacao.RedeFast
             List<byte[]> list = new List<byte[]>();
             // The clear flag is set on every full transmission, even when there are no fractioners
             // to send, so the header can ask for a clear with no records following.
-            if (this.dde && this.dcv.PREPARAR_TX_FRAC_COMPLETO)
+            if (this.dde && this._controleTransmissao.PREPARAR_TX_FRAC_COMPLETO)
             {
                 HeaderFast.LimparFracionador = true;
             }
@@ -349,7 +350,7 @@ namespace Alnolor.MGV7.Comunicacao.RedeFast
         {
             if (!this.dde)
             {
-                this.epz();
+                this.PreparaControleTransmissao();
                 // Both lists are cleared before asking, so an old list can never look like a fresh
                 // answer. If there is no subscriber, both stay null and dde stays false.
                 this.FracionadoresBalanca = null;
@@ -366,7 +367,7 @@ namespace Alnolor.MGV7.Comunicacao.RedeFast
                     {
                         // The option is read back from the request after the handlers have run, so
                         // a subscriber can switch between a full send and a changes-only send.
-                        this.dcv.PREPARAR_TX_FRAC_COMPLETO = (pedido.OpcaoComunicacao == OpcoesComunicacaoEnum.Completa);
+                        this._controleTransmissao.PREPARAR_TX_FRAC_COMPLETO = (pedido.OpcaoComunicacao == OpcoesComunicacaoEnum.Completa);
                     }
                 }
             }
@@ -384,12 +385,12 @@ namespace Alnolor.MGV7.Comunicacao.RedeFast
 
             if (ComunicacaoViaArquivo)
             {
-                if (this.FracionadoresExcluidosBalanca != null && this.dhk != null)
+                if (this.FracionadoresExcluidosBalanca != null && this._onPedidoExportacao != null)
                 {
                     DadosExportacao dadosExportacao = new DadosExportacao(EntidadeExportacaoEnum.Fracionador, this.FracionadoresExcluidosBalanca, PastaParaSalvarArquivosFTP,
                         DadosExportacao.TipoExportacaoEnum.Excluidos, 0);
 
-                    this.dhk(this, dadosExportacao);
+                    this._onPedidoExportacao(this, dadosExportacao);
                 }
 
                 return null;
@@ -426,14 +427,14 @@ namespace Alnolor.MGV7.Comunicacao.RedeFast
                 Metodos.ByteArrayToStructure(buffer, ref objeto);
                 registro = (TP_ExcFracional1OrdemByte)objeto;
                 byte[] codigo = Metodos.ConvertStringToByteList(fracionador.Codigo.Trim().PadLeft(4, '0'));
-                Funcoes.ahn(registro.any.anz, codigo, 4);
+                ScaleUtilities.CopyBytes(registro.any.anz, codigo, 4);
                 byte[] frame = Metodos.StructureToByteArray(registro);
                 // Every deletion that passes djh counts both as a deletion and as changed data,
                 // whatever the transmission option.
-                if (this.djh(frame, false, 0))
+                if (this.AdicionaDados(frame, false, 0))
                 {
                     HeaderFast.FracionadoresExcluir++;
-                    this.dcv.QTD_DADOS_ALTERADOS++;
+                    this._controleTransmissao.QTD_DADOS_ALTERADOS++;
                 }
                 frames.Add(frame);
             }
@@ -456,12 +457,12 @@ namespace Alnolor.MGV7.Comunicacao.RedeFast
                 Metodos.ByteArrayToStructure(buffer, ref objeto);
                 registro = (TP_ExcFracional2dzOrdemByte)objeto;
                 byte[] codigo = Metodos.ConvertStringToByteList(fracionador.Codigo.Trim().PadLeft(6, '0'));
-                Funcoes.ahn(registro.bly.blz, codigo, 6);
+                ScaleUtilities.CopyBytes(registro.bly.blz, codigo, 6);
                 byte[] frame = Metodos.StructureToByteArray(registro);
-                if (this.djh(frame, false, 0))
+                if (this.AdicionaDados(frame, false, 0))
                 {
                     HeaderFast.FracionadoresExcluir++;
-                    this.dcv.QTD_DADOS_ALTERADOS++;
+                    this._controleTransmissao.QTD_DADOS_ALTERADOS++;
                 }
                 frames.Add(frame);
             }
@@ -492,7 +493,7 @@ namespace Alnolor.MGV7.Comunicacao.RedeFast
                 Metodos.ByteArrayToStructure(buffer, ref objeto);
                 registro = (TP_CE1_Consolidado17Byte)objeto;
                 byte[] codigo = Metodos.ConvertStringToByteList(campoExtra.Codigo.Trim().PadLeft(4, '0'));
-                Funcoes.ahn(registro.bln.blr, codigo, 4);
+                ScaleUtilities.CopyBytes(registro.bln.blr, codigo, 4);
                 tamanho += 4;
                 // Capped at 3 lines here, which gives at most 3 × 56 = 168 data bytes.
                 quantidadeLinhas = Math.Min(campoExtra.NumeroLinhas, this.LimiteLinhasCampoExtra1);
@@ -500,8 +501,8 @@ namespace Alnolor.MGV7.Comunicacao.RedeFast
                 {
                     quantidadeLinhas = 3;
                 }
-                linhas = Metodos.ConvertStringToByteList(string.Format(OpcoesCOM.ahy(1150038921), quantidadeLinhas));
-                Funcoes.ahn(registro.blm.blq, linhas, linhas.Length);
+                linhas = Metodos.ConvertStringToByteList(string.Format(TextosProtegidos.Obter(1150038921), quantidadeLinhas));
+                ScaleUtilities.CopyBytes(registro.blm.blq, linhas, linhas.Length);
                 tamanho += linhas.Length;
                 tamanhoDados = quantidadeLinhas * 56;
                 byte[] dados = Metodos.ConvertStringToByteList(Funcoes.RemoverAcentos(campoExtra.Dados, 
@@ -512,23 +513,23 @@ namespace Alnolor.MGV7.Comunicacao.RedeFast
                 {
                     Array.Resize(ref dados, tamanhoDados);
                 }
-                Funcoes.ahn(registro.blo.blp, dados, tamanhoDados);
+                ScaleUtilities.CopyBytes(registro.blo.blp, dados, tamanhoDados);
                 tamanho += tamanhoDados;
                 byte[] frame = Metodos.StructureToByteArray(registro);
                 // Trimmed to the filled length: 4 code bytes, the count bytes, and the data bytes.
                 Array.Resize(ref frame, tamanho);
-                if (this.djh(frame, false, 0))
+                if (this.AdicionaDados(frame, false, 0))
                 {
                     // The full flag comes from SolicitaCamposExtra1, not from the fractioner
                     // request.
-                    if (this.dcv.PREPARAR_TX_CE1_COMPLETO)
+                    if (this._controleTransmissao.PREPARAR_TX_CE1_COMPLETO)
                     {
                         HeaderFast.CampoExtra1Transmitir++;
                     }
                     else
                     {
                         HeaderFast.CamposExtras1AlteradosTransmitir++;
-                        this.dcv.QTD_DADOS_ALTERADOS++;
+                        this._controleTransmissao.QTD_DADOS_ALTERADOS++;
                     }
 
                     HeaderFast.QtdCharFrameCampoExtra1 = 56;
@@ -561,15 +562,15 @@ namespace Alnolor.MGV7.Comunicacao.RedeFast
                 Metodos.ByteArrayToStructure(buffer, ref objeto);
                 registro = (TP_CE1_Normal21Byte)objeto;
                 byte[] codigo = Metodos.ConvertStringToByteList(campoExtra.Codigo.Trim().PadLeft(6, '0'));
-                Funcoes.ahn(registro.bey.bfc, codigo, 6);
+                ScaleUtilities.CopyBytes(registro.bey.bfc, codigo, 6);
                 tamanho += 6;
                 quantidadeLinhas = Math.Min(campoExtra.NumeroLinhas, this.LimiteLinhasCampoExtra1);
                 if (quantidadeLinhas > 5)
                 {
                     quantidadeLinhas = 5;
                 }
-                linhas = Metodos.ConvertStringToByteList(string.Format(OpcoesCOM.ahy(1150058215), quantidadeLinhas));
-                Funcoes.ahn(registro.bex.bfb, linhas, linhas.Length);
+                linhas = Metodos.ConvertStringToByteList(string.Format(TextosProtegidos.Obter(1150058215), quantidadeLinhas));
+                ScaleUtilities.CopyBytes(registro.bex.bfb, linhas, linhas.Length);
                 tamanho += linhas.Length;
                 tamanhoDados = quantidadeLinhas * 56;
                 byte[] dados = Metodos.ConvertStringToByteList(Funcoes.RemoverAcentos(campoExtra.Dados, 
@@ -579,20 +580,20 @@ namespace Alnolor.MGV7.Comunicacao.RedeFast
                 {
                     Array.Resize(ref dados, tamanhoDados);
                 }
-                Funcoes.ahn(registro.bez.bfa, dados, tamanhoDados);
+                ScaleUtilities.CopyBytes(registro.bez.bfa, dados, tamanhoDados);
                 tamanho += tamanhoDados;
                 byte[] frame = Metodos.StructureToByteArray(registro);
                 Array.Resize(ref frame, tamanho);
-                if (this.djh(frame, false, 0))
+                if (this.AdicionaDados(frame, false, 0))
                 {
-                    if (this.dcv.PREPARAR_TX_CE1_COMPLETO)
+                    if (this._controleTransmissao.PREPARAR_TX_CE1_COMPLETO)
                     {
                         HeaderFast.CampoExtra1Transmitir++;
                     }
                     else
                     {
                         HeaderFast.CamposExtras1AlteradosTransmitir++;
-                        this.dcv.QTD_DADOS_ALTERADOS++;
+                        this._controleTransmissao.QTD_DADOS_ALTERADOS++;
                     }
                     HeaderFast.QtdCharFrameCampoExtra1 = 56;
                 }
@@ -611,7 +612,7 @@ namespace Alnolor.MGV7.Comunicacao.RedeFast
 
             if (ComunicacaoViaArquivo)
             {
-                if (this.CamposExtra1Balanca != null && this.dhk != null)
+                if (this.CamposExtra1Balanca != null && this._onPedidoExportacao != null)
                 {
                     DadosExportacao dadosExportacao = null;
 
@@ -624,7 +625,7 @@ namespace Alnolor.MGV7.Comunicacao.RedeFast
                         dadosExportacao = new DadosExportacao(EntidadeExportacaoEnum.CampoExtra1, this.CamposExtra1Balanca,
                                                 PastaParaSalvarArquivosFTP, DadosExportacao.TipoExportacaoEnum.Alterados, 0);
 
-                    this.dhk(this, dadosExportacao);
+                    this._onPedidoExportacao(this, dadosExportacao);
                 }
 
                 return null;
@@ -632,7 +633,7 @@ namespace Alnolor.MGV7.Comunicacao.RedeFast
 
             List<byte[]> list = new List<byte[]>();
             // The clear flag is raised on a full send even when the list turns out empty.
-            if (this.ddf && this.dcv.PREPARAR_TX_CE1_COMPLETO)
+            if (this.ddf && this._controleTransmissao.PREPARAR_TX_CE1_COMPLETO)
             {
                 HeaderFast.LimparCampoExtra1 = true;
             }
@@ -654,7 +655,7 @@ namespace Alnolor.MGV7.Comunicacao.RedeFast
         {
             if (!this.ddf)
             {
-                this.epz();
+                this.PreparaControleTransmissao();
                 // Both lists are reset before asking, so only data supplied in this request can
                 // set ddf.
                 this.CamposExtra1Balanca = null;
@@ -669,7 +670,7 @@ namespace Alnolor.MGV7.Comunicacao.RedeFast
                     this.ddf = (this.CamposExtra1Balanca != null || this.CamposExtra1ExcluidosBalanca != null) && this.ParametrosBalanca != null;
                     if (this.ddf)
                     {
-                        this.dcv.PREPARAR_TX_CE1_COMPLETO = (pedido.OpcaoComunicacao == OpcoesComunicacaoEnum.Completa);
+                        this._controleTransmissao.PREPARAR_TX_CE1_COMPLETO = (pedido.OpcaoComunicacao == OpcoesComunicacaoEnum.Completa);
                     }
                 }
             }
@@ -687,12 +688,12 @@ namespace Alnolor.MGV7.Comunicacao.RedeFast
 
             if (ComunicacaoViaArquivo)
             {
-                if (this.CamposExtra1ExcluidosBalanca != null && this.dhk != null)
+                if (this.CamposExtra1ExcluidosBalanca != null && this._onPedidoExportacao != null)
                 {
                     DadosExportacao dadosExportacao = new DadosExportacao(EntidadeExportacaoEnum.CampoExtra1, this.CamposExtra1ExcluidosBalanca, PastaParaSalvarArquivosFTP,
                         DadosExportacao.TipoExportacaoEnum.Excluidos, 0);
 
-                    this.dhk(this, dadosExportacao);
+                    this._onPedidoExportacao(this, dadosExportacao);
                 }
 
                 return null;
@@ -726,12 +727,12 @@ namespace Alnolor.MGV7.Comunicacao.RedeFast
                 Metodos.ByteArrayToStructure(buffer, ref objeto);
                 registro = (TP_ExcCampo11OrdemByte)objeto;
                 byte[] codigo = Metodos.ConvertStringToByteList(campoExtra.Codigo.Trim().PadLeft(4, '0'));
-                Funcoes.ahn(registro.cdu.cdv, codigo, 4);
+                ScaleUtilities.CopyBytes(registro.cdu.cdv, codigo, 4);
                 byte[] frame = Metodos.StructureToByteArray(registro);
-                if (this.djh(frame, false, 0))
+                if (this.AdicionaDados(frame, false, 0))
                 {
                     HeaderFast.CamposExtras1Excluir++;
-                    this.dcv.QTD_DADOS_ALTERADOS++;
+                    this._controleTransmissao.QTD_DADOS_ALTERADOS++;
                 }
                 frames.Add(frame);
             }
@@ -753,12 +754,12 @@ namespace Alnolor.MGV7.Comunicacao.RedeFast
                 Metodos.ByteArrayToStructure(buffer, ref objeto);
                 registro = (TP_ExcCE1OrdemByte)objeto;
                 byte[] codigo = Metodos.ConvertStringToByteList(campoExtra.Codigo.Trim().PadLeft(6, '0'));
-                Funcoes.ahn(registro.atq.atr, codigo, 6);
+                ScaleUtilities.CopyBytes(registro.atq.atr, codigo, 6);
                 byte[] frame = Metodos.StructureToByteArray(registro);
-                if (this.djh(frame, false, 0))
+                if (this.AdicionaDados(frame, false, 0))
                 {
                     HeaderFast.CamposExtras1Excluir++;
-                    this.dcv.QTD_DADOS_ALTERADOS++;
+                    this._controleTransmissao.QTD_DADOS_ALTERADOS++;
                 }
                 frames.Add(frame);
             }

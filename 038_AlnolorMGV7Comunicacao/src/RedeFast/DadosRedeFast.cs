@@ -1,4 +1,5 @@
 using System;
+using PRIRALIX.MGV.Comunicacao.DesktopService;
 using System.Collections.Generic;
 using System.Drawing;
 using System.Windows.Forms;
@@ -181,17 +182,17 @@ namespace Alnolor.MGV7.Comunicacao.RedeFast
         private bool _validaBCCNaRecepcaoAcumulados = false;
 
         /// <summary>
-        /// Defaults to the field order in Etiqueta.EtiquetaPromocaoNova2022.
+        /// Defaults to the default field order, CONSTANTES.ORDEM_DEFAULT_CAMPOS_ETQ.
         /// </summary>
-        private string _ordemCamposEtiqueta = Etiqueta.EtiquetaPromocaoNova2022;
+        private string _ordemCamposEtiqueta = CONSTANTES.ORDEM_DEFAULT_CAMPOS_ETQ;
 
         private bool _suportaVideo;
 
         private string _pastaComDadosDoMoleloDeTreinamento;
         /// <summary>
-        /// Defaults to BR.
+        /// Defaults to the Brazilian ANVISA rule.
         /// </summary>
-        public EnumPadraoInfoNutricional PadraoInfoNutricional { get; set; } = EnumPadraoInfoNutricional.BR;
+        public EnumPadraoInfoNutricional PadraoInfoNutricional { get; set; } = EnumPadraoInfoNutricional.ANVISA_RDC_359_360;
 
         private CfgAdicionalBalancaTO _cfgAdicionalBalanca;
         private bool _enviaArquivoCfgAdicionais;

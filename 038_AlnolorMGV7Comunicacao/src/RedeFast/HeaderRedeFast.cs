@@ -1,6 +1,7 @@
 using System;
 using Alnolor.Componentes;
 using System.Runtime.InteropServices;
+using PRIRALIX.MGV.Comunicacao.DesktopService;
 
 namespace Alnolor.MGV7.Comunicacao.RedeFast
 {
@@ -935,16 +936,16 @@ namespace Alnolor.MGV7.Comunicacao.RedeFast
             {
 
                 if (destino1 != null)
-                    d.ahn(destino1, origem, dado.Length);
+                    ScaleUtilities.CopyBytes(destino1, origem, dado.Length);
 
                 if (destino2 != null)
-                    d.ahn(destino2, origem, dado.Length);
+                    ScaleUtilities.CopyBytes(destino2, origem, dado.Length);
 
                 if (destino3 != null)
-                    d.ahn(destino3, origem, dado.Length);
+                    ScaleUtilities.CopyBytes(destino3, origem, dado.Length);
 
                 if (destino4 != null)
-                    d.ahn(destino4, origem, dado.Length);
+                    ScaleUtilities.CopyBytes(destino4, origem, dado.Length);
             }
         }
 
@@ -958,16 +959,16 @@ namespace Alnolor.MGV7.Comunicacao.RedeFast
             {
 
                 if (destino1 != null)
-                    d.ahn(destino1, origem, dado.Length);
+                    ScaleUtilities.CopyBytes(destino1, origem, dado.Length);
 
                 if (destino2 != null)
-                    d.ahn(destino2, origem, dado.Length);
+                    ScaleUtilities.CopyBytes(destino2, origem, dado.Length);
 
                 if (destino3 != null)
-                    d.ahn(destino3, origem, dado.Length);
+                    ScaleUtilities.CopyBytes(destino3, origem, dado.Length);
 
                 if (destino4 != null)
-                    d.ahn(destino4, origem, dado.Length);
+                    ScaleUtilities.CopyBytes(destino4, origem, dado.Length);
             }
         }
 
@@ -986,10 +987,10 @@ namespace Alnolor.MGV7.Comunicacao.RedeFast
                 ultimoFrame = value;
                 // d.ahn turns the bool into the flag byte. All four headers get the same byte so
                 // that whichever one is sent agrees.
-                cabecalhoRedefast.UltimoFrame = d.ahn(value);
-                cabecalhoRedefastFlex.UltimoFrame = d.ahn(value);
-                cabecalhoRedefast20000.UltimoFrame = d.ahn(value);
-                cabecalhoRedefastHeader7.UltimoFrame = d.ahn(value);
+                cabecalhoRedefast.UltimoFrame = ScaleUtilities.ToDigitByte(value);
+                cabecalhoRedefastFlex.UltimoFrame = ScaleUtilities.ToDigitByte(value);
+                cabecalhoRedefast20000.UltimoFrame = ScaleUtilities.ToDigitByte(value);
+                cabecalhoRedefastHeader7.UltimoFrame = ScaleUtilities.ToDigitByte(value);
             }
         }
 
@@ -999,10 +1000,10 @@ namespace Alnolor.MGV7.Comunicacao.RedeFast
             set
             {
                 atualizarNumeroDeCarga = value;
-                cabecalhoRedefast.AtualizarNumeroDeCarga = d.ahn(value);
-                cabecalhoRedefastFlex.AtualizarNumeroDeCarga = d.ahn(value);
-                cabecalhoRedefast20000.AtualizarNumeroDeCarga = d.ahn(value);
-                cabecalhoRedefastHeader7.AtualizarNumeroDeCarga = d.ahn(value);
+                cabecalhoRedefast.AtualizarNumeroDeCarga = ScaleUtilities.ToDigitByte(value);
+                cabecalhoRedefastFlex.AtualizarNumeroDeCarga = ScaleUtilities.ToDigitByte(value);
+                cabecalhoRedefast20000.AtualizarNumeroDeCarga = ScaleUtilities.ToDigitByte(value);
+                cabecalhoRedefastHeader7.AtualizarNumeroDeCarga = ScaleUtilities.ToDigitByte(value);
             }
         }
 
@@ -1012,10 +1013,10 @@ namespace Alnolor.MGV7.Comunicacao.RedeFast
             set
             {
                 limparItens = value;
-                cabecalhoRedefast.LimparItens = d.ahn(value);
-                cabecalhoRedefastFlex.LimparItens = d.ahn(value);
-                cabecalhoRedefast20000.LimparItens = d.ahn(value);
-                cabecalhoRedefastHeader7.LimparItens = d.ahn(value);
+                cabecalhoRedefast.LimparItens = ScaleUtilities.ToDigitByte(value);
+                cabecalhoRedefastFlex.LimparItens = ScaleUtilities.ToDigitByte(value);
+                cabecalhoRedefast20000.LimparItens = ScaleUtilities.ToDigitByte(value);
+                cabecalhoRedefastHeader7.LimparItens = ScaleUtilities.ToDigitByte(value);
             }
         }
 
@@ -1025,10 +1026,10 @@ namespace Alnolor.MGV7.Comunicacao.RedeFast
             set
             {
                 limparImagens = value;
-                cabecalhoRedefast.LimparImagens = d.ahn(value);
-                cabecalhoRedefastFlex.LimparImagens = d.ahn(value);
-                cabecalhoRedefast20000.LimparImagens = d.ahn(value);
-                cabecalhoRedefastHeader7.LimparImagens = d.ahn(value);
+                cabecalhoRedefast.LimparImagens = ScaleUtilities.ToDigitByte(value);
+                cabecalhoRedefastFlex.LimparImagens = ScaleUtilities.ToDigitByte(value);
+                cabecalhoRedefast20000.LimparImagens = ScaleUtilities.ToDigitByte(value);
+                cabecalhoRedefastHeader7.LimparImagens = ScaleUtilities.ToDigitByte(value);
             }
         }
 
@@ -1038,10 +1039,10 @@ namespace Alnolor.MGV7.Comunicacao.RedeFast
             set
             {
                 limparInformacaoExtra = value;
-                cabecalhoRedefast.LimparInformacaoExtra = d.ahn(value);
-                cabecalhoRedefastFlex.LimparInformacaoExtra = d.ahn(value);
-                cabecalhoRedefast20000.LimparInformacaoExtra = d.ahn(value);
-                cabecalhoRedefastHeader7.LimparInformacaoExtra = d.ahn(value);
+                cabecalhoRedefast.LimparInformacaoExtra = ScaleUtilities.ToDigitByte(value);
+                cabecalhoRedefastFlex.LimparInformacaoExtra = ScaleUtilities.ToDigitByte(value);
+                cabecalhoRedefast20000.LimparInformacaoExtra = ScaleUtilities.ToDigitByte(value);
+                cabecalhoRedefastHeader7.LimparInformacaoExtra = ScaleUtilities.ToDigitByte(value);
             }
         }
 
@@ -1051,10 +1052,10 @@ namespace Alnolor.MGV7.Comunicacao.RedeFast
             set
             {
                 limparInformacaoNutricional = value;
-                cabecalhoRedefast.LimparInformacaoNutricional = d.ahn(value);
-                cabecalhoRedefastFlex.LimparInformacaoNutricional = d.ahn(value);
-                cabecalhoRedefast20000.LimparInformacaoNutricional = d.ahn(value);
-                cabecalhoRedefastHeader7.LimparInformacaoNutricional = d.ahn(value);
+                cabecalhoRedefast.LimparInformacaoNutricional = ScaleUtilities.ToDigitByte(value);
+                cabecalhoRedefastFlex.LimparInformacaoNutricional = ScaleUtilities.ToDigitByte(value);
+                cabecalhoRedefast20000.LimparInformacaoNutricional = ScaleUtilities.ToDigitByte(value);
+                cabecalhoRedefastHeader7.LimparInformacaoNutricional = ScaleUtilities.ToDigitByte(value);
             }
         }
 
@@ -1064,10 +1065,10 @@ namespace Alnolor.MGV7.Comunicacao.RedeFast
             set
             {
                 limparFornecedor = value;
-                cabecalhoRedefast.LimparFornecedor = d.ahn(value);
-                cabecalhoRedefastFlex.LimparFornecedor = d.ahn(value);
-                cabecalhoRedefast20000.LimparFornecedor = d.ahn(value);
-                cabecalhoRedefastHeader7.LimparFornecedor = d.ahn(value);
+                cabecalhoRedefast.LimparFornecedor = ScaleUtilities.ToDigitByte(value);
+                cabecalhoRedefastFlex.LimparFornecedor = ScaleUtilities.ToDigitByte(value);
+                cabecalhoRedefast20000.LimparFornecedor = ScaleUtilities.ToDigitByte(value);
+                cabecalhoRedefastHeader7.LimparFornecedor = ScaleUtilities.ToDigitByte(value);
             }
         }
 
@@ -1081,9 +1082,9 @@ namespace Alnolor.MGV7.Comunicacao.RedeFast
             set
             {
                 limparConservacao = value;
-                cabecalhoRedefastFlex.LimparConservacao = d.ahn(value);
-                cabecalhoRedefast20000.LimparConservacao = d.ahn(value);
-                cabecalhoRedefastHeader7.LimparConservacao = d.ahn(value);
+                cabecalhoRedefastFlex.LimparConservacao = ScaleUtilities.ToDigitByte(value);
+                cabecalhoRedefast20000.LimparConservacao = ScaleUtilities.ToDigitByte(value);
+                cabecalhoRedefastHeader7.LimparConservacao = ScaleUtilities.ToDigitByte(value);
             }
         }
 
@@ -1093,9 +1094,9 @@ namespace Alnolor.MGV7.Comunicacao.RedeFast
             set
             {
                 limparFracionador = value;
-                cabecalhoRedefastFlex.LimparFracionador = d.ahn(value);
-                cabecalhoRedefast20000.LimparFracionador = d.ahn(value);
-                cabecalhoRedefastHeader7.LimparFracionador = d.ahn(value);
+                cabecalhoRedefastFlex.LimparFracionador = ScaleUtilities.ToDigitByte(value);
+                cabecalhoRedefast20000.LimparFracionador = ScaleUtilities.ToDigitByte(value);
+                cabecalhoRedefastHeader7.LimparFracionador = ScaleUtilities.ToDigitByte(value);
             }
         }
 
@@ -1105,9 +1106,9 @@ namespace Alnolor.MGV7.Comunicacao.RedeFast
             set
             {
                 limparCampoExtra1 = value;
-                cabecalhoRedefastFlex.LimparCampoExtra1 = d.ahn(value);
-                cabecalhoRedefast20000.LimparCampoExtra1 = d.ahn(value);
-                cabecalhoRedefastHeader7.LimparCampoExtra1 = d.ahn(value);
+                cabecalhoRedefastFlex.LimparCampoExtra1 = ScaleUtilities.ToDigitByte(value);
+                cabecalhoRedefast20000.LimparCampoExtra1 = ScaleUtilities.ToDigitByte(value);
+                cabecalhoRedefastHeader7.LimparCampoExtra1 = ScaleUtilities.ToDigitByte(value);
             }
         }
 
@@ -1117,9 +1118,9 @@ namespace Alnolor.MGV7.Comunicacao.RedeFast
             set
             {
                 limparCampoExtra2 = value;
-                cabecalhoRedefastFlex.LimparCampoExtra2 = d.ahn(value);
-                cabecalhoRedefast20000.LimparCampoExtra2 = d.ahn(value);
-                cabecalhoRedefastHeader7.LimparCampoExtra2 = d.ahn(value);
+                cabecalhoRedefastFlex.LimparCampoExtra2 = ScaleUtilities.ToDigitByte(value);
+                cabecalhoRedefast20000.LimparCampoExtra2 = ScaleUtilities.ToDigitByte(value);
+                cabecalhoRedefastHeader7.LimparCampoExtra2 = ScaleUtilities.ToDigitByte(value);
             }
         }
 
@@ -1133,8 +1134,8 @@ namespace Alnolor.MGV7.Comunicacao.RedeFast
             set
             {
                 limparCampoExtra3 = value;
-                cabecalhoRedefast20000.LimparCampoExtra3 = d.ahn(value);
-                cabecalhoRedefastHeader7.LimparCampoExtra3 = d.ahn(value);
+                cabecalhoRedefast20000.LimparCampoExtra3 = ScaleUtilities.ToDigitByte(value);
+                cabecalhoRedefastHeader7.LimparCampoExtra3 = ScaleUtilities.ToDigitByte(value);
             }
         }
 
@@ -1144,8 +1145,8 @@ namespace Alnolor.MGV7.Comunicacao.RedeFast
             set
             {
                 limparCampoExtra4 = value;
-                cabecalhoRedefast20000.LimparCampoExtra4 = d.ahn(value);
-                cabecalhoRedefastHeader7.LimparCampoExtra4 = d.ahn(value);
+                cabecalhoRedefast20000.LimparCampoExtra4 = ScaleUtilities.ToDigitByte(value);
+                cabecalhoRedefastHeader7.LimparCampoExtra4 = ScaleUtilities.ToDigitByte(value);
             }
         }
 
@@ -1158,7 +1159,7 @@ namespace Alnolor.MGV7.Comunicacao.RedeFast
             set
             {
                 limparMidia = value;
-                cabecalhoRedefastHeader7.LimparMidia = d.ahn(value);
+                cabecalhoRedefastHeader7.LimparMidia = ScaleUtilities.ToDigitByte(value);
             }
         }
 
@@ -1193,11 +1194,29 @@ namespace Alnolor.MGV7.Comunicacao.RedeFast
         public int NCarga
         {
             get { return nCarga; }
+            set
+            {
+                nCarga = value;
+                unsafe
+                {
+                    fixed (byte* destino20000 = cabecalhoRedefast20000.NCarga, destinoHeader7 = cabecalhoRedefastHeader7.NCarga)
+                        AtribuicaoDadoQuatroBytes(null, null, destino20000, destinoHeader7, CarregaDadoComTamanhoDoCampoFormatado(value));
+                }
+            }
         }
 
         public int QtdCharDescritivo
         {
             get { return qtdCharDescritivo; }
+            set
+            {
+                qtdCharDescritivo = value;
+                unsafe
+                {
+                    fixed (byte* destino20000 = cabecalhoRedefast20000.QtdCharDescritivo, destinoHeader7 = cabecalhoRedefastHeader7.QtdCharDescritivo)
+                        AtribuicaoDadoQuatroBytes(null, null, destino20000, destinoHeader7, CarregaDadoComTamanhoDoCampoFormatado(value));
+                }
+            }
         }
 
         #region Header 20000
@@ -1228,51 +1247,141 @@ namespace Alnolor.MGV7.Comunicacao.RedeFast
         public int QtdCharFrameItens
         {
             get { return qtdCharFrameItens; }
+            set
+            {
+                qtdCharFrameItens = value;
+                unsafe
+                {
+                    fixed (byte* destino20000 = cabecalhoRedefast20000.QtdCharFrameItens, destinoHeader7 = cabecalhoRedefastHeader7.QtdCharFrameItens)
+                        AtribuicaoDadoQuatroBytes(null, null, destino20000, destinoHeader7, CarregaDadoComTamanhoDoCampoFormatado(value));
+                }
+            }
         }
 
         public int QtdCharFramePrecosAlterados
         {
             get { return qtdCharFramePrecosAlterados; }
+            set
+            {
+                qtdCharFramePrecosAlterados = value;
+                unsafe
+                {
+                    fixed (byte* destino20000 = cabecalhoRedefast20000.QtdCharFramePrecosAlterados, destinoHeader7 = cabecalhoRedefastHeader7.QtdCharFramePrecosAlterados)
+                        AtribuicaoDadoQuatroBytes(null, null, destino20000, destinoHeader7, CarregaDadoComTamanhoDoCampoFormatado(value));
+                }
+            }
         }
 
         public int QtdCharFrameSlotsImagem
         {
             get { return qtdCharFrameSlotsImagem; }
+            set
+            {
+                qtdCharFrameSlotsImagem = value;
+                unsafe
+                {
+                    fixed (byte* destino20000 = cabecalhoRedefast20000.QtdCharFrameSlotsImagem, destinoHeader7 = cabecalhoRedefastHeader7.QtdCharFrameSlotsImagem)
+                        AtribuicaoDadoQuatroBytes(null, null, destino20000, destinoHeader7, CarregaDadoComTamanhoDoCampoFormatado(value));
+                }
+            }
         }
 
         public int QtdCharFrameInforExtra
         {
             get { return qtdCharFrameInforExtra; }
+            set
+            {
+                qtdCharFrameInforExtra = value;
+                unsafe
+                {
+                    fixed (byte* destino20000 = cabecalhoRedefast20000.QtdCharFrameInforExtra, destinoHeader7 = cabecalhoRedefastHeader7.QtdCharFrameInforExtra)
+                        AtribuicaoDadoQuatroBytes(null, null, destino20000, destinoHeader7, CarregaDadoComTamanhoDoCampoFormatado(value));
+                }
+            }
         }
 
         public int QtdCharFrameInforNutricional
         {
             get { return qtdCharFrameInforNutricional; }
+            set
+            {
+                qtdCharFrameInforNutricional = value;
+                unsafe
+                {
+                    fixed (byte* destino20000 = cabecalhoRedefast20000.QtdCharFrameInforNutricional, destinoHeader7 = cabecalhoRedefastHeader7.QtdCharFrameInforNutricional)
+                        AtribuicaoDadoQuatroBytes(null, null, destino20000, destinoHeader7, CarregaDadoComTamanhoDoCampoFormatado(value));
+                }
+            }
         }
 
         public int QtdCharFrameFornecedores
         {
             get { return qtdCharFrameFornecedores; }
+            set
+            {
+                qtdCharFrameFornecedores = value;
+                unsafe
+                {
+                    fixed (byte* destino20000 = cabecalhoRedefast20000.QtdCharFrameFornecedores, destinoHeader7 = cabecalhoRedefastHeader7.QtdCharFrameFornecedores)
+                        AtribuicaoDadoQuatroBytes(null, null, destino20000, destinoHeader7, CarregaDadoComTamanhoDoCampoFormatado(value));
+                }
+            }
         }
 
         public int QtdCharFrameExclusaoItem
         {
             get { return qtdCharFrameExclusaoItem; }
+            set
+            {
+                qtdCharFrameExclusaoItem = value;
+                unsafe
+                {
+                    fixed (byte* destino20000 = cabecalhoRedefast20000.QtdCharFrameExclusaoItem, destinoHeader7 = cabecalhoRedefastHeader7.QtdCharFrameExclusaoItem)
+                        AtribuicaoDadoQuatroBytes(null, null, destino20000, destinoHeader7, CarregaDadoComTamanhoDoCampoFormatado(value));
+                }
+            }
         }
 
         public int QtdCharFrameExclusaoInforExtra
         {
             get { return qtdCharFrameExclusaoInforExtra; }
+            set
+            {
+                qtdCharFrameExclusaoInforExtra = value;
+                unsafe
+                {
+                    fixed (byte* destino20000 = cabecalhoRedefast20000.QtdCharFrameExclusaoInforExtra, destinoHeader7 = cabecalhoRedefastHeader7.QtdCharFrameExclusaoInforExtra)
+                        AtribuicaoDadoQuatroBytes(null, null, destino20000, destinoHeader7, CarregaDadoComTamanhoDoCampoFormatado(value));
+                }
+            }
         }
 
         public int QtdCharFrameExclusaoInforNutricional
         {
             get { return qtdCharFrameExclusaoInforNutricional; }
+            set
+            {
+                qtdCharFrameExclusaoInforNutricional = value;
+                unsafe
+                {
+                    fixed (byte* destino20000 = cabecalhoRedefast20000.QtdCharFrameExclusaoInforNutricional, destinoHeader7 = cabecalhoRedefastHeader7.QtdCharFrameExclusaoInforNutricional)
+                        AtribuicaoDadoQuatroBytes(null, null, destino20000, destinoHeader7, CarregaDadoComTamanhoDoCampoFormatado(value));
+                }
+            }
         }
 
         public int QtdCharFrameExclusaoFornecedor
         {
             get { return qtdCharFrameExclusaoFornecedor; }
+            set
+            {
+                qtdCharFrameExclusaoFornecedor = value;
+                unsafe
+                {
+                    fixed (byte* destino20000 = cabecalhoRedefast20000.QtdCharFrameExclusaoFornecedor, destinoHeader7 = cabecalhoRedefastHeader7.QtdCharFrameExclusaoFornecedor)
+                        AtribuicaoDadoQuatroBytes(null, null, destino20000, destinoHeader7, CarregaDadoComTamanhoDoCampoFormatado(value));
+                }
+            }
         }
 
         public int QtdCharFrameTara
@@ -1288,71 +1397,197 @@ namespace Alnolor.MGV7.Comunicacao.RedeFast
         public int ItensExcluir
         {
             get { return itensExcluir; }
+            set
+            {
+                itensExcluir = value;
+                unsafe
+                {
+                    fixed (byte* destino20000 = cabecalhoRedefast20000.ItensExcluir, destinoHeader7 = cabecalhoRedefastHeader7.ItensExcluir)
+                        AtribuicaoDadoQuatroBytes(null, null, destino20000, destinoHeader7, CarregaDadoComTamanhoDoCampoFormatado(value));
+                }
+            }
         }
 
         public int InforExtrasExcluir
         {
             get { return inforExtrasExcluir; }
+            set
+            {
+                inforExtrasExcluir = value;
+                unsafe
+                {
+                    fixed (byte* destino20000 = cabecalhoRedefast20000.InforExtrasExcluir, destinoHeader7 = cabecalhoRedefastHeader7.InforExtrasExcluir)
+                        AtribuicaoDadoQuatroBytes(null, null, destino20000, destinoHeader7, CarregaDadoComTamanhoDoCampoFormatado(value));
+                }
+            }
         }
 
         public int InforNutricionaisExcluir
         {
             get { return inforNutricionaisExcluir; }
+            set
+            {
+                inforNutricionaisExcluir = value;
+                unsafe
+                {
+                    fixed (byte* destino20000 = cabecalhoRedefast20000.InforNutricionaisExcluir, destinoHeader7 = cabecalhoRedefastHeader7.InforNutricionaisExcluir)
+                        AtribuicaoDadoQuatroBytes(null, null, destino20000, destinoHeader7, CarregaDadoComTamanhoDoCampoFormatado(value));
+                }
+            }
         }
 
         public int FornecedoresExcluir
         {
             get { return fornecedoresExcluir; }
+            set
+            {
+                fornecedoresExcluir = value;
+                unsafe
+                {
+                    fixed (byte* destino20000 = cabecalhoRedefast20000.FornecedoresExcluir, destinoHeader7 = cabecalhoRedefastHeader7.FornecedoresExcluir)
+                        AtribuicaoDadoQuatroBytes(null, null, destino20000, destinoHeader7, CarregaDadoComTamanhoDoCampoFormatado(value));
+                }
+            }
         }
 
         public int EtiquetasTransmitir
         {
             get { return etiquetasTransmitir; }
+            set
+            {
+                etiquetasTransmitir = value;
+                unsafe
+                {
+                    fixed (byte* destino20000 = cabecalhoRedefast20000.EtiquetasTransmitir, destinoHeader7 = cabecalhoRedefastHeader7.EtiquetasTransmitir)
+                        AtribuicaoDadoQuatroBytes(null, null, destino20000, destinoHeader7, CarregaDadoComTamanhoDoCampoFormatado(value));
+                }
+            }
         }
 
         public int ConfiguracaoTransmitir
         {
             get { return configuracaoTransmitir; }
+            set
+            {
+                configuracaoTransmitir = value;
+                unsafe
+                {
+                    fixed (byte* destino20000 = cabecalhoRedefast20000.ConfiguracaoTransmitir, destinoHeader7 = cabecalhoRedefastHeader7.ConfiguracaoTransmitir)
+                        AtribuicaoDadoQuatroBytes(null, null, destino20000, destinoHeader7, CarregaDadoComTamanhoDoCampoFormatado(value));
+                }
+            }
         }
 
         public int ItensTransmitir
         {
             get { return itensTransmitir; }
+            set
+            {
+                itensTransmitir = value;
+                unsafe
+                {
+                    fixed (byte* destino20000 = cabecalhoRedefast20000.ItensTransmitir, destinoHeader7 = cabecalhoRedefastHeader7.ItensTransmitir)
+                        AtribuicaoDadoQuatroBytes(null, null, destino20000, destinoHeader7, CarregaDadoComTamanhoDoCampoFormatado(value));
+                }
+            }
         }
 
         public int ItensAlteradosTransmitir
         {
             get { return itensAlteradosTransmitir; }
+            set
+            {
+                itensAlteradosTransmitir = value;
+                unsafe
+                {
+                    fixed (byte* destino20000 = cabecalhoRedefast20000.ItensAlteradosTransmitir, destinoHeader7 = cabecalhoRedefastHeader7.ItensAlteradosTransmitir)
+                        AtribuicaoDadoQuatroBytes(null, null, destino20000, destinoHeader7, CarregaDadoComTamanhoDoCampoFormatado(value));
+                }
+            }
         }
 
         public int PrecosAlteradosTransmitir
         {
             get { return precosAlteradosTransmitir; }
+            set
+            {
+                precosAlteradosTransmitir = value;
+                unsafe
+                {
+                    fixed (byte* destino20000 = cabecalhoRedefast20000.PrecosAlteradosTransmitir, destinoHeader7 = cabecalhoRedefastHeader7.PrecosAlteradosTransmitir)
+                        AtribuicaoDadoQuatroBytes(null, null, destino20000, destinoHeader7, CarregaDadoComTamanhoDoCampoFormatado(value));
+                }
+            }
         }
 
         public int Teclado1Transmitir
         {
             get { return teclado1Transmitir; }
+            set
+            {
+                teclado1Transmitir = value;
+                unsafe
+                {
+                    fixed (byte* destino20000 = cabecalhoRedefast20000.Teclado1Transmitir, destinoHeader7 = cabecalhoRedefastHeader7.Teclado1Transmitir)
+                        AtribuicaoDadoQuatroBytes(null, null, destino20000, destinoHeader7, CarregaDadoComTamanhoDoCampoFormatado(value));
+                }
+            }
         }
 
         public int Teclado2Transmitir
         {
             get { return teclado2Transmitir; }
+            set
+            {
+                teclado2Transmitir = value;
+                unsafe
+                {
+                    fixed (byte* destino20000 = cabecalhoRedefast20000.Teclado2Transmitir, destinoHeader7 = cabecalhoRedefastHeader7.Teclado2Transmitir)
+                        AtribuicaoDadoQuatroBytes(null, null, destino20000, destinoHeader7, CarregaDadoComTamanhoDoCampoFormatado(value));
+                }
+            }
         }
 
         public int Teclado3Transmitir
         {
             get { return teclado3Transmitir; }
+            set
+            {
+                teclado3Transmitir = value;
+                unsafe
+                {
+                    fixed (byte* destino20000 = cabecalhoRedefast20000.Teclado3Transmitir, destinoHeader7 = cabecalhoRedefastHeader7.Teclado3Transmitir)
+                        AtribuicaoDadoQuatroBytes(null, null, destino20000, destinoHeader7, CarregaDadoComTamanhoDoCampoFormatado(value));
+                }
+            }
         }
 
         public int MensagemTransmitir
         {
             get { return mensagemTransmitir; }
+            set
+            {
+                mensagemTransmitir = value;
+                unsafe
+                {
+                    fixed (byte* destino20000 = cabecalhoRedefast20000.MensagemTransmitir, destinoHeader7 = cabecalhoRedefastHeader7.MensagemTransmitir)
+                        AtribuicaoDadoQuatroBytes(null, null, destino20000, destinoHeader7, CarregaDadoComTamanhoDoCampoFormatado(value));
+                }
+            }
         }
 
         public int TextoGenericoTransmitir
         {
             get { return textoGenericoTransmitir; }
+            set
+            {
+                textoGenericoTransmitir = value;
+                unsafe
+                {
+                    fixed (byte* destino20000 = cabecalhoRedefast20000.TextoGenericoTransmitir, destinoHeader7 = cabecalhoRedefastHeader7.TextoGenericoTransmitir)
+                        AtribuicaoDadoQuatroBytes(null, null, destino20000, destinoHeader7, CarregaDadoComTamanhoDoCampoFormatado(value));
+                }
+            }
         }
 
         /// <summary>
@@ -1429,121 +1664,337 @@ namespace Alnolor.MGV7.Comunicacao.RedeFast
         public int SlotsImagemTransmitir
         {
             get { return slotsImagemTransmitir; }
+            set
+            {
+                slotsImagemTransmitir = value;
+                unsafe
+                {
+                    fixed (byte* destino20000 = cabecalhoRedefast20000.SlotsImagemTransmitir, destinoHeader7 = cabecalhoRedefastHeader7.SlotsImagemTransmitir)
+                        AtribuicaoDadoQuatroBytes(null, null, destino20000, destinoHeader7, CarregaDadoComTamanhoDoCampoFormatado(value));
+                }
+            }
         }
 
         public int InforExtrasTransmitir
         {
             get { return inforExtrasTransmitir; }
+            set
+            {
+                inforExtrasTransmitir = value;
+                unsafe
+                {
+                    fixed (byte* destino20000 = cabecalhoRedefast20000.InforExtrasTransmitir, destinoHeader7 = cabecalhoRedefastHeader7.InforExtrasTransmitir)
+                        AtribuicaoDadoQuatroBytes(null, null, destino20000, destinoHeader7, CarregaDadoComTamanhoDoCampoFormatado(value));
+                }
+            }
         }
 
         public int InforExtrasAlteradasTransmitir
         {
             get { return inforExtrasAlteradasTransmitir; }
+            set
+            {
+                inforExtrasAlteradasTransmitir = value;
+                unsafe
+                {
+                    fixed (byte* destino20000 = cabecalhoRedefast20000.InforExtrasAlteradasTransmitir, destinoHeader7 = cabecalhoRedefastHeader7.InforExtrasAlteradasTransmitir)
+                        AtribuicaoDadoQuatroBytes(null, null, destino20000, destinoHeader7, CarregaDadoComTamanhoDoCampoFormatado(value));
+                }
+            }
         }
 
         public int InforNutricionaisTransmitir
         {
             get { return inforNutricionaisTransmitir; }
+            set
+            {
+                inforNutricionaisTransmitir = value;
+                unsafe
+                {
+                    fixed (byte* destino20000 = cabecalhoRedefast20000.InforNutricionaisTransmitir, destinoHeader7 = cabecalhoRedefastHeader7.InforNutricionaisTransmitir)
+                        AtribuicaoDadoQuatroBytes(null, null, destino20000, destinoHeader7, CarregaDadoComTamanhoDoCampoFormatado(value));
+                }
+            }
         }
 
         public int InforNutricionaisAlteradasTransmitir
         {
             get { return inforNutricionaisAlteradasTransmitir; }
+            set
+            {
+                inforNutricionaisAlteradasTransmitir = value;
+                unsafe
+                {
+                    fixed (byte* destino20000 = cabecalhoRedefast20000.InforNutricionaisAlteradasTransmitir, destinoHeader7 = cabecalhoRedefastHeader7.InforNutricionaisAlteradasTransmitir)
+                        AtribuicaoDadoQuatroBytes(null, null, destino20000, destinoHeader7, CarregaDadoComTamanhoDoCampoFormatado(value));
+                }
+            }
         }
 
         public int FornecedoresTransmitir
         {
             get { return fornecedoresTransmitir; }
+            set
+            {
+                fornecedoresTransmitir = value;
+                unsafe
+                {
+                    fixed (byte* destino20000 = cabecalhoRedefast20000.FornecedoresTransmitir, destinoHeader7 = cabecalhoRedefastHeader7.FornecedoresTransmitir)
+                        AtribuicaoDadoQuatroBytes(null, null, destino20000, destinoHeader7, CarregaDadoComTamanhoDoCampoFormatado(value));
+                }
+            }
         }
 
         public int FornecedoresAlteradosTransmitir
         {
             get { return fornecedoresAlteradosTransmitir; }
+            set
+            {
+                fornecedoresAlteradosTransmitir = value;
+                unsafe
+                {
+                    fixed (byte* destino20000 = cabecalhoRedefast20000.FornecedoresAlteradosTransmitir, destinoHeader7 = cabecalhoRedefastHeader7.FornecedoresAlteradosTransmitir)
+                        AtribuicaoDadoQuatroBytes(null, null, destino20000, destinoHeader7, CarregaDadoComTamanhoDoCampoFormatado(value));
+                }
+            }
         }
 
         public int TarasTransmitir
         {
             get { return tarasTransmitir; }
+            set
+            {
+                tarasTransmitir = value;
+                unsafe
+                {
+                    fixed (byte* destino20000 = cabecalhoRedefast20000.TarasTransmitir, destinoHeader7 = cabecalhoRedefastHeader7.TarasTransmitir)
+                        AtribuicaoDadoQuatroBytes(null, null, destino20000, destinoHeader7, CarregaDadoComTamanhoDoCampoFormatado(value));
+                }
+            }
         }
 
         public int QtdCharFrameConsevacao
         {
             get { return qtdCharFrameConsevacao; }
+            set
+            {
+                qtdCharFrameConsevacao = value;
+                unsafe
+                {
+                    fixed (byte* destino20000 = cabecalhoRedefast20000.QtdCharFrameConservacao, destinoHeader7 = cabecalhoRedefastHeader7.QtdCharFrameConservacao)
+                        AtribuicaoDadoQuatroBytes(null, null, destino20000, destinoHeader7, CarregaDadoComTamanhoDoCampoFormatado(value));
+                }
+            }
         }
 
         public int ConservacoesTransmitir
         {
             get { return conservacoesTransmitir; }
+            set
+            {
+                conservacoesTransmitir = value;
+                unsafe
+                {
+                    fixed (byte* destino20000 = cabecalhoRedefast20000.ConservacoesTransmitir, destinoHeader7 = cabecalhoRedefastHeader7.ConservacoesTransmitir)
+                        AtribuicaoDadoQuatroBytes(null, null, destino20000, destinoHeader7, CarregaDadoComTamanhoDoCampoFormatado(value));
+                }
+            }
         }
 
         public int ConservacoesAlteradasTransmitir
         {
             get { return conservacoesAlteradasTransmitir; }
+            set
+            {
+                conservacoesAlteradasTransmitir = value;
+                unsafe
+                {
+                    fixed (byte* destino20000 = cabecalhoRedefast20000.ConservacoesAlteradasTransmitir, destinoHeader7 = cabecalhoRedefastHeader7.ConservacoesAlteradasTransmitir)
+                        AtribuicaoDadoQuatroBytes(null, null, destino20000, destinoHeader7, CarregaDadoComTamanhoDoCampoFormatado(value));
+                }
+            }
         }
 
         public int ConservacoesExcluir
         {
             get { return conservacoesExcluir; }
+            set
+            {
+                conservacoesExcluir = value;
+                unsafe
+                {
+                    fixed (byte* destino20000 = cabecalhoRedefast20000.ConservacoesExcluir, destinoHeader7 = cabecalhoRedefastHeader7.ConservacoesExcluir)
+                        AtribuicaoDadoQuatroBytes(null, null, destino20000, destinoHeader7, CarregaDadoComTamanhoDoCampoFormatado(value));
+                }
+            }
         }
 
         public int QtdCharFrameFracionador
         {
             get { return qtdCharFrameFracionador; }
+            set
+            {
+                qtdCharFrameFracionador = value;
+                unsafe
+                {
+                    fixed (byte* destino20000 = cabecalhoRedefast20000.QtdCharFrameFracionador, destinoHeader7 = cabecalhoRedefastHeader7.QtdCharFrameFracionador)
+                        AtribuicaoDadoQuatroBytes(null, null, destino20000, destinoHeader7, CarregaDadoComTamanhoDoCampoFormatado(value));
+                }
+            }
         }
 
         public int FracionadoresTransmitir
         {
             get { return fracionadoresTransmitir; }
+            set
+            {
+                fracionadoresTransmitir = value;
+                unsafe
+                {
+                    fixed (byte* destino20000 = cabecalhoRedefast20000.FracionadoresTransmitir, destinoHeader7 = cabecalhoRedefastHeader7.FracionadoresTransmitir)
+                        AtribuicaoDadoQuatroBytes(null, null, destino20000, destinoHeader7, CarregaDadoComTamanhoDoCampoFormatado(value));
+                }
+            }
         }
 
         public int FracionadoresAlteradosTransmitir
         {
             get { return fracionadoresAlteradosTransmitir; }
+            set
+            {
+                fracionadoresAlteradosTransmitir = value;
+                unsafe
+                {
+                    fixed (byte* destino20000 = cabecalhoRedefast20000.FracionadoresAlteradosTransmitir, destinoHeader7 = cabecalhoRedefastHeader7.FracionadoresAlteradosTransmitir)
+                        AtribuicaoDadoQuatroBytes(null, null, destino20000, destinoHeader7, CarregaDadoComTamanhoDoCampoFormatado(value));
+                }
+            }
         }
 
         public int FracionadoresExcluir
         {
             get { return fracionadoresExcluir; }
+            set
+            {
+                fracionadoresExcluir = value;
+                unsafe
+                {
+                    fixed (byte* destino20000 = cabecalhoRedefast20000.FracionadoresExcluir, destinoHeader7 = cabecalhoRedefastHeader7.FracionadoresExcluir)
+                        AtribuicaoDadoQuatroBytes(null, null, destino20000, destinoHeader7, CarregaDadoComTamanhoDoCampoFormatado(value));
+                }
+            }
         }
 
         public int QtdCharFrameCampoExtra1
         {
             get { return qtdCharFrameCampoExtra1; }
+            set
+            {
+                qtdCharFrameCampoExtra1 = value;
+                unsafe
+                {
+                    fixed (byte* destino20000 = cabecalhoRedefast20000.QtdCharFrameCampoExtra1, destinoHeader7 = cabecalhoRedefastHeader7.QtdCharFrameCampoExtra1)
+                        AtribuicaoDadoQuatroBytes(null, null, destino20000, destinoHeader7, CarregaDadoComTamanhoDoCampoFormatado(value));
+                }
+            }
         }
 
         public int CampoExtra1Transmitir
         {
             get { return campoExtra1Transmitir; }
+            set
+            {
+                campoExtra1Transmitir = value;
+                unsafe
+                {
+                    fixed (byte* destino20000 = cabecalhoRedefast20000.CampoExtra1Transmitir, destinoHeader7 = cabecalhoRedefastHeader7.CampoExtra1Transmitir)
+                        AtribuicaoDadoQuatroBytes(null, null, destino20000, destinoHeader7, CarregaDadoComTamanhoDoCampoFormatado(value));
+                }
+            }
         }
 
         public int CamposExtras1AlteradosTransmitir
         {
             get { return camposExtras1AlteradosTransmitir; }
+            set
+            {
+                camposExtras1AlteradosTransmitir = value;
+                unsafe
+                {
+                    fixed (byte* destino20000 = cabecalhoRedefast20000.CamposExtras1AlteradosTransmitir, destinoHeader7 = cabecalhoRedefastHeader7.CamposExtras1AlteradosTransmitir)
+                        AtribuicaoDadoQuatroBytes(null, null, destino20000, destinoHeader7, CarregaDadoComTamanhoDoCampoFormatado(value));
+                }
+            }
         }
 
         public int CamposExtras1Excluir
         {
             get { return camposExtras1Excluir; }
+            set
+            {
+                camposExtras1Excluir = value;
+                unsafe
+                {
+                    fixed (byte* destino20000 = cabecalhoRedefast20000.CamposExtras1Excluir, destinoHeader7 = cabecalhoRedefastHeader7.CamposExtras1Excluir)
+                        AtribuicaoDadoQuatroBytes(null, null, destino20000, destinoHeader7, CarregaDadoComTamanhoDoCampoFormatado(value));
+                }
+            }
         }
 
         public int QtdCharFrameCampoExtra2
         {
             get { return qtdCharFrameCampoExtra2; }
+            set
+            {
+                qtdCharFrameCampoExtra2 = value;
+                unsafe
+                {
+                    fixed (byte* destino20000 = cabecalhoRedefast20000.QtdCharFrameCampoExtra2, destinoHeader7 = cabecalhoRedefastHeader7.QtdCharFrameCampoExtra2)
+                        AtribuicaoDadoQuatroBytes(null, null, destino20000, destinoHeader7, CarregaDadoComTamanhoDoCampoFormatado(value));
+                }
+            }
         }
 
         public int CampoExtra2Transmitir
         {
             get { return campoExtra2Transmitir; }
+            set
+            {
+                campoExtra2Transmitir = value;
+                unsafe
+                {
+                    fixed (byte* destino20000 = cabecalhoRedefast20000.CampoExtra2Transmitir, destinoHeader7 = cabecalhoRedefastHeader7.CampoExtra2Transmitir)
+                        AtribuicaoDadoQuatroBytes(null, null, destino20000, destinoHeader7, CarregaDadoComTamanhoDoCampoFormatado(value));
+                }
+            }
         }
 
         public int CamposExtras2AlteradosTransmitir
         {
             get { return camposExtras2AlteradosTransmitir; }
+            set
+            {
+                camposExtras2AlteradosTransmitir = value;
+                unsafe
+                {
+                    fixed (byte* destino20000 = cabecalhoRedefast20000.CamposExtras2AlteradosTransmitir, destinoHeader7 = cabecalhoRedefastHeader7.CamposExtras2AlteradosTransmitir)
+                        AtribuicaoDadoQuatroBytes(null, null, destino20000, destinoHeader7, CarregaDadoComTamanhoDoCampoFormatado(value));
+                }
+            }
         }
 
         public int CamposExtras2Excluir
         {
             get { return camposExtras2Excluir; }
+            set
+            {
+                camposExtras2Excluir = value;
+                unsafe
+                {
+                    fixed (byte* destino20000 = cabecalhoRedefast20000.CamposExtras2Excluir, destinoHeader7 = cabecalhoRedefastHeader7.CamposExtras2Excluir)
+                        AtribuicaoDadoQuatroBytes(null, null, destino20000, destinoHeader7, CarregaDadoComTamanhoDoCampoFormatado(value));
+                }
+            }
         }
 
         public int QtdCharFrameCampoExtra3

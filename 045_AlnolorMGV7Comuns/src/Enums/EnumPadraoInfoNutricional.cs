@@ -43,5 +43,16 @@ namespace Alnolor.MGV7.Comuns.Enums
         [PadraoInternacionalIN(true)]
         [Alnolor.Componentes.Atributos.TraducaoTag(2002304)] // CHILE (PADRAO 20606)
         CHILE_PADRAO_20606 = 8,
+        // Standards group as 047 ConfiguracaoSistemaNegocio / ItemNegocio name it (members their callers use).
+        Default,
+        Utilizada,
+        Anvisa,
+        AnvisaReforcada,
+        Uruguai,
+        UruguaiInfoBasico,
+        Chile,
+        P_INFORMACAONUTRI_NORMAS_2004,
+        P_INFORMACAONUTRI_NORMAS_2019,
+        Undefined = 0,
     }
 }

@@ -52,7 +52,6 @@ namespace Alnolor.MGV7.Comuns.Enums
         OfflinePorPing,
         CANCELADO,
         Enviando,
-        Processo_Comunicacao_Ok,
         NaoIdentificado,
         CanceladaPorAutorizacao,
         NaoConectada,
@@ -97,6 +96,9 @@ namespace Alnolor.MGV7.Comuns.Enums
         Desconhecido,
         SolicitacaoEnviada,
         SolicitacaoReenviada,
-        BalancaEncontrada
+        BalancaEncontrada,
+        // The state the RedeFast sender returns when every frame went through; BalancaPrix reads
+        // that outcome as EnviadoComSucesso.
+        Processo_Comunicacao_Ok = EnviadoComSucesso,
     }
 }

@@ -358,7 +358,6 @@ namespace Alnolor.MGV7.Comuns.Enums
         PrecoPromocional,
         Operador,
         ItemBalanca,
-        Itens,
         CMC,
         Legenda,
         Descritivo,
@@ -463,7 +462,6 @@ namespace Alnolor.MGV7.Comuns.Enums
         Taras,
         DisponibilizarMidias,
         CodigoBarraMovel,
-        Mercadorias,
         CampoExtra,
         Receita,
         Alergenicos,
@@ -1028,5 +1026,9 @@ namespace Alnolor.MGV7.Comuns.Enums
         FormasDistribuicao,
         TabelaNutricional,
         TipoTara,
+        // Names the scale drivers use for the item table (BalancaPrixRedeFast's table switch,
+        // BalancaPrix's load lists, 035): the same table as Item, the value the host stores.
+        Itens = Item,
+        Mercadorias = Item,
     }
 }

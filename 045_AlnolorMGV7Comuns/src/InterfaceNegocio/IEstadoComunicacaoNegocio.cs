@@ -1,7 +1,6 @@
 using System;
 
 using Alnolor.MGV7.Comuns.TOs;
-using EstadoComunicacaoTO = cloud.zalvivik.MGV.Shared.TO.EstadoComunicacaoTO;
 
 namespace Alnolor.MGV7.Comuns.InterfaceNegocio
 {

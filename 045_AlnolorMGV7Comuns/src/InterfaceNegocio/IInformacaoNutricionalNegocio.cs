@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.IO;
 using Alnolor.MGV7.Comuns.Enums;
 using Alnolor.MGV7.Comuns.TOs;
-using InformacaoNutricionalRDC429TO = cloud.zalvivik.MGV.Shared.TO.InformacaoNutricionalRDC429TO;
 
 namespace Alnolor.MGV7.Comuns.InterfaceNegocio
 {

@@ -4,8 +4,10 @@ namespace Alnolor.MGV7.Comuns.TOs
     /// Estado de uma balança de uma comunicação, como exibido: versão, números de carga,
     /// código do estado e o texto traduzido.
     /// </summary>
-    public class EstadoBalancaComunicacaoTO
+    public class EstadoBalancaComunicacaoTO : AbstractTO
     {
+        public override string DescricaoTO { get { return Codigo; } }
+
         public string CodigoBalanca { get; set; }
 
         public string VersaoBalanca { get; set; }

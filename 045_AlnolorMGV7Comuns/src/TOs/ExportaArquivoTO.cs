@@ -21,7 +21,12 @@ namespace Alnolor.MGV7.Comuns.TOs
 
         public bool IgnorarCriprografia { get; set; }
 
-        public BalancaTO Balanca { get; set; }
+        /// <summary>
+        /// Driver of the destination scale (the exporters test its model, e.g. BalancaPrixRedeFast).
+        /// </summary>
+        public Alnolor.Componentes.Periferico Balanca { get; set; }
+
+        public bool IgnoraCarregamentoEncodingEPoliticasSeguranca { get; set; }
 
         public ParametroBalancaTO ParametrosBalanca { get; set; }
 
@@ -43,7 +48,7 @@ namespace Alnolor.MGV7.Comuns.TOs
     /// <summary>
     /// Filtros da exportação de acumulados.
     /// </summary>
-    public class ExportarAcumuladosTO
+    public class ExportarAcumuladosTO : AbstractTO
     {
         public List<AbstractTO> ListaAcumulados { get; set; }
 
@@ -58,6 +63,8 @@ namespace Alnolor.MGV7.Comuns.TOs
         public DepartamentoTO Departamento { get; set; }
 
         public ItemTO Item { get; set; }
+
+        public override string DescricaoTO { get { return Codigo; } }
     }
 
     /// <summary>

@@ -5,7 +5,6 @@ namespace Alnolor.MGV7.Comuns.TOs
     using System.Collections.Generic;
     using System.Runtime.Serialization;
     using Alnolor.MGV7.Comuns.Atributos;
-using InformacaoNutricionalRDC429TO = cloud.zalvivik.MGV.Shared.TO.InformacaoNutricionalRDC429TO;
 
     /// <summary>
     /// Classe TO que representa Informações Nutricionais de um ProdutoTO.

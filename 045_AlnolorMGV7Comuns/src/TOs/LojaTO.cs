@@ -11,6 +11,10 @@ namespace Alnolor.MGV7.Comuns.TOs
     [Serializable]
     public class LojaTO : AbstractTO
     {
+        public string DeviceId { get; set; }
+        
+        public string SharedKey { get; set; }
+
         #region Construtor...
         public LojaTO() { }
 

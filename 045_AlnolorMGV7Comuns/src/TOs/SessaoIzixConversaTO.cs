@@ -11,6 +11,23 @@ namespace Alnolor.MGV7.Comuns.TOs
     [TransferObject("SSCDBMax.SessaoIzixConversaTO", "SSCDBMax")]
     public class SessaoIzixConversaTO : AbstractTO
     {
+        /// <summary>Column names of the session table (047 SessaoIzixConversaNegocio).</summary>
+        public enum eTags
+        {
+            SIC_CODIGO,
+            SIC_IDENT_USUARIO,
+            SIC_USUARIO,
+            SIC_GUID_CONVERSA,
+            SIC_DATA_CRIACAO,
+            SIC_DATA_ULTIMA_INTERACAO,
+            SIC_DEVICEID,
+            SIC_SHAREDKEY,
+            SIC_ENVIADOFENLELOR,
+            SIC_CONVERSA_ATIVA,
+            SIC_TOTAL_INPUT_TOKENS,
+            SIC_TOTAL_OUTPUT_TOKENS
+        }
+
         [IgnoreDataMember]
         public override string DescricaoTO
         {

@@ -28,9 +28,10 @@ namespace Alnolor.MGV7.Comuns.Utils
         /// <summary>
         /// Tag de tradução (TraducaoTagAttribute) do valor, ou null quando não há.
         /// </summary>
-        public static object RecuperaTraducaoTagAttribute(this Enum valor)
+        public static int? RecuperaTraducaoTagAttribute(this Enum valor)
         {
-            return LeitorAtributo.RecuperaTraducaoTagAttribute(valor);
+            object tag = LeitorAtributo.RecuperaTraducaoTagAttribute(valor);
+            return tag == null ? (int?)null : System.Convert.ToInt32(tag);
         }
 
         /// <summary>

@@ -132,7 +132,7 @@ namespace Alnolor.MGV7.Comuns.Utils
 
         }
 
-        public static int? TransformaEmInteiro(object valor, int? valorPadrao)
+        public static int? TransformaEmInteiro(object valor, int? valorPadrao = null)
         {
             var valorRetorno = valorPadrao;
 

@@ -1,7 +1,7 @@
 using Alnolor.MGV7.Negocio.Persistencia;
 using Alnolor.MGV7.Comuns.Utils;
 using Alnolor.MGV7.Comuns.TOs;
-using Alnolor.MGV7.Comuns.Excecoes;
+using Alnolor.MGV7.Comuns.Exceptions;
 using System.IO;
 using Alnolor.MGV7.Negocio.Importacao;
 

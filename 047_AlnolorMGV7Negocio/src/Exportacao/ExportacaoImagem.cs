@@ -1,4 +1,4 @@
-using Alnolor.MGV7.Comuns.Excecoes;
+using Alnolor.MGV7.Comuns.Exceptions;
 using Alnolor.MGV7.Comuns.TOs;
 using Alnolor.MGV7.Comuns.Utils;
 using Alnolor.MGV7.Negocio.Importacao;
@@ -11,6 +11,16 @@ namespace Alnolor.MGV7.Negocio.Exportacao
     /// </summary>
     class ExportacaoImagem : ExportacaoTemplateAbstract
     {
+        /// <summary>
+        /// Which images of a label the exported image file is for (header, footer or all).
+        /// </summary>
+        public enum PosicaoImagemEnum
+        {
+            TODAS,
+            PRIMEIRA,
+            ULTIMA
+        }
+
         public ExportacaoImagem(ExportaArquivoTO exportarArquivoTO, ILayoutArquivo layout, int unidadeNegocio)
             : base(exportarArquivoTO, layout, unidadeNegocio)
         {

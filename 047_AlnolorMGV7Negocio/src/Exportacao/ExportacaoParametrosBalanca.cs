@@ -1,4 +1,4 @@
-using Alnolor.MGV7.Comuns.Excecoes;
+using Alnolor.MGV7.Comuns.Exceptions;
 using Alnolor.MGV7.Comuns.TOs;
 using Alnolor.MGV7.Comuns.Utils;
 using Alnolor.MGV7.Negocio.Importacao;

@@ -197,7 +197,7 @@ namespace Alnolor.MGV7.Negocio.GerenciadorWeb
             using (TransacaoBalancaNegocio transacaoBalancaNegocio = new TransacaoBalancaNegocio(this.NumeroUnidadeNegocio))
             {
                 transacaoBalancaNegocio.TransacaoBalanca = trasacaobalanca;
-                resultado = transacaoBalancaNegocio.RegistraTransacao(exibirMensagem: false, acumulaDados);
+                resultado = transacaoBalancaNegocio.RegistraTransacao(false, acumulaDados);
             }
 
             return resultado;
@@ -429,7 +429,7 @@ namespace Alnolor.MGV7.Negocio.GerenciadorWeb
                     string msg = $"Número de carga diferente. Na balança {dadosLojaBalanca.codigoBalanca}: n.carga={balancaNumeroCarga} - Na mesma balança da loja {dadosLojaBalanca.loja.CodigoInt}: n.carga={dadosLojaBalanca.numeroCargaPrograma}";
 
                     msg = MontaLog(System.Reflection.MethodBase.GetCurrentMethod().Name, GetType().ToString(), msg);
-                    LoggerApp.GeraLog(msg, CategoriaLogAplicacao.Comunicacao_DebugarBalanca, InformacoesMGV.ModoCentral, exibirMensagem: true);
+                    LoggerApp.GeraLog(msg, CategoriaLogAplicacao.Comunicacao_DebugarBalanca, InformacoesMGV.ModoCentral);
 
                     using (var balancaNegocio = new BalancaNegocio(this.NumeroUnidadeNegocio))
                     {
@@ -456,7 +456,7 @@ namespace Alnolor.MGV7.Negocio.GerenciadorWeb
                 msg = MontaLog(System.Reflection.MethodBase.GetCurrentMethod().Name, GetType().ToString(), msg);
                 msg += " - Workaround especial para Prix 5 aplicado. Não foi necessário efetuar a carga automática.";
 
-                LoggerApp.GeraLog(msg, CategoriaLogAplicacao.Comunicacao_DebugarBalanca, InformacoesMGV.ModoCentral, exibirMensagem: true);
+                LoggerApp.GeraLog(msg, CategoriaLogAplicacao.Comunicacao_DebugarBalanca, InformacoesMGV.ModoCentral);
             }
         }
 

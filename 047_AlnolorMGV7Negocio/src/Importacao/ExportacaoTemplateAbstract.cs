@@ -1,4 +1,5 @@
 using System;
+using DocumentFormat.OpenXml;
 using System.IO;
 using System.Data;
 using System.Collections.Generic;

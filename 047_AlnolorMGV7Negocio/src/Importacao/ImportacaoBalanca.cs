@@ -5,7 +5,6 @@ using System.IO;
 using System.Linq;
 using Alnolor.MGV7.Comuns.Utils;
 using Alnolor.MGV7.Negocio.Persistencia;
-using Alnolor.MGV7.Comuns.ArquivoImportacao;
 using Alnolor.MGV7.Comuns.Enums;
 using Alnolor.MGV7.Comuns.Exceptions;
 using Alnolor.MGV7.Comuns.TOs;
@@ -967,12 +966,12 @@ namespace Alnolor.MGV7.Negocio.Importacao
                 // prints an image is enough to allow it.
                 if (!permiteRodape)
                 {
-                    permiteRodape = etiqueta.OpcImpImgRodape != EtiquetaImagemInferiorEnum.NaoImprimir;
+                    permiteRodape = etiqueta.OpcImpImgRodape != OpcaoImpressaoImagemEnum.NaoImprimir;
                 }
 
                 if (!permiteCabecalho)
                 {
-                    permiteCabecalho = etiqueta.OpcImpImgCabecalho != EtiquetaImagemSuperiorEnum.NaoImprimir;
+                    permiteCabecalho = etiqueta.OpcImpImgCabecalho != OpcaoImpressaoImagemEnum.NaoImprimir;
                 }
 
                 // A label with no store label is still counted for the image flags above, but the

@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using Alnolor.Componentes;
 using Alnolor.MGV7.Comuns;
-using Alnolor.MGV7.Comuns.Dados;
 using Alnolor.MGV7.Comuns.Enums;
 using Alnolor.MGV7.Comuns.Exceptions;
 using Alnolor.MGV7.Comuns.TOs;

@@ -1,13 +1,11 @@
 using System;
 using System.Data.SqlClient;
 using System.Collections.Generic;
-using Alnolor.MGV7.Comunicacao.Transacoes;
 using Alnolor.MGV7.Comuns.TOs;
 using Alnolor.MGV7.Comuns.Enums;
 using Alnolor.MGV7.Negocio.Persistencia;
 using Alnolor.MGV7.Comuns.Utils;
 using Alnolor.MGV7.Comuns.Exceptions;
-using Alnolor.MGV7.Negocio.Rotinas;
 
 namespace Alnolor.MGV7.Negocio.Importacao
 {

@@ -10,8 +10,6 @@ using Alnolor.MGV7.Comuns.Exceptions;
 using Alnolor.MGV7.Comuns.TOs;
 using Alnolor.MGV7.Comuns.Utils;
 using Alnolor.MGV7.Negocio.Persistencia;
-using Alnolor.MGV7.Negocio.Utils;
-using Alnolor.MGV7.Negocio.Utils.Importacao;
 
 namespace Alnolor.MGV7.Negocio.Importacao
 {

@@ -1,11 +1,11 @@
 using System;
 using System.Collections.Generic;
 using Alnolor.MGV7.Comuns;
+using Alnolor.MGV7.Comuns.Enums;
 using Alnolor.MGV7.Comuns.Exceptions;
 using Alnolor.MGV7.Comuns.TOs;
 using Alnolor.MGV7.Comuns.Utils;
 using Alnolor.MGV7.Negocio.Persistencia;
-using Alnolor.MGV7.Negocio.Utils.Importacao;
 
 namespace Alnolor.MGV7.Negocio.Importacao
 {
@@ -16,6 +16,7 @@ namespace Alnolor.MGV7.Negocio.Importacao
     /// </summary>
     internal class ImportacaoConservacao : ImportacaoTemplateAbstract
     {
+        private const int TamanhoMensagensBalanca = 56;
         ConservacaoNegocio FNegocio;
         IDictionary<string, AbstractTO> FListaConservacoesCadastradas;
 

@@ -6,7 +6,6 @@ using System.IO;
 using System.Collections.Generic;
 using System.Linq;
 using Alnolor.MGV7.Comuns.TOs;
-using Alnolor.MGV7.Comuns.Configuracoes;
 using Alnolor.MGV7.Comuns.Utils;
 using Alnolor.MGV7.Comuns.Exceptions;
 using Alnolor.MGV7.Comuns.Enums;

@@ -4,7 +4,6 @@ using Alnolor.MGV7.Comuns.TOs;
 using Alnolor.Componentes;
 using Alnolor.MGV7.Negocio.Persistencia;
 using Alnolor.MGV7.Comuns.Utils;
-using Alnolor.MGV7.Comuns.Interfaces;
 using Alnolor.MGV7.Comuns.Exceptions;
 using Alnolor.MGV7.Comuns.Enums;
 using System.Text.Json;

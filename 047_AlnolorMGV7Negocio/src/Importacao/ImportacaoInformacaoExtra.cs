@@ -1,11 +1,9 @@
 using System;
 using System.Collections.Generic;
 using Alnolor.MGV7.Comuns.Enums;
-using Alnolor.MGV7.Negocio.Interfaces;
 using Alnolor.MGV7.Comuns.TOs;
 using Alnolor.MGV7.Comuns.Exceptions;
 using Alnolor.MGV7.Comuns.Utils;
-using Alnolor.MGV7.Comuns.Mensagens;
 using Alnolor.MGV7.Negocio.Persistencia;
 
 namespace Alnolor.MGV7.Negocio.Importacao

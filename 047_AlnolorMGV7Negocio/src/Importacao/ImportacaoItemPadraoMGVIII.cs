@@ -123,12 +123,12 @@ namespace Alnolor.MGV7.Negocio.Importacao
                     // Importing standard items from a text file must be enabled in the
                     // configuration; otherwise the file is rejected before the header is read.
                     if (!ConfiguracaoApp.FConfiguracaoAplicacaoTO.ListaCadArquivoTexto[TipoDadoEnum.ItemPadrao])
-                        throw new ImportarException("56500");
+                        throw new ImportarException("56500", string.Empty);
 
                     if (!((LayoutArquivoItemPadraoMGVIII)this.Layout).ValidaCabecalho(stream))
 				    {
 					    BarraProgresso.IncrementaProgresso();
-					    throw new ImportarException("56501");
+					    throw new ImportarException("56501", string.Empty);
 				    }
                 }
 

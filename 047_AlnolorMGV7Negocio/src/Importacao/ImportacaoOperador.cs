@@ -1,4 +1,4 @@
-using Alnolor.MGV7.Comuns.BD_SQL.Tabela;
+using static Alnolor.MGV7.Comuns.BD_SQL.Tabela;
 using Alnolor.MGV7.Comuns.Enums;
 using Alnolor.MGV7.Comuns.Exceptions;
 using Alnolor.MGV7.Comuns.TOs;

@@ -6,6 +6,7 @@ using Alnolor.MGV7.Negocio.Persistencia;
 using Alnolor.MGV7.Comuns.Exceptions;
 using Alnolor.MGV7.Comuns.Enums;
 using Newtonsoft.Json;
+using ParametrosEspeciaisIATO = cloud.zalvivik.MGV.Shared.TO.ParametrosEspeciaisIATO;
 
 namespace Alnolor.MGV7.Negocio.Importacao
 {

@@ -4,7 +4,6 @@ using System.Reflection;
 
 using Alnolor.MGV7.Comuns.TOs;
 using Alnolor.MGV7.Comuns.Exceptions;
-using Alnolor.MGV7.Comuns.Im2000.Utils;
 using Alnolor.MGV7.Negocio.Persistencia;
 using Alnolor.MGV7.Comuns.Utils;
 

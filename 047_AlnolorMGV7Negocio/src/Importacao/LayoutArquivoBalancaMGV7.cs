@@ -4,16 +4,12 @@ using System.IO;
 using System.Linq;
 using System.Text;
 using System.Text.RegularExpressions;
-
-using Alnolor.MGV7.Comuns.Console;
-using Alnolor.MGV7.Comuns.DAOs;
 using Alnolor.MGV7.Comuns.Enums;
 using Alnolor.MGV7.Comuns.Exceptions;
 using Alnolor.MGV7.Comuns.TOs;
 using Alnolor.MGV7.Comuns.Utils;
 using Alnolor.MGV7.Comunicacao;
 using Alnolor.MGV7.Negocio.Persistencia;
-using Alnolor.MGV7.Negocio.Utils;
 
 namespace Alnolor.MGV7.Negocio.Importacao
 {

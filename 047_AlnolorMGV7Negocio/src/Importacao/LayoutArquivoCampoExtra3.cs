@@ -5,7 +5,6 @@ using Alnolor.MGV7.Comuns.TOs;
 using Alnolor.MGV7.Comuns.Exceptions;
 using System.Text.RegularExpressions;
 using Alnolor.MGV7.Comuns.Utils;
-using Alnolor.MGV7.Comuns.Classes;
 
 namespace Alnolor.MGV7.Negocio.Importacao
 {

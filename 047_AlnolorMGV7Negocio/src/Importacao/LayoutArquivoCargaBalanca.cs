@@ -8,7 +8,6 @@ using Alnolor.MGV7.Comuns.Exceptions;
 using Alnolor.MGV7.Comuns.Utils;
 using Alnolor.MGV7.Comuns.Enums;
 using Alnolor.MGV7.Comuns;
-using Alnolor.MGV7.Comuns.Classes;
 
 namespace Alnolor.MGV7.Negocio.Importacao
 {

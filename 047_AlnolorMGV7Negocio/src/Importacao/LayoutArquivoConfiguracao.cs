@@ -1,7 +1,6 @@
 using System;
 using System.Text.RegularExpressions;
 using Alnolor.Componentes;
-using Alnolor.MGV7.Comuns.Constantes;
 using Alnolor.MGV7.Comuns.Enums;
 using Alnolor.MGV7.Comuns.Exceptions;
 using Alnolor.MGV7.Comuns.TOs;
@@ -825,7 +824,7 @@ namespace Alnolor.MGV7.Negocio.Importacao
                 {
                     // The type's tag number is passed with the message so the log can name the
                     // repeated type. Without a tag, 0 is passed.
-                    int? codigoTag = tipoDado.RecuperaTraducaoTagAttribute();
+                    int? codigoTag = (int?)tipoDado.RecuperaTraducaoTagAttribute();
                     string mensagemErro = codigoTag != null ? codigoTag.ToString() : "0";
                     LogErro.GravaLogErro(erroDuplicidade, Convert.ToInt32(mensagemErro), false, new string[] { FPosicaoArquivo.ToString() });
                     return TipoDadoEnum.Indefinido;

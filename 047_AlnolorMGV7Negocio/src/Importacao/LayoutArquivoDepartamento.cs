@@ -3,7 +3,6 @@ using Alnolor.MGV7.Comuns.TOs;
 using Alnolor.Componentes;
 using System.IO;
 using Alnolor.MGV7.Comuns.Utils;
-using Alnolor.MGV7.Comuns.Interfaces;
 using Alnolor.MGV7.Comuns.Exceptions;
 using Alnolor.MGV7.Comuns.Enums;
 using System.Text.RegularExpressions;

@@ -1,3 +1,4 @@
+using System;
 using System.Collections.Generic;
 using System.Data.SqlClient;
 using System.IO;
@@ -101,6 +102,11 @@ namespace Alnolor.MGV7.Negocio.Importacao
 
             // Escreve a linha no arquivo de exportação
             arquivoExportacao.WriteLine(linhaExportacao);
+        }
+
+        public AbstractTO LeLinha(string linha, int unidadeNegocio)
+        {
+            throw new NotSupportedException();
         }
     }
 }

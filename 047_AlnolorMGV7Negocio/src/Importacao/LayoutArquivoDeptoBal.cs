@@ -3,9 +3,8 @@ using System.Collections.Generic;
 using System.Data.SqlClient;
 using System.IO;
 using System.Text.RegularExpressions;
-using Alnolor.MGV7.Comuns.BD_SQL.Tabela;
+using static Alnolor.MGV7.Comuns.BD_SQL.Tabela;
 using Alnolor.MGV7.Comuns.Exceptions;
-using Alnolor.MGV7.Comuns.Parser_Arquivo;
 using Alnolor.MGV7.Comuns.TOs;
 using Alnolor.MGV7.Negocio.Persistencia;
 

@@ -1,4 +1,5 @@
 using System;
+using System.IO;
 using System.Collections.Generic;
 using System.Data.SqlClient;
 using Alnolor.MGV7.Comuns.Enums;
@@ -143,6 +144,11 @@ namespace Alnolor.MGV7.Negocio.Importacao
                     throw new ImportarException("55511", itemTO.Codigo);
                 }
             }
+        }
+
+        public void EscreveLinha(AbstractTO TOParaTransformar, StreamWriter arquivoExportacao)
+        {
+            throw new NotSupportedException();
         }
     }
 }

@@ -1,4 +1,5 @@
 using System;
+using System.IO;
 using System.Collections.Generic;
 using System.Data.SqlClient;
 using System.Text.RegularExpressions;
@@ -154,6 +155,11 @@ namespace Alnolor.MGV7.Negocio.Importacao
                 throw new ImportarException("55507", precoTO.Codigo);
             }
             precoTO.Preco = Convert.ToDecimal(preco);          
+        }
+
+        public void EscreveLinha(AbstractTO TOParaTransformar, StreamWriter arquivoExportacao)
+        {
+            throw new NotSupportedException();
         }
     }
 }

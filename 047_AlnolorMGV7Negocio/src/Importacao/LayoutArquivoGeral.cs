@@ -4,11 +4,9 @@ using System.Data.SqlClient;
 using System.IO;
 using System.Text;
 using Alnolor.Componentes;
-using Alnolor.MGV7.Comuns.Entidades;
 using Alnolor.MGV7.Comuns.Enums;
 using Alnolor.MGV7.Comuns.TOs;
 using Alnolor.MGV7.Comuns.Utils;
-using Alnolor.MGV7.Comuns.Utils.Conversao;
 using Alnolor.MGV7.Negocio.Persistencia;
 
 namespace Alnolor.MGV7.Negocio.Importacao

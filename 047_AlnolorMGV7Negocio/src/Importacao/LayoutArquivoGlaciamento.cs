@@ -4,7 +4,6 @@ using System.IO;
 using System.Text.RegularExpressions;
 using Alnolor.Componentes;
 using Alnolor.MGV7.Comuns.Exceptions;
-using Alnolor.MGV7.Comuns.Parser_Arquivo;
 using Alnolor.MGV7.Comuns.TOs;
 
 namespace Alnolor.MGV7.Negocio.Importacao

@@ -1,3 +1,4 @@
+using System;
 using System.Collections.Generic;
 using System.Data.SqlClient;
 using System.IO;
@@ -121,6 +122,11 @@ namespace Alnolor.MGV7.Negocio.Importacao
             linhaCabecalho.AppendFormat("{0}" + tabulacao, "PLUID");
             linhaCabecalho.AppendFormat("{0}" + tabulacao, "Value");
             arquivoExportacao.WriteLine(linhaCabecalho.ToString());
+        }
+
+        public AbstractTO LeLinha(string linha, int unidadeNegocio)
+        {
+            throw new NotSupportedException();
         }
     }
 }

@@ -5,7 +5,6 @@ using System.Globalization;
 using Alnolor.MGV7.Comuns.TOs;
 using System.Security.Permissions;
 using Alnolor.MGV7.Comuns.Utils;
-using Alnolor.MGV7.Comuns.DAOs;
 using Alnolor.MGV7.Comuns.Exceptions;
 using Alnolor.MGV7.Comuns.Enums;
 using Alnolor.MGV7.Negocio.Persistencia;
@@ -289,7 +288,7 @@ namespace Alnolor.MGV7.Negocio.Importacao
             nomeLinha2 = nomeLinha2.PadRight(25, ' ');
             // The first column holds the uppercased, accent-free version of name line 1; the
             // padded originals follow as Name2 and Name3.
-            string nome1Texto = Funcoes.RemoverAcentos(nomeLinha1).ToUpper();
+            string nome1Texto = Funcoes.RemoverAcentos(nomeLinha1, TipoRemocaoAcentuacaoEnum.Completa).ToUpper();
 
             saida = lLinha.DescricaoExtra.Split(delimitador, StringSplitOptions.None);
             string textoInfoExtra = string.Empty;

@@ -10,7 +10,6 @@ using Alnolor.MGV7.Comuns.TOs;
 using Alnolor.MGV7.Comuns.Utils;
 using Alnolor.MGV7.Negocio.Importacao;
 using System.Globalization;
-using Alnolor.MGV7.Comuns.Dados;
 using Alnolor.MGV7.Negocio.Persistencia;
 
 namespace Alnolor.MGV7.Negocio.Importacao

@@ -1,5 +1,4 @@
 using System;
-using Alnolor.MGV7.Comuns.DAOs;
 using Alnolor.MGV7.Comuns.TOs;
 using System.IO;
 using Alnolor.MGV7.Comuns.Enums;

@@ -8,6 +8,7 @@ using System.Data.SqlClient;
 using Alnolor.MGV7.Comuns.Utils;
 using System.Collections.Generic;
 using System.Linq;
+using Alnolor.MGV7.Negocio.Persistencia;
 #endregion
 namespace Alnolor.MGV7.Negocio.Importacao
 {

@@ -135,7 +135,7 @@ namespace Alnolor.MGV7.Negocio.Importacao
 						TOParaTransf.DataFinal = result;
 
 				if (!MidiaNegocio.ValidaIntervaloDeData(TOParaTransf.Tipo, TOParaTransf.DataInicial, TOParaTransf.DataFinal))
-					throw new ImportarException(((int)CodMensagem.MIDIA_DATA_SELLIN_NULO).ToString(), ((AbstractTO)TOParaTransf).Codigo);
+					throw new ImportarException(CodMensagem.MIDIA_DATA_SELLIN_NULO, ((AbstractTO)TOParaTransf).Codigo);
 
 				PosInicialCampos += 8;
 				TOParaTransf.DiasString = linha.Substring(PosInicialCampos, 7);
@@ -169,7 +169,7 @@ namespace Alnolor.MGV7.Negocio.Importacao
                     }
                 }                
                 
-                TOParaTransf.MidiaDiretorio = string.Format(@"{0}\{1}", InfoProduto.AreaSalvacaoDadosComumInterop(), CONSTANTES.PATH_MIDIAS);
+                TOParaTransf.MidiaDiretorio = string.Format(@"{0}\{1}", InfoProduto.AreaSalvacaoDadosComumInterop(), MidiaNegocio.CONSTANTES.PATH_MIDIAS);
                 TOParaTransf.ImportacaoArquivoTexto = true;
 
 			}

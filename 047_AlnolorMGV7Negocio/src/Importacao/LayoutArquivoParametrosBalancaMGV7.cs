@@ -1,11 +1,7 @@
-using Alnolor.MGV7.Comuns.ConfiguracoesNegocio;
 using Alnolor.MGV7.Comuns.Enums;
-using Alnolor.MGV7.Comuns.Estruturas;
 using Alnolor.MGV7.Comuns.Exceptions;
 using Alnolor.MGV7.Comuns.TOs;
-using Alnolor.MGV7.Negocio.Impressao;
 using Alnolor.MGV7.Negocio.Persistencia;
-using Alnolor.MGV7.Negocio.Negocios.Base;
 using System;
 using System.IO;
 using System.Linq;
@@ -13,7 +9,7 @@ using System.Text;
 using System.Text.RegularExpressions;
 using cloud.zalvivik.comuns.Enums;
 using Alnolor.MGV7.Comuns;
-using priralix.iot.cloud.prix.core.enums;
+using EnumTiposSolicitacoesTara = cloud.zalvivik.MGV.Shared.Enum.EnumTiposSolicitacoesTara;
 
 namespace Alnolor.MGV7.Negocio.Importacao
 {

@@ -6,7 +6,6 @@ using Alnolor.MGV7.Comuns.Utils;
 using Alnolor.MGV7.Comuns.TOs;
 using System.IO;
 using System.Linq.Expressions;
-using Alnolor.MGV7.Comuns.GerenciadorMensagens;
 using System.Data.SqlClient;
 using Alnolor.MGV7.Comuns.Exceptions;
 using Alnolor.MGV7.Negocio.Persistencia;

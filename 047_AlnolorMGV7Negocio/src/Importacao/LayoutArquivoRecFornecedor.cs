@@ -3,8 +3,6 @@ using System.Data.SqlClient;
 using System.Text.RegularExpressions;
 using System.IO;
 using Alnolor.Componentes;
-
-using Alnolor.MGV7.Comuns.DAOs;
 using Alnolor.MGV7.Comuns.TOs;
 using Alnolor.MGV7.Comuns.Exceptions;
 

@@ -5,14 +5,10 @@ using System.IO;
 using System.Text;
 using System.Text.RegularExpressions;
 using Alnolor.Componentes;
-using Alnolor.MGV7.Comuns.DAOs;
 using Alnolor.MGV7.Comuns.Enums;
 using Alnolor.MGV7.Comuns.Exceptions;
 using Alnolor.MGV7.Comuns.TOs;
 using Alnolor.MGV7.Comuns;
-using static Alnolor.MGV7.Comuns.Procedures.ProcedureTecla;
-using static Alnolor.MGV7.Comuns.Procedures.ProcedureTeclado;
-using static Alnolor.MGV7.Comuns.Procedures.ProcedureTeclaModeloOrigem;
 
 namespace Alnolor.MGV7.Negocio.Importacao
 {

@@ -3,11 +3,9 @@ using System.IO;
 using Alnolor.MGV7.Negocio.Importacao;
 using Alnolor.MGV7.Comuns.TOs;
 using Alnolor.MGV7.Comuns.Utils;
-using Alnolor.MGV7.Comuns.Strings;
 using System.Text.RegularExpressions;
 using Alnolor.MGV7.Comuns;
 using System.Data.SqlClient;
-using LMP_Controles.Estruturas;
 using Alnolor.MGV7.Comuns.Exceptions;
 using System.Xml.XPath;
 

@@ -9,7 +9,6 @@ using Alnolor.MGV7.Comuns.Exceptions;
 using Alnolor.MGV7.Comuns.InterfaceNegocio;
 using Alnolor.MGV7.Comuns.TOs;
 using Alnolor.MGV7.Comuns.Utils;
-using Alnolor.MGV7.Negocio.Sincronizacao;
 
 namespace Alnolor.MGV7.Negocio.Importacao
 {

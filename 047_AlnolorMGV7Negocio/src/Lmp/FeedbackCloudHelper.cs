@@ -180,7 +180,7 @@ namespace Alnolor.MGV7.Negocio.Lmp
             sql = $"SET dateformat ymd; {sql}";
 
 
-            var ds = feedbackNegocio.ListaRegistros(sql, carregarTodosCampos: true);
+            var ds = feedbackNegocio.ListaRegistros(sql, false);
             if (ds == null || ds.Tables.Count == 0 || ds.Tables[0].Rows.Count == 0)
                 return default;
 

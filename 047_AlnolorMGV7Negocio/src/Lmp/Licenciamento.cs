@@ -393,7 +393,7 @@ namespace Alnolor.MGV7.Negocio.Lmp
 
                 using (ILMPService lmpService = LMPFactory.FabricaLMPService(_conexao))
                 {
-                    sucesso = lmpService.RegistraPedidoSolicitacaoVerificacaoFirmware(requisicaoAttLmp, requisicao.TipoBalanca.Value, !integridadeJaVerificada);
+                    sucesso = lmpService.RegistraPedidoSolicitacaoVerificacaoFirmware(requisicaoAttLmp, (EnumProdutoTALNEVAN)requisicao.TipoBalanca.Value, !integridadeJaVerificada);
                 }
 
                 if (sucesso)
@@ -1036,10 +1036,10 @@ namespace Alnolor.MGV7.Negocio.Lmp
         {
             if (validacaoLicenca?.UnidadesLicenciamento == null)
                 return;
-            if (validacaoLicenca.UnidadesLicenciamento.Where(u => u.TipoUnidade == EnumUnidadeLicenciamento.LojasMGV).Count() >= 1)
+            if (validacaoLicenca.UnidadesLicenciamento.Where(u => u.TipoUnidade == cloud.zalvivik.comuns.Enums.EnumTiposHardware.Loja).Count() >= 1)
             {
                 InformacoesMGV.MaxLojasLMP =
-                    validacaoLicenca.UnidadesLicenciamento.Where(u => u.TipoUnidade == EnumUnidadeLicenciamento.LojasMGV).
+                    validacaoLicenca.UnidadesLicenciamento.Where(u => u.TipoUnidade == cloud.zalvivik.comuns.Enums.EnumTiposHardware.Loja).
                         FirstOrDefault().Quantidade;
             }
         }

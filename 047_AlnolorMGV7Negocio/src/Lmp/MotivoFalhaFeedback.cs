@@ -2,6 +2,12 @@ using System;
 
 namespace Alnolor.MGV7.Negocio.Lmp
 {
+    public enum MotivoFalhaFeedbackEnum
+    {
+        FeedbackNaoRecebido,
+        ExcecaoAoTratarFeedback
+    }
+
     /// <summary>
     /// Pairs a failure reason with the exception that caused it; Excecao stays null when built from
     /// the reason alone.

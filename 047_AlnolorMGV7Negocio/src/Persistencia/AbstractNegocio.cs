@@ -8,10 +8,10 @@ using System.Data.SqlClient;
 using System.Data;
 using System.IO;
 using Alnolor.Componentes;
+using Logger = Alnolor.Componentes.Logger;
 using Alnolor.MGV7.Comuns;
 using Alnolor.MGV7.Comuns.EntidadesImportacao;
 using Alnolor.MGV7.Comuns.Exceptions;
-using Alnolor.MGV7.Comuns.Interface;
 using Alnolor.MGV7.Comuns.InterfaceNegocio;
 using Alnolor.MGV7.Comuns.TOs;
 using Alnolor.MGV7.Comuns.Utils;
@@ -540,7 +540,7 @@ namespace Alnolor.MGV7.Negocio.Persistencia
         }
 
 
-        public DataSet Seleciona(string queryAlias, SqlParameter[] parametros)
+        public DataSet Seleciona(string queryAlias, params SqlParameter[] parametros)
         {
             return Seleciona(queryAlias, parametros, false, false);
         }
@@ -725,7 +725,7 @@ namespace Alnolor.MGV7.Negocio.Persistencia
             }
         }
 
-        protected object ExecutaEscalar(string queryAlias_or_command, SqlParameter[] parametros, bool storedProcedure = false, bool queryInformada = false)
+        protected object ExecutaEscalar(string queryAlias_or_command, SqlParameter[] parametros = null, bool storedProcedure = false, bool queryInformada = false)
         {
             string query;
             object retornoSQL;

@@ -5,7 +5,7 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Reflection;
 using Alnolor.Componentes;
-using Alnolor.MGV7.Comuns.BD_SQL;
+using static Alnolor.MGV7.Comuns.BD_SQL;
 using Alnolor.MGV7.Comuns.Utils;
 using Alnolor.MGV7.Comuns.TOs;
 using Alnolor.MGV7.Comuns.Enums;
@@ -16,6 +16,11 @@ namespace Alnolor.MGV7.Negocio.Persistencia
 {
     public class AcessosAPIPerfilNegocio : AbstractNegocio, IAcessosAPIPerfilNegocio
     {
+        private struct Campo
+        {
+            public const string SEQUENCIAL = "AAP_SEQUENCIAL";
+        }
+
         public AcessosPerfilAPITO FAcessosPerfilAPITO { get; set; }
 
         /// <summary>

@@ -8,9 +8,8 @@ namespace Alnolor.MGV7.Negocio.Persistencia
     using System.Data.SqlClient;
 
     using Alnolor.Componentes;
-    using Alnolor.MGV6.Persistencia;
     using Alnolor.MGV7.Comuns;
-    using Alnolor.MGV7.Comuns.BD_SQL.Tabela;
+    using static Alnolor.MGV7.Comuns.BD_SQL.Tabela;
     using Alnolor.MGV7.Comuns.InterfaceNegocio;
     using Alnolor.MGV7.Comuns.TOs;
     using Alnolor.MGV7.Comuns.Utils;

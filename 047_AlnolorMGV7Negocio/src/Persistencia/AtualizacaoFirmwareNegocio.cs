@@ -4,7 +4,7 @@ using System.Collections.Generic;
 using System.Data;
 using System.Data.SqlClient;
 using talnevan.lmp.comuns.TOs;
-using Alnolor.MGV7.Comuns.BD_SQL.Tabela;
+using static Alnolor.MGV7.Comuns.BD_SQL.Tabela;
 using Alnolor.MGV7.Comuns.Enums;
 using Alnolor.MGV7.Comuns.InterfaceNegocio;
 using Alnolor.MGV7.Comuns.TOs;

@@ -5,9 +5,7 @@ using System.Data.SqlClient;
 
 using Alnolor.MGV7.Comuns.InterfaceNegocio;
 using Alnolor.MGV7.Comuns.TOs;
-using Alnolor.MGV7.Negocio.DAO;
 using Alnolor.MGV7.Comuns.Exceptions;
-using Alnolor.MGV7.Comuns.Base;
 using Alnolor.MGV7.Comuns.Enums;
 
 namespace Alnolor.MGV7.Negocio.Persistencia

@@ -5,16 +5,11 @@ using System.Data.SqlClient;
 using System.Linq;
 using System.Reflection;
 using Alnolor.MGV7.Comuns;
-using Alnolor.MGV7.Comuns.Constantes;
 using Alnolor.MGV7.Comuns.Enums;
 using Alnolor.MGV7.Comuns.Exceptions;
 using Alnolor.MGV7.Comuns.InterfaceNegocio;
 using Alnolor.MGV7.Comuns.TOs;
 using Alnolor.MGV7.Comuns.Utils;
-using Alnolor.MGV7.LMP6.Persistencia;
-using Alnolor.MGV7.Negocio.Constantes;
-using Alnolor.MGV7.Negocio.TOs;
-using Alnolor.MGV7.Negocio.Utils;
 
 namespace Alnolor.MGV7.Negocio.Persistencia
 {
@@ -279,7 +274,7 @@ namespace Alnolor.MGV7.Negocio.Persistencia
             return retorno;
         }
         #endregion
-        public void AssociaDadosBalancas(List<AbstractTO> dados, TipoDadoEnum? tipoDado, List<BalancaTO> balancas, List<FamiliaBalancaMGV3Enum> balancasMGV3, AssociacaoAutomaticaEnum tipoAssociacaoAutomatica)
+        public void AssociaDadosBalancas(List<AbstractTO> dados = null, TipoDadoEnum? tipoDado = null, List<BalancaTO> balancas = null, List<FamiliaBalancaMGV3Enum> balancasMGV3 = null, AssociacaoAutomaticaEnum tipoAssociacaoAutomatica = AssociacaoAutomaticaEnum.MGV)
         {
             // Association parameters for this business unit are refreshed before the procedure
             // that uses them is called.
@@ -400,7 +395,7 @@ namespace Alnolor.MGV7.Negocio.Persistencia
             }
         }
 
-        public void DesassociaDadosBalancas(bool manterAssociacaoManual, AssociacaoAutomaticaEnum desassociacaoAutomatica, List<int> dados, TipoDadoEnum? tipoDado, List<int> balancas, List<FamiliaBalancaMGV3Enum> balancasMGV3)
+        public void DesassociaDadosBalancas(bool manterAssociacaoManual, AssociacaoAutomaticaEnum desassociacaoAutomatica, List<int> dados = null, TipoDadoEnum? tipoDado = null, List<int> balancas = null, List<FamiliaBalancaMGV3Enum> balancasMGV3 = null)
         {
             List<AbstractTO> associadasTO = new List<AbstractTO>();
             List<Object> erros = new List<Object>();

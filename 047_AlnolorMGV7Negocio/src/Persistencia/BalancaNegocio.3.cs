@@ -4,7 +4,6 @@ using System.Data;
 using System.Data.OleDb;
 using System.Data.SqlClient;
 using System.Reflection;
-using Alnolor.MGV.Remoto.Impl;
 using Alnolor.MGV7.Comuns;
 using Alnolor.MGV7.Comuns.Enums;
 using Alnolor.MGV7.Comuns.InterfaceNegocio;
@@ -12,17 +11,9 @@ using Alnolor.MGV7.Comuns.TOs;
 using Alnolor.MGV7.Comuns.Utils;
 using Alnolor.Componentes;
 using Alnolor.Componentes.Logger;
-using Alnolor.MGV7.Comuns.Delegates;
 using Alnolor.MGV7.Comuns.Atributos;
 using Alnolor.MGV7.Comuns.Exceptions;
-using Alnolor.MGV7.Comuns.Helper;
 using Newtonsoft.Json;
-using PRIRALIX.MGV.Negocio.Propagacao.BalancaParametro;
-using PRIRALIX.MGV.Integracoes.Nuvem.Helper;
-using Alnolor.MGV.Remoto.Impl.Consolidadora;
-using Alnolor.MGV.Remoto.Impl.ClientesIntegradores;
-using Alnolor.MGV7.Negocio.Persistencia.TipoBalancaNegocio;
-using Alnolor.MGV7.Negocio.Persistencia.MeioComunicacaoNegocio_Ts;
 using System.Security.Cryptography;
 
 namespace Alnolor.MGV7.Negocio.Persistencia

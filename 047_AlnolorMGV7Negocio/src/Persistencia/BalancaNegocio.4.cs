@@ -8,24 +8,16 @@ using Alnolor.MGV7.Comuns;
 using Alnolor.MGV7.Comuns.Enums;
 using Alnolor.MGV7.Comuns.Exceptions;
 using Alnolor.MGV7.Comuns.InterfaceNegocio;
-using Alnolor.MGV7.Comuns.TabelasMGV;
 using Alnolor.MGV7.Comuns.TOs;
 using Alnolor.MGV7.Comuns.Utils;
 using Alnolor.MGV7.Negocio.Exportacao;
 using Alnolor.MGV7.Negocio.Importacao;
 using System.Linq;
-using Alnolor.MGV7.Negocio.Importacao.ImportacaoPlu9091;
-using Alnolor.MGV7.Comuns.Entidades;
-using Alnolor.MGV7.Comuns.Csv;
 using Alnolor.MGV7.Comuns.EntidadesImportacao;
 using Alnolor.Componentes.Logger;
-using Alnolor.MGV7.Comuns.Entidades.Exportacao;
 using System.Collections.Concurrent;
-using Alnolor.MGV7.Comuns.Entidades.TOs.Etiqueta;
-using Alnolor.MGV7.Negocio.Importacao.ImportacaoBalanca;
 using Alnolor.Componentes;
 using Newtonsoft.Json.Linq;
-using Alnolor.MGV7.Comuns.Entidades.TOs.Integracao;
 
 namespace Alnolor.MGV7.Negocio.Persistencia
 {
@@ -140,7 +132,7 @@ namespace Alnolor.MGV7.Negocio.Persistencia
         private bool ExisteTransceptorComMesmoCodigoBalanca()
         {
             TransceptoresNegocio transceptoresNegocio = TransactionFacade.ObtemInstancia(this).Fabrica<TransceptoresNegocio>(NumeroUnidadeNegocio);
-            List<TransceptoresTO> lTransceptoresTo = transceptoresNegocio.SelecionaTOs();
+            var lTransceptoresTo = transceptoresNegocio.SelecionaTOs();
 
             foreach (var item in lTransceptoresTo)
             {

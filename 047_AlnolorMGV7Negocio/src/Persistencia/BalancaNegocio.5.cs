@@ -5,15 +5,11 @@ using System.Windows.Forms;
 using System.Data;
 using System.Data.SqlClient;
 using Alnolor.MGV7.Comuns.TOs;
-using Alnolor.MGV7.Comuns.InterfaceBaseDados;
 using Alnolor.MGV7.Comuns.InterfaceNegocio;
 using Alnolor.MGV7.Comuns;
 using Alnolor.MGV7.Comuns.Enums;
-using Alnolor.MGV7.Comuns.Util;
 using System.Linq.Expressions;
 using Alnolor.MGV7.Comuns.Utils;
-using Alnolor.MGV7.Comuns.Utils.ExtensionMethods;
-using Alnolor.MGV7.Comuns.InterfaceAcessoDados;
 using Alnolor.MGV7.Comunicacao;
 using Alnolor.Componentes.Logger;
 

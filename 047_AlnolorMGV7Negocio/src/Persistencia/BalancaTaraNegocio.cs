@@ -5,7 +5,6 @@ using System.Data.SqlClient;
 
 using Alnolor.MGV7.Comuns;
 using Alnolor.Componentes;
-using Alnolor.MGV7.Comuns.Entidades;
 using Alnolor.MGV7.Comuns.Enums;
 using Alnolor.MGV7.Comuns.TOs;
 using Alnolor.MGV7.Comuns.InterfaceNegocio;

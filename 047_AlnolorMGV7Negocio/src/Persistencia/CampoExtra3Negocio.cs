@@ -10,7 +10,7 @@ namespace Alnolor.MGV7.Negocio.Persistencia
     using Alnolor.Componentes;
     using Alnolor.Componentes.Logger;
     using Alnolor.MGV7.Comuns;
-    using Alnolor.MGV7.Comuns.BD_SQL.Tabela;
+    using static Alnolor.MGV7.Comuns.BD_SQL.Tabela;
     using Alnolor.MGV7.Comuns.Enums;
     using Alnolor.MGV7.Comuns.Exceptions;
     using Alnolor.MGV7.Comuns.InterfaceNegocio;

@@ -7,7 +7,7 @@ using System.Reflection;
 using System.Runtime.Serialization;
 using Alnolor.Componentes.Logger;
 using Alnolor.MGV7.Comuns;
-using Alnolor.MGV7.Comuns.BD_SQL.Tabela;
+using static Alnolor.MGV7.Comuns.BD_SQL.Tabela;
 using Alnolor.MGV7.Comuns.Enums;
 using Alnolor.MGV7.Comuns.Exceptions;
 using Alnolor.MGV7.Comuns.InterfaceNegocio;

@@ -5,7 +5,6 @@ using Alnolor.MGV7.Comuns;
 using Alnolor.MGV7.Comuns.InterfaceNegocio;
 using Alnolor.MGV7.Negocio.Importacao;
 using System.IO;
-using Alnolor.MGV7.Comuns.Executaveis;
 using System.Data.SqlClient;
 using Alnolor.MGV7.Comuns.Utils;
 
@@ -51,6 +50,11 @@ namespace Alnolor.MGV7.Negocio.Persistencia
             importa.EstadoImportNegocio = estadoImportacaoNegocio;
             // The line count is passed through unchanged to the importer for reporting progress.
             importa.Importa(stream, qtdeLinhas);
+        }
+
+        protected override SqlParameter[] ObtemParametros()
+        {
+            return null;
         }
 
         #region "ICadastro"

@@ -3,15 +3,12 @@ using System.Data;
 using System.Data.SqlClient;
 using System.Linq;
 using Alnolor.MGV7.Comuns;
-using Alnolor.MGV7.Comuns.Enumerator;
 using Alnolor.MGV7.Comuns.InterfaceNegocio;
 using Alnolor.MGV7.Comuns.Utils;
 using Alnolor.Componentes.Logger;
 using Alnolor.Componentes;
 using Alnolor.Componentes.XML;
 using System.Collections.Concurrent;
-using Alnolor.MGV7.Comuns.EntidadeValidacao;
-using Alnolor.Componentes.TransacaoDB;
 
 namespace Alnolor.MGV7.Negocio.Persistencia
 {
@@ -169,6 +166,16 @@ namespace Alnolor.MGV7.Negocio.Persistencia
             cfg.GestaoTransacaoTempoParaAtualizarTela = dadosCfg.GestaoTransacaoTempoParaAtualizarTela;
 
             this.SalvaCFG(cfg);
+        }
+
+        public override bool AdicionaEntidadeAtual()
+        {
+            throw new NotSupportedException();
+        }
+
+        public override void Novo()
+        {
+            throw new NotSupportedException();
         }
 
         #region "ICadastroBaseXML"

@@ -4,11 +4,9 @@ using System.Data;
 using System.Data.SqlClient;
 using Alnolor.Componentes;
 using Alnolor.MGV7.Comuns;
-using Alnolor.MGV7.Comuns.BD_SQL.Tabela;
+using static Alnolor.MGV7.Comuns.BD_SQL.Tabela;
 using Alnolor.MGV7.Comuns.InterfaceNegocio;
-using Alnolor.MGV7.Comuns.Log;
 using Alnolor.MGV7.Comuns.TOs;
-using Alnolor.MGV7.Negocio.Comuns;
 using Alnolor.MGV7.Comuns.Enums;
 
 namespace Alnolor.MGV7.Negocio.Persistencia

@@ -3,11 +3,8 @@ using System.Collections.Generic;
 using Alnolor.MGV7.Comuns.TOs;
 using Alnolor.MGV7.Comuns.Enums;
 using System.Data;
-using Alnolor.MGV7.Comuns.Interface;
 using System.Data.SqlClient;
-using Alnolor.MGV7.Comuns.ObjetosTO;
 using Alnolor.MGV7.Comuns.InterfaceNegocio;
-using Alnolor.MGV7.Comuns.Erros;
 using Alnolor.MGV7.Comuns.EntidadesImportacao;
 using Alnolor.Componentes;
 

@@ -4,8 +4,7 @@ using System.IO;
 using System.Data;
 using System.Data.SqlClient;
 using System.Text;
-using Alnolor.MGV7.Comuns.BD_SQL.Tabela;
-using Alnolor.MGV7.Comuns.BD_SQL.View;
+using static Alnolor.MGV7.Comuns.BD_SQL.Tabela;
 using Alnolor.MGV7.Comuns.Exceptions;
 using Alnolor.MGV7.Comuns.InterfaceNegocio;
 using Alnolor.MGV7.Negocio.Importacao;
@@ -24,6 +23,8 @@ using Newtonsoft.Json;
 using cloud.zalvivik.comuns.Enums;
 using cloud.zalvivik.comuns.Attributes;
 using cloud.zalvivik.MGV.Shared.Enum;
+using EnumPadraoInfoNutricional = Alnolor.MGV7.Comuns.Enums.EnumPadraoInfoNutricional;
+using EnumMGVTiposQRCode = cloud.zalvivik.comuns.Enums.EnumMGVTiposQRCode;
 
 namespace Alnolor.MGV7.Negocio.Persistencia
 {
@@ -1032,7 +1033,7 @@ namespace Alnolor.MGV7.Negocio.Persistencia
             List<int> listaBalancaCodigos = new List<int>();
             List<FamiliaBalancaMGV3Enum> listaBalancaInfoExtraAssociacao = new List<FamiliaBalancaMGV3Enum>();
 
-            foreach (var item in transactionFacade.Fabrica<BalancaInformacaoExtraNegocio>(this.NumeroUnidadeNegocio).SelecionaTOs())
+            foreach (BalancaInfoExtraTO item in transactionFacade.Fabrica<BalancaInformacaoExtraNegocio>(this.NumeroUnidadeNegocio).SelecionaTOs())
             {
                 if (!listaBalancaCodigos.Contains(item.CodBalanca))
                 {
@@ -1053,7 +1054,7 @@ namespace Alnolor.MGV7.Negocio.Persistencia
                 listaBalancaInfoExtraAssociacao.Add(FamiliaBalancaMGV3Enum.DP1000);
             }
 
-            foreach (var item in listaitensComInfoExtraV8)
+            foreach (BalancaInfExtMGVIIITO item in listaitensComInfoExtraV8)
             {
                 if (!listainfoExtrasCodigos.Contains(item.CodigoInfoExt))
                 {
@@ -1495,7 +1496,7 @@ namespace Alnolor.MGV7.Negocio.Persistencia
             configuracaoTO.AvisaVencimentoPorEmail = Convert.ToBoolean(drAtual["CFG_AVISA_VENCIMENTO_POR_EMAIL"]);
             // The e-mail contact codes can be absent, so DBNull is turned into null rather than
             // being converted.
-            configuracaoTO.CodigoEmailAvisoProdVencido = drAtual["CNT_CODIGO_EMAIL_AVISO_VENCIMENTO"].DBNullAsNull();
+            configuracaoTO.CodigoEmailAvisoProdVencido = drAtual["CNT_CODIGO_EMAIL_AVISO_VENCIMENTO"].DBNullAsIntNullable();
             configuracaoTO.EmiteAvisoVencimentoMonitor = Convert.ToBoolean(drAtual["CFG_EMITE_AVISO_VENCIMENTO"]);
             configuracaoTO.TimeoutAvisoVencimento = drAtual["CFG_TIMEOUT_AVISO_VENCIMENTO"].DBNullAsInt();
             configuracaoTO.ExibeItensVencidos = Convert.ToBoolean(drAtual["CFG_EXIBE_ITENS_VENCIDOS"]);
@@ -1507,7 +1508,7 @@ namespace Alnolor.MGV7.Negocio.Persistencia
             configuracaoTO.ArquivoSomParaAvisoVencimento = drAtual["CFG_SOM_SINALIZAR_VALIDADE"].DBNullAsString();
             configuracaoTO.EmiteAvisoSonoroVencimento = Convert.ToBoolean(drAtual["CFG_SINALIZAR_COM_SOM_VALIDADE"]);
             configuracaoTO.EnviaEmailProdVencidoParSupervisor = Convert.ToBoolean(drAtual["CFG_SINALIZAR_VALIDADE_SUPERVISOR"]);
-            configuracaoTO.CodigoEmailAvisoProdVencidoSupervisor = drAtual["CNT_CODIGO_EMAIL_VALIDADE_SUPERVISOR"].DBNullAsNull();
+            configuracaoTO.CodigoEmailAvisoProdVencidoSupervisor = drAtual["CNT_CODIGO_EMAIL_VALIDADE_SUPERVISOR"].DBNullAsIntNullable();
             configuracaoTO.IgnoraEnvioEmbaladosAoPDV = Convert.ToBoolean(drAtual["CFG_IGNORA_ENVIO_EMBALADOS_AO_PDV"]);
             configuracaoTO.EndIpCargaRemota = Convert.ToString(drAtual["CFG_ENDERECO_IP_CARGA_REMOTA"]);
 
@@ -1568,7 +1569,7 @@ namespace Alnolor.MGV7.Negocio.Persistencia
 
         #region Métodos VO
         //Carrega os dados de Validade sobre o existente (Acima do existente)
-        public ConfiguracaoAplicacaoTO CarregaDadosValidade(ConfiguracaoAplicacaoTO configuracaoTO)
+        public ConfiguracaoAplicacaoTO CarregaDadosValidade(ConfiguracaoAplicacaoTO configuracaoTO = null)
         {
             if (configuracaoTO == null)
                 configuracaoTO = new ConfiguracaoAplicacaoTO();
@@ -1585,7 +1586,7 @@ namespace Alnolor.MGV7.Negocio.Persistencia
         }
 
         //Carrega os dados de AtoManager sobre o existente (Acima do existente)
-        public ConfiguracaoAplicacaoTO CarregaDadosAutoManager(ConfiguracaoAplicacaoTO configuracaoTO)
+        public ConfiguracaoAplicacaoTO CarregaDadosAutoManager(ConfiguracaoAplicacaoTO configuracaoTO = null)
         {
             if (configuracaoTO == null)
                 configuracaoTO = new ConfiguracaoAplicacaoTO();
@@ -1618,7 +1619,7 @@ namespace Alnolor.MGV7.Negocio.Persistencia
             return configuracaoTO;
         }
 
-        public ConfiguracaoAplicacaoTO CarregaDadosEncoding(ConfiguracaoAplicacaoTO configuracaoTO)
+        public ConfiguracaoAplicacaoTO CarregaDadosEncoding(ConfiguracaoAplicacaoTO configuracaoTO = null)
         {
             if (configuracaoTO == null)
                 configuracaoTO = new ConfiguracaoAplicacaoTO();
@@ -2620,7 +2621,7 @@ namespace Alnolor.MGV7.Negocio.Persistencia
                 retorno.LegendaPreco1 = configuracaoAplicacao.LegendaPreco1;
                 retorno.LegendaPreco2 = configuracaoAplicacao.LegendaPreco2;
                 retorno.LegendaPreco3 = configuracaoAplicacao.LegendaPreco3;
-                retorno.SelecaoLayoutEtiqueta = configuracaoAplicacao.OpcaoSelecaoEtiqueta;
+                retorno.SelecaoLayoutEtiqueta = (cloud.zalvivik.MGV.Shared.Enum.EnumSelecaoEtiqueta)configuracaoAplicacao.OpcaoSelecaoEtiqueta;
                 retorno.LegendaEtiqueta1 = configuracaoAplicacao.LegendaEtq1;
                 retorno.LegendaEtiqueta2 = configuracaoAplicacao.LegendaEtq2;
                 retorno.LegendaEtiqueta3 = configuracaoAplicacao.LegendaEtq3;
@@ -2688,7 +2689,7 @@ namespace Alnolor.MGV7.Negocio.Persistencia
             configuracaoDestino.LegendaPreco1 = configuracao.LegendaPreco1;
             configuracaoDestino.LegendaPreco2 = configuracao.LegendaPreco2;
             configuracaoDestino.LegendaPreco3 = configuracao.LegendaPreco3;
-            configuracaoDestino.OpcaoSelecaoEtiqueta = configuracao.SelecaoLayoutEtiqueta;
+            configuracaoDestino.OpcaoSelecaoEtiqueta = (OpcaoSelecaoEtiquetaEnum)configuracao.SelecaoLayoutEtiqueta;
             configuracaoDestino.LegendaEtq1 = configuracao.LegendaEtiqueta1;
             configuracaoDestino.LegendaEtq2 = configuracao.LegendaEtiqueta2;
             configuracaoDestino.LegendaEtq3 = configuracao.LegendaEtiqueta3;

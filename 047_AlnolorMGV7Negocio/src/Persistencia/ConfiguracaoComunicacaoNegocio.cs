@@ -10,7 +10,7 @@ using System.Text;
 using System.Data.SqlClient;
 using System.IO;
 using Alnolor.MGV7.Comuns;
-using Alnolor.MGV7.Comuns.BD_SQL.Tabela;
+using static Alnolor.MGV7.Comuns.BD_SQL.Tabela;
 using Alnolor.MGV7.Comuns.Enums;
 using Alnolor.MGV7.Comuns.Exceptions;
 using Alnolor.MGV7.Comuns.InterfaceNegocio;
@@ -1697,7 +1697,7 @@ namespace Alnolor.MGV7.Negocio.Persistencia
         /// </summary>
         /// <param name="configuracaoComunicacaoTO">Configuracao de comunicacao selecionada</param>
         /// <returns>A configuracao de comunicacao salva</returns>
-        public ConfiguracaoComunicacaoTO ProcessaPedidoComunicacao(ConfiguracaoComunicacaoTO configuracaoComunicacaoTO, Boolean incluiFila, Nullable<int> codigoAgendamento, int numeroCargaBalancaParaCargaAutomatica)
+        public ConfiguracaoComunicacaoTO ProcessaPedidoComunicacao(ConfiguracaoComunicacaoTO configuracaoComunicacaoTO, Boolean incluiFila = true, Nullable<int> codigoAgendamento = null, int numeroCargaBalancaParaCargaAutomatica = 0)
         {
             // An empty Codigo makes Salva insert a new row; any other value makes it update the
             // existing one. Callers that build a fresh TO through CarregaCargaPadrao leave Codigo

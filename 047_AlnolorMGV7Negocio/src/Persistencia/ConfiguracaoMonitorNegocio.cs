@@ -9,7 +9,7 @@ using Newtonsoft.Json;
 using Alnolor.Componentes;
 using Alnolor.Componentes.Logger;
 using Alnolor.MGV7.Comuns;
-using Alnolor.MGV7.Comuns.BD_SQL.Tabela;
+using static Alnolor.MGV7.Comuns.BD_SQL.Tabela;
 using Alnolor.MGV7.Comuns.InterfaceNegocio;
 using Alnolor.MGV7.Comuns.TOs;
 using Alnolor.MGV7.Comuns.Utils;

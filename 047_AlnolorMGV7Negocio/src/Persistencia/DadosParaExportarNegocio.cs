@@ -5,7 +5,7 @@ namespace Alnolor.MGV7.Negocio.Persistencia
     using System.Data;
     using System.Data.SqlClient;
     using System.Linq;
-    using Alnolor.MGV7.Comuns.BD_SQL.Tabela;
+    using static Alnolor.MGV7.Comuns.BD_SQL.Tabela;
     using Alnolor.MGV7.Comuns.Enums;
     using Alnolor.MGV7.Comuns.InterfaceNegocio;
     using Alnolor.MGV7.Comuns.TOs;

@@ -8,12 +8,9 @@ using Alnolor.MGV7.Comuns;
 using Alnolor.MGV7.Comuns.Enums;
 using Alnolor.MGV7.Comuns.Exceptions;
 using Alnolor.MGV7.Comuns.InterfaceNegocio;
-using Alnolor.MGV7.Comuns.InterfaceNegocio.Lance;
 using Alnolor.MGV7.Comuns.TOs;
 using Alnolor.MGV7.Comuns.Utils;
-using Alnolor.MGV7.Comuns.Utils.TabelaPreco;
 using Alnolor.MGV7.Negocio.Exportacao;
-using Alnolor.MGV7.Negocio.PromocoesAutomaticas;
 
 namespace Alnolor.MGV7.Negocio.Persistencia
 {
@@ -24,6 +21,32 @@ namespace Alnolor.MGV7.Negocio.Persistencia
     /// </summary>
     public class DeteccaoPromoAutNegocio : AbstractNegocio, IDeteccaoPromoAutNegocio
     {
+        private struct CamposEntidade
+        {
+            public const string DPA_CODIGO = "DPA_CODIGO";
+            public const string DPA_DATA_ALTERACAO = "DPA_DATA_ALTERACAO";
+            public const string DPA_DESCRICAO = "DPA_DESCRICAO";
+            public const string DPA_PERCENTUAL_MINIMO = "DPA_PERCENTUAL_MINIMO";
+            public const string DPA_PERIODO_MAXIMO = "DPA_PERIODO_MAXIMO";
+            public const string DPA_QTD_MAX_ITENS = "DPA_QTD_MAX_ITENS";
+            public const string DPA_TIPO_PERIODO_MAXIMO = "DPA_TIPO_PERIODO_MAXIMO";
+            public const string DPT_CODIGO = "DPT_CODIGO";
+            public const string DPT_NOME = "DPT_NOME";
+        }
+
+        private struct CamposProcessoSQL
+        {
+            public const string ExcluirAssociacaoDeptOrgaoInspecaoEstadual = "excluirAssociacaoDeptOrgaoInspecaoEstadual";
+            public const string ExcluirBalancaPorDepartamento = "excluirBalancaPorDepartamento";
+            public const string ExcluirItemPorDepartamento = "excluirItemPorDepartamento";
+            public const string SelecionarAssociadosBalanca = "selecionarAssociadosBalanca";
+            public const string SelecionarAssociadosItem = "selecionarAssociadosItem";
+            public const string SelecionarPorCodigo = "selecionarPorCodigo";
+            public const string SelecionarPorDepartamento = "selecionarPorDepartamento";
+            public const string SelecionarTodos = "selecionarTodos";
+            public const string SelecionarTodosDepartamentosSemSupervisao = "selecionarTodosDepartamentosSemSupervisao";
+        }
+
         private string FDescricao = String.Empty;
         private DateTime FDataAlteracao = DateTime.Now;
         private int FPercentualMinimo = 1;

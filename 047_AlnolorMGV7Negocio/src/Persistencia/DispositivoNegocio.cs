@@ -5,7 +5,7 @@ using System.Linq;
 using Alnolor.Componentes;
 
 using Alnolor.MGV7.Comuns;
-using Alnolor.MGV7.Comuns.BD_SQL.Tabela;
+using static Alnolor.MGV7.Comuns.BD_SQL.Tabela;
 using Alnolor.MGV7.Comuns.InterfaceNegocio;
 using Alnolor.MGV7.Comuns.Utils;
 
@@ -130,6 +130,11 @@ namespace Alnolor.MGV7.Negocio.Persistencia
             }
 
             return data;
+        }
+
+        protected override SqlParameter[] ObtemParametros()
+        {
+            return null;
         }
 
         #region Implementação explicita dos métodos uc /Explicit implementation for this interface methods

@@ -13,6 +13,7 @@ using Alnolor.MGV7.Comuns.Exceptions;
 using Alnolor.MGV7.Comuns.TOs;
 using Alnolor.MGV7.Comuns.Utils;
 using static Alnolor.MGV7.Comuns.Enums.TipoCampoEtiquetaEnum;
+using InterfaceNegocio = Alnolor.MGV7.Comuns.InterfaceNegocio;
 
 namespace Alnolor.MGV7.Negocio.Persistencia
 {
@@ -1017,7 +1018,7 @@ namespace Alnolor.MGV7.Negocio.Persistencia
             }
             if (dadosFiltro.PrecoPromocional == CamposBoolPesqAvancadaEnum.NaoContem)
             {
-                query.Append(MontaFiltroPorTipoCampo((CamposBoolPesqAvancadaEnum)dadosFiltro.PrecoPromocional, PrecoPromocionalEnum));
+                query.Append(MontaFiltroPorTipoCampo((CamposBoolPesqAvancadaEnum)dadosFiltro.PrecoPromocional, PrecoTotalPromocional));
             }
             if (dadosFiltro.TextoGenerico == CamposBoolPesqAvancadaEnum.NaoContem)
             {
@@ -1162,7 +1163,7 @@ namespace Alnolor.MGV7.Negocio.Persistencia
             }
             if (dadosFiltro.PrecoPromocional == CamposBoolPesqAvancadaEnum.Sim)
             {
-                result += MontaFiltroPorTipoCampo(dadosFiltro.PrecoPromocional, PrecoPromocionalEnum);
+                result += MontaFiltroPorTipoCampo(dadosFiltro.PrecoPromocional, PrecoTotalPromocional);
             }
             if (dadosFiltro.TextoGenerico == CamposBoolPesqAvancadaEnum.Sim)
             {

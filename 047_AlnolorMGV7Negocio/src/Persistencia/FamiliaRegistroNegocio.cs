@@ -3,16 +3,13 @@ using System.Collections.Generic;
 using System.Data;
 using System.Data.SqlClient;
 using Alnolor.Componentes;
-using Alnolor.MGV7.Comuns.BD_SQL.Buscas;
-using Alnolor.MGV7.Comuns.BD_SQL.Tabela;
-using Alnolor.MGV7.Comuns.BD_SQL.Utilidades;
+using static Alnolor.MGV7.Comuns.BD_SQL.Tabela;
 using Alnolor.MGV7.Comuns.Exceptions;
 using Alnolor.MGV7.Comuns.InterfaceNegocio;
 using Alnolor.MGV7.Comuns.TOs;
 using Alnolor.MGV7.Comuns.Utils;
 using Alnolor.MGV7.Negocio.Exportacao;
 using Alnolor.MGV7.Negocio.Importacao;
-using Alnolor.MGV7.Negocio.Utils;
 
 
 namespace Alnolor.MGV7.Negocio.Persistencia

@@ -3,7 +3,7 @@ using System.Collections.Generic;
 using System.Data;
 using System.Data.SqlClient;
 using System.Linq;
-using Alnolor.MGV7.Comuns.BD_SQL;
+using static Alnolor.MGV7.Comuns.BD_SQL;
 using Alnolor.MGV7.Comuns.Enums;
 using Alnolor.MGV7.Comuns.TOs;
 using Alnolor.MGV7.Comuns.Utils;

@@ -5,7 +5,7 @@ using System.Data.SqlClient;
 using System.Linq;
 using System.Reflection;
 using Alnolor.Componentes;
-using Alnolor.MGV7.Comuns.BD_SQL.Tabela;
+using static Alnolor.MGV7.Comuns.BD_SQL.Tabela;
 using Alnolor.MGV7.Comuns.TOs;
 using Alnolor.MGV7.Comuns.Utils;
 using Alnolor.MGV7.Comuns.InterfaceNegocio;

@@ -5,7 +5,6 @@ using System.Data.SqlClient;
 using Alnolor.MGV7.Comuns.TOs;
 using Alnolor.Componentes;
 using Alnolor.MGV7.Comuns.InterfaceNegocio;
-using Alnolor.MGV6.Negocio.Persistencia;
 using Alnolor.MGV7.Comuns.Utils;
 
 namespace Alnolor.MGV7.Negocio.Persistencia

@@ -8,7 +8,7 @@ namespace Alnolor.MGV7.Negocio.Persistencia
 {
     using Alnolor.Componentes;
     using Alnolor.MGV7.Comuns;
-    using Alnolor.MGV7.Comuns.BD_SQL.Tabela;
+    using static Alnolor.MGV7.Comuns.BD_SQL.Tabela;
     using Alnolor.MGV7.Comuns.InterfaceNegocio;
     using Alnolor.MGV7.Comuns.TOs;
     using Alnolor.MGV7.Comuns.Utils;

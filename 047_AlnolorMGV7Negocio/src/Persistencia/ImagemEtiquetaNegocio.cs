@@ -10,6 +10,7 @@ using Alnolor.MGV7.Comuns.Exceptions;
 using Alnolor.MGV7.Comuns.InterfaceNegocio;
 using Alnolor.MGV7.Comuns.TOs;
 using Alnolor.MGV7.Comuns.Utils;
+using FormataImagem = cloud.zalvivik.comuns.Static.FormataImagem;
 
 namespace Alnolor.MGV7.Negocio.Persistencia
 {

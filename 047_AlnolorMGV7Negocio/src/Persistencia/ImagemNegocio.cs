@@ -559,7 +559,7 @@ public class ImagemNegocio : AbstractNegocio, IImagemNegocio
         return lstRetorno;
     }
 
-    public ImagemTO SelecionaPorCodigo(Int32 codImagem, bool lerImagem)
+    public ImagemTO SelecionaPorCodigo(Int32 codImagem, bool lerImagem = false)
     {
         return ConsultaPorCodigo(codImagem, lerImagem);
     }

@@ -8,7 +8,6 @@ using System.Reflection;
 using Alnolor.MGV7.Comuns;
 using Alnolor.MGV7.Comuns.InterfaceNegocio;
 using Alnolor.MGV7.Comuns.TOs;
-using Alnolor.MGV7.Negocio.Core.AbstractsNegocios;
 using Alnolor.Componentes;
 using Alnolor.Componentes.Logger;
 using cloud.zalvivik.comuns.portable.Static;

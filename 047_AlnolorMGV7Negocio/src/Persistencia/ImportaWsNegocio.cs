@@ -3,7 +3,7 @@ using System.Collections.Generic;
 using System.Data;
 using Alnolor.MGV7.Comuns;
 using Alnolor.MGV7.Comuns.Enums;
-using Alnolor.MGV7.Comuns.BD_SQL.Tabela;
+using static Alnolor.MGV7.Comuns.BD_SQL.Tabela;
 using Alnolor.MGV7.Comuns.Exceptions;
 using Alnolor.MGV7.Comuns.InterfaceNegocio;
 using Alnolor.MGV7.Comuns.Properties;

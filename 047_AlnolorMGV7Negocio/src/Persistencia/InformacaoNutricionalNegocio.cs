@@ -21,11 +21,11 @@ using Alnolor.MGV7.Comuns.InterfaceNegocio;
 using Alnolor.MGV7.Comuns.TOs;
 using Alnolor.MGV7.Comuns.Utils;
 using Alnolor.MGV7.Comunicacao;
-using Alnolor.MGV7.Comunicacao.Comandos;
 using Alnolor.MGV7.Negocio.Exportacao;
 using Alnolor.MGV7.Negocio.Importacao;
-using Alnolor.MGV7.Negocio.Importacao.ExportacaoFTP;
 using cloud.zalvivik.comuns;
+using EntidadesImportacao = Alnolor.MGV7.Comuns.EntidadesImportacao;
+using EnumTipoExportacao = Alnolor.MGV7.Comuns.Enums.EnumTipoExportacao;
 
 namespace Alnolor.MGV7.Negocio.Persistencia
 {

@@ -287,6 +287,11 @@ namespace Alnolor.MGV7.Negocio.Persistencia
                 MetodosBD.AssociaDadosImportados(EstadoImportNegocio, NumeroUnidadeNegocio);
             }
         }
+        protected override SqlParameter[] ObtemParametros()
+        {
+            return null;
+        }
+
         #region Interface implementation
 
         /// <summary>

@@ -7,7 +7,6 @@ using System.Data;
 using System.Collections.Generic;
 using System.Data.SqlClient;
 using Alnolor.MGV7.Comuns.InterfaceNegocio;
-using Alnolor.MGV7.Negocio.Controladores;
 
 namespace Alnolor.MGV7.Negocio.Persistencia
 {

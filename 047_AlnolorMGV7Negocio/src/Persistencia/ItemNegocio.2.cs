@@ -11,8 +11,6 @@ using Alnolor.MGV7.Comuns.Exceptions;
 using Alnolor.MGV7.Comuns.InterfaceNegocio;
 using Alnolor.MGV7.Comuns.TOs;
 using Alnolor.MGV7.Comuns.Utils;
-using Alnolor.MGV7.Negocio.Utils;
-using Alnolor.MGV7.TO.Persistencia;
 using Alnolor.Componentes;
 using Alnolor.Componentes.Logger;
 
@@ -62,28 +60,28 @@ namespace Alnolor.MGV7.Negocio.Persistencia
 
                 AtivaValidadeBalanca = Convert.ToBoolean(objDr["ITN_VALIDADE_BALANCA"]);
 
-                CodInfoExtra = objDr["IET_CODIGO"].DBNullAsNull();
-                CodImagem = objDr["IMG_CODIGO"].DBNullAsNull();
+                CodInfoExtra = objDr["IET_CODIGO"].DBNullAsIntNullable();
+                CodImagem = objDr["IMG_CODIGO"].DBNullAsIntNullable();
 
                 AtivaImprDataEmbalagem = Convert.ToBoolean(objDr["ITN_IMP_EMBALAGEM"]);
                 AtivaImprDataValidade = Convert.ToBoolean(objDr["ITN_IMP_VALIDADE"]);
 
-                CodTara = objDr["TAR_CODIGO"].DBNullAsNull();
+                CodTara = objDr["TAR_CODIGO"].DBNullAsIntNullable();
 
                 Lote = Formatacao.TransformaEmString(objDr["ITN_LOTE"], string.Empty);
 
-                CodFornecedor = objDr["FRN_CODIGO"].DBNullAsNull();
+                CodFornecedor = objDr["FRN_CODIGO"].DBNullAsIntNullable();
                 CodEAN = Formatacao.TransformaEmString(objDr["ITN_EAN"], string.Empty);
 
                 IndicadorUso = Formatacao.TransformaEmString(objDr["ITN_VS_PRECO_IU"], string.Empty);
-                CodSom = objDr["SOM_CODIGO"].DBNullAsNull();
-                CodFracionador = objDr["FRC_CODIGO"].DBNullAsNull();
-                CodConservacao = objDr["CNS_CODIGO"].DBNullAsNull();
-                CodCampoExtra1 = objDr["CE1_CODIGO"].DBNullAsNull();
-                CodCampoExtra2 = objDr["CE2_CODIGO"].DBNullAsNull();
-                CodCampoExtra3 = objDr["CE3_CODIGO"].DBNullAsNull();
-                CodCampoExtra4 = objDr["CE4_CODIGO"].DBNullAsNull();
-                CodInfoNutricional = objDr["IN_CODIGO"].DBNullAsNull();
+                CodSom = objDr["SOM_CODIGO"].DBNullAsIntNullable();
+                CodFracionador = objDr["FRC_CODIGO"].DBNullAsIntNullable();
+                CodConservacao = objDr["CNS_CODIGO"].DBNullAsIntNullable();
+                CodCampoExtra1 = objDr["CE1_CODIGO"].DBNullAsIntNullable();
+                CodCampoExtra2 = objDr["CE2_CODIGO"].DBNullAsIntNullable();
+                CodCampoExtra3 = objDr["CE3_CODIGO"].DBNullAsIntNullable();
+                CodCampoExtra4 = objDr["CE4_CODIGO"].DBNullAsIntNullable();
+                CodInfoNutricional = objDr["IN_CODIGO"].DBNullAsIntNullable();
                 CodEspecial = Formatacao.TransformaEmString(objDr["ITN_CODIGO_ESPECIAL"], string.Empty);
 
                 UtilizaInfoExtra = Convert.ToBoolean(objDr["ITN_UTILIZA_IET_CODIGO"]);
@@ -100,9 +98,9 @@ namespace Alnolor.MGV7.Negocio.Persistencia
                 UtilizaCampoExtra4 = Convert.ToBoolean(objDr["ITN_UTILIZA_CE4_CODIGO"]);
                 UtilizaInfoNutricional = Convert.ToBoolean(objDr["ITN_UTILIZA_IN_CODIGO"]);
 
-                CodGlaciamento = objDr["PGL_CODIGO"].DBNullAsNull();
+                CodGlaciamento = objDr["PGL_CODIGO"].DBNullAsIntNullable();
 
-                CodMidia = objDr["MID_CODIGO"].DBNullAsNull();
+                CodMidia = objDr["MID_CODIGO"].DBNullAsIntNullable();
                 UtilizaMidia = Convert.ToBoolean(objDr["ITN_UTILIZA_MID_CODIGO"]);
 
                 Ativo = Convert.ToBoolean(objDr["ITN_ATIVO"]);

@@ -8,7 +8,7 @@ using System.Text;
 using Alnolor.Componentes;
 using Alnolor.Componentes.Logger;
 using Alnolor.MGV7.Comuns;
-using Alnolor.MGV7.Comuns.BD_SQL.Tabela;
+using static Alnolor.MGV7.Comuns.BD_SQL.Tabela;
 using Alnolor.MGV7.Comuns.Enums;
 using Alnolor.MGV7.Comuns.InterfaceNegocio;
 using Alnolor.MGV7.Comuns.TOs;
@@ -29,12 +29,12 @@ namespace Alnolor.MGV7.Negocio.Persistencia
       {
         // Filtering on key value 0 loads only the column layout of the item table into a
         // DataTable. That table then becomes the batch buffer.
-        DataSet set = this.ListaRegistros("*", this.Tabela, this.Chave + "=0", this.Chave, (System.Data.IDbTransaction) this.Transaction, false);
+        DataSet set = this.ListaRegistros("*", this.Tabela, this.Chave + "=0", this.Chave, this.Transaction, false);
         if (set != null && set.Tables != null && set.Tables.Count == 1)
           this.TabelaRegistrosEmLote = set.Tables[0];
 
         tbDeptosItem tbDeptosItem = new tbDeptosItem();
-        set = this.ListaRegistros("*", ((Componentes.TabelaBase) tbDeptosItem).Nome, ((Componentes.TabelaBase) tbDeptosItem).Identity + "=0", ((Componentes.TabelaBase) tbDeptosItem).Identity, (System.Data.IDbTransaction) this.Transaction, false);
+        set = this.ListaRegistros("*", ((Componentes.TabelaBase) tbDeptosItem).Nome, ((Componentes.TabelaBase) tbDeptosItem).Identity + "=0", ((Componentes.TabelaBase) tbDeptosItem).Identity, this.Transaction, false);
         if (set != null && set.Tables != null && set.Tables.Count == 1)
         {
           this._TabelaDeptosItemRegistroEmLote = set.Tables[0];
@@ -44,7 +44,7 @@ namespace Alnolor.MGV7.Negocio.Persistencia
         }
 
         tbFornecedoresItem tbFornecedoresItem = new tbFornecedoresItem();
-        set = this.ListaRegistros("*", ((Componentes.TabelaBase) tbFornecedoresItem).Nome, ((Componentes.TabelaBase) tbFornecedoresItem).Identity + "=0", ((Componentes.TabelaBase) tbFornecedoresItem).Identity, (System.Data.IDbTransaction) this.Transaction, false);
+        set = this.ListaRegistros("*", ((Componentes.TabelaBase) tbFornecedoresItem).Nome, ((Componentes.TabelaBase) tbFornecedoresItem).Identity + "=0", ((Componentes.TabelaBase) tbFornecedoresItem).Identity, this.Transaction, false);
         if (set != null && set.Tables != null && set.Tables.Count == 1)
         {
           this._TabelaFornecedoresItemRegistroEmLote = set.Tables[0];
@@ -53,7 +53,7 @@ namespace Alnolor.MGV7.Negocio.Persistencia
         }
 
         tbTarasItem tbTarasItem = new tbTarasItem();
-        set = this.ListaRegistros("*", ((Componentes.TabelaBase) tbTarasItem).Nome, ((Componentes.TabelaBase) tbTarasItem).Identity + "=0", ((Componentes.TabelaBase) tbTarasItem).Identity, (System.Data.IDbTransaction) this.Transaction, false);
+        set = this.ListaRegistros("*", ((Componentes.TabelaBase) tbTarasItem).Nome, ((Componentes.TabelaBase) tbTarasItem).Identity + "=0", ((Componentes.TabelaBase) tbTarasItem).Identity, this.Transaction, false);
         if (set != null && set.Tables != null && set.Tables.Count == 1)
         {
           this._TabelaTarasItemRegistroEmLote = set.Tables[0];
@@ -62,7 +62,7 @@ namespace Alnolor.MGV7.Negocio.Persistencia
         }
 
         tbBalItemDesativado tbBalItemDesativado = new tbBalItemDesativado();
-        set = this.ListaRegistros("*", ((Componentes.TabelaBase) tbBalItemDesativado).Nome, ((Componentes.TabelaBase) tbBalItemDesativado).Identity + "=0", ((Componentes.TabelaBase) tbBalItemDesativado).Identity, (System.Data.IDbTransaction) this.Transaction, false);
+        set = this.ListaRegistros("*", ((Componentes.TabelaBase) tbBalItemDesativado).Nome, ((Componentes.TabelaBase) tbBalItemDesativado).Identity + "=0", ((Componentes.TabelaBase) tbBalItemDesativado).Identity, this.Transaction, false);
         if (set != null && set.Tables != null && set.Tables.Count == 1)
         {
           this._TabelaBalancaItemDesativadoItemRegistroEmLote = set.Tables[0];
@@ -448,6 +448,55 @@ namespace Alnolor.MGV7.Negocio.Persistencia
         this.AlteraTipoAssociacaoEntidadesBalancaMGVIII(list2);
       }
       this.AlteraTipoAssociacaoEntidades(list1);
+    }
+    /// <summary>
+    /// The entities this item uses (extra information, tare, sound, preservation, image, nutrition,
+    /// media, extra fields 1-4) stop being manual links on each scale the item is linked to.
+    /// </summary>
+    private void AlteraTipoAssociacaoEntidades(List<AbstractTO> itensBalanca)
+    {
+      TransactionFacade transactionFacade = TransactionFacade.ObtemInstancia((IAbstractNegocio) this);
+      foreach (ItemBalancaTO itemBalancaTo in itensBalanca)
+      {
+        int balanca = itemBalancaTo.CodigoBalanca;
+        if (this.CodInfoExtra.HasValue)
+          transactionFacade.Fabrica<BalancaInformacaoExtraNegocio>(this.NumeroUnidadeNegocio).AtualizaTipoAssociacao(false, this.CodInfoExtra, balanca);
+        if (this.CodTara.HasValue)
+          transactionFacade.Fabrica<BalancaTaraNegocio>(this.NumeroUnidadeNegocio).AtualizaTipoAssociacao(false, this.CodTara, balanca);
+        if (this.CodSom.HasValue)
+          transactionFacade.Fabrica<BalancaSomNegocio>(this.NumeroUnidadeNegocio).AtualizaTipoAssociacao(false, this.CodSom, balanca);
+        if (this.CodConservacao.HasValue)
+          transactionFacade.Fabrica<BalancaConservacaoNegocio>(this.NumeroUnidadeNegocio).AtualizaTipoAssociacao(false, this.CodConservacao, balanca);
+        if (this.CodImagem.HasValue)
+          transactionFacade.Fabrica<BalancaImagemNegocio>(this.NumeroUnidadeNegocio).AtualizaTipoAssociacao(false, this.CodImagem, balanca);
+        if (this.CodInfoNutricional.HasValue)
+          transactionFacade.Fabrica<BalancaInformacaoNutricionalNegocio>(this.NumeroUnidadeNegocio).AtualizaTipoAssociacao(false, this.CodInfoNutricional, balanca);
+        if (this.CodMidia.HasValue)
+          transactionFacade.Fabrica<BalancaMidiaNegocio>(this.NumeroUnidadeNegocio).AtualizaTipoAssociacao(false, this.CodMidia, balanca);
+        if (this.CodCampoExtra1.HasValue)
+          transactionFacade.Fabrica<BalancaCampoExtra1Negocio>(this.NumeroUnidadeNegocio).AtualizaTipoAssociacao(false, this.CodCampoExtra1, balanca);
+        if (this.CodCampoExtra2.HasValue)
+          transactionFacade.Fabrica<BalancaCampoExtra2Negocio>(this.NumeroUnidadeNegocio).AtualizaTipoAssociacao(false, this.CodCampoExtra2, balanca);
+        if (this.CodCampoExtra3.HasValue)
+          transactionFacade.Fabrica<BalancaCampoExtra3Negocio>(this.NumeroUnidadeNegocio).AtualizaTipoAssociacao(false, this.CodCampoExtra3, balanca);
+        if (this.CodCampoExtra4.HasValue)
+          transactionFacade.Fabrica<BalancaCampoExtra4Negocio>(this.NumeroUnidadeNegocio).AtualizaTipoAssociacao(false, this.CodCampoExtra4, balanca);
+      }
+    }
+
+    /// <summary>
+    /// On the MGVIII families the item's extra information stops being a manual link.
+    /// </summary>
+    private void AlteraTipoAssociacaoEntidadesBalancaMGVIII(List<AbstractTO> itensBalancaMGVIII)
+    {
+      if (!this.CodInfoExtra.HasValue || itensBalancaMGVIII.Count == 0)
+        return;
+      BalancaInfExtMGVIIINegocio balancaInfExtNegocio = TransactionFacade.ObtemInstancia((IAbstractNegocio) this).Fabrica<BalancaInfExtMGVIIINegocio>(this.NumeroUnidadeNegocio);
+      foreach (BalancaInfExtMGVIIITO infExtTo in balancaInfExtNegocio.SelecionaTOs())
+      {
+        if (infExtTo.CodigoInfoExt == this.CodInfoExtra.Value)
+          balancaInfExtNegocio.AtualizaTipoAssociacao(false, Convert.ToInt32(infExtTo.Codigo));
+      }
     }
   }
 }

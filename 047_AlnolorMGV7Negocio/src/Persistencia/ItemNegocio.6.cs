@@ -9,7 +9,7 @@ using System.Data.SqlClient;
 
 using Alnolor.MGV7.Comuns.TOs;
 using Alnolor.MGV7.Comuns.Exceptions;
-using Alnolor.MGV7.Comuns.BD_SQL.Tabela;
+using static Alnolor.MGV7.Comuns.BD_SQL.Tabela;
 using Alnolor.MGV7.Comuns.Utils;
 using Alnolor.MGV7.Negocio.Importacao;
 using Alnolor.MGV7.Comuns.InterfaceNegocio;

@@ -1,11 +1,7 @@
-using Alnolor.MGV7.Comuns.FTP.Interfaces;
 using System.Data;
 using System.Data.SqlClient;
 using Alnolor.MGV7.Comuns;
-using Alnolor.MGV7.Comuns.Enumeradores;
-using Alnolor.MGV7.Comuns.Operadores;
 using Alnolor.MGV7.Comuns.TOs;
-using Alnolor.MGV7.Comuns.Util;
 using Alnolor.MGV7.Comuns.InterfaceNegocio;
 using Alnolor.Componentes;
 

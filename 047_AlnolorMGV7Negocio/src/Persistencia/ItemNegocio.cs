@@ -1,4 +1,5 @@
 using System;
+using Alnolor.Componentes;
 using System.Collections.Generic;
 using System.Data;
 using System.Data.SqlClient;
@@ -789,5 +790,578 @@ namespace Alnolor.MGV7.Negocio.Persistencia
             this.Executa(storedProcedure, parms.ToArray(), false);
         }
         #endregion
+
+        /// <summary>
+        /// Calcula o dígito verificador.
+        /// </summary>
+        public int CalculaDigitoVerificador(int codigo)
+        {
+            int somaPares = 0;
+            int somaImpares = 0;
+            int numero = 0;
+            int decenaAtual = 0;
+            int digitoVerificador = 0;
+            
+            // Worked example for codigo 12: padded to "00012", digits at odd positions 1, 3 and 5
+            // are 0, 0 and 2 (sum 2), digits at even positions 2 and 4 are 0 and 1 (sum 1). Then
+            // numero = 2*3 + 1 = 7, decenaAtual = 10 and the digit is 3. Codes shorter than five
+            // digits are padded so that position parity is counted from the left of a five-digit
+            // field.
+            char[] numeroSeparado = codigo.ToString().PadLeft(5, '0').ToCharArray();
+            for (int i = 0; i < numeroSeparado.Length; i++)
+            {
+                if (Char.IsDigit(numeroSeparado[i]))
+                {
+                    Int16 valor = Convert.ToInt16(numeroSeparado[i].ToString());
+
+                    // posições pares (i + 1)
+                    if ((i + 1) % 2 == 0)
+                    {
+                        somaPares += valor;
+                    }
+                    else // posições ímpares (i + 1)
+                    {
+                        somaImpares += valor;
+                    }
+                }
+            }
+
+            //Realiza o cálculo.
+            numero = (somaImpares * 3) + somaPares;
+            // This rounds up to the next multiple of ten strictly above numero: for 7 it gives 10,
+            // and for 20 it gives 30. A numero that is already a multiple of ten therefore yields
+            // 10, which is mapped to 0 below.
+            decenaAtual = ((numero + 10) / 10) * 10;
+            //Arredonda o número para a próxima dezena e subtrai o número, obtendo o dígito verificador.
+            digitoVerificador = decenaAtual - numero;
+            // The difference can only reach 10 when numero is a multiple of ten, so the digit
+            // always stays in the range 0..9.
+            if (digitoVerificador >= 10)
+                return 0;
+            else
+                return digitoVerificador;
+        }
+
+
+        private ItemTO convertParaItemTO(AbstractTO abstractTO)
+        {
+            return (ItemTO)abstractTO;
+        }
+
+
+        /// <summary>
+        /// Obtém a lista de Itens do tipo AbstractTO.
+        /// </summary>
+        /// <returns>Retorna a Lista de Itens</returns>
+        public override List<AbstractTO> SelecionaTOs()
+        {
+            return SelecionaTOs("selecionarTodos");
+        }
+
+        public DataTable SelecionaItensTOs()
+        {
+            DataSet selecionaTodosItens = Seleciona("selecionarConsulta");
+
+            if (selecionaTodosItens != null && selecionaTodosItens.Tables != null && selecionaTodosItens.Tables.Count != 0)
+                return selecionaTodosItens.Tables[0];
+
+            return null;
+        }
+
+        /// <summary>
+        /// Items whose promotional price is above the regular price.
+        /// </summary>
+        public DataTable SelecionaItensEmAtencaoTOs()
+        {
+            DataSet dados = Seleciona("selecionaItensPrecoInvalido");
+
+            if (dados != null && dados.Tables != null && dados.Tables.Count != 0)
+                return dados.Tables[0];
+
+            return null;
+        }
+
+        /// <summary>
+        /// Seleciona a lista de Itens por código de um departamento. O código do Departamento 
+        /// é informado no atributo CodDepartamento. 
+        /// </summary>
+        /// <returns>Retorna a Lista de Itens por departamento</returns>
+        public List<AbstractTO> SelecionaTOsPorDepartamento()
+        {
+            return SelecionaTOs("selecionarItemPorDepartamento");
+        }
+
+        /// <summary>
+        /// Seleciona a lista de Itens por código da imagem. O código da Imagem 
+        /// é informado no atributo Codigo da classe ImagemNegocio. 
+        /// </summary>
+        /// <returns>Retorna a Lista de Itens por imagem</returns>
+        public List<AbstractTO> SelecionaTOsPorImagem()
+        {
+            return SelecionaTOs("selecionarItensPorImagem");
+        }
+
+        /// <summary>
+        /// Seleciona a lista de Itens por código do Som. O código do Som 
+        /// é informado no atributo Codigo da classe SomNegocio. 
+        /// </summary>
+        /// <returns>Retorna a Lista de Itens por som</returns>
+        public List<AbstractTO> SelecionaTOsPorSom()
+        {
+            return SelecionaTOs("selecionarItensPorSom");
+        }
+
+        /// <summary>
+        /// Seleciona a lista de Itens por código da Informação extra. O código da Informação extra 
+        /// é informado no atributo Codigo da classe InformacaoExtraNegocio. 
+        /// </summary>
+        /// <returns>Retorna a Lista de Itens por informação extra</returns>
+        public List<AbstractTO> SelecionaTOsPorInformacaoExtra()
+        {
+            return SelecionaTOs("selecionarItensPorInformacaoExtra");
+        }
+
+        /// <summary>
+        /// Seleciona a lista de Itens por código da informação nutricional. 
+        /// </summary>
+        /// <returns>Retorna a Lista de Itens por informação nutricional</returns>
+        public List<AbstractTO> SelecionaTOsPorInformacaoNutricional()
+        {
+            return SelecionaTOs("selecionarItensPorInformacaoNutricional");
+        }
+
+        /// <summary>
+        /// Seleciona a lista de Itens por código do fornecedor. O código do Fornecedor 
+        /// é informado no atributo Codigo da classe FornecedorNegocio. 
+        /// </summary>
+        /// <returns>Retorna a Lista de Itens por fornecedor</returns>
+        public List<AbstractTO> SelecionaTOsPorFornecedor()
+        {
+            return SelecionaTOs("selecionarItensPorFornecedor");
+        }
+
+        /// <summary>
+        /// Seleciona a lista de Itens por código do fracionador. O código do Fracionador 
+        /// é informado no atributo Codigo da classe FracionadorNegocio. 
+        /// </summary>
+        /// <returns>Retorna a Lista de Itens por fracionador</returns>
+        public List<AbstractTO> SelecionaTOsPorFracionador()
+        {
+            return SelecionaTOs("selecionarItensPorFracionador");
+        }
+
+        /// <summary>
+        /// Seleciona a lista de Itens por código do percentual de glaciamento. O código do 
+        /// percentual de glaciamento é informado no atributo Codigo da classe PercentualGlaciamentoNegocio. 
+        /// </summary>
+        /// <returns>Retorna a Lista de Itens por percentual de glaciamento</returns>
+        public List<AbstractTO> SelecionaTOsPorGlaciamento()
+        {
+            return SelecionaTOs("selecionarItensPorGlaciamento");
+        }
+
+        /// <summary>
+        /// Seleciona a lista de Itens por código da mídia. O código da Mídia 
+        /// é informado no atributo Codigo da classe MidiaNegocio. 
+        /// </summary>
+        /// <returns>Retorna a Lista de Itens por mídia</returns>
+        public List<AbstractTO> SelecionaTOsPorMidia()
+        {
+            return SelecionaTOs("selecionarItensPorMidia");
+        }
+
+        /// <summary>
+        /// Seleciona a lista de Itens por código da conservação. O código da Conservação
+        /// é informado no atributo Codigo da classe ConservacaoNegocio. 
+        /// </summary>
+        /// <returns>Retorna a Lista de Itens por conservação </returns>
+        public List<AbstractTO> SelecionaTOsPorConservacao()
+        {
+            return SelecionaTOs("selecionarItensPorConservacao");
+        }
+
+        /// <summary>
+        /// Seleciona a lista de Itens por código do campo extra 1. O código do Campo Extra 1 
+        /// é informado no atributo Codigo da classe CampoExtra1Negocio. 
+        /// </summary>
+        /// <returns>Retorna a Lista de Itens por campo extra 1</returns>
+        public List<AbstractTO> SelecionaTOsPorCampoExtra1()
+        {
+            return SelecionaTOs("selecionarItensPorCampoExtra1");
+        }
+
+        /// <summary>
+        /// Seleciona a lista de Itens por código do campo extra 2. O código do Campo Extra 2 
+        /// é informado no atributo Codigo da classe CampoExtra2Negocio. 
+        /// </summary>
+        /// <returns>Retorna a Lista de Itens por campo extra 2</returns>
+        public List<AbstractTO> SelecionaTOsPorCampoExtra2()
+        {
+            return SelecionaTOs("selecionarItensPorCampoExtra2");
+        }
+        /// <summary>
+        /// Seleciona a lista de Itens por código do campo extra 3. O código do Campo Extra 3
+        /// é informado no atributo Codigo da classe CampoExtra3Negocio. 
+        /// </summary>
+        /// <returns>Retorna a Lista de Itens por campo extra 3</returns>
+        public List<AbstractTO> SelecionaTOsPorCampoExtra3()
+        {
+            return SelecionaTOs("selecionarItensPorCampoExtra3");
+        }
+        /// <summary>
+        /// Seleciona a lista de Itens por código do campo extra 4. O código do Campo Extra 4
+        /// é informado no atributo Codigo da classe CampoExtra4Negocio. 
+        /// </summary>
+        /// <returns>Retorna a Lista de Itens por campo extra 4</returns>
+        public List<AbstractTO> SelecionaTOsPorCampoExtra4()
+        {
+            return SelecionaTOs("selecionarItensPorCampoExtra4");
+        }
+
+        /// <summary>
+        /// Seleciona a lista de itens que usam Mídia
+        /// </summary>
+        /// <returns>Retorna a Lista de Itens que usam Mídia</returns>
+        public List<AbstractTO> SelecionaTOsQueUsamMidia()
+        {
+            return SelecionaTOs("selecionarItensPorUsarMidia");
+        }
+
+
+        /// <summary>
+        /// Seleciona a lista de Itens por código da Tara. O código da Tara 
+        /// é informado no atributo Codigo da classe TaraNegocio. 
+        /// </summary>
+        /// <returns>Retorna a Lista de Itens por tara</returns>
+        public List<AbstractTO> SelecionaTOsPorTara()
+        {
+            return SelecionaTOs("selecionarItensPorTara");
+        }
+
+        /// <summary>
+        /// Seleciona a lista de itens da tabela tbItens que possuem precos promocionais maiores que zero.
+        /// </summary>
+        /// <returns>Retorna a Lista de Itens que possuem precos promocionais maiores que zero</returns>
+        public List<AbstractTO> SelecionaTOsComPrecoPromocional()
+        {
+            return SelecionaTOs("selecionarItensComPrecoPromocional");
+        }
+
+        public List<AbstractTO> SelecionaTOs(string queryAlias)
+        {
+            bool conexaoAberta = false;
+            if (Conexao != null && Conexao.State == ConnectionState.Open)
+                conexaoAberta = true;
+
+            List<AbstractTO> lista = new List<AbstractTO>();
+            try
+            {
+                if (!conexaoAberta)
+                {
+                    base.AbreConexao();
+                    base.TrabalharDesconectado = false;
+                }
+
+                DataSet dados = Seleciona(queryAlias);
+
+                if (dados.Tables.Count > 0)
+                {
+                    for (Int32 i = 0; i < dados.Tables[0].Rows.Count; i++)
+                    {
+                        lista.Add(MontaTO(dados.Tables[0].Rows[i]));
+                    }
+                }
+            }
+            finally
+            {
+                if (!conexaoAberta)
+                {
+                    base.TrabalharDesconectado = true;
+                    FinalizaConexao();
+                }
+            }
+            return lista;
+        }
+
+        public IDictionary<string, AbstractTO> SelecionaDicionarioTOs(bool carregaComplementos = true)
+        {
+            AbstractTO itemTO;
+            IDictionary<string, AbstractTO> dicionario = new Dictionary<string, AbstractTO>();
+            try
+            {
+                base.AbreConexao();
+                base.TrabalharDesconectado = false;
+
+                DataSet dados = Seleciona("selecionarTodos");
+
+                if (dados.Tables.Count > 0)
+                {
+                    foreach (DataRow dr in dados.Tables[0].Rows)
+                    {
+                        itemTO = MontaTO(dr, carregaComplementos);
+                        // Item codes must be unique, because a repeated key throws.
+                        dicionario.Add(itemTO.Codigo, itemTO);
+                    }
+                }
+            }
+            finally
+            {
+                base.TrabalharDesconectado = true;
+                FinalizaConexao();
+            }
+            return dicionario;
+        }
+
+        /// <summary>
+        /// Seleciona todos os itens e seus codigos retornando um Dicionario de int, string
+        /// </summary>
+        public Dictionary<int, string> SelecionaItensToCombo()
+        {
+            Dictionary<int, string> dicionario = new Dictionary<int, string>();
+            try
+            {
+                base.AbreConexao();
+                base.TrabalharDesconectado = false;
+
+                DataSet dados = Seleciona("selecionarTodos");
+
+                if (dados.Tables.Count > 0)
+                {
+                    string[] delimitador = new string[] { "$#$" };
+                    foreach (DataRow dr in dados.Tables[0].Rows)
+                    {
+                        int codigo = Convert.ToInt32(dr["ITN_CODIGO"]);
+                        string[] linhas = Convert.ToString(dr["ITN_DESCRITIVO"]).Split(delimitador, StringSplitOptions.None);
+                        // The description stores its lines joined by "$#$", and only the first
+                        // line is shown.
+                        string descricao = string.Format("{0} - {1}", codigo, linhas[0]); // Apenas 1a linha
+                        dicionario.Add(codigo, descricao);
+                    }
+                }
+            }
+            finally
+            {
+                base.TrabalharDesconectado = true;
+                FinalizaConexao();
+            }
+            return dicionario;
+        }
+
+        public IDictionary<string, AbstractTO> SelecionaDicionarioTOs(string campoCodigo, string query)
+        {
+            AbstractTO itemTO;
+            IDictionary<string, AbstractTO> dicionario = new Dictionary<string, AbstractTO>();
+            try
+            {
+                base.AbreConexao();
+                base.TrabalharDesconectado = false;
+
+                DataSet dados = Seleciona(query);
+
+                if (dados.Tables.Count > 0)
+                {
+                    foreach (DataRow dr in dados.Tables[0].Rows)
+                    {
+                        itemTO = MontaTO(dr);
+                        string codigo = Convert.ToString(dr[campoCodigo]);
+                        dicionario.Add(codigo, itemTO);
+                    }
+                }
+            }
+            finally
+            {
+                base.TrabalharDesconectado = true;
+                FinalizaConexao();
+            }
+            return dicionario;
+        }
+
+        internal AbstractTO MontaTO(DataRow dr, bool carregaComplementos = true, bool carregaAssociacaoBalanca = false)
+        {
+            ItemTO itemTO = new ItemTO();
+            itemTO.Codigo = dr["ITN_CODIGO"].ToString();
+            itemTO.TipoVenda = (TipoVendaEnum)Convert.ToInt32(dr["ITN_TIPO"]);
+            itemTO.Preco = Metodos.DBNullAsDecimal(dr["ITN_PRECO"], decimal.Zero);
+            itemTO.PrecoPromocional = Metodos.DBNullAsDecimal(dr["ITN_PROMOCAO"], decimal.Zero);
+            itemTO.CodDepartamento = Convert.ToInt32(dr["DPT_CODIGO"]);
+            itemTO.CodDepartamentoAntigo = Convert.ToInt32(dr["DPT_CODIGO"]);
+            itemTO.Descricao = Convert.ToString(dr["ITN_DESCRITIVO"]);
+            itemTO.DescricaoExtra = Convert.ToString(dr["ITN_DESCRITIVO_EXTRA"]);
+            itemTO.AtivaValidadeBalanca = Convert.ToBoolean(dr["ITN_VALIDADE_BALANCA"]);
+            itemTO.SolicitaFornecedorNaBalanca = Convert.ToBoolean(dr["ITN_SOLICITA_FORN_BAL"]);
+            itemTO.CodInfoExtra = dr["IET_CODIGO"].DBNullAsIntNullable();
+            itemTO.CodImagem = dr["IMG_CODIGO"].DBNullAsIntNullable();
+            itemTO.AtivaImprDataEmbalagem = Convert.ToBoolean(dr["ITN_IMP_EMBALAGEM"]);
+            itemTO.AtivaImprDataValidade = Convert.ToBoolean(dr["ITN_IMP_VALIDADE"]);
+            itemTO.CodTara = dr["TAR_CODIGO"].DBNullAsIntNullable();
+            itemTO.Lote = dr["ITN_LOTE"].DBNullAsString();
+            itemTO.CodFornecedor = dr["FRN_CODIGO"].DBNullAsIntNullable();
+            itemTO.CodEAN = dr["ITN_EAN"].DBNullAsString();
+            itemTO.IndicadorUso = dr["ITN_VS_PRECO_IU"].DBNullAsString();
+            itemTO.CodSom = dr["SOM_CODIGO"].DBNullAsIntNullable();
+            itemTO.CodFracionador = dr["FRC_CODIGO"].DBNullAsIntNullable();
+            itemTO.CodConservacao = dr["CNS_CODIGO"].DBNullAsIntNullable();
+            itemTO.CodCampoExtra1 = dr["CE1_CODIGO"].DBNullAsIntNullable();
+            itemTO.CodCampoExtra2 = dr["CE2_CODIGO"].DBNullAsIntNullable();
+            itemTO.CodInfoNutricional = dr["IN_CODIGO"].DBNullAsIntNullable();
+            itemTO.CodEspecial = Formatacao.TransformaEmString(dr["ITN_CODIGO_ESPECIAL"], string.Empty);
+            itemTO.CodGlaciamento = dr["PGL_CODIGO"].DBNullAsIntNullable();
+            itemTO.UtilizaInfoExtra = Convert.ToBoolean(dr["ITN_UTILIZA_IET_CODIGO"]);
+            itemTO.UtilizaImagem = Convert.ToBoolean(dr["ITN_UTILIZA_IMG_CODIGO"]);
+            itemTO.UtilizaTara = Convert.ToBoolean(dr["ITN_UTILIZA_TAR_CODIGO"]);
+            itemTO.UtilizaFornecedor = Convert.ToBoolean(dr["ITN_UTILIZA_FRN_CODIGO"]);
+            itemTO.UtilizaSom = Convert.ToBoolean(dr["ITN_UTILIZA_SOM_CODIGO"]);
+            itemTO.UtilizaFracionador = Convert.ToBoolean(dr["ITN_UTILIZA_FRC_CODIGO"]);
+            itemTO.UtilizaConservacao = Convert.ToBoolean(dr["ITN_UTILIZA_CNS_CODIGO"]);
+            itemTO.UtilizaCampoExtra1 = Convert.ToBoolean(dr["ITN_UTILIZA_CE1_CODIGO"]);
+            itemTO.UtilizaCampoExtra2 = Convert.ToBoolean(dr["ITN_UTILIZA_CE2_CODIGO"]);
+            itemTO.UtilizaInfoNutricional = Convert.ToBoolean(dr["ITN_UTILIZA_IN_CODIGO"]);
+            itemTO.UtilizaGlaciamento = Convert.ToBoolean(dr["ITN_UTILIZA_PGL_CODIGO"]);
+            itemTO.Data = Convert.ToDateTime(dr["ITN_DATA"]);
+            itemTO.UtilizaCampoExtra3 = Convert.ToBoolean(dr["ITN_UTILIZA_CE3_CODIGO"]);
+            itemTO.UtilizaCampoExtra4 = Convert.ToBoolean(dr["ITN_UTILIZA_CE4_CODIGO"]);
+            itemTO.UtilizaMidia = Convert.ToBoolean(dr["ITN_UTILIZA_MID_CODIGO"]);
+            itemTO.CodCampoExtra3 = dr["CE3_CODIGO"].DBNullAsIntNullable();
+            itemTO.CodCampoExtra4 = dr["CE4_CODIGO"].DBNullAsIntNullable();
+            itemTO.CodMidia = dr["MID_CODIGO"].DBNullAsIntNullable();
+            itemTO.Ativo = Convert.ToBoolean(dr["ITN_ATIVO"]);
+
+            itemTO.SolicitaTaraOpereracao = dr["ITN_SOLICITA_TARA_OPERACAO"].DBNullAsBoolean(); 
+            itemTO.InfoPlu1 = dr["ITN_INFO_PLU"].DBNullAsString();
+            itemTO.InfoPlu2 = dr["ITN_INFO_PLU2"].DBNullAsString();
+
+            // This is the same policy rule as in AtualizaDados(DataSet), but here the sentinel
+            // checked is 990. DiasValidade is compared before it is read from the row, so only
+            // AtivaValidadeBalanca can trigger the reset in practice.
+            if (PoliticaSegurancaTOCached.SolicitacaoValidadeP4FlexP5 == false
+                  && (itemTO.DiasValidade == 990 || itemTO.AtivaValidadeBalanca))
+            {
+                itemTO.DiasValidade = 0;
+                itemTO.AtivaValidadeBalanca = false;
+            }
+            else
+            {
+                itemTO.DiasValidade = Convert.ToInt32(dr["ITN_VALIDADE"]);
+            }
+
+            if (!string.IsNullOrEmpty(itemTO.Descricao))
+            {
+                string[] linhas = itemTO.Descricao.Split(new string[] { "$#$" },
+                    StringSplitOptions.None);
+                itemTO.Descritivo1aLinha = linhas[0].Trim();
+                if (linhas.Length > 1)
+                    itemTO.Descritivo2aLinha = linhas[1].Trim();
+                else
+                    itemTO.Descritivo2aLinha = string.Empty;
+            }
+
+            if (!string.IsNullOrEmpty(itemTO.DescricaoExtra))
+            {
+                string[] linhas = itemTO.DescricaoExtra.Split(new string[] { "$#$" },
+                    StringSplitOptions.None);
+                itemTO.Descritivo3aLinha = linhas[0].Trim();
+                if (linhas.Length > 1)
+                    itemTO.Descritivo4aLinha = linhas[1].Trim();
+                else
+                    itemTO.Descritivo4aLinha = string.Empty;
+            }
+
+            if (carregaComplementos)
+            {
+                TransactionFacade facade = TransactionFacade.ObtemInstancia(this);
+
+                using (DeptosItemNegocio deptosItemNegocio = facade.Fabrica<DeptosItemNegocio>(NumeroUnidadeNegocio))
+                {
+                    deptosItemNegocio.Link(this);
+                    itemTO.ListaDeptosAssociados = deptosItemNegocio.SelecionaPorItem(Convert.ToInt32(itemTO.Codigo));
+                }
+                using (FornecedorItemNegocio fornecedorItemNegocio = facade.Fabrica<FornecedorItemNegocio>(NumeroUnidadeNegocio))
+                {
+                    fornecedorItemNegocio.Link(this);
+                    itemTO.ListaFornecedoressAssociados = fornecedorItemNegocio.SelecionaPorItem(Convert.ToInt32(itemTO.Codigo));
+                }
+                using (BalancaItemDesativadoNegocio balancaItemDesativadoNegocio = facade.Fabrica<BalancaItemDesativadoNegocio>(NumeroUnidadeNegocio))
+                {
+                    balancaItemDesativadoNegocio.Link(this);
+                    itemTO.ListaBalancaItemDesativado = balancaItemDesativadoNegocio.SelecionaPorItem(Convert.ToInt32(itemTO.Codigo));
+                }
+            }
+
+            if (carregaAssociacaoBalanca)
+            {
+                TransactionFacade facade = TransactionFacade.ObtemInstancia(this);
+
+                using (ItemBalancaNegocio itemBalancaNegocio = facade.Fabrica<ItemBalancaNegocio>(NumeroUnidadeNegocio))
+                {
+                    itemBalancaNegocio.Link(this);
+                    itemTO.ListaBalancasAssociadas = itemBalancaNegocio.SelecionaPorItem(Convert.ToInt32(itemTO.Codigo));
+                }
+            }
+
+            return itemTO;
+        }
+
+        /// <summary>
+        /// Seleciona itens não associados para uma balanca. A lógica deverá ser invertida para mostrar somente os que foram associados.
+        /// </summary>
+        public List<AbstractTO> ConsultaItensNaoAssociadosBalanca()
+        {
+            return SelecionaTOs("selecionarItensNaoAssociados");
+        }
+
+        /// <summary>
+        /// Seleciona itens não associados para uma balança. A lógica deverá ser invertida para mostrar somente os que foram associados.
+        /// </summary>
+        public List<ItemTO> ConsultaItensNaoAssociadosBalanca(int depto, string descricaoItem, bool somenteNaoAssociados, string codigoBalanca)
+        {
+            List<ItemTO> itens = null;
+            string query;
+            List<SqlParameter> parametros = new List<SqlParameter>();
+            parametros.Add(new SqlParameter("@BAL_CODIGO", codigoBalanca));
+
+            if (somenteNaoAssociados)
+                query = LeitorQuery.ObtemInstancia().ObtemQuery("selecionarItensNaoAssociados",
+                    this.GetType());
+            else
+            {
+                query = LeitorQuery.ObtemInstancia().ObtemQuery("selecionarTodos",
+                    this.GetType());
+                query += " Where 1 = 1 ";
+            }
+
+            if (depto != 0)
+                query += " and TBITENS.dpt_codigo = " + depto;
+
+            if (!string.IsNullOrEmpty(descricaoItem))
+            {
+                query += " and TBITENS.itn_descritivo like @ITN_DESCRITIVO ";
+                parametros.Add(new SqlParameter("@ITN_DESCRITIVO", "%" + descricaoItem.Trim() + "%"));
+            }
+           
+            using (ConfiguracaoAplicacaoNegocio configuracaoAplicacaoNegocio = new ConfiguracaoAplicacaoNegocio(NumeroUnidadeNegocio))
+            {
+                configuracaoAplicacaoNegocio.Link(this);
+                configuracaoAplicacaoNegocio.Primeiro(Transaction);
+
+                if (configuracaoAplicacaoNegocio.FConfiguracaoAplicacaoTO.DesativaITtem)
+                {
+                    query += " and TBITENS.itn_ativo = 1 ";
+                }
+            }
+
+            DataSet dados = Seleciona(query, parametros.ToArray(), true, false);
+
+            itens = new List<ItemTO>();
+            if (dados != null && dados.Tables.Count > 0)
+            {
+                foreach (DataRow linha in dados.Tables[0].Rows)
+                {
+                    itens.Add(this.MontaTO(linha, false) as ItemTO);
+                }
+            }
+
+            return itens;
+        }
+
     }
 }

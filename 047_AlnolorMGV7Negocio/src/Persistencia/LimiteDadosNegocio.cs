@@ -3,7 +3,7 @@ using System.Collections.Generic;
 using System.Data;
 using System.Linq;
 using System.Data.SqlClient;
-using Alnolor.MGV7.Comuns.BD_SQL.Tabela;
+using static Alnolor.MGV7.Comuns.BD_SQL.Tabela;
 using Alnolor.MGV7.Comuns.TOs;
 using Alnolor.MGV7.Comuns.Enums;
 using Alnolor.MGV7.Comuns.InterfaceNegocio;
@@ -776,7 +776,7 @@ namespace Alnolor.MGV7.Negocio.Persistencia
         /// </summary>
         private Int32 ObtemNumLinhasCampoExtra3(BalancaTO balancaTO, Int32 numMaxLinhas, Int32 quantidade)
         {
-            List<CampoExtra2TO> lstCampoExtra2 = ((CampoExtra3Negocio)CampoExtra3).ConsultaCamposExtras3AssociadosBalanca(Convert.ToInt32(balancaTO.Codigo), false, false);
+            var lstCampoExtra2 = ((CampoExtra3Negocio)CampoExtra3).ConsultaCamposExtras3AssociadosBalanca(Convert.ToInt32(balancaTO.Codigo), false, false);
             foreach (CampoExtra2TO campoExtra2TO in lstCampoExtra2)
             {
                 if (numMaxLinhas != 0)
@@ -800,7 +800,7 @@ namespace Alnolor.MGV7.Negocio.Persistencia
 
         private Int32 ObtemNumLinhasCampoExtra4(BalancaTO balancaTO, Int32 numMaxLinhas, Int32 quantidade)
         {
-            List<CampoExtra2TO> lstCampoExtra2 = ((CampoExtra4Negocio)CampoExtra4).ConsultaCamposExtras4AssociadosBalanca(Convert.ToInt32(balancaTO.Codigo), false, false);
+            var lstCampoExtra2 = ((CampoExtra4Negocio)CampoExtra4).ConsultaCamposExtras4AssociadosBalanca(Convert.ToInt32(balancaTO.Codigo), false, false);
             foreach (CampoExtra2TO campoExtra2TO in lstCampoExtra2)
             {
                 if (numMaxLinhas != 0)
@@ -827,13 +827,13 @@ namespace Alnolor.MGV7.Negocio.Persistencia
         /// </summary>
         private Int32 ObtemNumLinhasMidia(BalancaTO balancaTO, Int32 numMaxLinhas, Int32 quantidade)
         {
-            List<AbstractTO> lstMidiasAssociadas = ((MidiaNegocio)Midia).ConsultaMidiasAssociadasBalanca(Convert.ToInt32(balancaTO.Codigo));
+            var lstMidiasAssociadas = ((MidiaNegocio)Midia).ConsultaMidiasAssociadasBalanca(Convert.ToInt32(balancaTO.Codigo));
             return lstMidiasAssociadas.Count;
         }
 
         private Int32 ObtemNumLinhasCampoExtra2(BalancaTO balancaTO, Int32 numMaxLinhas, Int32 quantidade)
         {
-            List<CampoExtra2TO> lstCampoExtra2 = ((CampoExtra2Negocio)CampoExtra2).ConsultaCamposExtras2AssociadosBalanca(Convert.ToInt32(balancaTO.Codigo), "selecionarCamposExtra2Associados");
+            var lstCampoExtra2 = ((CampoExtra2Negocio)CampoExtra2).ConsultaCamposExtras2AssociadosBalanca(Convert.ToInt32(balancaTO.Codigo), "selecionarCamposExtra2Associados");
             foreach (CampoExtra2TO campoExtra2TO in lstCampoExtra2)
             {
                 if (numMaxLinhas != 0)
@@ -857,7 +857,7 @@ namespace Alnolor.MGV7.Negocio.Persistencia
 
         private Int32 ObtemNumLinhasCampoExtra1(BalancaTO balancaTO, Int32 numMaxLinhas, Int32 quantidade)
         {
-            List<CampoExtra1TO> lstCampoExtra = ((CampoExtra1Negocio)CampoExtra1).ConsultaCamposExtras1AssociadosBalanca(Convert.ToInt32(balancaTO.Codigo), "selecionarCamposExtra1Associados");
+            var lstCampoExtra = ((CampoExtra1Negocio)CampoExtra1).ConsultaCamposExtras1AssociadosBalanca(Convert.ToInt32(balancaTO.Codigo), "selecionarCamposExtra1Associados");
             foreach (CampoExtra1TO campoExtraTO in lstCampoExtra)
             {
                 if (numMaxLinhas != 0)
@@ -881,7 +881,7 @@ namespace Alnolor.MGV7.Negocio.Persistencia
 
         private Int32 ObtemNumLinhasConservacao(BalancaTO balancaTO, Int32 numMaxLinhas, Int32 quantidade)
         {
-            List<ConservacaoTO> lstConservacao = ((ConservacaoNegocio)Conservacao).ConsultaConservacoesAssociadasBalanca(Convert.ToInt32(balancaTO.Codigo), "selecionarConservacoesAssociadas");
+            var lstConservacao = ((ConservacaoNegocio)Conservacao).ConsultaConservacoesAssociadasBalanca(Convert.ToInt32(balancaTO.Codigo), "selecionarConservacoesAssociadas");
             foreach (ConservacaoTO conservacaoTO in lstConservacao)
             {
                 if (numMaxLinhas != 0)
@@ -905,7 +905,7 @@ namespace Alnolor.MGV7.Negocio.Persistencia
 
         private Int32 ObtemNumLinhasFracionador(BalancaTO balancaTO, Int32 numMaxLinhas, Int32 quantidade)
         {
-            List<FracionadorTO> lstFracionador = ((FracionadorNegocio)Fracionador).ConsultaFracionadoresAssociadasBalanca(Convert.ToInt32(balancaTO.Codigo), "selecionarFracionadoresAssociados");
+            var lstFracionador = ((FracionadorNegocio)Fracionador).ConsultaFracionadoresAssociadasBalanca(Convert.ToInt32(balancaTO.Codigo), "selecionarFracionadoresAssociados");
             foreach (FracionadorTO fracionadorTO in lstFracionador)
             {
                 if (numMaxLinhas != 0)
@@ -929,7 +929,7 @@ namespace Alnolor.MGV7.Negocio.Persistencia
 
         private Int32 ObtemNumLinhasFornecedor(BalancaTO balancaTO, Int32 numMaxLinhas, Int32 quantidade)
         {
-            List<FornecedorTO> lstFornecedor = ((FornecedorNegocio)FornecedorN).ConsultaFornecedoresAssociadosBalanca(Convert.ToInt32(balancaTO.Codigo), "selecionarFornecedoresAssociados");
+            var lstFornecedor = ((FornecedorNegocio)FornecedorN).ConsultaFornecedoresAssociadosBalanca(Convert.ToInt32(balancaTO.Codigo), "selecionarFornecedoresAssociados");
             foreach (FornecedorTO fornecedorTO in lstFornecedor)
             {
                 if (numMaxLinhas != 0)
@@ -953,7 +953,7 @@ namespace Alnolor.MGV7.Negocio.Persistencia
 
         private Int32 ObtemNumLinhasInfoExtra(BalancaTO balancaTO, Int32 numMaxLinhas, Int32 quantidade)
         {
-            List<InformacaoExtraTO> lstInfoExtra = ((InformacaoExtraNegocio)InformacaoExtra).ConsultaInformacoesExtrasBalanca(Convert.ToInt32(balancaTO.Codigo), "selecionarInfoExtraAssociadas");
+            var lstInfoExtra = ((InformacaoExtraNegocio)InformacaoExtra).ConsultaInformacoesExtrasBalanca(Convert.ToInt32(balancaTO.Codigo), "selecionarInfoExtraAssociadas");
             foreach (InformacaoExtraTO infoExtraTO in lstInfoExtra)
             {
                 if (numMaxLinhas != 0)

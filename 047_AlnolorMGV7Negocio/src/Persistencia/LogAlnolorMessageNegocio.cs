@@ -1,13 +1,9 @@
 using System;
 using System.Collections.Generic;
-using Alnolor.MGV7.Negocio.Acesso;
-using Alnolor.MGV7.Comuns.Entidade;
 using Alnolor.Componentes.Atributos;
-using Alnolor.MGV7.Comuns.Util;
 using Alnolor.MGV7.Comuns.Enums;
 using System.Data.SqlClient;
 using Alnolor.MGV7.Comuns.InterfaceNegocio;
-using Alnolor.MGV7.Negocio.Util;
 
 
 namespace Alnolor.MGV7.Negocio.Persistencia

@@ -3,8 +3,7 @@ using System.Collections.Generic;
 using System.Data;
 using System.Data.SqlClient;
 using Alnolor.MGV7.Comuns;
-using Alnolor.MGV7.Comuns.BD;
-using Alnolor.MGV7.Comuns.BD_SQL.Tabela;
+using static Alnolor.MGV7.Comuns.BD_SQL.Tabela;
 using Alnolor.MGV7.Comuns.Enums;
 using Alnolor.MGV7.Comuns.InterfaceNegocio;
 using Alnolor.MGV7.Comuns.TOs;
@@ -39,6 +38,12 @@ namespace Alnolor.MGV7.Negocio.Persistencia
             }
         }
         #endregion
+
+        private new tbLogCargaRemotaTCP SQLObj
+        {
+            get { return (tbLogCargaRemotaTCP)base.SQLObj; }
+            set { base.SQLObj = value; }
+        }
 
         #region Construtor
 

@@ -5,7 +5,7 @@ using System.Data.SqlClient;
 using Alnolor.Componentes;
 using Alnolor.Componentes.Logger;
 using Alnolor.MGV7.Comuns;
-using Alnolor.MGV7.Comuns.BD_SQL;
+using static Alnolor.MGV7.Comuns.BD_SQL;
 using Alnolor.MGV7.Comuns.TOs;
 using Alnolor.MGV7.Comuns.Utils;
 
@@ -13,6 +13,11 @@ namespace Alnolor.MGV7.Negocio.Persistencia
 {
     public class LogRequisicaoAPINegocio : AbstractNegocio
     {
+        private struct Campo
+        {
+            public const string SEQUENCIAL = "LRA_SEQUENCIAL";
+        }
+
         private struct Constantes
         {
             public const int TEMPO_LIMPEZA_LOGS = 3;

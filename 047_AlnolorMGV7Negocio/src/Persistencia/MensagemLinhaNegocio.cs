@@ -1,12 +1,9 @@
-using Alnolor.MGV7.Comuns.FTP.Interfaces;
 using System.Data.SqlClient;
 using System.Data;
 using Alnolor.MGV7.Comuns.InterfaceNegocio;
 using System;
-using Alnolor.MGV7.Comuns.Enumeradores;
 using Alnolor.MGV7.Comuns.TOs;
 using System.Collections.Generic;
-using Alnolor.MGV7.Comuns.Interface;
 using Alnolor.MGV7.Negocio;
 using Alnolor.MGV7.Comuns;
 using Alnolor.Componentes;

@@ -11,15 +11,11 @@ using Alnolor.MGV7.Comuns;
 using Alnolor.MGV7.Comuns.Enums;
 using Alnolor.MGV7.Negocio.Exportacao;
 using Alnolor.MGV7.Negocio.Importacao;
-using Alnolor.MGV7.Negocio.Utils;
 using Alnolor.MGV7.Comuns.Exceptions;
 using Alnolor.MGV7.Comuns.InterfaceNegocio;
-using Alnolor.MGV7.Comuns.Logger;
 using Alnolor.MGV7.Comuns.TOs;
 using Alnolor.MGV7.Comuns.Utils;
-using Alnolor.TALNEVAN.LMP.Comuns;
 using Alnolor.MGV7.Comunicacao;
-using Alnolor.MGV7.Comunicacao.Messages.Entities;
 
 namespace Alnolor.MGV7.Negocio.Persistencia
 {

@@ -5,7 +5,7 @@ using System.Data.SqlClient;
 using System.IO;
 using System.Linq;
 using System.Threading;
-using Alnolor.MGV7.Comuns.BD_SQL.Tabela;
+using static Alnolor.MGV7.Comuns.BD_SQL.Tabela;
 using Alnolor.MGV7.Comuns.Enums;
 using Alnolor.MGV7.Comuns.Exceptions;
 using Alnolor.MGV7.Comuns.TOs;
@@ -134,7 +134,7 @@ namespace Alnolor.MGV7.Negocio.Persistencia
                     // diretorio already ends in a backslash, so this produces a doubled separator.
                     // Windows accepts that as a path.
                     filenames.Add(diretorio + "\\" + arquivo_bkp);
-                    ZipUtil.AddToZipFile(nomeArqZip, filenames, string.Empty);
+                    ZipUtil.AddToZipFile(nomeArqZip, filenames, string.Empty, null);
                 }
             }
             catch (Exception ex)

@@ -14,7 +14,7 @@ using Alnolor.Componentes.Enum;
 using Alnolor.Componentes.Logger;
 using Alnolor.MGV7.Comunicacao.Balancas;
 using Alnolor.MGV7.Comuns;
-using Alnolor.MGV7.Comuns.BD_SQL.Tabela;
+using static Alnolor.MGV7.Comuns.BD_SQL.Tabela;
 using Alnolor.MGV7.Comuns.Enums;
 using Alnolor.MGV7.Comuns.EntidadesImportacao;
 using Alnolor.MGV7.Comuns.Exceptions;
@@ -24,6 +24,7 @@ using Alnolor.MGV7.Comuns.Utils;
 using Alnolor.MGV7.Negocio.Exportacao;
 using Alnolor.MGV7.Negocio.Importacao;
 using InterfaceNegocio = Alnolor.MGV7.Comuns.InterfaceNegocio;
+using FormataImagem = cloud.zalvivik.comuns.Static.FormataImagem;
 
 namespace Alnolor.MGV7.Negocio.Persistencia
 {
@@ -46,6 +47,7 @@ namespace Alnolor.MGV7.Negocio.Persistencia
         {
             public static int MAX_DESCRICAO = 100;
             public static int MAX_NOME_ARQUIVO = 100;
+            public static string PATH_MIDIAS = @"MIDIAS\";
 
             public static string[] VetorExtensoesValidasImgItemETeclado = { ".jpg", ".jpeg", ".png"};
             public static string ExtensoesValidasImgItem = "Jpeg/Png|*.jpg;*.jpeg;*.png";
@@ -528,12 +530,12 @@ namespace Alnolor.MGV7.Negocio.Persistencia
             if (drAtual.Table.Columns.Contains("BMD_CODIGO"))
                 to.CodigoBalMidia = Convert.ToInt32(drAtual["BMD_CODIGO"]);
             else
-                to.CodigoBalMidia = null;
+                to.CodigoBalMidia = 0;
 
             if (drAtual.Table.Columns.Contains("BMD_ORDEM"))
                 to.Ordem = Convert.ToInt32(drAtual["BMD_ORDEM"]);
             else
-                to.Ordem = null;
+                to.Ordem = 0;
 
             to.Reproduzir = Convert.ToBoolean(drAtual["MID_REPRODUZIR"]);
 

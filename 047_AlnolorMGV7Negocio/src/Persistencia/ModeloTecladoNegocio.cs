@@ -4,7 +4,7 @@ using Alnolor.MGV7.Comuns.TOs;
 using Alnolor.MGV7.Comuns.Utils;
 using System.Data;
 using System.Data.SqlClient;
-using Alnolor.MGV7.Comuns.BD_SQL.Tabela;
+using static Alnolor.MGV7.Comuns.BD_SQL.Tabela;
 using Alnolor.Componentes;
 
 namespace Alnolor.MGV7.Negocio.Persistencia

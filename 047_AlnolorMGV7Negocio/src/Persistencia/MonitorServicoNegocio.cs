@@ -10,13 +10,11 @@ using System.Reflection;
 using Alnolor.Componentes;
 using Alnolor.Componentes.Atributos;
 using Alnolor.MGV7.Comuns;
-using Alnolor.MGV7.Comuns.BD_SQL;
-using Alnolor.MGV7.Comuns.BD_SQL.Tabela;
-using Alnolor.MGV7.Comuns.BD_SQL.TO;
+using static Alnolor.MGV7.Comuns.BD_SQL;
+using static Alnolor.MGV7.Comuns.BD_SQL.Tabela;
 using Alnolor.MGV7.Comuns.EntidadesImportacao;
 using Alnolor.MGV7.Comuns.Enums;
 using Alnolor.MGV7.Comuns.InterfaceNegocio;
-using Alnolor.MGV7.Comuns.Serializacao;
 using Alnolor.MGV7.Comuns.TOs;
 using Alnolor.MGV7.Comuns.Utils;
 

@@ -20,6 +20,8 @@ using cloud.zalvivik.MGV.Shared.Enum;
 
 using System.Drawing;
 using Alnolor.MGV7.Comuns.Atributos;
+using ParametrosEspeciaisIATO = cloud.zalvivik.MGV.Shared.TO.ParametrosEspeciaisIATO;
+using EnumEventoLed = Alnolor.MGV7.Comuns.Enums.EnumEventoLed;
 
 namespace Alnolor.MGV7.Negocio.Persistencia
 {
@@ -1260,7 +1262,7 @@ namespace Alnolor.MGV7.Negocio.Persistencia
             NumeroDigitosCodigoEAN13 = 4;
             ImprimeUltimoDigitoEAN13 = true;
             UtilizaIndicadorUso = false;
-            TipoQRCode = cloud.zalvivik.comuns.Enums.EnumMGVTiposQRCode.Desabilitado;
+            TipoQRCode = cloud.zalvivik.comuns.Enums.EnumMGVTiposQRCode.NaoUtilizar;
             CamposQRCode = string.Empty;
             CamposQRCodeLegenda = string.Empty;
             ImprimeLegendaQRCode = false;
@@ -2130,11 +2132,11 @@ namespace Alnolor.MGV7.Negocio.Persistencia
             foreach (EnumEventoLed evento in Enum.GetValues(typeof(EnumEventoLed)))
             {
                 string cor = CorLedDefaultAttribute.RecuperaAttribute(evento);
-                // Only the RansiEstavel event follows the strip colour. When the strip is enabled
+                // Only the Default (RansiEstavel) event follows the strip colour. When the strip is enabled
                 // it gets the dimmed CorFrisoLED. When the strip is disabled it gets black. When
                 // CorFrisoLED is empty it keeps the attribute default. Every other event always
                 // gets its attribute default.
-                if (evento == EnumEventoLed.RansiEstavel && !string.IsNullOrEmpty(CorFrisoLED))
+                if (evento == EnumEventoLed.Default && !string.IsNullOrEmpty(CorFrisoLED))
                 {
                     if (HabilitaFrisoLED)
                     {

@@ -4,8 +4,6 @@ using System.Data;
 using System.Data.SqlClient;
 
 using Alnolor.MGV7.Comuns;
-using Alnolor.MGV7.Comuns.Constantes;
-using Alnolor.MGV7.Comuns.Dados;
 using Alnolor.MGV7.Comuns.InterfaceNegocio;
 using Alnolor.MGV7.Comuns.TOs;
 using Alnolor.MGV7.Comuns.Utils;

@@ -3,7 +3,7 @@ using System.Collections.Generic;
 using System.Linq;
 using Alnolor.MGV7.Comuns.InterfaceNegocio;
 using Alnolor.MGV7.Comuns.TOs;
-using Alnolor.MGV7.Comuns.BD_SQL.Tabela;
+using static Alnolor.MGV7.Comuns.BD_SQL.Tabela;
 using System.Data;
 using Alnolor.MGV7.Comuns.EntidadesImportacao;
 
@@ -40,6 +40,8 @@ namespace Alnolor.MGV7.Negocio.Persistencia
         /// Keeps the item type so the inherited lookups treat this class as an item business
         /// object.
         /// </summary>
+        private Type _tipo;
+
         protected override Type Tipo { get { return _tipo ?? (_tipo = typeof(ItemNegocio)); } }
 
         public PrecoPromocionalNegocio(int unidadeNegocio) : base(unidadeNegocio)

@@ -5,12 +5,10 @@ using System.Data.SqlClient;
 using System.Linq;
 using System.Transactions;
 using Alnolor.Componentes;
-using Alnolor.MGV.Negocio;
 using Alnolor.MGV7.Comuns;
 using Alnolor.MGV7.Comuns.InterfaceNegocio;
 using Alnolor.MGV7.Comuns.TOs;
 using Alnolor.MGV7.Comuns.Utils;
-using Alnolor.MGV7.Negocio.Persistencia.Query;
 
 namespace Alnolor.MGV7.Negocio.Persistencia
 {

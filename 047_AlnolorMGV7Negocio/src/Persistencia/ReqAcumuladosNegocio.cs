@@ -2,26 +2,14 @@ using System;
 using System.Collections.Generic;
 using System.Data.SqlClient;
 using System.Threading;
-using Alnolor.MGV6.Comuns.Utils;
-using Alnolor.MGV7.Comuns.Entidade;
 using Alnolor.MGV7.Comuns.Enums;
 using Alnolor.MGV7.Comuns.Utils;
-using Alnolor.MGV7.Comuns.Utils.Mensagem;
-using Alnolor.MGV7.Comuns.Utils.QueryBuilder;
 using Alnolor.MGV7.Negocio.Exportacao;
 using Alnolor.MGV7.Negocio.Importacao;
-using Alnolor.MGV7.Negocio.Importacao.EstrategiaLayout;
 using Alnolor.MGV7.Comuns.InterfaceNegocio;
 using Alnolor.MGV7.Comuns.TOs;
-using Alnolor.MGV7.Comuns.Utils.Glaequi;
 using Alnolor.Componentes;
-using Alnolor.MGV7.Negocio.Importacao.ViewModel;
-using Alnolor.MGV6.Negocio.Exportacao.Funcoes;
-using Alnolor.MGV7.Negocio.Exportacao.Funcoes.FuncoesBanco;
-using Alnolor.MGV7.Comuns.Barramento.Importacao.ViewModel;
 using System.Data;
-using Alnolor.MGV7.Negocio.Banco;
-using Alnolor.MGV7.Negocio.Comunicacao;
 using System.Transactions;
 
 namespace Alnolor.MGV7.Negocio.Persistencia

@@ -7,10 +7,9 @@ using System.Linq;
 using System.Transactions;
 using talnevan.lmp.comuns.TOs;
 using Alnolor.Componentes;
-using Alnolor.MGV7.Comuns.BD_SQL.Tabela;
+using static Alnolor.Componentes.TabelaBase;
+using static Alnolor.MGV7.Comuns.BD_SQL.Tabela;
 using Alnolor.MGV7.Comuns.InterfaceNegocio;
-using Alnolor.MGV7.Comuns.Log.GeraLog;
-using Alnolor.MGV7.Comuns.Log.GeraLog.LogRequest;
 using Alnolor.MGV7.Comuns.TOs;
 using Alnolor.MGV7.Comuns.Utils;
 using Alnolor.MGV7.Negocio.Lmp;
@@ -481,6 +480,14 @@ namespace Alnolor.MGV7.Negocio.Persistencia
             DispositivoIoT dispositivoIoT = licLmp.ObtemDispositivoAssinatura();
 
             return (dispositivoIoT.DeviceId, dispositivoIoT.Chave);
+        }
+
+        /// <summary>
+        /// Opens a session for the user under a new identifier and returns it; null when the session could not be saved.
+        /// </summary>
+        public string CriarSessaoUsuario(string usuarioLogado, List<int> rotulos)
+        {
+            return CriarNovaSessaoIzix(usuarioLogado, Guid.NewGuid().ToString(), rotulos)?.GuidSessao;
         }
 
         /// <summary>

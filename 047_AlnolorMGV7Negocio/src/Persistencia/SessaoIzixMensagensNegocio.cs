@@ -1,12 +1,12 @@
 using System;
+using Alnolor.Componentes;
 using System.Collections.Generic;
 using System.Data;
 using System.Data.SqlClient;
-using Alnolor.MGV7.Comuns.BD_SQL.Tabela;
+using static Alnolor.MGV7.Comuns.BD_SQL.Tabela;
 using Alnolor.MGV7.Comuns.InterfaceNegocio;
 using Alnolor.MGV7.Comuns.TOs;
 using Alnolor.MGV7.Comuns.Utils;
-using static Alnolor.Componentes.Metodos;
 using static Alnolor.Componentes.TabelaBase;
 
 namespace Alnolor.MGV7.Negocio.Persistencia
@@ -325,23 +325,23 @@ namespace Alnolor.MGV7.Negocio.Persistencia
             sessaoIzixMensagemTO.GuidSessao = drAtual["SIC_GUID_CONVERSA"].ToString();
             sessaoIzixMensagemTO.InputUsuario = drAtual["SIM_MENSAGEM_USUARIO"].ToString();
             sessaoIzixMensagemTO.RespostaIzix = drAtual["SIM_RESPOSTA_IZIX"].ToString();
-            sessaoIzixMensagemTO.DataHoraUsuarioUTC = DBNullAsDateTime(drAtual["SIM_DATA_USUARIO_UTC"]);
-            sessaoIzixMensagemTO.DataHoraIzixUTC = DBNullAsDateTime(drAtual["SIM_DATA_IZIX_UTC"]);
+            sessaoIzixMensagemTO.DataHoraUsuarioUTC = Metodos.DBNullAsDateTime(drAtual["SIM_DATA_USUARIO_UTC"]);
+            sessaoIzixMensagemTO.DataHoraIzixUTC = Metodos.DBNullAsDateTime(drAtual["SIM_DATA_IZIX_UTC"]);
             // Avaliacao keeps three states: NULL means not rated, distinct from a false rating.
             sessaoIzixMensagemTO.Avaliacao = drAtual["SIM_AVALIACAO"] != DBNull.Value ? Convert.ToBoolean(drAtual["SIM_AVALIACAO"]) : (bool?)null;
             // The column is read as a nullable int, which matches the integer parsing done in
             // AvaliarMensagem.
-            sessaoIzixMensagemTO.MotivoAvaliacao = DBNullAsIntNullable(drAtual["SIM_MOTIVO_AVALIACAO"]);
+            sessaoIzixMensagemTO.MotivoAvaliacao = Metodos.DBNullAsIntNullable(drAtual["SIM_MOTIVO_AVALIACAO"]);
             // DBNull.ToString() yields an empty string, so after a read FeedbackAvaliacao is never
             // null even when the column is NULL.
             sessaoIzixMensagemTO.FeedbackAvaliacao = drAtual["SIM_FEEDBACK_AVALIACAO"].ToString();
-            sessaoIzixMensagemTO.FunctionCalling = DBNullAsBoolean(drAtual["SIM_FUNCTION_CALLING"]);
-            sessaoIzixMensagemTO.UtilizouRag = DBNullAsBoolean(drAtual["SIM_UTILIZOU_RAG"]);
-            sessaoIzixMensagemTO.InputTokens = DBNullAsInt(drAtual["SIM_INPUT_TOKENS"]);
-            sessaoIzixMensagemTO.OutputTokens = DBNullAsInt(drAtual["SIM_OUTPUT_TOKENS"]);
+            sessaoIzixMensagemTO.FunctionCalling = Metodos.DBNullAsBoolean(drAtual["SIM_FUNCTION_CALLING"]);
+            sessaoIzixMensagemTO.UtilizouRag = Metodos.DBNullAsBoolean(drAtual["SIM_UTILIZOU_RAG"]);
+            sessaoIzixMensagemTO.InputTokens = Metodos.DBNullAsInt(drAtual["SIM_INPUT_TOKENS"]);
+            sessaoIzixMensagemTO.OutputTokens = Metodos.DBNullAsInt(drAtual["SIM_OUTPUT_TOKENS"]);
             sessaoIzixMensagemTO.DocumentosUtilizados = drAtual["SIM_DOCUMENTOS_UTILIZADOS"].ToString();
-            sessaoIzixMensagemTO.JaEnviadoParaFenleLor = DBNullAsBoolean(drAtual["SIM_ENVIADOFENLELOR"]);
-            sessaoIzixMensagemTO.TipoMensagemIzix = DBNullAsInt(drAtual["SIM_TIPO_MENSAGEM_IZIX"]);
+            sessaoIzixMensagemTO.JaEnviadoParaFenleLor = Metodos.DBNullAsBoolean(drAtual["SIM_ENVIADOFENLELOR"]);
+            sessaoIzixMensagemTO.TipoMensagemIzix = Metodos.DBNullAsInt(drAtual["SIM_TIPO_MENSAGEM_IZIX"]);
 
             return sessaoIzixMensagemTO;
         }

@@ -4,12 +4,9 @@ using System.Collections.Generic;
 using System.Data;
 using System.Data.SqlClient;
 using System.Linq;
-using Alnolor.MGV7.Comuns.BD_SQL.Tabela;
-using Alnolor.MGV7.Comuns.BD_SQL.SP;
-using Alnolor.MGV7.Comuns.InterfaceComunicacao;
+using static Alnolor.MGV7.Comuns.BD_SQL.Tabela;
 using Alnolor.MGV7.Comuns.InterfaceNegocio;
 using Alnolor.MGV7.Comuns.TOs;
-using Alnolor.MGV7.Comuns.TOs.MGV;
 namespace Alnolor.MGV7.Negocio.Persistencia
 {
     public class TaraItemNegocio : AbstractNegocio, ITaraItemNegocio

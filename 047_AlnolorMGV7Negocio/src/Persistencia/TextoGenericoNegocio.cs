@@ -7,9 +7,7 @@ using System.Data.SqlClient;
 using Alnolor.MGV7.Comuns.Utils;
 using Alnolor.MGV7.Comuns.Exceptions;
 using Alnolor.MGV7.Comuns.InterfaceNegocio;
-using Alnolor.MGV7.Comuns.Sistemas;
 using Alnolor.Componentes.Logger;
-using Alnolor.MGV.Negocio;
 
 namespace Alnolor.MGV7.Negocio.Persistencia
 {

@@ -13,6 +13,7 @@ using Alnolor.MGV7.Comuns.InterfaceNegocio;
 using Alnolor.MGV7.Comuns.TOs;
 using Alnolor.MGV7.Comuns.Utils;
 using Alnolor.MGV7.Negocio.Properties;
+using FormataImagem = cloud.zalvivik.comuns.Static.FormataImagem;
 
 namespace Alnolor.MGV7.Negocio.Persistencia
 {

@@ -4,9 +4,8 @@ using System.Data;
 using System.Data.SqlClient;
 using System.Linq;
 using Alnolor.Componentes;
-using Alnolor.MGV7.Comuns.BD_SQL.Tabela;
+using static Alnolor.MGV7.Comuns.BD_SQL.Tabela;
 using Alnolor.MGV7.Comuns.InterfaceNegocio;
-using Alnolor.MGV7.Comuns.Negocio;
 using Alnolor.MGV7.Comuns.TOs;
 
 namespace Alnolor.MGV7.Negocio.Persistencia

@@ -6,7 +6,7 @@ using System.Data;
 using System.IO;
 using System.Text;
 using System.Runtime.Serialization;
-using Alnolor.MGV7.Comuns.BD_SQL.Tabela;
+using static Alnolor.MGV7.Comuns.BD_SQL.Tabela;
 using Alnolor.MGV7.Comuns.TOs;
 using Alnolor.MGV7.Comuns.Utils;
 using Alnolor.MGV7.Comuns;
@@ -1591,7 +1591,7 @@ namespace Alnolor.MGV7.Negocio.Persistencia
 
                 // When compressed, both XML files are also packed into the ZIP, and the plain XML
                 // files stay in the folder as well.
-                ZipUtil.AddToZipFile(Metodos.CompositeFullPath(pastaDadosFTPBalanca, ConstantesComuns.ArquivoBaixaTransacoesFTP_ZIP), arquivosCompactar);
+                ZipUtil.AddToZipFile(Metodos.CompositeFullPath(pastaDadosFTPBalanca, ConstantesComuns.ArquivoBaixaTransacoesFTP_ZIP), arquivosCompactar, string.Empty, null);
             }
 
         }
@@ -1855,7 +1855,7 @@ namespace Alnolor.MGV7.Negocio.Persistencia
                         // The ZIP holds two delimited files and is unpacked over the same folder.
                         // Either file can be missing, and the DataSet then lacks that table, which
                         // the save steps check by name.
-                        ZipUtil.UnZipFiles(arquivoZipado, pastaDadosFTPBalanca, string.Empty, true, true, false);
+                        ZipUtil.UnZipFiles(arquivoZipado, pastaDadosFTPBalanca, string.Empty, true, true, false, null);
                         ds = new DataSet();
 
                         // Processa arquivo de dados adicionais

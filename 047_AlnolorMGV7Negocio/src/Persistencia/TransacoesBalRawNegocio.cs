@@ -4,18 +4,12 @@ using System.Data.SqlClient;
 using System.Data;
 using Alnolor.Componentes;
 using Alnolor.Componentes.Logger;
-using Alnolor.MGV7.Comuns.Logger;
-using Alnolor.MGV7.Comuns.Comunicação.Cloud;
 using System.Reflection;
 using Alnolor.MGV7.Comuns;
-using Alnolor.MGV7.Comuns.BD_SQL.Tabela;
-using Alnolor.MGV7.Comuns.Comunicação;
+using static Alnolor.MGV7.Comuns.BD_SQL.Tabela;
 using Alnolor.MGV7.Comuns.InterfaceNegocio;
 using Alnolor.MGV7.Comuns.TOs;
-using Alnolor.MGV7.Comuns.TOs.Interfaces;
 using Alnolor.MGV7.Comuns.Utils;
-using Alnolor.MGV7.Negocio.Persistencia.Base.Transacoes;
-using Alnolor.MGV7.Comuns.Logger.Base;
 
 namespace Alnolor.MGV7.Negocio.Persistencia
 {

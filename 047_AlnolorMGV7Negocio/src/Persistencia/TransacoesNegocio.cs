@@ -7,7 +7,6 @@ using Alnolor.Componentes.Logger;
 using Alnolor.MGV7.Comuns;
 using Alnolor.MGV7.Comuns.Enums;
 using Alnolor.MGV7.Comuns.InterfaceNegocio;
-using Alnolor.MGV7.Comuns.Resources;
 using Alnolor.MGV7.Comuns.TOs;
 using Alnolor.MGV7.Comuns.Utils;
 

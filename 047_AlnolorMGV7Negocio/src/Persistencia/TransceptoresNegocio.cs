@@ -5,7 +5,6 @@ using System.Windows.Forms;
 using Alnolor.MGV7.Comuns.InterfaceNegocio;
 using System.Data.SqlClient;
 using Alnolor.MGV7.Comuns.TOs;
-using Alnolor.MGV7.Comuns.Constantes;
 using Alnolor.Componentes;
 using Alnolor.MGV7.Negocio;
 

@@ -57,6 +57,14 @@ internal sealed class ScaleUtilities
 		}
 	}
 
+	public static unsafe void CopyBytes(ref byte destination, byte[] source, int count)
+	{
+		fixed (byte* to = &destination)
+		{
+			CopyBytes(to, source, count);
+		}
+	}
+
 	public static string ReadScaleLicenseData()
 	{
 		lock (_hardKeyLock)

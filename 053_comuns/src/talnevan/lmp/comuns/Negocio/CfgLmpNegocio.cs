@@ -176,6 +176,14 @@ namespace talnevan.lmp.comuns.Negocio
         }
 
         /// <summary>
+        /// Brings an existing table up to use: the default record is written when the table has none.
+        /// </summary>
+        public void AtualizarTabela()
+        {
+            CriaRegistroDefault();
+        }
+
+        /// <summary>
         /// Loads the first record before changing it, so the flag is written onto the stored row
         /// rather than onto a blank entity.
         /// </summary>

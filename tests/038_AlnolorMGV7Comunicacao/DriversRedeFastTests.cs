@@ -1,0 +1,146 @@
+using System.Collections.Generic;
+using System.Linq;
+using System.Text;
+using Alnolor.Componentes;
+using Alnolor.MGV7.Comunicacao.Balancas;
+using Alnolor.MGV7.Comunicacao.RedeFast;
+using Alnolor.MGV7.Comuns.Enums;
+using Alnolor.MGV7.Comuns.TOs;
+using Xunit;
+
+namespace Tests
+{
+    /// <summary>
+    /// The scale factory and the RedeFast frames DadosRedeFast builds from the TOs the host hands
+    /// it on its requests (OnPedidoItens, OnPedidoTextoGenerico, OnPedidoTeclado).
+    /// </summary>
+    public class DriversRedeFastTests
+    {
+        static BalancaPrix Cria(TipoBalancaEnum tipo, MeioComunicacaoEnum meio)
+        {
+            return FabricaBalanca.Instancia.CriaBalanca(3, meio, "127.0.0.1", 4001, "1234", null, tipo, false, null, 1);
+        }
+
+        [Fact]
+        public void FabricaEscolheDriverEMeio()
+        {
+            var prix4 = Cria(TipoBalancaEnum.BALANCA_4N, MeioComunicacaoEnum.SOCKET);
+            Assert.IsType<BalancaPrix4N>(prix4);
+            Assert.Equal(MeioComunicacao.Ethernet, prix4.MeioComunicacao);
+            Assert.Equal(3, prix4.Codigo);
+            Assert.Equal("127.0.0.1", prix4.IP);
+
+            // Any medium other than a socket goes through the network manager.
+            Assert.Equal(MeioComunicacao.EthernetRede, Cria(TipoBalancaEnum.BALANCA_4N, MeioComunicacaoEnum.MgvWm).MeioComunicacao);
+
+            // The FTP-touch driver always talks both ways and serves its files from the scale's IP.
+            var touch = Cria(TipoBalancaEnum.BALANCA_CORUJAO_TOUCH, MeioComunicacaoEnum.SOCKET);
+            Assert.IsType<BalancaPrix6Touch>(touch);
+            Assert.Equal(MeioComunicacao.BIDIRECIONAL, touch.MeioComunicacao);
+            Assert.Equal("127.0.0.1", touch.IpServidorFTP);
+        }
+
+        static DadosRedeFast Dados()
+        {
+            var dados = new DadosRedeFast
+            {
+                Balanca = 1,
+                ParametrosBalanca = new ParametroBalancaTO(),
+                ConfiguracaoAplicacao = new ConfiguracaoAplicacaoTO(),
+                PoliticaSeguranca = new PoliticaSegurancaTO()
+            };
+            dados.ObjetoBalanca = new BalancaPrix4N();
+            return dados;
+        }
+
+        static ItemTO Item(string codigo, string descricao, decimal preco)
+        {
+            return new ItemTO { Codigo = codigo, Descricao = descricao, Preco = preco, Lote = "", CodEAN = "", CodEspecial = "", TipoVenda = TipoVendaEnum.PorPeso };
+        }
+
+        static string Texto(byte[] b) => Encoding.ASCII.GetString(b);
+
+        [Fact]
+        public void QuadroDeItemSaiDoItemTO()
+        {
+            var dados = Dados();
+            dados.PossuiDadosFlex = true;
+            dados.OnPedidoItens += (s, e) =>
+            {
+                dados.ItensBalanca = new List<AbstractTO> { Item("42", "QUEIJO MINAS$#$FRESCAL", 12.34m) };
+                dados.GlaciadosBalanca = new List<AbstractTO>();
+            };
+
+            // A full item load asks the scale to clear its items and counts every record as full.
+            var quadros = dados.MontaBufferItens(OpcoesComunicacaoEnum.TransmitirItensCompleto);
+
+            var quadro = Assert.Single(quadros);
+            Assert.Equal(System.Runtime.InteropServices.Marshal.SizeOf(typeof(RedeFastItemTO)), quadro.Length);
+            Assert.StartsWith("000042", Texto(quadro));
+            // The register keeps the two description lines joined by "$#$".
+            Assert.Contains("FRESCAL", Texto(quadro));
+            Assert.Contains("QUEIJO MINAS", Texto(quadro));
+            Assert.Equal(1, dados.HeaderFast.ItensTransmitir);
+            Assert.Equal(0, dados.HeaderFast.ItensAlteradosTransmitir);
+            Assert.True(dados.HeaderFast.LimparItens);
+        }
+
+        [Fact]
+        public void ItemSemDescricaoSaiComLinhasEmBranco()
+        {
+            var dados = Dados();
+            dados.PossuiDadosFlex = true;
+            dados.OnPedidoItens += (s, e) =>
+            {
+                dados.ItensBalanca = new List<AbstractTO> { Item("7", "", 1m) };
+                dados.GlaciadosBalanca = new List<AbstractTO>();
+            };
+
+            var quadro = Assert.Single(dados.MontaBufferItens(OpcoesComunicacaoEnum.Completa));
+
+            Assert.EndsWith(new string(' ', 50), Texto(quadro));
+        }
+
+        [Fact]
+        public void SemRespostaDoHostNenhumItemSai()
+        {
+            var dados = Dados();
+            Assert.Empty(dados.MontaBufferItens(OpcoesComunicacaoEnum.Completa));
+        }
+
+        [Fact]
+        public void QuadroDeTextoGenerico()
+        {
+            var dados = Dados();
+            dados.OnPedidoTextoGenerico += (s, e) => dados.TextoGenericoBalanca = new TextoGenericoTO { TextoGenerico = "PROMOCAO" };
+
+            var quadro = dados.MontaBufferTextoGenerico();
+
+            Assert.Equal(336, quadro.Length);
+            Assert.StartsWith("PROMOCAO ", Texto(quadro));
+            Assert.Equal(336, dados.HeaderFast.TextoGenericoTransmitir);
+        }
+
+        [Fact]
+        public void QuadroDeTecladoPorTeclado()
+        {
+            var dados = Dados();
+            dados.PossuiTeclado60 = true;
+            dados.OnPedidoTeclado += (s, e) => dados.TeclasBalanca = new List<AbstractTO>
+            {
+                new TeclaTO { Codigo = "2", CodItem = 42, CodTeclado = 1 },
+                new TeclaTO { Codigo = "1", CodItem = 7, CodTeclado = 3 }
+            };
+
+            var quadros = dados.MontaBufferTeclado();
+
+            Assert.Equal(2, quadros.Count);
+            Assert.Equal(60 * 9, quadros[0].Length);
+            Assert.Equal("000000000000042021", Texto(quadros[0].Take(18).ToArray()).Substring(0, 18));
+            Assert.Equal("000007013", Texto(quadros[1].Take(9).ToArray()));
+            Assert.Equal(1, dados.HeaderFast.Teclado1Transmitir);
+            Assert.Equal(0, dados.HeaderFast.Teclado2Transmitir);
+            Assert.Equal(1, dados.HeaderFast.Teclado3Transmitir);
+        }
+    }
+}
