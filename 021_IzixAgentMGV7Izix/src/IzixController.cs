@@ -268,7 +268,7 @@ namespace IzixAgentMGV7.Izix
                     if (configuracaoProxy == null || !configuracaoProxy.Ativo)
                         configuracaoProxy = null;
 
-                    var credenciais = GetCredentialsParameterIzix(devideIdAndSharedKey.device, devideIdAndSharedKey.sharedKey);
+                    var credenciais = GetCredentialsParameterIzix(devideIdAndSharedKey.DeviceId, devideIdAndSharedKey.SharedKey);
 
                     // The portal is chosen per poll from the device ID, so an environment change
                     // in the device ID takes effect on the next cycle.
@@ -491,7 +491,7 @@ namespace IzixAgentMGV7.Izix
                 try
                 {
                     var devideIdAndSharedKey = SessaoIzixConversaNegocio.GetDeviceIDAndSharedKey();
-                    var credenciais = GetCredentialsParameterIzix(devideIdAndSharedKey.device, devideIdAndSharedKey.sharedKey);
+                    var credenciais = GetCredentialsParameterIzix(devideIdAndSharedKey.DeviceId, devideIdAndSharedKey.SharedKey);
 
                     var request = new IzixMensagensProdutoTO()
                     {

@@ -41,7 +41,9 @@ namespace Alnolor.MGV7.Comuns
         Manual = 1,
 
         [TraducaoTag(119152)]
-        Automatica = 2
+        Automatica = 2,
+
+        ViaInternet = 3
     }
 
     [DefaultValue(TipoDeSincronizacaoEnum.LojaPrincipal)]

@@ -9,7 +9,7 @@ namespace VelsaTec.Model
 {
     public class MGV7AgentFactoryArguments : AgentFactoryArguments
     {
-        public Dictionary<string, (DateTime, bool)> AutorizacoesPlugins = new Dictionary<string, (DateTime datahora, bool isAutorizado)>();
+        public Dictionary<string, (DateTime, bool Authorized)> AutorizacoesPlugins = new Dictionary<string, (DateTime datahora, bool isAutorizado)>();
 
         public MGV7AgentFactoryArguments(EnumTipoAgentMGV7 tipoAgent, string instrucoesAgenteMGV7, string descricaoAgenteMGV7)
         {

@@ -4,7 +4,6 @@ using Microsoft.SemanticKernel;
 using Microsoft.SemanticKernel.Agents;
 using Microsoft.SemanticKernel.ChatCompletion;
 using Microsoft.SemanticKernel.Connectors.OpenAI;
-using model = cloud.zalvivik.Izix.Model;
 using v7Model = IzixAgentMGV7.Izix.Memory;
 using System.Reflection;
 using VelsaTec.Plugins;
@@ -13,7 +12,7 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using System.Threading.Tasks;
-using IzixAgentMGV7.Izix.Utils;
+using cloud.zalvivik.Izix.Business.SharedAgentes;
 using VelsaTec.Enum;
 
 namespace IzixAgentMGV7.Izix.Agents {

@@ -4,7 +4,6 @@ using VelsaTec.Enum;
 using VelsaTec.Model;
 using Microsoft.SemanticKernel;
 using Microsoft.SemanticKernel.Agents;
-using cloud.zalvivik.Izix.Model;
 using System.Runtime.CompilerServices;
 
 namespace IzixAgentMGV7.Izix.Factory {

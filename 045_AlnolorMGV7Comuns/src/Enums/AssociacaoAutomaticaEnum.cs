@@ -33,4 +33,5 @@ public enum AssociacaoAutomaticaEnum
         TIPOENTIDADES,
         Utilizada,
         NENHUMA,
+        Nenhum
     }

@@ -246,5 +246,22 @@ namespace Alnolor.MGV7.Comuns.Enums
         CargaBalancaRemota,
         TransacaoBalancaRemota,
         DepartamentoComercializados,
+        ArquivoGlaciamento,
+        ArquivoOperador,
+        BalancaParametros,
+        Campo_Extra1,
+        Campo_Extra2,
+        Campo_Extra3,
+        Campo_Extra4,
+        DepartamentosBalanca,
+        ExclusaoItem,
+        Fornecedor1,
+        PrecoPromocao,
+        Tecla,
+        txITENS,
+        txITENSMGV,
+        txITENSMGV_II,
+        txITENSPLUS,
+        txITENS_DIMENSAO
     }
 }

@@ -111,5 +111,18 @@ namespace Alnolor.MGV7.Comuns.Enums
         Balancas = 24,
         Agendamento,
         EtiquetaLoja,
+        Agendamentos,
+        CamposExtras1,
+        CamposExtras2,
+        CamposExtras3,
+        CamposExtras4,
+        ConfigBalancas,
+        ConfigLoja,
+        Conservacoes,
+        Fracionadores,
+        Glaciamentos,
+        InfoExtras,
+        Taras,
+        Teclas
     }
 }

@@ -20,5 +20,6 @@ namespace Alnolor.MGV7.Comuns.Enums
         [Alnolor.Componentes.Atributos.TraducaoTag(123226)]
         [Description("Default")]
         DEFAULT,
+        nao_utilizar_haar_cascade_por_farocessamento
     }
 }

@@ -21,5 +21,8 @@ namespace Alnolor.MGV7.Comuns.Enums
         FAMILIA_25_LINHA2_34,
         FAMILIA_14_LINHA2_25,
         FAMILIA_LINHA2_25_25_COM_NUMERO_REGISTRO,
+        ConcatenarLinhasFamilia,
+        TerceiraLinhaFamilia,
+        TerceiraQuartaLinhaFamilia
     }
 }

@@ -18,6 +18,7 @@ namespace Alnolor.MGV7.Comuns.Enums
 
         [Alnolor.Componentes.Atributos.TraducaoTag(027542)]
         [Description("Segunda GeraçãoXX")]
-        SegundaGeracao
+        SegundaGeracao,
+        somente_automatica
     }
 }

@@ -8,6 +8,7 @@ namespace Alnolor.MGV7.Comuns.Enums
     {
         Portugues = 1,
         Ingles    = 2,
-        Espanhol  = 3, 
+        Espanhol  = 3,
+        PTBR
     }
 }

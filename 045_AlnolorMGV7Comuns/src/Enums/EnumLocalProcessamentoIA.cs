@@ -15,5 +15,6 @@ namespace Alnolor.MGV7.Comuns.Enums
         [Alnolor.Componentes.Atributos.TraducaoTag(027545)]
         [Description("Servidor MGVXX")]
         ServidorMGV,
+        ProcessaNoWM
     }
 }

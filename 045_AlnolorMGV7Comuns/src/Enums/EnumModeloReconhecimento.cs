@@ -20,5 +20,8 @@ namespace Alnolor.MGV7.Comuns.Enums
         [Alnolor.Componentes.Atributos.TraducaoTag(123229)]
         [Description("LBPH")]
         LBPH,
+        Fisher,
+        Planar,
+        Tradicional
     }
 }

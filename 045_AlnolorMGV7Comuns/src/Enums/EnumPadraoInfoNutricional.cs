@@ -54,5 +54,10 @@ namespace Alnolor.MGV7.Comuns.Enums
         P_INFORMACAONUTRI_NORMAS_2004,
         P_INFORMACAONUTRI_NORMAS_2019,
         Undefined = 0,
+        Brasileira,
+        FORMATO_333_2011,
+        RDC_360_2003,
+        SALVADOR,
+        SO_VALOR_ENERGETICO
     }
 }

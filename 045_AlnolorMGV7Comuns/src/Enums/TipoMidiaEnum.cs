@@ -103,5 +103,7 @@ namespace Alnolor.MGV7.Comuns.Enums
         MidiaAnTouchBalancaLaterais,
         Cross,
         Item,
+        Tecla,
+        imagem
     }
 }

@@ -26,5 +26,8 @@ namespace Alnolor.MGV7.Comuns.Enums
         [TraducaoTag(3514)]
         LigadoComQrcode,
         Desativado,
+        DESLIGADO,
+        LIGADO_COM_BARCODE,
+        LIGADO_SEM_BARCODE
     }
 }

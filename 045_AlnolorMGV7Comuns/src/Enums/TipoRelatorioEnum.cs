@@ -8,5 +8,6 @@ namespace Alnolor.MGV7.Comuns.Enums
         Tabular = 1,
         Grafico = 2,
         Relatorio,
+        Comercial
     }
 }

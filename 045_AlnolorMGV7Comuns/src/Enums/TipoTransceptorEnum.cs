@@ -12,5 +12,6 @@ namespace Alnolor.MGV7.Comuns.Enums
         [Description("Ethernet")]
         Ethernet = 1,
         TRM,
+        SERIAL
     }
 }

@@ -82,5 +82,15 @@ namespace Alnolor.MGV7.Comuns.Enums
         TaraEditada,
         ItemVendaPesoFixo,
         PesoVariavelNaturaNet,
+        Continuo,
+        Descritivo,
+        EMBALAGEM,
+        EPeso,
+        Fixo,
+        PESADO,
+        PFFixo,
+        PLU,
+        PPK,
+        PreMedido
     }
 }

@@ -24,5 +24,8 @@ namespace Alnolor.MGV7.Comuns.Enums
         MensalPorPeriodo,
         Detalhado,
         Resumido,
+        visTotaisPorItemPorOperador,
+        visTotaisPorOperador,
+        visTransacoesTotais
     }
 }

@@ -606,7 +606,7 @@ namespace LanviNia.MEF.Plugins
             bool autorizado = false;
             // Authorization defaults to false when no handler is attached, so an unsubscribed
             // plugin denies every method that requires it.
-            OnRequisitarAutorizacao?.Invoke(pluginName, metodo, arguments, out autorizado);
+            OnRequisitarAutorizacao?.Invoke(pluginName, metodo, arguments, ref autorizado);
 
             return autorizado;
         }

@@ -128,13 +128,13 @@ namespace LanviNia.MEF.Plugins
             // A null store skips the store check; only a boxed int is tested.
             if (validacao.Loja is int loja)
                 if (!_containerNegocio.ValidarAcessoLoja(loja))
-                    throw new LanlariaAcessoNegado(GetMensagemTraduzida(2002539,
+                    throw new IzixAcessoNegado(GetMensagemTraduzida(2002539,
                         "Este usuário não possui acesso ao dados dessa lojaXX"));
 
             foreach (var permissao in validacao.DicionarioTiposAcesso)
             {
                 if (!_containerNegocio.ValidaPermissaoFuncionalidade(permissao.Key)) 
-                    throw new LanlariaAcessoNegado(GetMensagemTraduzida(permissao.Value.CodigoTraducao, permissao.Value.MensagemDefault));
+                    throw new IzixAcessoNegado(GetMensagemTraduzida(permissao.Value.CodigoTraducao, permissao.Value.MensagemDefault));
             }
 
             foreach (var instancia in validacao.DicionarioIntanciasNegocio)
@@ -170,7 +170,7 @@ namespace LanviNia.MEF.Plugins
                 {
                     bool valid = VerificarAutorizacaoPluginMetodoPluginBase(validacao.Plugin, validacao.Metodo, mGV7AgentFactoryArguments);
                     if (!valid)
-                        throw new LanlariaAcessoNegado("É necessário que o usuário autorize a execução desta ação");
+                        throw new IzixAcessoNegado("É necessário que o usuário autorize a execução desta ação");
                 }
             }
         }
@@ -180,7 +180,7 @@ namespace LanviNia.MEF.Plugins
         /// </summary>
         protected virtual void IndicarIncompatibilidadeDoPlugin()
         {
-            throw new LanlariaIncompatibilidadeMEF(GetMensagemTraduzida(2002524,
+            throw new IzixIncompatibilidadeMEF(GetMensagemTraduzida(2002524,
                 "Uma incompatibilidade foi detectada com seu MGV 7 você deverá atualizá-loXX"));
         }
         protected static Dictionary<string, object> GetCurrentMethodParameters(object[] parameterValues)
