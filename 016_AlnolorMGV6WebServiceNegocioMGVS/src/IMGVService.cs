@@ -44,26 +44,26 @@ namespace Alnolor.MGV6.WebService.Negocio.MGVService {
         Alnolor.MGV6.Comuns.EntidadesImportacao.ERetornoImp EndCancelaImportacao(System.IAsyncResult result);
 
         [System.ServiceModel.OperationContractAttribute(Action="http://tempuri.org/IMGVService/ImportaCampoExtra1", ReplyAction="http://tempuri.org/IMGVService/ImportaCampoExtra1Response")]
-        Alnolor.MGV6.Comuns.EntidadesImportacao.ERetornoImp[] ImportaCampoExtra1(int numeroDaImportacao, Alnolor.MGV6.Comuns.TOs.CampoExtra1TO[] campoExtra1);
+        Alnolor.MGV6.Comuns.EntidadesImportacao.ERetornoImp[] ImportaCampoExtra1(int numeroDaImportacao, Alnolor.MGV7.Comuns.TOs.CampoExtra1TO[] campoExtra1);
         
         [System.ServiceModel.OperationContractAttribute(AsyncPattern=true, Action="http://tempuri.org/IMGVService/ImportaCampoExtra1", ReplyAction="http://tempuri.org/IMGVService/ImportaCampoExtra1Response")]
-        System.IAsyncResult BeginImportaCampoExtra1(int numeroDaImportacao, Alnolor.MGV6.Comuns.TOs.CampoExtra1TO[] campoExtra1, System.AsyncCallback callback, object asyncState);
+        System.IAsyncResult BeginImportaCampoExtra1(int numeroDaImportacao, Alnolor.MGV7.Comuns.TOs.CampoExtra1TO[] campoExtra1, System.AsyncCallback callback, object asyncState);
         
         Alnolor.MGV6.Comuns.EntidadesImportacao.ERetornoImp[] EndImportaCampoExtra1(System.IAsyncResult result);
 
         [System.ServiceModel.OperationContractAttribute(Action="http://tempuri.org/IMGVService/ImportaCampoExtra2", ReplyAction="http://tempuri.org/IMGVService/ImportaCampoExtra2Response")]
-        Alnolor.MGV6.Comuns.EntidadesImportacao.ERetornoImp[] ImportaCampoExtra2(int numeroDaImportacao, Alnolor.MGV6.Comuns.TOs.CampoExtra2TO[] campoExtra2);
+        Alnolor.MGV6.Comuns.EntidadesImportacao.ERetornoImp[] ImportaCampoExtra2(int numeroDaImportacao, Alnolor.MGV7.Comuns.TOs.CampoExtra2TO[] campoExtra2);
         
         [System.ServiceModel.OperationContractAttribute(AsyncPattern=true, Action="http://tempuri.org/IMGVService/ImportaCampoExtra2", ReplyAction="http://tempuri.org/IMGVService/ImportaCampoExtra2Response")]
-        System.IAsyncResult BeginImportaCampoExtra2(int numeroDaImportacao, Alnolor.MGV6.Comuns.TOs.CampoExtra2TO[] campoExtra2, System.AsyncCallback callback, object asyncState);
+        System.IAsyncResult BeginImportaCampoExtra2(int numeroDaImportacao, Alnolor.MGV7.Comuns.TOs.CampoExtra2TO[] campoExtra2, System.AsyncCallback callback, object asyncState);
         
         Alnolor.MGV6.Comuns.EntidadesImportacao.ERetornoImp[] EndImportaCampoExtra2(System.IAsyncResult result);
 
         [System.ServiceModel.OperationContractAttribute(Action="http://tempuri.org/IMGVService/ImportaCampoExtra3", ReplyAction="http://tempuri.org/IMGVService/ImportaCampoExtra3Response")]
-        Alnolor.MGV6.Comuns.EntidadesImportacao.ERetornoImp[] ImportaCampoExtra3(int numeroDaImportacao, Alnolor.MGV6.Comuns.TOs.CampoExtra3TO[] campoExtra3);
+        Alnolor.MGV6.Comuns.EntidadesImportacao.ERetornoImp[] ImportaCampoExtra3(int numeroDaImportacao, Alnolor.MGV7.Comuns.TOs.CampoExtra3TO[] campoExtra3);
         
         [System.ServiceModel.OperationContractAttribute(AsyncPattern=true, Action="http://tempuri.org/IMGVService/ImportaCampoExtra3", ReplyAction="http://tempuri.org/IMGVService/ImportaCampoExtra3Response")]
-        System.IAsyncResult BeginImportaCampoExtra3(int numeroDaImportacao, Alnolor.MGV6.Comuns.TOs.CampoExtra3TO[] campoExtra3, System.AsyncCallback callback, object asyncState);
+        System.IAsyncResult BeginImportaCampoExtra3(int numeroDaImportacao, Alnolor.MGV7.Comuns.TOs.CampoExtra3TO[] campoExtra3, System.AsyncCallback callback, object asyncState);
         
         Alnolor.MGV6.Comuns.EntidadesImportacao.ERetornoImp[] EndImportaCampoExtra3(System.IAsyncResult result);
         
@@ -84,26 +84,26 @@ namespace Alnolor.MGV6.WebService.Negocio.MGVService {
         Alnolor.MGV6.Comuns.EntidadesImportacao.ERetornoImp[] EndImportaInformacaoExtra(System.IAsyncResult result);
 
         [System.ServiceModel.OperationContractAttribute(Action="http://tempuri.org/IMGVService/ImportaConservacao", ReplyAction="http://tempuri.org/IMGVService/ImportaConservacaoResponse")]
-        Alnolor.MGV6.Comuns.EntidadesImportacao.ERetornoImp[] ImportaConservacao(int numeroDaImportacao, Alnolor.MGV6.Comuns.TOs.ConservacaoTO[] conservacao);
+        Alnolor.MGV6.Comuns.EntidadesImportacao.ERetornoImp[] ImportaConservacao(int numeroDaImportacao, Alnolor.MGV7.Comuns.TOs.ConservacaoTO[] conservacao);
         
         [System.ServiceModel.OperationContractAttribute(AsyncPattern=true, Action="http://tempuri.org/IMGVService/ImportaConservacao", ReplyAction="http://tempuri.org/IMGVService/ImportaConservacaoResponse")]
-        System.IAsyncResult BeginImportaConservacao(int numeroDaImportacao, Alnolor.MGV6.Comuns.TOs.ConservacaoTO[] conservacao, System.AsyncCallback callback, object asyncState);
+        System.IAsyncResult BeginImportaConservacao(int numeroDaImportacao, Alnolor.MGV7.Comuns.TOs.ConservacaoTO[] conservacao, System.AsyncCallback callback, object asyncState);
         
         Alnolor.MGV6.Comuns.EntidadesImportacao.ERetornoImp[] EndImportaConservacao(System.IAsyncResult result);
 
         [System.ServiceModel.OperationContractAttribute(Action="http://tempuri.org/IMGVService/ImportaFornecedor", ReplyAction="http://tempuri.org/IMGVService/ImportaFornecedorResponse")]
-        Alnolor.MGV6.Comuns.EntidadesImportacao.ERetornoImp[] ImportaFornecedor(int numeroDaImportacao, Alnolor.MGV6.Comuns.TOs.FornecedorTO[] fornecedores);
+        Alnolor.MGV6.Comuns.EntidadesImportacao.ERetornoImp[] ImportaFornecedor(int numeroDaImportacao, Alnolor.MGV7.Comuns.TOs.FornecedorTO[] fornecedores);
         
         [System.ServiceModel.OperationContractAttribute(AsyncPattern=true, Action="http://tempuri.org/IMGVService/ImportaFornecedor", ReplyAction="http://tempuri.org/IMGVService/ImportaFornecedorResponse")]
-        System.IAsyncResult BeginImportaFornecedor(int numeroDaImportacao, Alnolor.MGV6.Comuns.TOs.FornecedorTO[] fornecedores, System.AsyncCallback callback, object asyncState);
+        System.IAsyncResult BeginImportaFornecedor(int numeroDaImportacao, Alnolor.MGV7.Comuns.TOs.FornecedorTO[] fornecedores, System.AsyncCallback callback, object asyncState);
         
         Alnolor.MGV6.Comuns.EntidadesImportacao.ERetornoImp[] EndImportaFornecedor(System.IAsyncResult result);
 
         [System.ServiceModel.OperationContractAttribute(Action="http://tempuri.org/IMGVService/ImportaFracionador", ReplyAction="http://tempuri.org/IMGVService/ImportaFracionadorResponse")]
-        Alnolor.MGV6.Comuns.EntidadesImportacao.ERetornoImp[] ImportaFracionador(int numeroDaImportacao, Alnolor.MGV6.Comuns.TOs.FracionadorTO[] fracionadores);
+        Alnolor.MGV6.Comuns.EntidadesImportacao.ERetornoImp[] ImportaFracionador(int numeroDaImportacao, Alnolor.MGV7.Comuns.TOs.FracionadorTO[] fracionadores);
         
         [System.ServiceModel.OperationContractAttribute(AsyncPattern=true, Action="http://tempuri.org/IMGVService/ImportaFracionador", ReplyAction="http://tempuri.org/IMGVService/ImportaFracionadorResponse")]
-        System.IAsyncResult BeginImportaFracionador(int numeroDaImportacao, Alnolor.MGV6.Comuns.TOs.FracionadorTO[] fracionadores, System.AsyncCallback callback, object asyncState);
+        System.IAsyncResult BeginImportaFracionador(int numeroDaImportacao, Alnolor.MGV7.Comuns.TOs.FracionadorTO[] fracionadores, System.AsyncCallback callback, object asyncState);
         
         Alnolor.MGV6.Comuns.EntidadesImportacao.ERetornoImp[] EndImportaFracionador(System.IAsyncResult result);
 
@@ -132,10 +132,10 @@ namespace Alnolor.MGV6.WebService.Negocio.MGVService {
         Alnolor.MGV6.Comuns.EntidadesImportacao.ERetornoImp[] EndImportaItem(System.IAsyncResult result);
 
         [System.ServiceModel.OperationContractAttribute(Action="http://tempuri.org/IMGVService/ImportaDepartamento", ReplyAction="http://tempuri.org/IMGVService/ImportaDepartamentoResponse")]
-        Alnolor.MGV6.Comuns.EntidadesImportacao.ERetornoImp[] ImportaDepartamento(int numeroDaImportacao, Alnolor.MGV6.Comuns.TOs.DepartamentoTO[] departamentos);
+        Alnolor.MGV6.Comuns.EntidadesImportacao.ERetornoImp[] ImportaDepartamento(int numeroDaImportacao, Alnolor.MGV7.Comuns.TOs.DepartamentoTO[] departamentos);
         
         [System.ServiceModel.OperationContractAttribute(AsyncPattern=true, Action="http://tempuri.org/IMGVService/ImportaDepartamento", ReplyAction="http://tempuri.org/IMGVService/ImportaDepartamentoResponse")]
-        System.IAsyncResult BeginImportaDepartamento(int numeroDaImportacao, Alnolor.MGV6.Comuns.TOs.DepartamentoTO[] departamentos, System.AsyncCallback callback, object asyncState);
+        System.IAsyncResult BeginImportaDepartamento(int numeroDaImportacao, Alnolor.MGV7.Comuns.TOs.DepartamentoTO[] departamentos, System.AsyncCallback callback, object asyncState);
         
         Alnolor.MGV6.Comuns.EntidadesImportacao.ERetornoImp[] EndImportaDepartamento(System.IAsyncResult result);
 
@@ -244,18 +244,18 @@ namespace Alnolor.MGV6.WebService.Negocio.MGVService {
         Alnolor.MGV6.Comuns.EntidadesImportacao.ERetornoImp[] EndImportaTextoGenerico(System.IAsyncResult result);
 
         [System.ServiceModel.OperationContractAttribute(Action="http://tempuri.org/IMGVService/ImportaTeclado", ReplyAction="http://tempuri.org/IMGVService/ImportaTecladoResponse")]
-        Alnolor.MGV6.Comuns.EntidadesImportacao.ERetornoImp[] ImportaTeclado(int numeroDaImportacao, Alnolor.MGV6.Comuns.TOs.TecladoTO[] teclados);
+        Alnolor.MGV6.Comuns.EntidadesImportacao.ERetornoImp[] ImportaTeclado(int numeroDaImportacao, Alnolor.MGV7.Comuns.TOs.TecladoTO[] teclados);
         
         [System.ServiceModel.OperationContractAttribute(AsyncPattern=true, Action="http://tempuri.org/IMGVService/ImportaTeclado", ReplyAction="http://tempuri.org/IMGVService/ImportaTecladoResponse")]
-        System.IAsyncResult BeginImportaTeclado(int numeroDaImportacao, Alnolor.MGV6.Comuns.TOs.TecladoTO[] teclados, System.AsyncCallback callback, object asyncState);
+        System.IAsyncResult BeginImportaTeclado(int numeroDaImportacao, Alnolor.MGV7.Comuns.TOs.TecladoTO[] teclados, System.AsyncCallback callback, object asyncState);
         
         Alnolor.MGV6.Comuns.EntidadesImportacao.ERetornoImp[] EndImportaTeclado(System.IAsyncResult result);
 
         [System.ServiceModel.OperationContractAttribute(Action="http://tempuri.org/IMGVService/ImportaImagem", ReplyAction="http://tempuri.org/IMGVService/ImportaImagemResponse")]
-        Alnolor.MGV6.Comuns.EntidadesImportacao.ERetornoImp[] ImportaImagem(int numeroDaImportacao, Alnolor.MGV6.Comuns.TOs.ImagemTO[] imagens);
+        Alnolor.MGV6.Comuns.EntidadesImportacao.ERetornoImp[] ImportaImagem(int numeroDaImportacao, Alnolor.MGV7.Comuns.TOs.ImagemTO[] imagens);
         
         [System.ServiceModel.OperationContractAttribute(AsyncPattern=true, Action="http://tempuri.org/IMGVService/ImportaImagem", ReplyAction="http://tempuri.org/IMGVService/ImportaImagemResponse")]
-        System.IAsyncResult BeginImportaImagem(int numeroDaImportacao, Alnolor.MGV6.Comuns.TOs.ImagemTO[] imagens, System.AsyncCallback callback, object asyncState);
+        System.IAsyncResult BeginImportaImagem(int numeroDaImportacao, Alnolor.MGV7.Comuns.TOs.ImagemTO[] imagens, System.AsyncCallback callback, object asyncState);
         
         Alnolor.MGV6.Comuns.EntidadesImportacao.ERetornoImp[] EndImportaImagem(System.IAsyncResult result);
         
@@ -388,28 +388,28 @@ namespace Alnolor.MGV6.WebService.Negocio.MGVService {
         Alnolor.MGV6.Comuns.EntidadesImportacao.ERetornoExp EndExportaTransacoesAcumuladas(out Alnolor.MGV6.Comuns.TOs.AcumuladoTO[] transacoesAcumuladas, System.IAsyncResult result);
 
         [System.ServiceModel.OperationContractAttribute(Action="http://tempuri.org/IMGVService/ExportaCampoExtra1", ReplyAction="http://tempuri.org/IMGVService/ExportaCampoExtra1Response")]
-        Alnolor.MGV6.Comuns.EntidadesImportacao.ERetornoExp ExportaCampoExtra1(out Alnolor.MGV6.Comuns.TOs.CampoExtra1TO[] campoExtras1, string palavraChave, int loja);
+        Alnolor.MGV6.Comuns.EntidadesImportacao.ERetornoExp ExportaCampoExtra1(out Alnolor.MGV7.Comuns.TOs.CampoExtra1TO[] campoExtras1, string palavraChave, int loja);
         
         [System.ServiceModel.OperationContractAttribute(AsyncPattern=true, Action="http://tempuri.org/IMGVService/ExportaCampoExtra1", ReplyAction="http://tempuri.org/IMGVService/ExportaCampoExtra1Response")]
         System.IAsyncResult BeginExportaCampoExtra1(string palavraChave, int loja, System.AsyncCallback callback, object asyncState);
         
-        Alnolor.MGV6.Comuns.EntidadesImportacao.ERetornoExp EndExportaCampoExtra1(out Alnolor.MGV6.Comuns.TOs.CampoExtra1TO[] campoExtras1, System.IAsyncResult result);
+        Alnolor.MGV6.Comuns.EntidadesImportacao.ERetornoExp EndExportaCampoExtra1(out Alnolor.MGV7.Comuns.TOs.CampoExtra1TO[] campoExtras1, System.IAsyncResult result);
 
         [System.ServiceModel.OperationContractAttribute(Action="http://tempuri.org/IMGVService/ExportaCampoExtra2", ReplyAction="http://tempuri.org/IMGVService/ExportaCampoExtra2Response")]
-        Alnolor.MGV6.Comuns.EntidadesImportacao.ERetornoExp ExportaCampoExtra2(out Alnolor.MGV6.Comuns.TOs.CampoExtra2TO[] campoExtras2, string palavraChave, int loja);
+        Alnolor.MGV6.Comuns.EntidadesImportacao.ERetornoExp ExportaCampoExtra2(out Alnolor.MGV7.Comuns.TOs.CampoExtra2TO[] campoExtras2, string palavraChave, int loja);
         
         [System.ServiceModel.OperationContractAttribute(AsyncPattern=true, Action="http://tempuri.org/IMGVService/ExportaCampoExtra2", ReplyAction="http://tempuri.org/IMGVService/ExportaCampoExtra2Response")]
         System.IAsyncResult BeginExportaCampoExtra2(string palavraChave, int loja, System.AsyncCallback callback, object asyncState);
         
-        Alnolor.MGV6.Comuns.EntidadesImportacao.ERetornoExp EndExportaCampoExtra2(out Alnolor.MGV6.Comuns.TOs.CampoExtra2TO[] campoExtras2, System.IAsyncResult result);
+        Alnolor.MGV6.Comuns.EntidadesImportacao.ERetornoExp EndExportaCampoExtra2(out Alnolor.MGV7.Comuns.TOs.CampoExtra2TO[] campoExtras2, System.IAsyncResult result);
 
         [System.ServiceModel.OperationContractAttribute(Action="http://tempuri.org/IMGVService/ExportaCampoExtra3", ReplyAction="http://tempuri.org/IMGVService/ExportaCampoExtra3Response")]
-        Alnolor.MGV6.Comuns.EntidadesImportacao.ERetornoExp ExportaCampoExtra3(out Alnolor.MGV6.Comuns.TOs.CampoExtra3TO[] campoExtras3, string palavraChave, int loja);
+        Alnolor.MGV6.Comuns.EntidadesImportacao.ERetornoExp ExportaCampoExtra3(out Alnolor.MGV7.Comuns.TOs.CampoExtra3TO[] campoExtras3, string palavraChave, int loja);
         
         [System.ServiceModel.OperationContractAttribute(AsyncPattern=true, Action="http://tempuri.org/IMGVService/ExportaCampoExtra3", ReplyAction="http://tempuri.org/IMGVService/ExportaCampoExtra3Response")]
         System.IAsyncResult BeginExportaCampoExtra3(string palavraChave, int loja, System.AsyncCallback callback, object asyncState);
 
-        Alnolor.MGV6.Comuns.EntidadesImportacao.ERetornoExp EndExportaCampoExtra3(out Alnolor.MGV6.Comuns.TOs.CampoExtra3TO[] campoExtras3, System.IAsyncResult result);
+        Alnolor.MGV6.Comuns.EntidadesImportacao.ERetornoExp EndExportaCampoExtra3(out Alnolor.MGV7.Comuns.TOs.CampoExtra3TO[] campoExtras3, System.IAsyncResult result);
 
         [System.ServiceModel.OperationContractAttribute(Action="http://tempuri.org/IMGVService/ExportaCampoExtra4", ReplyAction="http://tempuri.org/IMGVService/ExportaCampoExtra4Response")]
         Alnolor.MGV6.Comuns.EntidadesImportacao.ERetornoExp ExportaCampoExtra4(out Alnolor.MGV6.Comuns.TOs.CampoExtra4TO[] campoExtras4, string palavraChave, int loja);
@@ -436,12 +436,12 @@ namespace Alnolor.MGV6.WebService.Negocio.MGVService {
         Alnolor.MGV6.Comuns.EntidadesImportacao.ERetornoExp EndExportaInformacaoNutricional(out Alnolor.MGV6.Comuns.TOs.InformacaoNutricionalTO[] informacoesNutricionais, System.IAsyncResult result);
 
         [System.ServiceModel.OperationContractAttribute(Action="http://tempuri.org/IMGVService/ExportaDepartamento", ReplyAction="http://tempuri.org/IMGVService/ExportaDepartamentoResponse")]
-        Alnolor.MGV6.Comuns.EntidadesImportacao.ERetornoExp ExportaDepartamento(out Alnolor.MGV6.Comuns.TOs.DepartamentoTO[] departamentos, string palavraChave, int loja);
+        Alnolor.MGV6.Comuns.EntidadesImportacao.ERetornoExp ExportaDepartamento(out Alnolor.MGV7.Comuns.TOs.DepartamentoTO[] departamentos, string palavraChave, int loja);
         
         [System.ServiceModel.OperationContractAttribute(AsyncPattern=true, Action="http://tempuri.org/IMGVService/ExportaDepartamento", ReplyAction="http://tempuri.org/IMGVService/ExportaDepartamentoResponse")]
         System.IAsyncResult BeginExportaDepartamento(string palavraChave, int loja, System.AsyncCallback callback, object asyncState);
         
-        Alnolor.MGV6.Comuns.EntidadesImportacao.ERetornoExp EndExportaDepartamento(out Alnolor.MGV6.Comuns.TOs.DepartamentoTO[] departamentos, System.IAsyncResult result);
+        Alnolor.MGV6.Comuns.EntidadesImportacao.ERetornoExp EndExportaDepartamento(out Alnolor.MGV7.Comuns.TOs.DepartamentoTO[] departamentos, System.IAsyncResult result);
 
         [System.ServiceModel.OperationContractAttribute(Action="http://tempuri.org/IMGVService/ExportaMensagensPromocionais", ReplyAction="http://tempuri.org/IMGVService/ExportaMensagensPromocionaisResponse")]
         Alnolor.MGV6.Comuns.EntidadesImportacao.ERetornoExp ExportaMensagensPromocionais(out Alnolor.MGV6.Comuns.TOs.MensagemPublicitariaTO[] mensagensPromocionais, string palavraChave, int loja);
@@ -452,12 +452,12 @@ namespace Alnolor.MGV6.WebService.Negocio.MGVService {
         Alnolor.MGV6.Comuns.EntidadesImportacao.ERetornoExp EndExportaMensagensPromocionais(out Alnolor.MGV6.Comuns.TOs.MensagemPublicitariaTO[] mensagensPromocionais, System.IAsyncResult result);
 
         [System.ServiceModel.OperationContractAttribute(Action="http://tempuri.org/IMGVService/ExportaFornecedor", ReplyAction="http://tempuri.org/IMGVService/ExportaFornecedorResponse")]
-        Alnolor.MGV6.Comuns.EntidadesImportacao.ERetornoExp ExportaFornecedor(out Alnolor.MGV6.Comuns.TOs.FornecedorTO[] fornecedores, string palavraChave, int loja);
+        Alnolor.MGV6.Comuns.EntidadesImportacao.ERetornoExp ExportaFornecedor(out Alnolor.MGV7.Comuns.TOs.FornecedorTO[] fornecedores, string palavraChave, int loja);
         
         [System.ServiceModel.OperationContractAttribute(AsyncPattern=true, Action="http://tempuri.org/IMGVService/ExportaFornecedor", ReplyAction="http://tempuri.org/IMGVService/ExportaFornecedorResponse")]
         System.IAsyncResult BeginExportaFornecedor(string palavraChave, int loja, System.AsyncCallback callback, object asyncState);
         
-        Alnolor.MGV6.Comuns.EntidadesImportacao.ERetornoExp EndExportaFornecedor(out Alnolor.MGV6.Comuns.TOs.FornecedorTO[] fornecedores, System.IAsyncResult result);
+        Alnolor.MGV6.Comuns.EntidadesImportacao.ERetornoExp EndExportaFornecedor(out Alnolor.MGV7.Comuns.TOs.FornecedorTO[] fornecedores, System.IAsyncResult result);
         
         [System.ServiceModel.OperationContractAttribute(Action="http://tempuri.org/IMGVService/ExportaItem", ReplyAction="http://tempuri.org/IMGVService/ExportaItemResponse")]
         Alnolor.MGV6.Comuns.EntidadesImportacao.ERetornoExp ExportaItem(out Alnolor.MGV6.Comuns.TOs.ItemTO[] itens, string palavraChave, int loja);
@@ -468,20 +468,20 @@ namespace Alnolor.MGV6.WebService.Negocio.MGVService {
         Alnolor.MGV6.Comuns.EntidadesImportacao.ERetornoExp EndExportaItem(out Alnolor.MGV6.Comuns.TOs.ItemTO[] itens, System.IAsyncResult result);
 
         [System.ServiceModel.OperationContractAttribute(Action="http://tempuri.org/IMGVService/ExportaConservacao", ReplyAction="http://tempuri.org/IMGVService/ExportaConservacaoResponse")]
-        Alnolor.MGV6.Comuns.EntidadesImportacao.ERetornoExp ExportaConservacao(out Alnolor.MGV6.Comuns.TOs.ConservacaoTO[] conservacoes, string palavraChave, int loja);
+        Alnolor.MGV6.Comuns.EntidadesImportacao.ERetornoExp ExportaConservacao(out Alnolor.MGV7.Comuns.TOs.ConservacaoTO[] conservacoes, string palavraChave, int loja);
         
         [System.ServiceModel.OperationContractAttribute(AsyncPattern=true, Action="http://tempuri.org/IMGVService/ExportaConservacao", ReplyAction="http://tempuri.org/IMGVService/ExportaConservacaoResponse")]
         System.IAsyncResult BeginExportaConservacao(string palavraChave, int loja, System.AsyncCallback callback, object asyncState);
         
-        Alnolor.MGV6.Comuns.EntidadesImportacao.ERetornoExp EndExportaConservacao(out Alnolor.MGV6.Comuns.TOs.ConservacaoTO[] conservacoes, System.IAsyncResult result);
+        Alnolor.MGV6.Comuns.EntidadesImportacao.ERetornoExp EndExportaConservacao(out Alnolor.MGV7.Comuns.TOs.ConservacaoTO[] conservacoes, System.IAsyncResult result);
 
         [System.ServiceModel.OperationContractAttribute(Action="http://tempuri.org/IMGVService/ExportaFracionador", ReplyAction="http://tempuri.org/IMGVService/ExportaFracionadorResponse")]
-        Alnolor.MGV6.Comuns.EntidadesImportacao.ERetornoExp ExportaFracionador(out Alnolor.MGV6.Comuns.TOs.FracionadorTO[] fracionadores, string palavraChave, int loja);
+        Alnolor.MGV6.Comuns.EntidadesImportacao.ERetornoExp ExportaFracionador(out Alnolor.MGV7.Comuns.TOs.FracionadorTO[] fracionadores, string palavraChave, int loja);
         
         [System.ServiceModel.OperationContractAttribute(AsyncPattern=true, Action="http://tempuri.org/IMGVService/ExportaFracionador", ReplyAction="http://tempuri.org/IMGVService/ExportaFracionadorResponse")]
         System.IAsyncResult BeginExportaFracionador(string palavraChave, int loja, System.AsyncCallback callback, object asyncState);
         
-        Alnolor.MGV6.Comuns.EntidadesImportacao.ERetornoExp EndExportaFracionador(out Alnolor.MGV6.Comuns.TOs.FracionadorTO[] fracionadores, System.IAsyncResult result);
+        Alnolor.MGV6.Comuns.EntidadesImportacao.ERetornoExp EndExportaFracionador(out Alnolor.MGV7.Comuns.TOs.FracionadorTO[] fracionadores, System.IAsyncResult result);
 
         [System.ServiceModel.OperationContractAttribute(Action="http://tempuri.org/IMGVService/ExportaTaraPre", ReplyAction="http://tempuri.org/IMGVService/ExportaTaraPreResponse")]
         Alnolor.MGV6.Comuns.EntidadesImportacao.ERetornoExp ExportaTaraPre(out Alnolor.MGV6.Comuns.TOs.TaraTO[] tarasPre, string palavraChave, int loja);
@@ -540,12 +540,12 @@ namespace Alnolor.MGV6.WebService.Negocio.MGVService {
         Alnolor.MGV6.Comuns.EntidadesImportacao.ERetornoExp EndExportaMidia(out Alnolor.MGV6.Comuns.TOs.MidiaTO midia, System.IAsyncResult result);
 
         [System.ServiceModel.OperationContractAttribute(Action="http://tempuri.org/IMGVService/ExportaTeclado", ReplyAction="http://tempuri.org/IMGVService/ExportaTecladoResponse")]
-        Alnolor.MGV6.Comuns.EntidadesImportacao.ERetornoExp ExportaTeclado(out Alnolor.MGV6.Comuns.TOs.TecladoTO[] teclados, string palavraChave, int loja);
+        Alnolor.MGV6.Comuns.EntidadesImportacao.ERetornoExp ExportaTeclado(out Alnolor.MGV7.Comuns.TOs.TecladoTO[] teclados, string palavraChave, int loja);
         
         [System.ServiceModel.OperationContractAttribute(AsyncPattern=true, Action="http://tempuri.org/IMGVService/ExportaTeclado", ReplyAction="http://tempuri.org/IMGVService/ExportaTecladoResponse")]
         System.IAsyncResult BeginExportaTeclado(string palavraChave, int loja, System.AsyncCallback callback, object asyncState);
         
-        Alnolor.MGV6.Comuns.EntidadesImportacao.ERetornoExp EndExportaTeclado(out Alnolor.MGV6.Comuns.TOs.TecladoTO[] teclados, System.IAsyncResult result);
+        Alnolor.MGV6.Comuns.EntidadesImportacao.ERetornoExp EndExportaTeclado(out Alnolor.MGV7.Comuns.TOs.TecladoTO[] teclados, System.IAsyncResult result);
 
         [System.ServiceModel.OperationContractAttribute(Action="http://tempuri.org/IMGVService/ExportaConfiguracoesWizard", ReplyAction="http://tempuri.org/IMGVService/ExportaConfiguracoesWizardResponse")]
         Alnolor.MGV6.Comuns.EntidadesImportacao.ERetornoExp ExportaConfiguracoesWizard(out string stringBase64, string palavraChave, int loja);
@@ -564,12 +564,12 @@ namespace Alnolor.MGV6.WebService.Negocio.MGVService {
         Alnolor.MGV6.Comuns.EntidadesImportacao.ERetornoExp EndExportaTextoGenerico(out Alnolor.MGV6.Comuns.TOs.TextoGenericoTO[] textos, System.IAsyncResult result);
         
         [System.ServiceModel.OperationContractAttribute(Action="http://tempuri.org/IMGVService/ExportaImagem", ReplyAction="http://tempuri.org/IMGVService/ExportaImagemResponse")]
-        Alnolor.MGV6.Comuns.EntidadesImportacao.ERetornoExp ExportaImagem(out Alnolor.MGV6.Comuns.TOs.ImagemTO[] imagens, string palavraChave, int loja);
+        Alnolor.MGV6.Comuns.EntidadesImportacao.ERetornoExp ExportaImagem(out Alnolor.MGV7.Comuns.TOs.ImagemTO[] imagens, string palavraChave, int loja);
         
         [System.ServiceModel.OperationContractAttribute(AsyncPattern=true, Action="http://tempuri.org/IMGVService/ExportaImagem", ReplyAction="http://tempuri.org/IMGVService/ExportaImagemResponse")]
         System.IAsyncResult BeginExportaImagem(string palavraChave, int loja, System.AsyncCallback callback, object asyncState);
         
-        Alnolor.MGV6.Comuns.EntidadesImportacao.ERetornoExp EndExportaImagem(out Alnolor.MGV6.Comuns.TOs.ImagemTO[] imagens, System.IAsyncResult result);
+        Alnolor.MGV6.Comuns.EntidadesImportacao.ERetornoExp EndExportaImagem(out Alnolor.MGV7.Comuns.TOs.ImagemTO[] imagens, System.IAsyncResult result);
                 
         [System.ServiceModel.OperationContractAttribute(Action="http://tempuri.org/IMGVService/VerificaCargaAutomatica", ReplyAction="http://tempuri.org/IMGVService/VerificaCargaAutomaticaResponse")]
         Alnolor.MGV6.Comuns.EntidadesImportacao.ERetornoExp VerificaCargaAutomatica(out int numeroDeCargaMGV6, int loja, string palavraChave, string balaca, int numeroDeCarga);
@@ -580,10 +580,10 @@ namespace Alnolor.MGV6.WebService.Negocio.MGVService {
         Alnolor.MGV6.Comuns.EntidadesImportacao.ERetornoExp EndVerificaCargaAutomatica(out int numeroDeCargaMGV6, System.IAsyncResult result);
        
         [System.ServiceModel.OperationContractAttribute(Action="http://tempuri.org/IMGVService/SolicitaCargaNaBalanca", ReplyAction="http://tempuri.org/IMGVService/SolicitaCargaNaBalancaResponse")]
-        Alnolor.MGV6.Comuns.EntidadesImportacao.ERetornoImp[] SolicitaCargaNaBalanca(int numeroDaImportacao, Alnolor.MGV6.Comuns.SolicitaCargaTO solicitacaoCarga);
+        Alnolor.MGV6.Comuns.EntidadesImportacao.ERetornoImp[] SolicitaCargaNaBalanca(int numeroDaImportacao, Alnolor.MGV7.Comuns.SolicitaCargaTO solicitacaoCarga);
         
         [System.ServiceModel.OperationContractAttribute(AsyncPattern=true, Action="http://tempuri.org/IMGVService/SolicitaCargaNaBalanca", ReplyAction="http://tempuri.org/IMGVService/SolicitaCargaNaBalancaResponse")]
-        System.IAsyncResult BeginSolicitaCargaNaBalanca(int numeroDaImportacao, Alnolor.MGV6.Comuns.SolicitaCargaTO solicitacaoCarga, System.AsyncCallback callback, object asyncState);
+        System.IAsyncResult BeginSolicitaCargaNaBalanca(int numeroDaImportacao, Alnolor.MGV7.Comuns.SolicitaCargaTO solicitacaoCarga, System.AsyncCallback callback, object asyncState);
         
         Alnolor.MGV6.Comuns.EntidadesImportacao.ERetornoImp[] EndSolicitaCargaNaBalanca(System.IAsyncResult result);
 

@@ -288,7 +288,7 @@ namespace Alnolor.MGV6.WebService.Negocio.MGVService {
         /// This is a blocking call, with keyboards returned through the out array next to the
         /// return code.
         /// </summary>
-        public Alnolor.MGV6.Comuns.EntidadesImportacao.ERetornoExp ExportaTeclado(out Alnolor.MGV6.Comuns.TOs.TecladoTO[] teclados, string palavraChave, int loja) {
+        public Alnolor.MGV6.Comuns.EntidadesImportacao.ERetornoExp ExportaTeclado(out Alnolor.MGV7.Comuns.TOs.TecladoTO[] teclados, string palavraChave, int loja) {
             return base.Channel.ExportaTeclado(out teclados, palavraChave, loja);
         }
         
@@ -298,7 +298,7 @@ namespace Alnolor.MGV6.WebService.Negocio.MGVService {
         }
         
         [System.ComponentModel.EditorBrowsableAttribute(System.ComponentModel.EditorBrowsableState.Advanced)]
-        public Alnolor.MGV6.Comuns.EntidadesImportacao.ERetornoExp EndExportaTeclado(out Alnolor.MGV6.Comuns.TOs.TecladoTO[] teclados, System.IAsyncResult result) {
+        public Alnolor.MGV6.Comuns.EntidadesImportacao.ERetornoExp EndExportaTeclado(out Alnolor.MGV7.Comuns.TOs.TecladoTO[] teclados, System.IAsyncResult result) {
             return base.Channel.EndExportaTeclado(out teclados, result);
         }
         
@@ -313,7 +313,7 @@ namespace Alnolor.MGV6.WebService.Negocio.MGVService {
         /// ExportaTecladoCompletedEventArgs.
         /// </summary>
         private object[] OnEndExportaTeclado(System.IAsyncResult result) {
-            Alnolor.MGV6.Comuns.TOs.TecladoTO[] teclados;
+            Alnolor.MGV7.Comuns.TOs.TecladoTO[] teclados;
             Alnolor.MGV6.Comuns.EntidadesImportacao.ERetornoExp retorno = this.EndExportaTeclado(out teclados, result);
             return new object[] {
                     teclados,
@@ -470,7 +470,7 @@ namespace Alnolor.MGV6.WebService.Negocio.MGVService {
         /// <summary>
         /// This is a blocking call, with the images returned through the out array.
         /// </summary>
-        public Alnolor.MGV6.Comuns.EntidadesImportacao.ERetornoExp ExportaImagem(out Alnolor.MGV6.Comuns.TOs.ImagemTO[] imagens, string palavraChave, int loja) {
+        public Alnolor.MGV6.Comuns.EntidadesImportacao.ERetornoExp ExportaImagem(out Alnolor.MGV7.Comuns.TOs.ImagemTO[] imagens, string palavraChave, int loja) {
             return base.Channel.ExportaImagem(out imagens, palavraChave, loja);
         }
         
@@ -480,7 +480,7 @@ namespace Alnolor.MGV6.WebService.Negocio.MGVService {
         }
         
         [System.ComponentModel.EditorBrowsableAttribute(System.ComponentModel.EditorBrowsableState.Advanced)]
-        public Alnolor.MGV6.Comuns.EntidadesImportacao.ERetornoExp EndExportaImagem(out Alnolor.MGV6.Comuns.TOs.ImagemTO[] imagens, System.IAsyncResult result) {
+        public Alnolor.MGV6.Comuns.EntidadesImportacao.ERetornoExp EndExportaImagem(out Alnolor.MGV7.Comuns.TOs.ImagemTO[] imagens, System.IAsyncResult result) {
             return base.Channel.EndExportaImagem(out imagens, result);
         }
         
@@ -494,7 +494,7 @@ namespace Alnolor.MGV6.WebService.Negocio.MGVService {
         /// Index 0 holds the image array and index 1 holds the return code.
         /// </summary>
         private object[] OnEndExportaImagem(System.IAsyncResult result) {
-            Alnolor.MGV6.Comuns.TOs.ImagemTO[] imagens;
+            Alnolor.MGV7.Comuns.TOs.ImagemTO[] imagens;
             Alnolor.MGV6.Comuns.EntidadesImportacao.ERetornoExp retorno = this.EndExportaImagem(out imagens, result);
             return new object[] {
                     imagens,
@@ -606,12 +606,12 @@ namespace Alnolor.MGV6.WebService.Negocio.MGVService {
         /// Unlike the export calls, this returns an array of ERetornoImp results instead of one
         /// code plus an out value. The caller must inspect every entry.
         /// </summary>
-        public Alnolor.MGV6.Comuns.EntidadesImportacao.ERetornoImp[] SolicitaCargaNaBalanca(int numeroDaImportacao, Alnolor.MGV6.Comuns.SolicitaCargaTO solicitacaoCarga) {
+        public Alnolor.MGV6.Comuns.EntidadesImportacao.ERetornoImp[] SolicitaCargaNaBalanca(int numeroDaImportacao, Alnolor.MGV7.Comuns.SolicitaCargaTO solicitacaoCarga) {
             return base.Channel.SolicitaCargaNaBalanca(numeroDaImportacao, solicitacaoCarga);
         }
         
         [System.ComponentModel.EditorBrowsableAttribute(System.ComponentModel.EditorBrowsableState.Advanced)]
-        public System.IAsyncResult BeginSolicitaCargaNaBalanca(int numeroDaImportacao, Alnolor.MGV6.Comuns.SolicitaCargaTO solicitacaoCarga, System.AsyncCallback callback, object asyncState) {
+        public System.IAsyncResult BeginSolicitaCargaNaBalanca(int numeroDaImportacao, Alnolor.MGV7.Comuns.SolicitaCargaTO solicitacaoCarga, System.AsyncCallback callback, object asyncState) {
             return base.Channel.BeginSolicitaCargaNaBalanca(numeroDaImportacao, solicitacaoCarga, callback, asyncState);
         }
         
@@ -626,7 +626,7 @@ namespace Alnolor.MGV6.WebService.Negocio.MGVService {
         /// </summary>
         private System.IAsyncResult OnBeginSolicitaCargaNaBalanca(object[] inValues, System.AsyncCallback callback, object asyncState) {
             int numeroDaImportacao = ((int)(inValues[0]));
-            Alnolor.MGV6.Comuns.SolicitaCargaTO solicitacaoCarga = ((Alnolor.MGV6.Comuns.SolicitaCargaTO)(inValues[1]));
+            Alnolor.MGV7.Comuns.SolicitaCargaTO solicitacaoCarga = ((Alnolor.MGV7.Comuns.SolicitaCargaTO)(inValues[1]));
             return this.BeginSolicitaCargaNaBalanca(numeroDaImportacao, solicitacaoCarga, callback, asyncState);
         }
         

@@ -1,6 +1,4 @@
 namespace Alnolor.MGV6.WebService.Negocio.MGVService {
-    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.ServiceModel", "4.0.0.0")]
-    [System.Diagnostics.DebuggerStepThroughAttribute()]
     public partial class MGVServiceClient : System.ServiceModel.ClientBase<IMGVService>, IMGVService {
 
         public event System.EventHandler<ExportaTransacoesAcumuladasCompletedEventArgs> ExportaTransacoesAcumuladasCompleted;
@@ -263,12 +261,12 @@ namespace Alnolor.MGV6.WebService.Negocio.MGVService {
                         numeroDaImportacao}, this.onEndCancelaImportacaoDelegate, this.onCancelaImportacaoCompletedDelegate, userState);
         }
 
-        public Alnolor.MGV6.Comuns.EntidadesImportacao.ERetornoImp[] ImportaCampoExtra1(int numeroDaImportacao, Alnolor.MGV6.Comuns.TOs.CampoExtra1TO[] campoExtra1) {
+        public Alnolor.MGV6.Comuns.EntidadesImportacao.ERetornoImp[] ImportaCampoExtra1(int numeroDaImportacao, Alnolor.MGV7.Comuns.TOs.CampoExtra1TO[] campoExtra1) {
             return base.Channel.ImportaCampoExtra1(numeroDaImportacao, campoExtra1);
         }
         
         [System.ComponentModel.EditorBrowsableAttribute(System.ComponentModel.EditorBrowsableState.Advanced)]
-        public System.IAsyncResult BeginImportaCampoExtra1(int numeroDaImportacao, Alnolor.MGV6.Comuns.TOs.CampoExtra1TO[] campoExtra1, System.AsyncCallback callback, object asyncState) {
+        public System.IAsyncResult BeginImportaCampoExtra1(int numeroDaImportacao, Alnolor.MGV7.Comuns.TOs.CampoExtra1TO[] campoExtra1, System.AsyncCallback callback, object asyncState) {
             return base.Channel.BeginImportaCampoExtra1(numeroDaImportacao, campoExtra1, callback, asyncState);
         }
         
@@ -279,7 +277,7 @@ namespace Alnolor.MGV6.WebService.Negocio.MGVService {
         
         private System.IAsyncResult OnBeginImportaCampoExtra1(object[] inValues, System.AsyncCallback callback, object asyncState) {
             int numeroDaImportacao = ((int)(inValues[0]));
-            Alnolor.MGV6.Comuns.TOs.CampoExtra1TO[] campoExtra1 = ((Alnolor.MGV6.Comuns.TOs.CampoExtra1TO[])(inValues[1]));
+            Alnolor.MGV7.Comuns.TOs.CampoExtra1TO[] campoExtra1 = ((Alnolor.MGV7.Comuns.TOs.CampoExtra1TO[])(inValues[1]));
             return this.BeginImportaCampoExtra1(numeroDaImportacao, campoExtra1, callback, asyncState);
         }
         
@@ -296,11 +294,11 @@ namespace Alnolor.MGV6.WebService.Negocio.MGVService {
             }
         }
         
-        public void ImportaCampoExtra1Async(int numeroDaImportacao, Alnolor.MGV6.Comuns.TOs.CampoExtra1TO[] campoExtra1) {
+        public void ImportaCampoExtra1Async(int numeroDaImportacao, Alnolor.MGV7.Comuns.TOs.CampoExtra1TO[] campoExtra1) {
             this.ImportaCampoExtra1Async(numeroDaImportacao, campoExtra1, null);
         }
         
-        public void ImportaCampoExtra1Async(int numeroDaImportacao, Alnolor.MGV6.Comuns.TOs.CampoExtra1TO[] campoExtra1, object userState) {
+        public void ImportaCampoExtra1Async(int numeroDaImportacao, Alnolor.MGV7.Comuns.TOs.CampoExtra1TO[] campoExtra1, object userState) {
             if ((this.onBeginImportaCampoExtra1Delegate == null)) {
                 this.onBeginImportaCampoExtra1Delegate = new BeginOperationDelegate(this.OnBeginImportaCampoExtra1);
             }
@@ -315,12 +313,12 @@ namespace Alnolor.MGV6.WebService.Negocio.MGVService {
                         campoExtra1}, this.onEndImportaCampoExtra1Delegate, this.onImportaCampoExtra1CompletedDelegate, userState);
         }
 
-        public Alnolor.MGV6.Comuns.EntidadesImportacao.ERetornoImp[] ImportaCampoExtra2(int numeroDaImportacao, Alnolor.MGV6.Comuns.TOs.CampoExtra2TO[] campoExtra2) {
+        public Alnolor.MGV6.Comuns.EntidadesImportacao.ERetornoImp[] ImportaCampoExtra2(int numeroDaImportacao, Alnolor.MGV7.Comuns.TOs.CampoExtra2TO[] campoExtra2) {
             return base.Channel.ImportaCampoExtra2(numeroDaImportacao, campoExtra2);
         }
         
         [System.ComponentModel.EditorBrowsableAttribute(System.ComponentModel.EditorBrowsableState.Advanced)]
-        public System.IAsyncResult BeginImportaCampoExtra2(int numeroDaImportacao, Alnolor.MGV6.Comuns.TOs.CampoExtra2TO[] campoExtra2, System.AsyncCallback callback, object asyncState) {
+        public System.IAsyncResult BeginImportaCampoExtra2(int numeroDaImportacao, Alnolor.MGV7.Comuns.TOs.CampoExtra2TO[] campoExtra2, System.AsyncCallback callback, object asyncState) {
             return base.Channel.BeginImportaCampoExtra2(numeroDaImportacao, campoExtra2, callback, asyncState);
         }
         
@@ -331,7 +329,7 @@ namespace Alnolor.MGV6.WebService.Negocio.MGVService {
         
         private System.IAsyncResult OnBeginImportaCampoExtra2(object[] inValues, System.AsyncCallback callback, object asyncState) {
             int numeroDaImportacao = ((int)(inValues[0]));
-            Alnolor.MGV6.Comuns.TOs.CampoExtra2TO[] campoExtra2 = ((Alnolor.MGV6.Comuns.TOs.CampoExtra2TO[])(inValues[1]));
+            Alnolor.MGV7.Comuns.TOs.CampoExtra2TO[] campoExtra2 = ((Alnolor.MGV7.Comuns.TOs.CampoExtra2TO[])(inValues[1]));
             return this.BeginImportaCampoExtra2(numeroDaImportacao, campoExtra2, callback, asyncState);
         }
         
@@ -348,11 +346,11 @@ namespace Alnolor.MGV6.WebService.Negocio.MGVService {
             }
         }
         
-        public void ImportaCampoExtra2Async(int numeroDaImportacao, Alnolor.MGV6.Comuns.TOs.CampoExtra2TO[] campoExtra2) {
+        public void ImportaCampoExtra2Async(int numeroDaImportacao, Alnolor.MGV7.Comuns.TOs.CampoExtra2TO[] campoExtra2) {
             this.ImportaCampoExtra2Async(numeroDaImportacao, campoExtra2, null);
         }
         
-        public void ImportaCampoExtra2Async(int numeroDaImportacao, Alnolor.MGV6.Comuns.TOs.CampoExtra2TO[] campoExtra2, object userState) {
+        public void ImportaCampoExtra2Async(int numeroDaImportacao, Alnolor.MGV7.Comuns.TOs.CampoExtra2TO[] campoExtra2, object userState) {
             if ((this.onBeginImportaCampoExtra2Delegate == null)) {
                 this.onBeginImportaCampoExtra2Delegate = new BeginOperationDelegate(this.OnBeginImportaCampoExtra2);
             }
@@ -367,12 +365,12 @@ namespace Alnolor.MGV6.WebService.Negocio.MGVService {
                         campoExtra2}, this.onEndImportaCampoExtra2Delegate, this.onImportaCampoExtra2CompletedDelegate, userState);
         }
 
-        public Alnolor.MGV6.Comuns.EntidadesImportacao.ERetornoImp[] ImportaCampoExtra3(int numeroDaImportacao, Alnolor.MGV6.Comuns.TOs.CampoExtra3TO[] campoExtra3) {
+        public Alnolor.MGV6.Comuns.EntidadesImportacao.ERetornoImp[] ImportaCampoExtra3(int numeroDaImportacao, Alnolor.MGV7.Comuns.TOs.CampoExtra3TO[] campoExtra3) {
             return base.Channel.ImportaCampoExtra3(numeroDaImportacao, campoExtra3);
         }
         
         [System.ComponentModel.EditorBrowsableAttribute(System.ComponentModel.EditorBrowsableState.Advanced)]
-        public System.IAsyncResult BeginImportaCampoExtra3(int numeroDaImportacao, Alnolor.MGV6.Comuns.TOs.CampoExtra3TO[] campoExtra3, System.AsyncCallback callback, object asyncState) {
+        public System.IAsyncResult BeginImportaCampoExtra3(int numeroDaImportacao, Alnolor.MGV7.Comuns.TOs.CampoExtra3TO[] campoExtra3, System.AsyncCallback callback, object asyncState) {
             return base.Channel.BeginImportaCampoExtra3(numeroDaImportacao, campoExtra3, callback, asyncState);
         }
         
@@ -383,7 +381,7 @@ namespace Alnolor.MGV6.WebService.Negocio.MGVService {
         
         private System.IAsyncResult OnBeginImportaCampoExtra3(object[] inValues, System.AsyncCallback callback, object asyncState) {
             int numeroDaImportacao = ((int)(inValues[0]));
-            Alnolor.MGV6.Comuns.TOs.CampoExtra3TO[] campoExtra3 = ((Alnolor.MGV6.Comuns.TOs.CampoExtra3TO[])(inValues[1]));
+            Alnolor.MGV7.Comuns.TOs.CampoExtra3TO[] campoExtra3 = ((Alnolor.MGV7.Comuns.TOs.CampoExtra3TO[])(inValues[1]));
             return this.BeginImportaCampoExtra3(numeroDaImportacao, campoExtra3, callback, asyncState);
         }
         
@@ -400,11 +398,11 @@ namespace Alnolor.MGV6.WebService.Negocio.MGVService {
             }
         }
         
-        public void ImportaCampoExtra3Async(int numeroDaImportacao, Alnolor.MGV6.Comuns.TOs.CampoExtra3TO[] campoExtra3) {
+        public void ImportaCampoExtra3Async(int numeroDaImportacao, Alnolor.MGV7.Comuns.TOs.CampoExtra3TO[] campoExtra3) {
             this.ImportaCampoExtra3Async(numeroDaImportacao, campoExtra3, null);
         }
         
-        public void ImportaCampoExtra3Async(int numeroDaImportacao, Alnolor.MGV6.Comuns.TOs.CampoExtra3TO[] campoExtra3, object userState) {
+        public void ImportaCampoExtra3Async(int numeroDaImportacao, Alnolor.MGV7.Comuns.TOs.CampoExtra3TO[] campoExtra3, object userState) {
             if ((this.onBeginImportaCampoExtra3Delegate == null)) {
                 this.onBeginImportaCampoExtra3Delegate = new BeginOperationDelegate(this.OnBeginImportaCampoExtra3);
             }

@@ -52,12 +52,12 @@ namespace Alnolor.MGV6.WebService.Negocio.MGVService {
         /// Blocking call: returns one result entry per record sent for conservacao, and any
         /// communication or service fault surfaces here as an exception instead of in the results.
         /// </summary>
-        public Alnolor.MGV6.Comuns.EntidadesImportacao.ERetornoImp[] ImportaConservacao(int numeroDaImportacao, Alnolor.MGV6.Comuns.TOs.ConservacaoTO[] conservacao) {
+        public Alnolor.MGV6.Comuns.EntidadesImportacao.ERetornoImp[] ImportaConservacao(int numeroDaImportacao, Alnolor.MGV7.Comuns.TOs.ConservacaoTO[] conservacao) {
             return base.Channel.ImportaConservacao(numeroDaImportacao, conservacao);
         }
         
         [System.ComponentModel.EditorBrowsableAttribute(System.ComponentModel.EditorBrowsableState.Advanced)]
-        public System.IAsyncResult BeginImportaConservacao(int numeroDaImportacao, Alnolor.MGV6.Comuns.TOs.ConservacaoTO[] conservacao, System.AsyncCallback callback, object asyncState) {
+        public System.IAsyncResult BeginImportaConservacao(int numeroDaImportacao, Alnolor.MGV7.Comuns.TOs.ConservacaoTO[] conservacao, System.AsyncCallback callback, object asyncState) {
             // The callback runs on an I/O thread, not the caller's context; EndImportaConservacao
             // must be called with the same IAsyncResult to get the results.
             return base.Channel.BeginImportaConservacao(numeroDaImportacao, conservacao, callback, asyncState);
@@ -72,7 +72,7 @@ namespace Alnolor.MGV6.WebService.Negocio.MGVService {
             // Casts assume the layout set by ImportaConservacaoAsync: index 0 the import number,
             // index 1 the array, which may be null if the caller passed null.
             int numeroDaImportacao = ((int)(inValues[0]));
-            Alnolor.MGV6.Comuns.TOs.ConservacaoTO[] conservacao = ((Alnolor.MGV6.Comuns.TOs.ConservacaoTO[])(inValues[1]));
+            Alnolor.MGV7.Comuns.TOs.ConservacaoTO[] conservacao = ((Alnolor.MGV7.Comuns.TOs.ConservacaoTO[])(inValues[1]));
             return this.BeginImportaConservacao(numeroDaImportacao, conservacao, callback, asyncState);
         }
         
@@ -97,7 +97,7 @@ namespace Alnolor.MGV6.WebService.Negocio.MGVService {
             }
         }
         
-        public void ImportaConservacaoAsync(int numeroDaImportacao, Alnolor.MGV6.Comuns.TOs.ConservacaoTO[] conservacao) {
+        public void ImportaConservacaoAsync(int numeroDaImportacao, Alnolor.MGV7.Comuns.TOs.ConservacaoTO[] conservacao) {
             this.ImportaConservacaoAsync(numeroDaImportacao, conservacao, null);
         }
         
@@ -105,7 +105,7 @@ namespace Alnolor.MGV6.WebService.Negocio.MGVService {
         /// The same client may start several calls of this kind at once; userState is the only
         /// value that lets the handler match a completion to its call.
         /// </summary>
-        public void ImportaConservacaoAsync(int numeroDaImportacao, Alnolor.MGV6.Comuns.TOs.ConservacaoTO[] conservacao, object userState) {
+        public void ImportaConservacaoAsync(int numeroDaImportacao, Alnolor.MGV7.Comuns.TOs.ConservacaoTO[] conservacao, object userState) {
             if ((this.onBeginImportaConservacaoDelegate == null)) {
                 this.onBeginImportaConservacaoDelegate = new System.ServiceModel.ClientBase<IMGVService>.BeginOperationDelegate(this.OnBeginImportaConservacao);
             }
@@ -125,12 +125,12 @@ namespace Alnolor.MGV6.WebService.Negocio.MGVService {
         /// Blocking call for suppliers; each returned entry reports the outcome of one record,
         /// while transport failures throw.
         /// </summary>
-        public Alnolor.MGV6.Comuns.EntidadesImportacao.ERetornoImp[] ImportaFornecedor(int numeroDaImportacao, Alnolor.MGV6.Comuns.TOs.FornecedorTO[] fornecedores) {
+        public Alnolor.MGV6.Comuns.EntidadesImportacao.ERetornoImp[] ImportaFornecedor(int numeroDaImportacao, Alnolor.MGV7.Comuns.TOs.FornecedorTO[] fornecedores) {
             return base.Channel.ImportaFornecedor(numeroDaImportacao, fornecedores);
         }
         
         [System.ComponentModel.EditorBrowsableAttribute(System.ComponentModel.EditorBrowsableState.Advanced)]
-        public System.IAsyncResult BeginImportaFornecedor(int numeroDaImportacao, Alnolor.MGV6.Comuns.TOs.FornecedorTO[] fornecedores, System.AsyncCallback callback, object asyncState) {
+        public System.IAsyncResult BeginImportaFornecedor(int numeroDaImportacao, Alnolor.MGV7.Comuns.TOs.FornecedorTO[] fornecedores, System.AsyncCallback callback, object asyncState) {
             return base.Channel.BeginImportaFornecedor(numeroDaImportacao, fornecedores, callback, asyncState);
         }
         
@@ -147,7 +147,7 @@ namespace Alnolor.MGV6.WebService.Negocio.MGVService {
         private System.IAsyncResult OnBeginImportaFornecedor(object[] inValues, System.AsyncCallback callback, object asyncState) {
             // Index order matches the array built in ImportaFornecedorAsync.
             int numeroDaImportacao = ((int)(inValues[0]));
-            Alnolor.MGV6.Comuns.TOs.FornecedorTO[] fornecedores = ((Alnolor.MGV6.Comuns.TOs.FornecedorTO[])(inValues[1]));
+            Alnolor.MGV7.Comuns.TOs.FornecedorTO[] fornecedores = ((Alnolor.MGV7.Comuns.TOs.FornecedorTO[])(inValues[1]));
             return this.BeginImportaFornecedor(numeroDaImportacao, fornecedores, callback, asyncState);
         }
         
@@ -164,11 +164,11 @@ namespace Alnolor.MGV6.WebService.Negocio.MGVService {
             }
         }
         
-        public void ImportaFornecedorAsync(int numeroDaImportacao, Alnolor.MGV6.Comuns.TOs.FornecedorTO[] fornecedores) {
+        public void ImportaFornecedorAsync(int numeroDaImportacao, Alnolor.MGV7.Comuns.TOs.FornecedorTO[] fornecedores) {
             this.ImportaFornecedorAsync(numeroDaImportacao, fornecedores, null);
         }
         
-        public void ImportaFornecedorAsync(int numeroDaImportacao, Alnolor.MGV6.Comuns.TOs.FornecedorTO[] fornecedores, object userState) {
+        public void ImportaFornecedorAsync(int numeroDaImportacao, Alnolor.MGV7.Comuns.TOs.FornecedorTO[] fornecedores, object userState) {
             // Delegates are cached per client, so repeated calls do not allocate new ones.
             if ((this.onBeginImportaFornecedorDelegate == null)) {
                 this.onBeginImportaFornecedorDelegate = new System.ServiceModel.ClientBase<IMGVService>.BeginOperationDelegate(this.OnBeginImportaFornecedor);
@@ -187,12 +187,12 @@ namespace Alnolor.MGV6.WebService.Negocio.MGVService {
         /// <summary>
         /// Blocking call for packers; per-record outcomes come back in the returned array.
         /// </summary>
-        public Alnolor.MGV6.Comuns.EntidadesImportacao.ERetornoImp[] ImportaFracionador(int numeroDaImportacao, Alnolor.MGV6.Comuns.TOs.FracionadorTO[] fracionadores) {
+        public Alnolor.MGV6.Comuns.EntidadesImportacao.ERetornoImp[] ImportaFracionador(int numeroDaImportacao, Alnolor.MGV7.Comuns.TOs.FracionadorTO[] fracionadores) {
             return base.Channel.ImportaFracionador(numeroDaImportacao, fracionadores);
         }
         
         [System.ComponentModel.EditorBrowsableAttribute(System.ComponentModel.EditorBrowsableState.Advanced)]
-        public System.IAsyncResult BeginImportaFracionador(int numeroDaImportacao, Alnolor.MGV6.Comuns.TOs.FracionadorTO[] fracionadores, System.AsyncCallback callback, object asyncState) {
+        public System.IAsyncResult BeginImportaFracionador(int numeroDaImportacao, Alnolor.MGV7.Comuns.TOs.FracionadorTO[] fracionadores, System.AsyncCallback callback, object asyncState) {
             return base.Channel.BeginImportaFracionador(numeroDaImportacao, fracionadores, callback, asyncState);
         }
         
@@ -204,7 +204,7 @@ namespace Alnolor.MGV6.WebService.Negocio.MGVService {
         private System.IAsyncResult OnBeginImportaFracionador(object[] inValues, System.AsyncCallback callback, object asyncState) {
             // Index order matches the array built in ImportaFracionadorAsync.
             int numeroDaImportacao = ((int)(inValues[0]));
-            Alnolor.MGV6.Comuns.TOs.FracionadorTO[] fracionadores = ((Alnolor.MGV6.Comuns.TOs.FracionadorTO[])(inValues[1]));
+            Alnolor.MGV7.Comuns.TOs.FracionadorTO[] fracionadores = ((Alnolor.MGV7.Comuns.TOs.FracionadorTO[])(inValues[1]));
             return this.BeginImportaFracionador(numeroDaImportacao, fracionadores, callback, asyncState);
         }
         
@@ -221,11 +221,11 @@ namespace Alnolor.MGV6.WebService.Negocio.MGVService {
             }
         }
 
-        public void ImportaFracionadorAsync(int numeroDaImportacao, Alnolor.MGV6.Comuns.TOs.FracionadorTO[] fracionadores) {
+        public void ImportaFracionadorAsync(int numeroDaImportacao, Alnolor.MGV7.Comuns.TOs.FracionadorTO[] fracionadores) {
             this.ImportaFracionadorAsync(numeroDaImportacao, fracionadores, null);
         }
         
-        public void ImportaFracionadorAsync(int numeroDaImportacao, Alnolor.MGV6.Comuns.TOs.FracionadorTO[] fracionadores, object userState) {
+        public void ImportaFracionadorAsync(int numeroDaImportacao, Alnolor.MGV7.Comuns.TOs.FracionadorTO[] fracionadores, object userState) {
             if ((this.onBeginImportaFracionadorDelegate == null)) {
                 this.onBeginImportaFracionadorDelegate = new System.ServiceModel.ClientBase<IMGVService>.BeginOperationDelegate(this.OnBeginImportaFracionador);
             }
@@ -411,12 +411,12 @@ namespace Alnolor.MGV6.WebService.Negocio.MGVService {
         /// <summary>
         /// Blocking call for departments; per-record outcomes come back in the returned array.
         /// </summary>
-        public Alnolor.MGV6.Comuns.EntidadesImportacao.ERetornoImp[] ImportaDepartamento(int numeroDaImportacao, Alnolor.MGV6.Comuns.TOs.DepartamentoTO[] departamentos) {
+        public Alnolor.MGV6.Comuns.EntidadesImportacao.ERetornoImp[] ImportaDepartamento(int numeroDaImportacao, Alnolor.MGV7.Comuns.TOs.DepartamentoTO[] departamentos) {
             return base.Channel.ImportaDepartamento(numeroDaImportacao, departamentos);
         }
         
         [System.ComponentModel.EditorBrowsableAttribute(System.ComponentModel.EditorBrowsableState.Advanced)]
-        public System.IAsyncResult BeginImportaDepartamento(int numeroDaImportacao, Alnolor.MGV6.Comuns.TOs.DepartamentoTO[] departamentos, System.AsyncCallback callback, object asyncState) {
+        public System.IAsyncResult BeginImportaDepartamento(int numeroDaImportacao, Alnolor.MGV7.Comuns.TOs.DepartamentoTO[] departamentos, System.AsyncCallback callback, object asyncState) {
             return base.Channel.BeginImportaDepartamento(numeroDaImportacao, departamentos, callback, asyncState);
         }
         
@@ -428,7 +428,7 @@ namespace Alnolor.MGV6.WebService.Negocio.MGVService {
         private System.IAsyncResult OnBeginImportaDepartamento(object[] inValues, System.AsyncCallback callback, object asyncState) {
             // Index order matches the array built in ImportaDepartamentoAsync.
             int numeroDaImportacao = ((int)(inValues[0]));
-            Alnolor.MGV6.Comuns.TOs.DepartamentoTO[] departamentos = ((Alnolor.MGV6.Comuns.TOs.DepartamentoTO[])(inValues[1]));
+            Alnolor.MGV7.Comuns.TOs.DepartamentoTO[] departamentos = ((Alnolor.MGV7.Comuns.TOs.DepartamentoTO[])(inValues[1]));
             return this.BeginImportaDepartamento(numeroDaImportacao, departamentos, callback, asyncState);
         }
         
@@ -445,11 +445,11 @@ namespace Alnolor.MGV6.WebService.Negocio.MGVService {
             }
         }
         
-        public void ImportaDepartamentoAsync(int numeroDaImportacao, Alnolor.MGV6.Comuns.TOs.DepartamentoTO[] departamentos) {
+        public void ImportaDepartamentoAsync(int numeroDaImportacao, Alnolor.MGV7.Comuns.TOs.DepartamentoTO[] departamentos) {
             this.ImportaDepartamentoAsync(numeroDaImportacao, departamentos, null);
         }
         
-        public void ImportaDepartamentoAsync(int numeroDaImportacao, Alnolor.MGV6.Comuns.TOs.DepartamentoTO[] departamentos, object userState) {
+        public void ImportaDepartamentoAsync(int numeroDaImportacao, Alnolor.MGV7.Comuns.TOs.DepartamentoTO[] departamentos, object userState) {
             if ((this.onBeginImportaDepartamentoDelegate == null)) {
                 this.onBeginImportaDepartamentoDelegate = new System.ServiceModel.ClientBase<IMGVService>.BeginOperationDelegate(this.OnBeginImportaDepartamento);
             }

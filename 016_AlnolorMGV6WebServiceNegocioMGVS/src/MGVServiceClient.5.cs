@@ -171,12 +171,12 @@ namespace Alnolor.MGV6.WebService.Negocio.MGVService {
                         textos}, this.onEndImportaTextoGenericoDelegate, this.onImportaTextoGenericoCompletedDelegate, userState);
         }
         
-        public Alnolor.MGV6.Comuns.EntidadesImportacao.ERetornoImp[] ImportaTeclado(int numeroDaImportacao, Alnolor.MGV6.Comuns.TOs.TecladoTO[] teclados) {
+        public Alnolor.MGV6.Comuns.EntidadesImportacao.ERetornoImp[] ImportaTeclado(int numeroDaImportacao, Alnolor.MGV7.Comuns.TOs.TecladoTO[] teclados) {
             return base.Channel.ImportaTeclado(numeroDaImportacao, teclados);
         }
         
         [System.ComponentModel.EditorBrowsableAttribute(System.ComponentModel.EditorBrowsableState.Advanced)]
-        public System.IAsyncResult BeginImportaTeclado(int numeroDaImportacao, Alnolor.MGV6.Comuns.TOs.TecladoTO[] teclados, System.AsyncCallback callback, object asyncState) {
+        public System.IAsyncResult BeginImportaTeclado(int numeroDaImportacao, Alnolor.MGV7.Comuns.TOs.TecladoTO[] teclados, System.AsyncCallback callback, object asyncState) {
             return base.Channel.BeginImportaTeclado(numeroDaImportacao, teclados, callback, asyncState);
         }
         
@@ -190,7 +190,7 @@ namespace Alnolor.MGV6.WebService.Negocio.MGVService {
         /// </summary>
         private System.IAsyncResult OnBeginImportaTeclado(object[] inValues, System.AsyncCallback callback, object asyncState) {
             int numeroDaImportacao = ((int)(inValues[0]));
-            Alnolor.MGV6.Comuns.TOs.TecladoTO[] teclados = ((Alnolor.MGV6.Comuns.TOs.TecladoTO[])(inValues[1]));
+            Alnolor.MGV7.Comuns.TOs.TecladoTO[] teclados = ((Alnolor.MGV7.Comuns.TOs.TecladoTO[])(inValues[1]));
             return this.BeginImportaTeclado(numeroDaImportacao, teclados, callback, asyncState);
         }
         
@@ -207,11 +207,11 @@ namespace Alnolor.MGV6.WebService.Negocio.MGVService {
             }
         }
         
-        public void ImportaTecladoAsync(int numeroDaImportacao, Alnolor.MGV6.Comuns.TOs.TecladoTO[] teclados) {
+        public void ImportaTecladoAsync(int numeroDaImportacao, Alnolor.MGV7.Comuns.TOs.TecladoTO[] teclados) {
             this.ImportaTecladoAsync(numeroDaImportacao, teclados, null);
         }
         
-        public void ImportaTecladoAsync(int numeroDaImportacao, Alnolor.MGV6.Comuns.TOs.TecladoTO[] teclados, object userState) {
+        public void ImportaTecladoAsync(int numeroDaImportacao, Alnolor.MGV7.Comuns.TOs.TecladoTO[] teclados, object userState) {
             if ((this.onBeginImportaTecladoDelegate == null)) {
                 this.onBeginImportaTecladoDelegate = new System.ServiceModel.ClientBase<Alnolor.MGV6.WebService.Negocio.MGVService.IMGVService>.BeginOperationDelegate(this.OnBeginImportaTeclado);
             }
@@ -226,12 +226,12 @@ namespace Alnolor.MGV6.WebService.Negocio.MGVService {
                         teclados}, this.onEndImportaTecladoDelegate, this.onImportaTecladoCompletedDelegate, userState);
         }
         
-        public Alnolor.MGV6.Comuns.EntidadesImportacao.ERetornoImp[] ImportaImagem(int numeroDaImportacao, Alnolor.MGV6.Comuns.TOs.ImagemTO[] imagens) {
+        public Alnolor.MGV6.Comuns.EntidadesImportacao.ERetornoImp[] ImportaImagem(int numeroDaImportacao, Alnolor.MGV7.Comuns.TOs.ImagemTO[] imagens) {
             return base.Channel.ImportaImagem(numeroDaImportacao, imagens);
         }
         
         [System.ComponentModel.EditorBrowsableAttribute(System.ComponentModel.EditorBrowsableState.Advanced)]
-        public System.IAsyncResult BeginImportaImagem(int numeroDaImportacao, Alnolor.MGV6.Comuns.TOs.ImagemTO[] imagens, System.AsyncCallback callback, object asyncState) {
+        public System.IAsyncResult BeginImportaImagem(int numeroDaImportacao, Alnolor.MGV7.Comuns.TOs.ImagemTO[] imagens, System.AsyncCallback callback, object asyncState) {
             return base.Channel.BeginImportaImagem(numeroDaImportacao, imagens, callback, asyncState);
         }
         
@@ -245,7 +245,7 @@ namespace Alnolor.MGV6.WebService.Negocio.MGVService {
         /// </summary>
         private System.IAsyncResult OnBeginImportaImagem(object[] inValues, System.AsyncCallback callback, object asyncState) {
             int numeroDaImportacao = ((int)(inValues[0]));
-            Alnolor.MGV6.Comuns.TOs.ImagemTO[] imagens = ((Alnolor.MGV6.Comuns.TOs.ImagemTO[])(inValues[1]));
+            Alnolor.MGV7.Comuns.TOs.ImagemTO[] imagens = ((Alnolor.MGV7.Comuns.TOs.ImagemTO[])(inValues[1]));
             return this.BeginImportaImagem(numeroDaImportacao, imagens, callback, asyncState);
         }
         
@@ -262,11 +262,11 @@ namespace Alnolor.MGV6.WebService.Negocio.MGVService {
             }
         }
         
-        public void ImportaImagemAsync(int numeroDaImportacao, Alnolor.MGV6.Comuns.TOs.ImagemTO[] imagens) {
+        public void ImportaImagemAsync(int numeroDaImportacao, Alnolor.MGV7.Comuns.TOs.ImagemTO[] imagens) {
             this.ImportaImagemAsync(numeroDaImportacao, imagens, null);
         }
         
-        public void ImportaImagemAsync(int numeroDaImportacao, Alnolor.MGV6.Comuns.TOs.ImagemTO[] imagens, object userState) {
+        public void ImportaImagemAsync(int numeroDaImportacao, Alnolor.MGV7.Comuns.TOs.ImagemTO[] imagens, object userState) {
             if ((this.onBeginImportaImagemDelegate == null)) {
                 this.onBeginImportaImagemDelegate = new System.ServiceModel.ClientBase<Alnolor.MGV6.WebService.Negocio.MGVService.IMGVService>.BeginOperationDelegate(this.OnBeginImportaImagem);
             }

@@ -1,6 +1,4 @@
 namespace Alnolor.MGV6.WebService.Negocio.MGVService {
-    [System.Diagnostics.DebuggerStepThroughAttribute()]
-    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.ServiceModel", "4.0.0.0")]
     public partial class MGVServiceClient : System.ServiceModel.ClientBase<IMGVService>, IMGVService {
 
         public void ConsultaItemAsync(string palavraChave, int loja, int codItem, object userState) {

@@ -241,7 +241,7 @@ namespace Alnolor.MGV6.WebService.Negocio.MGVService {
         /// Blocking form for the first extra-field set. The shape matches the other exports: return
         /// code, with the records in the out array.
         /// </summary>
-        public Alnolor.MGV6.Comuns.EntidadesImportacao.ERetornoExp ExportaCampoExtra1(out Alnolor.MGV6.Comuns.TOs.CampoExtra1TO[] campoExtras1, string palavraChave, int loja) {
+        public Alnolor.MGV6.Comuns.EntidadesImportacao.ERetornoExp ExportaCampoExtra1(out Alnolor.MGV7.Comuns.TOs.CampoExtra1TO[] campoExtras1, string palavraChave, int loja) {
             return base.Channel.ExportaCampoExtra1(out campoExtras1, palavraChave, loja);
         }
         
@@ -254,7 +254,7 @@ namespace Alnolor.MGV6.WebService.Negocio.MGVService {
         }
         
         [System.ComponentModel.EditorBrowsableAttribute(System.ComponentModel.EditorBrowsableState.Advanced)]
-        public Alnolor.MGV6.Comuns.EntidadesImportacao.ERetornoExp EndExportaCampoExtra1(out Alnolor.MGV6.Comuns.TOs.CampoExtra1TO[] campoExtras1, System.IAsyncResult result) {
+        public Alnolor.MGV6.Comuns.EntidadesImportacao.ERetornoExp EndExportaCampoExtra1(out Alnolor.MGV7.Comuns.TOs.CampoExtra1TO[] campoExtras1, System.IAsyncResult result) {
             return base.Channel.EndExportaCampoExtra1(out campoExtras1, result);
         }
         /// <summary>
@@ -269,7 +269,7 @@ namespace Alnolor.MGV6.WebService.Negocio.MGVService {
         /// e.Results layout: CampoExtra1TO array at 0, return code at 1.
         /// </summary>
         private object[] OnEndExportaCampoExtra1(System.IAsyncResult result) {
-            Alnolor.MGV6.Comuns.TOs.CampoExtra1TO[] campoExtras1;
+            Alnolor.MGV7.Comuns.TOs.CampoExtra1TO[] campoExtras1;
             Alnolor.MGV6.Comuns.EntidadesImportacao.ERetornoExp retorno = this.EndExportaCampoExtra1(out campoExtras1, result);
             return new object[] {
                     campoExtras1,
@@ -311,7 +311,7 @@ namespace Alnolor.MGV6.WebService.Negocio.MGVService {
         /// <summary>
         /// Blocking form for the second extra-field set.
         /// </summary>
-        public Alnolor.MGV6.Comuns.EntidadesImportacao.ERetornoExp ExportaCampoExtra2(out Alnolor.MGV6.Comuns.TOs.CampoExtra2TO[] campoExtras2, string palavraChave, int loja) {
+        public Alnolor.MGV6.Comuns.EntidadesImportacao.ERetornoExp ExportaCampoExtra2(out Alnolor.MGV7.Comuns.TOs.CampoExtra2TO[] campoExtras2, string palavraChave, int loja) {
             return base.Channel.ExportaCampoExtra2(out campoExtras2, palavraChave, loja);
         }
         
@@ -321,7 +321,7 @@ namespace Alnolor.MGV6.WebService.Negocio.MGVService {
         }
         
         [System.ComponentModel.EditorBrowsableAttribute(System.ComponentModel.EditorBrowsableState.Advanced)]
-        public Alnolor.MGV6.Comuns.EntidadesImportacao.ERetornoExp EndExportaCampoExtra2(out Alnolor.MGV6.Comuns.TOs.CampoExtra2TO[] campoExtras2, System.IAsyncResult result) {
+        public Alnolor.MGV6.Comuns.EntidadesImportacao.ERetornoExp EndExportaCampoExtra2(out Alnolor.MGV7.Comuns.TOs.CampoExtra2TO[] campoExtras2, System.IAsyncResult result) {
             return base.Channel.EndExportaCampoExtra2(out campoExtras2, result);
         }
         /// <summary>
@@ -336,7 +336,7 @@ namespace Alnolor.MGV6.WebService.Negocio.MGVService {
         /// e.Results layout: CampoExtra2TO array at 0, return code at 1.
         /// </summary>
         private object[] OnEndExportaCampoExtra2(System.IAsyncResult result) {
-            Alnolor.MGV6.Comuns.TOs.CampoExtra2TO[] campoExtras2;
+            Alnolor.MGV7.Comuns.TOs.CampoExtra2TO[] campoExtras2;
             Alnolor.MGV6.Comuns.EntidadesImportacao.ERetornoExp retorno = this.EndExportaCampoExtra2(out campoExtras2, result);
             return new object[] {
                     campoExtras2,
@@ -376,7 +376,7 @@ namespace Alnolor.MGV6.WebService.Negocio.MGVService {
         /// <summary>
         /// Blocking form for the third extra-field set.
         /// </summary>
-        public Alnolor.MGV6.Comuns.EntidadesImportacao.ERetornoExp ExportaCampoExtra3(out Alnolor.MGV6.Comuns.TOs.CampoExtra3TO[] campoExtras3, string palavraChave, int loja) {
+        public Alnolor.MGV6.Comuns.EntidadesImportacao.ERetornoExp ExportaCampoExtra3(out Alnolor.MGV7.Comuns.TOs.CampoExtra3TO[] campoExtras3, string palavraChave, int loja) {
             return base.Channel.ExportaCampoExtra3(out campoExtras3, palavraChave, loja);
         }
         
@@ -386,7 +386,7 @@ namespace Alnolor.MGV6.WebService.Negocio.MGVService {
         }
         
         [System.ComponentModel.EditorBrowsableAttribute(System.ComponentModel.EditorBrowsableState.Advanced)]
-        public Alnolor.MGV6.Comuns.EntidadesImportacao.ERetornoExp EndExportaCampoExtra3(out Alnolor.MGV6.Comuns.TOs.CampoExtra3TO[] campoExtras3, System.IAsyncResult result) {
+        public Alnolor.MGV6.Comuns.EntidadesImportacao.ERetornoExp EndExportaCampoExtra3(out Alnolor.MGV7.Comuns.TOs.CampoExtra3TO[] campoExtras3, System.IAsyncResult result) {
             return base.Channel.EndExportaCampoExtra3(out campoExtras3, result);
         }
         /// <summary>
@@ -401,7 +401,7 @@ namespace Alnolor.MGV6.WebService.Negocio.MGVService {
         /// e.Results layout: CampoExtra3TO array at 0, return code at 1.
         /// </summary>
         private object[] OnEndExportaCampoExtra3(System.IAsyncResult result) {
-            Alnolor.MGV6.Comuns.TOs.CampoExtra3TO[] campoExtras3;
+            Alnolor.MGV7.Comuns.TOs.CampoExtra3TO[] campoExtras3;
             Alnolor.MGV6.Comuns.EntidadesImportacao.ERetornoExp retorno = this.EndExportaCampoExtra3(out campoExtras3, result);
             return new object[] {
                     campoExtras3,
@@ -637,7 +637,7 @@ namespace Alnolor.MGV6.WebService.Negocio.MGVService {
         /// Blocking form for departments. It waits for the reply or the binding timeout, and sets
         /// the out array only on a normal return.
         /// </summary>
-        public Alnolor.MGV6.Comuns.EntidadesImportacao.ERetornoExp ExportaDepartamento(out Alnolor.MGV6.Comuns.TOs.DepartamentoTO[] departamentos, string palavraChave, int loja) {
+        public Alnolor.MGV6.Comuns.EntidadesImportacao.ERetornoExp ExportaDepartamento(out Alnolor.MGV7.Comuns.TOs.DepartamentoTO[] departamentos, string palavraChave, int loja) {
             return base.Channel.ExportaDepartamento(out departamentos, palavraChave, loja);
         }
     }

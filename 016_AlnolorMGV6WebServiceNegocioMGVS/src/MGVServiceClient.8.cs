@@ -20,7 +20,7 @@ namespace Alnolor.MGV6.WebService.Negocio.MGVService {
         /// communication errors are thrown from this call.
         /// </summary>
         [System.ComponentModel.EditorBrowsableAttribute(System.ComponentModel.EditorBrowsableState.Advanced)]
-        public Alnolor.MGV6.Comuns.EntidadesImportacao.ERetornoExp EndExportaDepartamento(out Alnolor.MGV6.Comuns.TOs.DepartamentoTO[] departamentos, System.IAsyncResult result) {
+        public Alnolor.MGV6.Comuns.EntidadesImportacao.ERetornoExp EndExportaDepartamento(out Alnolor.MGV7.Comuns.TOs.DepartamentoTO[] departamentos, System.IAsyncResult result) {
             return base.Channel.EndExportaDepartamento(out departamentos, result);
         }
         
@@ -43,7 +43,7 @@ namespace Alnolor.MGV6.WebService.Negocio.MGVService {
         private object[] OnEndExportaDepartamento(System.IAsyncResult result) {
             // GetDefaultValueForInitialization returns default(T), here null. It only satisfies
             // definite assignment, because the out argument below always overwrites it.
-            Alnolor.MGV6.Comuns.TOs.DepartamentoTO[] departamentos = this.GetDefaultValueForInitialization<Alnolor.MGV6.Comuns.TOs.DepartamentoTO[]>();
+            Alnolor.MGV7.Comuns.TOs.DepartamentoTO[] departamentos = this.GetDefaultValueForInitialization<Alnolor.MGV7.Comuns.TOs.DepartamentoTO[]>();
             Alnolor.MGV6.Comuns.EntidadesImportacao.ERetornoExp retorno = this.EndExportaDepartamento(out departamentos, result);
             // Packs the data array first and the return code second. Whatever reads these Results
             // by position depends on this order, so keep it the same in every OnEnd method.
@@ -185,7 +185,7 @@ namespace Alnolor.MGV6.WebService.Negocio.MGVService {
         /// A blocking call, so avoid it on a UI thread. The suppliers come back through the out
         /// parameter, and errors are thrown.
         /// </summary>
-        public Alnolor.MGV6.Comuns.EntidadesImportacao.ERetornoExp ExportaFornecedor(out Alnolor.MGV6.Comuns.TOs.FornecedorTO[] fornecedores, string palavraChave, int loja) {
+        public Alnolor.MGV6.Comuns.EntidadesImportacao.ERetornoExp ExportaFornecedor(out Alnolor.MGV7.Comuns.TOs.FornecedorTO[] fornecedores, string palavraChave, int loja) {
             return base.Channel.ExportaFornecedor(out fornecedores, palavraChave, loja);
         }
         
@@ -201,7 +201,7 @@ namespace Alnolor.MGV6.WebService.Negocio.MGVService {
         /// Ends the Begin call and fills fornecedores. Any failure from the call is thrown here.
         /// </summary>
         [System.ComponentModel.EditorBrowsableAttribute(System.ComponentModel.EditorBrowsableState.Advanced)]
-        public Alnolor.MGV6.Comuns.EntidadesImportacao.ERetornoExp EndExportaFornecedor(out Alnolor.MGV6.Comuns.TOs.FornecedorTO[] fornecedores, System.IAsyncResult result) {
+        public Alnolor.MGV6.Comuns.EntidadesImportacao.ERetornoExp EndExportaFornecedor(out Alnolor.MGV7.Comuns.TOs.FornecedorTO[] fornecedores, System.IAsyncResult result) {
             return base.Channel.EndExportaFornecedor(out fornecedores, result);
         }
         
@@ -218,7 +218,7 @@ namespace Alnolor.MGV6.WebService.Negocio.MGVService {
         /// The default initialisation only satisfies the compiler. The out call always replaces it.
         /// </summary>
         private object[] OnEndExportaFornecedor(System.IAsyncResult result) {
-            Alnolor.MGV6.Comuns.TOs.FornecedorTO[] fornecedores = this.GetDefaultValueForInitialization<Alnolor.MGV6.Comuns.TOs.FornecedorTO[]>();
+            Alnolor.MGV7.Comuns.TOs.FornecedorTO[] fornecedores = this.GetDefaultValueForInitialization<Alnolor.MGV7.Comuns.TOs.FornecedorTO[]>();
             Alnolor.MGV6.Comuns.EntidadesImportacao.ERetornoExp retorno = this.EndExportaFornecedor(out fornecedores, result);
             return new object[] {
                     fornecedores,
@@ -337,7 +337,7 @@ namespace Alnolor.MGV6.WebService.Negocio.MGVService {
         /// Blocking export of storage instructions. The result is given through the out array plus
         /// the ERetornoExp status.
         /// </summary>
-        public Alnolor.MGV6.Comuns.EntidadesImportacao.ERetornoExp ExportaConservacao(out Alnolor.MGV6.Comuns.TOs.ConservacaoTO[] conservacoes, string palavraChave, int loja) {
+        public Alnolor.MGV6.Comuns.EntidadesImportacao.ERetornoExp ExportaConservacao(out Alnolor.MGV7.Comuns.TOs.ConservacaoTO[] conservacoes, string palavraChave, int loja) {
             return base.Channel.ExportaConservacao(out conservacoes, palavraChave, loja);
         }
         
@@ -353,7 +353,7 @@ namespace Alnolor.MGV6.WebService.Negocio.MGVService {
         /// Fills conservacoes and throws any fault raised by the call.
         /// </summary>
         [System.ComponentModel.EditorBrowsableAttribute(System.ComponentModel.EditorBrowsableState.Advanced)]
-        public Alnolor.MGV6.Comuns.EntidadesImportacao.ERetornoExp EndExportaConservacao(out Alnolor.MGV6.Comuns.TOs.ConservacaoTO[] conservacoes, System.IAsyncResult result) {
+        public Alnolor.MGV6.Comuns.EntidadesImportacao.ERetornoExp EndExportaConservacao(out Alnolor.MGV7.Comuns.TOs.ConservacaoTO[] conservacoes, System.IAsyncResult result) {
             return base.Channel.EndExportaConservacao(out conservacoes, result);
         }
         
@@ -370,7 +370,7 @@ namespace Alnolor.MGV6.WebService.Negocio.MGVService {
         /// Packs the data first and the return code second.
         /// </summary>
         private object[] OnEndExportaConservacao(System.IAsyncResult result) {
-            Alnolor.MGV6.Comuns.TOs.ConservacaoTO[] conservacoes = this.GetDefaultValueForInitialization<Alnolor.MGV6.Comuns.TOs.ConservacaoTO[]>();
+            Alnolor.MGV7.Comuns.TOs.ConservacaoTO[] conservacoes = this.GetDefaultValueForInitialization<Alnolor.MGV7.Comuns.TOs.ConservacaoTO[]>();
             Alnolor.MGV6.Comuns.EntidadesImportacao.ERetornoExp retorno = this.EndExportaConservacao(out conservacoes, result);
             return new object[] {
                     conservacoes,
@@ -410,7 +410,7 @@ namespace Alnolor.MGV6.WebService.Negocio.MGVService {
         /// <summary>
         /// Blocking export of processors for the store, returned through the out array.
         /// </summary>
-        public Alnolor.MGV6.Comuns.EntidadesImportacao.ERetornoExp ExportaFracionador(out Alnolor.MGV6.Comuns.TOs.FracionadorTO[] fracionadores, string palavraChave, int loja) {
+        public Alnolor.MGV6.Comuns.EntidadesImportacao.ERetornoExp ExportaFracionador(out Alnolor.MGV7.Comuns.TOs.FracionadorTO[] fracionadores, string palavraChave, int loja) {
             return base.Channel.ExportaFracionador(out fracionadores, palavraChave, loja);
         }
         
@@ -426,7 +426,7 @@ namespace Alnolor.MGV6.WebService.Negocio.MGVService {
         /// fracionadores is assigned only here. Errors surface from this call.
         /// </summary>
         [System.ComponentModel.EditorBrowsableAttribute(System.ComponentModel.EditorBrowsableState.Advanced)]
-        public Alnolor.MGV6.Comuns.EntidadesImportacao.ERetornoExp EndExportaFracionador(out Alnolor.MGV6.Comuns.TOs.FracionadorTO[] fracionadores, System.IAsyncResult result) {
+        public Alnolor.MGV6.Comuns.EntidadesImportacao.ERetornoExp EndExportaFracionador(out Alnolor.MGV7.Comuns.TOs.FracionadorTO[] fracionadores, System.IAsyncResult result) {
             return base.Channel.EndExportaFracionador(out fracionadores, result);
         }
         
@@ -443,7 +443,7 @@ namespace Alnolor.MGV6.WebService.Negocio.MGVService {
         /// Keep the data first and the return code second.
         /// </summary>
         private object[] OnEndExportaFracionador(System.IAsyncResult result) {
-            Alnolor.MGV6.Comuns.TOs.FracionadorTO[] fracionadores = this.GetDefaultValueForInitialization<Alnolor.MGV6.Comuns.TOs.FracionadorTO[]>();
+            Alnolor.MGV7.Comuns.TOs.FracionadorTO[] fracionadores = this.GetDefaultValueForInitialization<Alnolor.MGV7.Comuns.TOs.FracionadorTO[]>();
             Alnolor.MGV6.Comuns.EntidadesImportacao.ERetornoExp retorno = this.EndExportaFracionador(out fracionadores, result);
             return new object[] {
                     fracionadores,

@@ -3,29 +3,6 @@ namespace Alnolor.MGV6.WebService.Negocio.MGVService {
     
     public partial class MGVServiceClient : System.ServiceModel.ClientBase<Alnolor.MGV6.WebService.Negocio.MGVService.IMGVService>, Alnolor.MGV6.WebService.Negocio.MGVService.IMGVService {
         /// <summary>
-        /// The three delegates for each operation are created the first time its ...Async method
-        /// runs and are reused after that, so every call hands ClientBase.InvokeAsync the same
-        /// instances.
-        /// </summary>
-        private System.ServiceModel.ClientBase<Alnolor.MGV6.WebService.Negocio.MGVService.IMGVService>.BeginOperationDelegate onBeginSolicitaCargaNaBalancaDelegate;
-        
-        private System.ServiceModel.ClientBase<Alnolor.MGV6.WebService.Negocio.MGVService.IMGVService>.EndOperationDelegate onEndSolicitaCargaNaBalancaDelegate;
-        
-        private System.Threading.SendOrPostCallback onSolicitaCargaNaBalancaCompletedDelegate;
-        
-        private System.ServiceModel.ClientBase<Alnolor.MGV6.WebService.Negocio.MGVService.IMGVService>.BeginOperationDelegate onBeginSolicitaCargaNaBalancaIIDelegate;
-        
-        private System.ServiceModel.ClientBase<Alnolor.MGV6.WebService.Negocio.MGVService.IMGVService>.EndOperationDelegate onEndSolicitaCargaNaBalancaIIDelegate;
-        
-        private System.Threading.SendOrPostCallback onSolicitaCargaNaBalancaIICompletedDelegate;
-        
-        private System.ServiceModel.ClientBase<Alnolor.MGV6.WebService.Negocio.MGVService.IMGVService>.BeginOperationDelegate onBeginAssociaItemBalancaDelegate;
-        
-        private System.ServiceModel.ClientBase<Alnolor.MGV6.WebService.Negocio.MGVService.IMGVService>.EndOperationDelegate onEndAssociaItemBalancaDelegate;
-        
-        private System.Threading.SendOrPostCallback onAssociaItemBalancaCompletedDelegate;
-        
-        /// <summary>
         /// ClientBase.InvokeAsync posts this through the SynchronizationContext that was current
         /// when the call began, so SolicitaCargaNaBalancaCompleted is raised on that context (for
         /// example the UI thread) and not on the I/O thread.
@@ -41,7 +18,7 @@ namespace Alnolor.MGV6.WebService.Negocio.MGVService {
             }
         }
         
-        public void SolicitaCargaNaBalancaAsync(int numeroDaImportacao, Alnolor.MGV6.Comuns.SolicitaCargaTO solicitacaoCarga) {
+        public void SolicitaCargaNaBalancaAsync(int numeroDaImportacao, Alnolor.MGV7.Comuns.SolicitaCargaTO solicitacaoCarga) {
             this.SolicitaCargaNaBalancaAsync(numeroDaImportacao, solicitacaoCarga, null);
         }
         
@@ -50,7 +27,7 @@ namespace Alnolor.MGV6.WebService.Negocio.MGVService {
         /// SolicitaCargaNaBalancaCompleted. userState comes back unchanged in the event args, which
         /// lets a caller tell apart several requests that are still running.
         /// </summary>
-        public void SolicitaCargaNaBalancaAsync(int numeroDaImportacao, Alnolor.MGV6.Comuns.SolicitaCargaTO solicitacaoCarga, object userState) {
+        public void SolicitaCargaNaBalancaAsync(int numeroDaImportacao, Alnolor.MGV7.Comuns.SolicitaCargaTO solicitacaoCarga, object userState) {
             if ((this.onBeginSolicitaCargaNaBalancaDelegate == null)) {
                 this.onBeginSolicitaCargaNaBalancaDelegate = new System.ServiceModel.ClientBase<Alnolor.MGV6.WebService.Negocio.MGVService.IMGVService>.BeginOperationDelegate(this.OnBeginSolicitaCargaNaBalanca);
             }

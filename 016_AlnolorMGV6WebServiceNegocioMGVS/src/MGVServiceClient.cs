@@ -431,6 +431,11 @@ namespace Alnolor.MGV6.WebService.Negocio.MGVService {
         
         private System.Threading.SendOrPostCallback onVerificaCargaAutomaticaCompletedDelegate;
         
+        /// <summary>
+        /// The three delegates for each operation are created the first time its ...Async method
+        /// runs and are reused after that, so every call hands ClientBase.InvokeAsync the same
+        /// instances.
+        /// </summary>
         private System.ServiceModel.ClientBase<IMGVService>.BeginOperationDelegate onBeginSolicitaCargaNaBalancaDelegate;
         
         private System.ServiceModel.ClientBase<IMGVService>.EndOperationDelegate onEndSolicitaCargaNaBalancaDelegate;

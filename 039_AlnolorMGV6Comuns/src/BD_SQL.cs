@@ -1,5 +1,6 @@
 using System;
 using Alnolor.Componentes;
+using Alnolor.MGV6.Comuns.Enums;
 namespace Alnolor.MGV6.Comuns
 {
     /// <summary>
@@ -785,12 +786,12 @@ namespace Alnolor.MGV6.Comuns
 
                 #region Queries
 
-                public static string SqlVerificaSeHaComunicaoParaBalanca(params Enums.TipoConfiguracaoComunicacaoEnum[] tipos)
+                public static string SqlVerificaSeHaComunicaoParaBalanca(params TipoConfiguracaoComunicacaoEnum[] tipos)
                 {
                     return @"select tbCfgComunicacaoBal.cco_codigo from tbCfgComunicacaoBal with (nolock) 
                             inner join tbFilaComunicacao on tbFilaComunicacao.CCO_CODIGO = tbCfgComunicacaoBal.CCO_CODIGO
                             inner join tbCfgComunicacao  on tbCfgComunicacao.CCO_CODIGO = tbCfgComunicacaoBal.CCO_CODIGO
-                            where bal_codigo = {0} and ECO_CODIGO in (" + (int)Enums.EstadoFilaComunicacao.EmComunicacao + "," + (int)Enums.EstadoFilaComunicacao.Aguardando + @")
+                            where bal_codigo = {0} and ECO_CODIGO in (" + (int)EstadoComunicacaoEnum.EmComunicacao + "," + (int)EstadoComunicacaoEnum.Aguardando + @")
                             and tbCfgComunicacao.cco_tipo in (" + MontaParametrosTipo(tipos) + ")";
                 }
 
@@ -799,10 +800,10 @@ namespace Alnolor.MGV6.Comuns
                     return @"select top 1 tbCfgComunicacaoBal.ccb_numero_carga_bal, tbCfgComunicacao.cco_tipo from tbCfgComunicacaoBal with (nolock) 
                             inner join tbFilaComunicacao on tbFilaComunicacao.CCO_CODIGO = tbCfgComunicacaoBal.CCO_CODIGO
                             inner join tbCfgComunicacao  on tbCfgComunicacao.CCO_CODIGO = tbCfgComunicacaoBal.CCO_CODIGO
-                            where bal_codigo = " + numeroBalanca + @"   and  tbCfgComunicacao.cco_tipo <> " + (int)(Enums.TipoConfiguracaoComunicacaoEnum.ApagarComunicacaoBalanca) + @" order by tbCfgComunicacao.cco_codigo desc ";
+                            where bal_codigo = " + numeroBalanca + @"   and  tbCfgComunicacao.cco_tipo <> " + (int)(TipoConfiguracaoComunicacaoEnum.ApagarComunicacaoBalanca) + @" order by tbCfgComunicacao.cco_codigo desc ";
                 }
 
-                private static string MontaParametrosTipo(params Enums.TipoConfiguracaoComunicacaoEnum[] tipos)
+                private static string MontaParametrosTipo(params TipoConfiguracaoComunicacaoEnum[] tipos)
                 {
                     string param = String.Empty;
                     for (int i = 0; i < tipos.Length; i++)
@@ -1006,14 +1007,14 @@ order by 2 ";
                     {
                         return
                             @"  update tbTransacoesBalanca " +
-                            @"  set trb_tag_situacao =  " + Utils.Enumerador.RecuperaTraducaoTagAttribute(Enums.SituacaoTransacaoBalancaEnum.Vencida) +
+                            @"  set trb_tag_situacao =  " + Enumerador.RecuperaTraducaoTagAttribute(SituacaoTransacaoBalancaEnum.Vencida) +
                             @" ,  TRB_DATA_ULTIMA_EXPORTACAO = null " +
                             @"  where trb_sequencial " +
                             @"  in " +
                             @"  ( " +
                             @"   select trb_sequencial " +
                             @"    from dbo.vw_InternacionalizacaoTransacoesBalanca " +
-                            @"   where trb_tag_situacao = " + Utils.Enumerador.RecuperaTraducaoTagAttribute(Enums.SituacaoTransacaoBalancaEnum.Embalada) +
+                            @"   where trb_tag_situacao = " + Enumerador.RecuperaTraducaoTagAttribute(SituacaoTransacaoBalancaEnum.Embalada) +
                             @"  and horas_para_vencer <=0 " +
                             @" ) ";
                     }
@@ -1026,7 +1027,7 @@ order by 2 ";
                         return
                             @"select * " +
                             @"from vw_InternacionalizacaoTransacoesBalanca  " +
-                            @"where trb_tag_situacao = " + Utils.Enumerador.RecuperaTraducaoTagAttribute(Enums.SituacaoTransacaoBalancaEnum.Vencida) + @"  and trb_email_supervisor_enviado = 0   " +
+                            @"where trb_tag_situacao = " + Enumerador.RecuperaTraducaoTagAttribute(SituacaoTransacaoBalancaEnum.Vencida) + @"  and trb_email_supervisor_enviado = 0   " +
                             @"order by trb_data_validade ";
                     }
                 }
@@ -1038,7 +1039,7 @@ order by 2 ";
                         return
                             @"Update tbTransacoesBalanca " +
                             @"set trb_email_supervisor_enviado = 1 " +
-                            @"where trb_tag_situacao = " + Utils.Enumerador.RecuperaTraducaoTagAttribute(Enums.SituacaoTransacaoBalancaEnum.Vencida) + @"  and trb_email_supervisor_enviado = 0";
+                            @"where trb_tag_situacao = " + Enumerador.RecuperaTraducaoTagAttribute(SituacaoTransacaoBalancaEnum.Vencida) + @"  and trb_email_supervisor_enviado = 0";
                     }
                 }
 
@@ -1048,7 +1049,7 @@ order by 2 ";
                     {
                         return
                             @"declare @timeout int set @timeout = (select cfg_timeout_aviso_vencimento from tbConfiguracao)" +
-                            @"select * from vw_InternacionalizacaoTransacoesBalanca where trb_tag_situacao = " + Utils.Enumerador.RecuperaTraducaoTagAttribute(Enums.SituacaoTransacaoBalancaEnum.Embalada) + " and horas_para_vencer <  " +
+                            @"select * from vw_InternacionalizacaoTransacoesBalanca where trb_tag_situacao = " + Enumerador.RecuperaTraducaoTagAttribute(SituacaoTransacaoBalancaEnum.Embalada) + " and horas_para_vencer <  " +
                             @"  @timeout " +
                             @"order by trb_data_validade ";
                     }
@@ -1071,7 +1072,7 @@ order by 2 ";
                         return
                             @"select * from tbTransacoesBalanca " +
                             @" where TRB_DATA_ULTIMA_EXPORTACAO is null and TRB_DATA_VALIDADE is not null and  trb_tag_situacao <> " +
-                            Utils.Enumerador.RecuperaTraducaoTagAttribute(Enums.SituacaoTransacaoBalancaEnum.Comercializada) + @" order by TRB_SEQUENCIA_BAL ";
+                            Enumerador.RecuperaTraducaoTagAttribute(SituacaoTransacaoBalancaEnum.Comercializada) + @" order by TRB_SEQUENCIA_BAL ";
                     }
                 }
 
@@ -1082,8 +1083,8 @@ order by 2 ";
                         return
                             @"select * from tbTransacoesBalanca " +
                             @" where TRB_DATA_ULTIMA_EXPORTACAO is null and TRB_DATA_VALIDADE is not null and  trb_tag_situacao <> " +
-                            Utils.Enumerador.RecuperaTraducaoTagAttribute(Enums.SituacaoTransacaoBalancaEnum.Embalada) + @" and  trb_tag_situacao <> "
-                            + Utils.Enumerador.RecuperaTraducaoTagAttribute(Enums.SituacaoTransacaoBalancaEnum.Comercializada) + @" order by TRB_SEQUENCIA_BAL ";
+                            Enumerador.RecuperaTraducaoTagAttribute(SituacaoTransacaoBalancaEnum.Embalada) + @" and  trb_tag_situacao <> "
+                            + Enumerador.RecuperaTraducaoTagAttribute(SituacaoTransacaoBalancaEnum.Comercializada) + @" order by TRB_SEQUENCIA_BAL ";
                     }
                 }
 
@@ -3976,7 +3977,7 @@ order by 2 ";
                 #region Comandos SQL
                 public struct COMANDOS
                 {
-                    public static string Query_marca_comanda_como_exportada = @"update tbComanda set COM_DATA_EXPORTACAO = getDate(), COM_STATUS = " + (int)Enums.StatusComanda.Exportada + @" where COM_NUM_COMANDA_BAL = {0} and COM_STATUS = " + (int)Enums.StatusComanda.Fechada;
+                    public static string Query_marca_comanda_como_exportada = @"update tbComanda set COM_DATA_EXPORTACAO = getDate(), COM_STATUS = " + (int)EnumStatusComanda.Exportada + @" where COM_NUM_COMANDA_BAL = {0} and COM_STATUS = " + (int)EnumStatusComanda.Fechada;
 
                     public static string Query_verifica_comanda_balanca = @" 
                            select top 1 * from tbComanda
@@ -3985,7 +3986,7 @@ order by 2 ";
 
                     public static string Query_consulta_comanda_balanca = @" declare @numero int;
                            select top 1 @numero = COM_NUM_COMANDA_BAL from tbComanda
-                           where BAL_CODIGO = {0} and COM_STATUS = "+ (int)Enums.StatusComanda.Aberta +@";
+                           where BAL_CODIGO = {0} and COM_STATUS = "+ (int)EnumStatusComanda.Aberta +@";
                            select @numero
                          ";
 

@@ -16,6 +16,8 @@ namespace Alnolor.MGV6.Comuns
         ReplicacaoDeLojaPrincipal = 3,
 
         [TraducaoTag(119150)] //Envio de Transações para Loja Global
-        EnvioTransacoesLojaGlobal = 4
+        EnvioTransacoesLojaGlobal = 4,
+
+        DadosGerenciadorWeb
     }
 }

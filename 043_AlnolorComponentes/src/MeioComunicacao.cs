@@ -1,7 +1,7 @@
 namespace Alnolor.Componentes;
 
 /// <summary>
-/// EthernetClient is 0, so it is the default. The values run from 0 to 21; SOCKET and GERENCIADOR_REDE are aliases.
+/// EthernetClient is 0, so it is the default. The values run from 0 to 19; SOCKET, GERENCIADOR_REDE, BIDIRECIONAL and REMOTO are aliases.
 /// </summary>
 public enum MeioComunicacao
 {
@@ -20,8 +20,6 @@ public enum MeioComunicacao
     UDPClient,
     RS485,
     GerenciadorRede,
-    BIDIRECIONAL,
-    REMOTO,
     SOCKET_FTP_ACLAS,
     WindowsSocket,
     WindowsSocketBalanca,
@@ -30,5 +28,9 @@ public enum MeioComunicacao
     // Names the MGV7 scale factory uses: a direct socket is the Ethernet link, the network manager
     // link is EthernetRede.
     SOCKET = Ethernet,
-    GERENCIADOR_REDE = EthernetRede
+    GERENCIADOR_REDE = EthernetRede,
+    // The file-transfer scales: the factory sets BIDIRECIONAL (FTP) and REMOTO (MTA), the driver
+    // asks their state by file and closes their link as TCPClient/UDPClient.
+    BIDIRECIONAL = TCPClient,
+    REMOTO = UDPClient
 }

@@ -23,9 +23,9 @@ namespace Alnolor.MGV6.Comuns.Atributos
         {
             FieldInfo fieldInfo = valor.GetType().GetField(valor.ToString());
 
-            if (fieldInfo.IsDefined(typeof(OpcaoTransmissaoAttribute), false))
+            if (fieldInfo.IsDefined(typeof(Alnolor.MGV7.Comuns.Atributos.OpcaoTransmissaoAttribute), false))
             {
-                var attribute = ((OpcaoTransmissaoAttribute)fieldInfo.GetCustomAttributes(typeof(OpcaoTransmissaoAttribute), false).FirstOrDefault());
+                var attribute = ((Alnolor.MGV7.Comuns.Atributos.OpcaoTransmissaoAttribute)fieldInfo.GetCustomAttributes(typeof(Alnolor.MGV7.Comuns.Atributos.OpcaoTransmissaoAttribute), false).FirstOrDefault());
                 return attribute.EhOpcaoTransmissao;
             }
 
@@ -36,7 +36,7 @@ namespace Alnolor.MGV6.Comuns.Atributos
         public static bool RecuperaOperadorAttribute(Enum valor)
         {
             System.Reflection.FieldInfo fieldInfo = valor.GetType().GetField(valor.ToString());
-            var attributes = (OperadorAttribute[])fieldInfo.GetCustomAttributes(typeof(OperadorAttribute), false);
+            var attributes = (Alnolor.MGV7.Comuns.Atributos.OperadorAttribute[])fieldInfo.GetCustomAttributes(typeof(Alnolor.MGV7.Comuns.Atributos.OperadorAttribute), false);
 
             return attributes[0].AceitaOperacaoComOperador;
         }
@@ -60,7 +60,7 @@ namespace Alnolor.MGV6.Comuns.Atributos
         public static IEnumerable<int> RecuperaCodigosTipoBalancaAtrribute()
         {
             var type = typeof(TipoBalancaEnum);
-            var fields= type.GetFields().Where(f => Attribute.IsDefined(f, typeof(AcumuladoAttribute)) && ((AcumuladoAttribute)Attribute.GetCustomAttribute(f, typeof(AcumuladoAttribute))).UtilizaAcumulados);
+            var fields= type.GetFields().Where(f => Attribute.IsDefined(f, typeof(Alnolor.MGV7.Comuns.Atributos.AcumuladoAttribute)) && ((Alnolor.MGV7.Comuns.Atributos.AcumuladoAttribute)Attribute.GetCustomAttribute(f, typeof(Alnolor.MGV7.Comuns.Atributos.AcumuladoAttribute))).UtilizaAcumulados);
             var valuesEnum = fields.ToList().Select(p => (int)(TipoBalancaEnum)p.GetValue(p)).ToList();
             return valuesEnum;
         }
@@ -90,7 +90,7 @@ namespace Alnolor.MGV6.Comuns.Atributos
         public static bool PossuiAtributoIsentoDeCriptografia(Enum valor)
         {
             System.Reflection.FieldInfo fieldInfo = valor.GetType().GetField(valor.ToString());
-            var attributes = (IsentoCriptografiaAttribute[])fieldInfo.GetCustomAttributes(typeof(IsentoCriptografiaAttribute), false);
+            var attributes = (Alnolor.MGV7.Comuns.Atributos.IsentoCriptografiaAttribute[])fieldInfo.GetCustomAttributes(typeof(Alnolor.MGV7.Comuns.Atributos.IsentoCriptografiaAttribute), false);
 
             if (attributes.Length > 0)
                 return attributes[0].IsentoCriptografia;

@@ -1,6 +1,5 @@
 using System;
 using Alnolor.Componentes.Atributos;
-using Alnolor.Componentes.PRIRALIX.Atributos;
 using Alnolor.MGV6.Comuns.Atributos;
 
 namespace Alnolor.MGV6.Comuns.Enums
@@ -16,27 +15,27 @@ namespace Alnolor.MGV6.Comuns.Enums
         /// Som, and only videoConsumidor is Video.
         /// </summary>
         [TipoMidia(TipoMidiaAttribute.CategoriaMidiaEnum.Imagem)]
-        [TraducaoTag((UInt32)TraducaoGeralEnum.imagemItemColorida)]
+        [TraducaoTag((int)TraducaoGeralEnum.imagemItemColorida)]
         imagemItemColorida,
 
         [TipoMidia(TipoMidiaAttribute.CategoriaMidiaEnum.Imagem)]
-        [TraducaoTag((UInt32)TraducaoGeralEnum.imagemPromocional)]
+        [TraducaoTag((int)TraducaoGeralEnum.imagemPromocional)]
         imagemPromocional,
 
         [TipoMidia(TipoMidiaAttribute.CategoriaMidiaEnum.Imagem)]
-        [TraducaoTag((UInt32)TraducaoGeralEnum.imagemTecladoColorida)]
+        [TraducaoTag((int)TraducaoGeralEnum.imagemTecladoColorida)]
         imagemTecladoColorida,
 
         [TipoMidia(TipoMidiaAttribute.CategoriaMidiaEnum.Imagem)]
-        [TraducaoTag((UInt32)TraducaoGeralEnum.imagemImpressaoCabecalho)]
+        [TraducaoTag((int)TraducaoGeralEnum.imagemImpressaoCabecalho)]
         imagemImpressaoCabecalho,
 
         [TipoMidia(TipoMidiaAttribute.CategoriaMidiaEnum.Imagem)]
-        [TraducaoTag((UInt32)TraducaoGeralEnum.imagemImpressaoRodape)]
+        [TraducaoTag((int)TraducaoGeralEnum.imagemImpressaoRodape)]
         imagemImpressaoRodape,
 
         [TipoMidia(TipoMidiaAttribute.CategoriaMidiaEnum.Imagem)]
-        [TraducaoTag((UInt32)TraducaoGeralEnum.imagemImpressaoItem)]
+        [TraducaoTag((int)TraducaoGeralEnum.imagemImpressaoItem)]
         imagemImpressaoItem,
 
         /// <summary>
@@ -44,15 +43,15 @@ namespace Alnolor.MGV6.Comuns.Enums
         /// differ (6 and 7 here, 1 and 2 there).
         /// </summary>
         [TipoMidia(TipoMidiaAttribute.CategoriaMidiaEnum.Som)]
-        [TraducaoTag((UInt32)TraducaoGeralEnum.somItemA)]
+        [TraducaoTag((int)TraducaoGeralEnum.somItemA)]
         somItemA,
 
         [TipoMidia(TipoMidiaAttribute.CategoriaMidiaEnum.Som)]
-        [TraducaoTag((UInt32)TraducaoGeralEnum.somItemB)]
+        [TraducaoTag((int)TraducaoGeralEnum.somItemB)]
         somItemB,
 
         [TipoMidia(TipoMidiaAttribute.CategoriaMidiaEnum.Video)]
-        [TraducaoTag((UInt32)TraducaoGeralEnum.videoConsumidor)]
+        [TraducaoTag((int)TraducaoGeralEnum.videoConsumidor)]
         videoConsumidor,
 
         /// <summary>
@@ -60,22 +59,22 @@ namespace Alnolor.MGV6.Comuns.Enums
         /// category comes from the attribute, not the position.
         /// </summary>
         [TipoMidia(TipoMidiaAttribute.CategoriaMidiaEnum.Imagem)]
-        [TraducaoTag((UInt32)TraducaoGeralEnum.imagemConsumidor)]
+        [TraducaoTag((int)TraducaoGeralEnum.imagemConsumidor)]
         imagemConsumidor,
 
         [TipoMidia(TipoMidiaAttribute.CategoriaMidiaEnum.Imagem)]
-        [TraducaoTag((UInt32)TraducaoGeralEnum.imagemPromocionalAA)]
+        [TraducaoTag((int)TraducaoGeralEnum.imagemPromocionalAA)]
         imagemPromocionalAA,
 
         [TipoMidia(TipoMidiaAttribute.CategoriaMidiaEnum.Imagem)]
-        [TraducaoTag((UInt32)TraducaoGeralEnum.imagemCrossSelling)]
+        [TraducaoTag((int)TraducaoGeralEnum.imagemCrossSelling)]
         imagemCrossSelling,
 
         /// <summary>
         /// The trailing comma is allowed in C# and does not add a member.
         /// </summary>
         [TipoMidia(TipoMidiaAttribute.CategoriaMidiaEnum.Imagem)]
-        [TraducaoTag((UInt32)TraducaoGeralEnum.imagemBotaoIniciarOperacaoAA)]
+        [TraducaoTag((int)TraducaoGeralEnum.imagemBotaoIniciarOperacaoAA)]
         imagemBotaoIniciarOperacaoAA,
     }
 }

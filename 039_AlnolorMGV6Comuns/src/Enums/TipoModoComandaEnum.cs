@@ -1,7 +1,6 @@
 using System;
 using System.ComponentModel;
 using Alnolor.Componentes.Atributos;
-using Alnolor.Componentes.PRIRALIX.Atributos;
 
 namespace Alnolor.MGV6.Comuns.Enums
 {
@@ -12,13 +11,13 @@ namespace Alnolor.MGV6.Comuns.Enums
     [DefaultValue(TipoModoComandaEnum.Desligado)]
     public enum TipoModoComandaEnum
     {
-        [TraducaoTag((UInt32)TraducaoGeralEnum.Desligado)]
+        [TraducaoTag((int)TraducaoGeralEnum.Desligado)]
         [Description("DesligadoXX")]
         Desligado,
-        [TraducaoTag((UInt32)TraducaoGeralEnum.LigadoSemBarcode)]
+        [TraducaoTag((int)TraducaoGeralEnum.LigadoSemBarcode)]
         [Description("Ligado, sem impressão do código de barrasXX")]
         LigadoSemBarcode,
-        [TraducaoTag((UInt32)TraducaoGeralEnum.LigadoComBarcode)]
+        [TraducaoTag((int)TraducaoGeralEnum.LigadoComBarcode)]
         [Description("Ligado, com impressão do código de barrasXX")]
         LigadoComBarcode = 3
     }

@@ -1,7 +1,6 @@
 using System;
 using System.ComponentModel;
 using Alnolor.Componentes.Atributos;
-using Alnolor.Componentes.PRIRALIX.Atributos;
 
 namespace Alnolor.MGV6.Comuns.Enums
 {
@@ -10,10 +9,10 @@ namespace Alnolor.MGV6.Comuns.Enums
     /// </summary>
     public enum TipoPosicaLinhaCampoEtiqEnum
     {
-        [TraducaoTag((UInt32)TraducaoTelaPadraoEnum.TipoPosicaLinhaCampoEtiqEnum_Horizontal)]
+        [TraducaoTag((int)TraducaoTelaPadraoEnum.TipoPosicaLinhaCampoEtiqEnum_Horizontal)]
         [Description("Horizontal")]
         Horizontal = 1,
-        [TraducaoTag((UInt32)TraducaoTelaPadraoEnum.TipoPosicaLinhaCampoEtiqEnum_Vertical)]
+        [TraducaoTag((int)TraducaoTelaPadraoEnum.TipoPosicaLinhaCampoEtiqEnum_Vertical)]
         [Description("Vertical")]
         Vertical = 2,
     }

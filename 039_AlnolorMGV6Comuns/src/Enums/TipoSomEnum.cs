@@ -1,7 +1,6 @@
 using System;
 using System.ComponentModel;
 using Alnolor.Componentes.Atributos;
-using Alnolor.Componentes.PRIRALIX.Atributos;
 
 namespace Alnolor.MGV6.Comuns.Enums
 {
@@ -12,23 +11,23 @@ namespace Alnolor.MGV6.Comuns.Enums
     [DefaultValue(TipoSomEnum.SomItemA)]
     public enum TipoSomEnum
     {
-        [TraducaoTag((UInt32)TraducaoGeralEnum.SomItemA)]
+        [TraducaoTag((int)TraducaoGeralEnum.SomItemA)]
         [Description("Som Item AXX")]
         SomItemA = 1,
-        [TraducaoTag((UInt32)TraducaoGeralEnum.SomItemB)]
+        [TraducaoTag((int)TraducaoGeralEnum.SomItemB)]
         [Description("Som Item BXX")]
         SomItemB,
         /// <summary>
         /// The three ambient sounds are consecutive (3, 4, 5); inserting a member before them
         /// shifts their numbers.
         /// </summary>
-        [TraducaoTag((UInt32)TraducaoGeralEnum.SomAmbienteA)]
+        [TraducaoTag((int)TraducaoGeralEnum.SomAmbienteA)]
         [Description("Som Ambiente / Promocional AXX")]
         SomAmbienteA,
-        [TraducaoTag((UInt32)TraducaoGeralEnum.SomAmbienteB)]
+        [TraducaoTag((int)TraducaoGeralEnum.SomAmbienteB)]
         [Description("Som Ambiente / Promocional BXX")]
         SomAmbienteB,
-        [TraducaoTag((UInt32)TraducaoGeralEnum.SomAmbienteC)]
+        [TraducaoTag((int)TraducaoGeralEnum.SomAmbienteC)]
         [Description("Som Ambiente / Promocional CXX")]
         SomAmbienteC,
     }

@@ -1,6 +1,5 @@
 using System;
 using Alnolor.Componentes.Atributos;
-using Alnolor.Componentes.PRIRALIX.Atributos;
 
 namespace Alnolor.MGV6.Comuns.Enums
 {
@@ -9,17 +8,17 @@ namespace Alnolor.MGV6.Comuns.Enums
     /// </summary>
     public enum TipoVendaEnum
     {
-        [TraducaoTag((UInt32)TraducaoGeralEnum.lblTipoVendaPeso)]
+        [TraducaoTag((int)TraducaoGeralEnum.lblTipoVendaPeso)]
         Peso = 0,
-        [TraducaoTag((UInt32)TraducaoGeralEnum.lblTipoVendaUnidade)]
+        [TraducaoTag((int)TraducaoGeralEnum.lblTipoVendaUnidade)]
         Unidade = 1,
-        [TraducaoTag((UInt32)TraducaoGeralEnum.lblTipoVendaEAN13PorPeso)]
+        [TraducaoTag((int)TraducaoGeralEnum.lblTipoVendaEAN13PorPeso)]
         EAN13PorPeso = 2,
-        [TraducaoTag((UInt32)TraducaoGeralEnum.lblTipoVendaGlaciado)]
+        [TraducaoTag((int)TraducaoGeralEnum.lblTipoVendaGlaciado)]
         Glaciado = 3,
-        [TraducaoTag((UInt32)TraducaoGeralEnum.lblTipoVendaDrenado)]
+        [TraducaoTag((int)TraducaoGeralEnum.lblTipoVendaDrenado)]
         Drenado = 4,
-        [TraducaoTag((UInt32)TraducaoGeralEnum.lblTipoVendaEAN13PorUnidade)]
+        [TraducaoTag((int)TraducaoGeralEnum.lblTipoVendaEAN13PorUnidade)]
         EAN13PorUnidade = 5,
         /// <summary>
         /// These two have no translation tag, so any lookup by tag finds nothing for them.

@@ -155,9 +155,9 @@ namespace Alnolor.MGV6.Comuns.TOs
         
         private IEnumerable<AbstractTO> ObtemTiposDeDados()
         {
-            foreach (var item in Enum.GetValues(typeof(Alnolor.MGV6.Comuns.Enums.TipoDadoEnum)))
+            foreach (var item in Enum.GetValues(typeof(Alnolor.MGV7.Comuns.Enums.TipoDadoEnum)))
             {
-                var tipoDadoEnum = (Alnolor.MGV6.Comuns.Enums.TipoDadoEnum)item;
+                var tipoDadoEnum = (Alnolor.MGV7.Comuns.Enums.TipoDadoEnum)item;
 
                 var tipoDeDado = new TipoDadoTO()
                 {
@@ -336,7 +336,7 @@ namespace Alnolor.MGV6.Comuns.TOs
         /// Each stored Codigo must parse as an integer and is compared with the enum's numeric
         /// value.
         /// </summary>
-        public bool VerificaTipo(Alnolor.MGV6.Comuns.Enums.TipoDadoEnum tipo)
+        public bool VerificaTipo(Alnolor.MGV7.Comuns.Enums.TipoDadoEnum tipo)
         {
             bool existeTipo = false;
 
@@ -389,9 +389,9 @@ namespace Alnolor.MGV6.Comuns.TOs
                         // Parts that are not integers or not TipoDadoEnum values are dropped
                         // without error. Repeated codes are added again.
                         if (Int32.TryParse(codigo, out numero) 
-                            && Enum.IsDefined(typeof(Alnolor.MGV6.Comuns.Enums.TipoDadoEnum), numero))
+                            && Enum.IsDefined(typeof(Alnolor.MGV7.Comuns.Enums.TipoDadoEnum), numero))
                         {
-                            var tipo = (Alnolor.MGV6.Comuns.Enums.TipoDadoEnum)numero;
+                            var tipo = (Alnolor.MGV7.Comuns.Enums.TipoDadoEnum)numero;
                             var tipodado = new TipoDadoTO()
                             {
                                 Descricao = TraducaoAlnolor.TraduzTagCache(LeitorAtributo.RecuperaTraducaoTagAttribute(tipo).ToString()),
@@ -410,7 +410,7 @@ namespace Alnolor.MGV6.Comuns.TOs
         /// Faz a recuperação dos campos existentes para ignorar no arquivo texto do item.
         /// </summary>
         /// <returns></returns>
-        public Dictionary<Enums.TipoDadoEnum, bool> RecuperaDicionarioCamposIgnorarItem() 
+        public Dictionary<TipoDadoEnum, bool> RecuperaDicionarioCamposIgnorarItem() 
         {
             // Starts from the defaults, all false, and sets true each listed code. A code outside
             // the defaults becomes a new key. An empty or non-numeric part, such as one left by a
@@ -421,7 +421,7 @@ namespace Alnolor.MGV6.Comuns.TOs
             {
                 string[] codigoslinha = Metodos.NullAsString(this.CamposParaIgnorarNoItem).Split(';');
                 foreach (string codLinha in codigoslinha)
-                    dicSugestao[(Alnolor.MGV6.Comuns.Enums.TipoDadoEnum)Convert.ToInt32(codLinha)] = true;
+                    dicSugestao[(Alnolor.MGV7.Comuns.Enums.TipoDadoEnum)Convert.ToInt32(codLinha)] = true;
             }
             
             return dicSugestao;
@@ -431,13 +431,13 @@ namespace Alnolor.MGV6.Comuns.TOs
         /// </summary>
         /// <param name="dicionario"></param>
         /// <returns></returns>
-        public static string ListaOpcoesIgnorarToString(Dictionary<Enums.TipoDadoEnum, bool> dicionario) 
+        public static string ListaOpcoesIgnorarToString(Dictionary<TipoDadoEnum, bool> dicionario) 
         {
             // Writes only the true entries, in the dictionary's enumeration order. For example,
             // {1:true, 4:false, 5:true} gives "1;5", which RecuperaDicionarioCamposIgnorarItem
             // reads back.
             List<string> lsParams = new List<string>();
-            foreach (KeyValuePair<Enums.TipoDadoEnum, bool> registro in dicionario)
+            foreach (KeyValuePair<TipoDadoEnum, bool> registro in dicionario)
                 if (registro.Value)
                 {
                     lsParams.Add(((int)registro.Key).ToString());
@@ -449,16 +449,16 @@ namespace Alnolor.MGV6.Comuns.TOs
         /// Faz a inicialização dos campos marcados para retirar do arquivo texto.
         /// </summary> 
         /// <returns></returns>
-        public static Dictionary<Enums.TipoDadoEnum, bool> RecuperaListaOpcoesIgnorarArqTextoPadrao()
+        public static Dictionary<TipoDadoEnum, bool> RecuperaListaOpcoesIgnorarArqTextoPadrao()
         {
 
             // Every option starts false. A repeated value here would make Dictionary.Add throw.
             var listaDefault = new int[]{19,20,21,22,23,24,25,1,4,5,6,7,8,9,
       10,11,16,17,30,34,35,36};
 
-            var sugestao = new Dictionary<Enums.TipoDadoEnum, bool>();
+            var sugestao = new Dictionary<TipoDadoEnum, bool>();
             foreach(int campo in listaDefault)
-                sugestao.Add((Enums.TipoDadoEnum)campo, false);
+                sugestao.Add((TipoDadoEnum)campo, false);
 
             return sugestao;
         }

@@ -11,7 +11,7 @@ namespace Alnolor.MGV6.Comuns.TOs
         /// </summary>
         public ImportacaoWsTO()
         {
-            StatusDaImportacao = Enums.EnumStatusImportacao.Iniciada;
+            StatusDaImportacao = EnumStatusImportacao.Iniciada;
         }
 
 
@@ -25,7 +25,7 @@ namespace Alnolor.MGV6.Comuns.TOs
         public DateTime? DataFinal { get; set; }
 
         [IgnoreDataMemberAttribute()]
-        public Enums.EnumStatusImportacao StatusDaImportacao { get; set; }
+        public EnumStatusImportacao StatusDaImportacao { get; set; }
 
         string _descricaoTO;
 

@@ -8,7 +8,7 @@ namespace Alnolor.MGV6.Comuns.TOs
     [Serializable]
     public class InformacoesDMPTO
     {
-        public Alnolor.MGV6.Comuns.Enums.TipoBalancaEnum? TipoBalanca { get; set; }
+        public Alnolor.MGV7.Comuns.Enums.TipoBalancaEnum? TipoBalanca { get; set; }
         public String VersaoBalanca { get; set; }
         public String VersaoIPD { get; set; }
         public String VersaoWifiWeb { get; set; }
@@ -41,7 +41,7 @@ namespace Alnolor.MGV6.Comuns.TOs
         /// Tipo de rede que a balanca deve se comunicar no modo full.
         /// 1 - Rede Serial, 2 - Rede Ethernet, 3 - Rede WiFi.
         /// </summary>
-        public Alnolor.MGV6.Comuns.Enums.EnumTipoRedeBalanca? TipoRede { get; set; }
+        public cloud.zalvivik.MGV.Shared.Enum.EnumTipoRedeBalanca? TipoRede { get; set; }
         public String MacAddressWifi { get; set; }
         public String IP { get; set; }
         public String Mask { get; set; }
@@ -59,7 +59,7 @@ namespace Alnolor.MGV6.Comuns.TOs
         /// Determina o tipo de criptografia da rede wifi.
         /// 1 - Sem senha, 2 - Usa chave wep, 3 - Usa criptografia WPA.
         /// </summary>
-        public Alnolor.MGV6.Comuns.Enums.EnumTipoCriptoWifiBal ? WIFI_WEP_FLAG { get; set; }
+        public cloud.zalvivik.MGV.Shared.Enum.EnumTipoCriptoWifiBal ? WIFI_WEP_FLAG { get; set; }
         public String IP_MIT { get; set; }
         public Int32? IPPorta_MIT { get; set; }
         public DateTime? DataHoraUltimaManutencao { get; set; }

@@ -1,7 +1,7 @@
 using System;
 using System.Collections.Generic;
 using Alnolor.Componentes;
-using Alnolor.Componentes.CheckBanco;
+using static Alnolor.Componentes.CheckBanco;
 using Alnolor.MGV6.Comuns.Utils;
 
 namespace Alnolor.MGV6.Comuns.TOs

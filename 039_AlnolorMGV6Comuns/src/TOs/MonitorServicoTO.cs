@@ -13,9 +13,9 @@ namespace Alnolor.MGV6.Comuns.TOs
 
         public String NomeServico { get; set; }
 
-        public Enums.EnumSituacaoServicoWindows SituacaoServico { get; set; }
+        public EnumSituacaoServicoWindows SituacaoServico { get; set; }
 
-        public Enums.EnumTarefaServico Tarefa { get; set; }
+        public EnumTarefaServico Tarefa { get; set; }
 
         /// <summary>
         /// Described by service name, which is null until it is set.

@@ -20,5 +20,10 @@ namespace Alnolor.MGV6.Comuns.TOs
         public int? Balanca { get; set; }
         public int? Departamento { get; set; }
         public DateTime Data { get; set; }
+
+        public override string DescricaoTO
+        {
+            get { return string.Empty; }
+        }
     }
 }

@@ -7,7 +7,6 @@ namespace Alnolor.MGV7.Comuns.Enums
     {
         FalhaUltimaTransmissao,
         ComunicacaoFinalizada,
-        Sucesso,
         EnviadoComSucesso,
         Erro_Recepcao,
         FalhaNaComunicacao,
@@ -97,8 +96,9 @@ namespace Alnolor.MGV7.Comuns.Enums
         SolicitacaoEnviada,
         SolicitacaoReenviada,
         BalancaEncontrada,
-        // The state the RedeFast sender returns when every frame went through; BalancaPrix reads
-        // that outcome as EnviadoComSucesso.
+        // The states the RedeFast and file-transfer senders return when the load went through;
+        // BalancaPrix reads that outcome as EnviadoComSucesso.
         Processo_Comunicacao_Ok = EnviadoComSucesso,
+        Sucesso = EnviadoComSucesso,
     }
 }
