@@ -16,6 +16,9 @@ namespace Balancas
     /// '0' middle, 'F' last), CRC (4), data. Each frame is answered "SA" + 0x3F + frame (2) + 'S'.
     /// On 'F' the joined load is kept as carga_NNNN.bin in the scale's folder and the load number goes up.
     /// Every frame read is logged in quadros.log.
+    /// Header-7 scales (Header7 set) send "S?" as frame (4, low first), size (4), CRC (4), data, and are
+    /// answered "SA" + 0x3F + frame (4) + 'S'; the last frame is the one whose load header has its
+    /// UltimoFrame flag (data byte 7) set to '1'.
     /// </summary>
     public class Balanca
     {
@@ -27,6 +30,7 @@ namespace Balancas
         public string Pasta;
         public string Chave;
         public bool Binario = true;
+        public bool Header7;
 
         TcpListener _servidor;
         readonly List<byte> _carga = new List<byte>();
@@ -119,6 +123,7 @@ namespace Balancas
 
         byte[] Frame(byte[] d)
         {
+            if (Header7) return Frame7(d);
             if (d.Length < 10) return null;
             int frame = (d[1] << 8) | d[2];
             int tamanho = Math.Min((d[3] << 8) | d[4], d.Length - 10);
@@ -132,6 +137,23 @@ namespace Balancas
                 _carga.Clear();
             }
             return new byte[] { 0x3F, d[1], d[2], (byte)'S' };
+        }
+
+        byte[] Frame7(byte[] d)
+        {
+            if (d.Length < 13) return null;
+            uint frame = BitConverter.ToUInt32(d, 1);
+            int tamanho = Math.Min(BitConverter.ToInt32(d, 5), d.Length - 13);
+            var dados = Sub(d, 13, tamanho);
+            if (frame == 1) _carga.Clear();
+            _carga.AddRange(dados);
+            if (dados.Length > 7 && dados[7] == (byte)'1')
+            {
+                NumeroCarga++;
+                File.WriteAllBytes(Path.Combine(Pasta, "carga_" + NumeroCarga.ToString("D4") + ".bin"), _carga.ToArray());
+                _carga.Clear();
+            }
+            return new byte[] { 0x3F, d[1], d[2], d[3], d[4], (byte)'S' };
         }
 
         void Registra(string opcode, byte[] dado)

@@ -14,7 +14,8 @@ namespace Balancas
     /// program's file-transfer driver expects: ESTADO.PED is answered with RET_EST.DAT (load number,
     /// version, program version and labels printed, one hex-encoded line each), ACUM.PED with an
     /// empty ACUM.DAT, DADOS.DAT is kept as cargas/carga_NNNN.dat and the load number goes up;
-    /// FinalizaFTP.txt is then removed, which tells the program the batch was taken.
+    /// FinalizaFTP.txt is then removed, which tells the program the batch was taken. The batch is
+    /// taken a second after FinalizaFTP.txt arrives; PROCESSANDO.DAT is left beside the replies.
     /// </summary>
     public class Ftp
     {
@@ -122,7 +123,11 @@ namespace Balancas
                             case "STOR":
                                 Dados(escritor, passivo, s => { using (var f = File.Create(local)) s.CopyTo(f); });
                                 if (Path.GetFileName(local).Equals("FinalizaFTP.txt", StringComparison.OrdinalIgnoreCase))
-                                    Processa(Path.GetDirectoryName(local));
+                                {
+                                    // The scale picks the batch up a moment later, as a real one does.
+                                    string pastaLote = Path.GetDirectoryName(local);
+                                    ThreadPool.QueueUserWorkItem(_ => { Thread.Sleep(1000); Processa(pastaLote); });
+                                }
                                 break;
                             case "QUIT": escritor.WriteLine("221 Fim"); return;
                             default: escritor.WriteLine("502 Comando nao implementado"); break;
@@ -172,6 +177,8 @@ namespace Balancas
                     File.Delete(acumulados);
                     File.WriteAllText(Path.Combine(pasta, "ACUM.DAT"), "");
                 }
+                // The scale flags that its replies are ready (the program's ArquivoSinalizaProcessandoFTP).
+                File.WriteAllText(Path.Combine(pasta, "PROCESSANDO.DAT"), "");
                 File.Delete(Arq("FinalizaFTP.txt"));
             }
         }

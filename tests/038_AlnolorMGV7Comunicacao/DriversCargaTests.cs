@@ -14,35 +14,33 @@ using Xunit;
 namespace Tests
 {
     /// <summary>
-    /// A full item load run by a RedeFast driver (factory-made, socket medium, HC01 key) against
+    /// A full item load run by a scale driver (factory-made, socket medium, HC01 key) against
     /// the scale stand-in started on 127.0.0.1; the load the stand-in keeps is read back.
     /// </summary>
     public class DriversCargaTests : IDisposable
     {
         const string Chave = "1234";
         readonly string _pasta = Path.Combine(Path.GetTempPath(), "cargas038_" + Guid.NewGuid().ToString("N"));
-        readonly Balancas.Balanca _balanca;
-        readonly int _porta;
-
-        public DriversCargaTests()
-        {
-            var l = new TcpListener(IPAddress.Loopback, 0);
-            l.Start();
-            _porta = ((IPEndPoint)l.LocalEndpoint).Port;
-            l.Stop();
-            _balanca = new Balancas.Balanca { Codigo = 1, NumeroCarga = 7, Etiquetas = 12, Pasta = _pasta, Chave = Chave };
-            _balanca.Inicia(IPAddress.Loopback, _porta);
-        }
+        Balancas.Balanca _balanca;
 
         static ItemTO Item(string codigo, string descricao, decimal preco)
         {
             return new ItemTO { Codigo = codigo, Descricao = descricao, Preco = preco, Lote = "", CodEAN = "", CodEspecial = "", TipoVenda = TipoVendaEnum.PorPeso };
         }
 
-        [Fact]
-        public void CargaDeDoisItensChegaNaBalanca()
+        /// <summary>
+        /// A RedeFast (DMP) model sends 2-byte numbered frames, a header-7 model 4-byte ones.
+        /// </summary>
+        [Theory]
+        [InlineData(TipoBalancaEnum.BALANCA_4N, false)]
+        [InlineData(TipoBalancaEnum.BALANCA_CORUJAO, true)]
+        public void CargaDeDoisItensChegaNaBalanca(TipoBalancaEnum modelo, bool header7)
         {
-            var balanca = FabricaBalanca.Instancia.CriaBalanca(1, MeioComunicacaoEnum.SOCKET, "127.0.0.1", _porta, Chave, null, TipoBalancaEnum.BALANCA_4N, false, null, 1);
+            int porta = PortaLivre();
+            _balanca = new Balancas.Balanca { Codigo = 1, NumeroCarga = 7, Etiquetas = 12, Pasta = _pasta, Chave = Chave, Header7 = header7 };
+            _balanca.Inicia(IPAddress.Loopback, porta);
+
+            var balanca = FabricaBalanca.Instancia.CriaBalanca(1, MeioComunicacaoEnum.SOCKET, "127.0.0.1", porta, Chave, null, modelo, false, null, 1);
             balanca.ConfiguracaoComunicacao = new ConfiguracaoComunicacaoTO
             {
                 Tipo = TipoConfiguracaoComunicacaoEnum.EnviaTodosDados,
@@ -72,9 +70,60 @@ namespace Tests
             Assert.Contains("PRESUNTO", carga);
         }
 
+        /// <summary>
+        /// A file-transfer model asks the state by file (ESTADO.PED, RET_EST.DAT) and hands its
+        /// batch over FTP, signalled by FinalizaFTP.txt, which the scale takes.
+        /// </summary>
+        [Fact]
+        public void LoteDaBalancaFtpChegaNaBalanca()
+        {
+            int porta = PortaLivre(), portaFtp = PortaLivre();
+            _balanca = new Balancas.Balanca { Codigo = 1, NumeroCarga = 7, Etiquetas = 12, Pasta = _pasta, Chave = Chave };
+            _balanca.Inicia(IPAddress.Loopback, porta);
+            var ftp = new Balancas.Ftp(_balanca);
+            ftp.Inicia(IPAddress.Loopback, portaFtp);
+            try
+            {
+                var balanca = FabricaBalanca.Instancia.CriaBalanca(1, MeioComunicacaoEnum.SOCKET, "127.0.0.1", porta, Chave, null, TipoBalancaEnum.BALANCA_CORUJAO_TOUCH, false, null, 1);
+                balanca.IpServidorFTP = "127.0.0.1:" + portaFtp;
+                balanca.ConfiguracaoComunicacao = new ConfiguracaoComunicacaoTO
+                {
+                    Tipo = TipoConfiguracaoComunicacaoEnum.EnviaTodosDados,
+                    NumeroTentativas = 1,
+                    ListaOpcoesComunicacao = new Dictionary<TipoDadoEnum, OpcoesComunicacaoEnum> { { TipoDadoEnum.Item, OpcoesComunicacaoEnum.TransmitirItensCompleto } }
+                };
+                var dados = ((BalancaPrixRedeFast)balanca).DadosFast;
+                dados.ParametrosBalanca = new ParametroBalancaTO();
+                dados.ConfiguracaoAplicacao = new ConfiguracaoAplicacaoTO();
+                dados.PoliticaSeguranca = new PoliticaSegurancaTO();
+
+                balanca.IniciaThread(1, false);
+                var relogio = Stopwatch.StartNew();
+                string lote = Path.Combine(_pasta, "cargas", "carga_0008.dat");
+                while (!(balanca.EstadoBalanca == EstadoComunicacaoBalancaEnum.EnviadoComSucesso && File.Exists(lote)) && balanca.EstadoBalanca != EstadoComunicacaoBalancaEnum.FalhaUltimaTransmissao && relogio.Elapsed.TotalSeconds < 30)
+                    Thread.Sleep(100);
+
+                Assert.Equal(EstadoComunicacaoBalancaEnum.EnviadoComSucesso, balanca.EstadoBalanca);
+                Assert.True(File.Exists(lote));
+            }
+            finally
+            {
+                ftp.Para();
+            }
+        }
+
+        static int PortaLivre()
+        {
+            var l = new TcpListener(IPAddress.Loopback, 0);
+            l.Start();
+            int porta = ((IPEndPoint)l.LocalEndpoint).Port;
+            l.Stop();
+            return porta;
+        }
+
         public void Dispose()
         {
-            _balanca.Para();
+            _balanca?.Para();
             try { Directory.Delete(_pasta, true); } catch (IOException) { }
         }
     }
