@@ -8,5 +8,9 @@ namespace Alnolor.MGV6.Comuns.Enums
         /// </summary>
         AutoManager = 0x4d,
         LogMGV6 = 0x4c,
+        // the names 040's message classes use (AutoManagerMessageNegocio, LogAlnolorMessageNegocio); Todos: only a default no caller leaves, value unknown
+        AUTOMANAGER = AutoManager,
+        Msg_Log_Alnolor_Message = LogMGV6,
+        Msg_Exportacao_Todos = 0,
     }
 }

@@ -5,7 +5,7 @@ using System.Data;
 using System.Drawing;
 using System.Text;
 using System.Windows.Forms;
-using TeltaRa;
+using Alnolor.Componentes.Properties;
 
 namespace Alnolor.Componentes.Logger
 {

@@ -1,4 +1,4 @@
-namespace Alnolor.Componentes.Properties {
+﻿namespace Alnolor.Componentes.Properties {
     /// <summary>
     ///   Uma classe de recurso de tipo de alta segurança, para pesquisar cadeias de caracteres localizadas etc.
     /// </summary>
@@ -141,6 +141,27 @@ namespace Alnolor.Componentes.Properties {
         internal static System.Drawing.Bitmap Top {
             get {
                 object obj = ResourceManager.GetObject("Top", resourceCulture);
+                return ((System.Drawing.Bitmap)(obj));
+            }
+        }
+        
+        internal static System.Drawing.Bitmap ImagemNotificacaoLog {
+            get {
+                object obj = ResourceManager.GetObject("ImagemNotificacaoLog", resourceCulture);
+                return ((System.Drawing.Bitmap)(obj));
+            }
+        }
+        
+        internal static System.Drawing.Bitmap lupa_24x24 {
+            get {
+                object obj = ResourceManager.GetObject("lupa_24x24", resourceCulture);
+                return ((System.Drawing.Bitmap)(obj));
+            }
+        }
+        
+        internal static System.Drawing.Bitmap btn_sair_24x17 {
+            get {
+                object obj = ResourceManager.GetObject("btn_sair_24x17", resourceCulture);
                 return ((System.Drawing.Bitmap)(obj));
             }
         }

@@ -1,0 +1,162 @@
+using System;
+using System.Data;
+using System.Data.SqlClient;
+using System.IO;
+using System.Linq;
+using Alnolor.Componentes;
+using Alnolor.MGV7.Comuns.Enums;
+using Alnolor.MGV7.Comuns.TOs;
+using Alnolor.MGV7.Comuns.Utils;
+using Alnolor.MGV7.Negocio.Controller;
+using Alnolor.MGV7.Negocio.Importacao;
+using Alnolor.MGV7.Negocio.Persistencia;
+using Xunit;
+
+namespace Tests
+{
+    /// <summary>
+    /// Business classes of 047 on the store database built by the creation script, on the SQL
+    /// Server stand-in; store 1 is the store database, the head office is the central one.
+    /// </summary>
+    [Collection("047")]
+    public class NegocioTests : IClassFixture<SchemaTests.Bancos>
+    {
+        public NegocioTests(SchemaTests.Bancos bancos)
+        {
+            ControleConexoesBancos.Objeto.StringConexaoMatriz = bancos.Central;
+            ControleConexoesBancos.Objeto.AdicionaConexaoUN(1, bancos.Loja);
+            InformacoesMGV.LojaLogada = new LojaTO { Codigo = "1", StringConexaoSenhaDesmascarada = bancos.Loja };
+            this.bancos = bancos;
+        }
+
+        private readonly SchemaTests.Bancos bancos;
+
+        /// <summary>Empty table shaped like the store table, one row with every column set.</summary>
+        private DataTable TabelaDaLoja(string tabela, Action<DataRow> preenche)
+        {
+            var dados = new DataTable(tabela);
+            new SqlDataAdapter("SELECT * FROM " + tabela, bancos.Loja).FillSchema(dados, SchemaType.Source);
+            DataRow linha = dados.NewRow();
+            foreach (DataColumn coluna in dados.Columns)
+                linha[coluna] = coluna.DataType == typeof(string) ? "" : coluna.DataType == typeof(DateTime) ? (object)DateTime.Now : Convert.ChangeType(0, coluna.DataType);
+            preenche(linha);
+            dados.Rows.Add(linha);
+            return dados;
+        }
+
+        /// <summary>Imports read the security policies (store and head office) and the store's options, which setup writes once.</summary>
+        private void GaranteAConfiguracaoDaLoja()
+        {
+            foreach (string banco in new[] { bancos.Central, bancos.Loja })
+                using (var conexao = new SqlConnection(banco))
+                {
+                    conexao.Open();
+                    new SqlCommand("IF NOT EXISTS (SELECT 1 FROM tbPoliticaSeguranca) INSERT INTO tbPoliticaSeguranca (PSG_TIPO_CRIPTOGRAFIA) VALUES (0)", conexao).ExecuteNonQuery();
+                }
+            using (var conexao = new SqlConnection(bancos.Loja))
+            {
+                conexao.Open();
+                new SqlCommand("IF NOT EXISTS (SELECT 1 FROM tbConfiguracao) INSERT INTO tbConfiguracao (CFG_CODIGO) VALUES (1)", conexao).ExecuteNonQuery();
+                // per data type options (ignore in text file, centralise, file upkeep, register), none set
+                if (Convert.ToInt32(new SqlCommand("SELECT COUNT(*) FROM tbCfgOpcoesIgnorarArqTexto", conexao).ExecuteScalar()) == 0)
+                    new SqlCommand(string.Concat(Enum.GetValues(typeof(TipoDadoEnum)).Cast<int>().Distinct().Select(tipo =>
+                        string.Format("INSERT INTO tbCfgOpcoesIgnorarArqTexto (OIG_CODIGO, CFG_CODIGO, TPD_CODIGO, OIG_IGNORAR) VALUES ({1}, {0}, {1}, 0);", 1, tipo)
+                        + string.Format("IF NOT EXISTS (SELECT 1 FROM tbCfgCentralizacao WHERE TPD_CODIGO = {1}) INSERT INTO tbCfgCentralizacao (CFG_CODIGO, TPD_CODIGO, CFC_VALOR) VALUES ({0}, {1}, 0);", 1, tipo)
+                        + string.Format("IF NOT EXISTS (SELECT 1 FROM tbCfgManutencaoArquivo WHERE TPD_CODIGO = {1}) INSERT INTO tbCfgManutencaoArquivo (CFG_CODIGO, TPD_CODIGO, CMA_VALOR) VALUES ({0}, {1}, 0);", 1, tipo)
+                        + string.Format("IF NOT EXISTS (SELECT 1 FROM tbCfgOpcoesCadastro WHERE TPD_CODIGO = {1}) INSERT INTO tbCfgOpcoesCadastro (CFG_CODIGO, TPD_CODIGO, OCD_MANUAL, OCD_ARQUIVO_TEXTO) VALUES ({0}, {1}, 1, 1);", 1, tipo))), conexao).ExecuteNonQuery();
+            }
+        }
+
+        [Fact]
+        public void Departamento_SalvaEAchaPeloCodigo()
+        {
+            var negocio = new DepartamentoNegocio(1);
+            negocio.AtualizaDados(new DepartamentoTO { Codigo = "42", Descricao = "Frios", Data = DateTime.Now });
+            negocio.NovoRegistro = true;
+            Assert.True(negocio.Salva());
+
+            DepartamentoTO lido = new DepartamentoNegocio(1).SelecionaPorCodigo(42);
+            Assert.Equal("Frios", lido.Descricao);
+        }
+
+        /// <summary>A DEPTO.TXT file (code, 40-column name, active flag) imported through ImportarArquivo lands in the register.</summary>
+        [Fact]
+        public void ImportacaoDepartamentos_GravaOsDepartamentosDoArquivo()
+        {
+            // Windows-style folder (the importer cuts the path at its last backslash); MONO_IOMAP=all maps it here.
+            string pasta = Directory.CreateDirectory(Path.Combine(Path.GetTempPath(), "imp047_" + Guid.NewGuid().ToString("N"), "DEPTO")).FullName;
+            string arquivo = pasta.Substring(0, pasta.Length - 6) + "\\DEPTO/DEPTO.TXT";
+            File.WriteAllText(arquivo, "07" + "ACOUGUE".PadRight(40) + "1\r\n" + "08" + "HORTIFRUTI".PadRight(40) + "0\r\n");
+            GaranteAConfiguracaoDaLoja();
+            var estado = new EstadoImportacaoNegocio(1);
+            estado.MarcaInicioImportacao(1);
+
+            new ImportarArquivo { NumeroUnidadeNegocio = 1 }.RealizaImportacao(EntidadeImportacaoEnum.Departamento, arquivo, 0, estado, false);
+
+            var negocio = new DepartamentoNegocio(1);
+            Assert.Equal("ACOUGUE", negocio.SelecionaPorCodigo(7).Descricao);
+            Assert.Equal("HORTIFRUTI", negocio.SelecionaPorCodigo(8).Descricao);
+        }
+
+        /// <summary>An ITENSMGV line (111 columns) imported through ImportarArquivo lands in the item register.</summary>
+        [Fact]
+        public void ImportacaoItensMGV_GravaOItemDoArquivo()
+        {
+            string pasta = Directory.CreateDirectory(Path.Combine(Path.GetTempPath(), "imp047_" + Guid.NewGuid().ToString("N"), "ITENS")).FullName;
+            string arquivo = pasta.Substring(0, pasta.Length - 6) + "\\ITENS/ITENSMGV.TXT";
+            File.WriteAllText(arquivo, "21" + "0" + "000777" + "001250" + "010" + "QUEIJO PRATO".PadRight(25) + "FATIADO".PadRight(25)
+                + "000000" + "000" + "0000" + "1" + "1" + "0000" + "000000000000" + "00000000000" + "0" + "\r\n");
+            GaranteAConfiguracaoDaLoja();
+            var departamento = new DepartamentoNegocio(1);
+            departamento.AtualizaDados(new DepartamentoTO { Codigo = "21", Descricao = "Frios", Data = DateTime.Now });
+            departamento.NovoRegistro = true;
+            departamento.Salva();
+            var estado = new EstadoImportacaoNegocio(1);
+            estado.MarcaInicioImportacao(1);
+
+            new ImportarArquivo { NumeroUnidadeNegocio = 1 }.RealizaImportacao(EntidadeImportacaoEnum.ItemMGV, arquivo, 0, estado, false);
+
+            ItemTO item = new ItemNegocio(1).SelecionaPorCodigo(777);
+            Assert.Equal("QUEIJO PRATO$#$FATIADO", item.Descricao);
+            Assert.Equal(TipoVendaEnum.Peso, item.TipoVenda);
+            Assert.Equal(10, item.DiasValidade);
+        }
+
+        /// <summary>The department exporter writes the layout the importer reads: two-digit code and the name padded to 40.</summary>
+        [Fact]
+        public void ExportacaoDepartamentos_EscreveOLayoutDoArquivo()
+        {
+            string pasta = Directory.CreateDirectory(Path.Combine(Path.GetTempPath(), "exp047_" + Guid.NewGuid().ToString("N"), "DEPTO")).FullName;
+            GaranteAConfiguracaoDaLoja();
+            var lista = new System.Collections.Generic.List<AbstractTO> { new DepartamentoTO { Codigo = "9", Descricao = "PADARIA" } };
+
+            new DepartamentoNegocio(1).ExportaDepartamento(lista, new ExportaArquivoTO { EntidadeExportacao = EntidadeExportacaoEnum.Departamento, CaminhoArquivo = pasta.Substring(0, pasta.Length - 6) + "\\DEPTO/DEPTO.TXT" }, EnumTipoExportacao.TXT);
+
+            string[] linhas = File.ReadAllLines(Directory.GetFiles(pasta, "*", SearchOption.AllDirectories).Single());
+            Assert.StartsWith("09" + "PADARIA".PadRight(40), linhas.Last());
+        }
+
+        /// <summary>The configuration wizard's data set (departments) is saved in one transaction through every wizard importer.</summary>
+        [Fact]
+        public void WizardDeConfiguracao_ImportaOsDepartamentosDoArquivo()
+        {
+            var dados = new DataSet();
+            dados.Tables.Add(TabelaDaLoja("tbDepartamento", linha => { linha["DPT_CODIGO"] = 57; linha["DPT_NOME"] = "Padaria"; }));
+
+            new WizardController().Importa(dados);
+
+            Assert.Equal("Padaria", new DepartamentoNegocio(1).SelecionaPorCodigo(57).Descricao);
+        }
+
+        /// <summary>With no licence installed for the head office, the validation refuses.</summary>
+        [Fact]
+        public void Licenciamento_SemLicenca_Recusa()
+        {
+            InformacoesMGV.LojaCentral = new LojaTO { Codigo = "-1", StringConexaoSenhaDesmascarada = bancos.Central };
+
+            var retorno = Alnolor.MGV7.Negocio.Lmp.Licenciamento.GetLicenciamento().ValidaLicenca();
+
+            Assert.False(retorno.LicencaValida);
+        }
+    }
+}
