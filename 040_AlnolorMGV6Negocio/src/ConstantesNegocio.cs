@@ -1,5 +1,4 @@
 using System;
-using Alnolor.MGV6.Comuns.Constantes;
 
 namespace Alnolor.MGV6.Negocio
 {
@@ -78,6 +77,10 @@ namespace Alnolor.MGV6.Negocio
         /// </summary>
         public static readonly decimal DECIMAL_MAXIMO_PRECOS_ITEM = 9999.99M;
         public static readonly decimal INTEIRO_MAXIMO_PRECOS_ITEM = 999999M;
+        public ConstantesNegocio()
+        {
+
+        }
 
         #endregion
     }

@@ -3,7 +3,6 @@ using System;
 using System.IO;
 using Alnolor.MGV6.Negocio.Persistencia;
 using Alnolor.MGV6.Comuns.Utils;
-using Alnolor.MGV6.Comuns.Constantes;
 using Alnolor.MGV6.Comuns.TOs;
 
 namespace Alnolor.MGV6.Negocio

@@ -3,8 +3,6 @@ using Alnolor.MGV6.Negocio.Persistencia;
 using Alnolor.MGV6.Comuns.TOs;
 using Alnolor.MGV6.Comuns;
 using Alnolor.MGV6.Comuns.Utils;
-using Alnolor.MGV6.Comunicacao.EntidadesBalanca;
-using Alnolor.MGV6.Negocio.Comunicacao;
 using System.Net.NetworkInformation;
 using System.Net.Sockets;
 

@@ -7,10 +7,8 @@ using Alnolor.Componentes;
 using Alnolor.Componentes.Logger;
 using Alnolor.MGV6.Comuns;
 using Alnolor.MGV6.Comuns.Enums;
-using Alnolor.MGV6.Comuns.Extensoes;
 using Alnolor.MGV6.Comuns.TOs;
 using Alnolor.MGV6.Comuns.Utils;
-using Alnolor.MGV6.Negocio.GerenciadorWeb.Estrutura;
 using Alnolor.MGV6.Negocio.Persistencia;
 using static Alnolor.Componentes.Metodos;
 

@@ -8,7 +8,6 @@ using Alnolor.MGV6.Comuns.Exceptions;
 using Alnolor.MGV6.Comuns.TOs;
 using Alnolor.MGV6.Comuns.Utils;
 using Alnolor.MGV6.Negocio.Persistencia;
-using Alnolor.MGV6.Negocio.Seguranca;
 
 namespace Alnolor.MGV6.Negocio.Importacao
 {
@@ -389,7 +388,7 @@ namespace Alnolor.MGV6.Negocio.Importacao
                     {
                         dicCodigosDuplicadosProcessados.Add(balancaTO.Codigo, 0);
 
-                        LogErroImportacao.InformacoesLog infoLog = new LogErroImportacao.InformacoesLog();
+                        InformacoesLog infoLog = new InformacoesLog();
                         infoLog.Codigo = balancaTO.Codigo;
                         infoLog.TagOuMensagem = "60505";
                         infoLog.InfoAuxiliar = new String[] { balancaTO.Codigo };
@@ -482,7 +481,7 @@ namespace Alnolor.MGV6.Negocio.Importacao
             {
                 if (!DicCartaoSom.ContainsKey(balancaTO.CodCartaoSom.ToString()))
                 {
-                    LogErroImportacao.InformacoesLog infoLog = new LogErroImportacao.InformacoesLog();
+                    InformacoesLog infoLog = new InformacoesLog();
                     infoLog.Codigo = balancaTO.Codigo;
                     infoLog.TagOuMensagem = "60553";
                     infoLog.InfoAuxiliar = new String[] { balancaTO.Codigo, balancaTO.CodCartaoSom.ToString() };
@@ -504,7 +503,7 @@ namespace Alnolor.MGV6.Negocio.Importacao
             {
                 if (!DicMsgPublicitaria.ContainsKey(balancaTO.CodMsgPublicitaria.ToString()))
                 {
-                    LogErroImportacao.InformacoesLog infoLog = new LogErroImportacao.InformacoesLog();
+                    InformacoesLog infoLog = new InformacoesLog();
                     infoLog.Codigo = balancaTO.Codigo;
                     infoLog.TagOuMensagem = "60551";
                     infoLog.InfoAuxiliar = new String[] { balancaTO.Codigo, balancaTO.CodMsgPublicitaria.ToString() };
@@ -525,7 +524,7 @@ namespace Alnolor.MGV6.Negocio.Importacao
             {
                 if (!DicTeclado.ContainsKey(balancaTO.CodTeclado.ToString()))
                 {
-                    LogErroImportacao.InformacoesLog infoLog = new LogErroImportacao.InformacoesLog();
+                    InformacoesLog infoLog = new InformacoesLog();
                     infoLog.Codigo = balancaTO.Codigo;
                     infoLog.TagOuMensagem = "60552";
                     infoLog.InfoAuxiliar = new String[] { balancaTO.Codigo, balancaTO.CodTeclado.ToString() };
@@ -564,7 +563,7 @@ namespace Alnolor.MGV6.Negocio.Importacao
                     }
                     else if (imagemTO.Posicionamento == PosicionamentoImagemEnum.Cabecalho)
                     {
-                        LogErroImportacao.InformacoesLog infoLog = new LogErroImportacao.InformacoesLog();
+                        InformacoesLog infoLog = new InformacoesLog();
                         infoLog.Codigo = balancaTO.Codigo;
                         infoLog.TagOuMensagem = "60550";
                         infoLog.InfoAuxiliar = new String[] { balancaTO.Codigo, balancaTO.CodImagemRodape.ToString() };
@@ -639,7 +638,7 @@ namespace Alnolor.MGV6.Negocio.Importacao
                     }
                     else if (imagemTO.Posicionamento == PosicionamentoImagemEnum.Rodape)
                     {
-                        LogErroImportacao.InformacoesLog infoLog = new LogErroImportacao.InformacoesLog();
+                        InformacoesLog infoLog = new InformacoesLog();
                         infoLog.Codigo = balancaTO.Codigo;
                         infoLog.TagOuMensagem = "60549";
                         infoLog.InfoAuxiliar = new String[] { balancaTO.Codigo, balancaTO.CodImagemCabecalho.ToString() };
@@ -695,7 +694,7 @@ namespace Alnolor.MGV6.Negocio.Importacao
                 Int32 codBalancaComMesmoIP = Balanca.SelecionaPorEnderecoIP(balancaTO.EnderecoIP);
                 if (codBalancaComMesmoIP != -1 && codBalancaComMesmoIP != Convert.ToInt32(balancaTO.Codigo))
                 {
-                    LogErroImportacao.InformacoesLog infoLog = new LogErroImportacao.InformacoesLog();
+                    InformacoesLog infoLog = new InformacoesLog();
                     infoLog.Codigo = balancaTO.Codigo;
                     infoLog.TagOuMensagem = "60522";
                     infoLog.InfoAuxiliar = new String[] { balancaTO.Codigo, balancaTO.EnderecoIP };
@@ -716,7 +715,7 @@ namespace Alnolor.MGV6.Negocio.Importacao
             {
                 if (!DicTextoGenerico.ContainsKey(balancaTO.CodTexto.ToString()))
                 {
-                    LogErroImportacao.InformacoesLog infoLog = new LogErroImportacao.InformacoesLog();
+                    InformacoesLog infoLog = new InformacoesLog();
                     infoLog.Codigo = balancaTO.Codigo;
                     infoLog.TagOuMensagem = "60547";
                     infoLog.InfoAuxiliar = new String[] { balancaTO.Codigo, balancaTO.CodTexto.ToString() };
@@ -747,7 +746,7 @@ namespace Alnolor.MGV6.Negocio.Importacao
             // A null label code also lands here, and it is logged with an empty label value.
             if (etiquetaSelecionada == null)
             {
-                LogErroImportacao.InformacoesLog infoLog = new LogErroImportacao.InformacoesLog();
+                InformacoesLog infoLog = new InformacoesLog();
                 infoLog.Codigo = balancaTO.Codigo;
                 infoLog.TagOuMensagem = "60520";
                 infoLog.InfoAuxiliar = new String[] { balancaTO.Codigo, balancaTO.CodEtiquetLoja.ToString() };
@@ -761,7 +760,7 @@ namespace Alnolor.MGV6.Negocio.Importacao
                 {
                     LogErro.GravaLogErro("60554", new String[] { balancaTO.Codigo, balancaTO.CodEtiquetLoja.ToString() });
 
-                    LogErroImportacao.InformacoesLog infoLog = new LogErroImportacao.InformacoesLog();
+                    InformacoesLog infoLog = new InformacoesLog();
                     infoLog.Codigo = balancaTO.Codigo;
                     infoLog.TagOuMensagem = "60554";
                     infoLog.InfoAuxiliar = new String[] { balancaTO.Codigo, balancaTO.CodEtiquetLoja.ToString() };
@@ -778,7 +777,7 @@ namespace Alnolor.MGV6.Negocio.Importacao
 
                     if (!compativel)
                     {
-                        LogErroImportacao.InformacoesLog infoLog = new LogErroImportacao.InformacoesLog();
+                        InformacoesLog infoLog = new InformacoesLog();
                         infoLog.Codigo = balancaTO.Codigo;
                         infoLog.TagOuMensagem = "60521";
                         infoLog.InfoAuxiliar = new String[] { balancaTO.Codigo, etiquetaLoja.CodigoEtiqueta.ToString() };
@@ -863,7 +862,7 @@ namespace Alnolor.MGV6.Negocio.Importacao
 
             if (parametroBalanca == null)
             {
-                LogErroImportacao.InformacoesLog infoLog = new LogErroImportacao.InformacoesLog();
+                InformacoesLog infoLog = new InformacoesLog();
                 infoLog.Codigo = balancaTO.Codigo;
                 infoLog.TagOuMensagem = "60516";
                 infoLog.InfoAuxiliar = new String[] { balancaTO.Codigo, balancaTO.CodParametro.ToString() };
@@ -887,7 +886,7 @@ namespace Alnolor.MGV6.Negocio.Importacao
 
             if (meioComunicacao == null)
             {
-                LogErroImportacao.InformacoesLog infoLog = new LogErroImportacao.InformacoesLog();
+                InformacoesLog infoLog = new InformacoesLog();
                 infoLog.Codigo = balancaTO.Codigo;
                 infoLog.TagOuMensagem = "60514";
                 infoLog.InfoAuxiliar = new String[] { balancaTO.Codigo, balancaTO.MeioComunicacao.ToString() };
@@ -901,7 +900,7 @@ namespace Alnolor.MGV6.Negocio.Importacao
                 if (!compativel)
                 {
 
-                    LogErroImportacao.InformacoesLog infoLog = new LogErroImportacao.InformacoesLog();
+                    InformacoesLog infoLog = new InformacoesLog();
                     infoLog.Codigo = balancaTO.Codigo;
                     infoLog.TagOuMensagem = "60515";
                     infoLog.InfoAuxiliar = new String[] { balancaTO.Codigo, balancaTO.MeioComunicacao.ToString() };
@@ -926,7 +925,7 @@ namespace Alnolor.MGV6.Negocio.Importacao
 
             if (tipoBalanca == null)
             {
-                LogErroImportacao.InformacoesLog infoLog = new LogErroImportacao.InformacoesLog();
+                InformacoesLog infoLog = new InformacoesLog();
                 infoLog.Codigo = balancaTO.Codigo;
                 infoLog.TagOuMensagem = "60512";
                 infoLog.InfoAuxiliar = new String[] { balancaTO.Codigo };
@@ -948,7 +947,7 @@ namespace Alnolor.MGV6.Negocio.Importacao
                 // use entry/exit scales.
                 if (!ConfiguracaoApp.UtilizaBalancaEntradaSaida && (balancaTO.CodTipoBalanca == 12 || balancaTO.CodTipoBalanca == 13 || balancaTO.CodTipoBalanca == 14))
                 {
-                    LogErroImportacao.InformacoesLog infoLog = new LogErroImportacao.InformacoesLog();
+                    InformacoesLog infoLog = new InformacoesLog();
                     infoLog.Codigo = balancaTO.Codigo;
                     infoLog.TagOuMensagem = "60513";
                     infoLog.InfoAuxiliar = new String[] { balancaTO.Codigo };
@@ -969,7 +968,7 @@ namespace Alnolor.MGV6.Negocio.Importacao
 
             if (departamento == null)
             {
-                LogErroImportacao.InformacoesLog infoLog = new LogErroImportacao.InformacoesLog();
+                InformacoesLog infoLog = new InformacoesLog();
                 infoLog.Codigo = balancaTO.Codigo;
                 infoLog.TagOuMensagem = "60511";
                 infoLog.InfoAuxiliar = new String[] { balancaTO.Codigo, balancaTO.CodDepartamento.ToString() };
@@ -993,7 +992,7 @@ namespace Alnolor.MGV6.Negocio.Importacao
 
             if (transceptore != null)
             {
-                LogErroImportacao.InformacoesLog infoLog = new LogErroImportacao.InformacoesLog();
+                InformacoesLog infoLog = new InformacoesLog();
                 infoLog.Codigo = balancaTO.Codigo;
                 infoLog.TagOuMensagem = "60510";
                 infoLog.InfoAuxiliar = new String[] { balancaTO.Codigo };
@@ -1165,14 +1164,14 @@ namespace Alnolor.MGV6.Negocio.Importacao
             catch (DadosInvalidosException exc)
             {
                 // A validation failure is logged with its translated message and no scale code.
-                LogErroImportacao.InformacoesLog infoLog = new LogErroImportacao.InformacoesLog();
+                InformacoesLog infoLog = new InformacoesLog();
                 infoLog.TagOuMensagem = exc.MensagemTraduzida;
                 LogErro.RegistraLog(infoLog);
 
             }
             catch (Exception)
             {
-                LogErroImportacao.InformacoesLog infoLog = new LogErroImportacao.InformacoesLog();
+                InformacoesLog infoLog = new InformacoesLog();
                 infoLog.Codigo = balancaTO.Codigo;
                 infoLog.TagOuMensagem = "60501";
                 infoLog.InfoAuxiliar = new String[] { balancaTO.Codigo };

@@ -80,7 +80,7 @@ namespace Alnolor.MGV6.Negocio.Importacao
                     if (!listaJaLogados.ContainsKey(item.Codigo))
                     {
                         listaJaLogados.Add(item.Codigo, 0);
-                        LogErro.RegistraLog(new LogErroImportacao.InformacoesLog()
+                        LogErro.RegistraLog(new InformacoesLog()
                                             {
                                                 Codigo = item.Codigo,
                                                 TagOuMensagem = "46505",
@@ -207,7 +207,7 @@ namespace Alnolor.MGV6.Negocio.Importacao
             {
                 // The log for this exception carries only the translated message, with no code
                 // attached.
-                LogErro.RegistraLog(new LogErroImportacao.InformacoesLog()
+                LogErro.RegistraLog(new InformacoesLog()
                                     {
                                         TagOuMensagem = exception.MensagemTraduzida
                                     });
@@ -215,7 +215,7 @@ namespace Alnolor.MGV6.Negocio.Importacao
 
             catch (Exception)
             {
-                LogErro.RegistraLog(new LogErroImportacao.InformacoesLog()
+                LogErro.RegistraLog(new InformacoesLog()
                                     {
                                         Codigo = campoExtra1.Codigo,
                                         TagOuMensagem = "46501",

@@ -5,7 +5,6 @@ using Alnolor.MGV6.Comuns.TOs;
 using Alnolor.MGV6.Comuns.Enums;
 using Alnolor.MGV6.Comuns.Utils;
 using Alnolor.MGV6.Comuns.Exceptions;
-using Alnolor.MGV6.Comuns.Interfaces;
 using Alnolor.MGV6.Negocio.Persistencia;
 
 namespace Alnolor.MGV6.Negocio.Importacao
@@ -82,7 +81,7 @@ namespace Alnolor.MGV6.Negocio.Importacao
                     if (!listaCodigosLogados.ContainsKey(item.Codigo))
                     {
                         listaCodigosLogados.Add(item.Codigo, 0);
-                        LogErroImportacao.InformacoesLog informacoesLog = new LogErroImportacao.InformacoesLog();
+                        InformacoesLog informacoesLog = new InformacoesLog();
                         informacoesLog.Codigo = item.Codigo;
                         informacoesLog.TagOuMensagem = "47505";
                         informacoesLog.InfoAuxiliar = new string[] { item.Codigo };
@@ -223,13 +222,13 @@ namespace Alnolor.MGV6.Negocio.Importacao
             }
             catch (DadosInvalidosException DEx)
             {
-                LogErroImportacao.InformacoesLog informacoesLog = new LogErroImportacao.InformacoesLog();
+                InformacoesLog informacoesLog = new InformacoesLog();
                 informacoesLog.TagOuMensagem = DEx.MensagemTraduzida;
                 LogErro.RegistraLog(informacoesLog);
             }
             catch (Exception)
             {
-                LogErroImportacao.InformacoesLog informacoesLog = new LogErroImportacao.InformacoesLog();
+                InformacoesLog informacoesLog = new InformacoesLog();
                 informacoesLog.Codigo = campoExtra2.Codigo;
                 informacoesLog.TagOuMensagem = "47501";
                 informacoesLog.InfoAuxiliar = new string[] { informacoesLog.Codigo };

@@ -4,7 +4,6 @@ using Alnolor.MGV6.Comuns.TOs;
 using Alnolor.MGV6.Comuns.Enums;
 using Alnolor.MGV6.Comuns.Exceptions;
 using Alnolor.MGV6.Negocio.Persistencia;
-using Alnolor.MGV6.Comuns.ObjetoTransferencia.ArquivoLayoutTransferencia;
 
 namespace Alnolor.MGV6.Negocio.Importacao
 {
@@ -96,7 +95,7 @@ namespace Alnolor.MGV6.Negocio.Importacao
                     {
                         codigosDuplicadosLogGravados.Add(campoExtra4.Codigo, 0);
 
-                        var informacoes1 = new LogErroImportacao.InformacoesLog();
+                        var informacoes1 = new InformacoesLog();
                         informacoes1.Codigo = campoExtra4.Codigo;
                         informacoes1.TagOuMensagem = "14256";
                         informacoes1.InfoAuxiliar = new[] { campoExtra4.Codigo };
@@ -217,13 +216,13 @@ namespace Alnolor.MGV6.Negocio.Importacao
             }
             catch (DadosInvalidosException ex)
             {
-                var informacao = new LogErroImportacao.InformacoesLog();
+                var informacao = new InformacoesLog();
                 informacao.TagOuMensagem = ex.MensagemTraduzida;
                 LogErro.RegistraLog(informacao);
             }
             catch (System.Exception)
             {
-                var informacoes1 = new LogErroImportacao.InformacoesLog();
+                var informacoes1 = new InformacoesLog();
                 informacoes1.Codigo = campoExtra4.Codigo;
                 informacoes1.TagOuMensagem = "14252";
                 informacoes1.InfoAuxiliar = new[] { informacoes1.Codigo };

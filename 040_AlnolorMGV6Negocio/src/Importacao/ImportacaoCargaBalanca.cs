@@ -1,8 +1,6 @@
 using System;
 using System.Collections.Generic;
 using System.Resources;
-using Alnolor.MGV6.Comunicacao.Enums;
-using Alnolor.MGV6.Comunicacao;
 using Alnolor.MGV6.Comuns;
 using Alnolor.MGV6.Comuns.Enums;
 using Alnolor.MGV6.Comuns.TOs;

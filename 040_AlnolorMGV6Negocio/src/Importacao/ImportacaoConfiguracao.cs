@@ -129,7 +129,7 @@ namespace Alnolor.MGV6.Negocio.Importacao
                             // 110533.
                             transacaoBD.RollBackTransaction();
 
-                            LogErroImportacao.InformacoesLog info = new LogErroImportacao.InformacoesLog();
+                            InformacoesLog info = new InformacoesLog();
                             info.TagOuMensagem = ex.Message;
                             int tagInfoMensagem;
                             if (int.TryParse(ex.Message, out tagInfoMensagem))

@@ -7,7 +7,6 @@ using Alnolor.MGV6.Comuns.Exceptions;
 using Alnolor.MGV6.Comuns.Enums;
 using Alnolor.MGV6.Negocio.Persistencia;
 using Alnolor.MGV6.Comuns.Utils;
-using Alnolor.MGV6.Negocio.Importacao.LogErroImportacao;
 
 namespace Alnolor.MGV6.Negocio.Importacao
 {
@@ -107,7 +106,7 @@ namespace Alnolor.MGV6.Negocio.Importacao
                     if (!listaCodigoDuplicadoLog.ContainsKey(conservacao.Codigo))
                     {
                         listaCodigoDuplicadoLog.Add(conservacao.Codigo, 0);
-                        LogErroImportacao.InformacoesLog informacoesLog = new LogErroImportacao.InformacoesLog();
+                        InformacoesLog informacoesLog = new InformacoesLog();
                         informacoesLog.Codigo = conservacao.Codigo;
                         informacoesLog.TagOuMensagem = "48505";
                         informacoesLog.InfoAuxiliar = new string[] { conservacao.Codigo };
@@ -249,13 +248,13 @@ namespace Alnolor.MGV6.Negocio.Importacao
             }
             catch (DadosInvalidosException ex)
             {
-                LogErroImportacao.InformacoesLog informacoesLog = new LogErroImportacao.InformacoesLog();
+                InformacoesLog informacoesLog = new InformacoesLog();
                 informacoesLog.TagOuMensagem = ex.MensagemTraduzida;
                 LogErro.RegistraLog(informacoesLog);
             }
             catch (Exception)
             {
-                LogErroImportacao.InformacoesLog informacoesLog = new LogErroImportacao.InformacoesLog();
+                InformacoesLog informacoesLog = new InformacoesLog();
                 informacoesLog.Codigo = conservacao.Codigo;
                 informacoesLog.TagOuMensagem = "48501";
                 informacoesLog.InfoAuxiliar = new string[] { conservacao.Codigo };

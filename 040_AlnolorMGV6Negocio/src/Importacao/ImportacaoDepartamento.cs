@@ -7,7 +7,6 @@ using Alnolor.MGV6.Comuns.Exceptions;
 using Alnolor.MGV6.Comuns.Enums;
 using Alnolor.MGV6.Negocio.Persistencia;
 using Alnolor.MGV6.Comuns.Utils;
-using Alnolor.MGV6.Negocio.Importacao.LogErroImportacao;
 
 namespace Alnolor.MGV6.Negocio.Importacao
 {
@@ -104,7 +103,7 @@ namespace Alnolor.MGV6.Negocio.Importacao
                     if (!listaCodigoDuplicadoLog.ContainsKey(departamento.Codigo))
                     {
                         listaCodigoDuplicadoLog.Add(departamento.Codigo, 0);
-                        LogErroImportacao.InformacoesLog informacoesLog = new InformacoesLog();
+                        InformacoesLog informacoesLog = new InformacoesLog();
                         informacoesLog.Codigo = departamento.Codigo;
                         informacoesLog.TagOuMensagem = "59501";
                         informacoesLog.InfoAuxiliar = new string[] { departamento.Codigo };
@@ -204,13 +203,13 @@ namespace Alnolor.MGV6.Negocio.Importacao
             }
             catch (DadosInvalidosException ex)
             {
-                LogErroImportacao.InformacoesLog info = new InformacoesLog();
+                InformacoesLog info = new InformacoesLog();
                 info.TagOuMensagem = ex.MensagemTraduzida;
                 LogErro.RegistraLog(info);
             }
             catch (Exception)
             {
-                LogErroImportacao.InformacoesLog info = new InformacoesLog();
+                InformacoesLog info = new InformacoesLog();
                 info.Codigo = departamento.Codigo;
                 info.TagOuMensagem = "59503";
                 info.InfoAuxiliar = new string[] { departamento.Codigo };

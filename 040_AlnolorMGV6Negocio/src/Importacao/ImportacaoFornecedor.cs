@@ -619,13 +619,13 @@ namespace Alnolor.MGV6.Negocio.Importacao
             }
             catch (DadosInvalidosException ex)
             {
-                LogErroImportacao.InformacoesLog log = new LogErroImportacao.InformacoesLog();
+                InformacoesLog log = new InformacoesLog();
                 log.TagOuMensagem = ex.MensagemTraduzida;
                 LogErro.RegistraLog(log);
             }
             catch (Exception)
             {
-                LogErroImportacao.InformacoesLog log = new LogErroImportacao.InformacoesLog();
+                InformacoesLog log = new InformacoesLog();
                 log.Codigo = fornecedor.Codigo;
                 log.TagOuMensagem = "51501";
                 log.InfoAuxiliar = new string[] { fornecedor.Codigo };

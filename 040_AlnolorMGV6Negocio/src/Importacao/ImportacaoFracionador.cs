@@ -102,7 +102,7 @@ namespace Alnolor.MGV6.Negocio.Importacao
                     {
                         dclstCodigosDuplicadosLogados.Add(oCodigoBarrasTO.Codigo, 0);
 
-                        LogErroImportacao.InformacoesLog informacoesLog = new LogErroImportacao.InformacoesLog();
+                        InformacoesLog informacoesLog = new InformacoesLog();
                         informacoesLog.Codigo = oCodigoBarrasTO.Codigo;
                         informacoesLog.TagOuMensagem = "49505"; //Fracionador com entrada 0 ou com código já existente - Código
                         informacoesLog.InfoAuxiliar = new string[] { oCodigoBarrasTO.Codigo };
@@ -264,13 +264,13 @@ namespace Alnolor.MGV6.Negocio.Importacao
             }
             catch (DadosInvalidosException ex)
             {
-                LogErroImportacao.InformacoesLog informacoesLog = new LogErroImportacao.InformacoesLog();
+                InformacoesLog informacoesLog = new InformacoesLog();
                 informacoesLog.TagOuMensagem = ex.MensagemTraduzida;
                 LogErro.RegistraLog(informacoesLog);
             }
             catch (Exception)
             {
-                LogErroImportacao.InformacoesLog informacoesLog = new LogErroImportacao.InformacoesLog();
+                InformacoesLog informacoesLog = new InformacoesLog();
                 informacoesLog.Codigo = fracionador.Codigo;
                 informacoesLog.TagOuMensagem = "49501";
                 informacoesLog.InfoAuxiliar = new string[] { fracionador.Codigo };

@@ -5,11 +5,8 @@ using System.Linq;
 using Alnolor.Componentes.Logger;
 using Alnolor.MGV6.Comuns;
 using Alnolor.MGV6.Comuns.Atributos;
-using Alnolor.MGV6.Comuns.Comunicacao;
-using Alnolor.MGV6.Comuns.Entidades;
 using Alnolor.MGV6.Comuns.Enums;
 using Alnolor.MGV6.Comuns.Exceptions;
-using Alnolor.MGV6.Comuns.Properties;
 using Alnolor.MGV6.Comuns.TOs;
 using Alnolor.MGV6.Comuns.Utils;
 using Alnolor.MGV6.Negocio.Exportacao;
@@ -298,7 +295,7 @@ namespace Alnolor.MGV6.Negocio.Importacao
             }
             catch (DadosInvalidosException ex)
             {
-                LogErroImportacao.InformacoesLog loerro = new LogErroImportacao.InformacoesLog();
+                InformacoesLog loerro = new InformacoesLog();
                 loerro.TagOuMensagem = ex.MensagemTraduzida;
                 LogErro.RegistraLog(loerro);
             }
@@ -344,7 +341,7 @@ namespace Alnolor.MGV6.Negocio.Importacao
             }
             catch (DadosInvalidosException ex)
             {
-                LogErroImportacao.InformacoesLog loerro = new LogErroImportacao.InformacoesLog();
+                InformacoesLog loerro = new InformacoesLog();
                 loerro.TagOuMensagem = ex.MensagemTraduzida;
                 LogErro.RegistraLog(loerro);
             }

@@ -1,4 +1,3 @@
-using LogErroImportacao;
 using System;
 using System.Collections.Generic;
 using Alnolor.Componentes;
@@ -91,7 +90,7 @@ namespace Alnolor.MGV6.Negocio.Importacao
                     {
                         dicCodigoJaAdicionado.Add(imagemTO.Codigo, 0);
 
-                        LogErroImportacao.InformacoesLog infoLog = new LogErroImportacao.InformacoesLog()
+                        InformacoesLog infoLog = new InformacoesLog()
                         {
                             Codigo = imagemTO.Codigo,
                             TagOuMensagem = "80001",

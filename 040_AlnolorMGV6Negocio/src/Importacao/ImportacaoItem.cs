@@ -12,7 +12,6 @@ using Alnolor.MGV6.Comuns.Enums;
 using Alnolor.MGV6.Comuns.Exceptions;
 using Alnolor.MGV6.Comuns.Utils;
 using Alnolor.MGV6.Comuns.TOs;
-using Alnolor.MGV6.Negocio.Classes;
 using Alnolor.MGV6.Negocio.Persistencia;
 
 namespace Alnolor.MGV6.Negocio.Importacao
@@ -896,13 +895,13 @@ namespace Alnolor.MGV6.Negocio.Importacao
             }
             catch (DadosInvalidosException ex)
             {
-                LogErroImportacao.InformacoesLog log = new LogErroImportacao.InformacoesLog();
+                InformacoesLog log = new InformacoesLog();
                 log.TagOuMensagem = ex.MensagemTraduzida;
                 LogErro.RegistraLog(log);
             }
             catch (Exception)
             {
-                LogErroImportacao.InformacoesLog log = new LogErroImportacao.InformacoesLog();
+                InformacoesLog log = new InformacoesLog();
                 log.Codigo = item.Codigo;
                 log.TagOuMensagem = "55553";
                 log.InfoAuxiliar = new string[] { item.Codigo };

@@ -2,13 +2,10 @@ using System;
 using System.Collections.Generic;
 using System.Data.SqlClient;
 using System.IO;
-using Alnolor.MGV6.Comuns.DierysV6;
-using Alnolor.MGV6.Comuns.DierysV6.LogErros;
 using Alnolor.MGV6.Comuns.Enums;
 using Alnolor.MGV6.Comuns.Exceptions;
 using Alnolor.MGV6.Comuns.TOs;
 using Alnolor.MGV6.Comuns.Utils;
-using Alnolor.MGV6.Comuns.Utils.Interprise;
 using Alnolor.MGV6.Negocio.Importacao;
 using Alnolor.MGV6.Negocio.Persistencia;
 

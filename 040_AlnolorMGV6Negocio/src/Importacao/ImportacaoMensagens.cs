@@ -3,8 +3,6 @@ using System.Collections.Generic;
 using Alnolor.MGV6.Comuns.Utils;
 using Alnolor.MGV6.Negocio.Persistencia;
 using Alnolor.MGV6.Comuns.Exceptions;
-using Alnolor.MGV6.Comuns.Comandos;
-using Alnolor.MGV6.Comuns.Comandos.Balanca;
 using Alnolor.MGV6.Comuns.Enums;
 using Alnolor.Componentes;
 using Alnolor.MGV6.Comuns.TOs;
@@ -178,13 +176,13 @@ namespace Alnolor.MGV6.Negocio.Importacao
             }
             catch (DadosInvalidosException ex)
             {
-                LogErroImportacao.InformacoesLog infoLog = new LogErroImportacao.InformacoesLog();
+                InformacoesLog infoLog = new InformacoesLog();
                 infoLog.TagOuMensagem = ex.MensagemTraduzida;
                 LogErro.RegistraLog(infoLog);
             }
             catch (Exception)
             {
-                LogErroImportacao.InformacoesLog infoLog = new LogErroImportacao.InformacoesLog();
+                InformacoesLog infoLog = new InformacoesLog();
                 infoLog.Codigo = mensagem.Codigo;
                 infoLog.TagOuMensagem = "54505";
                 infoLog.InfoAuxiliar = new string[] { mensagem.Codigo };

@@ -10,7 +10,6 @@ using Alnolor.MGV6.Comuns.TOs;
 using Alnolor.MGV6.Comuns.Utils;
 using Alnolor.Componentes;
 using Alnolor.MGV6.Negocio.Persistencia;
-using Alnolor.MGV6.Comunicacao.Utils;
 
 namespace Alnolor.MGV6.Negocio.Importacao
 {
@@ -235,7 +234,7 @@ namespace Alnolor.MGV6.Negocio.Importacao
                                 listaRegistroSemDuplicidade.Add(tODespejado.Codigo, tODespejado);
                             else
                             {
-                                LogErroImportacao.InformacoesLog infoLog = new LogErroImportacao.InformacoesLog();
+                                InformacoesLog infoLog = new InformacoesLog();
                                 infoLog.Codigo = tODespejado.Codigo;
                                 infoLog.TagOuMensagem = "117217";
                                 infoLog.InfoAuxiliar = new string[] { tODespejado.Codigo };
@@ -486,13 +485,13 @@ namespace Alnolor.MGV6.Negocio.Importacao
             }
             catch (DadosInvalidosException die)
             {
-                LogErroImportacao.InformacoesLog infoLog = new LogErroImportacao.InformacoesLog();
+                InformacoesLog infoLog = new InformacoesLog();
                 infoLog.TagOuMensagem = die.MensagemTraduzida ?? die.Message;
                 LogErro.RegistraLog(infoLog);
             }
             catch (Exception)
             {
-                LogErroImportacao.InformacoesLog infoLog = new LogErroImportacao.InformacoesLog();
+                InformacoesLog infoLog = new InformacoesLog();
                 infoLog.Codigo = midia.Codigo;
                 infoLog.TagOuMensagem = "117203";
                 infoLog.InfoAuxiliar = new string[] { midia.Codigo };

@@ -1,7 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
-using Alnolor.MGV6.Comuns.BD_SQL.Tabela;
+using static Alnolor.MGV6.Comuns.BD_SQL.Tabela;
 using Alnolor.MGV6.Comuns.TOs;
 using Alnolor.MGV6.Comuns.Utils;
 using Alnolor.MGV6.Comuns.Enums;
@@ -100,7 +100,7 @@ namespace Alnolor.MGV6.Negocio.Importacao
                         listaAuxiliarCodigoDuplicado.Add(operadorTO.Codigo, 0);
                         string mensagem = string.Format(TraducaoAlnolor.TraduzTagCache("64504".ToString()), operadorTO.Codigo);
 
-                        LogErroImportacao.InformacoesLog logErro = new LogErroImportacao.InformacoesLog();
+                        InformacoesLog logErro = new InformacoesLog();
                         logErro.TagOuMensagem = mensagem;
 
                         LogErro.RegistraLog(logErro);
@@ -118,7 +118,7 @@ namespace Alnolor.MGV6.Negocio.Importacao
                         //Mensagem para código inválido:
                         string mensagem = string.Format(TraducaoAlnolor.TraduzTagCache("116800"), operadorTO.Codigo);
 
-                        LogErroImportacao.InformacoesLog logErro = new LogErroImportacao.InformacoesLog();
+                        InformacoesLog logErro = new InformacoesLog();
                         logErro.TagOuMensagem = mensagem;
 
                         LogErro.RegistraLog(logErro);
@@ -230,13 +230,13 @@ namespace Alnolor.MGV6.Negocio.Importacao
             }
             catch (DadosInvalidosException ex)
             {
-                LogErroImportacao.InformacoesLog logErro = new LogErroImportacao.InformacoesLog();
+                InformacoesLog logErro = new InformacoesLog();
                 logErro.TagOuMensagem = ex.MensagemTraduzida;
                 LogErro.RegistraLog(logErro);
             }
             catch (Exception)
             {
-                LogErroImportacao.InformacoesLog logErro = new LogErroImportacao.InformacoesLog();
+                InformacoesLog logErro = new InformacoesLog();
                 logErro.Codigo = entidade.Codigo;
                 logErro.TagOuMensagem = "54505";
                 logErro.InfoAuxiliar = new string[] { logErro.Codigo };

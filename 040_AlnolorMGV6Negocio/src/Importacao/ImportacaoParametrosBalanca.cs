@@ -173,13 +173,13 @@ namespace Alnolor.MGV6.Negocio.Importacao
             }
             catch (DadosInvalidosException ex)
             {
-                LogErroImportacao.InformacoesLog informacoesLog = new LogErroImportacao.InformacoesLog();
+                InformacoesLog informacoesLog = new InformacoesLog();
                 informacoesLog.TagOuMensagem = ex.MensagemTraduzida;
                 LogErro.RegistraLog(informacoesLog);
             }
             catch (Exception)
             {
-                LogErroImportacao.InformacoesLog informacoesLog = new LogErroImportacao.InformacoesLog();
+                InformacoesLog informacoesLog = new InformacoesLog();
                 informacoesLog.Codigo = paramentroBalanca.Codigo;
                 informacoesLog.TagOuMensagem = "61503";
                 informacoesLog.InfoAuxiliar = new string[] { paramentroBalanca.Codigo };

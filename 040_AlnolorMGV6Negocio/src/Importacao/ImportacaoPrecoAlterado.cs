@@ -5,7 +5,6 @@ using Alnolor.MGV6.Comuns;
 using Alnolor.MGV6.Comuns.Exceptions;
 using Alnolor.MGV6.Comuns.TOs;
 using Alnolor.MGV6.Negocio.Persistencia;
-using LogErroImportacao;
 using Alnolor.MGV6.Comuns.Utils;
 
 namespace Alnolor.MGV6.Negocio.Importacao

@@ -89,7 +89,7 @@ namespace Alnolor.MGV6.Negocio.Importacao
                     if (!listaItensJaLogados.ContainsKey(item.Codigo))
                     {
                         listaItensJaLogados.Add(item.Codigo, 0);
-                        LogErroImportacao.InformacoesLog informacoesLog = new LogErroImportacao.InformacoesLog();
+                        InformacoesLog informacoesLog = new InformacoesLog();
                         informacoesLog.Codigo = item.Codigo;
                         informacoesLog.TagOuMensagem = "58505";
                         informacoesLog.InfoAuxiliar = new string[] {item.Codigo};
@@ -226,7 +226,7 @@ namespace Alnolor.MGV6.Negocio.Importacao
             }
             catch (ImportarException exception)
             {
-                LogErroImportacao.InformacoesLog informacoesLog = new LogErroImportacao.InformacoesLog();
+                InformacoesLog informacoesLog = new InformacoesLog();
                 informacoesLog.Codigo = item.Codigo;
                 informacoesLog.TagOuMensagem = exception.Message;
                 informacoesLog.InfoAuxiliar = new string[] { exception.InfoAuxiliar };
@@ -234,7 +234,7 @@ namespace Alnolor.MGV6.Negocio.Importacao
             }
             catch (Exception)
             {
-                LogErroImportacao.InformacoesLog informacoesLog = new LogErroImportacao.InformacoesLog();
+                InformacoesLog informacoesLog = new InformacoesLog();
                 informacoesLog.Codigo = item.Codigo;
                 informacoesLog.TagOuMensagem = "58509";
                 informacoesLog.InfoAuxiliar = new string[] { item.Codigo };

@@ -1,6 +1,5 @@
 using System.Collections.Generic;
 using Alnolor.MGV6.Comuns;
-using Alnolor.MGV6.Comuns.Entidades;
 using Alnolor.MGV6.Comuns.Enums;
 using Alnolor.MGV6.Comuns.TOs;
 using Alnolor.MGV6.Comuns.Utils;

@@ -83,7 +83,7 @@ namespace Alnolor.MGV6.Negocio.Importacao
                     {
                         logados.Add(taraTO.Codigo, 0);
 
-                        LogErroImportacao.InformacoesLog InfoLog = new LogErroImportacao.InformacoesLog();
+                        InformacoesLog InfoLog = new InformacoesLog();
                         InfoLog.Codigo = taraTO.Codigo;
                         InfoLog.TagOuMensagem = "50504";
                         InfoLog.InfoAuxiliar = new string[] { taraTO.Codigo };
@@ -201,7 +201,7 @@ namespace Alnolor.MGV6.Negocio.Importacao
 			}
 			catch (DadosInvalidosException dadoEx)
 			{
-				LogErroImportacao.InformacoesLog InfoLog = new LogErroImportacao.InformacoesLog();
+				InformacoesLog InfoLog = new InformacoesLog();
 				InfoLog.Codigo = tara.Codigo;
 				InfoLog.TagOuMensagem = "50506";
 				InfoLog.InfoAuxiliar = new string[] { tara.Codigo };
@@ -212,7 +212,7 @@ namespace Alnolor.MGV6.Negocio.Importacao
 			}
 			catch(Exception)
 			{
-				LogErroImportacao.InformacoesLog InfoLog = new LogErroImportacao.InformacoesLog();
+				InformacoesLog InfoLog = new InformacoesLog();
 				InfoLog.Codigo = tara.Codigo;
 				InfoLog.TagOuMensagem = "50501";
 				InfoLog.InfoAuxiliar = new string[] { tara.Codigo };

@@ -6,12 +6,8 @@ using Alnolor.MGV6.Comuns;
 using Alnolor.MGV6.Comuns.Enums;
 using Alnolor.MGV6.Comuns.Exceptions;
 using Alnolor.MGV6.Comuns.Utils;
-using Alnolor.MGV6.Comuns.Utils.Parser;
-using Alnolor.MGV6.Comuns.Utils.Parser.MapeadorBanco;
-using Alnolor.MGV6.Comuns.Utils.Parser.MapeadorColecaoEntidade;
 using Alnolor.MGV6.Comuns.TOs;
 using Alnolor.MGV6.Negocio.Persistencia;
-using Alnolor.MGV6.Negocio.Utils;
 using System.Data.SqlClient;
 
 namespace Alnolor.MGV6.Negocio.Importacao
@@ -374,7 +370,7 @@ namespace Alnolor.MGV6.Negocio.Importacao
             }
             catch (DadosInvalidosException ex)
             {
-                LogErroImportacao.InformacoesLog informacoes = new LogErroImportacao.InformacoesLog();
+                InformacoesLog informacoes = new InformacoesLog();
                 informacoes.Codigo = infLayerTeclado.Codigo;
                 informacoes.TagOuMensagem = Convert.ToString("57514");
                 // The layer code is placed in the message arguments twice, first as itself and
@@ -387,7 +383,7 @@ namespace Alnolor.MGV6.Negocio.Importacao
             }
             catch (Exception)
             {
-                LogErroImportacao.InformacoesLog informacoes = new LogErroImportacao.InformacoesLog();
+                InformacoesLog informacoes = new InformacoesLog();
                 informacoes.Codigo = infLayerTeclado.Codigo;
                 informacoes.TagOuMensagem = Convert.ToString("57501");
                 informacoes.InfoAuxiliar = new string[] { infLayerTeclado.Codigo };
@@ -413,7 +409,7 @@ namespace Alnolor.MGV6.Negocio.Importacao
                     {
                         listaRegistroComDuplicidadeControl.Add(abstractTO.Codigo, 0);
 
-                        LogErroImportacao.InformacoesLog informacoes = new LogErroImportacao.InformacoesLog();
+                        InformacoesLog informacoes = new InformacoesLog();
                         informacoes.Codigo = abstractTO.Codigo;
                         informacoes.TagOuMensagem = Convert.ToString("57517");
                         informacoes.InfoAuxiliar = new string[] { abstractTO.Codigo };
@@ -516,7 +512,7 @@ namespace Alnolor.MGV6.Negocio.Importacao
             }
             catch (DadosInvalidosException ex)
             {
-                LogErroImportacao.InformacoesLog informacoes = new LogErroImportacao.InformacoesLog();
+                InformacoesLog informacoes = new InformacoesLog();
                 informacoes.Codigo = teclado.Codigo;
                 informacoes.TagOuMensagem = Convert.ToString("57516");
                 informacoes.InfoAuxiliar = new string[] { teclado.Codigo };
@@ -525,7 +521,7 @@ namespace Alnolor.MGV6.Negocio.Importacao
             }
             catch (Exception)
             {
-                LogErroImportacao.InformacoesLog informacoes = new LogErroImportacao.InformacoesLog();
+                InformacoesLog informacoes = new InformacoesLog();
                 informacoes.Codigo = teclado.Codigo;
                 informacoes.TagOuMensagem = Convert.ToString("57515");
                 informacoes.InfoAuxiliar = new string[] { teclado.Codigo };
@@ -685,7 +681,7 @@ namespace Alnolor.MGV6.Negocio.Importacao
             }
             catch (DadosInvalidosException ex)
             {
-                LogErroImportacao.InformacoesLog informacoes = new LogErroImportacao.InformacoesLog();
+                InformacoesLog informacoes = new InformacoesLog();
                 informacoes.Codigo = teclaTeclado.Codigo;                
                 informacoes.TagOuMensagem = Convert.ToString("57514");
                 // ex.Message is sent both as text and as a numeric tag, so it must hold a number
@@ -698,7 +694,7 @@ namespace Alnolor.MGV6.Negocio.Importacao
             }
             catch (Exception)
             {
-                LogErroImportacao.InformacoesLog informacoes = new LogErroImportacao.InformacoesLog();
+                InformacoesLog informacoes = new InformacoesLog();
                 informacoes.Codigo = teclaTeclado.Codigo;                
                 informacoes.TagOuMensagem = Convert.ToString("57501");
                 informacoes.InfoAuxiliar = new string[] { teclaTeclado.Codigo};

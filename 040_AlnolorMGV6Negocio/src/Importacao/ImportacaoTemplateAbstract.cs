@@ -9,7 +9,6 @@ using Alnolor.MGV6.Comuns.TOs;
 using Alnolor.MGV6.Comuns.Exceptions;
 using Alnolor.MGV6.Comuns.EntidadesImportacao;
 using Alnolor.MGV6.Negocio.GerenciadorWeb;
-using Alnolor.MGV6.Comuns.ClientServerConectionOBJ;
 using Alnolor.MGV6.Comuns.Utils;
 using System.Linq;
 using Alnolor.MGV6.Negocio.Persistencia;
@@ -197,7 +196,7 @@ namespace Alnolor.MGV6.Negocio.Importacao
                     }
                     catch (Exception ex)
                     {
-                        LogErroImportacao.InformacoesLog Info = new LogErroImportacao.InformacoesLog();
+                        InformacoesLog Info = new InformacoesLog();
                         Info.Codigo = "-1";
                         Info.TagOuMensagem = "Erro ao importar a linha nº " + indexLinha + " - " + ex.Message;
                         LogErro.RegistraLog(Info);
@@ -211,7 +210,7 @@ namespace Alnolor.MGV6.Negocio.Importacao
             }
             catch (Exception Except)
             {
-                LogErroImportacao.InformacoesLog Info = new LogErroImportacao.InformacoesLog();
+                InformacoesLog Info = new InformacoesLog();
                 Info.Codigo = "-1";
                 Info.TagOuMensagem = Except.Message;
                 // The type is compared exactly, so InfoAuxiliar is copied only from

@@ -95,7 +95,7 @@ namespace Alnolor.MGV6.Negocio.Importacao
                     if (!codigosDuplicadosJaLogados.ContainsKey(textoGenericoItem.Codigo)) 
                     {
                         codigosDuplicadosJaLogados.Add(textoGenericoItem.Codigo, 0);
-                        LogErroImportacao.InformacoesLog info = new LogErroImportacao.InformacoesLog();
+                        InformacoesLog info = new InformacoesLog();
                         info.Codigo = textoGenericoItem.Codigo;
                         info.TagOuMensagem = "70003";
                         info.InfoAuxiliar = new string[] { textoGenericoItem.Codigo };
@@ -181,13 +181,13 @@ namespace Alnolor.MGV6.Negocio.Importacao
             }
             catch (DadosInvalidosException e)
             {
-                LogErroImportacao.InformacoesLog info = new LogErroImportacao.InformacoesLog();
+                InformacoesLog info = new InformacoesLog();
                 info.TagOuMensagem = e.MensagemTraduzida;
                 LogErro.RegistraLog(info);
             }
             catch (Exception)
             {
-                LogErroImportacao.InformacoesLog info = new LogErroImportacao.InformacoesLog();
+                InformacoesLog info = new InformacoesLog();
                 info.Codigo = abstractTO.Codigo;
                 info.TagOuMensagem = "70002";
                  info.InfoAuxiliar = new string[] { abstractTO.Codigo };

@@ -60,7 +60,7 @@ namespace Alnolor.MGV6.Negocio.Importacao
             }
             catch (DadosInvalidosException err)
             {
-                LogErroImportacao.InformacoesLog info = new LogErroImportacao.InformacoesLog();
+                InformacoesLog info = new InformacoesLog();
 				TraducaoAlnolor traducao = TraducaoAlnolor.ObtemInstancia();
 				string erroText = traducao.TraduzTag(Convert.ToInt32("46043"));
                 // Puts the transaction data and the translated validation message into the
@@ -71,7 +71,7 @@ namespace Alnolor.MGV6.Negocio.Importacao
 
             catch (Exception)
             {
-                LogErroImportacao.InformacoesLog info = new LogErroImportacao.InformacoesLog();
+                InformacoesLog info = new InformacoesLog();
                 // No item code belongs to a transaction, so the log uses "0" and puts the
                 // transaction data in the auxiliary info.
                 info.Codigo = "0";

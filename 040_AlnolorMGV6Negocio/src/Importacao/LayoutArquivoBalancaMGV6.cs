@@ -213,7 +213,7 @@ namespace Alnolor.MGV6.Negocio.Importacao
 				if (FListaImagensCabecalhoAssoc == null)
 				{
 					BalancaImagemNegocio balancaImagemNegocio = new BalancaImagemNegocio(FNumeroUnidaNegocio);
-					FListaImagensCabecalhoAssoc = balancaImagemNegocio.SelecionaImagemAssociada(Comuns.Enums.PosicionamentoImagemEnum.Cabecalho); 
+					FListaImagensCabecalhoAssoc = balancaImagemNegocio.SelecionaImagemAssociada(PosicionamentoImagemEnum.Cabecalho); 
 				}
 				return FListaImagensCabecalhoAssoc;
 			}
@@ -226,7 +226,7 @@ namespace Alnolor.MGV6.Negocio.Importacao
 				if (FListaImagensRodapeAssoc == null)
 				{
 					BalancaImagemNegocio balancaImagemNegocio = new BalancaImagemNegocio(FNumeroUnidaNegocio);
-					FListaImagensRodapeAssoc = balancaImagemNegocio.SelecionaImagemAssociada(Comuns.Enums.PosicionamentoImagemEnum.Rodape); 
+					FListaImagensRodapeAssoc = balancaImagemNegocio.SelecionaImagemAssociada(PosicionamentoImagemEnum.Rodape); 
 				}
 				return FListaImagensRodapeAssoc;
 			}

@@ -4,7 +4,6 @@ using System.IO;
 using System.Data.SqlClient;
 using System.Resources;
 using Alnolor.MGV6.Comuns.TOs;
-using Alnolor.MGV6.Comunicacao.Enums;
 using Alnolor.MGV6.Comuns.Enums;
 using Alnolor.MGV6.Comuns.Exceptions;
 using Alnolor.MGV6.Comuns.Utils;

@@ -4,9 +4,7 @@ using Alnolor.MGV6.Comuns.TOs;
 using Alnolor.MGV6.Comuns.Exceptions;
 using System.Data.SqlClient;
 using System.IO;
-using Alnolor.MGV6.Comuns.Comandos.Balanca;
 using Alnolor.MGV6.Negocio.Persistencia;
-using Alnolor.MGV6.Comuns.Comandos;
 
 namespace Alnolor.MGV6.Negocio.Importacao
 {
@@ -42,7 +40,7 @@ namespace Alnolor.MGV6.Negocio.Importacao
             }
         }
 
-        public Alnolor.MGV6.Comuns.TOs.AbstractTO LeLinha(string linha, int unidadeNegocio)
+        public AbstractTO LeLinha(string linha, int unidadeNegocio)
         {
             Regex regexNum = new Regex("^[0-9]+$");
             FracionadorTO fracionadorTO = new FracionadorTO();

@@ -4,8 +4,6 @@ using System.Data.SqlClient;
 using Alnolor.MGV6.Comuns.Exceptions;
 using System.IO;
 using System.Text.RegularExpressions;
-using Alnolor.MGV6.Comuns.Comandos;
-using Alnolor.MGV6.Comuns.Comandos.Balanca;
 using Alnolor.MGV6.Negocio.Persistencia;
 using Alnolor.MGV6.Comuns.TOs;
 
@@ -43,7 +41,7 @@ namespace Alnolor.MGV6.Negocio.Importacao
             }
         }
 
-        public Alnolor.MGV6.Comuns.TOs.AbstractTO LeLinha(string linha, int unidadeNegocio)
+        public AbstractTO LeLinha(string linha, int unidadeNegocio)
         {
             MensagemPublicitariaTO mensagemTO = new MensagemPublicitariaTO();
 

@@ -413,7 +413,7 @@ namespace Alnolor.MGV6.Negocio.Importacao
                 string nomeArquivoMidia = midiaTO.ObtemNomeAtualDoArquivo(FNumeroUnidaNegocio);
                 // Only the announced name changes to .bmp; this method does not convert the file.
                 if (ConvertImagemConsumidorParaBmp && midiaTO.Tipo == Comuns.Enums.TipoMidiaEnum.Consumidor)
-                    nomeArquivoMidia = Comuns.Utils.Funcoes.NovaExtensaoArquivo(nomeArquivoMidia, ".bmp");
+                    nomeArquivoMidia = Funcoes.NovaExtensaoArquivo(nomeArquivoMidia, ".bmp");
                 //Cross Selling
                 string codigoMidiaCrossSelling = "000000";
                 // Cross-selling is written with 6 digits here but is read back as 5 digits by

@@ -152,10 +152,10 @@ namespace Alnolor.MGV6.Negocio.Importacao
                 // The access fields are validated and copied only when the management level is
                 // neither Empresa nor Loja, or is Retaguarda. Otherwise they keep the defaults of
                 // a new OperadorTO.
-                if (!((ConfiguracaoAplicacao.FConfiguracaoAplicacaoTO.NivelGerenciamentoOperadores != Comuns.Enums.NivelGerencOperadoresEnum.Empresa)
-                     && (ConfiguracaoAplicacao.FConfiguracaoAplicacaoTO.NivelGerenciamentoOperadores != Comuns.Enums.NivelGerencOperadoresEnum.Loja))
+                if (!((ConfiguracaoAplicacao.FConfiguracaoAplicacaoTO.NivelGerenciamentoOperadores != NivelGerencOperadoresEnum.Empresa)
+                     && (ConfiguracaoAplicacao.FConfiguracaoAplicacaoTO.NivelGerenciamentoOperadores != NivelGerencOperadoresEnum.Loja))
                     ||
-                    ConfiguracaoAplicacao.FConfiguracaoAplicacaoTO.NivelGerenciamentoOperadores == Comuns.Enums.NivelGerencOperadoresEnum.Retaguarda)
+                    ConfiguracaoAplicacao.FConfiguracaoAplicacaoTO.NivelGerenciamentoOperadores == NivelGerencOperadoresEnum.Retaguarda)
                 {
                     if (!integerRegex.IsMatch(tipoOperador))
                         throw new ImportarException("64505", TOOperador.Codigo);

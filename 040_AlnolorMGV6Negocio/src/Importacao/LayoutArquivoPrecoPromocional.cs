@@ -88,7 +88,7 @@ namespace Alnolor.MGV6.Negocio.Importacao
             this.NumeroUnidadeNegocio = unidadeNegocio;
         }
 
-        public Alnolor.MGV6.Comuns.TOs.AbstractTO LeLinha(string linha, int unidadeNegocio)
+        public AbstractTO LeLinha(string linha, int unidadeNegocio)
         {
 
             Regex regexNum = new Regex("^[0-9]+$");

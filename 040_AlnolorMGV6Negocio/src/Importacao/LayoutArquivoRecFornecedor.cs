@@ -4,7 +4,6 @@ using System.Data.SqlClient;
 using Alnolor.MGV6.Comuns.TOs;
 using System.IO;
 using Alnolor.MGV6.Comuns.Exceptions;
-using Alnolor.MGV6.Negocio.Classes;
 
 namespace Alnolor.MGV6.Negocio.Importacao
 {

@@ -4,7 +4,6 @@ using Alnolor.MGV6.Comuns.Exceptions;
 using Alnolor.MGV6.Comuns.TOs;
 using Alnolor.MGV6.Comuns;
 using Alnolor.MGV6.Negocio.GerenciadorWeb;
-using Alnolor.MGV6.Negocio.GerenciadorWeb.Estrutura;
 using Alnolor.MGV6.Negocio.Persistencia;
 using System;
 

@@ -10,7 +10,6 @@ using System.Threading;
 using Alnolor.Componentes.Logger;
 using Alnolor.MGV6.Comuns;
 using Alnolor.MGV6.Comuns.Enums;
-using Alnolor.MGV6.Comuns.Json;
 using Alnolor.MGV6.Comuns.TOs;
 using Alnolor.MGV6.Comuns.Utils;
 using Alnolor.MGV6.Negocio.Persistencia;
@@ -88,7 +87,7 @@ namespace Alnolor.MGV6.Negocio.IoT
                         {
                             // Both the USB_CLOUD feature and the monitor setting CfgIoTAtiva must
                             // be on. The monitor setting is read only when the feature is enabled.
-                            _IotAtivo = Negocio.Persistencia.FuncionalidadesSistemaNegocio.FuncionalidadeAtiva(FuncionalidadesSistemaEnum.USB_CLOUD, null);
+                            _IotAtivo = FuncionalidadesSistemaNegocio.FuncionalidadeAtiva(FuncionalidadesSistemaEnum.USB_CLOUD, null);
                             if (_IotAtivo)
                             {
                                 //verifica se IoT está ativo

@@ -12,7 +12,6 @@ using Alnolor.MGV6.Comuns.Utils;
 using Alnolor.MGV6.Comuns.Exceptions;
 using Alnolor.MGV6.Negocio.Importacao;
 using System.Text;
-using Alnolor.MGV6.Negocio.AbstractNegocios;
 using Alnolor.Componentes;
 using Alnolor.MGV6.Comuns.EntidadesImportacao;
 namespace Alnolor.MGV6.Negocio.Persistencia
@@ -1151,7 +1150,7 @@ namespace Alnolor.MGV6.Negocio.Persistencia
             return result;
         }
 
-        public List<Comuns.TOs.AbstractTO> ConsultaInformacaoAExcluir(int codigoBalanca, string query, bool querySql = false)
+        public List<AbstractTO> ConsultaInformacaoAExcluir(int codigoBalanca, string query, bool querySql = false)
         {
             List<AbstractTO> lista = new List<AbstractTO>();
             SqlParameter[] paramsBalanca = new SqlParameter[1];

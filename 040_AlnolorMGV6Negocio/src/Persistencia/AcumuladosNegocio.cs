@@ -4,7 +4,6 @@ using System.Data;
 
 using Alnolor.MGV6.Comuns.Utils;
 using Alnolor.MGV6.Comuns.TOs;
-using Alnolor.MGV6.Comuns.DAOs;
 using Alnolor.MGV6.Comuns;
 using Alnolor.MGV6.Comuns.Enums;
 using Alnolor.Componentes.Logger;

@@ -2,8 +2,8 @@ using System;
 using System.Collections.Generic;
 using System.Data;
 using System.Data.SqlClient;
-using Alnolor.MGV6.Comuns.BD_SQL.Tabela;
-using Alnolor.MGV6.Comuns.BD_SQL;
+using static Alnolor.MGV6.Comuns.BD_SQL.Tabela;
+using static Alnolor.MGV6.Comuns.BD_SQL;
 using Alnolor.MGV6.Comuns.TOs;
 using Alnolor.MGV6.Comuns.Utils;
 

@@ -25,7 +25,7 @@ namespace Alnolor.MGV6.Negocio.Persistencia
         }
         private int FCodCampoExtra1 = 0;
 
-        public Comuns.Enums.EstadoBalancaEnum Estado
+        public EstadoBalancaEnum Estado
         {
             get { return FEstado; }
             set { FEstado = value; }
@@ -34,7 +34,7 @@ namespace Alnolor.MGV6.Negocio.Persistencia
         /// Starts as CampoExtra2Inclusao even in this first-kind class; LimpaCampos and
         /// AssociaBalanca reset to the same value.
         /// </summary>
-        Comuns.Enums.EstadoBalancaEnum FEstado = Comuns.Enums.EstadoBalancaEnum.CampoExtra2Inclusao;
+        EstadoBalancaEnum FEstado = EstadoBalancaEnum.CampoExtra2Inclusao;
 
         public bool Manual
         {
@@ -79,7 +79,7 @@ namespace Alnolor.MGV6.Negocio.Persistencia
                 // Reads BC1_CODIGO, the same column as Codigo above, while MontaTO reads the field
                 // code from CE1_CODIGO.
                 CodCampoExtra1 = Convert.ToInt32(dr["BC1_CODIGO"]);
-                Estado = (Comuns.Enums.EstadoBalancaEnum)Convert.ToInt32(dr["BC1_ESTADO"]);
+                Estado = (EstadoBalancaEnum)Convert.ToInt32(dr["BC1_ESTADO"]);
                 // Convert.ToBoolean throws on DBNull, so BC1_MANUAL must hold a value in every row
                 // read here.
                 Manual = Convert.ToBoolean(dr["BC1_MANUAL"]);
@@ -109,7 +109,7 @@ namespace Alnolor.MGV6.Negocio.Persistencia
             Codigo = string.Empty;
             CodBalanca = 0;
             CodCampoExtra1 = 0;
-            Estado = Comuns.Enums.EstadoBalancaEnum.CampoExtra2Inclusao;
+            Estado = EstadoBalancaEnum.CampoExtra2Inclusao;
             Manual = false;
 
             // Raises the empty-record event after every field is back at its default.
@@ -162,26 +162,26 @@ namespace Alnolor.MGV6.Negocio.Persistencia
         /// Always inserts a new row (NovoRegistro) with state CampoExtra2Inclusao; it does not
         /// check for an existing link first.
         /// </summary>
-        public void AssociaBalanca(Comuns.TOs.EntidadeAssociavelTO entidadeAssociavelTO)
+        public void AssociaBalanca(EntidadeAssociavelTO entidadeAssociavelTO)
         {
             Comuns.TOs.BalancaCampoExtra1TO balancaCampoExtra1TO = new Comuns.TOs.BalancaCampoExtra1TO();
             balancaCampoExtra1TO.CodBalanca = entidadeAssociavelTO.CodBalanca;
             balancaCampoExtra1TO.CodEntidade = entidadeAssociavelTO.CodEntidade;
-            balancaCampoExtra1TO.Estado = Comuns.Enums.EstadoBalancaEnum.CampoExtra2Inclusao;
+            balancaCampoExtra1TO.Estado = EstadoBalancaEnum.CampoExtra2Inclusao;
             balancaCampoExtra1TO.Manual = entidadeAssociavelTO.Manual;
             NovoRegistro = true;
             this.AtualizaDados(balancaCampoExtra1TO);
             Salva();
         }
 
-        public Comuns.Enums.TipoDadoEnum TipoDado()
+        public TipoDadoEnum TipoDado()
         {
-            return Comuns.Enums.TipoDadoEnum.BalancaCampoExtra1;
+            return TipoDadoEnum.BalancaCampoExtra1;
         }
 
-        public override List<Comuns.TOs.AbstractTO> SelecionaTOs()
+        public override List<AbstractTO> SelecionaTOs()
         {
-            List<Comuns.TOs.AbstractTO> tos = new List<Comuns.TOs.AbstractTO>();
+            List<AbstractTO> tos = new List<AbstractTO>();
 
             // Returns an empty list when the procedure yields no table.
             System.Data.DataSet registros = Seleciona("selecionarTodos");
@@ -198,7 +198,7 @@ namespace Alnolor.MGV6.Negocio.Persistencia
         /// <summary>
         /// Returns the extra fields themselves, not the links, for the same business unit.
         /// </summary>
-        public List<Comuns.TOs.AbstractTO> SelecionaEntidadeTOs()
+        public List<AbstractTO> SelecionaEntidadeTOs()
         {
 
             CampoExtra1Negocio campoExtra1Negocio = new CampoExtra1Negocio(NumeroUnidadeNegocio);
@@ -206,13 +206,13 @@ namespace Alnolor.MGV6.Negocio.Persistencia
 
         }
 
-        private Comuns.TOs.AbstractTO MontaTO(System.Data.DataRow dr)
+        private AbstractTO MontaTO(System.Data.DataRow dr)
         {
             Comuns.TOs.BalancaCampoExtra1TO balancaCampoExtra1TO = new Comuns.TOs.BalancaCampoExtra1TO();
             balancaCampoExtra1TO.Codigo = dr["BC1_CODIGO"].ToString();
             balancaCampoExtra1TO.CodBalanca = Convert.ToInt32(dr["BAL_CODIGO"]);
             balancaCampoExtra1TO.CodEntidade = Convert.ToInt32(dr["CE1_CODIGO"]);
-            balancaCampoExtra1TO.Estado = (Comuns.Enums.EstadoBalancaEnum)Convert.ToInt32(dr["BC1_ESTADO"]);
+            balancaCampoExtra1TO.Estado = (EstadoBalancaEnum)Convert.ToInt32(dr["BC1_ESTADO"]);
             balancaCampoExtra1TO.Manual = Convert.ToBoolean(dr["BC1_MANUAL"]);
 
             return balancaCampoExtra1TO;
@@ -254,7 +254,7 @@ namespace Alnolor.MGV6.Negocio.Persistencia
         /// <summary>
         /// Returns null when no link exists for that pair.
         /// </summary>
-        public Comuns.TOs.EntidadeAssociavelTO ConsultaPorCodEntidadeCodBalanca(int codEntidade, int codBalanca)
+        public EntidadeAssociavelTO ConsultaPorCodEntidadeCodBalanca(int codEntidade, int codBalanca)
         {
             SqlParameter[] parametros = new SqlParameter[2];
             parametros[0] = new SqlParameter("@CE1_CODIGO", codEntidade);
@@ -288,7 +288,7 @@ namespace Alnolor.MGV6.Negocio.Persistencia
         /// <summary>
         /// Sets the state on every link of the given extra field, across all scales.
         /// </summary>
-        public void AtualizaEstadoBalanca(int codEntidade, Comuns.Enums.EstadoBalancaEnum estadoBalancaEnum)
+        public void AtualizaEstadoBalanca(int codEntidade, EstadoBalancaEnum estadoBalancaEnum)
         {
 
             SqlParameter[] parametros = new SqlParameter[2];

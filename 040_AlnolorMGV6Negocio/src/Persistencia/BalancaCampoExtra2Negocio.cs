@@ -25,12 +25,12 @@ namespace Alnolor.MGV6.Negocio.Persistencia
         }
         private int FCodCampoExtra2 = 0;
 
-        public Comuns.Enums.EstadoBalancaEnum Estado
+        public EstadoBalancaEnum Estado
         {
             get { return FEstado; }
             set { FEstado = value; }
         }
-        Comuns.Enums.EstadoBalancaEnum FEstado = Comuns.Enums.EstadoBalancaEnum.CampoExtra2Inclusao;
+        EstadoBalancaEnum FEstado = EstadoBalancaEnum.CampoExtra2Inclusao;
 
         public bool Manual
         {
@@ -75,7 +75,7 @@ namespace Alnolor.MGV6.Negocio.Persistencia
                 // Reads BC2_CODIGO, the same column as Codigo, while MontaTO reads the field code
                 // from CE2_CODIGO.
                 CodCampoExtra2 = Convert.ToInt32(dr["BC2_CODIGO"]);
-                Estado = (Comuns.Enums.EstadoBalancaEnum)Convert.ToInt32(dr["BC2_ESTADO"]);
+                Estado = (EstadoBalancaEnum)Convert.ToInt32(dr["BC2_ESTADO"]);
                 // Convert.ToBoolean throws on DBNull, so BC2_MANUAL must hold a value in every row
                 // read here.
                 Manual = Convert.ToBoolean(dr["BC2_MANUAL"]);
@@ -105,7 +105,7 @@ namespace Alnolor.MGV6.Negocio.Persistencia
             Codigo = string.Empty;
             CodBalanca = 0;
             CodCampoExtra2 = 0;
-            Estado = Comuns.Enums.EstadoBalancaEnum.CampoExtra2Inclusao;
+            Estado = EstadoBalancaEnum.CampoExtra2Inclusao;
             Manual = false;
 
             ChamaEventoCadastroVazio();
@@ -146,26 +146,26 @@ namespace Alnolor.MGV6.Negocio.Persistencia
         /// Always marks the record new and saves it with state CampoExtra2Inclusao, with no check
         /// for a duplicate link.
         /// </summary>
-        public void AssociaBalanca(Comuns.TOs.EntidadeAssociavelTO entidadeAssociavelTO)
+        public void AssociaBalanca(EntidadeAssociavelTO entidadeAssociavelTO)
         {
             Comuns.TOs.BalancaCampoExtra2TO balancaCampoExtra2TO = new Comuns.TOs.BalancaCampoExtra2TO();
             balancaCampoExtra2TO.CodBalanca = entidadeAssociavelTO.CodBalanca;
             balancaCampoExtra2TO.CodEntidade = entidadeAssociavelTO.CodEntidade;
-            balancaCampoExtra2TO.Estado = Comuns.Enums.EstadoBalancaEnum.CampoExtra2Inclusao;
+            balancaCampoExtra2TO.Estado = EstadoBalancaEnum.CampoExtra2Inclusao;
             balancaCampoExtra2TO.Manual = entidadeAssociavelTO.Manual;
             NovoRegistro = true;
             this.AtualizaDados(balancaCampoExtra2TO);
             Salva();
         }
 
-        public Comuns.Enums.TipoDadoEnum TipoDado()
+        public TipoDadoEnum TipoDado()
         {
-            return Comuns.Enums.TipoDadoEnum.BalancaCampoExtra2;
+            return TipoDadoEnum.BalancaCampoExtra2;
         }
 
-        public override List<Comuns.TOs.AbstractTO> SelecionaTOs()
+        public override List<AbstractTO> SelecionaTOs()
         {
-            List<Comuns.TOs.AbstractTO> tos = new List<Comuns.TOs.AbstractTO>();
+            List<AbstractTO> tos = new List<AbstractTO>();
 
             // Returns an empty list when the procedure yields no table.
             System.Data.DataSet registros = Seleciona("selecionarTodos");
@@ -182,7 +182,7 @@ namespace Alnolor.MGV6.Negocio.Persistencia
         /// <summary>
         /// Returns the extra fields of the second kind for the same business unit, not the links.
         /// </summary>
-        public List<Comuns.TOs.AbstractTO> SelecionaEntidadeTOs()
+        public List<AbstractTO> SelecionaEntidadeTOs()
         {
 
             CampoExtra2Negocio campoExtra2Negocio = new CampoExtra2Negocio(NumeroUnidadeNegocio);
@@ -190,13 +190,13 @@ namespace Alnolor.MGV6.Negocio.Persistencia
   
         }
         
-        private Comuns.TOs.AbstractTO MontaTO(System.Data.DataRow dr)
+        private AbstractTO MontaTO(System.Data.DataRow dr)
         {
             Comuns.TOs.BalancaCampoExtra2TO balancaCampoExtra2TO = new Comuns.TOs.BalancaCampoExtra2TO();
             balancaCampoExtra2TO.Codigo = dr["BC2_CODIGO"].ToString();
             balancaCampoExtra2TO.CodBalanca = Convert.ToInt32(dr["BAL_CODIGO"]);
             balancaCampoExtra2TO.CodEntidade = Convert.ToInt32(dr["CE2_CODIGO"]);
-            balancaCampoExtra2TO.Estado = (Comuns.Enums.EstadoBalancaEnum)Convert.ToInt32(dr["BC2_ESTADO"]);
+            balancaCampoExtra2TO.Estado = (EstadoBalancaEnum)Convert.ToInt32(dr["BC2_ESTADO"]);
             balancaCampoExtra2TO.Manual = Convert.ToBoolean(dr["BC2_MANUAL"]);
 
             return balancaCampoExtra2TO;
@@ -236,7 +236,7 @@ namespace Alnolor.MGV6.Negocio.Persistencia
         /// <summary>
         /// Returns null when no link matches the field and scale pair.
         /// </summary>
-        public Comuns.TOs.EntidadeAssociavelTO ConsultaPorCodEntidadeCodBalanca(int codEntidade, int codBalanca)
+        public EntidadeAssociavelTO ConsultaPorCodEntidadeCodBalanca(int codEntidade, int codBalanca)
         {
             SqlParameter[] parametros = new SqlParameter[2];
             parametros[0] = new SqlParameter("@CE2_CODIGO", codEntidade);
@@ -271,7 +271,7 @@ namespace Alnolor.MGV6.Negocio.Persistencia
         /// Updates the state on every link of the extra field, across all scales, with the enum
         /// sent as Int32.
         /// </summary>
-        public void AtualizaEstadoBalanca(int codEntidade, Comuns.Enums.EstadoBalancaEnum estadoBalancaEnum)
+        public void AtualizaEstadoBalanca(int codEntidade, EstadoBalancaEnum estadoBalancaEnum)
         {
             SqlParameter[] parametros = new SqlParameter[2];
             List<Comuns.TOs.BalancaCampoExtra2TO> balancasCampoExtra2 = new List<Comuns.TOs.BalancaCampoExtra2TO>();

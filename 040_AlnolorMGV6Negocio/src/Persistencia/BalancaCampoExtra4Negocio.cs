@@ -4,10 +4,9 @@ using System.Data;
 using System.Data.SqlClient;
 using Alnolor.Componentes;
 using Alnolor.MGV6.Comuns;
-using Alnolor.MGV6.Comuns.BD_SQL.Tabela;
+using static Alnolor.MGV6.Comuns.BD_SQL.Tabela;
 using Alnolor.MGV6.Comuns.Enums;
 using Alnolor.MGV6.Comuns.Exceptions;
-using Alnolor.MGV6.Comuns.Excecoes.Banco_de_Dados;
 using Alnolor.MGV6.Comuns.TOs;
 
 namespace Alnolor.MGV6.Negocio.Persistencia

@@ -3,7 +3,7 @@ using System.Collections.Generic;
 using System.Data;
 using System.Data.SqlClient;
 using Alnolor.MGV6.Comuns;
-using Alnolor.MGV6.Comuns.BD_SQL.Tabela;
+using static Alnolor.MGV6.Comuns.BD_SQL.Tabela;
 using Alnolor.MGV6.Comuns.Enums;
 using Alnolor.MGV6.Comuns.Exceptions;
 using Alnolor.MGV6.Comuns.TOs;

@@ -6,8 +6,6 @@ using Alnolor.MGV6.Comuns;
 using Alnolor.MGV6.Comuns.Utils;
 using Alnolor.MGV6.Comuns.Enums;
 using Alnolor.MGV6.Comuns.TOs;
-using Alnolor.MGV6.Comuns.Args;
-using Alnolor.MGV6.Comuns.Constantes;
 using Alnolor.MGV6.Comuns.Exceptions;
 using Alnolor.Componentes.Logger;
 using System.Data.SqlClient;
@@ -187,14 +185,14 @@ namespace Alnolor.MGV6.Negocio.Persistencia
                 // MensagemErroCadastro and the error event. Both paths log and return false.
                 conexao.RollBackTransaction();
 
-                LoggerApp.GeraLog(CategoriaLogAplicacao.PADRAO, ex, GetType().ToString(), System.Reflection.MethodBase.GetCurrentMethod().Name, Alnolor.MGV6.Comuns.Utils.InformacoesMGV.CodigoUsuarioCorrente);
+                LoggerApp.GeraLog(CategoriaLogAplicacao.PADRAO, ex, GetType().ToString(), System.Reflection.MethodBase.GetCurrentMethod().Name, InformacoesMGV.CodigoUsuarioCorrente);
                 TrataErro(ex);
                 return false;
             }
             catch (Exception ex)
             {
                 conexao.RollBackTransaction();
-                LoggerApp.GeraLog(CategoriaLogAplicacao.PADRAO, ex, GetType().ToString(), System.Reflection.MethodBase.GetCurrentMethod().Name, Alnolor.MGV6.Comuns.Utils.InformacoesMGV.CodigoUsuarioCorrente);
+                LoggerApp.GeraLog(CategoriaLogAplicacao.PADRAO, ex, GetType().ToString(), System.Reflection.MethodBase.GetCurrentMethod().Name, InformacoesMGV.CodigoUsuarioCorrente);
                 MensagemErroCadastro = ex.Message;
                 ChamaErroEvento();
                 return false;
@@ -492,7 +490,7 @@ namespace Alnolor.MGV6.Negocio.Persistencia
             }
             catch (Exception ex)
             {
-                LoggerApp.GeraLog(CategoriaLogAplicacao.PADRAO, ex, GetType().ToString(), System.Reflection.MethodBase.GetCurrentMethod().Name, Alnolor.MGV6.Comuns.Utils.InformacoesMGV.CodigoUsuarioCorrente);
+                LoggerApp.GeraLog(CategoriaLogAplicacao.PADRAO, ex, GetType().ToString(), System.Reflection.MethodBase.GetCurrentMethod().Name, InformacoesMGV.CodigoUsuarioCorrente);
                 MensagemErroCadastro = ex.Message;
 
                 // The exception is rethrown only when no handler takes the error event; otherwise

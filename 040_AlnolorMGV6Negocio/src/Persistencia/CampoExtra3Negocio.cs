@@ -4,7 +4,7 @@ using System.Data;
 using System.Data.SqlClient;
 using Alnolor.Componentes;
 using Alnolor.MGV6.Comuns;
-using Alnolor.MGV6.Comuns.BD_SQL.Tabela;
+using static Alnolor.MGV6.Comuns.BD_SQL.Tabela;
 using Alnolor.MGV6.Comuns.Enums;
 using Alnolor.MGV6.Comuns.Exceptions;
 using Alnolor.MGV6.Comuns.TOs;
@@ -405,7 +405,7 @@ namespace Alnolor.MGV6.Negocio.Persistencia
             catch (Exception erro)
             {
                 LoggerApp.GeraLog(Alnolor.Componentes.Logger.CategoriaLogAplicacao.Erro, erro, GetType().ToString(),
-                    System.Reflection.MethodBase.GetCurrentMethod().Name, Comuns.Utils.InformacoesMGV.CodigoUsuarioCorrente);
+                    System.Reflection.MethodBase.GetCurrentMethod().Name, InformacoesMGV.CodigoUsuarioCorrente);
                 MensagemErroCadastro = erro.Message;
                 if (!ChamaErroEvento())
                     throw;

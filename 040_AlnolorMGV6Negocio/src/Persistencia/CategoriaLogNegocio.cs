@@ -1,15 +1,12 @@
 using Alnolor.Componentes;
 using Alnolor.MGV6.Comuns;
-using Alnolor.MGV6.Comuns.BD_SQL.Tabela;
-using Alnolor.MGV6.Comuns.BD_SQL.Tabela.Def;
-using Alnolor.MGV6.Comuns.Log;
+using static Alnolor.MGV6.Comuns.BD_SQL.Tabela;
 using Alnolor.MGV6.Comuns.TOs;
 using Alnolor.MGV6.Comuns.Utils;
 using System;
 using System.Collections.Generic;
 using System.Data;
 using System.Data.SqlClient;
-using Alnolor.MGV6.Comuns.EventArguments;
 
 namespace Alnolor.MGV6.Negocio.Persistencia
 {

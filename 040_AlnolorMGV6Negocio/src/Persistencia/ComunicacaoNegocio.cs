@@ -2,7 +2,6 @@ using System;
 using System.Data;
 using System.Data.SqlClient;
 using System.Threading;
-using Alnolor.Componentes.Execute;
 using Alnolor.Componentes.Logger;
 using Alnolor.MGV6.Comuns;
 using Alnolor.MGV6.Comuns.Enums;

@@ -4,8 +4,7 @@ using System.Data.SqlClient;
 using System.Collections.Generic;
 using Alnolor.MGV6.Comuns.TOs;
 using Alnolor.Componentes;
-using Alnolor.MGV6.Comuns.BD_SQL.Tabela.Def;
-using Alnolor.MGV6.Comuns.BD_SQL.Tabela;
+using static Alnolor.MGV6.Comuns.BD_SQL.Tabela;
 using Alnolor.MGV6.Comuns;
 
 namespace Alnolor.MGV6.Negocio.Persistencia

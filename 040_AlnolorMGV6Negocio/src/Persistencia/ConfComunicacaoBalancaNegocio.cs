@@ -13,9 +13,7 @@ using Alnolor.Componentes;
 
 namespace Alnolor.MGV6.Negocio.Persistencia
 {
-    using Alnolor.MGV6.Comuns.EntidadesImportacao.SistemaAntigo.MGV3.CSV;
     using Alnolor.MGV6.Comuns.Exceptions;
-    using Alnolor.MGV6.Comunicacao.BalancaSemComSis.Dados.ConversoresAntigos;
 
     /// <summary>
     /// One row of tbCfgComunicacaoBal holds the attempt count, progress and state of one scale

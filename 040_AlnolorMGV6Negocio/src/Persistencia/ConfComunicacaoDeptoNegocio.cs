@@ -1,16 +1,12 @@
 using System;
 using System.Data;
 using Alnolor.Componentes;
-using Alnolor.MGV6.Comuns.EventArguments;
-using Alnolor.MGV6.Comuns.EventArguments.EventDelegate;
-using Alnolor.MGV6.Comuns.EventArguments.EventHandler;
 using System.Data.SqlClient;
 using System.Collections.Generic;
 using Alnolor.MGV6.Comuns;
 using Alnolor.MGV6.Comuns.TOs;
 using Alnolor.MGV6.Comuns.Utils;
-using Alnolor.MGV6.Comuns.BD_SQL.Tabela;
-using Alnolor.MGV6.Comuns.BD_SQL.Tabela.Def;
+using static Alnolor.MGV6.Comuns.BD_SQL.Tabela;
 
 namespace Alnolor.MGV6.Negocio.Persistencia
 {

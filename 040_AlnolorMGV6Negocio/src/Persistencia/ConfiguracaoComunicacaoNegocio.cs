@@ -13,7 +13,7 @@ using Alnolor.MGV6.Comuns.TOs;
 using Alnolor.MGV6.Comuns.Utils;
 using System.Data;
 using System.Data.SqlClient;
-using Alnolor.MGV6.Comuns.BD_SQL.Tabela;
+using static Alnolor.MGV6.Comuns.BD_SQL.Tabela;
 
 namespace Alnolor.MGV6.Negocio.Persistencia
 {

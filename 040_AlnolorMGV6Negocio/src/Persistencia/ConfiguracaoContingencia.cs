@@ -3,7 +3,6 @@ using System.IO;
 using System.Xml;
 using System.Threading;
 using System.Runtime.Serialization;
-using System.Runtime.Serialization.Formatters.Soap;
 
 using Alnolor.Componentes;
 using Alnolor.Componentes.Enum;

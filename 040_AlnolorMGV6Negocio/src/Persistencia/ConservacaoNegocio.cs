@@ -8,7 +8,6 @@ using Alnolor.MGV6.Comuns.Enums;
 using Alnolor.MGV6.Comuns.Exceptions;
 using Alnolor.MGV6.Comuns.TOs;
 using Alnolor.MGV6.Comuns.Utils;
-using Alnolor.MGV6.Comunicacao.Exportacao;
 
 namespace Alnolor.MGV6.Negocio.Persistencia
 {

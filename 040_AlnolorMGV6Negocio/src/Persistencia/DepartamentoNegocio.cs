@@ -7,12 +7,10 @@ using Alnolor.MGV6.Comuns;
 using Alnolor.MGV6.Comuns.Exceptions;
 using Alnolor.MGV6.Comuns.TOs;
 using Alnolor.MGV6.Comuns.Utils;
-using Alnolor.MGV6.Comunicacao.DAOs;
 using Alnolor.MGV6.Negocio.Exportacao;
 using Alnolor.MGV6.Negocio.Importacao;
 using System.Reflection;
 using Alnolor.Componentes;
-using Alnolor.Componentes.Validacao;
 using Alnolor.Componentes.Logger;
 
 namespace Alnolor.MGV6.Negocio.Persistencia

@@ -10,7 +10,6 @@ using Alnolor.Componentes;
 using Alnolor.MGV6.Comuns;
 using Alnolor.MGV6.Comuns.Enums;
 using Alnolor.MGV6.Comuns.Exceptions;
-using Alnolor.MGV6.Comuns.LayoutImpressao;
 using Alnolor.MGV6.Comuns.TOs;
 using Alnolor.MGV6.Comuns.Utils;
 
@@ -117,7 +116,7 @@ namespace Alnolor.MGV6.Negocio.Persistencia
         {
             this.Tabela = "tbEtiqueta";
             this.Chave = "ETQ_CODIGO";
-            this.etiquetaTO = new Alnolor.MGV6.Comuns.TOs.EtiquetaTO();
+            this.etiquetaTO = new EtiquetaTO();
         }
 
         public EtiquetaNegocio(int numeroUnidade)

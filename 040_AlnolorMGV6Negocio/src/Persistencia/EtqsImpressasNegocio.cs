@@ -7,7 +7,6 @@ using Alnolor.MGV6.Comuns;
 using Alnolor.MGV6.Comuns.Enums;
 using Alnolor.MGV6.Comuns.TOs;
 using Alnolor.MGV6.Comuns.Utils;
-using Alnolor.MGV6.Comuns.Interface;
 
 namespace Alnolor.MGV6.Negocio.Persistencia
 {

@@ -6,7 +6,7 @@ using System.Data;
 
 using Alnolor.MGV6.Comuns;
 using Alnolor.MGV6.Comuns.TOs;
-using Alnolor.MGV6.Comuns.BD_SQL;
+using static Alnolor.MGV6.Comuns.BD_SQL;
 using Alnolor.MGV6.Comuns.Enums;
 using Alnolor.MGV6.Comuns.Utils;
 

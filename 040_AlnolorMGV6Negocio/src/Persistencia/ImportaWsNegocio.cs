@@ -7,7 +7,7 @@ namespace Alnolor.MGV6.Negocio.Persistencia
 {
     using Alnolor.Componentes;
     using Alnolor.MGV6.Comuns;
-    using Alnolor.MGV6.Comuns.BD_SQL.Tabela;
+    using static Alnolor.MGV6.Comuns.BD_SQL.Tabela;
     using Alnolor.MGV6.Comuns.Enums;
     using Alnolor.MGV6.Comuns.TOs;
     using Alnolor.MGV6.Comuns.Utils;

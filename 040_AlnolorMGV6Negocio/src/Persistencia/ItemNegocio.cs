@@ -17,10 +17,8 @@ using Alnolor.MGV6.Negocio.Exportacao;
 using System.Collections;
 using Alnolor.Componentes.Logger;
 using System.IO;
-using Alnolor.MGV6.Comunicacao.Balancas;
 using System.Reflection;
-using Alnolor.MGV6.Comuns.BD_SQL.Tabela;
-using Alnolor.Componentes.Balanca;
+using static Alnolor.MGV6.Comuns.BD_SQL.Tabela;
 
 namespace Alnolor.MGV6.Negocio.Persistencia
 {

@@ -5,7 +5,7 @@ using Alnolor.MGV6.Comuns;
 using Alnolor.MGV6.Comuns.TOs;
 using Alnolor.MGV6.Comuns.Enums;
 using Alnolor.Componentes;
-using Alnolor.MGV6.Comuns.BD_SQL.Tabela;
+using static Alnolor.MGV6.Comuns.BD_SQL.Tabela;
 using System.Data.SqlClient;
 using Alnolor.MGV6.Comuns.Utils;
 using Alnolor.MGV6.Comuns.Exceptions;

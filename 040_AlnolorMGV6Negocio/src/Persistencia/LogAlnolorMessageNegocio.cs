@@ -3,11 +3,11 @@ using System.Data.SqlClient;
 
 using Alnolor.Componentes;
 using Alnolor.Componentes.Atributos;
-using Alnolor.MGV6.Comuns.BD_SQL.Tabela;
+using static Alnolor.MGV6.Comuns.BD_SQL.Tabela;
 using Alnolor.MGV6.Comuns.Enums;
 using Alnolor.MGV6.Comuns.TOs;
 using Alnolor.MGV6.Comuns.Utils;
-using static Alnolor.MGV6.Comuns.Utils.Funcoes;
+using static Alnolor.MGV7.Comuns.Utils.Funcoes;
 
 namespace Alnolor.MGV6.Negocio.Persistencia
 {

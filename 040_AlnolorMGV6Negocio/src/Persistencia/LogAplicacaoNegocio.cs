@@ -4,7 +4,6 @@ using System.Data;
 using Alnolor.Componentes.Logger;
 using Alnolor.MGV6.Comuns.EntidadesImportacao;
 using Alnolor.MGV6.Comuns.TOs;
-using Alnolor.MGV6.Negocio.Facade;
 using System.Data.SqlClient;
 using Alnolor.MGV6.Comuns.Enums;
 

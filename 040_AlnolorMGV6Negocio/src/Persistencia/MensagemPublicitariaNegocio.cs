@@ -7,7 +7,6 @@ using Alnolor.MGV6.Comuns;
 using Alnolor.MGV6.Comuns.Exceptions;
 using Alnolor.MGV6.Comuns.TOs;
 using Alnolor.MGV6.Comuns.Utils;
-using Alnolor.MGV6.Comuns.Utils.WindowsForms;
 using Alnolor.MGV6.Negocio.Importacao;
 using Alnolor.MGV6.Negocio.Exportacao;
 using System.IO;

@@ -6,14 +6,11 @@ using System.IO;
 using System.Linq;
 using System.Threading;
 using Alnolor.Componentes;
-using Alnolor.MGV6.Comuns.BD_SQL.Tabela;
-using Alnolor.MGV6.Comuns.Comunicacao;
+using static Alnolor.MGV6.Comuns.BD_SQL.Tabela;
 using Alnolor.MGV6.Comuns.Enums;
 using Alnolor.MGV6.Comuns.Exceptions;
-using Alnolor.MGV6.Comuns.Interfaces;
 using Alnolor.MGV6.Comuns.TOs;
 using Alnolor.MGV6.Comuns.Utils;
-using Alnolor.MGV6.Comunicacao;
 using Alnolor.MGV6.Negocio.Importacao;
 
 namespace Alnolor.MGV6.Negocio.Persistencia

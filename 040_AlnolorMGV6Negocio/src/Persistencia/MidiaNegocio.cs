@@ -15,19 +15,14 @@ using Alnolor.MGV6.Comuns.Utils;
 using Alnolor.MGV6.Comuns;
 using Alnolor.MGV6.Negocio.Importacao;
 using Alnolor.MGV6.Comuns.EntidadesImportacao;
-using Alnolor.MGV6.Comuns.IFaces;
 using Alnolor.MGV6.Negocio;
-using Alnolor.MGV6.Comuns.BD_SQL.Tabela;
+using static Alnolor.MGV6.Comuns.BD_SQL.Tabela;
 using System.Drawing;
-using DirectShowLib.DES;
-using DirectShowLib;
 using System.Runtime.InteropServices;
-using Alnolor.MGV6.Comuns.Utils.MGV6.Web;
 using System.Resources;
 using System.ComponentModel;
 using Alnolor.Componentes.Exceptions;
-using Alnolor.MGV6.Comunicacao.Balancas;
-using Alnolor.MGV6.Comuns.BD_SQL;
+using static Alnolor.MGV6.Comuns.BD_SQL;
  
 namespace Alnolor.MGV6.Negocio.Persistencia
 {  

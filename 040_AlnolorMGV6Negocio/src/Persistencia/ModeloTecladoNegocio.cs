@@ -112,7 +112,7 @@ namespace Alnolor.MGV6.Negocio.Persistencia
         {
             IdiomaTO vIdioma = null;
 
-            using (IdiomaNegocio negIdioma = new IdiomaNegocio(Alnolor.MGV6.Comuns.Utils.InformacoesMGV.CodigoLojaOuMatriz()))
+            using (IdiomaNegocio negIdioma = new IdiomaNegocio(InformacoesMGV.CodigoLojaOuMatriz()))
             {
                 vIdioma = negIdioma.SelecionaDefault();
             }

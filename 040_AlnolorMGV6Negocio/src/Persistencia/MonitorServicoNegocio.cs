@@ -9,7 +9,7 @@ using Alnolor.Componentes;
 using Alnolor.Componentes.Atributos;
 using Alnolor.Componentes.Logger;
 using Alnolor.MGV6.Comuns;
-using Alnolor.MGV6.Comuns.BD_SQL.Tabela;
+using static Alnolor.MGV6.Comuns.BD_SQL.Tabela;
 using Alnolor.MGV6.Comuns.EntidadesImportacao;
 using Alnolor.MGV6.Comuns.Enums;
 using Alnolor.MGV6.Comuns.TOs;

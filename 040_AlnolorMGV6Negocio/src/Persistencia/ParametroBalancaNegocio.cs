@@ -583,7 +583,7 @@ namespace Alnolor.MGV6.Negocio.Persistencia
             this.AtivaTeclaFixaPreco = false;
             this.InverteImprEtiqueta = false;
             this.AtivaTeclaImprimir = false;
-            this.ModoComanda = TipoModoComandaEnum.NaoImprime;
+            this.ModoComanda = TipoModoComandaEnum.Desligado;
             this.AtivaGerenciamentoOperadores = true;
             this.SolicitaDataValidadeInvesDias = false;
             this.ImprimeApenasPrimeiraParteEtq = false;
@@ -601,7 +601,7 @@ namespace Alnolor.MGV6.Negocio.Persistencia
             this.BloqueiaImpressaoAtePesoRetornarZero = false;
         }
 
-        [DefaultValue(TipoModoComandaEnum.NaoImprime)]
+        [DefaultValue(TipoModoComandaEnum.Desligado)]
         public TipoModoComandaEnum ModoComanda { get; set; }
 
         #region Propriedades

@@ -5,9 +5,8 @@ using System.Data.SqlClient;
 using System.Linq;
 using Alnolor.Componentes;
 
-using Alnolor.MGV6.Comuns.BD_SQL.Tabela;
+using static Alnolor.MGV6.Comuns.BD_SQL.Tabela;
 using Alnolor.MGV6.Comuns;
-using Alnolor.MGV6.Dados;
 using Alnolor.MGV6.Comuns.TOs;
 using Alnolor.MGV6.Comuns.Utils;
 

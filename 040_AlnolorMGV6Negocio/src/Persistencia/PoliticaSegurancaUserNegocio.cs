@@ -7,7 +7,6 @@ using System.Linq;
 using Alnolor.MGV6.Comuns;
 using Alnolor.MGV6.Comuns.Criptografia;
 using Alnolor.MGV6.Comuns.Exceptions;
-using Alnolor.MGV6.Comuns.Localizador;
 using Alnolor.MGV6.Comuns.TOs;
 using Alnolor.MGV6.Comuns.Utils;
 using Alnolor.Componentes;

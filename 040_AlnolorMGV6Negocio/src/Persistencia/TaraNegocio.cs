@@ -3,7 +3,7 @@ using System.Collections.Generic;
 using System.Data;
 using System.Data.SqlClient;
 using Alnolor.Componentes;
-using Alnolor.MGV6.Comuns.BD_SQL.Tabela;
+using static Alnolor.MGV6.Comuns.BD_SQL.Tabela;
 using Alnolor.MGV6.Comuns.Enums;
 using Alnolor.MGV6.Comuns.Exceptions;
 using Alnolor.MGV6.Comuns.TOs;
@@ -347,6 +347,11 @@ namespace Alnolor.MGV6.Negocio.Persistencia
 			List<AbstractTO> listaTOs = this.SelecionaTOs();
 			ExportacaoTara exportacaoTara = new ExportacaoTara(exportaArquivoTO, new LayoutArquivoTara(), this.NumeroUnidadeNegocio);
 			exportacaoTara.Exporta(listaTOs);
+		}
+
+		public void ExportaParaBalancaFTP(ExportaArquivoTO exportaArquivoTO, List<AbstractTO> lista)
+		{
+			new ExportacaoTara(exportaArquivoTO, new LayoutArquivoTara(), this.NumeroUnidadeNegocio).Exporta(lista);
 		}
 
 		public DataTable RealizaConsulta(FiltroRelatorioTO filtroRelatorioTO)

@@ -8,8 +8,7 @@ namespace Alnolor.MGV6.Negocio.Persistencia
 
     using Componentes;
     using Comuns;
-    using Comuns.BD_SQL.Tabela;
-    using Comuns.Enumeradores;
+    using static Comuns.BD_SQL.Tabela;
     using Comuns.Exceptions;
     using Comuns.TOs;
     using Comuns.Utils;

@@ -10,8 +10,7 @@ namespace Alnolor.MGV6.Negocio.Persistencia
     using Comuns.Exceptions;
     using Comuns.TOs;
     using Comuns.Utils;
-    using Alnolor.MGV6.Comuns.BD_SQL.Tabela;
-    using Alnolor.MGV6.Comuns.Enumeradores;
+    using static Alnolor.MGV6.Comuns.BD_SQL.Tabela;
 
     /// <summary>
     /// Negócio do texto genérico

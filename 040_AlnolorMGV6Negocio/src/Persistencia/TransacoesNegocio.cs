@@ -302,11 +302,11 @@ namespace Alnolor.MGV6.Negocio.Persistencia
             filtro[1] = new SqlParameter("@DATA_FIM", filtroRelatorioTO.DataFim);
             if (filtroRelatorioTO.TodosDias)
             {
-                filtro[2] = Comuns.Utils.Funcoes.CriaParametro("@TODOS_DIAS", 1);
+                filtro[2] = Funcoes.CriaParametro("@TODOS_DIAS", 1);
             }
             else
             {
-                filtro[2] = Comuns.Utils.Funcoes.CriaParametro("@TODOS_DIAS", 0);
+                filtro[2] = Funcoes.CriaParametro("@TODOS_DIAS", 0);
             }
 
             // Define o departamento/balança da consulta
@@ -315,27 +315,27 @@ namespace Alnolor.MGV6.Negocio.Persistencia
                 // Consultando por departamento
                 if ((filtroRelatorioTO.CodDepartamentoBalanca != null) && (filtroRelatorioTO.CodDepartamentoBalanca != 0))
                 {
-                    filtro[3] = Comuns.Utils.Funcoes.CriaParametro("@DEP_CODIGO", filtroRelatorioTO.CodDepartamentoBalanca);
-                    filtro[4] = Comuns.Utils.Funcoes.CriaParametro("@BAL_CODIGO", 0);
+                    filtro[3] = Funcoes.CriaParametro("@DEP_CODIGO", filtroRelatorioTO.CodDepartamentoBalanca);
+                    filtro[4] = Funcoes.CriaParametro("@BAL_CODIGO", 0);
                 }
                 else
                 {
-                    filtro[3] = Comuns.Utils.Funcoes.CriaParametro("@DEP_CODIGO", 0);
+                    filtro[3] = Funcoes.CriaParametro("@DEP_CODIGO", 0);
                     if ((filtroRelatorioTO.CodBalanca != null) && (filtroRelatorioTO.CodBalanca != 0))
                     {
-                        filtro[4] = Comuns.Utils.Funcoes.CriaParametro("@BAL_CODIGO", filtroRelatorioTO.CodBalanca);
+                        filtro[4] = Funcoes.CriaParametro("@BAL_CODIGO", filtroRelatorioTO.CodBalanca);
                     }
                     else
                     {
-                        filtro[4] = Comuns.Utils.Funcoes.CriaParametro("@BAL_CODIGO", 0);
+                        filtro[4] = Funcoes.CriaParametro("@BAL_CODIGO", 0);
                     }
                 }
             }
             else
             {
                 // Quando a consulta é por todas as balanças, os valores precisam ser passados para o relatório mas os mesmo devem ser igual a 0
-                filtro[3] = Comuns.Utils.Funcoes.CriaParametro("@DEP_CODIGO", 0);
-                filtro[4] = Comuns.Utils.Funcoes.CriaParametro("@BAL_CODIGO", 0);
+                filtro[3] = Funcoes.CriaParametro("@DEP_CODIGO", 0);
+                filtro[4] = Funcoes.CriaParametro("@BAL_CODIGO", 0);
             }
 
             // Define o departamento/item
@@ -344,27 +344,27 @@ namespace Alnolor.MGV6.Negocio.Persistencia
                 // Consultando por departamento
                 if ((filtroRelatorioTO.CodDepartamentoItem != null) && (filtroRelatorioTO.CodDepartamentoItem != 0))
                 {
-                    filtro[5] = Comuns.Utils.Funcoes.CriaParametro("@DEP_CODIGO_ITEM", filtroRelatorioTO.CodDepartamentoItem);
-                    filtro[6] = Comuns.Utils.Funcoes.CriaParametro("@ITN_CODIGO", 0);
+                    filtro[5] = Funcoes.CriaParametro("@DEP_CODIGO_ITEM", filtroRelatorioTO.CodDepartamentoItem);
+                    filtro[6] = Funcoes.CriaParametro("@ITN_CODIGO", 0);
                 }
                 else
                 {
-                    filtro[5] = Comuns.Utils.Funcoes.CriaParametro("@DEP_CODIGO_ITEM", 0);
+                    filtro[5] = Funcoes.CriaParametro("@DEP_CODIGO_ITEM", 0);
                     if ((filtroRelatorioTO.CodItem != null) && (filtroRelatorioTO.CodItem != 0))
                     {
-                        filtro[6] = Comuns.Utils.Funcoes.CriaParametro("@ITN_CODIGO", filtroRelatorioTO.CodItem);
+                        filtro[6] = Funcoes.CriaParametro("@ITN_CODIGO", filtroRelatorioTO.CodItem);
                     }
                     else
                     {
-                        filtro[6] = Comuns.Utils.Funcoes.CriaParametro("@ITN_CODIGO", 0);
+                        filtro[6] = Funcoes.CriaParametro("@ITN_CODIGO", 0);
                     }
                 }
             }
             else
             {
                 // Quando a consulta é por todos os itens, os valores precisam ser passados para o relatório mas os mesmo devem ser igual a 0
-                filtro[5] = Comuns.Utils.Funcoes.CriaParametro("@DEP_CODIGO_ITEM", 0);
-                filtro[6] = Comuns.Utils.Funcoes.CriaParametro("@ITN_CODIGO", 0);
+                filtro[5] = Funcoes.CriaParametro("@DEP_CODIGO_ITEM", 0);
+                filtro[6] = Funcoes.CriaParametro("@ITN_CODIGO", 0);
             }
 
 
