@@ -104,7 +104,7 @@ namespace GerenciadorWeb
         private void InitializeComponent()
         {
             this.CanPauseAndContinue = true;
-            this.ServiceName = "Service1";
+            this.ServiceName = "srvGerenciadorWeb";
         }
     }
 }

@@ -6,26 +6,17 @@ using System.Reflection;
 using Alnolor.MGV7.Comuns;
 using Alnolor.MGV7.Comuns.EntidadesImportacao;
 using Alnolor.MGV7.Comuns.Enums;
-using Alnolor.MGV7.Comuns.LogDesempenho;
 using Alnolor.MGV7.Comuns.TOs;
 using Alnolor.MGV7.Comuns.Utils;
-using Alnolor.MGV7.Negocio.Canal.Atacado.Remessa;
-using Alnolor.MGV7.Negocio.Estrutura;
 using Alnolor.MGV7.Negocio.Importacao;
 using Alnolor.MGV7.Negocio.Persistencia;
-using Alnolor.MGV7.Negocio.ValidacoesRegrasNegocio;
 
 namespace Alnolor.MGV7.WCF
 {
     using Alnolor.MGV7.Comuns.InterfaceNegocio;
-    using Alnolor.MGV7.Comuns.TOs.Importacao;
-    using Alnolor.MGV7.Negocio.ApuracaoFechamento;
-    using Comuns.ConfiguracaoSistemaMGVIni;
     using System.Diagnostics;
     using Alnolor.Componentes;
     using System.Data.SqlClient;
-    using Alnolor.MGV7.Comuns.Utils.Interfaces;
-    using Alnolor.MGV7.Negocio.Integracao;
 
     internal static class ServiceHelper
     {
@@ -323,7 +314,7 @@ namespace Alnolor.MGV7.WCF
                                 System.Reflection.MethodInfo.GetCurrentMethod().Name,
                                 "LOG_API",
                                 $"Loja: {numeroLoja} - {importacaoAction.Method.Name}",
-                                componente: Componentes.Logger.CategoriaLogAplicacao.DebugCrediario);
+                                categoria: Componentes.Logger.CategoriaLogAplicacao.DebugCrediario);
                         }
                         else
                         {
@@ -342,7 +333,7 @@ namespace Alnolor.MGV7.WCF
                                 System.Reflection.MethodInfo.GetCurrentMethod().Name,
                                 "LOG_API",
                                 $"Loja: {numeroLoja} - {importacaoAction.Method.Name}",
-                                componente: Componentes.Logger.CategoriaLogAplicacao.DebugCrediario);
+                                categoria: Componentes.Logger.CategoriaLogAplicacao.DebugCrediario);
                     }
                 }
                 else

@@ -11,6 +11,7 @@ using Alnolor.Componentes;
 using Alnolor.MGV7.Comuns;
 using Alnolor.MGV7.Comuns.Enums;
 using Alnolor.MGV7.Comuns.Utils;
+using Alnolor.MGV7.Negocio;
 using Alnolor.MGV7.Negocio.Persistencia;
 using Alnolor.MGV7.WM;
 

@@ -117,7 +117,7 @@ internal sealed class ScaleImporter
         {
             using (BalancaNegocio balNegocio = new BalancaNegocio(codigoLoja))
             {
-                balNegocio.DesassociaDadosBalancas(configuracaoLoja.SalvarAssociacaoRealizacaManualmente);
+                balNegocio.DesassociaDadosBalancas(configuracaoLoja.SalvarAssociacaoRealizacaManualmente, AssociacaoAutomaticaEnum.depende_da_configuracao);
                 balNegocio.AssociaDadosBalancas(null, null, null);
             }
         }
@@ -1474,7 +1474,7 @@ internal sealed class ScaleImporter
 
             foreach (string cod in tcpData.GetPendingItems().Keys)
             {
-                string conversaoDeArraydaPosicaoParaStruct = tcpData.GetPendingItems()[cod].ConverterRegistroParaString();
+                string conversaoDeArraydaPosicaoParaStruct = tcpData.GetPendingItems()[cod].GetMessage();
 
                 ItemRecord registroItem = default(ItemRecord);
                 // ItemRecord adds up to 189 bytes. The record string is truncated or zero-padded
@@ -1518,7 +1518,7 @@ internal sealed class ScaleImporter
                 if (tcpData.GetPendingPrices().ContainsKey(codigoIdentificacao))
                 {
                     _estadoLeitura = ParseState.Description;
-                    string conversaoRegistroPreco = tcpData.GetPendingPrices()[codigoIdentificacao].ConverterRegistroParaString();
+                    string conversaoRegistroPreco = tcpData.GetPendingPrices()[codigoIdentificacao].GetMessage();
                     _metodoProcessamentoRegistro = new ByteHandler(ProcessarRegistroCabecalho);
 
                     // The price record is fed one byte at a time through a small state machine.
@@ -1532,7 +1532,7 @@ internal sealed class ScaleImporter
                     }
                 }
 
-                codigoBalanca = tcpData.GetPendingItems()[cod].GetScaleCode();
+                codigoBalanca = tcpData.GetPendingItems()[cod].GetBalanceId();
                 if (codigoBalanca.HasValue)
                 {
                     codigoDepartamento = GetDepartmentCode(tcpData.GetServerId(), codigoBalanca.Value);
@@ -1552,7 +1552,7 @@ internal sealed class ScaleImporter
                 }
 
                 this.ProcessarItem(tcpData.GetServerId(),
-                                   tcpData.GetPendingItems()[cod].GetScaleCode(),
+                                   tcpData.GetPendingItems()[cod].GetBalanceId(),
                                    registroItem,
                                    _indicadorDeReinspecao1a4,
                                    _processandoIndicadorReinspecao1a4,

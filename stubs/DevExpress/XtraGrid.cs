@@ -324,6 +324,15 @@ namespace DevExpress.XtraGrid.Views.Base
 
 namespace DevExpress.XtraGrid.Views.Grid
 {
+    public class CustomRowCellEditEventArgs : EventArgs
+    {
+        public DevExpress.XtraGrid.Columns.GridColumn Column { get; internal set; }
+        public int RowHandle { get; internal set; }
+        public object CellValue { get; internal set; }
+        public DevExpress.XtraEditors.Repository.RepositoryItem RepositoryItem { get; set; }
+    }
+    public delegate void CustomRowCellEditEventHandler(object sender, CustomRowCellEditEventArgs e);
+
     public enum GridMultiSelectMode { RowSelect, CellSelect }
     public enum GroupFooterShowMode { Hidden, VisibleIfExpanded, VisibleAlways }
     public enum DrawFocusRectStyle { None, CellFocus, RowFocus, RowFullFocus }

@@ -23,6 +23,8 @@ namespace Tests
                 Assert.Equal(ControleConexoesBancos.UN_MATRIZ, InformacoesMGV.CodigoLojaOuMatriz());
 
                 InformacoesMGV.ModoCentralLoja = false;
+                InformacoesMGV.ModoCentral = false;
+                InformacoesMGV.LojaCentral = null;
                 InformacoesMGV.LojaLogada = new LojaTO { Codigo = "4" };
                 Assert.Equal(4, InformacoesMGV.CodigoLojaOuMatriz());
                 Assert.Equal(4, InformacoesMGV.CodigoLojaTabelasGerenciamento());

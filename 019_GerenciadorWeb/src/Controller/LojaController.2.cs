@@ -5,16 +5,10 @@ using Alnolor.MGV7.Negocio.GerenciadorWeb;
 using Alnolor.Componentes;
 using Alnolor.Componentes.Enum;
 using Alnolor.Componentes.Logger;
-using Alnolor.MGV7.Dados.Parametros;
 using Alnolor.MGV7.Comuns;
 using Alnolor.MGV7.Comuns.Enums;
-using Alnolor.MGV7.SharedMemory;
-using LcpBarras;
-using Alnolor.MGV7.Comuns.Extencoes;
 using static System.Windows.Forms.VisualStyles.VisualStyleElement;
-using Alnolor.MGV7.Negocio.Negocio;
 using System.Net.Sockets;
-using Alnolor.MGV7.Negocio.Emissao;
 
 namespace GerenciadorWeb.Controller
 {

@@ -15,6 +15,7 @@ using Alnolor.MGV7.Comuns.Enums;
 using Alnolor.MGV7.Comuns.Exceptions;
 using Alnolor.MGV7.Comuns.TOs;
 using Alnolor.MGV7.Comuns.Utils;
+using Alnolor.MGV7.Negocio;
 using Alnolor.MGV7.Negocio.GerenciadorWeb;
 using Alnolor.MGV7.Negocio.GerenciadorWeb.Estrutura;
 using Alnolor.MGV7.Negocio.Lmp;
@@ -204,7 +205,7 @@ namespace GerenciadorWeb.Controller
         {
             if ((balancaTreinandoIA) != null)
             {
-                LojasController.Instancia.EnviaMensagemTCP(e.Dados.ConvertByteListToHexadecimal(), this.balancaTreinandoIA.balancaIP, this.balancaTreinandoIA.HandleRemetente, OpcodeRespostaGerenciadorWebEnum.EnviaArquivo, balancaTreinandoIA, null);
+                LojasController.Instancia.EnviaMensagemTCP(Metodos.ConvertByteListToHexadecimal(e.Dados, false), this.balancaTreinandoIA.balancaIP, this.balancaTreinandoIA.HandleRemetente, OpcodeRespostaGerenciadorWebEnum.EnviaArquivo, balancaTreinandoIA, null);
             }
             e.TransmissaoConfirmada = true;
         }
@@ -514,7 +515,7 @@ namespace GerenciadorWeb.Controller
         /// <param name="auditoria">Indica se é uma requisição de auditoria</param>
         private void Trata_Transacao(DadosProtocoloTO e, string dados, DadosLojaEBalanca dadosLojaBalanca, bool auditoria)
         {
-            string codMensagem = (((int)EnumRetorno.Erro) + string.Empty);
+            string codMensagem = (((int)RetornosOperadores.ViaRecepcaoErroIndefinido) + string.Empty);
             string msgAuditoria = string.Empty;
             try
             {
@@ -538,7 +539,7 @@ namespace GerenciadorWeb.Controller
             }
             catch (Exception ex)
             {
-                codMensagem = (((int)EnumRetorno.Erro) + string.Empty);
+                codMensagem = (((int)RetornosOperadores.ViaRecepcaoErroIndefinido) + string.Empty);
                 LoggerApp.GeraLogBD(MethodBase.GetCurrentMethod().Name, this.GetType().Name, string.Format("Resposta: {0}{1}{2} \n\nOPCode: {3} Msg: {4} IP: {5}", codMensagem, Environment.NewLine, ex.Message, e.Opcode, msgAuditoria, e.EnderecoRemetente), CategoriaLogAplicacao.ImpressaoCupomMemoriaConsumida, dadosLojaBalanca.loja.CodigoInt);
             }
 
@@ -552,7 +553,7 @@ namespace GerenciadorWeb.Controller
         /// <param name="dado">Dado recebido</param>
         private void Trata_PesagemRealizada(DadosProtocoloTO e, string dado, DadosLojaEBalanca dadosLojaBalanca)
         {
-            string codMensagem = (((int)EnumRetorno.Erro) + string.Empty);
+            string codMensagem = (((int)RetornosOperadores.ViaRecepcaoErroIndefinido) + string.Empty);
             string msgAuditoria = string.Empty;
             try
             {
@@ -577,7 +578,7 @@ namespace GerenciadorWeb.Controller
             }
             catch (Exception ex)
             {
-                codMensagem = (((int)EnumRetorno.Erro) + string.Empty);
+                codMensagem = (((int)RetornosOperadores.ViaRecepcaoErroIndefinido) + string.Empty);
                 LoggerApp.GeraLogBD(MethodBase.GetCurrentMethod().Name, this.GetType().Name, string.Format("Resposta: {0}{1}{2} \n\nOPCode: {3} Msg: {4} IP: {5}", codMensagem, Environment.NewLine, ex.Message, e.Opcode, msgAuditoria, e.EnderecoRemetente), CategoriaLogAplicacao.ImpressaoCupomMemoriaConsumida, dadosLojaBalanca.loja.CodigoInt);
             }
 
@@ -600,7 +601,7 @@ namespace GerenciadorWeb.Controller
             }
             catch (Exception ex)
             {
-                codMensagem = (((int)EnumRetorno.Erro) + string.Empty);
+                codMensagem = (((int)RetornosOperadores.ViaRecepcaoErroIndefinido) + string.Empty);
                 LoggerApp.GeraLogBD(MethodBase.GetCurrentMethod().Name, this.GetType().Name, string.Format("Resposta: {0}{1}{2} \n\nOPCode: {3} Msg: {4} IP: {5}", codMensagem, Environment.NewLine, ex.Message, e.Opcode, msgAuditoria, e.EnderecoRemetente), CategoriaLogAplicacao.ImpressaoCupomMemoriaConsumida, dadosLojaBalanca.loja.CodigoInt);
             }
         }
@@ -618,7 +619,7 @@ namespace GerenciadorWeb.Controller
                 byte[] arrayDado = CriptografiaMGV7.RetiraCriptografiaOperador(dado).ConvertStringToByteList();
                 EstruturasGW.InfoLogin estruturaLogin = new EstruturasGW.InfoLogin();
                 object estruturaObj = estruturaLogin;
-                arrayDado.ByteArrayToStructure(ref estruturaObj);
+                Metodos.ByteArrayToStructure(arrayDado, ref estruturaObj);
                 estruturaLogin = (EstruturasGW.InfoLogin)estruturaObj;
 
                 this.AtualizaStatusBalanca(dadosLojaBalanca);
@@ -627,7 +628,7 @@ namespace GerenciadorWeb.Controller
             }
             catch
             {
-                msg = ((int)RespostaSolicitacaoLoginEnum.ErroSistema).ToString() + string.Format("{0:00}", 0) + string.Format("{0:000}", 0);
+                msg = ((int)RetornosOperadores.ViaRecepcaoErroIndefinido).ToString() + string.Format("{0:00}", 0) + string.Format("{0:000}", 0);
             }
 
             LojasController.Instancia.EnviaMensagemTCP(CriptografiaMGV7.ColocaCriptografiaOperador(msg), e.EnderecoRemetente, e.HandleRemetente, OpcodeRespostaGerenciadorWebEnum.RespostaLogin, dadosLojaBalanca);
@@ -645,7 +646,7 @@ namespace GerenciadorWeb.Controller
                 byte[] arrayDado = CriptografiaMGV7.RetiraCriptografiaOperador(dado).ConvertStringToByteList();
                 EstruturasGW.InfoEstadoBal estado = new EstruturasGW.InfoEstadoBal();
                 object estadoObj = estado;
-                arrayDado.ByteArrayToStructure(ref estadoObj);
+                Metodos.ByteArrayToStructure(arrayDado, ref estadoObj);
                 estado = (EstruturasGW.InfoEstadoBal)estadoObj;
 
                 int codigoBalanca = dadosLojaBalanca.codigoBalanca;
@@ -714,7 +715,7 @@ namespace GerenciadorWeb.Controller
         /// <param name="dado">Dado recebido</param>
         private void Trata_PedidoLogoff(DadosProtocoloTO e, string dado, DadosLojaEBalanca dadosLojaBalanca)
         {
-            string codMensagem = ((int)EnumRetorno.Erro) + string.Empty;
+            string codMensagem = ((int)RetornosOperadores.ViaRecepcaoErroIndefinido) + string.Empty;
             try
             {
                 int codBalanca = Convert.ToInt32(CriptografiaMGV7.RetiraCriptografiaOperador(dado).Replace("\0", string.Empty).Trim());
@@ -736,7 +737,7 @@ namespace GerenciadorWeb.Controller
             }
             catch
             {
-                codMensagem = ((int)EnumRetorno.Erro) + string.Empty;
+                codMensagem = ((int)RetornosOperadores.ViaRecepcaoErroIndefinido) + string.Empty;
             }
 
             LojasController.Instancia.EnviaMensagemTCP(CriptografiaMGV7.ColocaCriptografiaOperador(codMensagem), e.EnderecoRemetente, e.HandleRemetente, OpcodeRespostaGerenciadorWebEnum.RespostaLogoff, dadosLojaBalanca);
@@ -788,7 +789,7 @@ namespace GerenciadorWeb.Controller
                     EnumRetornoComanda ret = cmNegocio.RegistraComandaBalanca(codBalanca, out int? codPedIfood);
                     if (ret == EnumRetornoComanda.Sucesso)
                     {
-                        string zeroParaCompletar = "".CompletaStr('0', MgvIni.GW_TamanhoCodigoComandaZalvenex);
+                        string zeroParaCompletar = Metodos.CompletaStr("", '0', MgvIni.GW_TamanhoCodigoComandaZalvenex);
                         msg = ((char)EnumRetornoComanda.Sucesso) + MgvIni.GW_TamanhoCodigoComandaZalvenex.ToString() + codPedIfood.Value.ToString(zeroParaCompletar);
                     }
                     else
@@ -923,7 +924,7 @@ namespace GerenciadorWeb.Controller
                 if (opCode == OpcodeGerenciadorWebEnum.MensagemIoTArquivo)
                 {
                     //Converte a string em hexa para array de bytes
-                    arquivo = msg.ConvertHexadecimalToByteList();
+                    arquivo = Metodos.ConvertHexadecimalToByteList(msg);
                     if (MgvIni.GW_GeraLogIoT)
                     {
                         string logArq = $"MSG do tipo arquivo. Balança: {codBalanca} - IP: {e.EnderecoRemetente} - Loja: {dadosLojaBalanca.loja.CodigoInt} - Seq.mensagem: {msgSeq} -  Msg pura: {dado}";
@@ -1006,7 +1007,7 @@ namespace GerenciadorWeb.Controller
                                 iotMsg.SharedKey = baldb.SharedKey;
                                 iotMsg.DeviceId = baldb.DeviceId;
                                 iotMsg.MensagemJson = msgIoT;
-                                bool enviado = licenciamento.EnviaMsgCloud(iotMsg, dadosLojaBalanca.loja.CodigoInt, tentativasPorMetodo: 0);
+                                bool enviado = licenciamento.EnviaMsgCloud(iotMsg, dadosLojaBalanca.loja.CodigoInt);
                                 if (!enviado && MgvIni.GW_GeraLogDebug)
                                 {
                                     LoggerApp.GeraLogDebug(MethodBase.GetCurrentMethod().Name, this.GetType().Name, $"Mensagem IoT recusou o envio: {msgIoT}", CategoriaLogAplicacao.Aplicacao);
@@ -1175,7 +1176,7 @@ namespace GerenciadorWeb.Controller
         /// <returns></returns>
         public static string Formata(int dado, int tamanho)
         {
-            string aux = "0".CompletaStr('0', tamanho);
+            string aux = Metodos.CompletaStr("0", '0', tamanho);
             return string.Format(string.Format("{{0:{0}}}", aux), dado);
         }
 
@@ -1189,7 +1190,7 @@ namespace GerenciadorWeb.Controller
         {
             int codBalanca = 0;
             int tempoLogoff = 0;
-            string resposta = ((int)RespostaSolicitacaoLoginEnum.OperadorInvalido).ToString();
+            string resposta = ((int)RetornosOperadores.OperadorInvalido).ToString();
 
             try
             {
@@ -1210,11 +1211,11 @@ namespace GerenciadorWeb.Controller
                     {
                         if (operadorNegocio.Entidade.Senha.Equals(senha))
                         {
-                            if (operadorNegocio.Entidade.Estado != EstadoOperador.Excluido && (!operadorNegocio.Entidade.Bloqueado) && (operadorNegocio.Entidade.TipoUsuario == EnumTipoUsuario.Normal))
+                            if (operadorNegocio.Entidade.Estado != EstadoOperador.Excluido && (!operadorNegocio.Entidade.Bloqueado) && (operadorNegocio.Entidade.TipoUsuario == (int)TipoOperador.Operador))
                             {
                                 if (this.OperadorLogadoEmOutraBalanca(operador, dadosLojaBalanca.loja.CodigoInt, dadosLojaBalanca.codigoBalanca))
                                 {
-                                    resposta = ((int)RespostaSolicitacaoLoginEnum.OperadorJaEstaLogadoEmOutraBalanca).ToString();
+                                    resposta = ((int)RetornosOperadores.OperadorOutraBalanca).ToString();
                                 }
                                 else
                                 {
@@ -1236,20 +1237,20 @@ namespace GerenciadorWeb.Controller
                                         bn.MarcaSituacaoLoginBalanca(codBalanca, (int)EnumSituacaoLoginBalanca.Logado);
                                     }
 
-                                    resposta = ((int)RespostaSolicitacaoLoginEnum.Ok).ToString();
+                                    resposta = ((int)RetornosOperadores.SucessoAuditoria).ToString();
                                 }
                             }
                         }
                         else
                         {
-                            resposta = ((int)RespostaSolicitacaoLoginEnum.SenhaIncorreta).ToString();
+                            resposta = ((int)RetornosOperadores.SenhaInvalida).ToString();
                         }
                     }
                 }
             }
             catch
             {
-                resposta = ((int)RespostaSolicitacaoLoginEnum.ErroSistema).ToString();
+                resposta = ((int)RetornosOperadores.ViaRecepcaoErroIndefinido).ToString();
             }
 
             resposta = resposta + string.Format("{0:00}", codBalanca) + string.Format("{0:000}", tempoLogoff);

@@ -9,7 +9,6 @@ using Alnolor.Componentes.Enum;
 using Alnolor.Componentes.Logger;
 using Alnolor.MGV7.Comuns;
 using Alnolor.MGV7.Comuns.Enums;
-using Alnolor.MGV7.Dados.Parametros;
 using Alnolor.MGV7.Negocio.GerenciadorWeb;
 
 namespace GerenciadorWeb.Controller
@@ -163,7 +162,7 @@ namespace GerenciadorWeb.Controller
                 // A non-Ok return is logged as a disconnected client; the message is not requeued.
                 var ret = cx.TcpServer.EnviaCliente(msgEnvio, msgEnvio.Length, handleDestino);
 
-                if (ret != RetornoTCPServer.Ok)
+                if (ret != RetornoTCPServer.SucessoNoEnvio)
                 {
                     LoggerApp.GeraLogBD(MethodBase.GetCurrentMethod().Name, GetType().Name, $@"Não foi possível enviar a mensagem. Cliente estava desconectado. IP: { IP }.  Msg: { msg } OpCode: { (int)opCode }  -  IP: { IP } - Handle: { handleDestino }",
                         CategoriaLogAplicacao.GerenciadorWeb, dadosLojaBalanca.loja.CodigoInt);

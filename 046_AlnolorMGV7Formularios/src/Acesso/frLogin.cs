@@ -9,9 +9,10 @@ namespace Alnolor.MGV7.Formularios.Acesso
     using System.Collections.Generic;
     using System.Reflection;
     using System.Windows.Forms;
-    using Comuns.Exceptions;
-    using Comuns.Utils;
+    using Alnolor.MGV7.Comuns.Exceptions;
+    using Alnolor.MGV7.Comuns.Utils;
     using Negocio.Persistencia;
+using Logger = Alnolor.Componentes.Logger;
 
     #endregion
 

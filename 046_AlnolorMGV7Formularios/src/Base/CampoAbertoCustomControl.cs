@@ -1,6 +1,5 @@
 using Alnolor.MGV7.Formularios.Controles;
 using Alnolor.MGV7.Formularios.Controles.Enums;
-using Alnolor.MGV7.Negocio.ProvedorValidacao;
 
 namespace Alnolor.MGV7.Formularios.Base
 {

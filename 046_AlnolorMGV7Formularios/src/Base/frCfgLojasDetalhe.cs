@@ -6,7 +6,6 @@ using Alnolor.Componentes;
 using Alnolor.MGV7.Comuns;
 using Alnolor.MGV7.Comuns.TOs;
 using Alnolor.MGV7.Comuns.Utils;
-using Alnolor.MGV7.Comuns.Utils.Cache;
 using Alnolor.MGV7.Comuns.Enums;
 using Alnolor.MGV7.Negocio.Persistencia;
 using Alnolor.MGV7.Negocio.Lmp;

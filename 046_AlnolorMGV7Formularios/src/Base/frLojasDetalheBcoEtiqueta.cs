@@ -3,13 +3,10 @@ using System.Windows.Forms;
 using System.Collections.Generic;
 using Alnolor.MGV7.Comuns.TOs;
 using Alnolor.MGV7.Comuns.Utils;
-using Alnolor.Componentes.ControlesUsuario.Utilidades;
 using Alnolor.MGV7.Negocio;
 using Alnolor.MGV7.Negocio.Persistencia;
-using Alnolor.Componentes.ControlesUsuario.Excel;
 using Alnolor.MGV7.Comuns;
 using Alnolor.MGV7.Comuns.Enums;
-using Alnolor.MGV7.Comunicacao.Comunicadores.Metro.IoTCloud;
 
 
 namespace Alnolor.MGV7.Formularios.Base

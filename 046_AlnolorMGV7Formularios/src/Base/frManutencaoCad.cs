@@ -9,7 +9,7 @@ using Alnolor.MGV7.Negocio.Persistencia;
 
 namespace Alnolor.MGV7.Formularios.Base
 {
-    public class frManutencaoCad: frManutencao
+    public partial class frManutencaoCad: frManutencao
     {
         public event EventHandler OnPreencheDadosFormulario;
         protected ErrorProvider ErrorProviderCad;

@@ -8,22 +8,15 @@ using System.Windows.Forms;
 
 using Alnolor.MGV7.Comuns;
 using Alnolor.MGV7.Comuns.Exceptions;
-using Alnolor.MGV7.Comuns.Resources;
 using Alnolor.MGV7.Comuns.TOs;
-using Alnolor.MGV7.Comuns.UserControls;
 using Alnolor.MGV7.Comuns.Utils;
-using Alnolor.MGV7.Comuns.Utils.ModoQuebra;
 using Alnolor.MGV7.Formularios.Base;
-using Alnolor.MGV7.Formularios.Comuns.Basicos;
 using Alnolor.MGV7.Formularios.Comuns.Configuracao;
 using Alnolor.MGV7.Formularios.Comuns.Relatorios;
 using Alnolor.MGV7.Formularios.UserControlsDadosGerenciais;
 using Alnolor.MGV7.Negocio.Persistencia;
 
 using Alnolor.Componentes;
-using Alnolor.Componentes.MessageBoxComponent;
-using Alnolor.Componentes.ProgressoOperacao;
-using Alnolor.Componentes.Metodos;
 using Alnolor.Componentes.Logger;
 
 namespace Alnolor.MGV7.Formularios.Comuns
@@ -43,7 +36,7 @@ namespace Alnolor.MGV7.Formularios.Comuns
         #endregion  CONSTANTES
 
         #region  DeclaracaoVariaveis
-        private Comuns.Enums.TipoDadosGeraisEnum FAbaCorrente;
+        private MGV7.Comuns.Enums.TipoDadosGeraisEnum FAbaCorrente;
         private ConfiguracaoAplicacaoNegocio FConfiguracaoAplicacao;
 
         #region UserControls Dados Gerenciais
@@ -146,7 +139,7 @@ namespace Alnolor.MGV7.Formularios.Comuns
                 oCANeg.CarregaConfiguracaoAtual();
                 // Without operator management the per-operator tab is removed, not just hidden.
                 // RetornaTelaConsultaAtual then can never return the operator control.
-                if (oCANeg.ObtemNivelGerenciamentoOperadores() == Comuns.Enums.NivelGerencOperadoresEnum.SemGerenciamento)
+                if (oCANeg.ObtemNivelGerenciamentoOperadores() == MGV7.Comuns.Enums.NivelGerencOperadoresEnum.SemGerenciamento)
                 {
                     this.pTransacoesPorOperador.Hide();
                     this.tcConsultas.TabPages.Remove(this.pTransacoesPorOperador);
@@ -159,17 +152,17 @@ namespace Alnolor.MGV7.Formularios.Comuns
         {
             //Verificando pela funcionalidade ativa
             if (!FuncionalidadesSistemaNegocio.FuncionalidadeAtiva
-                (Comuns.Enums.FuncionalidadesSistemaEnum.ExibirDadosModoQuebra))
+                (MGV7.Comuns.Enums.FuncionalidadesSistemaEnum.ExibirDadosModoQuebra))
                 DesabilitaTachado(this.pModoQuebra);
 
             //Verificando pela funcionalidade ativa
             if (!FuncionalidadesSistemaNegocio.FuncionalidadeAtiva
-                (Comuns.Enums.FuncionalidadesSistemaEnum.ExibirDadosTransacoesCanceladas))
+                (MGV7.Comuns.Enums.FuncionalidadesSistemaEnum.ExibirDadosTransacoesCanceladas))
                 DesabilitaTachado(this.pTransacoesCanceladas);
 
             //Verificando pela funcionalidade ativa
             if (!FuncionalidadesSistemaNegocio.FuncionalidadeAtiva
-                (Comuns.Enums.FuncionalidadesSistemaEnum.AgendaExportacaoDadosGerenciais))
+                (MGV7.Comuns.Enums.FuncionalidadesSistemaEnum.AgendaExportacaoDadosGerenciais))
                 DesabilitaTachado(this.btnAgendaExportacao);
         }
 
@@ -221,56 +214,56 @@ namespace Alnolor.MGV7.Formularios.Comuns
             
             // These three tabs print through their own control and skip the chart/list choice
             // dialog.
-            if (FAbaCorrente == Comuns.Enums.TipoDadosGeraisEnum.TransacoesPorOperador)
+            if (FAbaCorrente == MGV7.Comuns.Enums.TipoDadosGeraisEnum.TransacoesPorOperador)
             {
                 ucConsultaDadosGerenciais_TransOperadores1.ImprimirRelatorio(filtro);
             }
-            else if (FAbaCorrente == Comuns.Enums.TipoDadosGeraisEnum.ModoQuebra)
+            else if (FAbaCorrente == MGV7.Comuns.Enums.TipoDadosGeraisEnum.ModoQuebra)
             {
                 ucConsultaDadosGerenciais_ModoQuebra1.ImprimirRelatorio(filtro);
             }
-            else if (FAbaCorrente == Comuns.Enums.TipoDadosGeraisEnum.TransacoesCanceladas)
+            else if (FAbaCorrente == MGV7.Comuns.Enums.TipoDadosGeraisEnum.TransacoesCanceladas)
             {
                 ucConsultaDadosGerenciais_TransCanceladas1.ImprimirRelatorio(filtro);
             }
             else if (DialogResult.OK == frTipoVisualizacaoRelatorio.ShowDialog())
             {
-                Comuns.Enums.TipoRelatorioEnum tipoRelatorioEnum = Comuns.Enums.TipoRelatorioEnum.Relatorio;
+                MGV7.Comuns.Enums.TipoRelatorioEnum tipoRelatorioEnum = MGV7.Comuns.Enums.TipoRelatorioEnum.Relatorio;
                 if (frTipoVisualizacaoRelatorio.RelatorioGrafico == true)
-                    tipoRelatorioEnum = Comuns.Enums.TipoRelatorioEnum.Grafico;
+                    tipoRelatorioEnum = MGV7.Comuns.Enums.TipoRelatorioEnum.Grafico;
 
                 Relatorios.frRelatorioAbstract relatorio = null;
 
                 switch (FAbaCorrente)
                 {
-                    case Comuns.Enums.TipoDadosGeraisEnum.PerformanceDeVendas:
+                    case MGV7.Comuns.Enums.TipoDadosGeraisEnum.PerformanceDeVendas:
                         relatorio = ExibeRelatorioPerformanceVendas
                             (tipoRelatorioEnum, filtro, resultadoconsultaRelatorio);
                         
                         break;
-                    case Comuns.Enums.TipoDadosGeraisEnum.Transacao:
+                    case MGV7.Comuns.Enums.TipoDadosGeraisEnum.Transacao:
                         relatorio = ExibeRelatorioTransacao
                             (tipoRelatorioEnum, filtro, resultadoconsultaRelatorio);
 
                         break;
-                    case Comuns.Enums.TipoDadosGeraisEnum.EtiquetasImpressas:
+                    case MGV7.Comuns.Enums.TipoDadosGeraisEnum.EtiquetasImpressas:
                         relatorio = new frRelatorioEtiquetasImpressas(tipoRelatorioEnum, filtro, resultadoconsultaRelatorio);
                         break;
-                    case Comuns.Enums.TipoDadosGeraisEnum.ControleSobrecarga:
+                    case MGV7.Comuns.Enums.TipoDadosGeraisEnum.ControleSobrecarga:
                         // Control de sobrecarga has separate reports for occurrences and for mean
                         // weight per interval.
-                        if (filtro.Visualizacao == Comuns.Enums.VisualizacaoEnum.OcorrenciasPorIntervalo)
+                        if (filtro.Visualizacao == MGV7.Comuns.Enums.VisualizacaoEnum.OcorrenciasPorIntervalo)
                         {
                             relatorio = new frRelatorioCtrlSobrecargaOcorrencia
                                             (tipoRelatorioEnum, filtro, resultadoconsultaRelatorio);
                         }
-                        else if (filtro.Visualizacao == Comuns.Enums.VisualizacaoEnum.PesoMedioPorIntervalo)
+                        else if (filtro.Visualizacao == MGV7.Comuns.Enums.VisualizacaoEnum.PesoMedioPorIntervalo)
                         {
                             relatorio = new frRelatorioCtrlSobrecargaPesoMedio
                                             (tipoRelatorioEnum, filtro, resultadoconsultaRelatorio);
                         }
                         break;
-                    case Comuns.Enums.TipoDadosGeraisEnum.CapturaZeroInicial:
+                    case MGV7.Comuns.Enums.TipoDadosGeraisEnum.CapturaZeroInicial:
                         relatorio = new frRelatorioCapturaZeroInicial
                                         (tipoRelatorioEnum, filtro, resultadoconsultaRelatorio);
                         break;
@@ -406,15 +399,15 @@ namespace Alnolor.MGV7.Formularios.Comuns
         /// <param name="FtipoRelatorio">Tipo do relatório: </param>
         /// <param name="FFiltroRelatorioTO">Com as informações que devem ser exibidas no relatório</param>
         /// <param name="ResultadoConsulta">É o dataTable com as informações do relatório</param>
-        private Relatorios.frRelatorioAbstract ExibeRelatorioPerformanceVendas(Comuns.Enums.TipoRelatorioEnum tipoRelatorioEnum, FiltroRelatorioTO FFiltroRelatorioTO,
+        private Relatorios.frRelatorioAbstract ExibeRelatorioPerformanceVendas(MGV7.Comuns.Enums.TipoRelatorioEnum tipoRelatorioEnum, FiltroRelatorioTO FFiltroRelatorioTO,
             DataTable ResultadoConsulta)
         {
             // Faz o Sort por ordem ascendente
-            if (FFiltroRelatorioTO.Performance == Comuns.Enums.PerformanceEnum.Peso)
+            if (FFiltroRelatorioTO.Performance == MGV7.Comuns.Enums.PerformanceEnum.Peso)
             {
                 ResultadoConsulta.DefaultView.Sort = "PesoAcumulado";
             }
-            else if (FFiltroRelatorioTO.Performance == Comuns.Enums.PerformanceEnum.Preco)
+            else if (FFiltroRelatorioTO.Performance == MGV7.Comuns.Enums.PerformanceEnum.Preco)
             {
                 ResultadoConsulta.DefaultView.Sort = "Preco";
             }
@@ -425,12 +418,12 @@ namespace Alnolor.MGV7.Formularios.Comuns
 
             // CodBalanca is compared through ToString against the enum's integer value. This works
             // whether it holds a boxed int or a numeric string.
-            if ((FFiltroRelatorioTO.CodBalanca != null) && (FFiltroRelatorioTO.CodBalanca.ToString().Equals(((int)Comuns.Enums.CondicaoFiltroBalancaEnum.Menu3_9091).ToString())))
+            if ((FFiltroRelatorioTO.CodBalanca != null) && (FFiltroRelatorioTO.CodBalanca.ToString().Equals(((int)MGV7.Comuns.Enums.CondicaoFiltroBalancaEnum.Menu3_9091).ToString())))
             {
                     return new frRelatorioPerformanceVendasMGV3_9091(tipoRelatorioEnum, FFiltroRelatorioTO, ResultadoConsulta.DefaultView.ToTable());
             }
 
-            if ((FFiltroRelatorioTO.CodBalanca != null) && (FFiltroRelatorioTO.CodBalanca.ToString().Equals(((int)Comuns.Enums.CondicaoFiltroBalancaEnum.MGV3Modo_Prix).ToString())))
+            if ((FFiltroRelatorioTO.CodBalanca != null) && (FFiltroRelatorioTO.CodBalanca.ToString().Equals(((int)MGV7.Comuns.Enums.CondicaoFiltroBalancaEnum.MGV3Modo_Prix).ToString())))
             {
                 // Unlike the Menu3_9091 variant, this report also receives the sort expression.
                 return new frRelatorioPerformanceVendasMGV3_Prix(tipoRelatorioEnum, FFiltroRelatorioTO, ResultadoConsulta.DefaultView.ToTable(), ResultadoConsulta.DefaultView.Sort);
@@ -448,28 +441,28 @@ namespace Alnolor.MGV7.Formularios.Comuns
         /// <param name="FtipoRelatorio">Tipo do relatório: </param>
         /// <param name="FFiltroRelatorioTO">Com as informações que devem ser exibidas no relatório</param>
         /// <param name="ResultadoConsulta">É o dataTable com as informações do relatório</param>
-        private Relatorios.frRelatorioAbstract ExibeRelatorioTransacao(Comuns.Enums.TipoRelatorioEnum tipoRelatorioEnum, FiltroRelatorioTO FFiltroRelatorioTO,
+        private Relatorios.frRelatorioAbstract ExibeRelatorioTransacao(MGV7.Comuns.Enums.TipoRelatorioEnum tipoRelatorioEnum, FiltroRelatorioTO FFiltroRelatorioTO,
             DataTable ResultadoConsulta)
         {
             // relatório diário
-            if (FFiltroRelatorioTO.Visualizacao == Comuns.Enums.VisualizacaoEnum.DiarioPorPeriodo)
+            if (FFiltroRelatorioTO.Visualizacao == MGV7.Comuns.Enums.VisualizacaoEnum.DiarioPorPeriodo)
             {
                 return new frRelatorioTransacoesDiario(tipoRelatorioEnum, FFiltroRelatorioTO, ResultadoConsulta);
             }
             // relatório diário por hora
-            else if (FFiltroRelatorioTO.Visualizacao == Comuns.Enums.VisualizacaoEnum.DiarioPorHora)
+            else if (FFiltroRelatorioTO.Visualizacao == MGV7.Comuns.Enums.VisualizacaoEnum.DiarioPorHora)
             {
                 // Hourly views need the 24 hour columns turned into rows before they reach the
                 // report.
                 return new frRelatorioTransacoesDiarioHora(tipoRelatorioEnum, FFiltroRelatorioTO, this.MontaDataTableRelatorioHoras(ResultadoConsulta));
             }
             // relatório mensal
-            else if (FFiltroRelatorioTO.Visualizacao == Comuns.Enums.VisualizacaoEnum.MensalPorPeriodo)
+            else if (FFiltroRelatorioTO.Visualizacao == MGV7.Comuns.Enums.VisualizacaoEnum.MensalPorPeriodo)
             {
                 return new frRelatorioTransacoesMensal(tipoRelatorioEnum, FFiltroRelatorioTO, ResultadoConsulta);
             }
             // relatório mensal por hora
-            else if (FFiltroRelatorioTO.Visualizacao == Comuns.Enums.VisualizacaoEnum.MensalPorHora)
+            else if (FFiltroRelatorioTO.Visualizacao == MGV7.Comuns.Enums.VisualizacaoEnum.MensalPorHora)
             {
                 return new frRelatorioTransacoesMensalHora(tipoRelatorioEnum, FFiltroRelatorioTO, this.MontaDataTableRelatorioHoras(ResultadoConsulta));
             }
@@ -596,7 +589,7 @@ namespace Alnolor.MGV7.Formularios.Comuns
             // Removing pTransacoesPorOperador shifts SelectedIndex for the later pages, but their
             // TabIndex stays as set in the designer. Each page's TabIndex (0 to 7) must therefore
             // equal the matching TipoDadosGeraisEnum value.
-            FAbaCorrente = (Comuns.Enums.TipoDadosGeraisEnum)tcConsultas.SelectedTab.TabIndex;
+            FAbaCorrente = (MGV7.Comuns.Enums.TipoDadosGeraisEnum)tcConsultas.SelectedTab.TabIndex;
 
             //primeiro garante q nenhuma usercontrol de consulta está res pesquisa de dados 
             //antes de iniciar uma nova
@@ -626,17 +619,17 @@ namespace Alnolor.MGV7.Formularios.Comuns
 
         private bool AbaPossuiLicencaDeUso(ucConsultaDadosGerenciaisPadrao aba)
         {
-            Comuns.Enums.FuncionalidadesSistemaEnum funcionalidadeRelacionada;
+            MGV7.Comuns.Enums.FuncionalidadesSistemaEnum funcionalidadeRelacionada;
             // The match is on the control's Name string. If a control is renamed in the designer
             // it falls through to the default and is treated as always licensed.
             switch (aba.Name)
             {
                 case "ucConsultaDadosGerenciais_ModoQuebra1":
-                    funcionalidadeRelacionada = Comuns.Enums.FuncionalidadesSistemaEnum.ExibirDadosModoQuebra;
+                    funcionalidadeRelacionada = MGV7.Comuns.Enums.FuncionalidadesSistemaEnum.ExibirDadosModoQuebra;
                     break;
 
                 case "ucConsultaDadosGerenciais_TransCanceladas1":
-                    funcionalidadeRelacionada = Comuns.Enums.FuncionalidadesSistemaEnum.ExibirDadosTransacoesCanceladas;
+                    funcionalidadeRelacionada = MGV7.Comuns.Enums.FuncionalidadesSistemaEnum.ExibirDadosTransacoesCanceladas;
                     break;
                 default:
                     return true;
@@ -690,21 +683,21 @@ namespace Alnolor.MGV7.Formularios.Comuns
             {
                 CAConfigNegocio.CarregaConfiguracaoAtual();
                 
-                foreach (Comuns.Enums.EnumDadosAcumuladosParaExportar relatorio in CAConfigNegocio.FConfiguracaoAplicacaoTO.OpcoesAgendamentoExportacaoAcumulados.ListaRelatorios)
+                foreach (MGV7.Comuns.Enums.EnumDadosAcumuladosParaExportar relatorio in CAConfigNegocio.FConfiguracaoAplicacaoTO.OpcoesAgendamentoExportacaoAcumulados.ListaRelatorios)
                 {
                     try
                     {
-                        if (relatorio == Comuns.Enums.EnumDadosAcumuladosParaExportar.PerformanceVendas)
+                        if (relatorio == MGV7.Comuns.Enums.EnumDadosAcumuladosParaExportar.PerformanceVendas)
                             tcConsultas.SelectedTab = pPerformanceVendas;
-                        else if (relatorio == Comuns.Enums.EnumDadosAcumuladosParaExportar.Transacoes)
+                        else if (relatorio == MGV7.Comuns.Enums.EnumDadosAcumuladosParaExportar.Transacoes)
                             tcConsultas.SelectedTab = pTransacoes;
-                        else if (relatorio == Comuns.Enums.EnumDadosAcumuladosParaExportar.EtiquetasImpressas)
+                        else if (relatorio == MGV7.Comuns.Enums.EnumDadosAcumuladosParaExportar.EtiquetasImpressas)
                             tcConsultas.SelectedTab = pEtiquetasImpressas;
-                        else if (relatorio == Comuns.Enums.EnumDadosAcumuladosParaExportar.ModoQuebra)
+                        else if (relatorio == MGV7.Comuns.Enums.EnumDadosAcumuladosParaExportar.ModoQuebra)
                             tcConsultas.SelectedTab = pModoQuebra;
-                        else if (relatorio == Comuns.Enums.EnumDadosAcumuladosParaExportar.ControleSobrecarga)
+                        else if (relatorio == MGV7.Comuns.Enums.EnumDadosAcumuladosParaExportar.ControleSobrecarga)
                             tcConsultas.SelectedTab = pControleSobrecarga;
-                        else if (relatorio == Comuns.Enums.EnumDadosAcumuladosParaExportar.TransacaoOperador)
+                        else if (relatorio == MGV7.Comuns.Enums.EnumDadosAcumuladosParaExportar.TransacaoOperador)
                             this.tcConsultas.SelectedTab = this.pTransacoesPorOperador;
 
                         // A tab is exported only when one ends up selected.

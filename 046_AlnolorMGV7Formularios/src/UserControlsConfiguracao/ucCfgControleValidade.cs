@@ -7,7 +7,6 @@ using Alnolor.MGV7.Comuns.TOs;
 using Alnolor.MGV7.Comuns.Utils;
 using Alnolor.MGV7.Formularios.Controles.ProvedoresValidacao;
 using Alnolor.MGV7.Negocio.Persistencia;
-using Alnolor.MGV7.Comuns.Enum;
 #endregion
 namespace Alnolor.MGV7.Formularios.UserControlsConfiguracao
 {

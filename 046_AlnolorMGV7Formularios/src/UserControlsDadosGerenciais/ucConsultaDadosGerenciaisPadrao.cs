@@ -7,7 +7,6 @@ using Alnolor.MGV7.Negocio.Persistencia;
 
 using Alnolor.Componentes.Atributos;
 using Alnolor.MGV7.Comuns;
-using Alnolor.MGV7.Comuns.Constantes;
 using Alnolor.MGV7.Comuns.TOs;
 using Alnolor.MGV7.Comuns.Utils;
 using Alnolor.Componentes.Logger;
@@ -471,8 +470,8 @@ namespace Alnolor.MGV7.Formularios.UserControlsDadosGerenciais
             else
                 formatoRelatorio = DevExpress.XtraPrinting.ExportFormat.Txt;
 
-            // The file is not opened after saving, because the export runs as a scheduled task.
-            grid.ExportarDados(formatoRelatorio, opcoesAgendamento.PastaParaExportar, nomeRelatorio, visualizarArquivoAoSalvar: false, opcoesXls, null);
+            // The export runs as a scheduled task, so it writes to the scheduled folder without asking for one.
+            grid.ExportarDados(formatoRelatorio, opcoesAgendamento.PastaParaExportar, nomeRelatorio, solicitaPasta: false, opcoesXls, null);
         }
     }
 }

@@ -13,12 +13,9 @@ using Alnolor.MGV7.Comuns.Enums;
 using Alnolor.MGV7.Comuns.Utils;
 using Alnolor.Componentes.Atributos;
 using System.Diagnostics;
-using Alnolor.MGV7.Negocio.Configuracao;
-using IZIX.MGV.WindowsService;
 using System.Net.Http;
 using System.Text.Json;
 using System.Net.Http.Headers;
-using Alnolor.MGV7.Comuns.Reflection;
 using Alnolor.Componentes.Logger;
 using System.Reflection;
 

@@ -8,7 +8,6 @@ using cloud.zalvivik.MGV.Shared.Enum;
 using Alnolor.MGV7.Comuns.TOs;
 using Alnolor.MGV7.Comuns.Utils;
 using Alnolor.MGV7.Negocio.Persistencia;
-using Alnolor.MGV7.WebService.Negocio.Controller;
 
 namespace Alnolor.MGV7.Formularios.Comuns.CentralDiagnostico
 {

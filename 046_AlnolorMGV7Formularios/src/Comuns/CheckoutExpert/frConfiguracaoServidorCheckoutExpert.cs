@@ -1,12 +1,10 @@
 using System;
 using System.Windows.Forms;
-using Alnolor.MGV7.Base;
 using Alnolor.MGV7.Comuns;
 using Alnolor.MGV7.Comuns.TOs;
 using Alnolor.MGV7.Comuns.Utils;
 using Alnolor.MGV7.Negocio.Persistencia;
 using Alnolor.MGV7.Formularios.Base;
-using cloud.zalvivik.MGV.Shared.Services.PinCode;
 
 namespace Alnolor.MGV7.Formularios.Comuns.CheckoutExpert
 {

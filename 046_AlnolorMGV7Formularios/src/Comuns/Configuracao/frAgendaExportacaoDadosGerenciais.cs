@@ -9,10 +9,7 @@ using Alnolor.Componentes.Atributos;
 using Alnolor.MGV7.Comuns;
 using Alnolor.MGV7.Comuns.Enums;
 using Alnolor.MGV7.Comuns.TOs;
-using Alnolor.MGV7.Formularios.Comuns.RelatorioGerencial;
-using Alnolor.MGV7.Formularios.Comuns.Utils;
 using Alnolor.MGV7.Formularios.Base;
-using Alnolor.MGV7.Formularios.Comuns.Componentes;
 using Alnolor.MGV7.Negocio.Persistencia;
 
 namespace Alnolor.MGV7.Formularios.Comuns.Configuracao

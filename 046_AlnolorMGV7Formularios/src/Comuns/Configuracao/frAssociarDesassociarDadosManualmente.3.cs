@@ -6,13 +6,10 @@ using Alnolor.MGV7.Comuns;
 using Alnolor.MGV7.Comuns.Exceptions;
 using Alnolor.MGV7.Formularios.Base;
 using Alnolor.MGV7.Comuns.Utils;
-using Alnolor.MGV7.Comuns.Classes;
 using Alnolor.MGV7.Negocio.Persistencia;
 using Alnolor.MGV7.Comuns.TOs;
 using Alnolor.MGV7.Comunicacao;
-using Alnolor.MGV7.Negocio.Utils;
 using Alnolor.MGV7.Comuns.Enums;
-using Alnolor.MGV7.Comuns.DTOs;
 
 namespace Alnolor.MGV7.Formularios.Comuns.Configuracao
 {

@@ -3,7 +3,6 @@ using System;
 using System.Collections.Generic;
 using System.ComponentModel;
 using System.Windows.Forms;
-using Alnolor.Componentes.Controles.MensagemErro;
 using Alnolor.MGV7.Comuns;
 using Alnolor.MGV7.Comuns.Enums;
 using Alnolor.MGV7.Comuns.TOs;

@@ -15,7 +15,6 @@ using DevExpress.XtraGrid;
 using DevExpress.XtraEditors;
 using DevExpress.XtraGrid.Views.Grid;
 using Alnolor.Componentes;
-using IzixAgentMGV7;
 
 namespace Alnolor.MGV7.Formularios.Comuns.Configuracao
 {

@@ -7,33 +7,10 @@ using System.Reflection;
 using System.Windows.Forms;
 using Alnolor.MGV7.Comuns;
 using Alnolor.MGV7.Comuns.Enums;
-using Alnolor.MGV7.Comuns.MidiaDownload;
 using Alnolor.MGV7.Comuns.TOs;
 using Alnolor.MGV7.Comuns.Utils;
-using Alnolor.MGV7.Comuns.Validadores;
 using Alnolor.MGV7.Formularios.Base;
-using Alnolor.MGV7.Formularios.Mensagens;
 using Alnolor.MGV7.Negocio;
-using Alnolor.MGV7.Negocio.Comparadores.ConservacoesComparadores;
-using Alnolor.MGV7.Negocio.Comparadores.FornecedorComparadores;
-using Alnolor.MGV7.Negocio.Comparadores.CamposExtra1Comparadores;
-using Alnolor.MGV7.Negocio.Comparadores.CamposExtra2Comparadores;
-using Alnolor.MGV7.Negocio.Comparadores.CamposExtra3Comparadores;
-using Alnolor.MGV7.Negocio.Comparadores.CamposExtra4Comparadores;
-using Alnolor.MGV7.Negocio.Comparadores.DepartamentoComparadores;
-using Alnolor.MGV7.Negocio.Comparadores.InformacaoExtraComparadores;
-using Alnolor.MGV7.Negocio.Comparadores.InformacoesNutricionaisComparadores;
-using Alnolor.MGV7.Negocio.Comparadores.ItensComparadores;
-using Alnolor.MGV7.Negocio.Comparadores.FracionadoresComparadores;
-using Alnolor.MGV7.Negocio.Comparadores.TarasComparadores;
-using Alnolor.MGV7.Negocio.Comparadores.ConfiguracaoVideoComparadores;
-using Alnolor.MGV7.Negocio.VO;
-using Alnolor.MGV.Comunicacao;
-using Alnolor.MGV7.Comuns.Constantes;
-using Alnolor.MGV.Comunicacao.Novo;
-using Alnolor.MGV7.Comuns.Extensoes;
-using OperationResult = Alnolor.MGV7.Comuns.Enums.OperationResult;
-using Alnolor.MGV.Negocio;
 
 namespace Alnolor.MGV7.Formularios.Comuns.Configuracao
 {

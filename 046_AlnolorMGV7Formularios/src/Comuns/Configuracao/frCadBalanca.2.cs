@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.Reflection;
 using System.Windows.Forms;
-using Alnolor.MGV7.Comuns.Dados;
 using Alnolor.MGV7.Comuns.Enums;
 using Alnolor.MGV7.Comuns.TOs;
 using Alnolor.MGV7.Comuns.Utils;
@@ -11,13 +10,8 @@ using Alnolor.MGV7.Formularios.Controles;
 using Alnolor.MGV7.Negocio.Persistencia;
 using Alnolor.MGV7.Comuns;
 using Alnolor.MGV7.Comuns.Properties;
-using Alnolor.MGV7.Comuns.Utils.TraducaoAlnolor;
+using static Alnolor.MGV7.Comuns.Utils.TraducaoAlnolor;
 using Alnolor.Componentes.Logger;
-using Alnolor.MGV7.Comuns.Servico;
-using Alnolor.MGV7.Comunicacao.Enums;
-using Alnolor.MGV7.Comunicacao.Gerenciador.Servicos;
-using Alnolor.MGV7.Negocio.Persistencia.Importacao.Etiquetas;
-using Alnolor.MGV7.Negocio.Persistencia.Configuracoes;
 
 namespace Alnolor.MGV7.Formularios.Comuns.Configuracao
 {

@@ -1374,5 +1374,31 @@ namespace Alnolor.MGV7.Formularios.Comuns.Configuracao
 			this.ResumeLayout(false);
 
 		}
-	}
+	        private System.Windows.Forms.Button btDadosDMP;
+        private System.Windows.Forms.Button btnAvisoTamImgEtq;
+        private System.Windows.Forms.Button btnDetalhes2;
+        private System.Windows.Forms.Button btnDetalhes3;
+        private Alnolor.MGV7.Formularios.Controles.ValidacaoComboBox cbEtiquetaSelecionada2;
+        private Alnolor.MGV7.Formularios.Controles.ValidacaoComboBox cbEtiquetaSelecionada3;
+        private System.Windows.Forms.GroupBox groupAssistenteRede;
+        private System.Windows.Forms.GroupBox grpInfoEspeciais;
+        private System.Windows.Forms.Label lbEnderecoMGV7;
+        private System.Windows.Forms.Label lbSequencialPesagem;
+        private System.Windows.Forms.Label lbValorEnderecoIP;
+        private System.Windows.Forms.Label lbValorPorta;
+        private System.Windows.Forms.Label lblEtiqueta2;
+        private System.Windows.Forms.Label lblEtiqueta3;
+        private System.Windows.Forms.OpenFileDialog openFileDialog1;
+        private System.Windows.Forms.Panel pnlSelecaoEtiquetas;
+        private System.Windows.Forms.TabControl tabControl1;
+        private System.Windows.Forms.TabPage tabPage2;
+        private System.Windows.Forms.TabPage tabPage3;
+        private System.Windows.Forms.ToolTip toolTipMudancaIP;
+        private System.Windows.Forms.TabPage tpEtq;
+        private System.Windows.Forms.TabPage tpInfTecnicas;
+        private System.Windows.Forms.TextBox txtAssistenteRedeIdentificadorUnico;
+        private System.Windows.Forms.TextBox txtAssistenteRedeUtilizaDHCP;
+        private Alnolor.MGV7.Formularios.Controles.ValidacaoTextBox txtEnderecoRedeMGV7;
+        private System.Windows.Forms.MaskedTextBox txtSequencialPesagemAlpha;
+    }
 }

@@ -27,21 +27,6 @@ namespace Alnolor.MGV7.Formularios.Comuns.Configuracao
         #endregion
 
         /// <summary>
-        /// Construtor padrão da classe
-        /// </summary>
-        public frCadConfigurarAplicacao()
-            : base()                
-        {
-            InitializeComponent();
-
-            TraducaoAlnolor traducaoAlnolor = TraducaoAlnolor.ObtemInstancia();
-            ToolTip ttIgnorarImp = new ToolTip();
-            // Tag 117160 is translated once, at construction, so a later language change is not
-            // reflected here.
-            ttIgnorarImp.SetToolTip(this.gbCamposIgnorarImp, traducaoAlnolor.TraduzTag(Convert.ToInt32(117160)));
-        }
-
-        /// <summary>
         /// Construtor para setar a aba que ficará ativa
         /// depois que o form aparecer
         /// </summary>

@@ -6,11 +6,7 @@ using Alnolor.MGV7.Comuns.Enums;
 using Alnolor.MGV7.Comuns.TOs;
 using Alnolor.MGV7.Comuns.Utils;
 using Alnolor.MGV7.Formularios.Base;
-using Alnolor.MGV7.Formularios.Comuns.Integracao;
-using Alnolor.MGV7.Formularios.Comuns.Interativo.CascaEtiquetas;
-using Alnolor.MGV7.Formularios.Comuns.Interativo.ManipulacaoArquivos;
 using Alnolor.MGV7.Formularios.Controles;
-using Alnolor.MGV7.Formularios.ReportControles.ReportEditors;
 using Alnolor.MGV7.Negocio.Persistencia;
 
 namespace Alnolor.MGV7.Formularios.Comuns.Configuracao

@@ -2,21 +2,12 @@ using Alnolor.Componentes;
 using Alnolor.MGV7.Comuns;
 using Alnolor.MGV7.Comuns.Enums;
 using Alnolor.MGV7.Comuns.Exceptions;
-using Alnolor.MGV7.Comuns.Extensions;
-using Alnolor.MGV7.Comuns.Industria;
 using Alnolor.MGV7.Comuns.TOs;
 using Alnolor.MGV7.Comuns.Utils;
 using Alnolor.MGV7.Comunicacao;
-using Alnolor.MGV7.Controles;
-using Alnolor.MGV7.Dados;
-using Alnolor.MGV7.Dados.TOs;
-using Alnolor.MGV7.Dados.Util;
 using Alnolor.MGV7.Formularios.Base;
-using Alnolor.MGV7.Formularios.Comuns.Configuracao.Validacao;
-using Alnolor.MGV7.Formularios.Comuns.Industria;
 using Alnolor.MGV7.Formularios.UserControlsConfiguracao;
 using Alnolor.MGV7.Negocio.Persistencia;
-using cloud.zalvivik.comuns.VOs;
 using System;
 using System.Collections.Generic;
 using System.IO;
@@ -26,13 +17,10 @@ using System.Windows.Forms;
 using PRIRALIX.Componentes;
 using PRIRALIX.Componentes.Firewall;
 using PRIRALIX.Izix.WindowsForms;
-using PRIRALIX.MGV.Comuns.VOs;
-using PRIRALIX.MGV.Formularios.Bancada;
 using Alnolor.MGV7.Formularios.Controles.VOs;
 using Alnolor.MGV7.Negocio;
 using System.Runtime.CompilerServices;
 using Alnolor.MGV7.Formularios.Controles.Enums;
-using Alnolor.MGV7.Comuns.Printing.Generators.Models;
 
 namespace Alnolor.MGV7.Formularios.Comuns.Configuracao
 {

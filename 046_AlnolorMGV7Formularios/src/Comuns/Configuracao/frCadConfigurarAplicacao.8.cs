@@ -3,20 +3,9 @@ using Alnolor.MGV7.Comuns.Utils;
 using Alnolor.Componentes.Exceptions;
 using Alnolor.Componentes;
 using Alnolor.MGV7.Comuns.Enums;
-using Alnolor.MGV7.Comuns.Params;
 using Alnolor.MGV7.Comuns.TOs;
 using Alnolor.MGV7.Negocio.Persistencia;
-using Alnolor.MGV7.Formularios.Comuns.Balancas;
 using Alnolor.MGV7.Formularios.Controles;
-using Alnolor.MGV7.Negocio.Params;
-using Alnolor.Framework.Db;
-using PRIRALIX.MGV.WebService.Negocio.Modelo;
-using PRIRALIX.MGV.WebService.Negocio;
-using Alnolor.MGV7.Comunicacao.BCC.Comuns;
-using Alnolor.MGV7.Comunicacao.BCC.Balanca;
-using Alnolor.MGV7.Comunicacao.BCC.Wm.Comuns.Enums;
-using Alnolor.MGV7.Comunicacao.BCC.Wm.Comuns.To;
-using Alnolor.MGV7.Formularios.Comuns.Backup;
 namespace Alnolor.MGV7.Formularios.Comuns.Configuracao
 {
   public partial class frCadConfigurarAplicacao : Alnolor.MGV7.Formularios.Base.frManutencaoEspecifico

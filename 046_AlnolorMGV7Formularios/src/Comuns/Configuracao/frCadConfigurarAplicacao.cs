@@ -2,26 +2,15 @@ using System;
 using System.Collections.Generic;
 using System.ComponentModel;
 using System.Windows.Forms;
-using cloud.zalvivik.comuns.portable.util;
 using Alnolor.MGV7.Comunicacao;
 using Alnolor.MGV7.Comuns;
-using Alnolor.MGV7.Comuns.Classes.Interface;
-using Alnolor.MGV7.Comuns.Dependencias;
-using Alnolor.MGV7.Comuns.Dominio;
 using Alnolor.MGV7.Comuns.Enums;
-using Alnolor.MGV7.Comuns.Excecoes;
-using Alnolor.MGV7.Comuns.Permissoes;
-using Alnolor.MGV7.Comuns.Traducao;
-using Alnolor.MGV7.Comuns.Utilidades.Acesso;
-using Alnolor.MGV7.Comuns.Utilidades.Log;
-using Alnolor.MGV7.Comuns.Validacoes;
+using Alnolor.MGV7.Comuns.Exceptions;
 using Alnolor.MGV7.Formularios.Base;
 using Alnolor.MGV7.Formularios.Controles;
 using Alnolor.MGV7.Formularios.Controles.ProvedoresValidacao;
 using Alnolor.MGV7.Formularios.UserControlsConfiguracao;
-using Alnolor.MGV7.Negocio.Exportar;
 using Alnolor.MGV7.Negocio.Persistencia;
-using Alnolor.MGV7.Comuns.Utilidades;
 
 namespace Alnolor.MGV7.Formularios.Comuns.Configuracao
 {
@@ -600,6 +589,11 @@ namespace Alnolor.MGV7.Formularios.Comuns.Configuracao
             this.gbInformacaoCliente.Visible = frmPrincipal.FGerenciamentoConfiguracaoAplicacao == null;
             this.btnLogotipo.Visible = frmPrincipal.FGerenciamentoConfiguracaoAplicacao == null;
             this.AplicaTraducao();
+            TraducaoAlnolor traducaoAlnolor = TraducaoAlnolor.ObtemInstancia();
+            ToolTip ttIgnorarImp = new ToolTip();
+            // Tag 117160 is translated once, at construction, so a later language change is not
+            // reflected here.
+            ttIgnorarImp.SetToolTip(this.gbCamposIgnorarImp, traducaoAlnolor.TraduzTag(Convert.ToInt32(117160)));
 
             #endregion
         }

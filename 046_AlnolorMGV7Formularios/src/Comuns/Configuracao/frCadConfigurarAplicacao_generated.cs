@@ -3,30 +3,11 @@ using System.Collections.Generic;
 using System.Windows.Forms;
 using Alnolor.MGV7.Formularios.Base;
 using Alnolor.MGV7.Formularios.Controles;
-using Alnolor.MGV7.Comuns.BLL;
-using Alnolor.MGV7.Comuns.Modelo.String;
-using Alnolor.Izix.Comuns.Arquivo;
 using Alnolor.MGV7.Comuns;
-using Alnolor.MGV7.Formularios.Nucleo.Controles;
-using Alnolor.MGV7.Negocios.Comuns.BLL;
-using Alnolor.MGV7.Negocios.Comuns.Entity;
 using Ferramentas = Alnolor.MGV7.Formularios.Nucleo.Controles.Ferramentas;
-using Alnolor.MGV7.Negocios.Comuns.Comuns;
-using Alnolor.MGV7.Negocios.Comuns.Impressao;
-using Alnolor.Izix.WindowsForms.Aplicacao;
-using Alnolor.MGV7.Formularios.Base.Modelo;
 using ComumMensagens = Alnolor.MGV7.Formularios.Nucleo.Controles.ComumMensagens;
 using Alerta = Alnolor.MGV7.Formularios.Nucleo.Controles.Alerta;
-using Alnolor.MGV7.Negocios.Comuns.Utilitario;
-using Alnolor.MGV7.Negocios.Comuns.Impressao.Balanca;
-using Alnolor.MGV7.Formularios.Nucleo.Impressao;
-using Alnolor.MGV7.Comuns.ConfiguracaoApp;
-using Alnolor.MGV7.Formularios.Base.Nucleo;
 using System.Management;
-using Alnolor.MGV7.Comunicacao.LMPRix;
-using Alnolor.MGV7.Comunicacao.NutriPMS;
-using Alnolor.MGV7.Comuns.BLL.Sistemas.Prix.Entidades;
-using Alnolor.MGV7.Formularios.Nucleo.MensagemNet.Helper;
 namespace Alnolor.MGV7.Formularios.Comuns.Configuracao
 {
     partial class frCadConfigurarAplicacao : frManutencaoEspecifico

@@ -12,22 +12,14 @@ using Alnolor.Componentes.Eventos;
 using Alnolor.Componentes.Logger;
 using Alnolor.MGV7.Comuns;
 using Alnolor.MGV7.Comuns.Enums;
-using Alnolor.MGV7.Comuns.entidades;
 using Alnolor.MGV7.Comuns.Utils;
-using Alnolor.MGV7.Comuns.VODTO;
 using Alnolor.MGV7.Formularios.Base;
 using Alnolor.MGV7.Formularios.Controles;
 using Alnolor.MGV7.Formularios.Controles.Enums;
 using Alnolor.MGV7.Formularios.Controles.Utils;
 using Alnolor.MGV7.Formularios.Controles.VOs;
-using Alnolor.MGV7.Negocio.Base;
 using Alnolor.MGV7.Negocio.Persistencia;
-using Alnolor.MGV7.Negocio.Relatorios;
-using Alnolor.MGV7.Negocio.Suporte;
-using PRIRALIX.MGV.Negocio;
-using PRIRALIX.MGV.Negocio.NegocioProxy;
 using cloud.zalvivik.comuns.Enums;
-using Alnolor.MGV7.Negocio.Web;
 using DevExpress.XtraEditors;
 
 namespace Alnolor.MGV7.Formularios.Comuns.Configuracao

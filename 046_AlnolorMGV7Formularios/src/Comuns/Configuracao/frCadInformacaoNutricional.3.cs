@@ -5,11 +5,8 @@ namespace Alnolor.MGV7.Formularios.Comuns.Configuracao
     using System.Linq;
     using System.Windows.Forms;
     using Alnolor.MGV7.Comuns.Enums;
-    using Alnolor.MGV7.Comuns.Interfaces;
     using Alnolor.MGV7.Comuns.TOs;
     using Alnolor.MGV7.Comuns.Utils;
-    using Alnolor.MGV7.Comuns.VOs;
-    using Alnolor.MGV7.Final;
     using Alnolor.MGV7.Formularios.Controles.InformacaoNutricional;
     using Alnolor.MGV7.Formularios.Controles.VOs;
     using Alnolor.MGV7.Negocio.Persistencia;
@@ -17,8 +14,6 @@ namespace Alnolor.MGV7.Formularios.Comuns.Configuracao
     using cloud.zalvivik.comuns;
     using cloud.zalvivik.comuns.Attributes;
     using cloud.zalvivik.comuns.Enums;
-    using cloud.zalvivik.comuns.Excecoes;
-    using cloud.zalvivik.comuns.Excecoes.Base;
 
     public partial class frCadInformacaoNutricional : Alnolor.MGV7.Formularios.Base.frManutencao
     {

@@ -7,12 +7,9 @@ namespace Alnolor.MGV7.Formularios.Comuns.Configuracao
 	using Alnolor.Componentes;
 	using Alnolor.Componentes.Eventos;
 	using Alnolor.MGV7.Formularios.Base;
-	using Alnolor.MGV7.Formularios.Comuns.Colecoes;
-	using Alnolor.MGV7.Formularios.Comuns.Colecoes.Campo;
 	using Alnolor.MGV7.Formularios.Controles;
 	using Alnolor.MGV7.Formularios.Controles.ProvedoresValidacao;
 	using Alnolor.MGV7.Comuns;
-	using Alnolor.MGV7.Comuns.Classes;
 
    /// <summary>
    /// Formulário de manutenção de InformacaoNutricionalNegocio

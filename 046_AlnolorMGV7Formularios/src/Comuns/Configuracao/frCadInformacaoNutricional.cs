@@ -13,12 +13,7 @@ using Alnolor.MGV7.Comuns.Utils;
 using Alnolor.MGV7.Formularios.Base;
 using Alnolor.MGV7.Formularios.Controles;
 using Alnolor.MGV7.Formularios.Controles.ProvedoresValidacao;
-using Alnolor.MGV7.Formularios.Dialogo;
-using Alnolor.MGV7.Formularios.Navegacao;
-using Alnolor.MGV7.Formularios.Negocio;
-using Alnolor.MGV7.Formularios.Operacao.Relatorio;
 using Alnolor.MGV7.Negocio.Persistencia;
-using Alnolor.MGV7.Negocio.Relatorio;
 
 namespace Alnolor.MGV7.Formularios.Comuns.Configuracao
 {

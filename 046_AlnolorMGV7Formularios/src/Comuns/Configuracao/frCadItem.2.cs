@@ -2,12 +2,8 @@ using System;
 using System.Windows.Forms;
 using Alnolor.MGV7.Comuns;
 using Alnolor.MGV7.Negocio;
-using Alnolor.MGV7.Comuns.Entities;
 using Alnolor.Componentes;
-using Alnolor.MGV7.Negocio.Entities;
 using System.Linq.Expressions;
-using Alnolor.MGV7.Comunicacao.Entities;
-using Alnolor.MGV7.Comuns.Extensions;
 
 namespace Alnolor.MGV7.Formularios.Comuns.Configuracao
 {

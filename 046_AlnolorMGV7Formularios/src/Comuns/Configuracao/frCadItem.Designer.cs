@@ -2019,5 +2019,13 @@ namespace Alnolor.MGV7.Formularios.Comuns.Configuracao
             this.panelAtivoIndustrializado.PerformLayout();
             this.ResumeLayout(false);
         }
+        private Alnolor.MGV7.Formularios.Controles.ProvedoresValidacao.EtiquetaProvedorValidacao FEtiquetaProvedorValidacaoDescritivo1e2;
+        private Alnolor.MGV7.Formularios.Controles.ProvedoresValidacao.EtiquetaProvedorValidacao FEtiquetaProvedorValidacaoDescritivo3e4;
+        private System.Windows.Forms.Button btnTarasAssociadas;
+        private Alnolor.MGV7.Formularios.Controles.ValidacaoCheckBox cbIndustrializado;
+        private System.Windows.Forms.Label lblPreco3;
+        private System.Windows.Forms.Panel panelAtivoIndustrializado;
+        private System.Windows.Forms.Panel pnlPreco3;
+        private DevExpress.XtraEditors.TextEdit txtPreco3;
     }
 }

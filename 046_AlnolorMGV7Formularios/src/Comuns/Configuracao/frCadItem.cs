@@ -7,9 +7,9 @@ using Alnolor.MGV7.Comuns.Enums;
 using Alnolor.MGV7.Comuns.TOs;
 using Alnolor.MGV7.Comuns.Utils;
 using Alnolor.MGV7.Formularios.Base;
-using Alnolor.MGV7.Formularios.Comuns.PrecoFuturo;
 using Alnolor.MGV7.Negocio;
 using Alnolor.MGV7.Negocio.Persistencia;
+using Alnolor.MGV7.Formularios.Comuns.PrecoFuturo;
 
 namespace Alnolor.MGV7.Formularios.Comuns.Configuracao
 {

@@ -10,6 +10,7 @@ using Alnolor.MGV7.Comuns.Utils;
 using Alnolor.MGV7.Formularios.Base;
 using Alnolor.MGV7.Formularios.Controles;
 using Alnolor.MGV7.Negocio.Persistencia;
+using ParametrosEspeciaisIATO = cloud.zalvivik.MGV.Shared.TO.ParametrosEspeciaisIATO;
 
 namespace Alnolor.MGV7.Formularios.Comuns.Configuracao
 {

@@ -5,9 +5,6 @@ using Alnolor.MGV7.Comuns.TOs;
 using Alnolor.MGV7.Comuns.Utils;
 using Alnolor.MGV7.Formularios.UserControlsConfiguracao;
 using Alnolor.MGV7.Formularios.Controles;
-using Alnolor.MGV7.Comuns.Extensoes;
-using Alnolor.MGV7.Comuns.InterfaceFormulario;
-using Alnolor.MGV7.Comuns.LimitesPermissao;
 using System.Drawing;
 using Alnolor.MGV7.Negocio.Persistencia;
 

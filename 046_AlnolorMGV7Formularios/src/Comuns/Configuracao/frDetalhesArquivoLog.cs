@@ -9,7 +9,6 @@ using Alnolor.Componentes.Logger;
 using Alnolor.MGV7.Comuns;
 using Alnolor.MGV7.Comuns.Utils;
 using Alnolor.MGV7.Formularios.Base;
-using Alnolor.MGV7.Formularios.Comuns.Modulo.TransfTag;
 using Alnolor.MGV7.Formularios.Properties;
 using tra = Alnolor.MGV7.Comuns.Utils.TraducaoAlnolor;
 

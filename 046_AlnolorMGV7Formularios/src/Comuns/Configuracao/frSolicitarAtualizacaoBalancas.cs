@@ -13,7 +13,6 @@ using Alnolor.MGV7.Comuns.TOs;
 using Alnolor.MGV7.Comuns.Enums;
 using Alnolor.MGV7.Comuns.Exceptions;
 using Alnolor.MGV7.Negocio.Persistencia;
-using Alnolor.MGV7.Comuns.Attributes;
 using Alnolor.MGV7.Comuns.Utils;
 using Alnolor.MGV7.Formularios.Base;
 using Alnolor.MGV7.Formularios.Controles;

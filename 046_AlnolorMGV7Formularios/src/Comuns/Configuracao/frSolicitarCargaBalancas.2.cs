@@ -10,8 +10,6 @@ using DevExpress.XtraEditors;
 using Alnolor.MGV7.Comuns;
 using Alnolor.MGV7.Negocio;
 using Alnolor.MGV7.Negocio.Persistencia;
-using Alnolor.MGV7.Comuns.Classes;
-using Alnolor.MGV7.Comuns.Entidades;
 using Alnolor.MGV7.Comuns.Enums;
 
 namespace Alnolor.MGV7.Formularios.Comuns.Configuracao

@@ -1,19 +1,6 @@
 using DevExpress.Utils;
 using DevExpress.XtraEditors;
-using Izix.Componente.WinForms;
-using Izix.Componente.WinForms.Botoes;
-using Izix.Library.Framework.Excecoes;
-using Talnevan.Izix.Mgv6.Comuns.Btributos;
-using Talnevan.Izix.Mgv6.Comuns.Cfg.Balancas;
-using Talnevan.Izix.Mgv6.Negocio.Modulares;
-using Talnevan.Prix.Cloud.Mgv.Shared.Btributos;
-using Talnevan.Prix.Cloud.Mgv.Shared.Tipos;
-using Alnolor.MGV7.Comuns.Base;
-using Alnolor.MGV7.Comuns.Base.BTributos;
-using Alnolor.MGV7.Comuns.GenericBL;
-using Alnolor.MGV7.Comuns.Modulares;
 using Alnolor.MGV7.Formularios.Base;
-using Alnolor.MGV7.WebServices_IWS_Configuracao;
 using System.Management;
 using System.Windows.Forms;
 

@@ -7,27 +7,14 @@ using System.Linq;
 using System.Windows.Forms;
 using cloud.zalvivik.comuns;
 using cloud.zalvivik.MGV.Shared;
-using cloud.zalvivik.tradutor;
 using Newtonsoft.Json;
-using PRIRALIX.Izix.WindowsForms.Controles;
-using PRIRALIX.Izix.WindowsForms.Excecoes;
-using PRIRALIX.Izix.WindowsForms.Funcoes;
-using PRIRALIX.Izix.WindowsForms.Tabelas.Comparadores;
 using Alnolor.MGV7.Comuns.Enums;
 using Alnolor.MGV7.Comuns.Exceptions;
-using Alnolor.MGV7.Comuns.MGVNuvem;
-using Alnolor.MGV7.Comuns.MGVNuvem.SyncronizacaoEquitatividade;
 using Alnolor.MGV7.Comuns.TOs;
 using Alnolor.MGV7.Comuns.Utils;
 using Alnolor.MGV7.Formularios;
-using Alnolor.MGV7.Formularios.Componentes;
-using Alnolor.MGV7.Formularios.Comuns.Cargas;
 using Alnolor.MGV7.Formularios.Base;
-using Alnolor.MGV7.Formularios.Comuns.Administracao.Loja;
-using Alnolor.MGV7.Formularios.Comuns.MGVNuvem;
 using Alnolor.MGV7.Negocio;
-using Alnolor.MGV7.Negocio.Dal;
-using Alnolor.MGV7.Negocio.Dal.Administracao;
 using Alnolor.MGV7.Negocio.Persistencia;
 
 namespace Alnolor.MGV7.Formularios.Comuns.Configuracao

@@ -16,9 +16,9 @@ using Alnolor.MGV7.Comuns.TOs;
 using Alnolor.MGV7.Comuns.Utils;
 using Alnolor.MGV7.Formularios.Base;
 using Alnolor.MGV7.Formularios.Comuns.Configuracao;
-using Alnolor.MGV7.Formularios.Comuns.GestaoTransacao;
 using Alnolor.MGV7.Negocio;
 using Alnolor.MGV7.Negocio.Persistencia;
+using Alnolor.MGV7.Formularios.Comuns.GestaoTransacao;
 
 namespace Alnolor.MGV7.Formularios.Comuns.ControleValidade
 {

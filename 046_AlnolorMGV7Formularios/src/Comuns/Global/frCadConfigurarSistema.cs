@@ -2,7 +2,7 @@ using System;
 using System.Windows.Forms;
 using Alnolor.MGV7.Comuns.Enums;
 using Alnolor.MGV7.Comuns.Utils;
-using Alnolor.MGV7.Comuns.Utils.InformacoesMGV;
+using static Alnolor.MGV7.Comuns.Utils.InformacoesMGV;
 using Alnolor.MGV7.Formularios.Base;
 using Alnolor.MGV7.Negocio.Persistencia;
 

@@ -5,7 +5,6 @@ using System.Windows.Forms;
 using Alnolor.MGV7.Comuns.TOs;
 using Alnolor.MGV7.Comuns.Utils;
 using Alnolor.MGV7.Formularios.Base;
-using Alnolor.MGV7.Formularios.MGV;
 using Alnolor.MGV7.Negocio.Persistencia;
 
 namespace Alnolor.MGV7.Formularios.Comuns.InformacoesBD

@@ -7,7 +7,6 @@ using System.Reflection;
 using System.Windows.Forms;
 using Alnolor.Componentes;
 using Alnolor.MGV7.Comuns.Utils;
-using Alnolor.MGV7.Formularios.Comuns.Auxiliar;
 using Alnolor.MGV7.Negocio.Persistencia;
 using Alnolor.MGV7.Comuns.TOs;
 using Alnolor.MGV7.Comuns.Enums;

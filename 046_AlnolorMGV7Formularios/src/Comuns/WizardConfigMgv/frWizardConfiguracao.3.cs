@@ -7,23 +7,14 @@ using System.Windows.Forms;
 
 using Alnolor.MGV7.Comuns;
 using Alnolor.MGV7.Comuns.Atributos;
-using Alnolor.MGV7.Comuns.Cores;
 using Alnolor.MGV7.Comuns.Enums;
 using Alnolor.MGV7.Comuns.InterfaceNegocio;
-using Alnolor.MGV7.Comuns.Interfaces;
-using Alnolor.MGV7.Comuns.Reflection;
 using Alnolor.MGV7.Comuns.TOs;
 using Alnolor.MGV7.Comuns.Utils;
-using Alnolor.MGV7.Comunicacao.Falha;
-using Alnolor.MGV7.Comunicacao.Falha.Utils;
-using Alnolor.MGV7.Comunicacao.TO;
-using Alnolor.MGV7.Comunicacao.TO.Atributos;
 
 using Alnolor.MGV7.Formularios.Base;
 using Alnolor.MGV7.Formularios.Comuns.Configuracao;
-using Alnolor.MGV7.Formularios.Comuns.PreConfiguracao;
 using Alnolor.MGV7.Formularios.Comuns.Politicas;
-using Alnolor.MGV7.Formularios.Comuns.Transceptores;
 using Alnolor.MGV7.Formularios.Comuns.Usuario;
 
 using Alnolor.MGV7.Negocio.Persistencia;
@@ -31,6 +22,9 @@ using Alnolor.MGV7.Negocio.Persistencia;
 using Alnolor.Componentes;
 using Alnolor.Componentes.Logger;
 using Alnolor.Componentes.Wizard;
+using Alnolor.MGV7.Formularios.Comuns.PreConfiguracao;
+using Alnolor.MGV7.Formularios.Comuns.Transceptores;
+using ListViewColumnSorter = Alnolor.MIT.Comuns.ListViewColumnSorter;
 
 namespace Alnolor.MGV7.Formularios.Comuns.WizardConfigMgv
 {

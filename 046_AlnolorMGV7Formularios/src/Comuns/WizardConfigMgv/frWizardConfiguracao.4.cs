@@ -10,7 +10,7 @@ namespace Alnolor.MGV7.Formularios.Comuns.WizardConfigMgv
     using Alnolor.Componentes;
     using Alnolor.Componentes.Logger;
     using Alnolor.MGV7.Comuns;
-    using Alnolor.MGV7.Comuns.BD_SQL.Tabela;
+    using static Alnolor.MGV7.Comuns.BD_SQL.Tabela;
     using Alnolor.MGV7.Comuns.Enums;
     using Alnolor.MGV7.Comuns.TOs;
     using Alnolor.MGV7.Comuns.Utils;

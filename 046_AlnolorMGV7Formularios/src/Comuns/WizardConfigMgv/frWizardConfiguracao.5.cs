@@ -11,11 +11,11 @@ using Alnolor.MGV7.Comuns.Enums;
 using Alnolor.MGV7.Comuns.TOs;
 using Alnolor.MGV7.Comuns.Utils;
 using Alnolor.MGV7.Formularios.Base;
-using Alnolor.MGV7.Formularios.Comuns.BackupRestore;
 using Alnolor.MGV7.Formularios.Comuns.Configuracao;
+using Alnolor.MGV7.Negocio.Persistencia;
+using Alnolor.MGV7.Formularios.Comuns.BackupRestore;
 using Alnolor.MGV7.Formularios.Comuns.PreConfiguracao;
 using Alnolor.MGV7.Formularios.Comuns.SelecionaIdioma;
-using Alnolor.MGV7.Negocio.Persistencia;
 
 namespace Alnolor.MGV7.Formularios.Comuns.WizardConfigMgv
 {

@@ -5,14 +5,10 @@ using Alnolor.Componentes;
 using System.IO;
 using Alnolor.MGV7.Comuns.Utils;
 using Alnolor.MGV7.Negocio;
-using Alnolor.MGV7.Comuns.DTOs.Balanca;
-using Alnolor.MGV7.Comuns.DTOs.Basicos;
 using Alnolor.Componentes.Wizard;
 using System.Data;
 using Alnolor.MGV7.Comuns.Enums;
-using Alnolor.MGV7.Formularios.Configuracoes;
 using Alnolor.MGV7.Comuns.TOs;
-using Alnolor.MGV7.Formularios.Componentes;
 using System.Security.Cryptography;
 using System.Data.SqlClient;
 using DevExpress.XtraReports.UI;
@@ -46,7 +42,7 @@ namespace Alnolor.MGV7.Formularios.Comuns.WizardConfigMgv
         /// <summary>
         /// Objeto que realiza a ordenação na tela.
         /// </summary>
-        Alnolor.MGV7.Comuns.Utils.ListViewColumnSorter lvwColumnSorter;
+        Alnolor.MIT.Comuns.ListViewColumnSorter lvwColumnSorter;
 
         /// <summary>
         /// Nome do arquivo de configuração que foi carregado, ele é setado conforme é carregada a configuração,
@@ -215,7 +211,7 @@ namespace Alnolor.MGV7.Formularios.Comuns.WizardConfigMgv
             Cursor.Current = Cursors.WaitCursor;
             this.Refresh();
 
-            lvwColumnSorter = new Alnolor.MGV7.Comuns.Utils.ListViewColumnSorter();
+            lvwColumnSorter = new Alnolor.MIT.Comuns.ListViewColumnSorter();
 
             // The folder dialog and the label both start at the preset folder, so a save with no
             // folder chosen targets it.

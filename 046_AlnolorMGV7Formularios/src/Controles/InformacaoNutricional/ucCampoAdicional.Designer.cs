@@ -32,9 +32,9 @@ namespace Alnolor.MGV7.Formularios.Controles.InformacaoNutricional
 			this.pnCampoAdicional = new System.Windows.Forms.Panel();
 			this.txtCampoAdicionalValorPorcao = new DevExpress.XtraEditors.TextEdit();
 			this.btnExcluir = new System.Windows.Forms.Button();
-			this.txtCampoAdicionalValorDiario = new Alnolor.MGV7.Formularios.ValidacaoTextBox();
-			this.txtCampoAdicionalValor100g = new Alnolor.MGV7.Formularios.ValidacaoTextBox();
-			this.cbCamposAdicionais = new Alnolor.MGV7.Formularios.ValidacaoComboBox(this.components);
+			this.txtCampoAdicionalValorDiario = new Alnolor.MGV7.Formularios.Controles.ValidacaoTextBox();
+			this.txtCampoAdicionalValor100g = new Alnolor.MGV7.Formularios.Controles.ValidacaoTextBox();
+			this.cbCamposAdicionais = new Alnolor.MGV7.Formularios.Controles.ValidacaoComboBox(this.components);
 			this.pnCampoAdicional.SuspendLayout();
 			((System.ComponentModel.ISupportInitialize)(this.txtCampoAdicionalValorPorcao.Properties)).BeginInit();
 			this.SuspendLayout();

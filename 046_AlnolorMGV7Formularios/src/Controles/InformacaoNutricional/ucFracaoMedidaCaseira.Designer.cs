@@ -29,8 +29,8 @@ namespace Alnolor.MGV7.Formularios.Controles.InformacaoNutricional
 		private void InitializeComponent()
 		{
 			this.label1 = new System.Windows.Forms.Label();
-			this.txtNumerador = new Alnolor.MGV7.Formularios.ValidacaoTextBox();
-			this.txtDenominador = new Alnolor.MGV7.Formularios.ValidacaoTextBox();
+			this.txtNumerador = new Alnolor.MGV7.Formularios.Controles.ValidacaoTextBox();
+			this.txtDenominador = new Alnolor.MGV7.Formularios.Controles.ValidacaoTextBox();
 			this.SuspendLayout();
 			// 
 			// label1

@@ -61,7 +61,7 @@ namespace Alnolor.MGV7.Formularios.Controles.Teclado
             {
                 // With rectangular tabs the number is shifted right by RaioAba, the same value
                 // used as the X increment for that tab shape.
-                if (FConfiguracao.TipoDeAba == Comuns.Enums.TipoAbaEnum.Retangular)
+                if (FConfiguracao.TipoDeAba == MGV7.Comuns.Enums.TipoAbaEnum.Retangular)
                 {
                     g.DrawString(label.Text, label.Font,
                                  b,

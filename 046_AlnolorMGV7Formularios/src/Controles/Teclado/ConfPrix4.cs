@@ -51,7 +51,7 @@ namespace Alnolor.MGV7.Formularios.Controles.Teclado
 
             FonteBotaoReservado = new Font("Arial Narrow", 15f * FatorTamanho, FontStyle.Bold, GraphicsUnit.Pixel);
 
-            TipoDeAba = Comuns.Enums.TipoAbaEnum.RaioDupla;
+            TipoDeAba = MGV7.Comuns.Enums.TipoAbaEnum.RaioDupla;
 
             // Runs last because MontaTelcas reads ColunasTeclado and LinhasTeclado.
             TeclasTO = MontaTelcas(teclas);

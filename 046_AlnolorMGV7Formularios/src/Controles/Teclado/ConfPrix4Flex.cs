@@ -58,7 +58,7 @@ namespace Alnolor.MGV7.Formularios.Controles.Teclado
             ModeloTeclado = new ModeloTecladoTO();
             ModeloTeclado.Codigo = "3";
 
-            TipoDeAba = Comuns.Enums.TipoAbaEnum.RaioDupla;
+            TipoDeAba = MGV7.Comuns.Enums.TipoAbaEnum.RaioDupla;
 
             // Runs last because MontaTelcas reads ColunasTeclado and LinhasTeclado.
             TeclasTO = MontaTelcas(teclas);

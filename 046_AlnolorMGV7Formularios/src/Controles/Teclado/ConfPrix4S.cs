@@ -48,7 +48,7 @@ namespace Alnolor.MGV7.Formularios.Controles.Teclado
             ModeloTeclado = new ModeloTecladoTO();
             ModeloTeclado.Codigo = "2";
 
-            TipoDeAba = Comuns.Enums.TipoAbaEnum.Retangular;
+            TipoDeAba = MGV7.Comuns.Enums.TipoAbaEnum.Retangular;
 
             // Runs after the sizes are set. MontaTelcas here uses a fixed 7 by 9 array, so
             // changing ColunasTeclado or LinhasTeclado without editing it would break indexing.

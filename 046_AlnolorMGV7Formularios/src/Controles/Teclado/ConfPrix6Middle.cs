@@ -2,7 +2,6 @@ using System.Collections.Generic;
 using System.Windows.Forms;
 using Alnolor.MGV7.Comuns.TOs;
 using Alnolor.MGV7.Formularios.Controles.Enums;
-using Alnolor.MGV7.Comuns.Configuracoes.Interfaces;
 using Alnolor.MGV7.Comuns.Utils;
 using Alnolor.MGV7.Comuns.Enums;
 

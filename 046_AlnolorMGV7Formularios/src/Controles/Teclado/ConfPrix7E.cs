@@ -3,7 +3,6 @@ using System.Windows.Forms;
 using Alnolor.MGV7.Comuns.TOs;
 using System.Drawing;
 using Alnolor.MGV7.Formularios.Controles.Enums;
-using Alnolor.MGV7.Comuns.Configuracoes.Interfaces;
 using Alnolor.MGV7.Comuns.Utils;
 using Alnolor.MGV7.Comuns.Enums;
 
@@ -13,7 +12,7 @@ namespace Alnolor.MGV7.Formularios.Controles.Teclado
     /// Same layout as its base, with the colours inverted so black keys carry white text and
     /// numbers.
     /// </summary>
-    class ConfPrix7E : ConfigPrix7E
+    class ConfPrix7E : ConfPrix7E_v1
     {
         public ConfPrix7E(List<TeclaTO> teclas, float fator)
             : base(teclas, fator)

@@ -3,7 +3,6 @@ using System.Windows.Forms;
 using Alnolor.MGV7.Comuns.TOs;
 using System.Drawing;
 using Alnolor.MGV7.Formularios.Controles.Enums;
-using Alnolor.MGV7.Comuns.Configuracoes.Interfaces;
 using Alnolor.MGV7.Comuns.Utils;
 using Alnolor.MGV7.Comuns.Enums;
 

@@ -1,6 +1,6 @@
 using System;
-using Alnolor.MGV7.Formularios.Controles.Atributos;
 using Alnolor.MGV7.Formularios.Controles.ProvedoresValidacao;
+using Alnolor.MGV7.Formularios.Controles.Atributos;
 
 namespace Alnolor.MGV7.Formularios.Controles.Utils
 {

@@ -130,7 +130,7 @@ namespace Alnolor.MGV7.Formularios.Controles.Utils
 				{
 					// A query element with no attributes is rejected with the translated message.
 					// Its inner text is the query itself.
-					throw new XmlFormatoInvalidoException(TraducaoAlnolor.Traducao.T_20006.ToString());
+					throw new XmlFormatoInvalidoException(TraducaoAlnolor.TraduzTagCache(20006));
 				}
 				consulta.Consulta = node.InnerText;
 

@@ -3,7 +3,6 @@ using System.Reflection;
 using System.Windows.Forms;
 using Alnolor.Componentes.Logger;
 using Alnolor.MGV7.Comuns.Enums;
-using Alnolor.MGV7.Comuns.Extensions;
 using Alnolor.MGV7.Comuns.TOs;
 using Alnolor.MGV7.Formularios.Comuns.Configuracao;
 using Alnolor.MGV7.Formularios.Controles;

@@ -4,7 +4,6 @@ using System.Drawing;
 using System.IO;
 using System.Windows.Forms;
 using Alnolor.MGV7.Comuns.Enums;
-using Alnolor.MGV7.Comuns.Extensions;
 using Alnolor.MGV7.Comuns.TOs;
 using Alnolor.MGV7.Comuns.Utils;
 using Alnolor.MGV7.Formularios.Controles;

@@ -88,7 +88,7 @@ namespace Alnolor.MGV7.WM
         /// <param name="handle">Handle.</param>
         /// <param name="mensagem">Mensagem.</param>
         /// <param name="tipo">Tipo.</param>
-        public void GravaLogCargaRemotaTCP(Int32 loja, String balanca, Int32 handle, Byte[] mensagem, TipoInformacaoCargaRemotaTCP tipo, Int32? depto)
+        public void GravaLogCargaRemotaTCP(Int32 loja, String balanca, Int32 handle, Byte[] mensagem, TipoInformacaoCargaRemotaTCP tipo, Int32? depto = null)
         {
             // A numeric balanca with no depto is taken as a scale code and mapped to its
             // department. If the lookup fails, depto stays null and the log is still queued.
@@ -245,7 +245,7 @@ namespace Alnolor.MGV7.WM
         {
             using (SituacaoCargaTCPNegocio negocio = new SituacaoCargaTCPNegocio(balanca))
             {
-                negocio.AtualizaDadosWM(situacao, qtdeRegistros, version);
+                negocio.AtualizaDadosWM(situacao, qtdeRegistros, version, null, null);
             }
         }
 

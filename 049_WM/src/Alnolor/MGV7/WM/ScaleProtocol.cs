@@ -12,7 +12,7 @@ namespace Alnolor.MGV7.WM
     public class ScaleProtocol
     {
         #region ETIQUETAS
-        public byte[] Retorno = new byte[] { Constantes.ACK };
+        public byte[] Retorno = new byte[] { ConstantesWM.ACK };
 
         #endregion
 

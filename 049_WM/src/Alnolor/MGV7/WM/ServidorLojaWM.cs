@@ -5,11 +5,13 @@ using Alnolor.MGV7.Comuns;
 using Alnolor.MGV7.Comuns.Enums;
 using Alnolor.MGV7.Comuns.TOs;
 using Alnolor.MGV7.Comuns.Utils;
+using Alnolor.MGV7.Negocio;
 using Alnolor.MGV7.Negocio.Persistencia;
 using System;
 using System.Collections.Concurrent;
 using System.Collections.Generic;
 using System.Threading;
+using PWM = Alnolor.MGV7.WM.ScaleProtocol;
 
 namespace Alnolor.MGV7.WM
 {
@@ -319,7 +321,7 @@ namespace Alnolor.MGV7.WM
             else
                 Buffer.BlockCopy(conteudoItem.ConvertStringToByteList(), 0, pluByte, 0, conteudoItem.Length);
             object p = plu;
-            pluByte.ByteArrayToStructure(ref p);
+            Metodos.ByteArrayToStructure(pluByte, ref p);
             plu = (TCPIPTOLController.PLURecord)p;
 
             // Price is read as a whole number in cents: "1250" is logged as 12.50.

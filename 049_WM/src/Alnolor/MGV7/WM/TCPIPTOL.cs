@@ -9,6 +9,7 @@ using Alnolor.MGV7.Comuns;
 using Alnolor.MGV7.Comuns.Enums;
 using Alnolor.MGV7.Comuns.TOs;
 using Alnolor.MGV7.Comuns.Utils;
+using StoreSession = global::BalanceScaleServer;
 
 namespace Alnolor.MGV7.WM
 {
@@ -187,7 +188,7 @@ namespace Alnolor.MGV7.WM
                 TCPServerAlnolor aux = sender as TCPServerAlnolor;
                 // aux is null when sender is not a TCPServerAlnolor; the exception that follows is
                 // caught and logged.
-                LoggerApp.GeraLog(String.Format("Erro servidor tcp ip WM {0}", aux.ErroServer), CategoriaLogAplicacao.Erro, forcaLog: true, impressaoConsole: true);
+                LoggerApp.GeraLog(String.Format("Erro servidor tcp ip WM {0}", aux.ErroServer), CategoriaLogAplicacao.Erro);
             }
             catch (Exception erro)
             {

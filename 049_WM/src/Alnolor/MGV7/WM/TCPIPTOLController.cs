@@ -159,8 +159,8 @@ namespace Alnolor.MGV7.WM
                 {
                     // Data is unlinked first and then linked again, so each scale reflects the
                     // items just saved.
-                    balancaN.DesassociaDadosBalancas(configuracao.SalvarAssociacaoRealizacaManualmente);
-                    balancaN.AssociaDadosBalancas(null, tipoDadoAlterado: null);
+                    balancaN.DesassociaDadosBalancas(configuracao.SalvarAssociacaoRealizacaManualmente, AssociacaoAutomaticaEnum.depende_da_configuracao);
+                    balancaN.AssociaDadosBalancas(null, tipoDado: null);
                 }
             }
             catch (Exception ex)
@@ -1283,7 +1283,7 @@ namespace Alnolor.MGV7.WM
                         // for the item.
                         if (linhaParaAvaliar[0] == 'G') // Unidade Gramas / Mililitros
                         {
-                            dadosIN.UnidadePorcao = (int)DescUnidPorcaoEnum.GRAMAS;
+                            dadosIN.UnidadePorcao = (int)UnidadePorcaoEnum.gramas;
                             linhaParaAvaliar = linhaParaAvaliar.Substring(1).Trim();
                         }
                         else
@@ -1291,11 +1291,11 @@ namespace Alnolor.MGV7.WM
                             switch(linhaParaAvaliar.Substring(0, 2))
                             {
                                 case "ML":
-                                    dadosIN.UnidadePorcao = (int)DescUnidPorcaoEnum.ML;
+                                    dadosIN.UnidadePorcao = (int)UnidadePorcaoEnum.militros;
                                     linhaParaAvaliar = linhaParaAvaliar.Substring(2).Trim();
                                     break;
                                 case "UN":
-                                    dadosIN.UnidadePorcao = (int)DescUnidPorcaoEnum.UNIDADES;
+                                    dadosIN.UnidadePorcao = (int)UnidadePorcaoEnum.unidade;
                                     linhaParaAvaliar = linhaParaAvaliar.Substring(2).Trim();
                                     break;
                             }

@@ -10,6 +10,8 @@ using Alnolor.MGV7.Negocio.Persistencia;
 using Alnolor.MGV7.Comuns.TOs;
 using Alnolor.MGV7.Comuns.Utils;
 using cloud.zalvivik.comuns.portable.Traducao;
+using LeitorAtributo = Alnolor.Componentes.Atributos.LeitorAtributo;
+using TraducaoTagAttribute = cloud.zalvivik.comuns.portable.Traducao.TraducaoTagAttribute;
 
 namespace Alnolor.MGV7.Comuns.Utils
 {

@@ -1,0 +1,34 @@
+using System.Reflection;
+using Alnolor.MGV7.Formularios.Base;
+using Alnolor.MGV7.Formularios.Controles;
+using Alnolor.MGV7.Negocio.Persistencia;
+using Xunit;
+
+namespace Tests
+{
+    public class CadastroFormulariosTests
+    {
+        private static T Campo<T>(object form, string nome) where T : class
+        {
+            return form.GetType().GetField(nome, BindingFlags.Instance | BindingFlags.NonPublic).GetValue(form) as T;
+        }
+
+        // frBase screens: the e-mail test screen of the e-mail account register refuses an empty recipient.
+        [Fact]
+        public void EnvioEmailTeste_RecusaDestinatarioVazio()
+        {
+            using (var form = new frEnviaEmailTeste(new ContaEmailNegocio()))
+            {
+                form.Show();
+                var destinatario = Campo<ValidacaoTextBox>(form, "txtDestinatario");
+                Assert.True(destinatario.Obrigatorio);
+
+                destinatario.Text = string.Empty;
+                Assert.False(form.ValidaDados());
+
+                destinatario.Text = "destino@exemplo.local";
+                Assert.True(form.ValidaDados());
+            }
+        }
+    }
+}
