@@ -42,7 +42,7 @@ namespace CargaRemota
                 pedidoSincronizacaoNegocio.Entidade.DataSolicitacao = DateTime.Now;
                 pedidoSincronizacaoNegocio.Entidade.Simultaneidade = ConfiguracaoBasicaDeContingencia.Simultaneidade;
                 pedidoSincronizacaoNegocio.Entidade.Solicitante = Environment.MachineName;
-                pedidoSincronizacaoNegocio.Entidade.TipoDePedido = TipoDePedidoEnum.Automatico;
+                pedidoSincronizacaoNegocio.Entidade.TipoDePedido = TipoDePedidoEnum.Automatica;
 
                 // The status text is translated once, before the loop, and every store item shares
                 // it.

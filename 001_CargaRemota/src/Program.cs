@@ -7,7 +7,6 @@ using CargaRemota.Controller;
 using Alnolor.Componentes;
 using Alnolor.Componentes.Eventos;
 using Alnolor.Componentes.Logger;
-using Alnolor.Componentes.Logger.Server;
 using Alnolor.MGV7.Comuns;
 using Alnolor.MGV7.Comuns.Utils;
 

@@ -3,6 +3,7 @@ using System.Data;
 using System.Linq;
 using Alnolor.MGV7.Comuns.EntidadesImportacao;
 using Alnolor.MGV7.Comuns.Enums;
+using EConfiguracaoMGV = Alnolor.MGV7.Comuns.TOs.ConfiguracaoAplicacaoTO;
 
 namespace CargaRemota
 {

@@ -4,9 +4,7 @@ using System.Linq;
 using Alnolor.MGV7.Comuns.EntidadesImportacao;
 using Alnolor.MGV7.Comuns.Enums;
 using Alnolor.MGV7.Comuns.TOs;
-using Alnolor.MGV7.Negocio.Exceptions;
 using Alnolor.MGV7.Negocio.Persistencia;
-using Alnolor.MGV7.Negocio.ServicosMGV;
 
 namespace CargaRemota
 {

@@ -498,7 +498,7 @@ namespace MGV7Central
                             codLoja = trvLojas.Nodes[0].Nodes[0].Name;
                             using (TipoBalancaNegocio tipoBalancaNegocio = new TipoBalancaNegocio(Convert.ToInt32(codLoja)))
                             {
-                                List<TipoBalancaTO> listaDeTiposDeBalanca = tipoBalancaNegocio.SelecionaTOs(false);
+                                List<TipoBalancaTO> listaDeTiposDeBalanca = tipoBalancaNegocio.SelecionaTOs(false).ConvertAll(t => (TipoBalancaTO)t);
                                 foreach (TipoBalancaTO balancaTO in listaDeTiposDeBalanca)
                                 {
                                     byte[] foto = balancaTO.Fotobalanca;

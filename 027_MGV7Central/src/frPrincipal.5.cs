@@ -223,7 +223,7 @@ namespace MGV7Central
 
                     if (new TaxaTransmissaoBalancaNegocio(InformacoesMGV.LojaLogada.CodigoInt).ExcluiPorBalanca(codigoBalanca))
                     {
-                        this.ExibeMensagemPersonalizada(5, 118042);
+                        this.ExibeMensagemPersonalizada(5, 118042, 55, false);
                     }
                     // The viewer is cleared whether or not the deletion reported success.
                     rvTxTransmBal.Clear();
@@ -263,7 +263,7 @@ namespace MGV7Central
                     // reports success.
                     if (new ConfiguracaoComunicacaoNegocio(InformacoesMGV.LojaLogada.CodigoInt).ExcluiPorBalanca(codigoBalanca, dtInicio, dtFim))
                     {
-                        ExibeMensagemPersonalizada(5, 118048);
+                        ExibeMensagemPersonalizada(5, 118048, 55, false);
                         CarregaHistoricoTransmissaoBalanca();
                     }
                 }
@@ -287,7 +287,7 @@ namespace MGV7Central
                     // selected row.
                     HistoricoTO.CodigoSolicitacao = Convert.ToInt32(dtGrdHistoricoTransmissao.SelectedRows[0].Cells[0].Value);
 
-                    IList<HistoricoComunicacaoTO> lista = consultaHistoricoBalancaNegocio.ConsultaDetalhesHistorico(HistoricoTO);
+                    List<DetalhesHistoricoComunicacaoTO> lista = consultaHistoricoBalancaNegocio.ConsultaDetalhesHistorico(HistoricoTO);
 
                     frConsultarDetalhesHistoricoBalancas tb = new frConsultarDetalhesHistoricoBalancas(lista);
                     tb.ShowDialog();

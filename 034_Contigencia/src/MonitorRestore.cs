@@ -12,7 +12,6 @@ using Alnolor.MGV7.Comuns.TOs;
 using Alnolor.MGV7.Negocio.Controller;
 using Alnolor.MGV7.Negocio.Persistencia;
 using Alnolor.Componentes;
-using Alnolor.MGV7.Negocio.Enums.Seguranca;
 using Alnolor.Componentes.Logger;
 
 namespace Contigencia
@@ -130,11 +129,10 @@ namespace Contigencia
                     DescompactaArquivoBackup();
                     
                     //Recupera os bancos do backup
-                    Alnolor.MGV7.Negocio.Persistencia.MetodosBD metodosBD = new Alnolor.MGV7.Negocio.Persistencia.MetodosBD();
                     
                     Exception ex = null;
                     string arquivoCausaErro = string.Empty;
-                    bool restaurou = metodosBD.RealizaRestoreLojas(Program._Configuracao.PastaDados, stringConexaoCentral, _PastaRestore,
+                    bool restaurou = MetodosBD.RealizaRestoreLojas(Program._Configuracao.PastaDados, stringConexaoCentral, _PastaRestore,
                         Program._Configuracao.ServidorBD, out ex, new Alnolor.MGV7.Negocio.Persistencia.MetodosBD.BackupRestauradoDelegate(BackupRestauradoDelegate), out arquivoCausaErro);
 
                     if (ex != null)

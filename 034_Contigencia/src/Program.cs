@@ -11,7 +11,6 @@ using Alnolor.MGV7.Negocio.Persistencia;
 using System.Reflection;
 using Alnolor.Componentes.Logger;
 using System.Diagnostics.Eventing;
-using Alnolor.MGV7.Traducao;
 using Alnolor.Componentes;
 using Alnolor.MGV7.Negocio.Controller;
 using Alnolor.MGV7.Comuns.TOs;

@@ -62,7 +62,7 @@ namespace Contigencia
             {
                 // Start failures are logged only, so the service reports as started even if no
                 // monitor thread is running.
-                Alnolor.MGV7.Comuns.LoggerApp.GeraLogContingencia(MethodInfo.GetCurrentMethod().Name, this.GetType().ToString(), exc.Message);
+                Alnolor.MGV7.Comuns.LoggerApp.GeraLogContingencia(MethodInfo.GetCurrentMethod().Name, this.GetType().ToString(), exc.Message, CategoriaLogAplicacao.ErroExcecao);
             }
         }
 
@@ -97,7 +97,7 @@ namespace Contigencia
         {
             // Atribui ao serviço a possibilidade de ser reiniciado depois da pausa.
             this.CanPauseAndContinue = true;
-            this.ServiceName = "MGVBackupService";
+            this.ServiceName = "MGVOperationService";
         }
 
     }
@@ -293,7 +293,7 @@ namespace Contigencia
                 }
                 catch (Exception exc)
                 {
-                    Alnolor.MGV7.Comuns.LoggerApp.GeraLogContingencia(MethodInfo.GetCurrentMethod().Name, this.GetType().ToString(), exc.Message);
+                    Alnolor.MGV7.Comuns.LoggerApp.GeraLogContingencia(MethodInfo.GetCurrentMethod().Name, this.GetType().ToString(), exc.Message, CategoriaLogAplicacao.ErroExcecao);
                 }
             }
         }
@@ -355,8 +355,8 @@ namespace Contigencia
             }
             catch (Exception exc)
             {
-                Alnolor.MGV7.Comuns.LoggerApp.GeraLogContingencia(MethodInfo.GetCurrentMethod().Name, this.GetType().ToString(), exc.Message);
-                Alnolor.MGV7.Comuns.LoggerApp.GeraLogContingenciaResumido(MethodInfo.GetCurrentMethod().Name, this.GetType().ToString(), "Ocorreu um erro no processo de backup. Erro: " + exc.Message);
+                Alnolor.MGV7.Comuns.LoggerApp.GeraLogContingencia(MethodInfo.GetCurrentMethod().Name, this.GetType().ToString(), exc.Message, CategoriaLogAplicacao.ErroExcecao);
+                Alnolor.MGV7.Comuns.LoggerApp.GeraLogContingenciaResumido(MethodInfo.GetCurrentMethod().Name, this.GetType().ToString(), "Ocorreu um erro no processo de backup. Erro: " + exc.Message, CategoriaLogAplicacao.ErroExcecao);
 
                 if (Program._Configuracao.EnviarFalha)
                 {
@@ -427,8 +427,8 @@ namespace Contigencia
             }
             catch (Exception exc)
             {
-                Alnolor.MGV7.Comuns.LoggerApp.GeraLogContingencia(MethodInfo.GetCurrentMethod().Name, this.GetType().ToString(), exc.Message);
-                Alnolor.MGV7.Comuns.LoggerApp.GeraLogContingenciaResumido(MethodInfo.GetCurrentMethod().Name, this.GetType().ToString(), "Ocorreu um erro no processo de backup. Erro: " + exc.Message);
+                Alnolor.MGV7.Comuns.LoggerApp.GeraLogContingencia(MethodInfo.GetCurrentMethod().Name, this.GetType().ToString(), exc.Message, CategoriaLogAplicacao.ErroExcecao);
+                Alnolor.MGV7.Comuns.LoggerApp.GeraLogContingenciaResumido(MethodInfo.GetCurrentMethod().Name, this.GetType().ToString(), "Ocorreu um erro no processo de backup. Erro: " + exc.Message, CategoriaLogAplicacao.ErroExcecao);
             }
         }
 
@@ -448,8 +448,8 @@ namespace Contigencia
             }
             catch(Exception exc)
             {
-                Alnolor.MGV7.Comuns.LoggerApp.GeraLogContingencia(MethodInfo.GetCurrentMethod().Name, this.GetType().ToString(), exc.Message);
-                Alnolor.MGV7.Comuns.LoggerApp.GeraLogContingenciaResumido(MethodInfo.GetCurrentMethod().Name, this.GetType().ToString(), "Ocorreu um erro no processo de backup. Erro: " + exc.Message);
+                Alnolor.MGV7.Comuns.LoggerApp.GeraLogContingencia(MethodInfo.GetCurrentMethod().Name, this.GetType().ToString(), exc.Message, CategoriaLogAplicacao.ErroExcecao);
+                Alnolor.MGV7.Comuns.LoggerApp.GeraLogContingenciaResumido(MethodInfo.GetCurrentMethod().Name, this.GetType().ToString(), "Ocorreu um erro no processo de backup. Erro: " + exc.Message, CategoriaLogAplicacao.ErroExcecao);
                 return false;
             }
         }
@@ -471,8 +471,8 @@ namespace Contigencia
             }
             catch (Exception exc)
             {
-                Alnolor.MGV7.Comuns.LoggerApp.GeraLogContingencia(MethodInfo.GetCurrentMethod().Name, this.GetType().ToString(), exc.Message);
-                Alnolor.MGV7.Comuns.LoggerApp.GeraLogContingenciaResumido(MethodInfo.GetCurrentMethod().Name, this.GetType().ToString(), "Ocorreu um erro no processo de backup. Erro: " + exc.Message);
+                Alnolor.MGV7.Comuns.LoggerApp.GeraLogContingencia(MethodInfo.GetCurrentMethod().Name, this.GetType().ToString(), exc.Message, CategoriaLogAplicacao.ErroExcecao);
+                Alnolor.MGV7.Comuns.LoggerApp.GeraLogContingenciaResumido(MethodInfo.GetCurrentMethod().Name, this.GetType().ToString(), "Ocorreu um erro no processo de backup. Erro: " + exc.Message, CategoriaLogAplicacao.ErroExcecao);
                 return false;
             }
         }
@@ -491,8 +491,8 @@ namespace Contigencia
             }
             catch (Exception exc)
             {
-                Alnolor.MGV7.Comuns.LoggerApp.GeraLogContingencia(MethodInfo.GetCurrentMethod().Name, this.GetType().ToString(), exc.Message);
-                Alnolor.MGV7.Comuns.LoggerApp.GeraLogContingenciaResumido(MethodInfo.GetCurrentMethod().Name, this.GetType().ToString(), "Ocorreu um erro no processo de backup. Erro: " + exc.Message);
+                Alnolor.MGV7.Comuns.LoggerApp.GeraLogContingencia(MethodInfo.GetCurrentMethod().Name, this.GetType().ToString(), exc.Message, CategoriaLogAplicacao.ErroExcecao);
+                Alnolor.MGV7.Comuns.LoggerApp.GeraLogContingenciaResumido(MethodInfo.GetCurrentMethod().Name, this.GetType().ToString(), "Ocorreu um erro no processo de backup. Erro: " + exc.Message, CategoriaLogAplicacao.ErroExcecao);
                 return false;
             }
         }
@@ -520,7 +520,7 @@ namespace Contigencia
                 }
                 catch (Exception exc)
                 {
-                    Alnolor.MGV7.Comuns.LoggerApp.GeraLogContingencia(MethodInfo.GetCurrentMethod().Name, this.GetType().ToString(), "Erro ao copiar para pasta secundária de backup. Erro: " + exc.Message);
+                    Alnolor.MGV7.Comuns.LoggerApp.GeraLogContingencia(MethodInfo.GetCurrentMethod().Name, this.GetType().ToString(), "Erro ao copiar para pasta secundária de backup. Erro: " + exc.Message, CategoriaLogAplicacao.ErroExcecao);
                     retorno = false;
                 }
             }
@@ -556,7 +556,7 @@ namespace Contigencia
                 }
                 catch (Exception exc)
                 {
-                    Alnolor.MGV7.Comuns.LoggerApp.GeraLogContingencia(MethodInfo.GetCurrentMethod().Name, this.GetType().ToString(), "Erro ao criar flag na pasta secundária de backup. Erro: " + exc.Message);
+                    Alnolor.MGV7.Comuns.LoggerApp.GeraLogContingencia(MethodInfo.GetCurrentMethod().Name, this.GetType().ToString(), "Erro ao criar flag na pasta secundária de backup. Erro: " + exc.Message, CategoriaLogAplicacao.ErroExcecao);
                     retorno = false;
                 }
             }

@@ -26,8 +26,14 @@ namespace Controle
                 var valor = (EnumServicesCMD)command;
                 switch (valor)
                 {
+                    case EnumServicesCMD.TestedeConexaoComBD:
                     case EnumServicesCMD.ForcarCarregarLojas:
+                    case EnumServicesCMD.CMD_TESTA_BANCO_CONTROLE:
                         LojasController.Instancia.TesteConexaoBD();
+                        break;
+
+                    //Comando não implementado
+                    case EnumServicesCMD.CMD_IS_MGV_PROCESSANDO:
                         break;
                 }
 

@@ -14,6 +14,7 @@ using Alnolor.MGV7.Comuns.Exceptions;
 using Alnolor.MGV7.Comuns.InterfaceNegocio;
 using Alnolor.MGV7.Comuns.TOs;
 using Alnolor.MGV7.Comuns.Utils;
+using Alnolor.MGV7.Negocio;
 using Alnolor.MGV7.Negocio.Controller;
 using Alnolor.MGV7.Negocio.Exportacao;
 using Alnolor.MGV7.Negocio.Importacao;

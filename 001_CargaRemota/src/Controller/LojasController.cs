@@ -16,8 +16,6 @@ using Alnolor.MGV7.Comuns.TOs;
 using Alnolor.MGV7.Comuns.Utils;
 using Alnolor.MGV7.Negocio.Persistencia;
 using Alnolor.MGV7.Formularios.Comuns;
-using Alnolor.MGV7.WebService.Negocio.Controllers;
-using Alnolor.MGV7.Negocio.Diagnostico;
 using Alnolor.MGV7.Negocio.Lmp;
 
 namespace CargaRemota.Controller
@@ -189,7 +187,7 @@ namespace CargaRemota.Controller
                                     {
                                         using (ConfiguracaoMonitorNegocio negMonitor = new ConfiguracaoMonitorNegocio(codigoLojaPrincipal))
                                         {
-                                            negMonitor.CarregaConfiguracaoAtualMonitor(poderNotificarLicenca: false);
+                                            negMonitor.CarregaConfiguracaoAtualMonitor();
                                             configMonitor = negMonitor.Entidade;
                                         }
                                     }
@@ -320,7 +318,7 @@ namespace CargaRemota.Controller
                     // case against this computer's addresses, including localhost.
                     if (confSisNeg != null && confSisNeg.UtilizaCfgServidoresCentralizada)
                     {
-                        List<string> ipsCargaRemota = Funcoes.RetornaEnderecosComputador(verificarEnderecoComLocalHost: true);
+                        List<string> ipsCargaRemota = Funcoes.RetornaEnderecosComputador(true);
                         string ipCargaRemota = Metodos.NullAsString(confSisNeg.IPCargaRemota).ToUpper();
                         desejaExecutar = ipsCargaRemota.Contains(ipCargaRemota);
                     }
@@ -419,7 +417,7 @@ namespace CargaRemota.Controller
 
                 ConfiguracaoSistemaNegocio confSisNeg;
                 ConfiguracaoSistemaNegocio.VerificaControleCentralizado(out confSisNeg);
-                List<string> ipsCargaRemota = Funcoes.RetornaEnderecosComputador(verificarEnderecoComLocalHost: true);
+                List<string> ipsCargaRemota = Funcoes.RetornaEnderecosComputador(true);
                 if (confSisNeg != null && confSisNeg.UtilizaCfgServidoresCentralizada)
                 {
                     utilizaCfgServidoresCentralizada = true;
@@ -730,7 +728,7 @@ namespace CargaRemota.Controller
             {
                 // Gives false when the connection fails, so an unreachable database also stops the
                 // web service.
-                if (negocio.ValidaConexao(gerarExcecao: false))
+                if (negocio.ValidaConexao(false))
                 {
                     servicoEstaLigado = negocio.FuncionalidadeAtivaThsafe(FuncionalidadesSistemaEnum.WebService);
                 }
@@ -1003,7 +1001,7 @@ namespace CargaRemota.Controller
 
                 if (MgvIni.CR_HabilitaMonitorPerformance)
                 {
-                    string pastaBase = ProgramDataHelper.GetPastaPath(@"log\Performance", criar: false, criaSeNaoExister: true);
+                    string pastaBase = ProgramDataHelper.GetPastaPath(@"log\Performance", false, true);
                     this.monitorPerformanceController = new MonitorPerformanceController(Process.GetCurrentProcess().ProcessName, pastaBase, MgvIni.IntervaloAmostragemPerformanceMinutos, MgvIni.TempoRetencaoAmostrasPerformanceMinutos);
                     this.monitorPerformanceController.IniciaMonitoramento();
                 }

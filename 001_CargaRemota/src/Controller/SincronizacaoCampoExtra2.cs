@@ -4,7 +4,6 @@ using System.Linq;
 using Alnolor.MGV7.Comuns;
 using Alnolor.MGV7.Comuns.TOs;
 using Alnolor.MGV7.Comuns.Enums;
-using Alnolor.MGV7.Comuns.DTOs;
 using Alnolor.MGV7.Negocio.Persistencia;
 using Alnolor.MGV7.Comuns.EntidadesImportacao;
 
@@ -27,7 +26,7 @@ namespace CargaRemota.Controller
         public SincronizacaoCampoExtra2(ParametroDaSincronizacao parametro)
             : base(parametro)
         {
-            Ordem = (int)TipoDadoOrdemEnum.CampoExtra2;
+            Ordem = (int)OrdemDeSincronizacaoEnum.ImportaCampoExtra2;
         }
 
         #region SincronizacaoController

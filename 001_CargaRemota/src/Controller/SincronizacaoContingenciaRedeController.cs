@@ -8,13 +8,10 @@ using Alnolor.Componentes;
 using Alnolor.Componentes.Atributos;
 using Alnolor.MGV7.Comuns;
 using Alnolor.MGV7.Comuns.Atributos;
-using Alnolor.MGV7.Comuns.AutenticacaoWeb;
 using Alnolor.MGV7.Comuns.EntidadesImportacao;
 using Alnolor.MGV7.Comuns.Enums;
 using Alnolor.MGV7.Comuns.TOs;
 using Alnolor.MGV7.Comuns.Utils;
-using Alnolor.MGV7.Comuns.WebService;
-using Alnolor.MGV7.Negocio.MGVGlobal;
 using Alnolor.MGV7.Negocio.Persistencia;
 using Alnolor.MGV7.WebService.Negocio;
 using Alnolor.MGV7.WebService.Negocio.MGVService;
@@ -95,7 +92,7 @@ namespace CargaRemota.Controller
                         // dates in the cache stay as they were.
                         if (total > 0)
                         {
-                            ERetornoImp iniciaImportacao = client.IniciaImportacao(detalhe.CodiogoDaLoja, parametros.PalavraChaveDestino, total, (int)TipoAcaoSincronizacaoEnum.LojaEnvia);
+                            ERetornoImp iniciaImportacao = client.IniciaImportacao(detalhe.CodiogoDaLoja, parametros.PalavraChaveDestino, total, (int)TipoDeImportacaoEnum.SincronizacaoGlobal);
                             retorno = iniciaImportacao.Importado;
                             if (iniciaImportacao.Importado)
                             {

@@ -1,4 +1,3 @@
-using CargaRemota.Importacao;
 using Alnolor.MGV7.Comuns.TOs;
 using Alnolor.MGV7.Comuns;
 using Alnolor.MGV7.Comuns.Enums;

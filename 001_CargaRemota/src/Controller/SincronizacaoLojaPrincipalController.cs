@@ -1,7 +1,5 @@
 namespace CargaRemota.Controller
 {
-    using CargaRemota.Helper;
-    using CargaRemota.ImportaMGVServiceReference;
     using System;
     using System.Collections.Generic;
     using System.Linq;
@@ -128,7 +126,7 @@ namespace CargaRemota.Controller
                         detalhe.CodiogoDaLoja,
                         this.ConfiguracaoSistemaNegocio.PalavraChaveWS,
                         total,
-                        (int)TipoBuscaNumeroDaImportacaoEnum.MenorIdDocumentoEmPendente);
+                        (int)TipoDeImportacaoEnum.ReplicacaoDeLojaPrincipal);
 
                     retorno = loRetIniImp.Importado;
 
@@ -229,7 +227,7 @@ namespace CargaRemota.Controller
             LojaTO centralLoja = LojaNegocio.RetornaDadosCentral();
 
             // Valida conexao com central
-            if (!Validador.ValidaConexao(mostraMensagem: false, stringDeConexao: centralLoja.StringConexaoSenhaDesmascarada))
+            if (!Validador.ValidaConexao(false, centralLoja.StringConexaoSenhaDesmascarada))
             {
                 return;
             }
@@ -280,7 +278,7 @@ namespace CargaRemota.Controller
             // 1) Copiar tudo numa única chamada, passando o HashSet
 
 
-            MetodosShared.CopiaPropriedades(origem, destino, propsParaIgnorar.ToList());
+            Alnolor.MIT.Comuns.Helper.MetodosShared.CopiaPropriedades(origem, destino, propsParaIgnorar.ToList());
 
             // atíbutos que precisar tratar separadamente, copiando algo que ficou de fora via reflection
 

@@ -22,7 +22,6 @@ using talnevan.lmp.comuns.Enums;
 using talnevan.lmp.comuns.TOs;
 using System.Linq;
 using System.ServiceProcess;
-using Swashbuckle.AspNetCore.SwaggerGen;
 
 namespace Controle.Controller
 {
@@ -299,7 +298,7 @@ namespace Controle.Controller
 
                     // PastaFirmware is set only after every check has passed, so a scale is never
                     // pointed at a folder that failed validation.
-                    if (balanca.GetType().IsAssignableTo(typeof(BalancaPrixRedeFast)))//POR QUE SÓ VAMOS MEXER NO DADOS FAST CASO SEJA UM SUBTIPO, CASO ISSO FALHE ATUALIZARA TODAS AS BALANÇAS SEMPRE O MESMO ARQUIVO
+                    if (typeof(BalancaPrixRedeFast).IsAssignableFrom(balanca.GetType()))//POR QUE SÓ VAMOS MEXER NO DADOS FAST CASO SEJA UM SUBTIPO, CASO ISSO FALHE ATUALIZARA TODAS AS BALANÇAS SEMPRE O MESMO ARQUIVO
                         (balanca as BalancaPrixRedeFast).DadosFast.PastaFirmware = pasta;
 
                     return true;

@@ -1,4 +1,3 @@
-using Controle.ConsoleApp.Negocio;
 
 
 using Newtonsoft.Json;
@@ -11,23 +10,18 @@ using System.ServiceProcess;
 using System.Text;
 using priralix.iot.cloud.prix.core.Enums;
 using priralix.iot.cloud.prix.core.TOs;
-using priralix.iot.cloud.prix.mbe;
 using talnevan.lmp.comuns;
 using talnevan.lmp.comuns.Enums;
 using talnevan.lmp.comuns.TOs;
-using Alnolor.Framework.Utils;
 using Alnolor.MGV7.Comunicacao.Balancas;
 using Alnolor.MGV7.Comunicacao.Handlers;
 using Alnolor.MGV7.Comunicacao.RedeFast;
 using Alnolor.MGV7.Comuns;
 using Alnolor.MGV7.Comuns.Atributos;
-using Alnolor.MGV7.Comuns.Configuracoes.Alteradas;
 using Alnolor.MGV7.Comuns.Enums;
-using Alnolor.MGV7.Comuns.FTP;
 using Alnolor.MGV7.Comuns.TOs;
 using Alnolor.MGV7.Comuns.Utils;
 using Alnolor.MGV7.Negocio;
-using Alnolor.MGV7.Negocio.Cognex;
 using Alnolor.MGV7.Negocio.Lmp;
 using Alnolor.MGV7.Negocio.Persistencia;
 using static Alnolor.MGV7.Comunicacao.Balancas.BalancaPrixRedeFast;
@@ -36,18 +30,7 @@ using static Alnolor.MGV7.Comunicacao.Balancas.BalancaPrixRedeFast;
 using Alnolor.Componentes;
 using Alnolor.Componentes.Eventos;
 using Alnolor.Componentes.Logger;
-using Alnolor.MGV7.Comunicacao.DTOs;
-using Alnolor.MGV7.Comunicacao.DTOs.Json;
-using Alnolor.MGV7.Comunicacao.HardwarePerifericos;
-using Alnolor.MGV7.Comuns.Hardware;
-using Alnolor.MGV7.Comuns.Json;
-using Alnolor.MGV7.Comuns.ServiceControll;
-using Alnolor.MGV7.Comuns.TOs.Json;
-using Alnolor.MGV7.Comuns.Utils.Talao;
-using Alnolor.MGV7.Negocio.Comunicacao;
-using Alnolor.MGV7.Negocio.Hardware;
-using Alnolor.MGV7.Negocio.Persistencia.Lmp;
-using Alnolor.MGV7.Negocio.Persistencia.MBA.Negocios;
+using ParametrosEspeciaisIATO = cloud.zalvivik.MGV.Shared.TO.ParametrosEspeciaisIATO;
 
 namespace Controle.Controller
 {

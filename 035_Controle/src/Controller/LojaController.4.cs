@@ -7,7 +7,7 @@ using Alnolor.MGV7.Negocio.Persistencia;
 using Alnolor.MGV7.Comunicacao.RedeFast;
 using Alnolor.MGV7.Comunicacao;
 using Alnolor.MGV7.Comunicacao.Handlers;
-using Alnolor.MGV7.Comunicacao.Handlers.DadosExportacao;
+using static Alnolor.MGV7.Comunicacao.Handlers.DadosExportacao;
 using Alnolor.MGV7.Comuns.Enums;
 using Alnolor.Componentes;
 using Alnolor.Componentes.Logger;

@@ -13,15 +13,9 @@ using Alnolor.Componentes.Atributos;
 using Alnolor.MGV7.Comuns.TOs;
 using Alnolor.MGV7.Comuns.Enums;
 using Alnolor.Componentes.Logger;
-using Alnolor.Componentes.WebClient.REST.MGVService;
-using Alnolor.Componentes.WebClient.REST;
-using Alnolor.Padrao.Base;
 using Alnolor.MGV7.Comunicacao.Balancas;
-using Alnolor.MGV7.Comuns.InformacoesServidorNuvem;
-using MGVMessage = Alnolor.Componentes.WebClient.REST.MGVMessageService;
 using Alnolor.MGV7.Comunicacao.RedeFast;
 using Alnolor.MGV7.Comunicacao.Handlers;
-using Alnolor.MGV7.Negocio.BO;
 
 namespace Controle.Controller
 {

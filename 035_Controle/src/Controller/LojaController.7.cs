@@ -7,17 +7,12 @@ using Alnolor.MGV7.Comuns;
 using Alnolor.MGV7.Negocio.Persistencia;
 using Alnolor.MGV7.Negocio;
 using Alnolor.MGV7.Comunicacao.RedeFast;
-using Alnolor.MGV7.Comunicacao.Tagueamento;
 using Alnolor.MGV7.Comunicacao.Handlers;
 using Alnolor.MGV7.Comunicacao.Balancas;
 using Alnolor.MGV7.Comuns.Enums;
-using Alnolor.MGV7.Comuns.Descritores;
-using Alnolor.MGV7.Comuns.UtilizacaoPrix;
 using Alnolor.MGV7.Comuns.Atributos;
 using Alnolor.MGV7.Comuns.Utils;
 using talnevan.lmp.comuns.Enums;
-using talnevan.lmp.comuns.Integridade;
-using Alnolor.MGV7.Comuns.Helpers;
 using talnevan.lmp.comuns.TOs;
 using Alnolor.Componentes.Logger;
 

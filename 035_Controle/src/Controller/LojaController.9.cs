@@ -14,16 +14,13 @@ using Alnolor.MGV7.Comunicacao;
 using Alnolor.Componentes.Logger;
 using Alnolor.MGV7.Negocio.Persistencia;
 using Alnolor.MGV7.Comuns.TOs;
-using Ionic.Zip;
 using Alnolor.MGV7.Comunicacao.Handlers;
 using Alnolor.MGV7.Comunicacao.RedeFast;
 using System.Windows.Forms;
 using Alnolor.MGV7.Comuns.Utils;
 using Alnolor.MGV7.Comuns;
-using Alnolor.MGV7.Comuns.Consts;
 using Alnolor.MGV7.Comuns.Enums;
 using System.Web.Security;
-using Talnevan.Lmp.LicenseManager.Domain;
 
 namespace Controle.Controller
 {

@@ -1,15 +1,12 @@
 namespace CargaRemota.Controller.Sincronizacao
 {
-    using CargaRemota.Helper;
     using System;
     using System.Collections.Generic;
     using System.Linq;
     using Alnolor.MGV7.Comuns;
     using Alnolor.MGV7.Comuns.Enums;
-    using Alnolor.MGV7.Comuns.EntidadesExportacao;
     using Alnolor.MGV7.Comuns.EntidadesImportacao;
     using Alnolor.MGV7.Comuns.TOs;
-    using Alnolor.MGV7.Comuns.TOs.DataContract;
     using Alnolor.MGV7.Negocio.Persistencia;
     using Alnolor.MGV7.WebService.Negocio;
 
@@ -38,7 +35,7 @@ namespace CargaRemota.Controller.Sincronizacao
         public SincronizaImagem(ParametroDaSincronizacao parametro) : base(parametro)
         {
             // Sets this type's position in the ordered import sequence.
-            Ordem = (int)KitParametroEnum.Imagem;
+            Ordem = (int)OrdemDeSincronizacaoEnum.ImportaImagem;
         }
 
         /// <summary>
