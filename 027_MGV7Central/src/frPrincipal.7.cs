@@ -40,7 +40,7 @@ public partial class frPrincipal : frBase
 		System.Windows.Forms.TreeNode treeNode3 = new System.Windows.Forms.TreeNode("Balança 02");
 		System.Windows.Forms.TreeNode treeNode4 = new System.Windows.Forms.TreeNode("Loja02", new System.Windows.Forms.TreeNode[2] { treeNode2, treeNode3 });
 		System.Windows.Forms.TreeNode value = new System.Windows.Forms.TreeNode("Todas as LojasXX", new System.Windows.Forms.TreeNode[2] { treeNode, treeNode4 });
-		System.ComponentModel.ComponentResourceManager componentResourceManager = new Properties.RecursosEmBranco(typeof(frPrincipal));
+		System.ComponentModel.ComponentResourceManager componentResourceManager = new Alnolor.Componentes.RecursosEmBranco(typeof(frPrincipal));
 		this.menuStrip1 = new System.Windows.Forms.MenuStrip();
 		this.arquivoXXToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
 		this.logoffToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();

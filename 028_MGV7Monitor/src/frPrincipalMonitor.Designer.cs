@@ -18,7 +18,7 @@ namespace MGV7Monitor
         private void InitializeComponent()
         {
             this.components = new System.ComponentModel.Container();
-            System.ComponentModel.ComponentResourceManager resources = new Properties.Branco(typeof(frPrincipalMonitor));
+            System.ComponentModel.ComponentResourceManager resources = new Alnolor.Componentes.RecursosEmBranco(typeof(frPrincipalMonitor));
             this.notifyIcon = new System.Windows.Forms.NotifyIcon(this.components);
             this.contextMenuStrip = new System.Windows.Forms.ContextMenuStrip(this.components);
             this.miMonitorar = new System.Windows.Forms.ToolStripMenuItem();

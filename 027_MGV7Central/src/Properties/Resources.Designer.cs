@@ -26,7 +26,7 @@ namespace MGV7Central.Properties {
         internal static global::System.Resources.ResourceManager ResourceManager {
             get {
                 if (object.ReferenceEquals(resourceMan, null)) {
-                    global::System.Resources.ResourceManager temp = new RecursosEmBranco(typeof(Resources));
+                    global::System.Resources.ResourceManager temp = new global::Alnolor.Componentes.RecursosEmBranco(typeof(Resources));
                     resourceMan = temp;
                 }
                 return resourceMan;

@@ -1173,7 +1173,7 @@ namespace PainelControle
         private void InitializeComponent()
         {
             this.components = new System.ComponentModel.Container();
-            System.ComponentModel.ComponentResourceManager resources = new RecursosEmBranco(typeof(frPrincipal));
+            System.ComponentModel.ComponentResourceManager resources = new Alnolor.Componentes.RecursosEmBranco(typeof(frPrincipal), 64);
             System.Windows.Forms.ListViewItem listViewItem1 = new System.Windows.Forms.ListViewItem("Configuração dos hardwares do MGV 7XX", 0);
             System.Windows.Forms.ListViewItem listViewItem2 = new System.Windows.Forms.ListViewItem("TransceptoresXX", 1);
             this.imageListLarge = new System.Windows.Forms.ImageList(this.components);

@@ -300,7 +300,7 @@ namespace Alnolor.MGV7.Formularios.Acesso
         private void InitializeComponent()
         {
             this.components = new global::System.ComponentModel.Container();
-            global::System.ComponentModel.ComponentResourceManager componentResourceManager = new global::System.ComponentModel.ComponentResourceManager(typeof(global::Alnolor.MGV7.Formularios.Acesso.frAlterarSenha));
+            global::System.ComponentModel.ComponentResourceManager componentResourceManager = new global::Alnolor.Componentes.RecursosEmBranco(typeof(global::Alnolor.MGV7.Formularios.Acesso.frAlterarSenha));
             this.btnCancelar = new global::System.Windows.Forms.Button();
             this.btnOK = new global::System.Windows.Forms.Button();
             this.lbLoja = new global::System.Windows.Forms.Label();

@@ -18,7 +18,7 @@ namespace Alnolor.MGV7.Formularios.Acesso
         void InitializeComponent()
         {
             this.components = new System.ComponentModel.Container();
-            System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(frInstandoSQL));
+            System.ComponentModel.ComponentResourceManager resources = new global::Alnolor.Componentes.RecursosEmBranco(typeof(frInstandoSQL));
             this.pnlSplash = new System.Windows.Forms.PictureBox();
             this.lbMensagem = new System.Windows.Forms.Label();
             this.lbData = new System.Windows.Forms.Label();

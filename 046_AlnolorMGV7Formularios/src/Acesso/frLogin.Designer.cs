@@ -30,7 +30,7 @@ namespace Alnolor.MGV7.Formularios.Acesso
         /// </summary>
         private void InitializeComponent()
         {
-            System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(frLogin));
+            System.ComponentModel.ComponentResourceManager resources = new global::Alnolor.Componentes.RecursosEmBranco(typeof(frLogin));
             this.lbUsuario = new System.Windows.Forms.Label();
             this.lbSenha = new System.Windows.Forms.Label();
             this.btnOK = new System.Windows.Forms.Button();

@@ -16,7 +16,7 @@ namespace Alnolor.MGV7.Formularios.Acesso
         private void InitializeComponent()
         {
             this.components = new System.ComponentModel.Container();
-            System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(frSplash));
+            System.ComponentModel.ComponentResourceManager resources = new global::Alnolor.Componentes.RecursosEmBranco(typeof(frSplash));
             this.tmEncerrar = new System.Windows.Forms.Timer(this.components);
             this.serviceController = new System.ServiceProcess.ServiceController();
             this.tmIniciar = new System.Windows.Forms.Timer(this.components);

@@ -675,7 +675,7 @@ namespace Alnolor.MGV7.Formularios.Base
         {
             this.components = new System.ComponentModel.Container();
             System.Windows.Forms.DataGridViewCellStyle dataGridViewCellStyle1 = new System.Windows.Forms.DataGridViewCellStyle();
-            System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(frCfgLojas));
+            System.ComponentModel.ComponentResourceManager resources = new global::Alnolor.Componentes.RecursosEmBranco(typeof(frCfgLojas));
             this.dgLojas = new System.Windows.Forms.DataGridView();
             this.clCodigo = new System.Windows.Forms.DataGridViewTextBoxColumn();
             this.clLoja = new System.Windows.Forms.DataGridViewTextBoxColumn();

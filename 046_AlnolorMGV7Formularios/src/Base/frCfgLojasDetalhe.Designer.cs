@@ -61,7 +61,7 @@ namespace Alnolor.MGV7.Formularios.Base
         private void InitializeComponent()
         {
             this.components = new System.ComponentModel.Container();
-            System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(frCfgLojasDetalhe));
+            System.ComponentModel.ComponentResourceManager resources = new global::Alnolor.Componentes.RecursosEmBranco(typeof(frCfgLojasDetalhe));
             this.pBotoes = new System.Windows.Forms.Panel();
             this.button1 = new System.Windows.Forms.Button();
             this.btnSair = new System.Windows.Forms.Button();

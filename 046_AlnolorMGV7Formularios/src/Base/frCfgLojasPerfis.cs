@@ -163,7 +163,7 @@ using Logger = Alnolor.Componentes.Logger;
 		private void InitializeComponent()
 		{
 			this.components = new Container();
-			ComponentResourceManager resources = new ComponentResourceManager(typeof(frCfgLojasPerfis));
+			ComponentResourceManager resources = new global::Alnolor.Componentes.RecursosEmBranco(typeof(frCfgLojasPerfis));
             this.pBotoes = new System.Windows.Forms.Panel();
             this.btnSalvar = new System.Windows.Forms.Button();
             this.btnSair = new System.Windows.Forms.Button();

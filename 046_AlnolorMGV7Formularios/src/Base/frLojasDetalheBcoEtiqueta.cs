@@ -128,7 +128,7 @@ namespace Alnolor.MGV7.Formularios.Base
         private void InitializeComponent()
         {
             DataGridViewCellStyle estiloCodigo = new DataGridViewCellStyle();
-            System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(frLojasDetalheBcoEtiqueta));
+            System.ComponentModel.ComponentResourceManager resources = new global::Alnolor.Componentes.RecursosEmBranco(typeof(frLojasDetalheBcoEtiqueta));
             this.dgLojas = new DataGridView();
             this.clCodigo = new DataGridViewTextBoxColumn();
             this.clLoja = new DataGridViewTextBoxColumn();

@@ -497,7 +497,7 @@ namespace Alnolor.MGV7.Formularios.Base
         private void InitializeComponent()
         {
             System.ComponentModel.ComponentResourceManager resources =
-                new System.ComponentModel.ComponentResourceManager(typeof(frManutencao));
+                new global::Alnolor.Componentes.RecursosEmBranco(typeof(frManutencao));
             this.navGeral = new Alnolor.Componentes.Navegacao();
             this.pTraducao = new System.Windows.Forms.Panel();
             this.pConsulta = new System.Windows.Forms.Panel();

@@ -172,7 +172,7 @@ namespace Alnolor.MGV7.Formularios.Base
 		/// </summary>
         private void InitializeComponent()
         {
-            System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(frManutencaoEspecifico));
+            System.ComponentModel.ComponentResourceManager resources = new global::Alnolor.Componentes.RecursosEmBranco(typeof(frManutencaoEspecifico));
             this.pPrincipal = new System.Windows.Forms.Panel();
             this.pTraducao = new System.Windows.Forms.Panel();
             this.pBotoes = new System.Windows.Forms.Panel();

@@ -201,7 +201,7 @@ namespace Alnolor.MGV7.Formularios.Base
 
         private void InitializeComponent()
         {
-            System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(frSobre));
+            System.ComponentModel.ComponentResourceManager resources = new global::Alnolor.Componentes.RecursosEmBranco(typeof(frSobre));
             this.label1 = new System.Windows.Forms.Label();
             this.lblInfoEtiquetas = new System.Windows.Forms.LinkLabel();
             this.lblDataAtualizacaoEtq = new System.Windows.Forms.Label();

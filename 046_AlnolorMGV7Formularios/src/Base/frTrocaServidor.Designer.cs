@@ -18,7 +18,7 @@ namespace Alnolor.MGV7.Formularios.Base
         private void InitializeComponent()
         {
             this.components = new System.ComponentModel.Container();
-            System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(frTrocaServidor));
+            System.ComponentModel.ComponentResourceManager resources = new global::Alnolor.Componentes.RecursosEmBranco(typeof(frTrocaServidor));
             this.label1 = new System.Windows.Forms.Label();
             this.txtServidorOrigem = new System.Windows.Forms.TextBox();
             this.groupBox1 = new System.Windows.Forms.GroupBox();

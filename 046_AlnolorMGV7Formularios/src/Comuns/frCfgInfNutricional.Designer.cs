@@ -29,7 +29,7 @@ namespace Alnolor.MGV7.Formularios.Comuns
         private void InitializeComponent()
         {
             this.components = new System.ComponentModel.Container();
-            System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(frCfgInfNutricional));
+            System.ComponentModel.ComponentResourceManager resources = new global::Alnolor.Componentes.RecursosEmBranco(typeof(frCfgInfNutricional));
             this.btnImg = new System.Windows.Forms.Button();
             this.cbImgCodigo = new Alnolor.MGV7.Formularios.Controles.ValidacaoComboBox(this.components);
             this.txtImgCodigo = new Alnolor.MGV7.Formularios.Controles.ValidacaoTextBox();

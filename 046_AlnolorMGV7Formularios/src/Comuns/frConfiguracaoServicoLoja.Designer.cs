@@ -21,7 +21,7 @@ namespace Alnolor.MGV7.Formularios.Comuns
             System.Windows.Forms.DataGridViewCellStyle dataGridViewCellStyle1 = new System.Windows.Forms.DataGridViewCellStyle();
             System.Windows.Forms.DataGridViewCellStyle dataGridViewCellStyle2 = new System.Windows.Forms.DataGridViewCellStyle();
             System.Windows.Forms.DataGridViewCellStyle dataGridViewCellStyle3 = new System.Windows.Forms.DataGridViewCellStyle();
-            System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(frConfiguracaoServicoLoja));
+            System.ComponentModel.ComponentResourceManager resources = new global::Alnolor.Componentes.RecursosEmBranco(typeof(frConfiguracaoServicoLoja));
             this.dgLojas = new System.Windows.Forms.DataGridView();
             this.clNome = new System.Windows.Forms.DataGridViewTextBoxColumn();
             this.clNomeLoja = new System.Windows.Forms.DataGridViewTextBoxColumn();

@@ -18,7 +18,7 @@ namespace Alnolor.MGV7.Formularios.Controles
         private void InitializeComponent()
         {
             this.components = new System.ComponentModel.Container();
-            System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(ucNotificacaoEmail));
+            System.ComponentModel.ComponentResourceManager resources = new global::Alnolor.Componentes.RecursosEmBranco(typeof(ucNotificacaoEmail));
             this.btNovoEmail = new System.Windows.Forms.Button();
             this.label2 = new System.Windows.Forms.Label();
             this.btnLimpar = new System.Windows.Forms.Button();

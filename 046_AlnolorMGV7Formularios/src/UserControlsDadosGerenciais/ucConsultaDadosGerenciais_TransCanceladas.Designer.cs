@@ -18,7 +18,7 @@ namespace Alnolor.MGV7.Formularios.UserControlsDadosGerenciais
 		private void InitializeComponent()
 		{
 			this.components = new System.ComponentModel.Container();
-			System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(ucConsultaDadosGerenciais_TransCanceladas));
+			System.ComponentModel.ComponentResourceManager resources = new global::Alnolor.Componentes.RecursosEmBranco(typeof(ucConsultaDadosGerenciais_TransCanceladas));
 			this.panel1 = new System.Windows.Forms.Panel();
 			this.groupBox2 = new System.Windows.Forms.GroupBox();
 			this.FdtTab6PeriodoInicio = new System.Windows.Forms.DateTimePicker();

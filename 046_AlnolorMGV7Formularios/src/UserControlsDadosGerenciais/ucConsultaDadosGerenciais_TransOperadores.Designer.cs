@@ -18,7 +18,7 @@ namespace Alnolor.MGV7.Formularios.UserControlsDadosGerenciais
         private void InitializeComponent()
         {
             this.components = new System.ComponentModel.Container();
-            System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(ucConsultaDadosGerenciais_TransOperadores));
+            System.ComponentModel.ComponentResourceManager resources = new global::Alnolor.Componentes.RecursosEmBranco(typeof(ucConsultaDadosGerenciais_TransOperadores));
             this.panel1 = new System.Windows.Forms.Panel();
             this.groupBox4 = new System.Windows.Forms.GroupBox();
             this.rbTransacoesIndividuais = new System.Windows.Forms.RadioButton();

@@ -29,7 +29,7 @@ namespace Alnolor.MGV7.Formularios.UserControlsMonitor
         private void InitializeComponent()
         {
             this.components = new System.ComponentModel.Container();
-            System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(ucPedidoSincronizacaoStatus));
+            System.ComponentModel.ComponentResourceManager resources = new global::Alnolor.Componentes.RecursosEmBranco(typeof(ucPedidoSincronizacaoStatus));
             this.panel1 = new System.Windows.Forms.Panel();
             this.pnDetalhesLojasSinc = new System.Windows.Forms.Panel();
             this.pnlVersaoMGV7 = new System.Windows.Forms.Panel();

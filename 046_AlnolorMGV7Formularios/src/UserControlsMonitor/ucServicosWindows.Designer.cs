@@ -17,7 +17,7 @@ namespace Alnolor.MGV7.Formularios.UserControlsMonitor
 
         private void InitializeComponent()
         {
-            System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(ucServicosWindows));
+            System.ComponentModel.ComponentResourceManager resources = new Alnolor.Componentes.RecursosEmBranco(typeof(ucServicosWindows));
             System.Windows.Forms.DataGridViewCellStyle dataGridViewCellStyle1 = new System.Windows.Forms.DataGridViewCellStyle();
             System.Windows.Forms.DataGridViewCellStyle dataGridViewCellStyle3 = new System.Windows.Forms.DataGridViewCellStyle();
             System.Windows.Forms.DataGridViewCellStyle dataGridViewCellStyle2 = new System.Windows.Forms.DataGridViewCellStyle();

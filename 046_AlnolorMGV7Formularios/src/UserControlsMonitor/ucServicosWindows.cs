@@ -339,7 +339,7 @@ namespace Alnolor.MGV7.Formularios.UserControlsMonitor
             {
                 try
                 {
-                    string traducao = TraducaoAlnolor.TraduzTagCache((int)monitorServicoTO.NomeServico.ObtemEnumServico().RecuperaTraducaoTagAttribute());
+                    string traducao = TraducaoAlnolor.TraduzTagCache((int)LeitorAtributo.RecuperaTraducaoTagAttribute(Funcoes.ObtemEnumServico(monitorServicoTO.NomeServico)));
                     e.Value = traducao;
                 }
                 catch (Exception ex)

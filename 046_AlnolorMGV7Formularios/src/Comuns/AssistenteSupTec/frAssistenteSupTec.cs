@@ -561,7 +561,7 @@ namespace Alnolor.MGV7.Formularios.Comuns.AssistenteSupTec
 
         private void InitializeComponent()
         {
-            ComponentResourceManager resources = new ComponentResourceManager(typeof(frAssistenteSupTec));
+            ComponentResourceManager resources = new global::Alnolor.Componentes.RecursosEmBranco(typeof(frAssistenteSupTec));
             tcMain = new TabControl();
             tabPage1 = new TabPage();
             label2 = new Label();

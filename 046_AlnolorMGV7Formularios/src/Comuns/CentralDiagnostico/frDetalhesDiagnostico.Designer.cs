@@ -32,7 +32,7 @@ namespace Alnolor.MGV7.Formularios.Comuns.CentralDiagnostico
         private void InitializeComponent()
         {
             this.components = new System.ComponentModel.Container();
-            System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(frDetalhesDiagnostico));
+            System.ComponentModel.ComponentResourceManager resources = new global::Alnolor.Componentes.RecursosEmBranco(typeof(frDetalhesDiagnostico));
             this.imagemStatusDiagnostico = new System.Windows.Forms.ImageList(this.components);
             this.pnTabs = new System.Windows.Forms.Panel();
             this.tbCategorias = new System.Windows.Forms.TabControl();

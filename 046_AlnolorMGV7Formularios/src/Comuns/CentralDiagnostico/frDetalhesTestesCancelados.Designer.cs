@@ -15,7 +15,7 @@ namespace Alnolor.MGV7.Formularios.Comuns.CentralDiagnostico
 
         private void InitializeComponent()
         {
-            System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(frDetalhesTestesCancelados));
+            System.ComponentModel.ComponentResourceManager resources = new global::Alnolor.Componentes.RecursosEmBranco(typeof(frDetalhesTestesCancelados));
             this.label1 = new System.Windows.Forms.Label();
             this.rtbTestesCancelados = new System.Windows.Forms.RichTextBox();
             this.SuspendLayout();

@@ -273,7 +273,7 @@ namespace Alnolor.MGV7.Formularios.Comuns.CentralDiagnostico
             this.components = new System.ComponentModel.Container();
             System.Windows.Forms.DataGridViewCellStyle estiloCabecalho = new System.Windows.Forms.DataGridViewCellStyle();
             System.Windows.Forms.DataGridViewCellStyle estiloLinhas = new System.Windows.Forms.DataGridViewCellStyle();
-            System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(frListagemPedidosDiagnostico));
+            System.ComponentModel.ComponentResourceManager resources = new global::Alnolor.Componentes.RecursosEmBranco(typeof(frListagemPedidosDiagnostico));
             this.grdPedidosDiagnostico = new System.Windows.Forms.DataGridView();
             this.Col_Codigo = new System.Windows.Forms.DataGridViewTextBoxColumn();
             this.Col_StatusEnum = new System.Windows.Forms.DataGridViewTextBoxColumn();

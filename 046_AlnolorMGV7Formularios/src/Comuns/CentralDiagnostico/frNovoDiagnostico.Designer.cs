@@ -15,7 +15,7 @@ namespace Alnolor.MGV7.Formularios.Comuns.CentralDiagnostico
 
         private void InitializeComponent()
         {
-            System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(frNovoDiagnostico));
+            System.ComponentModel.ComponentResourceManager resources = new global::Alnolor.Componentes.RecursosEmBranco(typeof(frNovoDiagnostico));
             this.ucMarcaDesmarcaTodos2 = new Alnolor.MGV7.Formularios.Controles.ucMarcaDesmarcaTodos();
             this.ckLojas = new Alnolor.MGV7.Formularios.Controles.CustomCheckedListBox();
             this.groupBox1 = new System.Windows.Forms.GroupBox();

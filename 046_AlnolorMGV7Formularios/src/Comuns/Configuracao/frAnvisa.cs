@@ -169,7 +169,7 @@ namespace Alnolor.MGV7.Formularios.Comuns.Configuracao
         /// the contents of this method with the code editor.
         /// </summary>
         private void InitializeComponent()
-        {   System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(frAnvisa));
+        {   System.ComponentModel.ComponentResourceManager resources = new global::Alnolor.Componentes.RecursosEmBranco(typeof(frAnvisa));
             this.pGeral = new System.Windows.Forms.TableLayoutPanel();
             this.lbValorEnergeticoENutrientes = new System.Windows.Forms.Label();
             this.lbCarboidratos = new System.Windows.Forms.Label();

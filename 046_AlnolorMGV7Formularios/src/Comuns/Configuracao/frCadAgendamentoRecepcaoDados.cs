@@ -717,7 +717,7 @@ namespace Alnolor.MGV7.Formularios.Comuns.Configuracao
         private void InitializeComponent()
         {
             this.components = new System.ComponentModel.Container();
-            System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(frCadAgendamentoRecepcaoDados));
+            System.ComponentModel.ComponentResourceManager resources = new global::Alnolor.Componentes.RecursosEmBranco(typeof(frCadAgendamentoRecepcaoDados));
             ConfiguracaoComunicacaoTO configuracaoComunicacaoTO1 = new ConfiguracaoComunicacaoTO();
             this.gbTipoRecepcao = new System.Windows.Forms.GroupBox();
             this.btnSelecionar = new System.Windows.Forms.Button();

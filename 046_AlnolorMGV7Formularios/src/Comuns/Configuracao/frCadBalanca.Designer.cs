@@ -13,7 +13,7 @@ namespace Alnolor.MGV7.Formularios.Comuns.Configuracao
 		private void InitializeComponent()
 		{
 			this.components = new System.ComponentModel.Container();
-			System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(frCadBalanca));
+			System.ComponentModel.ComponentResourceManager resources = new global::Alnolor.Componentes.RecursosEmBranco(typeof(frCadBalanca));
 			this.FInteirosProvedorValidacao = new Alnolor.MGV7.Formularios.Controles.ProvedoresValidacao.InteirosProvedorValidacao();
 			this.lbData = new System.Windows.Forms.Label();
 			this.lbImagem = new System.Windows.Forms.Label();

@@ -6,7 +6,7 @@ namespace Alnolor.MGV7.Formularios.Comuns.Configuracao
     {
         private void InitializeComponentPart7()
         {
-            System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(frCadConfigurarAplicacao));
+            System.ComponentModel.ComponentResourceManager resources = new global::Alnolor.Componentes.RecursosEmBranco(typeof(frCadConfigurarAplicacao));
             // 
             // pICInfExtra
             // 

@@ -17,7 +17,7 @@ namespace Alnolor.MGV7.Formularios.Comuns.Configuracao
         private void InitializeComponent()
         {
             this.components = new System.ComponentModel.Container();
-            System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(frCadItem));
+            System.ComponentModel.ComponentResourceManager resources = new global::Alnolor.Componentes.RecursosEmBranco(typeof(frCadItem));
             this.lbCodigoItem = new System.Windows.Forms.Label();
             this.lbData = new System.Windows.Forms.Label();
             this.lbPreco = new System.Windows.Forms.Label();

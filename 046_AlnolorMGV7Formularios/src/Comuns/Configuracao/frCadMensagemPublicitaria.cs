@@ -477,7 +477,7 @@ namespace Alnolor.MGV7.Formularios.Comuns.Configuracao
         private void InitializeComponent()
         {
             this.components = new Container();
-            ComponentResourceManager resources = new ComponentResourceManager(typeof(frCadMensagemPublicitaria));
+            ComponentResourceManager resources = new global::Alnolor.Componentes.RecursosEmBranco(typeof(frCadMensagemPublicitaria));
             this.pMensagem = new TableLayoutPanel();
             this.pMensagemPai = new TableLayoutPanel();
             this.ckMsgLinha10 = new ValidacaoCheckBox();

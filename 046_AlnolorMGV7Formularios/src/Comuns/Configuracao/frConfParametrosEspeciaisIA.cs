@@ -343,7 +343,7 @@ namespace Alnolor.MGV7.Formularios.Comuns.Configuracao
         private void InitializeComponent()
         {
             this.components = new System.ComponentModel.Container();
-            System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(frConfParametrosEspeciaisIA));
+            System.ComponentModel.ComponentResourceManager resources = new global::Alnolor.Componentes.RecursosEmBranco(typeof(frConfParametrosEspeciaisIA));
             this.errorProviderParamsIA = new ErrorProvider(this.components);
             this.btnPadrao = new System.Windows.Forms.Button();
             this.tpConfigIA = new System.Windows.Forms.TableLayoutPanel();

@@ -124,7 +124,7 @@ namespace Alnolor.MGV7.Formularios.Comuns.Configuracao
         private void InitializeComponent()
         {
             this.components = new System.ComponentModel.Container();
-            System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(frConfParametrosFitaLed));
+            System.ComponentModel.ComponentResourceManager resources = new global::Alnolor.Componentes.RecursosEmBranco(typeof(frConfParametrosFitaLed));
             this.errorProviderParamsIA = new System.Windows.Forms.ErrorProvider(this.components);
             this.btnPadrao = new System.Windows.Forms.Button();
             this.toolTipInfoParametros = new System.Windows.Forms.ToolTip(this.components);

@@ -1087,7 +1087,7 @@ namespace Alnolor.MGV7.Formularios.Comuns.Configuracao
 			System.Windows.Forms.DataGridViewCellStyle dataGridViewCellStyle5 = new System.Windows.Forms.DataGridViewCellStyle();
 			System.Windows.Forms.DataGridViewCellStyle dataGridViewCellStyle6 = new System.Windows.Forms.DataGridViewCellStyle();
 			System.Windows.Forms.DataGridViewCellStyle dataGridViewCellStyle7 = new System.Windows.Forms.DataGridViewCellStyle();
-			System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(Alnolor.MGV7.Formularios.Comuns.Configuracao.frConsultarDados));
+			System.ComponentModel.ComponentResourceManager resources = new global::Alnolor.Componentes.RecursosEmBranco(typeof(Alnolor.MGV7.Formularios.Comuns.Configuracao.frConsultarDados));
 			this.tabControlItemBalanca = new System.Windows.Forms.TabControl();
 			this.tabPageItem = new System.Windows.Forms.TabPage();
 			this.button3 = new System.Windows.Forms.Button();

@@ -28,7 +28,7 @@ namespace Alnolor.MGV7.Formularios.Comuns.Configuracao
         /// </summary>
         private void InitializeComponent()
         {
-            System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(frConsultarEstadoImportacao));
+            System.ComponentModel.ComponentResourceManager resources = new global::Alnolor.Componentes.RecursosEmBranco(typeof(frConsultarEstadoImportacao));
             this.ucImportacao = new ucImportacao();
             this.dataGridViewProgressColumn1 = new Alnolor.MGV7.Formularios.Controles.DataGridViewProgressColumn();
             this.dataGridViewProgressColumn2 = new Alnolor.MGV7.Formularios.Controles.DataGridViewProgressColumn();

@@ -118,7 +118,7 @@ namespace Alnolor.MGV7.Formularios.Comuns.Configuracao
         /// </summary>
         private void InitializeComponent()
         {
-            System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(frDetalhesArquivoLog));
+            System.ComponentModel.ComponentResourceManager resources = new global::Alnolor.Componentes.RecursosEmBranco(typeof(frDetalhesArquivoLog));
             this.txtDetalhes = new System.Windows.Forms.TextBox();
             this.pDetalhes = new System.Windows.Forms.TableLayoutPanel();
             this.btnOk = new System.Windows.Forms.Button();

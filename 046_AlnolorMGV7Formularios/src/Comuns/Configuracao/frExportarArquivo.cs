@@ -1179,7 +1179,7 @@ namespace Alnolor.MGV7.Formularios.Comuns.Configuracao
         private void InitializeComponent()
         {
             this.components = new System.ComponentModel.Container();
-            System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(frExportarArquivo));
+            System.ComponentModel.ComponentResourceManager resources = new global::Alnolor.Componentes.RecursosEmBranco(typeof(frExportarArquivo));
             this.gbArquivosGerenciamento = new System.Windows.Forms.GroupBox();
             this.pOpcoesGerenciamento = new System.Windows.Forms.FlowLayoutPanel();
             this.ckOperadoresTransacoes = new System.Windows.Forms.CheckBox();

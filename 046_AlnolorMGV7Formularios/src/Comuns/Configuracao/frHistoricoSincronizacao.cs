@@ -350,7 +350,7 @@ namespace Alnolor.MGV7.Formularios.Comuns.Configuracao
         private void InitializeComponent()
         {
             this.components = new System.ComponentModel.Container();
-            System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(frHistoricoSincronizacao));
+            System.ComponentModel.ComponentResourceManager resources = new global::Alnolor.Componentes.RecursosEmBranco(typeof(frHistoricoSincronizacao));
             this.panel1 = new System.Windows.Forms.Panel();
             this.grConfiguracaoComunicacao = new DevExpressCustom.DxGridAlnolor(this.components);
             this.gridView1 = new DevExpress.XtraGrid.Views.Grid.GridView();

@@ -167,7 +167,7 @@ namespace Alnolor.MGV7.Formularios.Comuns.Configuracao
         private void InitializeComponent()
         {
             this.components = new System.ComponentModel.Container();
-            System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(frMensagemComTempo));
+            System.ComponentModel.ComponentResourceManager resources = new global::Alnolor.Componentes.RecursosEmBranco(typeof(frMensagemComTempo));
             this.FormTempo = new System.Windows.Forms.Timer(this.components);
             this.pictureBox1 = new System.Windows.Forms.PictureBox();
             this.btnOk = new System.Windows.Forms.Button();

@@ -579,7 +579,7 @@ namespace Alnolor.MGV7.Formularios.Comuns.Configuracao
         private void InitializeComponent()
         {
             this.components = new System.ComponentModel.Container();
-            System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(frSolicitarRecepcaoDadosGerenciais));
+            System.ComponentModel.ComponentResourceManager resources = new global::Alnolor.Componentes.RecursosEmBranco(typeof(frSolicitarRecepcaoDadosGerenciais));
             this.gbTipoEnvio = new System.Windows.Forms.GroupBox();
             this.btnSelecionar = new System.Windows.Forms.Button();
             this.gbItensSelecionados = new System.Windows.Forms.GroupBox();

@@ -20,7 +20,7 @@ namespace Alnolor.MGV7.Formularios.Comuns.Configuracao
             this.components = new System.ComponentModel.Container();
             System.Windows.Forms.DataGridViewCellStyle dataGridViewCellStyle1 = new System.Windows.Forms.DataGridViewCellStyle();
             System.Windows.Forms.DataGridViewCellStyle dataGridViewCellStyle2 = new System.Windows.Forms.DataGridViewCellStyle();
-            System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(ucEstadoTransmissao));
+            System.ComponentModel.ComponentResourceManager resources = new global::Alnolor.Componentes.RecursosEmBranco(typeof(ucEstadoTransmissao));
             this.dgvProgresso = new System.Windows.Forms.DataGridView();
             this.clBalanca = new System.Windows.Forms.DataGridViewTextBoxColumn();
             this.clTentativas = new System.Windows.Forms.DataGridViewTextBoxColumn();

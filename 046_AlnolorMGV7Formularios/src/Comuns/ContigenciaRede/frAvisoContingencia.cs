@@ -282,7 +282,7 @@ namespace Alnolor.MGV7.Formularios.Comuns.ContigenciaRede
 
         private void InitializeComponent()
         {
-            ComponentResourceManager resources = new ComponentResourceManager(typeof(frAvisoContingencia));
+            ComponentResourceManager resources = new global::Alnolor.Componentes.RecursosEmBranco(typeof(frAvisoContingencia));
             this.lblMsg = new Label();
             this.picBoxAviso = new PictureBox();
             this.btnOk = new Button();

@@ -35,7 +35,7 @@ namespace Alnolor.MGV7.Formularios.Comuns.Global
 		/// </summary>
 		private void InitializeComponent()
 		{
-			System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(frCargaBalancaLojas));
+			System.ComponentModel.ComponentResourceManager resources = new global::Alnolor.Componentes.RecursosEmBranco(typeof(frCargaBalancaLojas));
 			this.ckLojas = new Alnolor.MGV7.Formularios.Controles.CustomCheckedListBox();
 			this.btDeselecionar = new System.Windows.Forms.Button();
 			this.btSelecionar = new System.Windows.Forms.Button();

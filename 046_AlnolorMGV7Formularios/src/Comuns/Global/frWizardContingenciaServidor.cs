@@ -491,7 +491,7 @@ namespace Alnolor.MGV7.Formularios.Comuns.Global
 		private void InitializeComponent()
         {
             this.components = new System.ComponentModel.Container();
-            System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(frWizardContingenciaServidor));
+            System.ComponentModel.ComponentResourceManager resources = new global::Alnolor.Componentes.RecursosEmBranco(typeof(frWizardContingenciaServidor));
             this.pagBemVindo = new Alnolor.Componentes.Wizard.StartStep();
             this.txtPagBemVindo = new System.Windows.Forms.TextBox();
             this.wizardControl1 = new Alnolor.Componentes.Wizard.WizardControl();

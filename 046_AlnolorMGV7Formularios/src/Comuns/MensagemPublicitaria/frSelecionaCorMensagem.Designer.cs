@@ -28,7 +28,7 @@ namespace Alnolor.MGV7.Formularios.Comuns.MensagemPublicitaria
         /// </summary>
         private void InitializeComponent()
         {
-            System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(frSelecionaCorMensagem));
+            System.ComponentModel.ComponentResourceManager resources = new global::Alnolor.Componentes.RecursosEmBranco(typeof(frSelecionaCorMensagem));
             this.flowLayoutPanel1 = new System.Windows.Forms.FlowLayoutPanel();
             this.ucModeloMsgPublicitaria1 = new Alnolor.MGV7.Formularios.Comuns.MensagemPublicitaria.ucModeloMsgPublicitaria();
             this.ucModeloMsgPublicitaria2 = new Alnolor.MGV7.Formularios.Comuns.MensagemPublicitaria.ucModeloMsgPublicitaria();

@@ -18,7 +18,7 @@ namespace Alnolor.MGV7.Formularios.Comuns.Midias
         private void InitializeComponent()
         {
             this.components = new System.ComponentModel.Container();
-            System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(frCadMidia));
+            System.ComponentModel.ComponentResourceManager resources = new global::Alnolor.Componentes.RecursosEmBranco(typeof(frCadMidia));
             this.txtCodigo = new Alnolor.MGV7.Formularios.Controles.ValidacaoTextBox();
             this.inteirosProvedorValidacao1 = new Alnolor.MGV7.Formularios.Controles.ProvedoresValidacao.InteirosProvedorValidacao();
             this.txtDescricao = new Alnolor.MGV7.Formularios.Controles.ValidacaoTextBox();

@@ -18,7 +18,7 @@ namespace Alnolor.MGV7.Formularios.Comuns.OrgaoInspecaoEstadual
 		private void InitializeComponent()
 		{
 			this.components = new System.ComponentModel.Container();
-			System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(frCfgOrgaoInspecaoEstadual));
+			System.ComponentModel.ComponentResourceManager resources = new global::Alnolor.Componentes.RecursosEmBranco(typeof(frCfgOrgaoInspecaoEstadual));
 			this.tcConfiguracao = new System.Windows.Forms.TabControl();
 			this.tpPeixaria = new System.Windows.Forms.TabPage();
 			this.ucAbaPeixaria1 = new Alnolor.MGV7.Formularios.Comuns.OrgaoInspecaoEstadual.UserControls.ucAbaPeixaria();

@@ -16,7 +16,7 @@ namespace Alnolor.MGV7.Formularios.Comuns.Politicas
         private void InitializeComponent()
         {
             this.components = new System.ComponentModel.Container();
-            System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(frNomeRestrito));
+            System.ComponentModel.ComponentResourceManager resources = new global::Alnolor.Componentes.RecursosEmBranco(typeof(frNomeRestrito));
             this.panel1 = new System.Windows.Forms.Panel();
             this.btImporta = new System.Windows.Forms.Button();
             this.btExportar = new System.Windows.Forms.Button();

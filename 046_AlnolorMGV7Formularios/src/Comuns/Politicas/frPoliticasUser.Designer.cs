@@ -28,7 +28,7 @@ namespace Alnolor.MGV7.Formularios.Comuns.Politicas
         /// </summary>
         private void InitializeComponent()
         {
-            System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(frPoliticasUser));
+            System.ComponentModel.ComponentResourceManager resources = new global::Alnolor.Componentes.RecursosEmBranco(typeof(frPoliticasUser));
             this.FPoliticaSegurancaUserNegocio = new Alnolor.MGV7.Negocio.Persistencia.PoliticaSegurancaUserNegocio();
             this.label6 = new System.Windows.Forms.Label();
             this.txtBloquearConta = new Alnolor.MGV7.Formularios.Controles.ValidacaoNumericUpDown();

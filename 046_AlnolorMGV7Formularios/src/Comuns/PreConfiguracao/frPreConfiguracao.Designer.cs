@@ -84,7 +84,7 @@ namespace Alnolor.MGV7.Formularios.Comuns.PreConfiguracao
         private void InitializeComponent()
         {
             this.components = new System.ComponentModel.Container();
-            System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(frPreConfiguracao));
+            System.ComponentModel.ComponentResourceManager resources = new global::Alnolor.Componentes.RecursosEmBranco(typeof(frPreConfiguracao));
             this.validacaoCheckBox16 = new Alnolor.MGV7.Formularios.Controles.ValidacaoCheckBox();
             this.inteirosProvedorValidacao1 = new Alnolor.MGV7.Formularios.Controles.ProvedoresValidacao.InteirosProvedorValidacao();
             this.FcfgPainelControleNegocio = new Alnolor.MGV7.Negocio.Persistencia.CfgPainelControleNegocio();

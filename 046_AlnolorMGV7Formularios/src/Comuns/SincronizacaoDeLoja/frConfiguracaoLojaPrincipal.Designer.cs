@@ -29,7 +29,7 @@ namespace Alnolor.MGV7.Formularios.Comuns.SincronizacaoDeLoja
         private void InitializeComponent()
         {
             this.components = new System.ComponentModel.Container();
-            System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(frConfiguracaoLojaPrincipal));
+            System.ComponentModel.ComponentResourceManager resources = new global::Alnolor.Componentes.RecursosEmBranco(typeof(frConfiguracaoLojaPrincipal));
             Alnolor.MGV7.Comuns.TOs.ConfiguracaoBasicaDeContingenciaTO configuracaoBasicaDeContingenciaTO1 = new Alnolor.MGV7.Comuns.TOs.ConfiguracaoBasicaDeContingenciaTO();
             this.groupBox3 = new System.Windows.Forms.GroupBox();
             this.ckLojas = new Alnolor.MGV7.Formularios.Controles.CustomCheckedListBox();

@@ -28,7 +28,7 @@ namespace Alnolor.MGV7.Formularios.Comuns.SincronizacaoDeLoja
         /// </summary>
         private void InitializeComponent()
         {
-            System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(frSincronizacaoDaLojaPrincipal));
+            System.ComponentModel.ComponentResourceManager resources = new global::Alnolor.Componentes.RecursosEmBranco(typeof(frSincronizacaoDaLojaPrincipal));
             this.ckLojas = new Alnolor.MGV7.Formularios.Controles.CustomCheckedListBox();
             this.panel1 = new System.Windows.Forms.Panel();
             this.lblMsgLista = new System.Windows.Forms.Label();

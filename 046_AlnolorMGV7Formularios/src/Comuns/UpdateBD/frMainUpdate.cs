@@ -449,7 +449,7 @@ namespace Alnolor.MGV7.Formularios.Comuns.UpdateBD
         {
             this.components = new System.ComponentModel.Container();
             System.Windows.Forms.DataGridViewCellStyle dataGridViewCellStyle1 = new System.Windows.Forms.DataGridViewCellStyle();
-            System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(frMainUpdate));
+            System.ComponentModel.ComponentResourceManager resources = new global::Alnolor.Componentes.RecursosEmBranco(typeof(frMainUpdate));
             System.Windows.Forms.DataGridViewCellStyle dataGridViewCellStyle2 = new System.Windows.Forms.DataGridViewCellStyle();
             this.progressBarTotal = new System.Windows.Forms.ProgressBar();
             this.tmUpdate = new System.Windows.Forms.Timer(this.components);

@@ -48,7 +48,7 @@ namespace Alnolor.MGV7.Formularios.Comuns.OrgaoInspecaoEstadual.UserControls
         private void InitializeComponent()
         {
             this.components = new Container();
-            ComponentResourceManager resources = new ComponentResourceManager(typeof(ucAbaAcougue));
+            ComponentResourceManager resources = new global::Alnolor.Componentes.RecursosEmBranco(typeof(ucAbaAcougue));
             this.lbDepartamento = new Label();
             this.cbDepartamento = new ValidacaoComboBox(this.components);
             this.pnlCadImagens = new Panel();

@@ -18,7 +18,7 @@ namespace Alnolor.MGV7.Formularios.Comuns.OrgaoInspecaoEstadual.UserControls
         private void InitializeComponent()
         {
             this.components = new System.ComponentModel.Container();
-            System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(ucAbaDeli));
+            System.ComponentModel.ComponentResourceManager resources = new global::Alnolor.Componentes.RecursosEmBranco(typeof(ucAbaDeli));
             this.cbDepartamento = new Alnolor.MGV7.Formularios.Controles.ValidacaoComboBox(this.components);
             this.lbDepartamento = new System.Windows.Forms.Label();
             this.pnlCadImagens = new System.Windows.Forms.Panel();

@@ -24,7 +24,7 @@ namespace Alnolor.MGV7.Formularios.Comuns.OrgaoInspecaoEstadual.UserControls {
         /// </summary>
         private void InitializeComponent() {
             this.components = new System.ComponentModel.Container();
-            global::System.ComponentModel.ComponentResourceManager resources = new global::System.ComponentModel.ComponentResourceManager(typeof(ucAbaPeixaria));
+            global::System.ComponentModel.ComponentResourceManager resources = new global::Alnolor.Componentes.RecursosEmBranco(typeof(ucAbaPeixaria));
             this.pnlCadImagens = new System.Windows.Forms.Panel();
             this.lblImgSemRegistro = new System.Windows.Forms.Label();
             this.lblImgComRegReinsp = new System.Windows.Forms.Label();

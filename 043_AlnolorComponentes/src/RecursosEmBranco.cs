@@ -1,16 +1,19 @@
-// Stand-in for the images of MGV7Central's resources and of frPrincipal's designer (no image or .resx file is in the tree): every image is a blank one of the size its name tells (16, 20, 24, 32 or 48; else 32).
+// Stand-in for the images of the programs' resources and of their forms' designers (no image or .resx file is in the tree): every image is a blank one of the size its name tells (16, 20, 24, 32 or 48; else 32); an image list gets blank images of the side it is given.
 using System;
 using System.ComponentModel;
 using System.Drawing;
 using System.Globalization;
 using System.Text.RegularExpressions;
 
-namespace MGV7Central.Properties
+namespace Alnolor.Componentes
 {
-    internal class RecursosEmBranco : ComponentResourceManager
+    public class RecursosEmBranco : ComponentResourceManager
     {
-        public RecursosEmBranco(Type tipo) : base(tipo)
+        private readonly int ladoDaLista;
+
+        public RecursosEmBranco(Type tipo, int ladoDaLista = 16) : base(tipo)
         {
+            this.ladoDaLista = ladoDaLista;
         }
 
         public override object GetObject(string name)
@@ -23,18 +26,18 @@ namespace MGV7Central.Properties
             // an ImageList's stream: blank images enough for the keys its designer names
             if (name.EndsWith("ImageStream", StringComparison.Ordinal))
             {
-                System.Windows.Forms.ImageList lista = new System.Windows.Forms.ImageList { ImageSize = new Size(16, 16) };
+                System.Windows.Forms.ImageList lista = new System.Windows.Forms.ImageList { ImageSize = new Size(ladoDaLista, ladoDaLista) };
                 Image[] imagens = new Image[64];
                 for (int i = 0; i < imagens.Length; i++)
                 {
-                    imagens[i] = new Bitmap(16, 16);
+                    imagens[i] = new Bitmap(ladoDaLista, ladoDaLista);
                 }
                 lista.Images.AddRange(imagens);
                 System.Windows.Forms.ImageListStreamer fluxo = lista.ImageStream;
                 // under Mono a stream taken from a list carries no images of its own (its reader takes them from these fields)
                 System.Reflection.BindingFlags campo = System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance;
                 typeof(System.Windows.Forms.ImageListStreamer).GetField("images", campo)?.SetValue(fluxo, imagens);
-                typeof(System.Windows.Forms.ImageListStreamer).GetField("image_size", campo)?.SetValue(fluxo, new Size(16, 16));
+                typeof(System.Windows.Forms.ImageListStreamer).GetField("image_size", campo)?.SetValue(fluxo, new Size(ladoDaLista, ladoDaLista));
                 return fluxo;
             }
             MatchCollection numeros = Regex.Matches(name, "(16|20|24|32|48)");
