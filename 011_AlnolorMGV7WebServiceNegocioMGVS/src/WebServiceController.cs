@@ -2,6 +2,7 @@ using System;
 using Alnolor.Componentes.Logger;
 using Alnolor.MGV7.Comuns;
 using Alnolor.MGV7.Comuns.Enums;
+using Alnolor.MGV7.Comuns.Utils;
 using Alnolor.MGV7.WebService.Negocio.MGVService;
 
 namespace Alnolor.MGV7.WebService.Negocio
@@ -43,6 +44,36 @@ namespace Alnolor.MGV7.WebService.Negocio
                 cliente.Abort();
                 if (geraLog)
                     LoggerApp.GeraLog(ex.Message, CategoriaLogAplicacao.ErroWebService, true, true);
+                return false;
+            }
+        }
+    
+
+        /// <summary>
+        /// Manda ao MGVService de endereco:porta o servico desta maquina (host, porta, protocolo e
+        /// palavra-chave) para a unidade logada; false quando o servico nao responde.
+        /// </summary>
+        public static bool ImportaConfiguracaoServico(string endereco, int porta, EnumProtocolo protocolo, string palavraChave,
+            string hostLocal, int portaLocal, EnumProtocolo protocoloLocal, string palavraChaveLocal)
+        {
+            MGVServiceClient cliente;
+            string erro;
+            if (!WSClientHelper.InicialServico(protocolo, endereco, porta, endereco, out cliente, out erro))
+            {
+                LoggerApp.GeraLog(erro, CategoriaLogAplicacao.ErroWebService, true, true);
+                return false;
+            }
+
+            try
+            {
+                cliente.ImportaConfiguracaoServico(InformacoesMGV.CodigoLojaOuMatriz(), palavraChaveLocal, portaLocal, (int)protocoloLocal, hostLocal);
+                cliente.Close();
+                return true;
+            }
+            catch (Exception ex)
+            {
+                cliente.Abort();
+                LoggerApp.GeraLog(ex.Message, CategoriaLogAplicacao.ErroWebService, true, true);
                 return false;
             }
         }

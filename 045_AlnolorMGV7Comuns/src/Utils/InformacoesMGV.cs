@@ -52,6 +52,9 @@ namespace Alnolor.MGV7.Comuns.Utils
 
         public static bool AmbienteAlnolorDoBrasil { get; set; }
 
+        /// <summary>O splash põe os serviços do MGV para rodar (exceto no MGV Global cliente).</summary>
+        public static bool CarregaWindowsServices { get; set; } = true;
+
         /// <summary>
         /// Dispensa as verificações de hardkey de Funcoes. Nenhum parâmetro nem configuração a liga.
         /// </summary>
@@ -147,6 +150,22 @@ namespace Alnolor.MGV7.Comuns.Utils
                 SenhaLogin = senha ?? string.Empty;
                 TentativaDePassarSenhaExpirada = usuario != null && senha == null;
             }
+        }
+
+        /// <summary>
+        /// Sem modo pedido na linha de comando, liga o modo central quando o LOJAS.LST da área
+        /// comum tem a entrada da central (LOJ_CODIGO -1).
+        /// </summary>
+        public static void VerificaSeEModoCentral()
+        {
+            string arquivo = System.IO.Path.Combine(InfoProduto.AreaSalvacaoDadosComum(), "LOJAS.LST");
+            if (ModoCentral || ModoCentralLoja || !System.IO.File.Exists(arquivo))
+                return;
+
+            System.Data.DataSet dsLojas = new System.Data.DataSet();
+            dsLojas.ReadXml(arquivo);
+            ModoCentral = dsLojas.Tables.Count > 0 && dsLojas.Tables[0].Columns.Contains("LOJ_CODIGO")
+                && dsLojas.Tables[0].Select("LOJ_CODIGO = '-1'").Length > 0;
         }
 
         /// <summary>

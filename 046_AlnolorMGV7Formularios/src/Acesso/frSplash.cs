@@ -94,7 +94,7 @@ namespace Alnolor.MGV7.Formularios.Acesso
         private void worker_DoWork(object sender, System.ComponentModel.DoWorkEventArgs e)
         {
             Boolean MonitoraServicosBancoMGV6 = true;
-            Funcoes.MonitoraServicosMGV6(ref MonitoraServicosBancoMGV6, 0);
+            Funcoes.MonitoraServicosMGV7(ref MonitoraServicosBancoMGV6, 0, out _);
         }
 
         private void atualizarInformacoes()

@@ -10,6 +10,7 @@ using System.Windows.Forms;
 using Alnolor.MGV7.Comuns;
 using Alnolor.MGV7.Comuns.Utils;
 using PRIRALIX.Izix.WindowsForms.UserControls;
+using EnumMotivoDislike = PRIRALIX.Lanlaria.WindowsForms.UserControls.AvaliacaoChatControl.EnumMotivoDislike;
 
 namespace Alnolor.MGV7.Formularios.Izix
 {
@@ -31,7 +32,7 @@ namespace Alnolor.MGV7.Formularios.Izix
         /// Translations are read once, when the form is constructed. Reasons missing here still
         /// appear, labelled with their enum name.
         /// </summary>
-        private Dictionary<PRIRALIX.Izix.WindowsForms.UserControls.EnumMotivoDislike, string> _dictTraducoesEnum = new Dictionary<PRIRALIX.Izix.WindowsForms.UserControls.EnumMotivoDislike, string>() {
+        private Dictionary<EnumMotivoDislike, string> _dictTraducoesEnum = new Dictionary<EnumMotivoDislike, string>() {
             { EnumMotivoDislike.RespostaNaoClara, TraducaoAlnolor.ObtemInstancia().TraduzTag(2002627) },
             { EnumMotivoDislike.RespostaIncompleta, TraducaoAlnolor.ObtemInstancia().TraduzTag(2002628) },
             { EnumMotivoDislike.RespostaIrrelevanteParaPergunta, TraducaoAlnolor.ObtemInstancia().TraduzTag(2002629) },
