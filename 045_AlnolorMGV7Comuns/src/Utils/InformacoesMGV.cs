@@ -150,6 +150,22 @@ namespace Alnolor.MGV7.Comuns.Utils
         }
 
         /// <summary>
+        /// Sem modo pedido na linha de comando, liga o modo central quando o LOJAS.LST da área
+        /// comum tem a entrada da central (LOJ_CODIGO -1).
+        /// </summary>
+        public static void VerificaSeEModoCentral()
+        {
+            string arquivo = System.IO.Path.Combine(InfoProduto.AreaSalvacaoDadosComum(), "LOJAS.LST");
+            if (ModoCentral || ModoCentralLoja || !System.IO.File.Exists(arquivo))
+                return;
+
+            System.Data.DataSet dsLojas = new System.Data.DataSet();
+            dsLojas.ReadXml(arquivo);
+            ModoCentral = dsLojas.Tables.Count > 0 && dsLojas.Tables[0].Columns.Contains("LOJ_CODIGO")
+                && dsLojas.Tables[0].Select("LOJ_CODIGO = '-1'").Length > 0;
+        }
+
+        /// <summary>
         /// Unidade da loja logada, ou a matriz nos modos central e central-loja (ou sem loja logada).
         /// </summary>
         public static int CodigoLojaOuMatriz()
