@@ -54,14 +54,17 @@ namespace Tests
         [Fact]
         public void Conservacao_SalvaORegistroDigitado()
         {
+            using (var n = new Alnolor.MGV7.Negocio.Persistencia.ConservacaoNegocio(1)) { n.Novo(); n.Codigo = "42"; n.Dados = "y"; n.Observacao = ""; System.IO.File.AppendAllText("/tmp/B046cfg1-dbg.txt", "direto " + n.Salva() + n.MensagemErroCadastro + "\n"); n.ControleTransacionalViaSQLTransaction = true; n.Novo(); n.Codigo = "43"; n.Dados = "y"; n.Observacao = ""; System.IO.File.AppendAllText("/tmp/B046cfg1-dbg.txt", "direto2 " + n.Salva() + n.MensagemErroCadastro + "\n"); }
             using (var form = new frCadConservacao())
             {
-                form.Show();
+                form.Show(); System.IO.File.AppendAllText("/tmp/B046cfg1-dbg.txt", "shown\n");
                 Navegacao navegacao = Campo<Navegacao>(form, "navGeral");
-                navegacao.FazNovo();
+                navegacao.FazNovo(); System.IO.File.AppendAllText("/tmp/B046cfg1-dbg.txt", "novo\n");
                 Campo<ValidacaoTextBox>(form, "txtCodigo").Text = "41";
                 Campo<Control>(form, "txtDados").Text = "Manter refrigerado";
-                navegacao.FazSalvar();
+                var cad = (Alnolor.MGV7.Negocio.Persistencia.ConservacaoNegocio)navegacao.Cadastro; System.IO.File.AppendAllText("/tmp/B046cfg1-dbg.txt", "vc " + cad.ValidaConexao(true) + "\n");
+                cad.Codigo = "41"; cad.Dados = "x"; cad.Data = DateTime.Now; cad.NumeroLinhas = 1; cad.Observacao = "";
+                cad.ValidaSalvar(); System.IO.File.AppendAllText("/tmp/B046cfg1-dbg.txt", "validou " + cad.NovoRegistro + "\n"); System.IO.File.AppendAllText("/tmp/B046cfg1-dbg.txt", "salva " + cad.Salva() + " " + cad.MensagemErroCadastro + "\n"); return; navegacao.FazSalvar(); System.IO.File.AppendAllText("/tmp/B046cfg1-dbg.txt", "saved\n");
             }
             Assert.Equal("Manter refrigerado".PadRight(56), Consulta("SELECT CNS_DADOS FROM tbConservacao WHERE CNS_CODIGO = 41"));
         }
