@@ -334,9 +334,9 @@ namespace Alnolor.Componentes
             {
                 if (ChaveIdentity)
                 {
-                    return string.Format("SELECT {1} FROM {0} WHERE {1} = {2} ", Nome, Identity, GetParametro(Identity));
+                    return string.Format("SELECT COUNT(*) FROM {0} WHERE {1} = {2} ", Nome, Identity, GetParametro(Identity));
                 }
-                return string.Format("SELECT {1} FROM {0} WHERE {1} = {2} ", Nome, CampoCodigoTabela,GetParametro(CampoCodigoTabela));
+                return string.Format("SELECT COUNT(*) FROM {0} WHERE {1} = {2} ", Nome, CampoCodigoTabela,GetParametro(CampoCodigoTabela));
             }
         }
 
@@ -347,7 +347,7 @@ namespace Alnolor.Componentes
         {
             get
             {
-                return string.Format("SELECT {1} FROM {0} WHERE {1} = {2} ", Nome, CampoCodigoTabela, GetParametro(CampoCodigoTabela));
+                return string.Format("SELECT COUNT(*) FROM {0} WHERE {1} = {2} ", Nome, CampoCodigoTabela, GetParametro(CampoCodigoTabela));
             }
         }
 

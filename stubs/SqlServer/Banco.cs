@@ -100,11 +100,41 @@ namespace SqlServerStub
             }
         }
 
+        /// <summary>
+        /// One connection stays open on each database file: a session that closes last would otherwise
+        /// checkpoint and remove the WAL under an exclusive lock, and a login meanwhile waits a whole second for it.
+        /// </summary>
+        readonly Dictionary<string, SqliteConnection> mantidas = new Dictionary<string, SqliteConnection>(StringComparer.OrdinalIgnoreCase);
+
+        internal void MantemAberto(string arquivo)
+        {
+            lock (mantidas)
+            {
+                if (mantidas.ContainsKey(arquivo)) return;
+                var c = new SqliteConnection(new SqliteConnectionStringBuilder { DataSource = arquivo, Pooling = false }.ToString());
+                c.Open();
+                using (var k = c.CreateCommand()) { k.CommandText = "SELECT COUNT(*) FROM sqlite_master"; k.ExecuteScalar(); }
+                mantidas[arquivo] = c;
+            }
+        }
+
+        /// <summary>Closes the connections kept open (the server stops, or a database is dropped).</summary>
+        public void Solta(string arquivo = null)
+        {
+            lock (mantidas)
+                foreach (var f in mantidas.Keys.Where(k => arquivo == null || k.Equals(arquivo, StringComparison.OrdinalIgnoreCase)).ToList())
+                {
+                    mantidas[f].Dispose();
+                    mantidas.Remove(f);
+                }
+        }
+
         public void Apaga(string nome)
         {
             lock (Trava)
             {
                 var f = Arquivo(nome) ?? throw new ErroSql(3701, "Cannot drop the database '" + nome + "', because it does not exist or you do not have permission.");
+                Solta(f);
                 SqliteConnection.ClearAllPools();
                 foreach (var x in new[] { f, f + "-wal", f + "-shm" }) if (File.Exists(x)) File.Delete(x);
             }
@@ -146,6 +176,7 @@ namespace SqlServerStub
             if (Roda("SELECT 1 FROM __banco", null)[0].Linhas.Count == 0)
                 Roda("INSERT INTO __banco (nome) VALUES (@n)", new Dictionary<string, object> { { "@n", nome } });
             Roda(Visoes.Replace("{banco}", nome.Replace("'", "''")), null);
+            dados.MantemAberto(arquivo);
         }
 
         const string Interno = "m.name NOT LIKE 'sqlite\\_%' ESCAPE '\\' AND m.name NOT LIKE '\\_\\_%' ESCAPE '\\'";

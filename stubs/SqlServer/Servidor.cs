@@ -53,6 +53,7 @@ namespace SqlServerStub
         {
             ouvinte.Stop();
             lock (sessoes) foreach (var s in sessoes.ToArray()) s.Fecha();
+            Dados.Solta();
         }
 
         internal void Saiu(Sessao s) { lock (sessoes) sessoes.Remove(s); }

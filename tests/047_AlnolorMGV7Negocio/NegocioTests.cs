@@ -45,7 +45,9 @@ namespace Tests
         }
 
         /// <summary>Imports read the security policies (store and head office) and the store's options, which setup writes once.</summary>
-        private void GaranteAConfiguracaoDaLoja()
+        private void GaranteAConfiguracaoDaLoja() { GaranteAConfiguracaoDaLoja(bancos); }
+
+        internal static void GaranteAConfiguracaoDaLoja(SchemaTests.Bancos bancos)
         {
             foreach (string banco in new[] { bancos.Central, bancos.Loja })
                 using (var conexao = new SqlConnection(banco))

@@ -4,7 +4,6 @@ using System.Data;
 using System.Data.SqlClient;
 using System.IO;
 using System.Linq;
-using System.Text;
 using System.Text.RegularExpressions;
 using System.Xml;
 using Xunit;
@@ -31,7 +30,7 @@ namespace Tests
 
             private string CriaBanco(string arquivo, string banco)
             {
-                ExecutaScript(Servidor.StringConexao("master"), File.ReadAllLines(Path.Combine(PastaParte(), "Scripts", arquivo), Encoding.UTF8), banco);
+                CriaPeloScript(Servidor.StringConexao("master"), arquivo, banco);
                 return banco;
             }
 
@@ -42,45 +41,26 @@ namespace Tests
 
         public SchemaTests(Bancos bancos) { this.bancos = bancos; }
 
-        /// <summary>Pasta da parte 047, onde ficam Scripts e XML (sobe a partir da saída do teste).</summary>
+        /// <summary>Pasta da parte 047 na saída do teste, onde o build copia Scripts e XML (como na pasta do programa).</summary>
         internal static string PastaParte()
         {
-            for (var pasta = new DirectoryInfo(AppDomain.CurrentDomain.BaseDirectory); pasta != null; pasta = pasta.Parent)
-            {
-                string parte = Path.Combine(pasta.FullName, "047_AlnolorMGV7Negocio");
-                if (Directory.Exists(Path.Combine(parte, "Scripts")))
-                    return parte;
-            }
-            throw new DirectoryNotFoundException("047_AlnolorMGV7Negocio");
+            return AppDomain.CurrentDomain.BaseDirectory;
         }
 
         /// <summary>
-        /// Roda o script como o ScriptExec do 043: lotes terminados por uma linha FIM, marcadores
-        /// ##NOMEBANCO## e das pastas trocados (o lote que os tem vai todo para maiúsculas).
+        /// Cria (ou atualiza) o banco pelo caminho do programa: o ScriptExec do 043 roda o script de
+        /// criação em lotes terminados por FIM, com ##NOMEBANCO## trocado pelo nome do banco.
         /// </summary>
-        internal static void ExecutaScript(string stringConexao, IEnumerable<string> linhas, string banco)
+        internal static void CriaPeloScript(string stringConexaoMaster, string arquivo, string banco)
         {
-            using (var conexao = new SqlConnection(stringConexao))
+            var script = new Alnolor.Componentes.ScriptExec
             {
-                conexao.Open();
-                var lote = new StringBuilder();
-                foreach (string linha in linhas.Concat(new[] { "FIM" }))
-                {
-                    if (linha.Trim().ToUpper() != "FIM")
-                    {
-                        lote.AppendLine(linha);
-                        continue;
-                    }
-                    string sql = lote.ToString();
-                    lote.Clear();
-                    if (sql.Trim().Length == 0)
-                        continue;
-                    if (sql.ToUpper().Contains("##"))
-                        sql = sql.ToUpper().Replace("##NOMEBANCO##", banco).Replace("##PASTA_MDF##", "").Replace("##PASTA_LDF##", "").Replace("##FLAG_PASTA_DEFAULT##", "1");
-                    using (var comando = new SqlCommand(sql, conexao))
-                        comando.ExecuteNonQuery();
-                }
-            }
+                StrConexao = stringConexaoMaster,
+                ArquivoScript = Path.Combine(PastaParte(), "Scripts", arquivo),
+                Banco = banco,
+                UtilizaEncodingUTF8 = true
+            };
+            Assert.True(script.Run(), script.LastException?.Message);
         }
 
         private static object Escalar(string stringConexao, string sql, params SqlParameter[] parametros)
@@ -158,7 +138,7 @@ namespace Tests
         [Fact]
         public void ScriptDeCriacao_RodaDeNovoSemErro_EGuardaAVersao()
         {
-            ExecutaScript(bancos.Servidor.StringConexao("master"), File.ReadAllLines(Path.Combine(PastaParte(), "Scripts", "MGV7.SQL"), Encoding.UTF8), "MGV7_0001");
+            CriaPeloScript(bancos.Servidor.StringConexao("master"), "MGV7.SQL", "MGV7_0001");
             using (var conexao = new SqlConnection(bancos.Loja))
             using (var comando = new SqlCommand("spAlteraVersao", conexao) { CommandType = CommandType.StoredProcedure })
             {

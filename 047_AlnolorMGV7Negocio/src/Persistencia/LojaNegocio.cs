@@ -224,10 +224,9 @@ namespace Alnolor.MGV7.Negocio.Persistencia
 
             #region aplica o nome da aplicação na string de conexão
             // Every store connection string is rebuilt with the running executable's file name as
-            // the Application Name. ContextConnection is forced to false.
+            // the Application Name.
             SqlConnectionStringBuilder connectionString = new SqlConnectionStringBuilder(oLoja.StringConexaoSenhaDesmascarada);
             connectionString.ApplicationName = Path.GetFileName(Process.GetCurrentProcess().MainModule.FileName);
-            connectionString.ContextConnection = false; // em virtude do SQL Server no applicationName, dá pau. Nem todas as versões aceitam, somente 2012.  Client Profile Instance Access - View Solutions Identification Key: 575951 Product: SQL Server 2012
             oLoja.StringConexaoSenhaDesmascarada = connectionString.ConnectionString;
             #endregion
 
