@@ -47,7 +47,6 @@ namespace Alnolor.MGV7.WebService.Negocio
                 return false;
             }
         }
-    
 
         /// <summary>
         /// Manda ao MGVService de endereco:porta o servico desta maquina (host, porta, protocolo e

@@ -89,7 +89,7 @@ namespace MGV7Central
                             configuracaoAplicacaoNegocio.CarregaConfiguracaoAtual();
                             // The button is hidden when operators are managed for all stores
                             // together.
-                            btnOperadores.Visible = configuracaoAplicacaoNegocio.FConfiguracaoAplicacaoTO.NivelGerenciamentoOperadores != NivelGerenciamentoOperadoresEnum.TodasLojas;
+                            btnOperadores.Visible = configuracaoAplicacaoNegocio.FConfiguracaoAplicacaoTO.NivelGerenciamentoOperadores != NivelGerencOperadoresEnum.Empresa;
                         }
                     }
                 }

@@ -586,11 +586,11 @@ namespace MGV7Central
                 var padraoInfoNutricional = ConfiguracaoSistemaNegocio.ObtemPadraoInfNutricional(InformacoesMGV.CodigoLojaLogada);
                 // The registration form is chosen by the logged store's nutritional-information
                 // standard. Any standard other than the two tested here opens the default form.
-                if (padraoInfoNutricional == EnumPadraoInfoNutricional.CHILE_2020_6)
+                if (padraoInfoNutricional == EnumPadraoInfoNutricional.CHILE_PADRAO_20606)
                 {
                     ExibirFormulario<frCadInformacaoNutricional_Chile_20606>();
                 } 
-                else if (padraoInfoNutricional == EnumPadraoInfoNutricional.BRASIL_24_2022)
+                else if (padraoInfoNutricional == EnumPadraoInfoNutricional.Colombia_RES_333_2011)
                 {
                     ExibirFormulario<frCadInformacaoNutricional_333_2011>();
                 }

@@ -21,6 +21,8 @@ using Alnolor.MGV7.Negocio.Persistencia;
 using static IzixAgentMGV7.Services.IzixMessageService;
 using Alnolor.MGV7.Formularios.Comuns.NotificacaoAlerta;
 using Alnolor.MGV7.Formularios.Izix;
+using Alnolor.MGV7.Formularios.Historico;
+using Alnolor.MGV7.Formularios.Promocao;
 
 namespace MGV7Central
 {

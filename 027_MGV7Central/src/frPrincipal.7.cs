@@ -385,8 +385,8 @@ public partial class frPrincipal : frBase
 		this.configuracaoSistemaNegocio.Codigo = "";
 		this.configuracaoSistemaNegocio.Conexao = null;
 		this.configuracaoSistemaNegocio.ContigenciaAtivada = false;
-		this.configuracaoSistemaNegocio.ContigenciaModo = EnumContingencia.Desativada;
-		this.configuracaoSistemaNegocio.ContingenciaAssinaturaMGVCloud = ContingenciaAssinaturaMGVCloudEnum.Tradicional;
+		this.configuracaoSistemaNegocio.ContigenciaModo = (int)EnumContingenciaModo.Inoperante;
+		this.configuracaoSistemaNegocio.ContingenciaAssinaturaMGVCloud = 0;
 		this.configuracaoSistemaNegocio.ControleTransacionalViaSQLTransaction = true;
 		this.configuracaoSistemaNegocio.DataAquivoLojas = new System.DateTime(0L);
 		this.configuracaoSistemaNegocio.DataHoraPedidoSincronizacaoEtiqueta = new System.DateTime(0L);
@@ -417,7 +417,7 @@ public partial class frPrincipal : frBase
 		this.configuracaoSistemaNegocio.NovoRegistro = false;
 		this.configuracaoSistemaNegocio.OpcoesDeComunicacaoDefault = null;
 		this.configuracaoSistemaNegocio.Ordem = null;
-		this.configuracaoSistemaNegocio.PadraoDeInformacaoNutricional = EnumPadraoInfoNutricional.ANVISA_RDC360;
+		this.configuracaoSistemaNegocio.PadraoDeInformacaoNutricional = EnumPadraoInfoNutricional.ANVISA_RDC_359_360;
 		this.configuracaoSistemaNegocio.PalavraChaveContingencia = null;
 		this.configuracaoSistemaNegocio.PalavraChaveWS = null;
 		this.configuracaoSistemaNegocio.PortaContingencia = 0;

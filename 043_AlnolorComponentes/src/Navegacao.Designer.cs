@@ -31,7 +31,7 @@ namespace Alnolor.Componentes
     private void InitializeComponent()
     {
       this.components = new System.ComponentModel.Container();
-      System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(Navegacao));
+      System.ComponentModel.ComponentResourceManager resources = new global::Alnolor.Componentes.RecursosEmBranco(typeof(Navegacao));
       this.btnAnterior = new System.Windows.Forms.Button();
       this.iconesBotoes = new System.Windows.Forms.ImageList(this.components);
       this.btnProximo = new System.Windows.Forms.Button();

@@ -272,6 +272,8 @@ namespace Alnolor.MGV7.Comuns
                     public const string NBE_DATA_ATUALIZACAO = "NBE_DATA_ATUALIZACAO";
                     public const string NBE_CODIGO = "NBE_CODIGO";
                 }
+
+                public enum Column { NBE_VERSAO, NBE_DATA_ATUALIZACAO, NBE_CODIGO }
                 #endregion
 
                 #region QUERY

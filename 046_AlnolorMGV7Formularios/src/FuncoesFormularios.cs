@@ -220,9 +220,12 @@ namespace Alnolor.MGV7.Formularios
                 return arquivoDefault;
         }
 
-        public static void AbreHelpInstalacao()
+        public static void AbreHelpInstalacao(string pagina)
         {
-            AbrePaginaHelp("Roteiro_Instalacao_Configuracao_MGV6.pdf", true);
+            if (!string.IsNullOrEmpty(pagina))
+                AbrePaginaHelp(pagina + ".html");
+            else
+                AbrePaginaHelp("Roteiro_Instalacao_Configuracao_MGV6.pdf", true);
         }
 
         public static void VerificaSeInstalaSQL()

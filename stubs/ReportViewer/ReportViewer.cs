@@ -51,7 +51,7 @@ namespace Microsoft.Reporting.WinForms
     {
     }
 
-    public class LocalReport
+    public class LocalReport : IDisposable
     {
         private readonly Dictionary<string, string> parametros = new Dictionary<string, string>();
 
@@ -76,6 +76,11 @@ namespace Microsoft.Reporting.WinForms
         public void Refresh()
         {
             Atualizado?.Invoke(this, EventArgs.Empty);
+        }
+
+        public void Dispose()
+        {
+            DataSources.Clear();
         }
 
         /// <summary>Rows of the first data source as a table (columns from a DataTable or the items' public properties).</summary>

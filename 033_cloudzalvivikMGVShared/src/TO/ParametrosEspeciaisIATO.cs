@@ -116,5 +116,8 @@ namespace cloud.zalvivik.MGV.Shared.TO
 
         [DataMember]
         public EnumTipoExibicaoReconhecimentoItens TipoExibicaoReconhecimento { get; set; } = EnumTipoExibicaoReconhecimentoItens.PadraoColunasParametrizaveis;
+
+        [DataMember]
+        public bool RespostaSonoraAtiva { get; set; }
     }
 }

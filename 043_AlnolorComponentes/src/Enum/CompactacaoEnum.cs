@@ -23,4 +23,5 @@ public enum CompactacaoEnum
     ZIPMaxima = CompactacaoEnum.alta,
     Comp9 = CompactacaoEnum.alta,
     DEFAULT = CompactacaoEnum.media,
+    ZipNormal = CompactacaoEnum.media,
 }

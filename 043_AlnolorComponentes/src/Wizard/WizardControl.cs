@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.ComponentModel;
 using System.Windows.Forms;
 
 namespace Alnolor.Componentes.Wizard
@@ -29,7 +30,7 @@ namespace Alnolor.Componentes.Wizard
             Controls.Add(pnlPasso);
             Controls.Add(pnlBotoes);
 
-            BackButton.Click += (s, e) => Navega(-1, BackButtonClick);
+            BackButton.Click += (s, e) => Navega(-1, (o, a) => BackButtonClick?.Invoke(o, a));
             NextButton.Click += (s, e) =>
             {
                 if (CurrentStepIndex == WizardSteps.Count - 1)
@@ -53,16 +54,16 @@ namespace Alnolor.Componentes.Wizard
         public bool FreeNavigation { get; set; }
 
         public event GenericCancelEventHandler<WizardControl> NextButtonClick;
-        public event GenericCancelEventHandler<WizardControl> BackButtonClick;
+        public event CancelEventHandler BackButtonClick;
         public event EventHandler CancelButtonClick;
         public event EventHandler FinishButtonClick;
         public event EventHandler HelpButtonClick;
         public event EventHandler EulaButtonClick;
 
-        /// <summary>Índice do passo mostrado; mudar o índice mostra o passo.</summary>
+        /// <summary>Índice do passo mostrado (o primeiro, antes de mostrar algum); mudar o índice mostra o passo.</summary>
         public int CurrentStepIndex
         {
-            get { return currentStepIndex; }
+            get { return currentStepIndex < 0 && WizardSteps.Count > 0 ? 0 : currentStepIndex; }
             set
             {
                 if (value < 0 || value >= WizardSteps.Count)
@@ -102,12 +103,16 @@ namespace Alnolor.Componentes.Wizard
                 CurrentStepIndex = 0;
         }
 
+        /// <summary>
+        /// Anda um passo, a não ser que o evento cancele ou já tenha levado a outro passo.
+        /// </summary>
         private void Navega(int direcao, GenericCancelEventHandler<WizardControl> evento)
         {
             GenericCancelEventArgs<WizardControl> argumentos = new GenericCancelEventArgs<WizardControl>(this);
+            int atual = CurrentStepIndex;
             evento?.Invoke(this, argumentos);
-            int destino = CurrentStepIndex + direcao;
-            if (!argumentos.Cancel && destino >= 0 && destino < WizardSteps.Count)
+            int destino = atual + direcao;
+            if (!argumentos.Cancel && CurrentStepIndex == atual && destino >= 0 && destino < WizardSteps.Count)
                 CurrentStepIndex = destino;
         }
 

@@ -10,7 +10,19 @@ namespace Alnolor.Componentes.Wizard
     public class TextAppearence
     {
         public Font Font { get; set; }
-        public Color Color { get; set; } = SystemColors.ControlText;
+        public Color TextColor { get; set; } = SystemColors.ControlText;
+        public Color TextShadowColor { get; set; }
+        public int Xshift { get; set; }
+        public int Yshift { get; set; }
+    }
+
+    /// <summary>Par de cores (e o ângulo do degradê) de uma faixa do passo.</summary>
+    [Serializable]
+    public class ColorPair
+    {
+        public Color BackColor1 { get; set; }
+        public Color BackColor2 { get; set; }
+        public int Gradient { get; set; }
     }
 
     /// <summary>
@@ -68,7 +80,7 @@ namespace Alnolor.Componentes.Wizard
         {
             if (aparencia.Font != null)
                 rotulo.Font = aparencia.Font;
-            rotulo.ForeColor = aparencia.Color;
+            rotulo.ForeColor = aparencia.TextColor;
         }
     }
 
@@ -76,12 +88,16 @@ namespace Alnolor.Componentes.Wizard
     [ToolboxItem(false)]
     public class StartStep : WizardStep
     {
+        /// <summary>Faixa da esquerda do passo inicial.</summary>
+        public ColorPair LeftPair { get; } = new ColorPair();
     }
 
     /// <summary>Passo entre o primeiro e o último.</summary>
     [ToolboxItem(false)]
     public class IntermediateStep : WizardStep
     {
+        /// <summary>Faixa do cabeçalho do passo.</summary>
+        public ColorPair HeaderPair { get; } = new ColorPair();
     }
 
     /// <summary>Último passo: o botão de avançar vira o de concluir.</summary>

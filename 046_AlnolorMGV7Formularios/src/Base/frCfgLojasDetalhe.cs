@@ -134,7 +134,7 @@ namespace Alnolor.MGV7.Formularios.Base
                 if (loja.DipSequencial > 0)
                 {
                     talnevan.lmp.comuns.TOs.DispositivoIoT disp = licenciamento.ConsultaDadosDispositivo(loja.DipSequencial);
-                    if (disp != null && disp.SituacaoCadastro == talnevan.lmp.comuns.Enums.EnumSituacaoCadastroDispositivo.ValidacaoSucesso)
+                    if (disp != null && disp.SituacaoCadastro == talnevan.lmp.comuns.Enums.EnumSituacaoCadastroDispositivo.Cadastrado)
                     {
                         this.txtDeviceID.Text = disp.DeviceId;
                         this.txtSharedKey.Text = disp.Chave;
@@ -178,7 +178,7 @@ namespace Alnolor.MGV7.Formularios.Base
                 // connection settings are left as they were.
                 if (strcon.Length == 0) { return; }
 
-                if (!Funcoes.VerificaSeBDValido(strcon, exibirMsgOnNP: true)) { return; }
+                if (!Funcoes.VerificaSeBDValido(strcon, true)) { return; }
 
                 //Verifica se é necessário atualizar o MGV7 para compatibilizar com um banco mais novo.
                 TipoDeAtualizacaoEnum tipoAtualizacao = MetodosBD.VerificaTipoAtualizacaoMGV("7.5.21", false, strcon);
@@ -251,12 +251,12 @@ namespace Alnolor.MGV7.Formularios.Base
         private static CheckBanco.ConfiguracoesParaObterStringConexao CriaConfiguracaoObtencaoDeStringConexao(string stringConexaoLoja, CheckBanco.TipoConexaoEnum tipoConexao)
         {
             var negocioConfigSistema = new ConfiguracaoSistemaNegocio();
-            var opcaoConfiguracaoArquivoDoBd = CheckBanco.OpcoesConfiguracaoArquivoDoBanco.NaoAlterarOsCaminhosDeAquivo;
+            var opcaoConfiguracaoArquivoDoBd = CheckBanco.OpcoesConfiguracaoArquivoDoBanco.NaoExibeOpcao;
 
             negocioConfigSistema.CarregaConfiguracaoAtual();
             if (negocioConfigSistema.BancoDeterminouLocalizacaoDosArquivos)
             {
-                opcaoConfiguracaoArquivoDoBd = CheckBanco.OpcoesConfiguracaoArquivoDoBanco.DeterminarCaminhosAutomaticamente;
+                opcaoConfiguracaoArquivoDoBd = CheckBanco.OpcoesConfiguracaoArquivoDoBanco.ObrigaDeixarSQLEscolher;
             }
 
             CheckBanco.ConfiguracoesParaObterStringConexao configs = new CheckBanco.ConfiguracoesParaObterStringConexao()

@@ -4,7 +4,7 @@ using System.Text;
 
 namespace Alnolor.MGV7.Formularios.Properties
 {
-    internal class Resources
+    internal partial class Resources
     {
         private static Bitmap Imagem(int largura, int altura)
         {

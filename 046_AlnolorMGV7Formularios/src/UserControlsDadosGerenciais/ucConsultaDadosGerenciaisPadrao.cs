@@ -454,7 +454,7 @@ namespace Alnolor.MGV7.Formularios.UserControlsDadosGerenciais
             return $"{InformacoesMGV.LojaLogada.CodigoFormatado}_{TraducaoAlnolor.TraduzTagCache(TagTitulo, "").Replace(" ","_")}.{extensao}";
         }
 
-        protected void ExportacaoGridAlnolorComAgendamento(AgendamentoExportacaoAcumuladosTO opcoesAgendamento, DevExpressCustom.DxGridAlnolor grid, DevExpress.XtraPrinting.XlsExportOptions opcoesXls)
+        protected void ExportacaoGridAlnolorComAgendamento(AgendamentoExportacaoAcumuladosTO opcoesAgendamento, DevExpressCustom.DxGridAlnolor grid, DevExpress.XtraPrinting.XlsExportOptions opcoesXls = null)
         {
             string nomeRelatorio = ObtemNomeRelatorio(opcoesAgendamento);
 

@@ -229,7 +229,7 @@ namespace Alnolor.MGV7.Formularios.UserControlsDadosGerenciais
 
             // Null options exports immediately; otherwise the export follows the given schedule.
             if (opcoesAgendamento == null)
-                dxGridAlnolor1.ExportarDados();
+                dxGridAlnolor1.ExportarDados(DevExpress.XtraPrinting.ExportFormat.Xls);
             else
                  ExportacaoGridAlnolorComAgendamento(opcoesAgendamento, dxGridAlnolor1);
         }

@@ -703,12 +703,12 @@ using Alnolor.MGV7.Formularios.Comuns.PreConfiguracao;
             if (restoureSelecionado == TipoDeRestoure.ArquivoBackup)
             {
                 this.LogaMsg(CONSTANTES.TAG_DESCOMPACTANDO); //"Descompactando o arquivo de backup.."
-                ZipUtil.UnZipFiles(arquivo, this.PastaRestore(), null, false, true, false);
+                ZipUtil.UnZipFiles(arquivo, this.PastaRestore(), null, false, true, false, null);
             }
             else
             {
                 this.LogaMsg(CONSTANTES.TAG_DESCOMPACTANDO); //"Descompactando o arquivo de backup.."
-                ZipUtil.UnZipFiles(arquivo, this.PastaRestore(), "SUPPORT_ZIP_PASSWORD", false, true, false);
+                ZipUtil.UnZipFiles(arquivo, this.PastaRestore(), "SUPPORT_ZIP_PASSWORD", false, true, false, null);
             }
         }
 

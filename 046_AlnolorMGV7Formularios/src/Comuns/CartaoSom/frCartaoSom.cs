@@ -71,7 +71,7 @@ namespace Alnolor.MGV7.Formularios.Comuns.CartaoSom
 			try
 			{
 				ErrorProviderCad.Clear();
-				if (!FcartaoSomNegocio.ValidaConexao(validaConsulta: true))
+				if (!FcartaoSomNegocio.ValidaConexao(true))
 				{
 					navGeral.CancelaProximaAcao = true;
 					ErroConexao();

@@ -6,6 +6,7 @@ using System.Windows.Forms;
 using Alnolor.Componentes;
 using Alnolor.Componentes.Logger;
 using Alnolor.MGV7.Comuns;
+using static Alnolor.MGV7.Comuns.BD_SQL.Tabela;
 using Alnolor.MGV7.Comuns.TOs;
 using Alnolor.MGV7.Comuns.Utils;
 using Alnolor.MGV7.Formularios.Base;
@@ -79,7 +80,7 @@ namespace Alnolor.MGV7.Formularios.Comuns.CategoriaLog
 			try
 			{
 				ErrorProviderCad.Clear();
-				if (!((AbstractNegocio)navGeral.Cadastro).ValidaConexao(validaConsulta: true))
+				if (!((AbstractNegocio)navGeral.Cadastro).ValidaConexao(true))
 				{
 					navGeral.CancelaProximaAcao = true;
 					ErroConexao();

@@ -236,8 +236,7 @@ namespace Alnolor.MGV7.Formularios.Comuns.CfgServidores
                             Logger.CategoriaLogAplicacao.Configuracao,
                             null,
                             "ConfiguracaoServidores",
-                            InformacoesMGV.CodigoUsuarioCorrente,
-                            habilitaMostradorLog : true);
+                            InformacoesMGV.CodigoUsuarioCorrente);
 
                     Mensagem.Alerta(this, 117142);
                     // This is set on every successful save, even when nothing changed.

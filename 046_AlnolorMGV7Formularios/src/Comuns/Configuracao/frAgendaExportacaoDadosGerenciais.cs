@@ -89,7 +89,7 @@ namespace Alnolor.MGV7.Formularios.Comuns.Configuracao
                     {
                         // Add throws if two enum members share a value, because the int key would
                         // repeat.
-                        dicDadosParaExportar.Add((int)item, TraducaoAlnolor.TraduzTagCache(item.RecuperaTraducaoTagAttribute()));
+                        dicDadosParaExportar.Add((int)item, TraducaoAlnolor.TraduzTagCache(item.RecuperaTraducaoTagAttribute().Value));
                     }
                 }
                 // Binding the dictionary replaces the designer's items, and each item becomes a

@@ -19,6 +19,8 @@ namespace Alnolor.MGV7.Formularios.Comuns.Configuracao
         private bool modoConsulta;
         private String FTraducaoDescricaoBalanca;
         private Dictionary<TabPage, TipoDadoEnum> FAbaEntidade;
+        // pages of tcMidiasAssociadas
+        private enum TipoAssociacao { Geral = 0 }
         private Dictionary<TabPage, DataGridView> FAbaGridDisponiveis;
         private Dictionary<TabPage, DataGridView> FAbaGridAssociados;
         private Boolean FFlagControleListaBalanca;

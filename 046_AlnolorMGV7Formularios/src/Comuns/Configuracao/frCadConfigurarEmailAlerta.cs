@@ -604,7 +604,7 @@ namespace Alnolor.MGV7.Formularios.Comuns.Configuracao
       this.FEmailAlertaNegocio.Transaction = null;
       this.FEmailAlertaNegocio.UltimaExcecao = null;
       this.FEmailAlertaNegocio.UtilizaSP = false;
-      this.FEmailAlertaNegocio.ValorCampoSequencial = ((uint)(0u));
+      this.FEmailAlertaNegocio.ValorCampoSequencial = 0;
       this.FEmailAlertaNegocio.OnCadastroVazio += new System.EventHandler(this.FEmailAlertaNegocio_OnCadastroVazio);
       this.FEmailAlertaNegocio.OnDadoAtualizado += new System.EventHandler(this.FEmailAlertaNegocio_OnDadoAtualizado);
       this.FEmailAlertaNegocio.OnErroCadastro += new System.EventHandler(this.FEmailAlertaNegocio_OnErroCadastro);

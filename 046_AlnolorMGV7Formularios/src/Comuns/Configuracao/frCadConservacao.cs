@@ -347,14 +347,14 @@ namespace Alnolor.MGV7.Formularios.Comuns.Configuracao
         private void FConservacaoNegocio_onAposAlterar(object sender, EventArgs e)
         {
             LogAlnolorMessageNegocio.ObtemInstancia(InformacoesMGV.LojaLogada.CodigoInt).GeraLogProcesso10SemBalanca(
-                EventosLogEnumP10.AlterarCadastroConservacao);
+                EventosLogEnumP10.AlterarCadastroConservacao, RetornoMsgLogEnum.Confirmou, LogAlnolorMessageSituacaoEnum.FinalizadaSucesso);
         }
 
 
         private void navGeral_AposExcluir(object sender, EventArgs e)
         {
             LogAlnolorMessageNegocio.ObtemInstancia(InformacoesMGV.LojaLogada.CodigoInt).GeraLogProcesso10SemBalanca(
-                EventosLogEnumP10.ExcluirCadastroConservacao);
+                EventosLogEnumP10.ExcluirCadastroConservacao, RetornoMsgLogEnum.Confirmou, LogAlnolorMessageSituacaoEnum.FinalizadaSucesso);
         }
 
         protected override void Dispose(bool disposing)

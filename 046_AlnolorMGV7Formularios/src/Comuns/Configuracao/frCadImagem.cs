@@ -18,7 +18,7 @@ using Alnolor.MGV7.Negocio;
 using Alnolor.Componentes;
 using Alnolor.MGV7.Formularios.Controles;
 using Alnolor.MGV7.Formularios.Base;
-
+using FormataImagem = cloud.zalvivik.comuns.Static.FormataImagem;
 using DevExpress.XtraEditors;
 using DevExpress.XtraGrid.Columns;
 using DevExpress.XtraGrid.Views.Grid;
@@ -1218,7 +1218,7 @@ namespace Alnolor.MGV7.Formularios.Comuns.Configuracao
             this.FTipoBalancaNegocio.Transaction = null;
             this.FTipoBalancaNegocio.UltimaExcecao = null;
             this.FTipoBalancaNegocio.UtilizaSP = false;
-            this.FTipoBalancaNegocio.ValorCampoSequencial = ((long)(0));
+            this.FTipoBalancaNegocio.ValorCampoSequencial = 0;
             // 
             // FEtiquetaNegocio
             // 
@@ -1245,7 +1245,7 @@ namespace Alnolor.MGV7.Formularios.Comuns.Configuracao
             this.FEtiquetaNegocio.Transaction = null;
             this.FEtiquetaNegocio.UltimaExcecao = null;
             this.FEtiquetaNegocio.UtilizaSP = false;
-            this.FEtiquetaNegocio.ValorCampoSequencial = ((long)(0));
+            this.FEtiquetaNegocio.ValorCampoSequencial = 0;
             // 
             // FImagemNegocio
             // 
@@ -1276,7 +1276,7 @@ namespace Alnolor.MGV7.Formularios.Comuns.Configuracao
             this.FImagemNegocio.Transaction = null;
             this.FImagemNegocio.UltimaExcecao = null;
             this.FImagemNegocio.UtilizaSP = false;
-            this.FImagemNegocio.ValorCampoSequencial = ((long)(0));
+            this.FImagemNegocio.ValorCampoSequencial = 0;
             this.FImagemNegocio.onAposAlterar += new System.EventHandler(this.FImagemNegocio_onAposAlterar);
             this.FImagemNegocio.OnCadastroVazio += new System.EventHandler(this.imagemNegocio_OnCadastroVazio);
             this.FImagemNegocio.OnDadoAtualizado += new System.EventHandler(this.imagemNegocio_OnDadoAtualizado);
@@ -1308,7 +1308,7 @@ namespace Alnolor.MGV7.Formularios.Comuns.Configuracao
             this.FLojaNegocio.Transaction = null;
             this.FLojaNegocio.UltimaExcecao = null;
             this.FLojaNegocio.UtilizaSP = false;
-            this.FLojaNegocio.ValorCampoSequencial = ((long)(0));
+            this.FLojaNegocio.ValorCampoSequencial = 0;
             // 
             // FImagemEtiquetaNegocio
             // 
@@ -1338,8 +1338,8 @@ namespace Alnolor.MGV7.Formularios.Comuns.Configuracao
             this.FImagemEtiquetaNegocio.Transaction = null;
             this.FImagemEtiquetaNegocio.UltimaExcecao = null;
             this.FImagemEtiquetaNegocio.UtilizaSP = false;
-            this.FImagemEtiquetaNegocio.Valor = ((decimal)(0));
-            this.FImagemEtiquetaNegocio.ValorCampoSequencial = ((long)(0));
+            this.FImagemEtiquetaNegocio.Valor = 0;
+            this.FImagemEtiquetaNegocio.ValorCampoSequencial = 0;
             // 
             // FEstadoBotoesNavegacao
             // 

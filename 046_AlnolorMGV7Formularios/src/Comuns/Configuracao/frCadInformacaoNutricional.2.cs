@@ -566,9 +566,9 @@ namespace Alnolor.MGV7.Formularios.Comuns.Configuracao
             // Changing the portion unit can change the "high in" result, so the automatic check is
             // repeated here as well.
             CalculoAltoEmAutomaticamente();
-            // The reduced-value notice is shown only while the selected unit is E181, and hidden
+            // The reduced-value notice is shown only while the selected unit is ml, and hidden
             // for every other unit.
-            lblAvisoReduzidissimo.Visible = (EnumUnidadeMedida)cbUnidadePorcaoN.SelectedValue == EnumUnidadeMedida.E181;
+            lblAvisoReduzidissimo.Visible = (UnidadePorcaoEnum)cbUnidadePorcaoN.SelectedValue == UnidadePorcaoEnum.militros;
         }
 
         private void txtValorEnergeticoN_TextChanged(object sender, EventArgs e)

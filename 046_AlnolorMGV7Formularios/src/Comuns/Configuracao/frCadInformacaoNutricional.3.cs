@@ -442,7 +442,7 @@ namespace Alnolor.MGV7.Formularios.Comuns.Configuracao
                 EnumINCampoAdicional enumINCampoAdicional = (EnumINCampoAdicional)selectedValueCampoAdc;
                 campoAdicional.cbCamposAdicionais.SelectedValue = enumINCampoAdicional;
 
-                this.PreencheVDCampoAdicional(campoAdicional, enumINCampoAdicional);
+                PreencheVDCampoAdicional(campoAdicional, enumINCampoAdicional);
                 this.Preenche100GCampoAdicional(campoAdicional);
             }
         }

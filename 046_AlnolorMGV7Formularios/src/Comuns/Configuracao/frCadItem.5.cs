@@ -8,7 +8,7 @@ using Alnolor.MGV7.Comuns;
 using Alnolor.MGV7.Comuns.Enums;
 using Alnolor.MGV7.Comuns.TOs;
 using Alnolor.MGV7.Comuns.Utils;
-using Alnolor.MGV7.Formularios.Comuns.Midias;
+//TEMPC046 using Alnolor.MGV7.Formularios.Comuns.Midias;
 using Alnolor.MGV7.Formularios.Controles;
 using Alnolor.MGV7.Formularios.Controles.Utils;
 using Alnolor.MGV7.Formularios.Controles.VOs;
@@ -668,7 +668,7 @@ namespace Alnolor.MGV7.Formularios.Comuns.Configuracao
             {
                 // This must be loaded before navigation, because moving to the first record fires
                 // the data-updated event.
-                padraoInfNutricional = ConfiguracaoSistemaNegocio.ObtemPadraoInfNutricional();
+                padraoInfNutricional = ConfiguracaoSistemaNegocio.ObtemPadraoInfNutricional(InformacoesMGV.CodigoLojaLogada);
 
                 // An empty search code opens on the first record; otherwise the record chosen by
                 // the caller is kept and only the navigation state is set.
@@ -705,7 +705,7 @@ namespace Alnolor.MGV7.Formularios.Comuns.Configuracao
                 pnlEAN.Visible = tipoVenda == TipoVendaEnum.PFFixo || tipoVenda == TipoVendaEnum.PPK;
                 if (pnlCodigoEspecial.Visible)
                 {
-                    if(navGeral.StatusNavegacao == StatusNavegacao.Inclusao)
+                    if(navGeral.StatusNavegacao == StatusNavegacao.snInsercaoEdicao)
                     {
                         txtCodigoEspecial.Text = ItemNegocio.ObtemCodigoEspecial(txtCodigoItem.Text);
                     }

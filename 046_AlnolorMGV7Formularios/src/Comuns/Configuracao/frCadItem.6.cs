@@ -29,6 +29,7 @@ namespace Alnolor.MGV7.Formularios.Comuns.Configuracao
         private EnumPadraoInfoNutricional padraoInfNutricional;
         private TipoAlinhamentoEnum FAlinhamentoTexto = TipoAlinhamentoEnum.Esquerda;
         private List<Int32> FListaDeptosAssociados = new List<Int32>();
+        private List<Int32> FListaTarassAssociadas = new List<Int32>();
         private List<Int32> FListaFornecedoressAssociados = new List<Int32>();
         private IContainer FComponents = null;
         private ItemNegocio FItemNegocio;

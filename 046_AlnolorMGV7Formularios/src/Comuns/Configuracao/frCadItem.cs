@@ -10,6 +10,7 @@ using Alnolor.MGV7.Formularios.Base;
 using Alnolor.MGV7.Negocio;
 using Alnolor.MGV7.Negocio.Persistencia;
 using Alnolor.MGV7.Formularios.Comuns.PrecoFuturo;
+using Alnolor.MGV7.Formularios.Comuns.Comunicacao.Cadastro;
 
 namespace Alnolor.MGV7.Formularios.Comuns.Configuracao
 {
@@ -160,7 +161,7 @@ namespace Alnolor.MGV7.Formularios.Comuns.Configuracao
         {
             // In the initial state there is no item to look up, so the button is always disabled.
             // In any other state it follows the user's permission to view future prices.
-            if (navGeral.StatusNavegacao == StatusNavegacao.Inicial)
+            if (navGeral.StatusNavegacao == StatusNavegacao.snVazio)
                 btnPrecoFuturo.Enabled = false;
             else
                 btnPrecoFuturo.Enabled = FuncoesAcesso.TemPermisao(TipoAcessoEnum.MenuVisualizarPrecoFuturo);

@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.Windows.Forms;
 using Alnolor.Componentes;
 using Alnolor.MGV7.Comuns.Utils;
@@ -246,7 +247,7 @@ namespace Alnolor.MGV7.Formularios.Comuns.Configuracao
         #region ObtemQuantidadeRegistros
         public override int ObtemQuantidadeRegistros()
         {
-            Alnolor.MGV7.Negocio.INegocio lNegocio = (Alnolor.MGV7.Negocio.INegocio)navGeral.Cadastro;
+            Alnolor.MGV7.Comuns.InterfaceNegocio.INegocio lNegocio = (Alnolor.MGV7.Comuns.InterfaceNegocio.INegocio)navGeral.Cadastro;
             return lNegocio.ContaRegistros();
         }
         #endregion
@@ -310,7 +311,7 @@ namespace Alnolor.MGV7.Formularios.Comuns.Configuracao
         #region CriaSomConcatenado
         private void CriaSomConcatenado()
         {
-            FSomNegocio.Dados = FormataMP3.ConcatenaSom(FListaOrigemSom);
+            FSomNegocio.Dados = FormataMP3.ConcatenaSom(new List<OrigemSomTO>(FListaOrigemSom));
             CriaTocador();
         }
         #endregion
@@ -391,7 +392,7 @@ namespace Alnolor.MGV7.Formularios.Comuns.Configuracao
 
                     FListaOrigemSom.Add(lOrigem);
 
-                    if (FormataMP3.VerificaCompatibilidade(FListaOrigemSom))
+                    if (FormataMP3.VerificaCompatibilidade(new List<OrigemSomTO>(FListaOrigemSom)))
                     {
                         CriaSomConcatenado();
                         HabilitaBotoesPlayer();

@@ -134,7 +134,7 @@ namespace Alnolor.MGV7.Formularios.Comuns.Configuracao
         /// </summary>
         private void AjustaThresholdDefault()
         {
-            if (parametrosBalancaTO.ParametrosEspeciaisIA.ModeloReconhecimento == EnumModeloReconhecimento.Planar || parametrosBalancaTO.ParametrosEspeciaisIA.ModeloReconhecimento == EnumModeloReconhecimento.Tradicional)
+            if ((int)parametrosBalancaTO.ParametrosEspeciaisIA.ModeloReconhecimento == (int)EnumModeloReconhecimento.Planar || (int)parametrosBalancaTO.ParametrosEspeciaisIA.ModeloReconhecimento == (int)EnumModeloReconhecimento.Tradicional)
             {
                 parametrosBalancaTO.ParametrosEspeciaisIA.ThresholdReconhecimento = 500;
             }
@@ -203,21 +203,21 @@ namespace Alnolor.MGV7.Formularios.Comuns.Configuracao
                 UtilizaAgrupamentoTeclas = this.ckAgrupamentoTeclas.Checked,
                 TipoExibicaoReconhecimento = (EnumTipoExibicaoReconhecimentoItens)this.cbTipoTecladoItens.SelectedValue,
                 ValidacaoVoz = 50,
-                AlgoritmoDeteccaoFace = EnumAlgoritmoDeteccaoFace.nao_utilizar_haar_cascade_por_farocessamento,
+                AlgoritmoDeteccaoFace = (cloud.zalvivik.MGV.Shared.Enum.EnumAlgoritmoDeteccaoFace)EnumAlgoritmoDeteccaoFace.nao_utilizar_haar_cascade_por_farocessamento,
                 FatorEscalaDeteccao = 1.05m,
                 QtdVizinhosProximos = 5,
                 QtdFotosAnalisadas = 20,
                 QtdFotosIdentificadas = 14,
                 QtdFotosCapturadasTreinamento = 100,
-                ModeloReconhecimento = EnumModeloReconhecimento.Fisher,
+                ModeloReconhecimento = (cloud.zalvivik.MGV.Shared.Enum.EnumModeloReconhecimento)EnumModeloReconhecimento.Fisher,
                 TempoEsperaReconhecimento = 250,
                 ThresholdReconhecimento = 11,
                 QtdComponentesReconhecimento = 150,
                 RaioReconhecimento = 1,
                 QtdVizinhosReconhecimento = 2,
                 PlanoCartesianoReconhecimento = 8,
-                GeracaoReconhecimentoOperador = EnumGeracaoReconhecimentoOperador.somente_automatica,
-                LocalProcessamento = EnumLocalProcessamentoIA.ProcessaNoWM,
+                GeracaoReconhecimentoOperador = (cloud.zalvivik.MGV.Shared.Enum.EnumGeracaoReconhecimentoOperador)EnumGeracaoReconhecimentoOperador.somente_automatica,
+                LocalProcessamento = (cloud.zalvivik.MGV.Shared.Enum.EnumLocalProcessamentoIA)EnumLocalProcessamentoIA.ProcessaNoWM,
                 Altura = 90,
                 Comprimento = 90,
                 Limite = this.numLimite.Value,
@@ -785,9 +785,9 @@ namespace Alnolor.MGV7.Formularios.Comuns.Configuracao
             this.FParametrosBalancaNegocio.TempoEmSegundosParaRetornarTelaPrincipal = 0;
             this.FParametrosBalancaNegocio.TempoVisualizacaoDescritivo = Alnolor.MGV7.Comuns.Enums.TempoVisualizacaoDisplayEnum.Normal;
             this.FParametrosBalancaNegocio.TempoVisualizacaoPreco = Alnolor.MGV7.Comuns.Enums.TempoVisualizacaoDisplayEnum.Normal;
-            this.FParametrosBalancaNegocio.TipoQRCode = cloud.zalvivik.comuns.Enums.EnumMGVTiposQRCode.ImpressoraSelecionada;
+            this.FParametrosBalancaNegocio.TipoQRCode = cloud.zalvivik.comuns.Enums.EnumMGVTiposQRCode.NaoUtilizar;
             this.FParametrosBalancaNegocio.TipoReconhecimentoItem = Alnolor.MGV7.Comuns.Enums.ReconhecimentoItemEnum.Nenhum;
-            this.FParametrosBalancaNegocio.TiposDeSolicitacaoTara = Alnolor.MGV7.Comuns.Enums.EnumTiposSolicitacoesTara.Digitada;
+            this.FParametrosBalancaNegocio.TiposDeSolicitacaoTara = cloud.zalvivik.MGV.Shared.Enum.EnumTiposSolicitacoesTara.Digitada;
             this.FParametrosBalancaNegocio.ToleranciaMinutosFalhaConexaoMGV = 10;
             this.FParametrosBalancaNegocio.TrabalharDesconectado = true;
             this.FParametrosBalancaNegocio.Transaction = null;

@@ -135,7 +135,7 @@ namespace Alnolor.MGV7.Formularios.Comuns.Configuracao
                 {
                     // The grid is reloaded only when the deletion reports success. Otherwise the
                     // old rows stay on screen.
-                    if (confComuNegocio.ExcluiPorBalanca())
+                    if (confComuNegocio.ExcluiPorBalanca(null))
                         PreparaDataGrid();
                 }
             }

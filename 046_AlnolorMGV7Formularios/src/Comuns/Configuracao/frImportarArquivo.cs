@@ -1067,7 +1067,7 @@ namespace Alnolor.MGV7.Formularios.Comuns.Configuracao
                 Funcoes.TentaApagarDiretorioTemporario (InformacoesMGV.LojaLogada.CodigoInt);
 
                 ImportacaoBalanca impBalanca = new ImportacaoBalanca (
-                                                            new LayoutArquivoBalancaMGV6 (InformacoesMGV.LojaLogada.CodigoInt),
+                                                            new LayoutArquivoBalancaMGV7 (InformacoesMGV.LojaLogada.CodigoInt),
                                                             InformacoesMGV.LojaLogada.CodigoInt);
 
 
@@ -1114,7 +1114,7 @@ namespace Alnolor.MGV7.Formularios.Comuns.Configuracao
                                             item.Value;
                         if (DialogResult.Yes == CustomMessageBox.Confirmacao (this, mensagem, MessageBoxButtons.YesNo))
                         {
-                            frDetalhesArquivoLog log = new frDetalhesArquivoLog (item.Value);
+                            frDetalhesArquivoLog log = new frDetalhesArquivoLog (item.Value, null, true);
                             log.ShowDialog (this);
                         }
                     }

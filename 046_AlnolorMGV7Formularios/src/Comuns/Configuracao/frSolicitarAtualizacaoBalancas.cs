@@ -646,7 +646,7 @@ namespace Alnolor.MGV7.Formularios.Comuns.Configuracao
                     string msg = TraducaoAlnolor.ObtemInstancia().TraduzTag(116707);
                     bool foiRespondido;
 
-                    ExibeMensagemPersonalizada(Convert.ToInt32("10"), Convert.ToInt32("22047"), 55,bEstadoDesabilitado: false, bDestaqueBotao: true, strMensagemDialogo: msg, bRespondido: out foiRespondido);
+                    ExibeMensagemPersonalizada(Convert.ToInt32("10"), Convert.ToInt32("22047"), 55, false, true, msg, out foiRespondido);
 
                     // A positive answer opens the same transmission-tracking form as
                     // btnAcompanhar.

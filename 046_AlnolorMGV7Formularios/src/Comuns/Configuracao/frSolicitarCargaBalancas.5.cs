@@ -25,6 +25,11 @@ namespace Alnolor.MGV7.Formularios.Comuns.Configuracao
             }
         }
 
+        private Alnolor.MGV7.Comuns.Enums.OpcoesComunicacaoEnum RetornaOpcaoSelecionada(Comuns.Enums.CadastrosSistemaEnum TipoDado, System.Windows.Forms.RadioButton rbNaoEnviar, System.Windows.Forms.RadioButton rbCompleta)
+        {
+            return RetornaOpcaoSelecionada(TipoDado, rbNaoEnviar, rbCompleta, null);
+        }
+
         private Alnolor.MGV7.Comuns.Enums.OpcoesComunicacaoEnum RetornaOpcaoSelecionada(Comuns.Enums.CadastrosSistemaEnum TipoDado, System.Windows.Forms.RadioButton rbNaoEnviar, System.Windows.Forms.RadioButton rbCompleta, System.Windows.Forms.RadioButton rbAlterados)
         {
             if (!Negocio.Persistencia.FuncionalidadesSistemaNegocio.

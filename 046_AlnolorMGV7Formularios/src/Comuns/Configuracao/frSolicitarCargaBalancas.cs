@@ -399,13 +399,65 @@ namespace Alnolor.MGV7.Formularios.Comuns.Configuracao
       }
     }
 
+    private void tabControl1_SelectedIndexChanged(object sender, EventArgs e)
+    {
+      // The printer tab lists the USB devices found each time it is opened.
+      if (tabControl1.SelectedTab != tabImpressor)
+        return;
+      cbImpressorEscolhido.Items.Clear();
+      try
+      {
+        using (var busca = new System.Management.ManagementObjectSearcher("Select * From Win32_USBHub"))
+          foreach (System.Management.ManagementBaseObject dispositivo in busca.Get())
+            cbImpressorEscolhido.Items.Add(dispositivo.GetPropertyValue("DeviceID"));
+      }
+      catch (Exception ex)
+      {
+        Alnolor.MGV7.Comuns.LoggerApp.GeraLog(Alnolor.Componentes.Logger.CategoriaLogAplicacao.Erro, ex, GetType().ToString(), System.Reflection.MethodBase.GetCurrentMethod().Name, InformacoesMGV.CodigoUsuarioCorrente);
+      }
+      if (cbImpressorEscolhido.Items.Count == 0)
+        MostraMensagem(semImpressorConectado);
+    }
+
+    private void cbImpressorEscolhido_SelectedIndexChanged(object sender, EventArgs e)
+    {
+      codigoImpressorSelecionado = cbImpressorEscolhido.Text;
+      dispositivoUSB = codigoImpressorSelecionado;
+    }
+
+    private void rbFormaCargaImpressor_CheckedChanged(object sender, EventArgs e)
+    {
+      cbImpressorEscolhido.Enabled = rbFormaCargaImpressor.Checked;
+    }
+
+    private void rbFormaCargaSDCard_CheckedChanged(object sender, EventArgs e)
+    {
+      // The SD card drive is asked for only when the user picks that option.
+      if (rbFormaCargaSDCard.Checked && !loadingScreen)
+        GetSDCardPath();
+    }
+
+    private void btnAgendamentoAttAutomatico_Click(object sender, EventArgs e)
+    {
+      try
+      {
+        frAgendamentosAttFirmware vFrAgendamentos = new frAgendamentosAttFirmware();
+        if (!vFrAgendamentos.IsDisposed)
+          vFrAgendamentos.ShowDialog();
+      }
+      catch (Alnolor.MGV7.Comuns.Exceptions.ImpossivelAcessarBancoDeDadosException)
+      {
+        this.ErroConexao();
+      }
+    }
+
     private void CarregaBalancasInativas()
     {
       using (BalancaNegocio balancaNegocio = new BalancaNegocio(InformacoesMGV.LojaLogada.CodigoInt))
       {
         // The true argument is passed through to SelecionaTOs. Every scale it returns is scanned,
         // and only the ones with Ativa false are kept.
-        List<BalancaTO> todasBalancas = balancaNegocio.SelecionaTOs(true);
+        List<AbstractTO> todasBalancas = balancaNegocio.SelecionaTOs(true);
 
         foreach (BalancaTO balanca in todasBalancas)
         {

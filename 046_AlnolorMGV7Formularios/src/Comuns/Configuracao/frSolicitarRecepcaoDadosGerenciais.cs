@@ -218,7 +218,7 @@ namespace Alnolor.MGV7.Formularios.Comuns.Configuracao
                         {
                             String msgConfirmacao = trad.TraduzTag(116707); //Acompanhar
                             Boolean exibeMensagem;
-                            ExibeMensagemPersonalizada(TipoMensagem.Confirmacao, Convert.ToInt32("44502"), BotoesMensagem.Sim_Nao_SimDefault, false, true, msgConfirmacao, out exibeMensagem);
+                            ExibeMensagemPersonalizada(10, Convert.ToInt32("44502"), 55, false, true, msgConfirmacao, out exibeMensagem);
 
                             if (exibeMensagem)
                             {

@@ -208,7 +208,7 @@ namespace Alnolor.MGV7.Formularios.Comuns.Etiqueta
             this.txtVersaoBanco.ProvedorValidacao = null;
             this.txtVersaoBanco.Size = new System.Drawing.Size(100, 20);
             this.txtVersaoBanco.TabIndex = 0;
-            this.txtVersaoBanco.TagErro = ((uint)(0u));
+            this.txtVersaoBanco.TagErro = 0;
             this.txtVersaoBanco.ValidaEmTempoDeDigitacao = true;
             // 
             // errorProvider1

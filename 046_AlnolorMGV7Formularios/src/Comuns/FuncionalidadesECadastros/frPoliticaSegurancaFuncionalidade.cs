@@ -138,7 +138,7 @@ namespace Alnolor.MGV7.Formularios.Comuns.FuncionalidadesECadastros
         {
             // Only exception failures are logged. Every failure still shows the error, reports
             // rejection and closes the dialog.
-            if (motivoFalha.Motivo == MotivoFalhaFeedbackEnum.Excecao)
+            if (motivoFalha.Motivo == MotivoFalhaFeedbackEnum.ExcecaoAoTratarFeedback)
             {
                 LoggerApp.GeraLog($"Ocorreu uma exceção ao tratar o feedback. Exceção: {motivoFalha.Excecao?.ToString()}", Alnolor.Componentes.Logger.CategoriaLogAplicacao.Erro);
             }

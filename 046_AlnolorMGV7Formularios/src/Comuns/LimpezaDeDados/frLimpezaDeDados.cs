@@ -87,7 +87,7 @@ namespace Alnolor.MGV7.Formularios.Comuns.LimpezaDeDados
                     this.progressBar1.Step = 1;
 
                     List<TabelasParaLimpezaTO> tabelaOriginal = new List<TabelasParaLimpezaTO>();
-                    AtualizaProgressBarDelegate atualizaDelegate = new AtualizaProgressBarDelegate(this.AtualizaProgressBarDelegate);
+                    Alnolor.MGV7.Negocio.Persistencia.TabelasParaLimpezaNegocio.AtualizaProgressBarDelegate atualizaDelegate = new Alnolor.MGV7.Negocio.Persistencia.TabelasParaLimpezaNegocio.AtualizaProgressBarDelegate(this.AtualizaProgressBarDelegate);
 
                     // Snapshot of the checked items, so the business layer gets a plain list
                     // independent of the list box's CheckedItems collection.

@@ -212,7 +212,7 @@ namespace Alnolor.MGV7.Formularios.Comuns.MensagemPublicitaria {
                 return;
             }
             if (onMarcarDesmarcar != null) {
-                onMarcarDesmarcar(this, new Alnolor.Componentes.Eventos.EventoBoolean(rbSelecao.Checked, Alnolor.Componentes.Enum.TipoOperacaoEnum.Inclusao));
+                onMarcarDesmarcar(this, new Alnolor.Componentes.Eventos.EventoBoolean(rbSelecao.Checked, Alnolor.Componentes.Enum.TipoOperacaoEnum.inclusao));
             }
         }
 
@@ -227,7 +227,7 @@ namespace Alnolor.MGV7.Formularios.Comuns.MensagemPublicitaria {
                     this.Inicializa(form.ForeGroundColorHex, form.BackGroundColorHex, this.Modo);
 
                     if (onAposSelecaoCor != null) {
-                        onAposSelecaoCor(Alnolor.Componentes.Enum.TipoOperacaoEnum.Inclusao);
+                        onAposSelecaoCor(Alnolor.Componentes.Enum.TipoOperacaoEnum.inclusao);
                     }
                 }
             }

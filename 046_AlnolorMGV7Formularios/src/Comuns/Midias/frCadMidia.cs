@@ -585,7 +585,7 @@ namespace Alnolor.MGV7.Formularios.Comuns.Midias
         private void navGeral_OnAlteracaoEstadoNavegacao(object sender, EventArgs e)
         {
             // The type can be changed only while editing a record that has no code yet.
-            this.cbTipoMidia.Enabled = (this.navGeral.StatusNavegacao == Componentes.StatusNavegacao.Edicao
+            this.cbTipoMidia.Enabled = (this.navGeral.StatusNavegacao == Componentes.StatusNavegacao.snInsercaoEdicao
                 && string.IsNullOrEmpty(this.FmidiaNegocio.Codigo));
         }
 

@@ -3,6 +3,7 @@ using System.Windows.Forms;
 using System.Reflection;
 
 using Alnolor.MGV7.Comuns;
+using Utils = Alnolor.MGV7.Comuns.Utils;
 using Alnolor.MGV7.Formularios.Base;
 using Alnolor.MGV7.Negocio.Persistencia;
 

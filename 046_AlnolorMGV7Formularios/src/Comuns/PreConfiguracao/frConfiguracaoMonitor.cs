@@ -428,7 +428,7 @@ namespace Alnolor.MGV7.Formularios.Comuns.PreConfiguracao
                 //todas as lojas
                 List<LojaTO> lojas = LojaNegocio.RetornaListaSomenteLojas("");
 
-                Boolean sucesso = configuracaoMonitorNegocio.AtualizaConfiguracoesIntegracaoMGVIoT(lojas, "MGV6", ref clienteCpos);
+                Boolean sucesso = configuracaoMonitorNegocio.AtualizaConfiguracoesIntegracaoMGVIoT(lojas, "MGV6", out clienteCpos);
 
                 if (sucesso)
                 {

@@ -9,6 +9,7 @@ using Alnolor.MGV7.Comuns;
 using Alnolor.MGV7.Comuns.Utils;
 using Alnolor.MGV7.Formularios.Base;
 using Alnolor.MGV7.Negocio.Persistencia;
+using static Alnolor.MGV7.Comuns.BD_SQL.Tabela;
 
 namespace Alnolor.MGV7.Formularios.Comuns.PrecoFuturo
 {

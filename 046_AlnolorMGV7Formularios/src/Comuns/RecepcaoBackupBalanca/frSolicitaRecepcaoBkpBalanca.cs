@@ -1,5 +1,6 @@
 using System;
 using Alnolor.MGV7.Comuns;
+using Enums = Alnolor.MGV7.Comuns.Enums;
 using Alnolor.MGV7.Comuns.TOs;
 using Alnolor.MGV7.Comuns.Utils;
 using Alnolor.MGV7.Formularios.Base;
@@ -69,7 +70,7 @@ namespace Alnolor.MGV7.Formularios.Comuns.RecepcaoBackupBalanca
                     
                     // SelectedItem is the bound BalancaTO, so Codigo is read from it directly
                     // rather than through SelectedValue.
-                    string retornoSolicitacao = negocio.SolicitaRecepcaoBackupBalanca(Convert.ToInt32(((BalancaTO)(this.lbBalancas.SelectedItem)).Codigo), out estadoBalanca);
+                    var retornoSolicitacao = negocio.SolicitaRecepcaoBackupBalanca(Convert.ToInt32(((BalancaTO)(this.lbBalancas.SelectedItem)).Codigo), out estadoBalanca);
 
                     // A null return shows nothing; any other return shows the backup folder path
                     // and offers to follow the transmission.

@@ -62,8 +62,8 @@ namespace Alnolor.MGV7.Formularios.Comuns.Relatorios
                 parametros.Add("Data", filtro.DataInicio.ToString("dd/MM/yyyy") + valor + filtro.DataFim.ToString("dd/MM/yyyy"));
             }
 
-            // Every value other than DIA is labelled monthly.
-            if (filtro.Visualizacao == VisualizacaoEnum.DIA)
+            // Every value other than Diario is labelled monthly.
+            if (filtro.Visualizacao == VisualizacaoEnum.Diario)
             {
                 // These two labels are fixed Portuguese text and are not passed through the
                 // translator like the other headers.

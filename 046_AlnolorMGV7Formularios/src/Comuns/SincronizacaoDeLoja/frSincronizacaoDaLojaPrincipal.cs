@@ -46,7 +46,7 @@ namespace Alnolor.MGV7.Formularios.Comuns.SincronizacaoDeLoja
         {
             // Only the Loja type replaces the title and list caption. Other types keep the
             // designer texts.
-            if (_TipoDeSincronizacao == TipoDeSincronizacaoEnum.Loja)
+            if (_TipoDeSincronizacao == TipoDeSincronizacaoEnum.ContingenciaEmRede)
             {
                 Text = TraducaoAlnolor.TraduzTagCache((int)CONSTANTES.SINCRONIZACAO_DE_DADOS_POR_CONTINGENCIA);
                 lblMsgLista.Text = TraducaoAlnolor.TraduzTagCache((int)CONSTANTES.LIST_LOJAS_COM_WS_CONFIGURADO);

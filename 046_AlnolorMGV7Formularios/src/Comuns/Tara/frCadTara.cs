@@ -88,7 +88,7 @@ namespace Alnolor.MGV7.Formularios.Comuns.Tara
                 // An empty or non-numeric field makes Convert.ToDecimal throw during the checks,
                 // and the save is cancelled here.
                 navGeral.CancelaProximaAcao = true;
-                LoggerApp.GeraLog(Alnolor.Componentes.Logger.CategoriaLogAplicacao.TratamentoErro, ex, this.GetType().ToString(), MethodInfo.GetCurrentMethod().Name, Utils.InformacoesMGV.CodigoUsuarioCorrente);
+                LoggerApp.GeraLog(Alnolor.Componentes.Logger.CategoriaLogAplicacao.TratamentoErro, ex, this.GetType().ToString(), MethodInfo.GetCurrentMethod().Name, InformacoesMGV.CodigoUsuarioCorrente);
                 TrataException(ex);
             }
 
@@ -103,7 +103,7 @@ namespace Alnolor.MGV7.Formularios.Comuns.Tara
         {
             bool conexaoOk = true;
 
-            if (!(this.navGeral.Cadastro as AbstractNegocio).ValidaConexao())
+            if (!(this.navGeral.Cadastro as AbstractNegocio).ValidaConexao(false))
             {
                 conexaoOk = false;
                 this.navGeral.CancelaProximaAcao = true;

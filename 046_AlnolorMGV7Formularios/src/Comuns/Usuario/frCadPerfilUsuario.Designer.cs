@@ -220,7 +220,7 @@ namespace Alnolor.MGV7.Formularios.Comuns.Usuario
             this.FPerfilUsuarioNegocio.Transaction = null;
             this.FPerfilUsuarioNegocio.UltimaExcecao = null;
             this.FPerfilUsuarioNegocio.UtilizaSP = false;
-            this.FPerfilUsuarioNegocio.ValorCampoSequencial = ((long)(0));
+            this.FPerfilUsuarioNegocio.ValorCampoSequencial = 0;
             // 
             // tpAcessosLoja
             // 

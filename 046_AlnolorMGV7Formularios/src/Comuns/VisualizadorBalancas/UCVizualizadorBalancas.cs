@@ -115,7 +115,7 @@ namespace Alnolor.MGV7.Formularios.Comuns.VisualizadorBalancas
 
             negocio.StringConexao = loja.StringConexaoSenhaDesmascarada;
 
-            foreach (var balanca in negocio.SelecionaTOs(true))
+            foreach (BalancaTO balanca in negocio.SelecionaTOs(true))
             {
                 var dadosBalanca = new DadosBalanca();
                 dadosBalanca.Loja = loja;

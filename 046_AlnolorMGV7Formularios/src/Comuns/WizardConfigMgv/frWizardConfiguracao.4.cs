@@ -136,7 +136,7 @@ namespace Alnolor.MGV7.Formularios.Comuns.WizardConfigMgv
                 DataTable configuracaoTable = dsDados.Tables["tbConfiguracao"];
                 if (configuracaoTable != null)
                 {
-                    this.AplicaCfgApp(
+                    AplicaCfgApp(
                       transactionFacade,
                       pathTemporarioDeDescompressao,
                       dsDados,

@@ -155,6 +155,17 @@ namespace Alnolor.MGV7.Formularios.Controles.ContingenciaDeRede
         }
 
         /// <summary>
+        /// Keeps the item-fields group enabled only while the option with Codigo "3" is checked, as Associa sets it.
+        /// </summary>
+        private void ckPerfil_ItemCheck(object sender, ItemCheckEventArgs e)
+        {
+            if ((ckPerfil.Items[e.Index] as AbstractTO)?.Codigo == "3")
+            {
+                gbCamposIgnorarImp.Enabled = e.NewValue == CheckState.Checked;
+            }
+        }
+
+        /// <summary>
         /// CamposParaIgnorar and CamposParaReplicar must be set before the form loads, or the
         /// foreach throws. Items hold enum keys, and the Format handlers show the translated text.
         /// </summary>

@@ -298,7 +298,7 @@ namespace Alnolor.MGV7.Formularios.Controles.Teclado
 
             // This code assumes any configuration for models 13 and 14 is a ConfigPrix7E; any
             // other type gives null, and the border thickness reads below then throw.
-            var xConfig = FConfiguracao as ConfigPrix7E;
+            var xConfig = FConfiguracao as ConfPrix7E;
 
             var util = new DesenhoUtils();
             

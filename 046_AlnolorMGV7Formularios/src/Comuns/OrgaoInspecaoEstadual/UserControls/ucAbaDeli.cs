@@ -124,7 +124,7 @@ namespace Alnolor.MGV7.Formularios.Comuns.OrgaoInspecaoEstadual.UserControls
             }
             catch (Exception ex)
             {
-                MGV6.Comuns.LoggerApp.GeraLog(Componentes.Logger.CategoriaLogAplicacao.ERROS, ex, this.GetType().ToString(), System.Reflection.MethodBase.GetCurrentMethod().Name, InformacoesMGV.CodigoUsuarioCorrente);
+                MGV7.Comuns.LoggerApp.GeraLog(Componentes.Logger.CategoriaLogAplicacao.ERROS, ex, this.GetType().ToString(), System.Reflection.MethodBase.GetCurrentMethod().Name, InformacoesMGV.CodigoUsuarioCorrente);
                 throw ex;
             }
         }
@@ -164,7 +164,7 @@ namespace Alnolor.MGV7.Formularios.Comuns.OrgaoInspecaoEstadual.UserControls
                     }
                     else
                     {
-                        Formularios.Controles.CustomMessageBox.Erro(this.FindForm(), CodigoMensagemEnum.ImagemInvalida);
+                        Formularios.Controles.CustomMessageBox.Erro(this.FindForm(), 117153);
                         // An unknown code clears both the combo and the text box, so they never
                         // disagree.
                         cb.SelectedValue = string.Empty;
@@ -177,7 +177,7 @@ namespace Alnolor.MGV7.Formularios.Comuns.OrgaoInspecaoEstadual.UserControls
             }
             catch (Exception ex)
             {
-                MGV6.Comuns.LoggerApp.GeraLog(Componentes.Logger.CategoriaLogAplicacao.ERROS, ex, this.GetType().ToString(), System.Reflection.MethodBase.GetCurrentMethod().Name, InformacoesMGV.CodigoUsuarioCorrente);
+                MGV7.Comuns.LoggerApp.GeraLog(Componentes.Logger.CategoriaLogAplicacao.ERROS, ex, this.GetType().ToString(), System.Reflection.MethodBase.GetCurrentMethod().Name, InformacoesMGV.CodigoUsuarioCorrente);
             }
         }
 
@@ -203,7 +203,7 @@ namespace Alnolor.MGV7.Formularios.Comuns.OrgaoInspecaoEstadual.UserControls
             }
             catch (Exception ex)
             {
-                MGV6.Comuns.LoggerApp.GeraLog(Componentes.Logger.CategoriaLogAplicacao.AVISOS, ex, this.GetType().ToString(), System.Reflection.MethodBase.GetCurrentMethod().Name, InformacoesMGV.CodigoUsuarioCorrente);
+                MGV7.Comuns.LoggerApp.GeraLog(Componentes.Logger.CategoriaLogAplicacao.AVISOS, ex, this.GetType().ToString(), System.Reflection.MethodBase.GetCurrentMethod().Name, InformacoesMGV.CodigoUsuarioCorrente);
             }
         }
 

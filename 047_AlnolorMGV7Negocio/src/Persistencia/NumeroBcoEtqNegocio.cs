@@ -2,12 +2,12 @@ using System;
 using System.Data;
 using System.Data.SqlClient;
 using Alnolor.Componentes;
-using Alnolor.MGV6.Comuns;
-using static Alnolor.MGV6.Comuns.BD_SQL.Tabela;
-using Alnolor.MGV6.Comuns.TOs;
-using Alnolor.MGV6.Comuns.Utils;
+using Alnolor.MGV7.Comuns;
+using static Alnolor.MGV7.Comuns.BD_SQL.Tabela;
+using Alnolor.MGV7.Comuns.TOs;
+using Alnolor.MGV7.Comuns.Utils;
 
-namespace Alnolor.MGV6.Negocio.Persistencia {
+namespace Alnolor.MGV7.Negocio.Persistencia {
     /// <summary>
     /// Business object for the label-database version row; it reads and writes it through the base
     /// class, an XML version file, and a direct UPDATE against a given connection string.
@@ -45,9 +45,9 @@ namespace Alnolor.MGV6.Negocio.Persistencia {
         /// </summary>
         protected override SqlParameter[] ObtemParametros() {
             SqlParameter[] parametros = new SqlParameter[3];
-            parametros[0] = new SqlParameter(Alnolor.Componentes.TabelaBase.GetParametro((tbNumeroBcoEtq.Column.NBE_CODIGO)), Entidade.Codigo);
-            parametros[1] = new SqlParameter(Alnolor.Componentes.TabelaBase.GetParametro((tbNumeroBcoEtq.Column.NBE_VERSAO)), Entidade.Versao);
-            parametros[2] = new SqlParameter(Alnolor.Componentes.TabelaBase.GetParametro((tbNumeroBcoEtq.Column.NBE_DATA_ATUALIZACAO)), Entidade.DataAtualizacao);
+            parametros[0] = new SqlParameter(Alnolor.Componentes.TabelaBase.GetParametro(tbNumeroBcoEtq.Column.NBE_CODIGO.ToString()), Entidade.Codigo);
+            parametros[1] = new SqlParameter(Alnolor.Componentes.TabelaBase.GetParametro(tbNumeroBcoEtq.Column.NBE_VERSAO.ToString()), Entidade.Versao);
+            parametros[2] = new SqlParameter(Alnolor.Componentes.TabelaBase.GetParametro(tbNumeroBcoEtq.Column.NBE_DATA_ATUALIZACAO.ToString()), Entidade.DataAtualizacao);
             return parametros;
         }
 

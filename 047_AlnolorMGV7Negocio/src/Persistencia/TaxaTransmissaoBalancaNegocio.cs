@@ -4,12 +4,13 @@ using System.Data;
 using System.Data.SqlClient;
 using Alnolor.Componentes;
 using Alnolor.Componentes.Logger;
-using Alnolor.MGV6.Comuns;
-using static Alnolor.MGV6.Comuns.BD_SQL.Tabela;
-using Alnolor.MGV6.Comuns.TOs;
-using Alnolor.MGV6.Comuns.Utils;
+using Alnolor.MGV7.Comuns;
+using static Alnolor.MGV7.Comuns.BD_SQL.Tabela;
+using Alnolor.MGV7.Comuns.TOs;
+using Alnolor.MGV7.Comuns.Utils;
+using Alnolor.MGV7.Comuns.InterfaceNegocio;
 
-namespace Alnolor.MGV6.Negocio.Persistencia
+namespace Alnolor.MGV7.Negocio.Persistencia
 {
     /// <summary>
     /// Implementa negócio de taxa de transmissão das balanças.

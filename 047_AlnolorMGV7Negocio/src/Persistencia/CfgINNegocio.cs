@@ -2,13 +2,13 @@ using System;
 using System.Data;
 using System.Data.SqlClient;
 using Alnolor.Componentes;
-using Alnolor.MGV6.Comuns;
-using static Alnolor.MGV6.Comuns.BD_SQL;
-using static Alnolor.MGV6.Comuns.BD_SQL.Tabela;
-using Alnolor.MGV6.Comuns.TOs;
-using Alnolor.MGV6.Comuns.Utils;
+using Alnolor.MGV7.Comuns;
+using static Alnolor.MGV7.Comuns.BD_SQL;
+using static Alnolor.MGV7.Comuns.BD_SQL.Tabela;
+using Alnolor.MGV7.Comuns.TOs;
+using Alnolor.MGV7.Comuns.Utils;
 
-namespace Alnolor.MGV6.Negocio.Persistencia
+namespace Alnolor.MGV7.Negocio.Persistencia
 {
 	/// <summary>
 	/// This class holds the default item-image setting. It uses the unit's own connection, not the

@@ -1,0 +1,69 @@
+using System;
+using System.Collections.Generic;
+using System.Data.SqlClient;
+using System.Reflection;
+using System.Windows.Forms;
+using Alnolor.Componentes;
+using Alnolor.MGV7.Comuns.Enums;
+using Alnolor.MGV7.Comuns.TOs;
+using Alnolor.MGV7.Comuns.Utils;
+using Alnolor.MGV7.Formularios.Comuns.Configuracao;
+using Alnolor.MGV7.Formularios.Controles;
+using Xunit;
+
+namespace Tests
+{
+    /// <summary>
+    /// Register and configuration screens of 046 on a store database made by the creation script,
+    /// on the SQL Server stand-in.
+    /// </summary>
+    [Collection("047")]
+    public class CadastrosConfiguracaoTests : IClassFixture<SchemaTests.Bancos>
+    {
+        private readonly SchemaTests.Bancos bancos;
+
+        public CadastrosConfiguracaoTests(SchemaTests.Bancos bancos)
+        {
+            ControleConexoesBancos.Objeto.StringConexaoMatriz = bancos.Central;
+            ControleConexoesBancos.Objeto.AdicionaConexaoUN(1, bancos.Loja);
+            InformacoesMGV.LojaLogada = new LojaTO { Codigo = "1", StringConexaoSenhaDesmascarada = bancos.Loja };
+            this.bancos = bancos;
+        }
+
+        private static T Campo<T>(object form, string nome) where T : class
+        {
+            for (Type tipo = form.GetType(); tipo != null; tipo = tipo.BaseType)
+            {
+                FieldInfo campo = tipo.GetField(nome, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public);
+                if (campo != null)
+                    return campo.GetValue(form) as T;
+            }
+            return null;
+        }
+
+        private object Consulta(string sql)
+        {
+            using (var conexao = new SqlConnection(bancos.Loja))
+            {
+                conexao.Open();
+                return new SqlCommand(sql, conexao).ExecuteScalar();
+            }
+        }
+
+        // The conservation register saves the typed text, each line padded to 56 columns.
+        [Fact]
+        public void Conservacao_SalvaORegistroDigitado()
+        {
+            using (var form = new frCadConservacao())
+            {
+                form.Show();
+                Navegacao navegacao = Campo<Navegacao>(form, "navGeral");
+                navegacao.FazNovo();
+                Campo<ValidacaoTextBox>(form, "txtCodigo").Text = "41";
+                Campo<Control>(form, "txtDados").Text = "Manter refrigerado";
+                navegacao.FazSalvar();
+            }
+            Assert.Equal("Manter refrigerado".PadRight(56), Consulta("SELECT CNS_DADOS FROM tbConservacao WHERE CNS_CODIGO = 41"));
+        }
+    }
+}
