@@ -56,7 +56,7 @@ namespace Tests
             using (var form = new frCadTara())
             {
                 form.Show();
-                Preenche(form, "71", "0,015", "Bandeja", TipoDeTaraEnum.Fixa, "");
+                Preenche(form, "71", "0,015", "Bandeja", TipoDeTaraEnum.Fixa, "0");
                 form.navGeral.FazSalvar();
             }
 

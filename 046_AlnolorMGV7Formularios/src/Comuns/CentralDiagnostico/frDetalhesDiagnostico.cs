@@ -190,28 +190,28 @@ namespace Alnolor.MGV7.Formularios.Comuns.CentralDiagnostico
         }
 
         /// <summary>
-        /// Severity order is Negado, then AprovadoComAviso, then Aprovado, then Pendente. For
-        /// example, one Negado among ten Aprovado gives Negado. An empty list, or one where every
+        /// Severity order is Critico, then Alerta, then Normal, then Pendente. For
+        /// example, one Critico among ten Normal gives Critico. An empty list, or one where every
         /// Resultado is null, gives Pendente.
         /// </summary>
         private EnumStatusPreRequisito RecuperaStatusMaisCritico(List<TesteDiagnosticoTO> testes)
         {
             // Primeiro verifica teste negado
-            if (testes.Any(t => t.Resultado?.Resultado == EnumStatusPreRequisito.Negado))
+            if (testes.Any(t => t.Resultado?.Resultado == EnumStatusPreRequisito.Critico))
             {
-                return EnumStatusPreRequisito.Negado;
+                return EnumStatusPreRequisito.Critico;
             }
 
             // Depois verifica se o teste foi aprovado com algum aviso
-            if (testes.Any(t => t.Resultado?.Resultado == EnumStatusPreRequisito.AprovadoComAviso))
+            if (testes.Any(t => t.Resultado?.Resultado == EnumStatusPreRequisito.Alerta))
             {
-                return EnumStatusPreRequisito.AprovadoComAviso;
+                return EnumStatusPreRequisito.Alerta;
             }
 
             // Se nenhum teste foi negado ou aprovado com aviso, verifica se algum foi Aprovado somente
-            if (testes.Any(t => t.Resultado?.Resultado == EnumStatusPreRequisito.Aprovado))
+            if (testes.Any(t => t.Resultado?.Resultado == EnumStatusPreRequisito.Normal))
             {
-                return EnumStatusPreRequisito.Aprovado;
+                return EnumStatusPreRequisito.Normal;
             }
 
             // Se nenhum teste executado apresentou resultados retorna o status do pai i.e. pendente
@@ -226,10 +226,10 @@ namespace Alnolor.MGV7.Formularios.Comuns.CentralDiagnostico
         {
             switch (resultado)
             {
-                case EnumStatusPreRequisito.AprovadoComAviso: return 0;
-                case EnumStatusPreRequisito.Aprovado: return 1;
+                case EnumStatusPreRequisito.Alerta: return 0;
+                case EnumStatusPreRequisito.Normal: return 1;
                 case EnumStatusPreRequisito.Pendente: return 2;
-                case EnumStatusPreRequisito.Negado: return 3;
+                case EnumStatusPreRequisito.Critico: return 3;
                 // Any unmapped status uses the same image as Pendente.
                 default: return 2;
             }

@@ -215,14 +215,14 @@ namespace Alnolor.MGV7.Formularios.Comuns.CentralDiagnostico
 
             // The stored value is the int written in CarregaPedidosDiagnostico.
             var status = (EnumStatusDiagnostico)Convert.ToInt32(statusValue);
-            bool MostrarBotao = status == EnumStatusDiagnostico.NAO_INICIADO || status == EnumStatusDiagnostico.EM_EXECUCAO;
+            bool MostrarBotao = status == EnumStatusDiagnostico.Pendente || status == EnumStatusDiagnostico.Processando;
 
             if (MostrarBotao)
                 return;
 
             var cell = row.Cells[Col_Acoes.Index];
             // A left padding wider than the cell pushes the button's content out of view. Requests
-            // whose status is not NAO_INICIADO or EM_EXECUCAO therefore show an empty Actions
+            // whose status is not Pendente or Processando therefore show an empty Actions
             // cell.
             cell.Style.Padding = new Padding(cell.Size.Width + 5, 0, 0, 0);
         }

@@ -176,13 +176,13 @@ namespace Alnolor.MGV7.Formularios.Comuns.CentralDiagnostico
         {
             switch (resultado)
             {
-                case EnumStatusPreRequisito.Aprovado:
+                case EnumStatusPreRequisito.Normal:
                     return TraducaoAlnolor.ObtemInstancia().TraduzTag(TAG_APROVADO_PADRAO);
                 case EnumStatusPreRequisito.Alerta:
                     return TraducaoAlnolor.ObtemInstancia().TraduzTag(TAG_ALERTA_PADRAO);
-                case EnumStatusPreRequisito.Reprovado:
+                case EnumStatusPreRequisito.Critico:
                     return TraducaoAlnolor.ObtemInstancia().TraduzTag(TAG_REPROVADO_PADRAO);
-                case EnumStatusPreRequisito.Informacao:
+                case EnumStatusPreRequisito.Informativo:
                     return TraducaoAlnolor.ObtemInstancia().TraduzTag(TAG_INFORMACAO_PADRAO);
                 default:
                     return null;
