@@ -120,6 +120,7 @@ namespace SqlServerStub
                         if (v is long) return v;
                         if (v is double d) return (long)d;
                         if (v is string s0 && (s0 == "true" || s0 == "false")) return s0 == "true" ? 1L : 0L;
+                        if (v is string branco && branco.Trim().Length == 0) return 0L; // as SQL Server: '' is 0
                         return long.Parse((string)v, Inv);
                     case "bit":
                         if (v is long l) return l != 0;
@@ -135,6 +136,7 @@ namespace SqlServerStub
                         {
                             if (v is long || v is double) return Base1900.AddDays(Convert.ToDouble(v));
                             if (v is byte[]) throw new FormatException();
+                            if (((string)v).Trim().Length == 0) return Base1900; // as SQL Server: '' is 1900-01-01
                             if (!TentaData((string)v, out DateTime dt)) throw new FormatException();
                             return c.Tipo == "date" ? dt.Date : dt;
                         }

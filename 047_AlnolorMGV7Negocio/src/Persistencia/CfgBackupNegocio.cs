@@ -200,7 +200,7 @@ namespace Alnolor.MGV7.Negocio.Persistencia
             return pastaTmp;
         }
 
-        private bool RelizaBackupArquivoLojas(string pasta)
+        public static bool RelizaBackupArquivoLojas(string pasta)
         {
             //realiza o backup do lojas.lst
             string arquivoLojasLst = InfoProduto.AreaSalvacaoDadosComum().CompositeFullPath("LOJAS.LST");
@@ -214,6 +214,18 @@ namespace Alnolor.MGV7.Negocio.Persistencia
                 LoggerApp.GeraLog("Arquivo de lojas não encontrado! Arquivo: " + arquivoLojasLst, CategoriaLogAplicacao.CategoriaErrosBalanca, InformacoesMGV.ModoCentral, true);
                 return false;
             }
+        }
+
+        /// <summary>
+        /// Writes VERIFICACAO.TXT in the backup folder: the backup's date and machine and each file
+        /// it holds with its size, so a copy can be checked against it.
+        /// </summary>
+        public static void AdicionaArquivoDeVerificacao(string pasta)
+        {
+            List<string> linhas = new List<string> { DateTime.Now.ToString("dd/MM/yyyy HH:mm:ss") + ";" + Environment.MachineName };
+            foreach (string arquivo in Directory.GetFiles(pasta))
+                linhas.Add(Path.GetFileName(arquivo) + ";" + new FileInfo(arquivo).Length);
+            File.WriteAllLines(pasta.CompositeFullPath("VERIFICACAO.TXT"), linhas);
         }
 
         private void RealizaBackupBancos(string pasta, bool apagaConteudoTabelaArquivos, BackupDelegate metodoDeletate, bool apenasBcoGlobal)

@@ -16,6 +16,7 @@ using Alnolor.Componentes.Logger;
 using Alnolor.Componentes.Utils;
 using System.Collections;
 using Alnolor.MGV7.Comuns.Enums;
+using Alnolor.MGV7.Negocio.Lmp;
 using System.Reflection;
 using System.Linq;
 using System.Threading;
@@ -44,7 +45,8 @@ namespace Alnolor.MGV7.Negocio.Persistencia
             FLojaTO = new LojaTO();
             UtilizaConexaoMatriz = InformacoesMGV.ModoCentral || InformacoesMGV.ModoCentralLoja;
 
-            Tabela = new tbLojas().Nome;
+            SQLObj = new tbLojas();
+            Tabela = SQLObj.Nome;
             Chave = "LOJ_CODIGO";
         }
 
@@ -121,8 +123,11 @@ namespace Alnolor.MGV7.Negocio.Persistencia
                 new SqlParameter("LOJ_PALAVRA_CHAVE", palavraChave),
                 new SqlParameter("LOJ_ENDERECO_IP", FLojaTO.EnderecoIP.NullAsDBNull()),
                 new SqlParameter("LOJ_SHARED_KEY", FLojaTO.SharedKey.NullAsDBNull()),
-                new SqlParameter("LOJ_UNIT_ID", FLojaTO.DeviceId.NullAsDBNull())
-                 
+                new SqlParameter("LOJ_UNIT_ID", FLojaTO.DeviceId.NullAsDBNull()),
+                new SqlParameter("LOJ_ATIVO", FLojaTO.Ativo),
+                new SqlParameter("LOJ_QTD_BALANCAS", FLojaTO.QuantidadeBalancas),
+                new SqlParameter("LOJ_DIP_SEQUENCIAL", FLojaTO.DipSequencial.ToString()),
+                new SqlParameter("LOJ_CNPJ", FLojaTO.Cnpj.NullAsDBNull())
             };
             return parms;
         }
@@ -227,7 +232,9 @@ namespace Alnolor.MGV7.Negocio.Persistencia
             // the Application Name. ContextConnection is forced to false.
             SqlConnectionStringBuilder connectionString = new SqlConnectionStringBuilder(oLoja.StringConexaoSenhaDesmascarada);
             connectionString.ApplicationName = Path.GetFileName(Process.GetCurrentProcess().MainModule.FileName);
-            connectionString.ContextConnection = false; // em virtude do SQL Server no applicationName, dá pau. Nem todas as versões aceitam, somente 2012.  Client Profile Instance Access - View Solutions Identification Key: 575951 Product: SQL Server 2012
+            // Mono's SqlClient knows no context connection (the keyword throws there).
+            if (Type.GetType("Mono.Runtime") == null)
+                connectionString.ContextConnection = false; // em virtude do SQL Server no applicationName, dá pau. Nem todas as versões aceitam, somente 2012.  Client Profile Instance Access - View Solutions Identification Key: 575951 Product: SQL Server 2012
             oLoja.StringConexaoSenhaDesmascarada = connectionString.ConnectionString;
             #endregion
 
@@ -288,6 +295,16 @@ namespace Alnolor.MGV7.Negocio.Persistencia
 
 
             oLoja.SelecionaLojasSecundariasTO = SelecionaLojasSecundarias;
+
+            // Lists written before these columns existed load their stores as active.
+            if (row.Table.Columns.Contains("LOJ_ATIVO") && row["LOJ_ATIVO"] != DBNull.Value)
+                oLoja.Ativo = Convert.ToBoolean(row["LOJ_ATIVO"]);
+            if (row.Table.Columns.Contains("LOJ_DIP_SEQUENCIAL") && row["LOJ_DIP_SEQUENCIAL"] != DBNull.Value)
+                oLoja.DipSequencial = Convert.ToInt32(row["LOJ_DIP_SEQUENCIAL"]);
+            if (row.Table.Columns.Contains("LOJ_QTD_BALANCAS") && row["LOJ_QTD_BALANCAS"] != DBNull.Value)
+                oLoja.QuantidadeBalancas = Convert.ToInt32(row["LOJ_QTD_BALANCAS"]);
+            if (row.Table.Columns.Contains("LOJ_CNPJ"))
+                oLoja.Cnpj = row["LOJ_CNPJ"].DBNullAsString();
 
             return oLoja;
         }
@@ -614,6 +631,10 @@ namespace Alnolor.MGV7.Negocio.Persistencia
                     rowLoja["LOJ_UNIT_ID"] = oLoja.DeviceId;
                 }
 
+                rowLoja["LOJ_ATIVO"] = oLoja.Ativo;
+                rowLoja["LOJ_DIP_SEQUENCIAL"] = oLoja.DipSequencial;
+                rowLoja["LOJ_CNPJ"] = oLoja.Cnpj;
+
                 dsLojas.Tables[0].Rows.Add(rowLoja);
             }
 
@@ -797,6 +818,10 @@ namespace Alnolor.MGV7.Negocio.Persistencia
             dtCol.DataType = typeof(string);
             dtCol.ColumnName = "LOJ_SHARED_KEY";
             dsLojas.Tables[0].Columns.Add(dtCol);
+
+            dsLojas.Tables[0].Columns.Add("LOJ_ATIVO", typeof(bool));
+            dsLojas.Tables[0].Columns.Add("LOJ_DIP_SEQUENCIAL", typeof(int));
+            dsLojas.Tables[0].Columns.Add("LOJ_CNPJ", typeof(string));
 
             return dsLojas;
         }
@@ -1577,6 +1602,203 @@ namespace Alnolor.MGV7.Negocio.Persistencia
             DataSet ds = Seleciona(query, parametros.ToArray());
             return MontaListaLojas(ds, false, false).ConvertAll(l => (LojaTO)l);
         }
+
+        #region Lojas ativas, licença e balanças
+
+        private const int HORAS_ENTRE_VERIFICACOES_DE_LICENCA = 1;
+        private static DateTime ultimaVerificacaoDeLicencaDasLojas = DateTime.MinValue;
+
+        /// <summary>
+        /// Stores the licence allows: none while the licence is not valid or cannot be checked.
+        /// </summary>
+        private static int QuantidadeLojasLicenciadas()
+        {
+            try
+            {
+                return Licenciamento.LicencaValidaCacheada() ? InformacoesMGV.MaxLojasLMP : 0;
+            }
+            catch (Exception ex)
+            {
+                LoggerApp.GeraLog(CategoriaLogAplicacao.ERRO, ex, nameof(LojaNegocio), MethodBase.GetCurrentMethod().Name, InformacoesMGV.CodigoUsuarioCorrente);
+                return 0;
+            }
+        }
+
+        /// <summary>
+        /// Tells whether one more store may be active: the active stores in use against the stores
+        /// the licence allows.
+        /// </summary>
+        public static bool PodeAdicionarNovaLoja(out int quantidadeEmUso, out int quantidadeContratada)
+        {
+            quantidadeContratada = QuantidadeLojasLicenciadas();
+            quantidadeEmUso = RetornaListaSomenteLojas("").Count(l => l.Ativo);
+            return quantidadeEmUso < quantidadeContratada;
+        }
+
+        /// <summary>
+        /// At most once every HORAS_ENTRE_VERIFICACOES_DE_LICENCA hours, inactivates the active
+        /// stores beyond the licensed count (all of them without a valid licence), keeping the
+        /// first ones by code.
+        /// </summary>
+        public static void VerificaEInativaLojasSemLicencaACadaXHoras()
+        {
+            if (DateTime.Now.Subtract(ultimaVerificacaoDeLicencaDasLojas).TotalHours < HORAS_ENTRE_VERIFICACOES_DE_LICENCA)
+                return;
+            ultimaVerificacaoDeLicencaDasLojas = DateTime.Now;
+
+            List<LojaTO> lojas = RetornaListaSomenteLojas("");
+            List<LojaTO> semLicenca = lojas.Where(l => l.Ativo).Skip(QuantidadeLojasLicenciadas()).ToList();
+            if (semLicenca.Count == 0)
+                return;
+
+            semLicenca.ForEach(l => l.Ativo = false);
+            Salva(lojas, DateTime.Now);
+            LoggerApp.GeraLog("Lojas inativadas por falta de licença: " + String.Join(",", semLicenca.Select(l => l.Codigo)), CategoriaLogAplicacao.INFO, true, true);
+        }
+
+        /// <summary>
+        /// Adds a new store to the store list (and, in central mode, to tbLojas).
+        /// </summary>
+        public static void InsereLoja(LojaTO loja)
+        {
+            List<LojaTO> lojas = RetornaListaSomenteLojas("");
+            if (lojas.Exists(l => l.CodigoInt == loja.CodigoInt))
+                throw new Exception("A loja " + loja.Codigo + " já está cadastrada.");
+            lojas.Add(loja);
+            Salva(lojas, DateTime.Now);
+        }
+
+        /// <summary>
+        /// Replaces the store of the same code in the store list (and, in central mode, in tbLojas).
+        /// </summary>
+        public static void AtualizaLoja(LojaTO loja)
+        {
+            List<LojaTO> lojas = RetornaListaSomenteLojas("");
+            int indice = lojas.FindIndex(l => l.CodigoInt == loja.CodigoInt);
+            if (indice < 0)
+                throw new Exception("A loja " + loja.Codigo + " não está cadastrada.");
+            lojas[indice] = loja;
+            Salva(lojas, DateTime.Now);
+        }
+
+        /// <summary>
+        /// Removes the located store from the store list (and, in central mode, from tbLojas).
+        /// </summary>
+        public override bool Exclui()
+        {
+            List<LojaTO> lojas = RetornaListaSomenteLojas("");
+            if (lojas.RemoveAll(l => l.CodigoInt == FLojaTO.CodigoInt) == 0)
+                return false;
+            Salva(lojas, DateTime.Now);
+            ChamaEventoDadoAtualizado();
+            return true;
+        }
+
+        /// <summary>
+        /// Replaces the central entry (-1) of the store list, keeping its stores.
+        /// </summary>
+        public static void SalvaLojaCentral(LojaTO lojaCentral)
+        {
+            Salva(new List<LojaTO> { lojaCentral }, DateTime.Now);
+        }
+
+        /// <summary>
+        /// Saves the stores to the store list and to tbLojas of the central database of the list.
+        /// </summary>
+        public static void SalvaLojasNoBanco(List<LojaTO> listaDeLojas)
+        {
+            SalvaLojasNoBancoTrocaServidor(listaDeLojas, RetornaDadosCentral("").StringConexaoSenhaDesmascarada);
+        }
+
+        /// <summary>
+        /// Saves the stores to the store list and to tbLojas through the given central connection,
+        /// whatever the mode (the central entry must already be saved when the server changes).
+        /// </summary>
+        public static void SalvaLojasNoBancoTrocaServidor(List<LojaTO> listaDeLojas, string stringConexaoCentral)
+        {
+            // Whole seconds, as the file keeps the date.
+            DateTime data = DateTime.Now;
+            data = data.AddTicks(-(data.Ticks % TimeSpan.TicksPerSecond));
+
+            Salva(listaDeLojas, data, false, false);
+            if (!SalvaLojasNoBanco(listaDeLojas, data, stringConexaoCentral))
+                throw new Exception("Erro ao salvar a lista de lojas no banco de dados.");
+        }
+
+        /// <summary>
+        /// Links every store without a device sequence to the licence subscription and keeps the
+        /// sequence the licensing service gives it. Nothing changes while the service gives none.
+        /// </summary>
+        public static void AtualizaDipSequencialDasLojas()
+        {
+            try
+            {
+                List<LojaTO> lojas = RetornaListaSomenteLojas("");
+                if (!lojas.Exists(l => l.DipSequencial <= 0))
+                    return;
+
+                Licenciamento licenciamento = Licenciamento.GetLicenciamento();
+                bool alterou = false;
+                foreach (LojaTO loja in lojas.FindAll(l => l.DipSequencial <= 0))
+                {
+                    var dispositivo = licenciamento.AssociaLoja(loja.CodigoInt);
+                    if (dispositivo != null)
+                    {
+                        loja.DipSequencial = dispositivo.Sequencial;
+                        alterou = true;
+                    }
+                }
+
+                if (alterou)
+                    Salva(lojas, DateTime.Now);
+            }
+            catch (Exception ex)
+            {
+                LoggerApp.GeraLog(CategoriaLogAplicacao.ERRO, ex, nameof(LojaNegocio), MethodBase.GetCurrentMethod().Name, InformacoesMGV.CodigoUsuarioCorrente);
+            }
+        }
+
+        /// <summary>
+        /// Code of the store linked to the given device sequence, 0 when none is.
+        /// </summary>
+        public int SelecionaLojaPorDipSequencial(string dipSequencial)
+        {
+            object codigo = ExecutaEscalar("SELECT LOJ_CODIGO FROM tbLojas WHERE LOJ_DIP_SEQUENCIAL = @LOJ_DIP_SEQUENCIAL",
+                new SqlParameter[] { new SqlParameter("@LOJ_DIP_SEQUENCIAL", dipSequencial) });
+            return codigo == null || codigo == DBNull.Value ? 0 : Convert.ToInt32(codigo);
+        }
+
+        public int QuantidadeTotalDeLojasAtivas()
+        {
+            return Convert.ToInt32(ExecutaEscalar(tbLojas.QUERY_TOTAL_LOJAS_ATIVAS));
+        }
+
+        /// <summary>
+        /// Scales of the active stores, as counted in tbLojas.
+        /// </summary>
+        public int QuantidadeTotalDeBalancas()
+        {
+            object total = ExecutaEscalar(tbLojas.QUERY_TOTAL_BALANCAS_ATIVAS);
+            return total == null || total == DBNull.Value ? 0 : Convert.ToInt32(total);
+        }
+
+        public void DecrementaQuantidadeBalancas(int codigoLoja)
+        {
+            Executa(String.Format(tbLojas.QUERY_DECREMENTA_QTD_BALANCAS, codigoLoja));
+        }
+
+        public void AtualizaQtdeBalancasLoja(int codigoLoja, int qtde)
+        {
+            Executa(String.Format(tbLojas.QUERY_ATUALIZA_QTD_BALANCAS, qtde, codigoLoja));
+        }
+
+        public bool BancoLojaEhSQLExpress()
+        {
+            string edicao = Convert.ToString(ExecutaEscalar("SELECT SERVERPROPERTY('Edition')"));
+            return edicao.IndexOf("Express", StringComparison.OrdinalIgnoreCase) >= 0;
+        }
+
+        #endregion
 
         private static object lockerLojasConfiguradas = new Object();
     }
