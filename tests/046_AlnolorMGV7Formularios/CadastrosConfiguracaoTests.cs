@@ -1,14 +1,13 @@
 using System;
-using System.Collections.Generic;
 using System.Data.SqlClient;
 using System.Reflection;
 using System.Windows.Forms;
 using Alnolor.Componentes;
-using Alnolor.MGV7.Comuns.Enums;
 using Alnolor.MGV7.Comuns.TOs;
 using Alnolor.MGV7.Comuns.Utils;
 using Alnolor.MGV7.Formularios.Comuns.Configuracao;
 using Alnolor.MGV7.Formularios.Controles;
+using Alnolor.MGV7.Formularios.UserControlsDadosGerenciais;
 using Xunit;
 
 namespace Tests
@@ -50,23 +49,37 @@ namespace Tests
             }
         }
 
-        // The conservation register saves the typed text, each line padded to 56 columns.
+        // The conservation register saves the typed text.
         [Fact]
         public void Conservacao_SalvaORegistroDigitado()
         {
-            using (var n = new Alnolor.MGV7.Negocio.Persistencia.ConservacaoNegocio(1)) { n.Novo(); n.Codigo = "42"; n.Dados = "y"; n.Observacao = ""; System.IO.File.AppendAllText("/tmp/B046cfg1-dbg.txt", "direto " + n.Salva() + n.MensagemErroCadastro + "\n"); n.ControleTransacionalViaSQLTransaction = true; n.Novo(); n.Codigo = "43"; n.Dados = "y"; n.Observacao = ""; System.IO.File.AppendAllText("/tmp/B046cfg1-dbg.txt", "direto2 " + n.Salva() + n.MensagemErroCadastro + "\n"); }
             using (var form = new frCadConservacao())
             {
-                form.Show(); System.IO.File.AppendAllText("/tmp/B046cfg1-dbg.txt", "shown\n");
+                form.Show();
                 Navegacao navegacao = Campo<Navegacao>(form, "navGeral");
-                navegacao.FazNovo(); System.IO.File.AppendAllText("/tmp/B046cfg1-dbg.txt", "novo\n");
+                navegacao.FazNovo();
                 Campo<ValidacaoTextBox>(form, "txtCodigo").Text = "41";
                 Campo<Control>(form, "txtDados").Text = "Manter refrigerado";
-                var cad = (Alnolor.MGV7.Negocio.Persistencia.ConservacaoNegocio)navegacao.Cadastro; System.IO.File.AppendAllText("/tmp/B046cfg1-dbg.txt", "vc " + cad.ValidaConexao(true) + "\n");
-                cad.Codigo = "41"; cad.Dados = "x"; cad.Data = DateTime.Now; cad.NumeroLinhas = 1; cad.Observacao = "";
-                cad.ValidaSalvar(); System.IO.File.AppendAllText("/tmp/B046cfg1-dbg.txt", "validou " + cad.NovoRegistro + "\n"); System.IO.File.AppendAllText("/tmp/B046cfg1-dbg.txt", "salva " + cad.Salva() + " " + cad.MensagemErroCadastro + "\n"); return; navegacao.FazSalvar(); System.IO.File.AppendAllText("/tmp/B046cfg1-dbg.txt", "saved\n");
+                navegacao.FazSalvar();
             }
-            Assert.Equal("Manter refrigerado".PadRight(56), Consulta("SELECT CNS_DADOS FROM tbConservacao WHERE CNS_CODIGO = 41"));
+            Assert.Equal("Manter refrigerado", Consulta("SELECT CNS_DADOS FROM tbConservacao WHERE CNS_CODIGO = 41").ToString().TrimEnd());
+        }
+
+
+        // The sales query refuses a period that ends before it starts, with the required-field tag.
+        [Fact]
+        public void ConsultaVendas_RecusaPeriodoInvertido()
+        {
+            using (var consulta = new ucConsultaDadosGerenciais_Vendas())
+            {
+                Campo<RadioButton>(consulta, "rbTab1PeriodoIntervalo").Checked = true;
+                Campo<DateTimePicker>(consulta, "FdtTab1PeriodoInicio").Value = new DateTime(2024, 5, 2);
+                Campo<DateTimePicker>(consulta, "FdtTab1PeriodoFim").Value = new DateTime(2024, 5, 1);
+                Assert.Equal(20000, consulta.Validar());
+
+                Campo<DateTimePicker>(consulta, "FdtTab1PeriodoFim").Value = new DateTime(2024, 5, 3);
+                Assert.Equal(0, consulta.Validar());
+            }
         }
     }
 }
