@@ -46,8 +46,8 @@ namespace Tests
             File.WriteAllText(arquivo, "31" + "PADARIA".PadRight(40) + "1\r\n");
             typeof(NegocioTests).GetMethod("GaranteAConfiguracaoDaLoja", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(new NegocioTests(bancos), null);
 
-            using (var form = new frImportarArquivo())
             using (FechaMensagens())
+            using (var form = new frImportarArquivo())
             {
                 form.Show();
                 typeof(frImportarArquivo).GetMethod("ProcessaArquivosImportacao", BindingFlags.Instance | BindingFlags.NonPublic)

@@ -8,7 +8,7 @@ using Alnolor.MGV7.Comuns;
 using Alnolor.MGV7.Comuns.Enums;
 using Alnolor.MGV7.Comuns.TOs;
 using Alnolor.MGV7.Comuns.Utils;
-//TEMPC046 using Alnolor.MGV7.Formularios.Comuns.Midias;
+using Alnolor.MGV7.Formularios.Comuns.Midias;
 using Alnolor.MGV7.Formularios.Controles;
 using Alnolor.MGV7.Formularios.Controles.Utils;
 using Alnolor.MGV7.Formularios.Controles.VOs;

@@ -18,7 +18,7 @@ namespace Alnolor.MGV7.Formularios.Comuns.Configuracao
         private void InitializeComponent ()
         {
             this.components = new System.ComponentModel.Container ();
-            System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager (typeof (frImportarArquivo));
+            System.ComponentModel.ComponentResourceManager resources = new global::Alnolor.Componentes.RecursosEmBranco(typeof (frImportarArquivo));
             this.gbArquivosCadastro = new System.Windows.Forms.GroupBox ();
             this.pOpcoesCadastro = new System.Windows.Forms.FlowLayoutPanel ();
             this.ckItens = new System.Windows.Forms.CheckBox ();
