@@ -273,10 +273,10 @@ namespace Alnolor.MGV7.Formularios.Comuns.Configuracao
         /// </summary>
         private void AlinhaTexto()
         {
-            txtLinhaDescritivo1.Text = Formatacao.AlinharTexto(txtLinhaDescritivo1.Text.TrimEnd(), FEtiquetaProvedorValidacao.QuantidadeCaracteresPorLinha, FAlinhamentoTexto);
-            txtLinhaDescritivo2.Text = Formatacao.AlinharTexto(txtLinhaDescritivo2.Text.TrimEnd(), FEtiquetaProvedorValidacao.QuantidadeCaracteresPorLinha, FAlinhamentoTexto);
-            txtLinhaDescritivo3.Text = Formatacao.AlinharTexto(txtLinhaDescritivo3.Text.TrimEnd(), FEtiquetaProvedorValidacao.QuantidadeCaracteresPorLinha, FAlinhamentoTexto);
-            txtLinhaDescritivo4.Text = Formatacao.AlinharTexto(txtLinhaDescritivo4.Text.TrimEnd(), FEtiquetaProvedorValidacao.QuantidadeCaracteresPorLinha, FAlinhamentoTexto);
+            txtLinhaDescritivo1.Text = Formatacao.AlinharTexto(txtLinhaDescritivo1.Text.TrimEnd(), FEtiquetaProvedorValidacaoDescritivo1e2.QuantidadeCaracteresPorLinha, FAlinhamentoTexto);
+            txtLinhaDescritivo2.Text = Formatacao.AlinharTexto(txtLinhaDescritivo2.Text.TrimEnd(), FEtiquetaProvedorValidacaoDescritivo1e2.QuantidadeCaracteresPorLinha, FAlinhamentoTexto);
+            txtLinhaDescritivo3.Text = Formatacao.AlinharTexto(txtLinhaDescritivo3.Text.TrimEnd(), FEtiquetaProvedorValidacaoDescritivo3e4.QuantidadeCaracteresPorLinha, FAlinhamentoTexto);
+            txtLinhaDescritivo4.Text = Formatacao.AlinharTexto(txtLinhaDescritivo4.Text.TrimEnd(), FEtiquetaProvedorValidacaoDescritivo3e4.QuantidadeCaracteresPorLinha, FAlinhamentoTexto);
         }
         #endregion
 

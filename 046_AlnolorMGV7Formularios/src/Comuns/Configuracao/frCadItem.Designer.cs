@@ -62,6 +62,11 @@ namespace Alnolor.MGV7.Formularios.Comuns.Configuracao
             this.txtLinhaDescritivo2 = new Alnolor.MGV7.Formularios.Controles.ValidacaoTextBox();
             this.FEtiquetaProvedorValidacaoDescritivo1e2 = new Alnolor.MGV7.Formularios.Controles.ProvedoresValidacao.EtiquetaProvedorValidacao();
             this.FEtiquetaProvedorValidacaoDescritivo3e4 = new Alnolor.MGV7.Formularios.Controles.ProvedoresValidacao.EtiquetaProvedorValidacao();
+            this.pnlSom = new System.Windows.Forms.Panel();
+            this.lbSomItem = new System.Windows.Forms.Label();
+            this.txtSomItem = new Alnolor.MGV7.Formularios.Controles.ValidacaoTextBox();
+            this.cbSom = new Alnolor.MGV7.Formularios.Controles.ValidacaoComboBox(this.components);
+            this.btnSomItem = new System.Windows.Forms.Button();
             this.txtLote = new Alnolor.MGV7.Formularios.Controles.ValidacaoTextBox();
             this.txtTaraPreDeterminada = new Alnolor.MGV7.Formularios.Controles.ValidacaoTextBox();
             this.txtInfoExtra = new Alnolor.MGV7.Formularios.Controles.ValidacaoTextBox();
@@ -1338,6 +1343,7 @@ namespace Alnolor.MGV7.Formularios.Comuns.Configuracao
             this.flpCadastros.Controls.Add(this.pnlCE3);
             this.flpCadastros.Controls.Add(this.pnlCE4);
             this.flpCadastros.Controls.Add(this.pnlImagem);
+            this.flpCadastros.Controls.Add(this.pnlSom);
             this.flpCadastros.Controls.Add(this.pnlGlaciamento);
             this.flpCadastros.Controls.Add(this.pnlMidia);
             this.flpCadastros.FlowDirection = System.Windows.Forms.FlowDirection.TopDown;
@@ -1571,6 +1577,70 @@ namespace Alnolor.MGV7.Formularios.Comuns.Configuracao
             this.pnlGlaciamento.Name = "pnlGlaciamento";
             this.pnlGlaciamento.Size = new System.Drawing.Size(360, 30);
             this.pnlGlaciamento.TabIndex = 12;
+            // 
+            // btnSomItem
+            // 
+            this.btnSomItem.Image = ((System.Drawing.Image)(resources.GetObject("btnSomItem.Image")));
+            this.btnSomItem.Location = new System.Drawing.Point(241, 3);
+            this.btnSomItem.Name = "btnSomItem";
+            this.btnSomItem.Size = new System.Drawing.Size(115, 24);
+            this.btnSomItem.TabIndex = 3;
+            this.btnSomItem.Tag = "8039";
+            this.btnSomItem.Text = "Som...XX";
+            this.btnSomItem.TextImageRelation = System.Windows.Forms.TextImageRelation.ImageBeforeText;
+            this.btnSomItem.UseVisualStyleBackColor = true;
+            this.btnSomItem.Click += new System.EventHandler(this.btnSomItem_Click);
+            // 
+            // lbSomItem
+            // 
+            this.lbSomItem.AutoSize = true;
+            this.lbSomItem.Location = new System.Drawing.Point(3, 9);
+            this.lbSomItem.Name = "lbSomItem";
+            this.lbSomItem.Size = new System.Drawing.Size(82, 13);
+            this.lbSomItem.TabIndex = 0;
+            this.lbSomItem.Tag = "8038";
+            this.lbSomItem.Text = "Som de item:XX";
+            // 
+            // txtSomItem
+            // 
+            this.txtSomItem.ControleNavegacao = this.navGeral;
+            this.txtSomItem.ExpressaoRegular = "";
+            this.txtSomItem.Location = new System.Drawing.Point(99, 5);
+            this.txtSomItem.MaxLength = 5;
+            this.txtSomItem.Name = "txtSomItem";
+            this.txtSomItem.Obrigatorio = false;
+            this.txtSomItem.Preset = Alnolor.MGV7.Formularios.Controles.Enums.PresetProvedorValidacaoEnum.Inteiros;
+            this.txtSomItem.ProvedorValidacao = null;
+            this.txtSomItem.Size = new System.Drawing.Size(46, 20);
+            this.txtSomItem.TabIndex = 1;
+            this.txtSomItem.TagErro = 0;
+            this.txtSomItem.ValidaEmTempoDeDigitacao = true;
+            this.txtSomItem.Leave += new System.EventHandler(this.txtSomItem_Leave);
+            // 
+            // cbSom
+            // 
+            this.cbSom.ControleNavegacao = this.navGeral;
+            this.cbSom.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
+            this.cbSom.FormattingEnabled = true;
+            this.cbSom.Location = new System.Drawing.Point(155, 5);
+            this.cbSom.Name = "cbSom";
+            this.cbSom.Obrigatorio = false;
+            this.cbSom.Size = new System.Drawing.Size(68, 21);
+            this.cbSom.TabIndex = 2;
+            this.cbSom.ValidaMesmoInvisivelOuDisable = false;
+            this.cbSom.SelectedIndexChanged += new System.EventHandler(this.cbSom_SelectedIndexChanged);
+            // 
+            // pnlSom
+            // 
+            this.pnlSom.Controls.Add(this.cbSom);
+            this.pnlSom.Controls.Add(this.lbSomItem);
+            this.pnlSom.Controls.Add(this.txtSomItem);
+            this.pnlSom.Controls.Add(this.btnSomItem);
+            this.pnlSom.Location = new System.Drawing.Point(368, 90);
+            this.pnlSom.Margin = new System.Windows.Forms.Padding(0, 0, 8, 0);
+            this.pnlSom.Name = "pnlSom";
+            this.pnlSom.Size = new System.Drawing.Size(360, 30);
+            this.pnlSom.TabIndex = 11;
             // 
             // pnlMidia
             // 

@@ -1295,7 +1295,7 @@ namespace Alnolor.MGV7.Formularios.Comuns.Configuracao
             this.FMensagemPublicitariaNegocio.ListaLinha = new MensagemLinhaTO[10];
             this.FMensagemPublicitariaNegocio.LogErro = null;
             this.FMensagemPublicitariaNegocio.MensagemErroCadastro = null;
-            this.FMensagemPublicitariaNegocio.MensagemPublicitaria = ((MensagemPublicitariaTO)(resources.GetObject("FMensagemPublicitariaNegocio.MensagemPublicitaria")));
+            this.FMensagemPublicitariaNegocio.MensagemPublicitaria = new MensagemPublicitariaTO();
             this.FMensagemPublicitariaNegocio.NomeCampoSequencial = null;
             this.FMensagemPublicitariaNegocio.NovoRegistro = false;
             this.FMensagemPublicitariaNegocio.Ordem = "MSG_CODIGO";

@@ -726,7 +726,7 @@ namespace Alnolor.MGV7.Formularios.Comuns.Configuracao
             this.FParametrosBalancaNegocio.Faixa2 = 0D;
             this.FParametrosBalancaNegocio.Filtro = null;
             this.FParametrosBalancaNegocio.FlexibilizacaoGeralDados = false;
-            this.FParametrosBalancaNegocio.FParametrosBalancaTO = ((Alnolor.MGV7.Comuns.TOs.ParametroBalancaTO)(resources.GetObject("FParametrosBalancaNegocio.FParametrosBalancaTO")));
+            this.FParametrosBalancaNegocio.FParametrosBalancaTO = new Alnolor.MGV7.Comuns.TOs.ParametroBalancaTO();
             this.FParametrosBalancaNegocio.GroupBy = null;
             this.FParametrosBalancaNegocio.HabilitaFalaBalanca = false;
             this.FParametrosBalancaNegocio.HabilitaFrisoLED = false;

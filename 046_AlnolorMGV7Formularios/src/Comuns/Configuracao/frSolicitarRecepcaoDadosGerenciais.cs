@@ -814,13 +814,13 @@ namespace Alnolor.MGV7.Formularios.Comuns.Configuracao
             // FAgendamentoNegocio
             // 
             this.FAgendamentoNegocio.Ativado = false;
-            this.FAgendamentoNegocio.Balancas = ((System.Collections.Generic.List<int>)(resources.GetObject("FAgendamentoNegocio.Balancas")));
+            this.FAgendamentoNegocio.Balancas = new System.Collections.Generic.List<int>();
             ((Alnolor.Componentes.Cadastro)(this.FAgendamentoNegocio)).CamposCadastro = "*";
             ((Alnolor.Componentes.AcessoBanco)(this.FAgendamentoNegocio)).CamposListaRegistro = "*";
             ((Alnolor.Componentes.Cadastro)(this.FAgendamentoNegocio)).Chave = "AGN_CODIGO";
             ((Alnolor.Componentes.Cadastro)(this.FAgendamentoNegocio)).Codigo = "";
             this.FAgendamentoNegocio.DataExecucao = new System.DateTime(2009, 1, 9, 13, 40, 59, 15);
-            this.FAgendamentoNegocio.Departamentos = ((System.Collections.Generic.List<int>)(resources.GetObject("FAgendamentoNegocio.Departamentos")));
+            this.FAgendamentoNegocio.Departamentos = new System.Collections.Generic.List<int>();
             this.FAgendamentoNegocio.Descricao = "";
             ((Alnolor.Componentes.Cadastro)(this.FAgendamentoNegocio)).Filtro = null;
             this.FAgendamentoNegocio.HorarioInicialExecucao = new System.DateTime(1900, 1, 1, 13, 40, 0, 0);
