@@ -155,13 +155,13 @@ namespace CargaRemota
         {
             switch (protocolo)
             {
-                case EnumProtocolo.Http:
+                case EnumProtocolo.HTTP:
                     // The appSettings value is a format string: {0} is the machine name and {1} is
                     // the port. A missing key throws, and InicializaWCF catches it.
                     return new Uri(string.Format(ConfigurationManager.AppSettings[CONSTANTES_WFC.HTTP_ADDRESS],Environment.MachineName, this.Porta));
                 case EnumProtocolo.TCP:
                     return new Uri(string.Format(ConfigurationManager.AppSettings[CONSTANTES_WFC.TCP_ADDRESS], Environment.MachineName, this.Porta));
-                case EnumProtocolo.Https:
+                case EnumProtocolo.HTTPS:
                     return new Uri(string.Format(ConfigurationManager.AppSettings[CONSTANTES_WFC.HTTPS_ADDRESS], Environment.MachineName, this.Porta));
                 default:
                     return null;

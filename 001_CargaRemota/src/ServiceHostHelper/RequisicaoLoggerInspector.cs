@@ -17,7 +17,8 @@ namespace CargaRemota.ServiceHostHelper
     {
         public object AfterReceiveRequest(ref Message request, IClientChannel channel, InstanceContext instanceContext)
         {
-            string endpoint = request.Properties.Via.Segments.Last();
+            // Mono's net.tcp transport sets no Via; the message's To header names the same endpoint there.
+            string endpoint = (request.Properties.Via ?? request.Headers.To).Segments.Last();
             string usuario = string.Empty;
 
             var operationContext = OperationContext.Current;

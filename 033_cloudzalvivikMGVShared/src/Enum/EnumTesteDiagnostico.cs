@@ -164,5 +164,31 @@ namespace cloud.zalvivik.MGV.Shared.Enum
         [TipoResultado(typeof(ResultadoDiagnosticoComUnicoDetalheTO))]
         VerificaLimpezaTransacoes,
 
+        // Checks a service answers for itself (DiagnosticoController of the CargaRemota and Controle
+        // services): no category, so no screen offers them; the result holds the service's figures.
+        [TipoResultado(typeof(ResultadoDiagnosticoComUnicoDetalheTO))]
+        MEM_COLLECTED,
+        [TipoResultado(typeof(ResultadoDiagnosticoComUnicoDetalheTO))]
+        MEM_COMMITED,
+        [TipoResultado(typeof(ResultadoDiagnosticoComUnicoDetalheTO))]
+        MEM_EXIT,
+        [TipoResultado(typeof(ResultadoDiagnosticoComUnicoDetalheTO))]
+        MEM_PRIVATE,
+        [TipoResultado(typeof(ResultadoDiagnosticoComUnicoDetalheTO))]
+        DiagnosticoBalancas,
+        [TipoResultado(typeof(ResultadoDiagnosticoComUnicoDetalheTO))]
+        DiagnosticoCRT,
+        [TipoResultado(typeof(ResultadoDiagnosticoComUnicoDetalheTO))]
+        DiagnosticoAPP,
+        [TipoResultado(typeof(ResultadoDiagnosticoComUnicoDetalheTO))]
+        DiagnosticoLicenca,
+        [TipoResultado(typeof(ResultadoDiagnosticoComUnicoDetalheTO))]
+        DiagnosticoCargaRemota,
+        [TipoResultado(typeof(ResultadoDiagnosticoComUnicoDetalheTO))]
+        DiagnosticoUsersTables,
+        [TipoResultado(typeof(ResultadoDiagnosticoComUnicoDetalheTO))]
+        DiagnosticoLogHistory,
+        [TipoResultado(typeof(ResultadoDiagnosticoComUnicoDetalheTO))]
+        DiagnosticoIntegridadeScaleHeartbeat,
     }
 }

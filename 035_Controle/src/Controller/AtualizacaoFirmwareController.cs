@@ -282,7 +282,7 @@ namespace Controle.Controller
                 EnviaRetornoUpdateFirmwareCloud(pedido);                                    
             }
 
-            LoggerApp.GeraLog("Firmware enviado para balanças", CategoriaLogAplicacao.Informativo, informacoesAdicionais: true);
+            LoggerApp.GeraLog("Firmware enviado para balanças", CategoriaLogAplicacao.Informativo);
         }
 
         private void AtualizarStatusBalancas(List<BalancaUpdateTO> balancas, EnumProcessoAtualizacaoFirmware status)
@@ -746,7 +746,7 @@ namespace Controle.Controller
 
         private bool FirmwareExiste(int versaoSoftware)
         {
-            var retorno = Licenciamento.GetLicenciamento().VerificaSoftwareNoBanco(versaoSoftware, memChecksum: false, ref _integridadeVersoesSoftware) != null;
+            var retorno = Licenciamento.GetLicenciamento().VerificaSoftwareNoBanco(versaoSoftware, false, ref _integridadeVersoesSoftware) != null;
             return retorno;
         }
 
@@ -762,7 +762,7 @@ namespace Controle.Controller
         private VersaoSoftwareTO ObterSoftware(int versaoSoftware)
         {
             // Obtém informações do software no banco de dados do Licenciamento
-            var software = Licenciamento.GetLicenciamento().VerificaSoftwareNoBanco(versaoSoftware, memChecksum: false, ref _integridadeVersoesSoftware);
+            var software = Licenciamento.GetLicenciamento().VerificaSoftwareNoBanco(versaoSoftware, false, ref _integridadeVersoesSoftware);
 
             if (software != null)
             {
@@ -785,7 +785,7 @@ namespace Controle.Controller
         {
             try
             {
-                string caminhoCompleto = Path.Combine(ProgramDataHelper.GetPastaPath("ARQBIN", somenteLeitura: false, cria: true), versaoSoftware.NomeArquivo);
+                string caminhoCompleto = Path.Combine(ProgramDataHelper.GetPastaPath("ARQBIN", false, true), versaoSoftware.NomeArquivo);
                 File.WriteAllBytes(caminhoCompleto, versaoSoftware.Arquivo);
             }
             catch

@@ -143,7 +143,7 @@ namespace Controle.Controller
             if (loja.DipSequencial > 0)
             {
                 var dispositivo = lic.ConsultaDadosDispositivo(loja.DipSequencial);
-                if (dispositivo != null && dispositivo.SituacaoCadastro == talnevan.lmp.comuns.Enums.EnumSituacaoCadastroDispositivo.ATIVO)
+                if (dispositivo != null && dispositivo.SituacaoCadastro == talnevan.lmp.comuns.Enums.EnumSituacaoCadastroDispositivo.Ativo)
                     dadosrede.IdDispositivoPaiIOT = dispositivo.DeviceId;
             }
             var validacao = lic.ValidaLicenca();
@@ -247,7 +247,7 @@ namespace Controle.Controller
                     etiquetasDerivadas.Add(etiquetaNegocio.etiquetaTO);
                     // Derived (secondary) labels are added only for labels whose type is not
                     // NORMAL, and always after the primary label.
-                    if (selecionaEtqDerivadas && etiquetaNegocio.etiquetaTO.Tipo != TipoDeEtiquetaEnum.NORMAL)
+                    if (selecionaEtqDerivadas && etiquetaNegocio.etiquetaTO.Tipo != 0)
 
                         etiquetasDerivadas.AddRange(etiquetaNegocio.SelecionaEtiquetasSecundarias(Convert.ToInt32(etiquetaNegocio.etiquetaTO.Codigo), true));
                 }

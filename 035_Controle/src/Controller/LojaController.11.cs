@@ -13,6 +13,7 @@ using Alnolor.MGV7.Comuns;
 using Alnolor.MGV7.Comuns.Enums;
 using Alnolor.MGV7.Comuns.TOs;
 using Alnolor.MGV7.Negocio.Lmp;
+using Alnolor.MGV7.Negocio;
 using Alnolor.MGV7.Negocio.Persistencia;
 using priralix.iot.cloud.prix.core.TOs;
 using Alnolor.MGV7.Comuns.Utils;
@@ -73,8 +74,8 @@ namespace Controle.Controller
                         if (sw.Elapsed.TotalMinutes >= 90)
                         {
                             timeout = true;
-                            Alnolor.MGV7.Comuns.LoggerApp.GeraLog("Carga para as balanças: Timeout de comunicação", CategoriaLogAplicacao.GeraLog,
-                                descricaoMetodo: "Loja: " + this.CodigoLojaInt + " Cfg com.: " + cfgComunicacao.Codigo);
+                            Alnolor.MGV7.Comuns.LoggerApp.GeraLog("Carga para as balanças: Timeout de comunicação", CategoriaLogAplicacao.GeraLog, null,
+                                "Loja: " + this.CodigoLojaInt + " Cfg com.: " + cfgComunicacao.Codigo, null);
                             break;
                         }
                     }
@@ -169,8 +170,8 @@ namespace Controle.Controller
                             // Divides the transmission time by 1000 and drops the fraction before
                             // logging, so a value of 12345 is logged as 12.
                             int diferenca = (int)Math.Truncate(Convert.ToDecimal(bal.TempoTranmissao / 1000));
-                            Alnolor.MGV7.Comuns.LoggerApp.GeraLog(string.Format(TraducaoAlnolor.TraduzTagCache(110041, ""), CodigoLojaInt, bal.Codigo, diferenca), CategoriaLogAplicacao.GeraLog,
-                                descricaoMetodo: "Cfg: " + bal.ConfiguracaoComunicacao.Codigo);
+                            Alnolor.MGV7.Comuns.LoggerApp.GeraLog(string.Format(TraducaoAlnolor.TraduzTagCache(110041, ""), CodigoLojaInt, bal.Codigo, diferenca), CategoriaLogAplicacao.GeraLog, null,
+                                "Cfg: " + bal.ConfiguracaoComunicacao.Codigo, null);
                             Alnolor.MGV7.Negocio.Persistencia.ConfComunicacaoBalancaNegocio confComBal = lst.Where(b => b.CodigoBalanca == bal.Codigo).FirstOrDefault();
                             if (confComBal != null)
                             {

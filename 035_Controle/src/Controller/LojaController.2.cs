@@ -396,7 +396,7 @@ namespace Controle.Controller
                 {
                     if (InformacoesMGV.ModoCentral)
                     {
-                        var loja = LojaNegocio.SelecionaLojasNoBDPeloId(CodigoLojaInt);
+                        var loja = LojaNegocio.SelecionaLojasNoBDPeloId(CodigoLojaInt, false);
                         using (var controller = new PedidoDeSincronizacaoController())
                         {
                             string erro;

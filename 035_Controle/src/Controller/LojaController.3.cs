@@ -206,11 +206,11 @@ namespace Controle.Controller
                     possuiModeloSache = true;
                     // A sachet model in the list is unregistered from monitoring rather than
                     // added. Every other model type is registered for new-version checks.
-                    listaMonitoraModelos.Add(new MonitoramentoVersaoSoftwareTO() { Acao = EnumAcao.REMOVE, Produto = aVerificarVersaoNova.Produto });
+                    listaMonitoraModelos.Add(new MonitoramentoVersaoSoftwareTO() { Acao = EnumAcao.Remover, Produto = aVerificarVersaoNova.Produto });
                 }
                 else
                 {
-                    listaMonitoraModelos.Add(new MonitoramentoVersaoSoftwareTO() { Acao = EnumAcao.ADICIONA, Produto = aVerificarVersaoNova.Produto });
+                    listaMonitoraModelos.Add(new MonitoramentoVersaoSoftwareTO() { Acao = EnumAcao.Adicionar, Produto = aVerificarVersaoNova.Produto });
                 }
             }
 
@@ -219,10 +219,10 @@ namespace Controle.Controller
             // all.
             if (modelosParaVerificarNovaVersao != null && modelosParaVerificarNovaVersao.Count > 0 && !possuiModeloSache)
             {
-                listaMonitoraModelos.Add(new MonitoramentoVersaoSoftwareTO() { Acao = EnumAcao.REMOVE, Produto = EnumProdutoTALNEVAN.MODELO_SACHE });
+                listaMonitoraModelos.Add(new MonitoramentoVersaoSoftwareTO() { Acao = EnumAcao.Remover, Produto = EnumProdutoTALNEVAN.MODELO_SACHE });
             }
 
-            IList<MonitoramentoVersaoSoftwareTO> resultado = Licenciamento.GetLicenciamento().SolicitaMonitoramentoVersaoSoftware(listaMonitoraModelos);
+            Licenciamento.GetLicenciamento().SolicitaMonitoramentoVersaoSoftware(listaMonitoraModelos);
         }
 
         private void RegistraDownloadAutomaticoFirmware(List<BalancaTO> balancas)
@@ -233,9 +233,9 @@ namespace Controle.Controller
                 // The scale type code itself is the product registered for automatic firmware
                 // download, one entry per scale, duplicates included.
                 TipoBalancaEnum produto = (TipoBalancaEnum)aVerificarVersaoNova.CodTipoBalanca;
-                listaMonitoraModelos.Add(new MonitoramentoVersaoSoftwareTO() { Acao = EnumAcao.ADICIONA, Produto = produto });
+                listaMonitoraModelos.Add(new MonitoramentoVersaoSoftwareTO() { Acao = EnumAcao.Adicionar, Produto = (EnumProdutoTALNEVAN)produto });
             }
-            IList<MonitoramentoVersaoSoftwareTO> resultado = Licenciamento.GetLicenciamento().SolicitaMonitoramentoVersaoSoftware(listaMonitoraModelos);
+            Licenciamento.GetLicenciamento().SolicitaMonitoramentoVersaoSoftware(listaMonitoraModelos);
         }
 
         private List<BalancaTO> DetectaBalancasQueUsamModeloTreinamento(List<ConfComunicacaoBalancaNegocio> balancas, List<BalancaTO> balancasCadastradas)

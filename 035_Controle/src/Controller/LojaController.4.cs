@@ -60,15 +60,15 @@ namespace Controle.Controller
                 // other export type leaves the result as an empty string.
                 case EntidadeExportacaoEnum.RequisicaoItem:
 
-                    if (tipo == TipoExportacaoEnum.Novo)
+                    if (tipo == TipoExportacaoEnum.Completa)
                     {
                         ArqParaExportar = Metodos.CompositeFullPath(pastaParaExportar, ConstantesComuns.ArquivoImportacaoItens);
                     }
-                    else if (tipo == TipoExportacaoEnum.Alteracao)
+                    else if (tipo == TipoExportacaoEnum.Alterados)
                     {
                         ArqParaExportar = Metodos.CompositeFullPath(pastaParaExportar, ConstantesComuns.ArquivoImportacaoAltItens);
                     }
-                    else if (tipo == TipoExportacaoEnum.Exclusao)
+                    else if (tipo == TipoExportacaoEnum.Excluidos)
                     {
                         ArqParaExportar = Metodos.CompositeFullPath(pastaParaExportar, ConstantesComuns.ArquivoImportacaoExcItens);
                     }
@@ -78,15 +78,15 @@ namespace Controle.Controller
                 #region Exclusões
                 case EntidadeExportacaoEnum.RequisicaoItemExclusaoLote:
 
-                    if (tipo == TipoExportacaoEnum.Novo)
+                    if (tipo == TipoExportacaoEnum.Completa)
                     {
                         ArqParaExportar = Metodos.CompositeFullPath(pastaParaExportar, ConstantesComuns.ArquivoImportacaoIE);
                     }
-                    else if (tipo == TipoExportacaoEnum.Alteracao)
+                    else if (tipo == TipoExportacaoEnum.Alterados)
                     {
                         ArqParaExportar = Metodos.CompositeFullPath(pastaParaExportar, ConstantesComuns.ArquivoImportacaoAltIE);
                     }
-                    else if (tipo == TipoExportacaoEnum.Exclusao)
+                    else if (tipo == TipoExportacaoEnum.Excluidos)
                     {
                         ArqParaExportar = Metodos.CompositeFullPath(pastaParaExportar, ConstantesComuns.ArquivoImportacaoExcIE);
                     }
@@ -97,90 +97,90 @@ namespace Controle.Controller
 
                 case EntidadeExportacaoEnum.CE1:
 
-                    if (tipo == TipoExportacaoEnum.Novo)
+                    if (tipo == TipoExportacaoEnum.Completa)
                     {
                         ArqParaExportar = Metodos.CompositeFullPath(pastaParaExportar, ConstantesComuns.ArquivoImportacaoCE1);
                     }
-                    else if (tipo == TipoExportacaoEnum.Alteracao)
+                    else if (tipo == TipoExportacaoEnum.Alterados)
                     {
                         ArqParaExportar = Metodos.CompositeFullPath(pastaParaExportar, ConstantesComuns.ArquivoImportacaoAltCE1);
                     }
-                    else if (tipo == TipoExportacaoEnum.Exclusao)
+                    else if (tipo == TipoExportacaoEnum.Excluidos)
                     {
                         ArqParaExportar = Metodos.CompositeFullPath(pastaParaExportar, ConstantesComuns.ArquivoImportacaoExcCE1);
                     }
                     break;
 
                 case EntidadeExportacaoEnum.CE2:
-                    if (tipo == TipoExportacaoEnum.Novo)
+                    if (tipo == TipoExportacaoEnum.Completa)
                     {
                         ArqParaExportar = Metodos.CompositeFullPath(pastaParaExportar, ConstantesComuns.ArquivoImportacaoCE2);
                     }
-                    else if (tipo == TipoExportacaoEnum.Alteracao)
+                    else if (tipo == TipoExportacaoEnum.Alterados)
                     {
                         ArqParaExportar = Metodos.CompositeFullPath(pastaParaExportar, ConstantesComuns.ArquivoImportacaoAltCE2);
                     }
-                    else if (tipo == TipoExportacaoEnum.Exclusao)
+                    else if (tipo == TipoExportacaoEnum.Excluidos)
                     {
                         ArqParaExportar = Metodos.CompositeFullPath(pastaParaExportar, ConstantesComuns.ArquivoImportacaoExcCE2);
                     }
                     break;
 
                 case EntidadeExportacaoEnum.CE3:
-                    if (tipo == TipoExportacaoEnum.Novo)
+                    if (tipo == TipoExportacaoEnum.Completa)
                     {
                         ArqParaExportar = Metodos.CompositeFullPath(pastaParaExportar, ConstantesComuns.ArquivoImportacaoCE3);
                     }
-                    else if (tipo == TipoExportacaoEnum.Alteracao)
+                    else if (tipo == TipoExportacaoEnum.Alterados)
                     {
                         ArqParaExportar = Metodos.CompositeFullPath(pastaParaExportar, ConstantesComuns.ArquivoImportacaoAltCE3);
                     }
-                    else if (tipo == TipoExportacaoEnum.Exclusao)
+                    else if (tipo == TipoExportacaoEnum.Excluidos)
                     {
                         ArqParaExportar = Metodos.CompositeFullPath(pastaParaExportar, ConstantesComuns.ArquivoImportacaoExcCE3);
                     }
                     break;
 
                 case EntidadeExportacaoEnum.CE4:
-                    if (tipo == TipoExportacaoEnum.Novo)
+                    if (tipo == TipoExportacaoEnum.Completa)
                     {
                         ArqParaExportar = Metodos.CompositeFullPath(pastaParaExportar, ConstantesComuns.ArquivoImportacaoCE4);
                     }
-                    else if (tipo == TipoExportacaoEnum.Alteracao)
+                    else if (tipo == TipoExportacaoEnum.Alterados)
                     {
                         ArqParaExportar = Metodos.CompositeFullPath(pastaParaExportar, ConstantesComuns.ArquivoImportacaoAltCE4);
                     }
-                    else if (tipo == TipoExportacaoEnum.Exclusao)
+                    else if (tipo == TipoExportacaoEnum.Excluidos)
                     {
                         ArqParaExportar = Metodos.CompositeFullPath(pastaParaExportar, ConstantesComuns.ArquivoImportacaoExcCE4);
                     }
                     break;
 
                 case EntidadeExportacaoEnum.FRN:
-                    if (tipo == TipoExportacaoEnum.Novo)
+                    if (tipo == TipoExportacaoEnum.Completa)
                     {
                         ArqParaExportar = Metodos.CompositeFullPath(pastaParaExportar, ConstantesComuns.ArquivoImportacaoFRN);
                     }
-                    else if (tipo == TipoExportacaoEnum.Alteracao)
+                    else if (tipo == TipoExportacaoEnum.Alterados)
                     {
                         ArqParaExportar = Metodos.CompositeFullPath(pastaParaExportar, ConstantesComuns.ArquivoImportacaoAltFRN);
                     }
-                    else if (tipo == TipoExportacaoEnum.Exclusao)
+                    else if (tipo == TipoExportacaoEnum.Excluidos)
                     {
                         ArqParaExportar = Metodos.CompositeFullPath(pastaParaExportar, ConstantesComuns.ArquivoImportacaoExcFRN);
                     }
                     break;
 
                 case EntidadeExportacaoEnum.Frac:
-                    if (tipo == TipoExportacaoEnum.Novo)
+                    if (tipo == TipoExportacaoEnum.Completa)
                     {
                         ArqParaExportar = Metodos.CompositeFullPath(pastaParaExportar, ConstantesComuns.ArquivoImportacaoFrac);
                     }
-                    else if (tipo == TipoExportacaoEnum.Alteracao)
+                    else if (tipo == TipoExportacaoEnum.Alterados)
                     {
                         ArqParaExportar = Metodos.CompositeFullPath(pastaParaExportar, ConstantesComuns.ArquivoImportacaoAltFrac);
                     }
-                    else if (tipo == TipoExportacaoEnum.Exclusao)
+                    else if (tipo == TipoExportacaoEnum.Excluidos)
                     {
                         ArqParaExportar = Metodos.CompositeFullPath(pastaParaExportar, ConstantesComuns.ArquivoImportacaoExcFrac);
                     }
@@ -189,30 +189,30 @@ namespace Controle.Controller
                 // Entrada and Entrada_Fornecedor share the same IN file names.
                 case EntidadeExportacaoEnum.Entrada:
                 case EntidadeExportacaoEnum.Entrada_Fornecedor:
-                    if (tipo == TipoExportacaoEnum.Novo)
+                    if (tipo == TipoExportacaoEnum.Completa)
                     {
                         ArqParaExportar = Metodos.CompositeFullPath(pastaParaExportar, ConstantesComuns.ArquivoImportacaoIN);
                     }
-                    else if (tipo == TipoExportacaoEnum.Alteracao)
+                    else if (tipo == TipoExportacaoEnum.Alterados)
                     {
                         ArqParaExportar = Metodos.CompositeFullPath(pastaParaExportar, ConstantesComuns.ArquivoImportacaoAltIN);
                     }
-                    else if (tipo == TipoExportacaoEnum.Exclusao)
+                    else if (tipo == TipoExportacaoEnum.Excluidos)
                     {
                         ArqParaExportar = Metodos.CompositeFullPath(pastaParaExportar, ConstantesComuns.ArquivoImportacaoExcIN);
                     }
                     break;
 
                 case EntidadeExportacaoEnum.Cons:
-                    if (tipo == TipoExportacaoEnum.Novo)
+                    if (tipo == TipoExportacaoEnum.Completa)
                     {
                         ArqParaExportar = Metodos.CompositeFullPath(pastaParaExportar, ConstantesComuns.ArquivoImportacaoCons);
                     }
-                    else if (tipo == TipoExportacaoEnum.Alteracao)
+                    else if (tipo == TipoExportacaoEnum.Alterados)
                     {
                         ArqParaExportar = Metodos.CompositeFullPath(pastaParaExportar, ConstantesComuns.ArquivoImportacaoAltCons);
                     }
-                    else if (tipo == TipoExportacaoEnum.Exclusao)
+                    else if (tipo == TipoExportacaoEnum.Excluidos)
                     {
                         ArqParaExportar = Metodos.CompositeFullPath(pastaParaExportar, ConstantesComuns.ArquivoImportacaoExcCons);
                     }
@@ -222,36 +222,36 @@ namespace Controle.Controller
                 // Exclusao returns an empty string.
                 case EntidadeExportacaoEnum.Tara:
 
-                    if (tipo == TipoExportacaoEnum.Novo)
+                    if (tipo == TipoExportacaoEnum.Completa)
                     {
                         ArqParaExportar = Metodos.CompositeFullPath(pastaParaExportar, ConstantesComuns.ArquivoImportacaoTara);
                     }
                     break;
 
                 case EntidadeExportacaoEnum.Teclado:
-                    if (tipo == TipoExportacaoEnum.Novo)
+                    if (tipo == TipoExportacaoEnum.Completa)
                     {
                         ArqParaExportar = Metodos.CompositeFullPath(pastaParaExportar, ConstantesComuns.ArquivoImportacaoTeclado);
                     }
                     break;
 
                 case EntidadeExportacaoEnum.Midias:
-                    if (tipo == TipoExportacaoEnum.Novo)
+                    if (tipo == TipoExportacaoEnum.Completa)
                     {
                         ArqParaExportar = Metodos.CompositeFullPath(pastaParaExportar, ConstantesComuns.ArquivoImportacaoMidias);
                     }
-                    else if (tipo == TipoExportacaoEnum.Alteracao)
+                    else if (tipo == TipoExportacaoEnum.Alterados)
                     {
                         ArqParaExportar = Metodos.CompositeFullPath(pastaParaExportar, ConstantesComuns.ArquivoImportacaoAltMidias);
                     }
-                    else if (tipo == TipoExportacaoEnum.Exclusao)
+                    else if (tipo == TipoExportacaoEnum.Excluidos)
                     {
                         ArqParaExportar = Metodos.CompositeFullPath(pastaParaExportar, ConstantesComuns.ArquivoImportacaoExcMidias);
                     }
                     break;
 
                 case EntidadeExportacaoEnum.ImagemTransferenciaArquivo:
-                    if (tipo == TipoExportacaoEnum.Novo)
+                    if (tipo == TipoExportacaoEnum.Completa)
                     {
                         ArqParaExportar = Metodos.CompositeFullPath(pastaParaExportar, ConstantesComuns.ArquivoTransferenciaImagem);
                     }

@@ -123,7 +123,7 @@ namespace Controle.Controller
 					{
 						List<AbstractTO> source = fracionadorNegocio.ConsultaFracionadoresAssociadasBalanca(e.Balanca, "selecionarFracionadoresAssociadosTX");
 						(sender as DadosRedeFast).FracionadoresBalanca = fracionadorNegocio.ConsultaFracionadoresAssociadasBalanca(e.Balanca, "selecionarFracionadoresAlteradosAssociadosTX");
-						(sender as DadosRedeFast).FracionadoresExcluidosBalanca = ((AbstractNegocio)fracionadorNegocio).ConsultaInformacaoAExcluir(e.Balanca, "selecionarFracionadoresExcluidosTX", porCodigoInfoTipoInfo: false);
+						(sender as DadosRedeFast).FracionadoresExcluidosBalanca = ((AbstractNegocio)fracionadorNegocio).ConsultaInformacaoAExcluir(e.Balanca, "selecionarFracionadoresExcluidosTX");
 						int num = (sender as DadosRedeFast).FracionadoresBalanca.Count + (sender as DadosRedeFast).FracionadoresExcluidosBalanca.Count;
 						if (!mantemCargaDeAlterados && num > 0 && source.Count / 2d <= num && !(sender as DadosRedeFast).ComunicacaoViaArquivo)
 						{
@@ -169,7 +169,7 @@ namespace Controle.Controller
 					{
 						List<AbstractTO> source = conservacaoNegocio.ConsultaConservacoesAssociadasBalanca(e.Balanca, "selecionarConservacoesAssociadasTX");
 						(sender as DadosRedeFast).ConservacoesBalanca = conservacaoNegocio.ConsultaConservacoesAssociadasBalanca(e.Balanca, "selecionarConservacoesAlteradasAssociadasTX");
-						(sender as DadosRedeFast).ConservacoesExcluidasBalanca = ((AbstractNegocio)conservacaoNegocio).ConsultaInformacaoAExcluir(e.Balanca, "selecionarConservacoesExcluidasTX", porCodigoInfoTipoInfo: false);
+						(sender as DadosRedeFast).ConservacoesExcluidasBalanca = ((AbstractNegocio)conservacaoNegocio).ConsultaInformacaoAExcluir(e.Balanca, "selecionarConservacoesExcluidasTX");
 						int num = (sender as DadosRedeFast).ConservacoesBalanca.Count + (sender as DadosRedeFast).ConservacoesExcluidasBalanca.Count;
 						if (!mantemCargaDeAlterados && num > 0 && source.Count / 2d <= num && !(sender as DadosRedeFast).ComunicacaoViaArquivo)
 						{
@@ -242,7 +242,7 @@ namespace Controle.Controller
 						else
 						{
 							(sender as DadosRedeFast).FornecedoresBalanca = fornecedorNegocio.ConsultaFornecedoresAssociadosBalanca(e.Balanca, "selecionarFornecedoresAlteradosAssociadosTX");
-							(sender as DadosRedeFast).FornecedoresExcluidosBalanca = ((AbstractNegocio)fornecedorNegocio).ConsultaInformacaoAExcluir(e.Balanca, "selecionarFornecedoresExcluidosTX", porCodigoInfoTipoInfo: false);
+							(sender as DadosRedeFast).FornecedoresExcluidosBalanca = ((AbstractNegocio)fornecedorNegocio).ConsultaInformacaoAExcluir(e.Balanca, "selecionarFornecedoresExcluidosTX");
 						}
 					}
 				}
@@ -261,7 +261,7 @@ namespace Controle.Controller
 			{
 				// Nutrition data uses one of two standards chosen by the sender's setting. Any
 				// value other than ResD333_2011 takes the ANVISA path.
-				if ((sender as DadosRedeFast).PadraoInformacaoNutricional == EnumPadraoInfoNutricional.ResD333_2011)
+				if ((sender as DadosRedeFast).PadraoInformacaoNutricional == EnumPadraoInfoNutricional.Colombia_RES_333_2011)
 				{
 					CarregaInformacoesNutricionaisColombia_RES_333_2011(sender, e);
 				}
@@ -317,7 +317,7 @@ namespace Controle.Controller
 					else
 					{
 						list = informacaoNutricional_333_2011Negocio.ConsultaInformacoesAssociadasBalanca(e.Balanca, "SELECT * FROM TBSUPERVISAOINFONUTRI INF JOIN TBSUPERVISAOBALIN BALIN ON INF.IN_CODIGO = BALIN.IN_CODIGO WHERE BALIN.BAL_CODIGO = @BAL_CODIGO AND BALIN.BIN_ESTADO = 2 ORDER BY BALIN.IN_CODIGO");
-						(sender as DadosRedeFast).InformacoesNutricionaisExcluidasBalanca = ((AbstractNegocio)informacaoNutricional_333_2011Negocio).ConsultaInformacaoAExcluir(e.Balanca, "SELECT IN_CODIGO FROM tbExclusaoBalIN WHERE(BAL_CODIGO = @BAL_CODIGO) ORDER BY IN_CODIGO", porCodigoInfoTipoInfo: false);
+						(sender as DadosRedeFast).InformacoesNutricionaisExcluidasBalanca = ((AbstractNegocio)informacaoNutricional_333_2011Negocio).ConsultaInformacaoAExcluir(e.Balanca, "SELECT IN_CODIGO FROM tbExclusaoBalIN WHERE(BAL_CODIGO = @BAL_CODIGO) ORDER BY IN_CODIGO");
 					}
 				}
 				// The daily values are recalculated only on a list that was loaded. The result is
@@ -365,7 +365,7 @@ namespace Controle.Controller
 					else
 					{
 						list = informacaoNutricionalNegocio.ConsultaInformacoesAssociadasBalanca(e.Balanca, "selecionarInfoNutriAlteradasAssociadasTX");
-						(sender as DadosRedeFast).InformacoesNutricionaisExcluidasBalanca = ((AbstractNegocio)informacaoNutricionalNegocio).ConsultaInformacaoAExcluir(e.Balanca, "selecionarInfoNutriExcluidasTX", porCodigoInfoTipoInfo: false);
+						(sender as DadosRedeFast).InformacoesNutricionaisExcluidasBalanca = ((AbstractNegocio)informacaoNutricionalNegocio).ConsultaInformacaoAExcluir(e.Balanca, "selecionarInfoNutriExcluidasTX");
 					}
 				}
 				if (list != null)

@@ -365,7 +365,7 @@ namespace Controle.Controller
                             }
                         }
 
-                        (sender as DadosRedeFast).EtiquetasBalanca = SelecionaEtiquetas(balancaTO, configuracaoDaLoja.OpcaoSelecaoEtiqueta != OpcaoSelecaoEtiqueta.DefinidaEmCadaBalanca);
+                        (sender as DadosRedeFast).EtiquetasBalanca = SelecionaEtiquetas(balancaTO, configuracaoDaLoja.OpcaoSelecaoEtiqueta != OpcaoSelecaoEtiquetaEnum.Todas);
 
                         using (OperadorNegocio operadorNegocio = new OperadorNegocio(CodigoLojaInt))
                         {
@@ -388,12 +388,12 @@ namespace Controle.Controller
 
                             dadosParaRedeFast.EnviadadosMIT = objConfiguracaoSistemaNegocio.AtualizaCfgMitManager;
                             dadosParaRedeFast.IpMITManager = objConfiguracaoSistemaNegocio.EnderecoIpMitManager;
-                            dadosParaRedeFast.PortaMitManager = (objConfiguracaoSistemaNegocio.PortaMitManager as int?).NullAsInt(); //retorna 0 se ta nulo
+                            dadosParaRedeFast.PortaMitManager = Metodos.NullAsInt(objConfiguracaoSistemaNegocio.PortaMitManager, 0); //retorna 0 se ta nulo
 
                             dadosParaRedeFast.ChaveCriptografia = objConfiguracaoSistemaNegocio.ChaveCriptoControle;
 
                             dadosParaRedeFast.EnviaDadoTCPPrix5 = objConfiguracaoSistemaNegocio.AtualizaPortaTCPServer;
-                            dadosParaRedeFast.PortaTCPPrix5 = (objConfiguracaoSistemaNegocio.PortaTCPServerBalanca as int?).NullAsInt(); //retorna 0 se ta nulo
+                            dadosParaRedeFast.PortaTCPPrix5 = Metodos.NullAsInt(objConfiguracaoSistemaNegocio.PortaTCPServerBalanca, 0); //retorna 0 se ta nulo
 
                         }
                         else
@@ -408,12 +408,12 @@ namespace Controle.Controller
 
                             dadosParaRedeFast.EnviadadosMIT = PainelControleNegocio.AtualizaCfgMitManager;
                             dadosParaRedeFast.IpMITManager = PainelControleNegocio.EnderecoIpMitManager;
-                            dadosParaRedeFast.PortaMitManager = (PainelControleNegocio.PortaMitManager as int?).NullAsInt(); //retorna 0 se ta nulo
+                            dadosParaRedeFast.PortaMitManager = Metodos.NullAsInt(PainelControleNegocio.PortaMitManager, 0); //retorna 0 se ta nulo
 
                             dadosParaRedeFast.ChaveCriptografia = PainelControleNegocio.ChaveObrigBalEth;
 
                             dadosParaRedeFast.EnviaDadoTCPPrix5 = PainelControleNegocio.AtualizaPortaTCPServer;
-                            dadosParaRedeFast.PortaTCPPrix5 = (PainelControleNegocio.PortaTCPServerBalanca as int?).NullAsInt(); //retorna 0 se ta nulo
+                            dadosParaRedeFast.PortaTCPPrix5 = Metodos.NullAsInt(PainelControleNegocio.PortaTCPServerBalanca, 0); //retorna 0 se ta nulo
                         }
                         using (ConfiguracaoMonitorNegocio monitorFoAtendido = new ConfiguracaoMonitorNegocio(-1))
                         {

@@ -341,7 +341,7 @@ namespace Controle.Controller
         private void GeraLogProcess(Process p)
         {
             if (MgvIni.GeraLogThreadsEHandles)
-                LoggerApp.GeraLog(Funcoes.MontaLogProcesso(p), CategoriaLogAplicacao.Processos, codigoProcesso: p.ProcessName);
+                LoggerApp.GeraLog(Funcoes.MontaLogProcesso(p), CategoriaLogAplicacao.Processos, null, p.ProcessName, null);
         }
 
         /// <summary>

@@ -17,7 +17,7 @@ using EtiquetaTO = Alnolor.MGV7.Comuns.TOs.EtiquetaTO;
 using AbstractTO = Alnolor.MGV7.Comuns.TOs.AbstractTO;
 using Alnolor.Componentes.Logger;
 using ConfCampoEtiquetaTO = Alnolor.MGV7.Comuns.TOs.ConfCampoEtiquetaTO;
-using DadosSolicitacaoSincronizacaoEtiquetasTO = Alnolor.MGV7.Comuns.TOs.DadosSolicitacaoSincronizacaoEtiquetasTO;
+using DadosSolicitacaoSincronizacaoEtiquetasTO = cloud.zalvivik.MGV.Shared.TO.DadosSolicitacaoSincronizacaoEtiquetasTO;
 using System.Reflection;
 using System.Net.Http;
 using System.Text;

@@ -605,6 +605,7 @@ namespace priralix.iot.cloud.prix.core.Enums
         ModeloTreinamentoP7T_V2 = 5101,
         Prix5TOUCH_INTEGRADO = 5102, // training models for the integrated touch scales (numbers chosen in the free slots)
         Prix7TOUCH_INTEGRADO = 5103,
+        MODELO_SACHE = 5104, // sachet training model (035 Controle), in a free slot
 
         // 5198..5999 PIE
         Izix_teams = 5198,

@@ -109,7 +109,8 @@ namespace Alnolor.MGV7.Comunicacao.Handlers
         {
             Completa,
             Alterados,
-            Excluidos
+            Excluidos,
+            APAGA_ITENS
         }
     }
 }

@@ -342,6 +342,11 @@ namespace Alnolor.MGV7.Comunicacao.RedeFast
             }
         }
 
+        /// <summary>Media of the scale for the media load, and the media deleted from it, as the store controller answers them.</summary>
+        public List<AbstractTO> MidiasBalanca { get; set; }
+
+        public List<AbstractTO> MidiasExcluidasBalanca { get; set; }
+
         /// <summary>Media load: no media frame layout is in any copy of this class; nothing is queued.</summary>
         public void MontaBufferMidias(OpcoesComunicacaoEnum opcaoComunicacao)
         {

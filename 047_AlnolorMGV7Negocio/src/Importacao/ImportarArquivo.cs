@@ -720,6 +720,39 @@ namespace Alnolor.MGV7.Negocio.Importacao
         }
 
         /// <summary>
+        /// Remote-load form: the import takes one of the MgvIni.CR_TotalImportacoesSimultaneas places shared by
+        /// every store; with none free (or the service stopping) nothing is imported, and poolDeImportacoesEstavaCheio
+        /// tells the caller to try again later.
+        /// </summary>
+        public bool RealizaImportacaoDeArquivos(string pasta, bool efetuaCopiaArqHist, LojaTO lojaTO, bool modoCargaRemota,
+                                                bool macroMT1, out bool importouReqAcumulados, ref bool threadAtiva, out bool poolDeImportacoesEstavaCheio, TipoDadoEnum tipoPasta)
+        {
+            importouReqAcumulados = false;
+            poolDeImportacoesEstavaCheio = false;
+            if (!threadAtiva)
+                return false;
+
+            lock (InformacoesMGV.lockTotalImportacoesEmAndamento)
+            {
+                poolDeImportacoesEstavaCheio = InformacoesMGV.TotalImportacoesEmAndamento >= MgvIni.CR_TotalImportacoesSimultaneas;
+                if (!poolDeImportacoesEstavaCheio)
+                    InformacoesMGV.TotalImportacoesEmAndamento++;
+            }
+            if (poolDeImportacoesEstavaCheio)
+                return false;
+
+            try
+            {
+                return RealizaImportacaoDeArquivos(pasta, efetuaCopiaArqHist, lojaTO, modoCargaRemota, macroMT1, out importouReqAcumulados, tipoPasta);
+            }
+            finally
+            {
+                lock (InformacoesMGV.lockTotalImportacoesEmAndamento)
+                    InformacoesMGV.TotalImportacoesEmAndamento--;
+            }
+        }
+
+        /// <summary>
         /// Returns true when at least one file was actually sent to an importer, including files
         /// whose import failed. Per-file errors are collected in FErros rather than thrown; an
         /// empty folder throws unless in remote load mode.

@@ -39,11 +39,12 @@ namespace Alnolor.MGV7.Negocio.Lmp
         /// With the defaults, a failed wait lasts about 15 tries × 7000 ms = 105 s, plus the query
         /// time of each try.
         /// </summary>
-        public FeedbackCloudHelper(int codigoLoja = -1, int segundosValidade = 0, int quantidadeTentativas = 15, int tempoEntreTentativas = 7000)
+        public FeedbackCloudHelper(int codigoLoja = -1, int segundosValidade = 0, int quantidadeTentativas = 15, int tempoEntreTentativas = 7000, int timeoutSec = 0)
         {
             CodigoLoja = codigoLoja;
             SegundosValidade = segundosValidade;
-            QuantidadesTentativasMaxima = quantidadeTentativas;
+            // A total wait in seconds, when given, sets how many tries fit in it.
+            QuantidadesTentativasMaxima = timeoutSec > 0 ? Math.Max(1, timeoutSec * 1000 / tempoEntreTentativas) : quantidadeTentativas;
 
             TempoEsperaEntreTentativa = tempoEntreTentativas;
         }

@@ -5,7 +5,8 @@ namespace Alnolor.MGV7.Negocio.Lmp
     public enum MotivoFalhaFeedbackEnum
     {
         FeedbackNaoRecebido,
-        ExcecaoAoTratarFeedback
+        ExcecaoAoTratarFeedback,
+        FeedbackNãoEncontradoTabela
     }
 
     /// <summary>

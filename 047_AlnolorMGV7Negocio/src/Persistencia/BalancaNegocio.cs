@@ -81,6 +81,8 @@ namespace Alnolor.MGV7.Negocio.Persistencia
 
         public int DipSequencial { get; set; }
 
+        public string MacAddress { get; set; }
+
         public string IdentificadorUnico { get; set; }
 
         public bool? UtilizaDHCP { get; set; }
@@ -959,6 +961,7 @@ namespace Alnolor.MGV7.Negocio.Persistencia
             CodEtiqueta2 = CodEtiqueta2Anterior = balancaTO.CodEtiqueta2;
             CodEtiqueta3 = CodEtiqueta3Anterior = balancaTO.CodEtiqueta3;
             DipSequencial = balancaTO.DipSequencial;
+            MacAddress = balancaTO.MacAddress;
             IdentificadorUnico = balancaTO.IdentificadorUnico;
             LocalModeloPersonalizado = balancaTO.LocalModeloPersonalizado;
 

@@ -1480,7 +1480,7 @@ namespace Alnolor.MGV7.Negocio.Persistencia
         /// <param name="balancaNumeroCarga">No caso de Balança PRIX IV, Número de carga atual da Balança, para PRIX II retorna 0</param>
         /// <param name="forcarCargaCompleta">True para forçar ser uma carga completa</param>
         /// <returns>O codigo da configuracao de comunicacao salva pelo metodo.</returns>
-        public int SalvaPedidoCargaAutomatica(List<int> listaDeBalancas, int balancaNumeroCarga, bool forcarCargaCompleta)
+        public int SalvaPedidoCargaAutomatica(List<int> listaDeBalancas, int balancaNumeroCarga, bool forcarCargaCompleta = false)
         {
             using (var func_Negocio = new FuncionalidadesSistemaNegocio(NumeroUnidadeNegocio))
                 if (func_Negocio.FuncionalidadeAtivaThsafe(FuncionalidadesSistemaEnum.AutomationProtocol))

@@ -13,6 +13,11 @@ namespace talnevan.lmp.comuns.Enums
         Erro = 6,
         Cancelado = 7,
         SoftwareEmDiscoOK = 8,
-        Finalizado = 9
+        Finalizado = 9,
+        IntegridadeValida = 10,
+        IntegridadeInvalida = 11,
+        Verificando = 12,
+        Agendado = 13,
+        CopiadoParaConfigLocal = 14
     }
 }
