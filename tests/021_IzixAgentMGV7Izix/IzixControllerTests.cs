@@ -22,7 +22,7 @@ namespace Tests
             using (var sql = new ServidorSqlSubstituto())
             using (var openAI = OpenAILocal.Inicia(corpo => "O item **Picanha** custa:\n\n| Loja | Preço |\n|---|---|\n| 1 | 59,90 |"))
             {
-                SchemaTests.ExecutaScript(sql.StringConexao("master"), File.ReadAllLines(Path.Combine(SchemaTests.PastaParte(), "Scripts", "MGV6_Central.SQL"), Encoding.UTF8), "MGV7_GLOBAL");
+                SchemaTests.CriaPeloScript(sql.StringConexao("master"), "MGV6_Central.SQL", "MGV7_GLOBAL");
                 string central = sql.StringConexao("MGV7_GLOBAL");
                 string matrizAnterior = ControleConexoesBancos.Objeto.StringConexaoMatriz;
                 ControleConexoesBancos.Objeto.StringConexaoMatriz = central;
