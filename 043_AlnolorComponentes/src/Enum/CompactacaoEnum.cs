@@ -10,6 +10,12 @@ public enum CompactacaoEnum
     media = CompactacaoEnum.baixa + 3,
     alta = CompactacaoEnum.media + 4,
     Normal = CompactacaoEnum.media,
+    Nenhuma = CompactacaoEnum.nenhuma,
+    Nenhum = CompactacaoEnum.nenhuma,
+    Rapida = CompactacaoEnum.baixa,
+    Melhor = CompactacaoEnum.baixa,
+    Media = CompactacaoEnum.media,
+    Otima = CompactacaoEnum.media,
     MuitoRapida = CompactacaoEnum.baixa,
     Maxima = CompactacaoEnum.alta,
     Maximo = CompactacaoEnum.alta,
@@ -17,4 +23,5 @@ public enum CompactacaoEnum
     ZIPMaxima = CompactacaoEnum.alta,
     Comp9 = CompactacaoEnum.alta,
     DEFAULT = CompactacaoEnum.media,
+    ZipNormal = CompactacaoEnum.media,
 }
