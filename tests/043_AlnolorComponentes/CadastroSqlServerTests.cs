@@ -27,7 +27,7 @@ namespace Tests
             string[] objetos = { "idiomas", "sp_ID_IDIOMAS_GRAVA", "tbFilaMail", "tbAnexoMail", "spIdentificaAplicativo" };
             string script = File.ReadAllText(Path.Combine(SchemaTests.PastaParte(), "Scripts", "MGV7.SQL"));
             foreach (string lote in Regex.Split(script, @"^\s*FIM\s*$", RegexOptions.Multiline))
-                if (objetos.Any(o => Regex.IsMatch(lote, @"\b" + o + @"\b")))
+                if (!lote.Contains("CREATE VIEW") && objetos.Any(o => Regex.IsMatch(lote, @"\b" + o + @"\b")))
                     Executa(Conexao, lote);
             ControleConexoesBancos.Objeto.AdicionaConexaoUN(UnidadeNegocio, Conexao);
         }
