@@ -7,6 +7,7 @@ namespace Alnolor.MGV7.Comuns.Enums
     {
         Nenhum,
         Desativado,
-        ReconhecimentoParcial
+        ReconhecimentoParcial,
+        MACHINE_VISION
     }
 }

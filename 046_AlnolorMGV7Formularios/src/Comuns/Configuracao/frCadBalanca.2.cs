@@ -649,6 +649,136 @@ namespace Alnolor.MGV7.Formularios.Comuns.Configuracao
             }
         }
 
+        private void btnDetalhes2_Click(object sender, EventArgs e)
+        {
+            AbreDetalheEtiqueta(Convert.ToInt32(this.cbEtiquetaSelecionada2.SelectedValue ?? 0));
+        }
+
+        private void btnDetalhes3_Click(object sender, EventArgs e)
+        {
+            AbreDetalheEtiqueta(Convert.ToInt32(this.cbEtiquetaSelecionada3.SelectedValue ?? 0));
+        }
+
+        /// <summary>
+        /// The label combo the user entered; only its own changes are taken into the record.
+        /// </summary>
+        private ComboBox FComboEtiquetaEmEdicao;
+
+        private void cbEtiquetaSelecionada_Enter(object sender, EventArgs e) { FComboEtiquetaEmEdicao = cbEtiquetaSelecionada; }
+
+        private void cbEtiquetaSelecionada2_Enter(object sender, EventArgs e) { FComboEtiquetaEmEdicao = cbEtiquetaSelecionada2; }
+
+        private void cbEtiquetaSelecionada3_Enter(object sender, EventArgs e) { FComboEtiquetaEmEdicao = cbEtiquetaSelecionada3; }
+
+        private void cbEtiquetaSelecionada_SelectedIndexChanged(object sender, EventArgs e) { TrataSelecaoEtiqueta(cbEtiquetaSelecionada); }
+
+        private void cbEtiquetaSelecionada2_SelectedIndexChanged(object sender, EventArgs e) { TrataSelecaoEtiqueta(cbEtiquetaSelecionada2); }
+
+        private void cbEtiquetaSelecionada3_SelectedIndexChanged(object sender, EventArgs e) { TrataSelecaoEtiqueta(cbEtiquetaSelecionada3); }
+
+        /// <summary>
+        /// Takes the label the user chose in one of the three slots ("Não Utiliza", code 0, is
+        /// none) and rebuilds the combos, so that label is offered in no other slot.
+        /// </summary>
+        private void TrataSelecaoEtiqueta(ComboBox combo)
+        {
+            if (combo != FComboEtiquetaEmEdicao || combo.SelectedValue == null)
+                return;
+            int codigo;
+            int? etiqueta = int.TryParse(combo.SelectedValue.ToString(), out codigo) && codigo > 0 ? codigo : (int?)null;
+            FComboEtiquetaEmEdicao = null;
+            if (combo == cbEtiquetaSelecionada) FBalancaNegocio.CodEtiqueta = etiqueta;
+            else if (combo == cbEtiquetaSelecionada2) FBalancaNegocio.CodEtiqueta2 = etiqueta;
+            else FBalancaNegocio.CodEtiqueta3 = etiqueta;
+            PopulaComboEtiqueta();
+            FComboEtiquetaEmEdicao = combo;
+        }
+
+        /// <summary>
+        /// Label selection on the scale (a label other than all of the model's) is on when the
+        /// expired-prices feature is active and the configuration does not offer every label.
+        /// </summary>
+        private bool VerificaSelecaoEtiquetaAtivaESelecionada()
+        {
+            using (ConfiguracaoAplicacaoNegocio configuracao = new ConfiguracaoAplicacaoNegocio(InformacoesMGV.LojaLogada.CodigoInt))
+            {
+                configuracao.CarregaConfiguracaoAtual();
+                return FuncionalidadesSistemaNegocio.FuncionalidadeAtiva(FuncionalidadesSistemaEnum.PRECOS_VENCIDOS_ETIQ)
+                    && configuracao.FConfiguracaoAplicacaoTO.OpcaoSelecaoEtiqueta != OpcaoSelecaoEtiquetaEnum.Todos;
+            }
+        }
+
+        /// <summary>
+        /// Preco3: the three-price promotion on one price; Preco4: on all prices (the same rule
+        /// as the store-label screen).
+        /// </summary>
+        private Dictionary<PrecoPromocionalEnum, Boolean> VerificaTresPrecosAtivo()
+        {
+            using (ConfiguracaoAplicacaoNegocio configuracao = new ConfiguracaoAplicacaoNegocio(InformacoesMGV.LojaLogada.CodigoInt))
+            {
+                configuracao.CarregaConfiguracaoAtual();
+                PrecoPromocionalEnum precoPromocional = configuracao.FConfiguracaoAplicacaoTO.PrecoPromocional;
+                bool promocao = FuncionalidadesSistemaNegocio.FuncionalidadeAtiva(FuncionalidadesSistemaEnum.PRECO_PROMOCIONAL);
+                return new Dictionary<PrecoPromocionalEnum, Boolean>
+                {
+                    { PrecoPromocionalEnum.Preco3, promocao && precoPromocional == PrecoPromocionalEnum.ListaPrecoPromocional || precoPromocional == PrecoPromocionalEnum.Mensagem },
+                    { PrecoPromocionalEnum.Preco4, promocao && precoPromocional == PrecoPromocionalEnum.ListasPromocionais }
+                };
+            }
+        }
+
+        private void txtEnderecoDeComunicacao_TextChanged(object sender, EventArgs e)
+        {
+            this.FProvedorErros.SetError(txtEnderecoDeComunicacao, string.Empty);
+        }
+
+        /// <summary>
+        /// Shows the data the scale's DMP last reported.
+        /// </summary>
+        private void btDadosDMP_Click(object sender, EventArgs e)
+        {
+            try
+            {
+                int codigo;
+                InformacoesDMPTO dados = int.TryParse(FBalancaNegocio.Codigo, out codigo) ? FBalancaNegocio.RetornaDadosDMP(codigo) : null;
+                if (dados == null)
+                {
+                    CustomMessageBox.Alerta(this, TraducaoAlnolor.TraduzTagCache(123016));
+                    return;
+                }
+                System.Text.StringBuilder texto = new System.Text.StringBuilder();
+                foreach (PropertyInfo propriedade in typeof(InformacoesDMPTO).GetProperties())
+                {
+                    texto.AppendLine(propriedade.Name + ": " + propriedade.GetValue(dados, null));
+                }
+                CustomMessageBox.Alerta(this, texto.ToString());
+            }
+            catch (Exception ex)
+            {
+                LoggerApp.GeraLog(CategoriaLogAplicacao.Error, ex, this.GetType().ToString(), MethodBase.GetCurrentMethod().Name, InformacoesMGV.CodigoUsuarioCorrente);
+                TrataException(ex);
+            }
+        }
+
+        /// <summary>
+        /// Shows the alphanumeric weighing sequence kept for the scale's Wi-Fi MAC address.
+        /// </summary>
+        private void txtSequencialPesagemAlpha_Click(object sender, EventArgs e)
+        {
+            try
+            {
+                FBalancaNegocio.MacAddress = FBalancaNegocio.InformacoesDMP?.MacAddressWifi;
+                SequencialPesagemAlphaTO sequencial = string.IsNullOrEmpty(FBalancaNegocio.MacAddress) ? null
+                    : new SequencialPesagemAlphaNegocio(InformacoesMGV.LojaLogada.CodigoInt).ConsultaPorMac(FBalancaNegocio.MacAddress);
+                txtSequencialPesagemAlpha.Text = sequencial?.SequencialPesagemAlpha ?? string.Empty;
+            }
+            catch (Exception ex)
+            {
+                LoggerApp.GeraLog(CategoriaLogAplicacao.Error, ex, this.GetType().ToString(), MethodBase.GetCurrentMethod().Name, InformacoesMGV.CodigoUsuarioCorrente);
+                TrataException(ex);
+            }
+        }
+
         /// <summary>
         /// Método para abrir o detalhe da etiqueta
         /// </summary>

@@ -117,6 +117,34 @@ namespace Alnolor.MGV7.Formularios.Comuns.Configuracao
         }
 
         /// <summary>
+        /// Opens on a new scale when nova is true (main window and setup wizard).
+        /// </summary>
+        public frCadBalanca(bool nova) : this()
+        {
+            this.FNovaBalanca = nova;
+        }
+
+        /// <summary>
+        /// Opens on the scale of the given code (main window's tree).
+        /// </summary>
+        public frCadBalanca(string codigoBalanca) : this()
+        {
+            this.CodigoPesquisaAberturaTela = codigoBalanca;
+        }
+
+        private bool FNovaBalanca;
+
+        /// <summary>
+        /// Raised after a scale is saved.
+        /// </summary>
+        public event EventHandler OnSalvar;
+
+        /// <summary>
+        /// Raised when a save or deletion may have changed the number of scales.
+        /// </summary>
+        public event EventHandler OnQuantidadeDeBalancaAtualizada;
+
+        /// <summary>
         /// A deletion counts as a change, so AssociacaoManual runs when the form closes.
         /// </summary>
         private void _onRegistroExcluido(object sender, EventArgs e)
@@ -1107,6 +1135,8 @@ namespace Alnolor.MGV7.Formularios.Comuns.Configuracao
                 btnCopiarBal.Enabled = true;
                 // Saving counts as a change, so closing the form runs AssociacaoManual.
                 this._Alteracao = true;
+                OnSalvar?.Invoke(this, e);
+                OnQuantidadeDeBalancaAtualizada?.Invoke(this, e);
             }
             catch (Exception ex)
             {
@@ -1210,6 +1240,8 @@ namespace Alnolor.MGV7.Formularios.Comuns.Configuracao
                 if (navGeral.StatusNavegacao != StatusNavegacao.snNavegacao)
                     navGeral.EstadoNavegacao();
                 ConfiguraBotoes(TipoDadoEnum.CODIGO, true);
+                if (this.FNovaBalanca)
+                    navGeral.FazNovo();
             }
             catch (Exception ex)
             {
@@ -1378,6 +1410,7 @@ namespace Alnolor.MGV7.Formularios.Comuns.Configuracao
         {
             LogAlnolorMessageNegocio.ObtemInstancia(InformacoesMGV.LojaLogada.CodigoInt)
                 .GeraLogProcesso10SemBalanca(EventosLogEnumP10.WS_EXCLUSAO, RetornoMsgLogEnum.OK, LogAlnolorMessageSituacaoEnum.MsgEnviado);
+            OnQuantidadeDeBalancaAtualizada?.Invoke(this, e);
         }
 
         private void btnMidias_Click(object sender, EventArgs e)

@@ -818,7 +818,7 @@ namespace Alnolor.MGV7.Formularios.Comuns.Configuracao
 			this.FBalancaNegocio.GroupBy = null;
 			this.FBalancaNegocio.IdentificadorUnico = null;
 			this.FBalancaNegocio.IndiceAtual = "";
-			this.FBalancaNegocio.InformacoesDMP = ((Alnolor.MGV7.Comuns.TOs.InformacoesDMPTO)(resources.GetObject("FBalancaNegocio.InformacoesDMP")));
+			this.FBalancaNegocio.InformacoesDMP = new Alnolor.MGV7.Comuns.TOs.InformacoesDMPTO();
 			this.FBalancaNegocio.Join = null;
 			this.FBalancaNegocio.LocalModeloPersonalizado = null;
 			this.FBalancaNegocio.LogErro = null;

@@ -493,9 +493,9 @@ namespace Alnolor.MGV7.Formularios.Comuns.Configuracao
             this.FParametrosBalancaNegocio.TabelaRegistrosEmLote = null;
             this.FParametrosBalancaNegocio.TamanhoLegenda = Alnolor.MGV7.Comuns.Enums.ConfiguracaoLegendaEnum.MEDIO;
             this.FParametrosBalancaNegocio.TempoEmSegundosParaRetornarTelaPrincipal = 0;
-            this.FParametrosBalancaNegocio.TipoQRCode = cloud.zalvivik.comuns.Enums.EnumMGVTiposQRCode.ARLivreTexto;
+            this.FParametrosBalancaNegocio.TipoQRCode = cloud.zalvivik.comuns.Enums.EnumMGVTiposQRCode.NaoUtilizar;
             this.FParametrosBalancaNegocio.TipoReconhecimentoItem = Alnolor.MGV7.Comuns.Enums.ReconhecimentoItemEnum.Desativado;
-            this.FParametrosBalancaNegocio.TiposDeSolicitacaoTara = Alnolor.MGV7.Comuns.Enums.EnumTiposSolicitacoesTara.TaraNormal;
+            this.FParametrosBalancaNegocio.TiposDeSolicitacaoTara = cloud.zalvivik.MGV.Shared.Enum.EnumTiposSolicitacoesTara.TaraNormal;
             this.FParametrosBalancaNegocio.ToleranciaMinutosFalhaConexaoMGV = 10;
             this.FParametrosBalancaNegocio.TrabalharDesconectado = true;
             this.FParametrosBalancaNegocio.Transaction = null;

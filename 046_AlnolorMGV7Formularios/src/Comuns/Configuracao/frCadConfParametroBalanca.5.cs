@@ -98,6 +98,28 @@ namespace Alnolor.MGV7.Formularios.Comuns.Configuracao
             this.ckExibrCodigoNoTeclado.Checked                 = FParametrosBalancaNegocio.ExibeCodigoItemTecladoAcessoRapido;
             this.ckBloqueiaImpressaoAteRetornoZero.Checked      = FParametrosBalancaNegocio.BloqueiaImpressaoAtePesoRetornarZero;
             this.ckBloqueiaTecladoOperador.Checked              = FParametrosBalancaNegocio.BloqueiaTecladoParaLogin;
+            this.ckDesativarImpressao.Checked                   = FParametrosBalancaNegocio.DesativarImpressao;
+            this.cbTipoReconhecimento.SelectedValue             = FParametrosBalancaNegocio.TipoReconhecimentoItem;
+            this.cbMetodoReconhecimento.SelectedValue           = FParametrosBalancaNegocio.MetodoReconhecimentoItem;
+            this.ckFalaBalanca.Checked                          = FParametrosBalancaNegocio.HabilitaFalaBalanca;
+            this.ckColetaAutomaticaFotosTreinamento.Checked     = FParametrosBalancaNegocio.ColetaAutomaticaFotosTreinamento;
+            this.ckReconhecimentoOperador.Checked               = FParametrosBalancaNegocio.HabilitaReconhecimentoOperador;
+            this.ckBloqueiaImpressaoAbaixoPesoMinimo.Checked    = FParametrosBalancaNegocio.BloqueioImpressaoAbaixoPesoMinimo;
+            this.txtPesoMinimoParaImpressao.Text                = FParametrosBalancaNegocio.PesoMinimoParaImpressao.ToString();
+            this.ckHabilitaFrisoLED.Checked                     = FParametrosBalancaNegocio.HabilitaFrisoLED;
+            this.btnSelecaoCorLed.BackColor                     = Funcoes.ConvertHexToColor(FParametrosBalancaNegocio.CorFrisoLED ?? "000000");
+            this.ckHabilitaAttFirmware.Checked                  = FParametrosBalancaNegocio.ConfiguracaoPermiteAttAutomaticaFirmware;
+            this.ckHabilitaIntegracaoMIT.Checked                = FParametrosBalancaNegocio.HabilitaIntegracaoMIT;
+            this.ckImprimeInfoNutriComoQRCode.Checked           = FParametrosBalancaNegocio.ImprimeInformacaoNutricionalComoQRCode;
+            this.ckAtivaFaixaPrecos.Checked                     = FParametrosBalancaNegocio.HabilitaPrecoPorFaixa;
+            this.txtFaixa1.Text                                 = FParametrosBalancaNegocio.Faixa1.ToString();
+            this.txtFaixa2.Text                                 = FParametrosBalancaNegocio.Faixa2.ToString();
+            this.cbFormatoDatasEmbalagem.SelectedIndex          = FParametrosBalancaNegocio.ConfiguracaoFormatoData;
+            this.cbFormatoDatasValidade.SelectedIndex           = FParametrosBalancaNegocio.ConfiguracaoFormatoDataValidade;
+            this.cbFormatoDatasSacrificio.SelectedIndex         = FParametrosBalancaNegocio.ConfiguracaoFormatoDataSacrificio;
+            this.ckPermiteConfigCodBarras.Checked               = FParametrosBalancaNegocio.PermiteConfiguracaoCodigoBarras;
+            this.cbTiposDeTaras.SelectedValue                   = FParametrosBalancaNegocio.TiposDeSolicitacaoTara;
+            this.cbComportamentosArmazenamentoTransacaoCheio.SelectedValue = FParametrosBalancaNegocio.ComportamentoArmazenamentoTransacoesCheio;
         }
 
         /// <summary>
@@ -227,7 +249,7 @@ namespace Alnolor.MGV7.Formularios.Comuns.Configuracao
                         FParametrosBalancaNegocio.AtivaImprInformacaoNutricional     = Convert.ToBoolean(this.ckAtivaImprInformacaoNutricional.Checked);
                         // Generic text is stored as true only while the label-printing restriction
                         // feature is active. A box checked while hidden is saved as false.
-                        FParametrosBalancaNegocio.AtivaImprTextoGenerico             = Convert.ToBoolean(this.ckAtivaImprTextoGenerico.Checked) && FuncionalidadesSistemaNegocio.FuncionalidadeAtiva(CadastrosSistemaEnum.RESRICAO_IMPRESSÃO_ETIQUETAS);
+                        FParametrosBalancaNegocio.AtivaImprTextoGenerico             = Convert.ToBoolean(this.ckAtivaImprTextoGenerico.Checked) && FuncionalidadesSistemaNegocio.FuncionalidadeAtiva(CadastrosSistemaEnum.RESRICAO_IMPRESS);
                         FParametrosBalancaNegocio.AvancaEtiqueta                     = Convert.ToBoolean(this.ckAvancaEtiqueta.Checked);
                         FParametrosBalancaNegocio.AtivaImprImagemCabecalho           = Convert.ToBoolean(ckAtivaImprImagemCabecalho.Checked);
                         FParametrosBalancaNegocio.AtivaImprImagemRodape              = Convert.ToBoolean(ckAtivaImprImagemRodape.Checked);
@@ -272,6 +294,14 @@ namespace Alnolor.MGV7.Formularios.Comuns.Configuracao
 
                         FParametrosBalancaNegocio.BloqueiaImpressaoAtePesoRetornarZero = this.ckBloqueiaImpressaoAteRetornoZero.Checked;
                         FParametrosBalancaNegocio.BloqueiaTecladoParaLogin = this.ckBloqueiaTecladoOperador.Checked;
+                        FParametrosBalancaNegocio.PesoMinimoParaImpressao = Alnolor.Componentes.Metodos.TryConvert(this.txtPesoMinimoParaImpressao.Text, 0);
+                        FParametrosBalancaNegocio.ConfiguracaoPermiteAttAutomaticaFirmware = this.ckHabilitaAttFirmware.Checked;
+                        FParametrosBalancaNegocio.HabilitaIntegracaoMIT = this.ckHabilitaIntegracaoMIT.Checked;
+                        FParametrosBalancaNegocio.ImprimeInformacaoNutricionalComoQRCode = this.ckImprimeInfoNutriComoQRCode.Checked;
+                        FParametrosBalancaNegocio.Faixa1 = Alnolor.Componentes.Metodos.TryConvert(this.txtFaixa1.Text, 0d);
+                        FParametrosBalancaNegocio.Faixa2 = Alnolor.Componentes.Metodos.TryConvert(this.txtFaixa2.Text, 0d);
+                        if (this.cbTiposDeTaras.SelectedValue != null)
+                            FParametrosBalancaNegocio.TiposDeSolicitacaoTara = (cloud.zalvivik.MGV.Shared.Enum.EnumTiposSolicitacoesTara)this.cbTiposDeTaras.SelectedValue;
                     }
                 }
                 catch (Exception _ex)
@@ -552,7 +582,7 @@ namespace Alnolor.MGV7.Formularios.Comuns.Configuracao
             bool _statusEditar = false;
             // Only while editing is the navigator asked to re-evaluate its state after the
             // accumulator box changes.
-            if (navGeral.StatusNavegacao == StatusNavegacao.Edicao)
+            if (navGeral.StatusNavegacao == StatusNavegacao.snInsercaoEdicao)
             {
                 _statusEditar = true;
             }
@@ -717,6 +747,227 @@ namespace Alnolor.MGV7.Formularios.Comuns.Configuracao
                 processandoChecked = true;
                 this.ckExibrPrecoNoTeclado.Checked = false;
                 processandoChecked = false;
+            }
+        }
+
+        /// <summary>
+        /// Controls with no navigator of their own put the form into editing when the user changes them.
+        /// </summary>
+        private void MarcaEdicao(object sender)
+        {
+            if (((Control)sender).Focused)
+                navGeral.EstadoInsercaoEdicao();
+        }
+
+        /// <summary>
+        /// Shared by the voice, photo collection and operator recognition boxes.
+        /// </summary>
+        private void ckFalaBalanca_CheckedChanged(object sender, EventArgs e)
+        {
+            FParametrosBalancaNegocio.HabilitaFalaBalanca = ckFalaBalanca.Checked;
+            FParametrosBalancaNegocio.ColetaAutomaticaFotosTreinamento = ckColetaAutomaticaFotosTreinamento.Checked;
+            FParametrosBalancaNegocio.HabilitaReconhecimentoOperador = ckReconhecimentoOperador.Checked;
+            MarcaEdicao(sender);
+        }
+
+        private void cbTipoReconhecimento_SelectedIndexChanged(object sender, EventArgs e)
+        {
+            if (cbTipoReconhecimento.SelectedValue is ReconhecimentoItemEnum tipo)
+            {
+                FParametrosBalancaNegocio.TipoReconhecimentoItem = tipo;
+                VerificaSePermiteColetaAutomaticaFotosItens();
+            }
+            MarcaEdicao(sender);
+        }
+
+        private void cbMetodoReconhecimento_SelectedIndexChanged(object sender, EventArgs e)
+        {
+            if (cbMetodoReconhecimento.SelectedValue is MetodoReconhecimentoItemEnum metodo)
+                FParametrosBalancaNegocio.MetodoReconhecimentoItem = metodo;
+            MarcaEdicao(sender);
+        }
+
+        private void ckBloqueiaImpressaoAbaixoPesoMinimo_CheckedChanged(object sender, EventArgs e)
+        {
+            FParametrosBalancaNegocio.BloqueioImpressaoAbaixoPesoMinimo = ckBloqueiaImpressaoAbaixoPesoMinimo.Checked;
+            AtivaCampoPesoMinimo();
+        }
+
+        /// <summary>
+        /// The minimum weight is typed only while printing below it is blocked.
+        /// </summary>
+        private void AtivaCampoPesoMinimo()
+        {
+            txtPesoMinimoParaImpressao.Enabled = ckBloqueiaImpressaoAbaixoPesoMinimo.Checked;
+        }
+
+        private void ckHabilitaFrisoLED_CheckedChanged(object sender, EventArgs e)
+        {
+            FParametrosBalancaNegocio.HabilitaFrisoLED = ckHabilitaFrisoLED.Checked;
+            btnSelecaoCorLed.Enabled = ckHabilitaFrisoLED.Checked;
+            ResetaConfiguracaoSeLedEstaDesabilitado();
+            MarcaEdicao(sender);
+        }
+
+        private void btnSelecaoCorLed_Click(object sender, EventArgs e)
+        {
+            using (ColorDialog dialogo = new ColorDialog { Color = btnSelecaoCorLed.BackColor })
+            {
+                if (dialogo.ShowDialog(this) == DialogResult.OK)
+                {
+                    btnSelecaoCorLed.BackColor = dialogo.Color;
+                    FParametrosBalancaNegocio.CorFrisoLED = Funcoes.GetValorHexa(dialogo.Color);
+                    navGeral.EstadoInsercaoEdicao();
+                }
+            }
+        }
+
+        private void ckAtivaFaixaPrecos_CheckedChanged(object sender, EventArgs e)
+        {
+            FParametrosBalancaNegocio.HabilitaPrecoPorFaixa = ckAtivaFaixaPrecos.Checked;
+            AtivaFaixaPreco();
+        }
+
+        /// <summary>
+        /// The range limits are typed only while price ranges are on.
+        /// </summary>
+        private void AtivaFaixaPreco()
+        {
+            txtFaixa1.Enabled = txtFaixa2.Enabled = ckAtivaFaixaPrecos.Checked;
+        }
+
+        /// <summary>
+        /// The nutrition QR code applies only when nutrition information is printed.
+        /// </summary>
+        private void AtivaInfoNutriQrCode()
+        {
+            ckImprimeInfoNutriComoQRCode.Enabled = ckAtivaImprInformacaoNutricional.Checked;
+        }
+
+        /// <summary>
+        /// The three date formats start on the first one, DD/MM/AA (the default).
+        /// </summary>
+        private void setDefaultcbFormatoData()
+        {
+            cbFormatoDatasEmbalagem.SelectedIndex = 0;
+            cbFormatoDatasValidade.SelectedIndex = 0;
+            cbFormatoDatasSacrificio.SelectedIndex = 0;
+        }
+
+        private void cbFormatoDatas_SelectedIndexChanged(object sender, EventArgs e)
+        {
+            FParametrosBalancaNegocio.ConfiguracaoFormatoData = Math.Max(cbFormatoDatasEmbalagem.SelectedIndex, 0);
+        }
+
+        private void cbFormatoDatasValidade_SelectedIndexChanged(object sender, EventArgs e)
+        {
+            FParametrosBalancaNegocio.ConfiguracaoFormatoDataValidade = Math.Max(cbFormatoDatasValidade.SelectedIndex, 0);
+        }
+
+        private void cbFormatoDatasSacrificio_SelectedIndexChanged(object sender, EventArgs e)
+        {
+            FParametrosBalancaNegocio.ConfiguracaoFormatoDataSacrificio = Math.Max(cbFormatoDatasSacrificio.SelectedIndex, 0);
+        }
+
+        private void CkPermiteConfigCodBarras_CheckedChanged(object sender, EventArgs e)
+        {
+            FParametrosBalancaNegocio.PermiteConfiguracaoCodigoBarras = ckPermiteConfigCodBarras.Checked;
+            VerificaSeHabilitabtConfigBarras();
+        }
+
+        /// <summary>
+        /// Barcode settings per configuration need the security policy to allow them and the box on.
+        /// </summary>
+        private void VerificaSeHabilitabtConfigBarras()
+        {
+            using (PoliticaSegurancaNegocio politica = new PoliticaSegurancaNegocio(InformacoesMGV.CodigoLojaTabelasGerenciamento()))
+            {
+                bool permitida = politica.ConsultaPoliticaSeguranca().HabilitaConfiguracaoCodigoBarrasEmParamBal;
+                ckPermiteConfigCodBarras.Enabled = permitida;
+                btConfigBarras.Enabled = permitida && ckPermiteConfigCodBarras.Checked;
+            }
+        }
+
+        private void btConfigBarras_Click(object sender, EventArgs e)
+        {
+            panelCfgCodigoBarras.Visible = !panelCfgCodigoBarras.Visible;
+            panelCfgCodigoBarras.BringToFront();
+        }
+
+        /// <summary>
+        /// The tare request type applies only with programmed tare active.
+        /// </summary>
+        private void VerificaSeHabilitaTiposDesolicitacaoDeTaraNaBalanca()
+        {
+            cbTiposDeTaras.Enabled = ckAtivaTaraProgramada.Checked;
+        }
+
+        private void cbComportamentosArmazenamentoTransacaoCheio_SelectedIndexChanged(object sender, EventArgs e)
+        {
+            if (cbComportamentosArmazenamentoTransacaoCheio.SelectedValue is ComportamentoArmazenamentoTransacoesCheioEnum comportamento)
+                FParametrosBalancaNegocio.ComportamentoArmazenamentoTransacoesCheio = comportamento;
+            MarcaEdicao(sender);
+        }
+
+        /// <summary>
+        /// The tolerance for a lost connection to MGV applies to the automatic supervision.
+        /// </summary>
+        private void rbControleSupervisaoAutomatica_CheckedChanged(object sender, EventArgs e)
+        {
+            cbToleranciaMinutosFalhaConexao.Enabled = rbControleSupervisaoAutomatica.Checked;
+        }
+
+        private void ckPapelContinuo_CheckedChanged(object sender, EventArgs e)
+        {
+            FParametrosBalancaNegocio.ImprimeEmPapelContinuo = ckPapelContinuo.Checked;
+        }
+
+        private void ckDesativarImpressao_CheckedChanged(object sender, EventArgs e)
+        {
+            FParametrosBalancaNegocio.DesativarImpressao = ckDesativarImpressao.Checked;
+        }
+
+        private void ckImprimeDadosFlexiveis_CheckedChanged(object sender, EventArgs e)
+        {
+            FParametrosBalancaNegocio.ImprimeDadosFlexiveis = ckImprimeDadosFlexiveis.Checked;
+        }
+
+        /// <summary>
+        /// The parameters in use by a scale are not deleted; the scales using them are listed.
+        /// </summary>
+        private void navGeral_OnBotaoExcluirPressionado(object sender, EventArgs e)
+        {
+            using (BalancaNegocio balancaNegocio = new BalancaNegocio(InformacoesMGV.LojaLogada.CodigoInt))
+            {
+                var balancas = balancaNegocio.ConsultaPorCodParametro(FParametrosBalancaNegocio.Codigo);
+                if (balancas != null && balancas.Count > 0)
+                {
+                    CustomMessageBox.Alerta(this, string.Join(Environment.NewLine, balancas.ConvertAll(b => b.DescricaoTO)));
+                    return;
+                }
+            }
+            if (MessageBox.Show(navGeral.MensagemExcluir, navGeral.CaptionExcluir, MessageBoxButtons.YesNo) == DialogResult.Yes)
+                navGeral.FazExcluir();
+        }
+
+        /// <summary>
+        /// Opens the special (AI) parameters of this configuration; they are kept on the business object.
+        /// </summary>
+        private void btnParamsEspeciais_Click(object sender, EventArgs e)
+        {
+            ParametroBalancaTO parametros = new ParametroBalancaTO
+            {
+                ParametrosEspeciaisIA = FParametrosBalancaNegocio.ParametrosEspeciaisIA,
+                ParametrosEspeciaisIAData = FParametrosBalancaNegocio.ParametrosEspeciaisIAData
+            };
+            using (frConfParametrosEspeciaisIA frParametros = new frConfParametrosEspeciaisIA(parametros))
+            {
+                if (frParametros.ShowDialog(this) == DialogResult.OK)
+                {
+                    FParametrosBalancaNegocio.ParametrosEspeciaisIA = parametros.ParametrosEspeciaisIA;
+                    FParametrosBalancaNegocio.ParametrosEspeciaisIAData = parametros.ParametrosEspeciaisIAData;
+                    navGeral.EstadoInsercaoEdicao();
+                }
             }
         }
     }

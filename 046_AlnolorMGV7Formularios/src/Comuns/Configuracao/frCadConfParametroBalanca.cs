@@ -250,6 +250,8 @@ namespace Alnolor.MGV7.Formularios.Comuns.Configuracao
                 this.cbMetodoReconhecimento.PreencheComEnum(typeof(MetodoReconhecimentoItemEnum));
                 this.cbTiposDeTaras.PreencheComEnum(typeof(EnumTiposSolicitacoesTara));
                 this.cbComportamentosArmazenamentoTransacaoCheio.PreencheComEnum(typeof(ComportamentoArmazenamentoTransacoesCheioEnum));
+                this.cbTempoVisualizacaoPreco.PreencheComEnum(typeof(TempoVisualizacaoDisplayEnum));
+                this.cbTempoVisualizacaoDescritivo.PreencheComEnum(typeof(TempoVisualizacaoDisplayEnum));
 
                 // Anchoring to Top|Left keeps the form from moving the button on resize. Its Top
                 // is then set by hand from the navigation bar height and changed again in Load.
@@ -427,7 +429,7 @@ namespace Alnolor.MGV7.Formularios.Comuns.Configuracao
 
             //Verifica se há licença válida e tipo de reconhecimento equivale à balança com IA
             if (FuncionalidadesSistemaNegocio.FuncionalidadeAtiva(FuncionalidadesSistemaEnum.IA_MACHINE_VISION_LOCAL_COM_AUTOTREINAMENTO) &&
-                (EnumTipoReconhecimento)this.cbTipoReconhecimento.SelectedValue == EnumTipoReconhecimento.MACHINE_VISION)
+                (ReconhecimentoItemEnum)this.cbTipoReconhecimento.SelectedValue == ReconhecimentoItemEnum.MACHINE_VISION)
             {
                 exibeOpcao = true;
             }

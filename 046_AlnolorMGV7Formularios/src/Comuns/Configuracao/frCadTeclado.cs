@@ -624,7 +624,7 @@ namespace Alnolor.MGV7.Formularios.Comuns.Configuracao
 
 		private void navGeral_OnAlteracaoEstadoNavegacao(object sender, EventArgs e)
 		{
-			edTeclado.Enabled = navGeral.StatusNavegacao != StatusNavegacaoEnum.Consultando;
+			edTeclado.Enabled = navGeral.StatusNavegacao != Alnolor.Componentes.StatusNavegacao.snNavegacao;
 		}
 
 		private void FTecladoNegocio_onAposAlterar(object sender, EventArgs e)
