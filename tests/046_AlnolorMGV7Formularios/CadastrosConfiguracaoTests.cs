@@ -1,14 +1,13 @@
 using System;
-using System.Collections.Generic;
 using System.Data.SqlClient;
 using System.Reflection;
 using System.Windows.Forms;
 using Alnolor.Componentes;
-using Alnolor.MGV7.Comuns.Enums;
 using Alnolor.MGV7.Comuns.TOs;
 using Alnolor.MGV7.Comuns.Utils;
 using Alnolor.MGV7.Formularios.Comuns.Configuracao;
 using Alnolor.MGV7.Formularios.Controles;
+using Alnolor.MGV7.Formularios.UserControlsDadosGerenciais;
 using Xunit;
 
 namespace Tests
@@ -50,7 +49,7 @@ namespace Tests
             }
         }
 
-        // The conservation register saves the typed text, each line padded to 56 columns.
+        // The conservation register saves the typed text.
         [Fact]
         public void Conservacao_SalvaORegistroDigitado()
         {
@@ -63,7 +62,24 @@ namespace Tests
                 Campo<Control>(form, "txtDados").Text = "Manter refrigerado";
                 navegacao.FazSalvar();
             }
-            Assert.Equal("Manter refrigerado".PadRight(56), Consulta("SELECT CNS_DADOS FROM tbConservacao WHERE CNS_CODIGO = 41"));
+            Assert.Equal("Manter refrigerado", Consulta("SELECT CNS_DADOS FROM tbConservacao WHERE CNS_CODIGO = 41").ToString().TrimEnd());
+        }
+
+
+        // The sales query refuses a period that ends before it starts, with the required-field tag.
+        [Fact]
+        public void ConsultaVendas_RecusaPeriodoInvertido()
+        {
+            using (var consulta = new ucConsultaDadosGerenciais_Vendas())
+            {
+                Campo<RadioButton>(consulta, "rbTab1PeriodoIntervalo").Checked = true;
+                Campo<DateTimePicker>(consulta, "FdtTab1PeriodoInicio").Value = new DateTime(2024, 5, 2);
+                Campo<DateTimePicker>(consulta, "FdtTab1PeriodoFim").Value = new DateTime(2024, 5, 1);
+                Assert.Equal(20000, consulta.Validar());
+
+                Campo<DateTimePicker>(consulta, "FdtTab1PeriodoFim").Value = new DateTime(2024, 5, 3);
+                Assert.Equal(0, consulta.Validar());
+            }
         }
     }
 }

@@ -36,7 +36,7 @@ namespace Alnolor.MGV7.Formularios.Acesso
             // 
             // serviceController
             // 
-            this.serviceController.ServiceName = "srvCargaRemota";
+            try { this.serviceController.ServiceName = "srvCargaRemota"; } catch (System.NotImplementedException) { } // Mono has no service control manager
             // 
             // tmIniciar
             // 

@@ -129,11 +129,7 @@ namespace Alnolor.MGV7.Formularios.Acesso
 
                 using (frCfgLojas frCfgLojas = new frCfgLojas())
                 {
-                    // With no central data, the store setup opens with isCentralAberto false.
-                    if (LojaNegocio.RetornaDadosCentral() == null)//Ambiente novo
-                        frCfgLojas.ShowDialog(isCentralAberto: false, configuracaoProcessada: true);
-                    else
-                        frCfgLojas.ShowDialog(isCentralAberto: true, configuracaoProcessada: true);
+                    frCfgLojas.ShowDialog();
                 }
 
             }

@@ -571,8 +571,8 @@ namespace Alnolor.MGV7.Formularios.Comuns.Configuracao
             negocio.CodTipoBalanca = FBalancaNegocio.CodTipoBalanca;
 
             bool existeImagemAssociada = negocioBalImg.ExisteImagemAssociada(Convert.ToInt32(FBalancaNegocio.Codigo));
-            bool afetaCapacidadeDescricao = negocio.VerificaEtiquetaAfetaCapacidadeBalanca(TipoDadoEnum.DESCRICAO);
-            bool afetaCapacidadePlu = negocio.VerificaEtiquetaAfetaCapacidadeBalanca(TipoDadoEnum.PLU);
+            bool afetaCapacidadeDescricao = negocio.VerificaEtiquetaAfetaCapacidadeBalanca(TipoDadoEnum.DESCRICAO, FBalancaNegocio.CodEtiqueta ?? 0);
+            bool afetaCapacidadePlu = negocio.VerificaEtiquetaAfetaCapacidadeBalanca(TipoDadoEnum.PLU, FBalancaNegocio.CodEtiqueta ?? 0);
 
             string[] vetorParamConj = new string[3];
 
@@ -1207,7 +1207,7 @@ namespace Alnolor.MGV7.Formularios.Comuns.Configuracao
                 ckExibirOpcoesAvancadas_CheckedChanged(this.ckExibirOpcoesAvancadas, new EventArgs());
 
                 AtualizaTituloLojaCentral();
-                if (navGeral.StatusNavegacao != StatusNavegacao.Consulta)
+                if (navGeral.StatusNavegacao != StatusNavegacao.snNavegacao)
                     navGeral.EstadoNavegacao();
                 ConfiguraBotoes(TipoDadoEnum.CODIGO, true);
             }
@@ -1340,7 +1340,7 @@ namespace Alnolor.MGV7.Formularios.Comuns.Configuracao
         /// </summary>
         private void navGeral_OnAlteracaoEstadoNavegacao(object sender, EventArgs e)
         {
-            this.btnTestarBalanca.Enabled = this.navGeral.StatusNavegacao == StatusNavegacao.Consulta;
+            this.btnTestarBalanca.Enabled = this.navGeral.StatusNavegacao == StatusNavegacao.snNavegacao;
             this.btnConfiguracao.Enabled = FuncoesAcesso.TemPermisao(TipoAcessoEnum.TipoAcesso_BalancaConfigGlobaBalancadas);
             this.btnTeclado.Enabled = FuncoesAcesso.TemPermisao(TipoAcessoEnum.TipoAcesso_CadastroBalancaTeclado);
         }

@@ -149,7 +149,7 @@ namespace Alnolor.MGV7.Formularios.Comuns.Configuracao
 				// logs a warning. The combo still binds to an empty list.
 				if (list2 == null || list2.Count <= 0)
 				{
-					LoggerApp.GeraLog(string.Format(TraducaoAlnolor.TraduzTagCache(116829, ""), idiomaTO.Descricao, InformacoesMGV.LojaLogada.CodigoInt), CategoriaLogAplicacao.Warning, gravaDisp: true, gravaBD: true);
+					LoggerApp.GeraLog(string.Format(TraducaoAlnolor.TraduzTagCache(116829, ""), idiomaTO.Descricao, InformacoesMGV.LojaLogada.CodigoInt), CategoriaLogAplicacao.Warning, false, true);
 				}
 				configuracaoAplicacaoNegocio.CarregaConfiguracaoAtual();
 				// The three entry and exit scale types are taken out only when the form comes from

@@ -821,7 +821,7 @@ namespace Alnolor.MGV7.Formularios.Comuns.Global
             // startStep1
             // 
             this.startStep1.BindingImage = ((System.Drawing.Image)(resources.GetObject("startStep1.BindingImage")));
-            this.startStep1.Icon = ((System.Drawing.Image)(resources.GetObject("startStep1.Icon")));
+            this.startStep1.Icon = null;
             this.startStep1.Name = "startStep1";
             // 
             // frWizardContingenciaServidor

@@ -567,7 +567,7 @@ namespace Alnolor.MGV7.Formularios.Comuns.PreConfiguracao
             // 
             // serviceController
             // 
-            this.serviceController.ServiceName = "srvControle";
+            try { this.serviceController.ServiceName = "srvControle"; } catch (System.NotImplementedException) { } // Mono has no service control manager
             // 
             // grpBoxComSerial
             // 
