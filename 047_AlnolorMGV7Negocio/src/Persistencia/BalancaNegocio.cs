@@ -435,11 +435,6 @@ namespace Alnolor.MGV7.Negocio.Persistencia
             set { FListaDeptosAssociados = value; }
         }
 
-        /// <summary>
-        /// MAC address of the scale's Wi-Fi, the key of its alphanumeric weighing sequence.
-        /// </summary>
-        public string MacAddress { get; set; }
-
         public bool PossuiDadosDMP
         {
             get;
