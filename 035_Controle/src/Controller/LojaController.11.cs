@@ -38,6 +38,91 @@ namespace Controle.Controller
             AtualizaEstadoComunicacao(sender as BalancaPrix, e);
         }
 
+        /// <summary>
+        /// Builds, through FabricaBalanca, the driver of each active scale of the job and connects
+        /// the handlers of this controller; inactive scales are marked CanceladaINA. Returns true
+        /// when at least one scale is ready.
+        /// </summary>
+        private bool PreparaBalancas()
+        {
+            balancasPrix.Clear();
+            codigoBalancasPrix.Clear();
+            string chaveCripto = ObtemConfiguracaoPainelControle().ChaveObrigBalEth;
+            using (ConfComunicacaoBalancaNegocio negocioConfBalanca = new ConfComunicacaoBalancaNegocio(CodigoLojaInt))
+            using (BalancaNegocio negocioBalanca = new BalancaNegocio(CodigoLojaInt))
+            {
+                foreach (ConfComunicacaoBalancaNegocio confBalanca in negocioConfBalanca.ConsultaConfComunicacaoBalanca(cfgComunicacao))
+                {
+                    BalancaTO balancaTO = negocioBalanca.SelecionaPorCodigo(confBalanca.CodigoBalanca, false);
+                    if (balancaTO == null || !balancaTO.Ativa)
+                    {
+                        InformaEstadoBalanca(confBalanca.CodigoBalanca, confBalanca.Codigo, EstadoComunicacaoBalancaEnum.CanceladaINA);
+                        continue;
+                    }
+                    ParametroBalancaTO parametro = ObtemParametrosBalanca(confBalanca.CodigoBalanca);
+                    BalancaPrix balanca = FabricaBalanca.Instancia.CriaBalanca(confBalanca.CodigoBalanca, (MeioComunicacaoEnum)balancaTO.MeioComunicacao, balancaTO.EnderecoIP,
+                        balancaTO.PortaComunicacao > 0 ? balancaTO.PortaComunicacao : Periferico.PORTA_ETHERNET_PADRAO, chaveCripto, gerenciadorRede,
+                        (TipoBalancaEnum)balancaTO.CodTipoBalanca, parametro != null && parametro.AtivaModoComunicaOpera, new LogComunicacaoHandler(OnLogComunicacao), CodigoLojaInt);
+                    if (balanca == null)
+                    {
+                        continue;
+                    }
+                    balanca.ConfiguracaoComunicacao = cfgComunicacao;
+                    balanca.CodigoConfiguracaoBalanca = confBalanca.Codigo;
+                    balanca.OnDebugMsg += new DebugHandler(OnDebugMsg);
+                    balanca.OnComunicacaoUpdate += new AtualizacaoComunicacaoHandler(balanca_OnComunicacaoUpdate);
+                    balanca.OnVerificaComunicacaoCancelada += new EventHandler(Balanca_OnVerificaComunicacaoCancelada);
+                    balanca.OnEstadoBalanca += new EstadoBalancaHandler(balanca_OnEstadoBalanca);
+                    balanca.OnEstadoDetalhadoBalanca += new EstadoBalancaHandler(balanca_OnEstadoDetalhadoBalanca);
+                    balanca.OnSucessoTransmissao += new AtualizacaoComunicacaoHandler(balanca_OnSucessoTransmissao);
+                    balanca.OnBalancaCancelada += new AtualizacaoComunicacaoHandler(balanca_OnBalancaCancelada);
+                    balanca.OnFalhaComunicacao += new AtualizacaoComunicacaoHandler(balanca_OnFalhaComunicacao);
+                    balanca.onAutorizaComunicacao += balanca_onAutorizaComunicacao;
+                    balanca.onLimpaDadosDMP += balanca_onLimpaDadosDMP;
+                    balanca.onNecessarioAtualizarFirmwware += Balanca_onNecessarioAtualizarFirmwware;
+                    if (balanca is BalancaPrixTransferenciaArquivo)
+                    {
+                        (balanca as BalancaPrixTransferenciaArquivo).OnTrataRecepcaoBalancaTransferencia += LojaController_OnTrataRecepcaoBalancaTransferencia;
+                    }
+                    BalancaPrixRedeFast balancaFast = balanca as BalancaPrixRedeFast;
+                    if (balancaFast != null)
+                    {
+                        balancaFast.OnItemAcumuladoBalanca += new ItemAcumuladoBalancaHandler(LojaController_OnItemAcumuladoBalanca);
+                        balancaFast.OnCapturaZeroBalanca += new CapturaZeroBalancaHandler(LojaController_OnCapturaZeroBalanca);
+                        balancaFast.OnTransacaoBalanca += new TransacaoBalancaHandler(LojaController_OnTransacaoBalanca);
+                        balancaFast.OnEtiquetasBalanca += new EtiquetaBalancaHandler(LojaController_OnEtiquetasBalanca);
+                        balancaFast.OnSobrecargaBalanca += new SobrecargaBalancaHandler(LojaController_OnSobrecargaBalanca);
+                        Alnolor.MGV7.Comunicacao.RedeFast.DadosRedeFast dados = balancaFast.DadosFast;
+                        dados.OnLogComunicacao += new LogComunicacaoHandler(OnLogComunicacao);
+                        dados.OnDebugMsg += new DebugHandler(OnDebugMsg);
+                        dados.OnPedidoConfiguracao += DadosFast_OnPedidoConfiguracao;
+                        dados.OnPedidoItens += DadosFast_OnPedidoItens;
+                        dados.OnPedidoMensagem += DadosFast_OnPedidoMensagem;
+                        dados.OnPedidoTextoGenerico += DadosFast_OnPedidoTextoGenerico;
+                        dados.OnPedidoInformacoesExtras += DadosFast_OnPedidoInformacoesExtras;
+                        dados.OnPedidoInformacoesNutricionais += DadosFast_OnPedidoInformacoesNutricionais;
+                        dados.OnPedidoFornecedores += DadosFast_OnPedidoFornecedores;
+                        dados.OnPedidoTaras += DadosFast_OnPedidoTaras;
+                        dados.OnPedidoConservacoes += DadosFast_OnPedidoConservacoes;
+                        dados.OnPedidoFracionadores += DadosFast_OnPedidoFracionadores;
+                        dados.OnPedidoCamposExtra1 += DadosFast_OnPedidoCamposExtra1;
+                        dados.OnPedidoCamposExtra2 += DadosFast_OnPedidoCamposExtra2;
+                        dados.OnPedidoCamposExtra3 += DadosFast_OnPedidoCamposExtra3;
+                        dados.OnPedidoCamposExtra4 += DadosFast_OnPedidoCamposExtra4;
+                        dados.OnPedidoTeclado += DadosFast_OnPedidoTeclado;
+                        dados.OnPedidoImagem += DadosFast_OnPedidoImagem;
+                        dados.OnSolicitaModeloTreinamento += LojaController_OnSolicitaModeloTreinamento;
+                        dados.OnPedidoExportacao += DadosFast_onPedidoExportacao;
+                        dados.OnPedidoExportacaoNCarga += DadosFast_OnPedidoExportacaoNCarga;
+                        dados.onSelecionaEtiquetaParaBalancaFTP += DadosFast_onSelecionaEtiquetaParaBalancaFTP;
+                    }
+                    balancasPrix.Add(balanca);
+                    codigoBalancasPrix.Add(balanca.Codigo);
+                }
+            }
+            return balancasPrix.Count > 0;
+        }
+
         private Alnolor.MGV7.Comuns.Enums.EstadoComunicacaoEnum ExecutaConfiguracao()
         {
             // Starts as ERRO so that any exception, or a job type not listed in the switches,

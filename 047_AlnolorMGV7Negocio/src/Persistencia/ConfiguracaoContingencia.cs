@@ -273,9 +273,9 @@ namespace Alnolor.MGV7.Negocio.Persistencia
                     }
 
                     // A file whose a1 namespace names the assembly in the first form is rewritten
-                    // on disk to the second form. Later loads then skip this step.
+                    // on disk to this assembly's name. Later loads then skip this step.
                     string xmlElementoOld = "xmlns:a1=\"http://schemas.microsoft.com/clr/nsassem/Alnolor.MGV7.Negocio.Persistencia/Alnolor.MGV7.Negocio";
-                    string xmlElementoNew = "xmlns:a1=\"http://schemas.microsoft.com/clr/nsassem/Alnolor.MGV7.Negocio.Persistencia/PRIRALIX.MGV.Negocio";
+                    string xmlElementoNew = "xmlns:a1=\"http://schemas.microsoft.com/clr/nsassem/Alnolor.MGV7.Negocio.Persistencia/" + typeof(ConfiguracaoContingencia).Assembly.GetName().Name;
 
                     if (texto.Contains(xmlElementoOld))
                     {
