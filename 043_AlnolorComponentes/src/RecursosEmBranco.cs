@@ -40,6 +40,11 @@ namespace Alnolor.Componentes
                 typeof(System.Windows.Forms.ImageListStreamer).GetField("image_size", campo)?.SetValue(fluxo, new Size(ladoDaLista, ladoDaLista));
                 return fluxo;
             }
+            // an ActiveX control's saved state: none, the control starts with its defaults
+            if (name.EndsWith("OcxState", StringComparison.Ordinal))
+            {
+                return null;
+            }
             MatchCollection numeros = Regex.Matches(name, "(16|20|24|32|48)");
             int lado = numeros.Count > 0 ? int.Parse(numeros[numeros.Count - 1].Value) : 32;
             Bitmap imagem = new Bitmap(lado, lado);

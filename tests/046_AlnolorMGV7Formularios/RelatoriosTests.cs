@@ -1,6 +1,7 @@
 using System;
 using System.Data;
 using System.Data.SqlClient;
+using System.IO;
 using System.Linq;
 using System.Windows.Forms;
 using Alnolor.Componentes;
@@ -43,6 +44,13 @@ namespace Tests
 
             using (var form = new frRelatorioTara(TipoRelatorioEnum.Comercial, filtro, resultado) { ConfiguracaoAplicacao = new ConfiguracaoAplicacaoNegocio(1) })
             {
+                // the test host's base directory may lack its final separator: the shipped definition goes where the screen looks
+                string definicao = form.RelatorioTabular().Replace('\\', Path.DirectorySeparatorChar);
+                if (!File.Exists(definicao))
+                {
+                    Directory.CreateDirectory(Path.GetDirectoryName(definicao));
+                    File.Copy(Path.Combine(Path.GetDirectoryName(typeof(frRelatorioTara).Assembly.Location), "Relatorios", "frRelatorioTaraTabular.rdlc"), definicao);
+                }
                 form.Show();
                 DataTable mostrada = (DataTable)Grade(form).DataSource;
                 Assert.Contains(mostrada.Rows.Cast<DataRow>(), linha => linha.ItemArray.Contains("Caixa"));

@@ -56,7 +56,7 @@ namespace Tests
             using (var form = new frCadTara())
             {
                 form.Show();
-                Preenche(form, "71", "0,015", "Bandeja", TipoDeTaraEnum.Fixa, "0");
+                Preenche(form, "71", "0,015", "Bandeja", TipoDeTaraEnum.TaraFixa, "0");
                 form.navGeral.FazSalvar();
             }
 
@@ -71,7 +71,7 @@ namespace Tests
             using (var form = new frCadTara())
             {
                 form.Show();
-                Preenche(form, "72", "0,500", "Pote", TipoDeTaraEnum.Variavel, "0,100");
+                Preenche(form, "72", "0,500", "Pote", TipoDeTaraEnum.TaraVariavel, "0,100");
                 form.navGeral.FazSalvar();
             }
 

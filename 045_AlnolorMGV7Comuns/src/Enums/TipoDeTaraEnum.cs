@@ -13,13 +13,14 @@ namespace Alnolor.MGV7.Comuns.Enums
         [TraducaoTag(116757)]
         [Description("Tara VariavelXX")]
         TaraVariavel = 1,
-        Tara,
-        Tara_Com_Tara_Maxima,
-        Fixo,
-        Fixa,
-        Manual,
-        Variavel,
-        Automatica,
-        Intervalo,
+        // names other callers use; "NULO" keeps them out of the tare type lists
+        [Description("NULO")] Tara,
+        [Description("NULO")] Tara_Com_Tara_Maxima,
+        [Description("NULO")] Fixo,
+        [Description("NULO")] Fixa,
+        [Description("NULO")] Manual,
+        [Description("NULO")] Variavel,
+        [Description("NULO")] Automatica,
+        [Description("NULO")] Intervalo,
     }
 }

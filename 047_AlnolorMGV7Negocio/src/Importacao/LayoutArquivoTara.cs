@@ -115,9 +115,9 @@ namespace Alnolor.MGV7.Negocio.Importacao
             sTaraMaxima = linha.PadRight(18, ' ').Substring(12, 6).Trim();
             sTaraMaxima = sTaraMaxima.Insert(3, System.Globalization.CultureInfo.CurrentCulture.NumberFormat.CurrencyDecimalSeparator);
             decimal dTaraMaxima = 0;
-            // The maximum tare is parsed only for tare type Tara_Com_Tara_Maxima, and must then be
+            // The maximum tare is parsed only for tare type TaraVariavel, and must then be
             // strictly above the tare; otherwise it is stored as 0.
-            if (objeto.TipoDeTara == TipoDeTaraEnum.Tara_Com_Tara_Maxima)
+            if (objeto.TipoDeTara == TipoDeTaraEnum.TaraVariavel)
             {
                 if (!Decimal.TryParse(sTaraMaxima, out dTaraMaxima))
                     throw new ImportarException("116760", objeto.Codigo);

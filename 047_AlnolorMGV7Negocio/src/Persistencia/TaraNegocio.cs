@@ -90,11 +90,11 @@ namespace Alnolor.MGV7.Negocio.Persistencia
                 throw new DadosInvalidosException("16501");
             // A fixed tare must lie between 0.002 and 99.995 inclusive. For other types, the tare
             // must be below its maximum.
-            if (FTaraTO.TipoDeTara == TipoDeTaraEnum.Tara && !Validador.ValidaIntervalo(FTaraTO.Tara, 0.002M, 99.995M))
+            if (FTaraTO.TipoDeTara == TipoDeTaraEnum.TaraFixa && !Validador.ValidaIntervalo(FTaraTO.Tara, 0.002M, 99.995M))
                 throw new DadosInvalidosException("16502");
-            if (FTaraTO.TipoDeTara != TipoDeTaraEnum.Tara && FTaraTO.Tara >= FTaraTO.TaraMaxima)
+            if (FTaraTO.TipoDeTara != TipoDeTaraEnum.TaraFixa && FTaraTO.Tara >= FTaraTO.TaraMaxima)
                 throw new DadosInvalidosException("116756");
-            if (FTaraTO.TipoDeTara != TipoDeTaraEnum.Tara && !Validador.ValidaIntervalo(FTaraTO.Tara, 0.002M, 99.995M)
+            if (FTaraTO.TipoDeTara != TipoDeTaraEnum.TaraFixa && !Validador.ValidaIntervalo(FTaraTO.Tara, 0.002M, 99.995M)
                     && !Validador.ValidaIntervalo(FTaraTO.TaraMaxima, 0.002M, 99.995M))
                 throw new DadosInvalidosException("16502");
 

@@ -60,7 +60,11 @@ namespace Alnolor.MGV7.Formularios.Comuns.Midias
                     case TipoMidiaEnum.IBOX2:
                         continue;
                 }
-                string texto = TraducaoAlnolor.TraduzTagCache(LeitorAtributo.RecuperaTraducaoTagAttribute((Enum)o).ToString());
+                // names added to the enum for other callers carry no tag: they are no media type of this register
+                object tag = LeitorAtributo.RecuperaTraducaoTagAttribute((Enum)o);
+                if (tag == null)
+                    continue;
+                string texto = TraducaoAlnolor.TraduzTagCache(tag.ToString());
                 lista.Add(new ItemComboBoxVO(texto, o));
             }
 

@@ -67,7 +67,7 @@ namespace Alnolor.MGV7.Formularios.Comuns.Tara
                         // parse.
                         this.FtaraNegocio.FTaraTO.TaraMaxima = 0;
                         decimal taraMaxima;
-                        if (valor != TipoDeTaraEnum.Fixa && decimal.TryParse(this.txtTaraMaxima.Text, out taraMaxima)) this.FtaraNegocio.FTaraTO.TaraMaxima = taraMaxima;
+                        if (valor != TipoDeTaraEnum.TaraFixa && decimal.TryParse(this.txtTaraMaxima.Text, out taraMaxima)) this.FtaraNegocio.FTaraTO.TaraMaxima = taraMaxima;
                         this.FtaraNegocio.FTaraTO.TipoDeTara = valor;
                         this.FtaraNegocio.FTaraTO.Descricao = Convert.ToString(this.txtDescricao.Text);
                         // The change date is stamped at save time, not taken from the read-only
@@ -125,7 +125,7 @@ namespace Alnolor.MGV7.Formularios.Comuns.Tara
             TipoDeTaraEnum valor = (TipoDeTaraEnum)System.Enum.Parse(typeof(TipoDeTaraEnum), itemSelecionado.Valor.ToString());
 
             // The 0.002 to 99.995 range is enforced here only for the Variavel type.
-            if (valor == TipoDeTaraEnum.Variavel && !Validador.ValidaIntervalo(tara, new decimal(0.002), new decimal(99.995)))
+            if (valor == TipoDeTaraEnum.TaraVariavel && !Validador.ValidaIntervalo(tara, new decimal(0.002), new decimal(99.995)))
             {
                 taraFixaValida = false;
                 ErrorProviderCad.SetError((System.Windows.Forms.Control)txtTara, TraducaoAlnolor.ObtemInstancia().PegaMensagem(Convert.ToInt32(16502)));
@@ -142,7 +142,7 @@ namespace Alnolor.MGV7.Formularios.Comuns.Tara
             this.cbTipoDeTara.DisplayMember = "Texto";
             this.cbTipoDeTara.ValueMember = "Valor";
             this.cbTipoDeTara.DataSource = listaTipoDeTara;
-            this.cbTipoDeTara.SelectedValue = TipoDeTaraEnum.Fixa;
+            this.cbTipoDeTara.SelectedValue = TipoDeTaraEnum.TaraFixa;
         }
 
         private bool ValidaTaraVariavel()
@@ -155,7 +155,7 @@ namespace Alnolor.MGV7.Formularios.Comuns.Tara
             TipoDeTaraEnum valor = (TipoDeTaraEnum)System.Enum.Parse(typeof(TipoDeTaraEnum), itemSelecionado.Valor.ToString());
 
             // The maximum must be strictly greater than the tare; 5,000 against 5,000 is rejected.
-            if(valor != TipoDeTaraEnum.Fixa && tara >= taraMaxima)
+            if(valor != TipoDeTaraEnum.TaraFixa && tara >= taraMaxima)
             {
                 taraVariavelValida = false;
                 ErrorProviderCad.SetError((System.Windows.Forms.Control)txtTara, TraducaoAlnolor.ObtemInstancia().PegaMensagem(Convert.ToInt32(116756)));
@@ -165,7 +165,7 @@ namespace Alnolor.MGV7.Formularios.Comuns.Tara
             // Reached only when the maximum already exceeds the tare. It rejects only when both
             // values fall outside 0.002 to 99.995; a tare of 0,001 with a maximum of 10,000
             // passes.
-            if(taraVariavelValida && valor != TipoDeTaraEnum.Fixa && !Validador.ValidaIntervalo(tara, new decimal(0.002), new decimal(99.995)) && !Validador.ValidaIntervalo(taraMaxima, new decimal(0.002), new decimal(99.995)))
+            if(taraVariavelValida && valor != TipoDeTaraEnum.TaraFixa && !Validador.ValidaIntervalo(tara, new decimal(0.002), new decimal(99.995)) && !Validador.ValidaIntervalo(taraMaxima, new decimal(0.002), new decimal(99.995)))
             {
                 taraVariavelValida = false;
                 ErrorProviderCad.SetError((System.Windows.Forms.Control)txtTara, TraducaoAlnolor.ObtemInstancia().PegaMensagem(Convert.ToInt32(16502)));
@@ -222,7 +222,7 @@ namespace Alnolor.MGV7.Formularios.Comuns.Tara
             ItemComboBoxVO itemSelecionado = (ItemComboBoxVO)this.cbTipoDeTara.SelectedItem;
             TipoDeTaraEnum valor = (TipoDeTaraEnum)System.Enum.Parse(typeof(TipoDeTaraEnum), itemSelecionado.Valor.ToString());
 
-            if(valor == TipoDeTaraEnum.Fixa)
+            if(valor == TipoDeTaraEnum.TaraFixa)
             {
                 this.lbTara.Text = TraducaoAlnolor.TraduzTagCache(16003);
                 this.pnTaraMaxima.Visible = false;
