@@ -136,7 +136,11 @@ namespace CargaRemota
                 {
                     var serviceHostFactory = new ServiceHostFactory(this.Protocolo, this.TipoAutenticacao, uri, timeout, this.Porta, this.CertificadoDigital);
                     _host = serviceHostFactory.CreateServiceHost<MGVService,IMGVService>();
-                    _host.Open();
+                    System.Transactions.Transaction ambiente = System.Transactions.Transaction.Current;
+                    // Under Mono the net.tcp transaction-flow listener opens a TransactionScope it
+                    // never disposes, which leaves its transaction ambient on this thread.
+                    try { _host.Open(); }
+                    finally { System.Transactions.Transaction.Current = ambiente; }
                 }
             }
             catch (Exception e)

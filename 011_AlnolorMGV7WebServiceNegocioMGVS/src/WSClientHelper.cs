@@ -69,7 +69,11 @@ namespace Alnolor.MGV7.WebService.Negocio
                 cliente = new MGVServiceClient(binding, new EndpointAddress(string.Format(formato, endereco, porta)));
                 if (binding is WebHttpBinding)
                     cliente.Endpoint.EndpointBehaviors.Add(new WebHttpBehavior());
-                cliente.Open();
+                System.Transactions.Transaction ambiente = System.Transactions.Transaction.Current;
+                // Under Mono the net.tcp transaction-flow channel opens a TransactionScope it never
+                // disposes, which leaves its transaction ambient on this thread, even when Open fails.
+                try { cliente.Open(); }
+                finally { System.Transactions.Transaction.Current = ambiente; }
                 return true;
             }
             catch (Exception ex)

@@ -214,7 +214,7 @@ namespace TALNEVAN.MGV.Integracao.Arquivos.Layouts
                 descricao1l = descricao1l.PadRight(25, ' ');
                 descricao2l = descricao2l.PadRight(25, ' ');
 
-                InformacaoExtraTO infoExtra = new InformacaoExtraTO() { InformacaoExtra = itemTO.InformacaoExtraDescricao };
+                InformacaoExtraTO infoExtra = new InformacaoExtraTO() { InformacaoExtra = itemTO.InformacaoExtraDescricao ?? string.Empty };
                 String InformacaoExtraLinha1 = RecuperaLinhaInfoExtra(infoExtra, 1);
                 String InformacaoExtraLinha2 = RecuperaLinhaInfoExtra(infoExtra, 2);
                 String InformacaoExtraLinha3 = RecuperaLinhaInfoExtra(infoExtra, 3);

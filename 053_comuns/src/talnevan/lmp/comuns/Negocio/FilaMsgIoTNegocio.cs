@@ -9,7 +9,7 @@ using talnevan.lmp.comuns.TOs;
 namespace talnevan.lmp.comuns.Negocio
 {
     /// <summary>
-    /// Data access for the outgoing device message queue, keyed on "codigo"; unlike the feedback
+    /// Data access for the outgoing device message queue, keyed on "FMI_CODIGO"; unlike the feedback
     /// queue it also stores a validity in seconds.
     /// </summary>
     public class FilaMsgIoTNegocio : CadastroBase
@@ -32,7 +32,7 @@ namespace talnevan.lmp.comuns.Negocio
         private void ConfiguraNegocio()
         {
             Entidade = new FilaMsgIoT();
-            this.Chave = "codigo";
+            this.Chave = "FMI_CODIGO";
 
             this.SQLObj = new tbFilaMsgIoT();
             this.Tabela = this.SQLObj.Nome;
@@ -89,16 +89,16 @@ namespace talnevan.lmp.comuns.Negocio
             // values are sent as DBNull.
             SqlParameter[] parametros = new SqlParameter[]
             {
-                Funcoes.CriaParametro("codigo", Entidade.Codigo),
-                Funcoes.CriaParametro("dataadd", Entidade.DataAdd),
-                Funcoes.CriaParametro("dataultimatentativa", Entidade.DataUltimaTentativa),
-                Funcoes.CriaParametro("qtdetentativasenvio", Entidade.QtdeTentativasEnvio),
-                Funcoes.CriaParametro("enviada", Entidade.Enviada),
-                Funcoes.CriaParametro("unidade", Entidade.Unidade),
-                Funcoes.CriaParametro("sharedkey", Entidade.Msg.SharedKey.NullAsDBNull()),
-                Funcoes.CriaParametro("deviceid", Entidade.Msg.DeviceId.NullAsDBNull()),
-                Funcoes.CriaParametro("mensagemjson", Entidade.Msg.MensagemJson.NullAsDBNull()),
-                Funcoes.CriaParametro("segundosvalidade", Entidade.SegundosValidade.NullAsDBNull()),
+                Funcoes.CriaParametro("FMI_CODIGO", Entidade.Codigo),
+                Funcoes.CriaParametro("FMI_DATA", Entidade.DataAdd),
+                Funcoes.CriaParametro("FMI_DATA_ULTIMA_TENTATIVA", Entidade.DataUltimaTentativa),
+                Funcoes.CriaParametro("FMI_QTDE_TENTATIVAS", Entidade.QtdeTentativasEnvio),
+                Funcoes.CriaParametro("FMI_ENVIADA", Entidade.Enviada),
+                Funcoes.CriaParametro("FMI_LOJA", Entidade.Unidade),
+                Funcoes.CriaParametro("FMI_SHARED_KEY", Entidade.Msg.SharedKey.NullAsDBNull()),
+                Funcoes.CriaParametro("FMI_DEVICE_ID", Entidade.Msg.DeviceId.NullAsDBNull()),
+                Funcoes.CriaParametro("FMI_MSG_JSON", Entidade.Msg.MensagemJson.NullAsDBNull()),
+                Funcoes.CriaParametro("FMI_SEGUNDOS_VALIDADE", Entidade.SegundosValidade.NullAsDBNull()),
             };
 
 
@@ -118,18 +118,18 @@ namespace talnevan.lmp.comuns.Negocio
             // though saving accepts null.
             return new FilaMsgIoT
             {
-                Codigo = linha["codigo"].ToString(),
-                DataAdd = Convert.ToDateTime(linha["dataadd"]),
-                DataUltimaTentativa = Convert.ToDateTime(linha["dataultimatentativa"]),
-                QtdeTentativasEnvio = Convert.ToInt32(linha["qtdetentativasenvio"]),
-                Enviada = Convert.ToBoolean(linha["enviada"]),
-                Unidade = Convert.ToInt32(linha["unidade"]),
-                SegundosValidade = Convert.ToInt32(linha["segundosvalidade"]),
+                Codigo = linha["FMI_CODIGO"].ToString(),
+                DataAdd = Convert.ToDateTime(linha["FMI_DATA"]),
+                DataUltimaTentativa = Convert.ToDateTime(linha["FMI_DATA_ULTIMA_TENTATIVA"]),
+                QtdeTentativasEnvio = Convert.ToInt32(linha["FMI_QTDE_TENTATIVAS"]),
+                Enviada = Convert.ToBoolean(linha["FMI_ENVIADA"]),
+                Unidade = Convert.ToInt32(linha["FMI_LOJA"]),
+                SegundosValidade = Convert.ToInt32(linha["FMI_SEGUNDOS_VALIDADE"]),
                 Msg =
                 {
-                    DeviceId = linha["deviceid"].ToString(),
-                    SharedKey = linha["sharedkey"].ToString(),
-                    MensagemJson = linha["mensagemjson"].ToString(),
+                    DeviceId = linha["FMI_DEVICE_ID"].ToString(),
+                    SharedKey = linha["FMI_SHARED_KEY"].ToString(),
+                    MensagemJson = linha["FMI_MSG_JSON"].ToString(),
                 },
 
             };
@@ -143,7 +143,7 @@ namespace talnevan.lmp.comuns.Negocio
             // minutes has reached the value dbo.EstimativaTempoPorTentativa gives for their
             // attempt count; nolock reads do not wait on writers.
             var query = $"Select top(10) * from {SQLObj.Nome} with (nolock) " +
-                $"where enviada = 0 and DATEDIFF(minute, dataadd, GETDATE()) >=  dbo.EstimativaTempoPorTentativa(qtdetentativasenvio) order by codigo";
+                $"where FMI_ENVIADA = 0 and DATEDIFF(minute, FMI_DATA, GETDATE()) >=  dbo.EstimativaTempoPorTentativa(FMI_QTDE_TENTATIVAS) order by FMI_CODIGO";
 
             var data = ListaRegistros(query, true);
 
@@ -160,7 +160,7 @@ namespace talnevan.lmp.comuns.Negocio
 
         public DataTable ConsultaMensagens()
         {
-            var data = ListaRegistros($"Select * From {SQLObj.Nome}", string.Empty, $"{SQLObj.Nome}.[codigo]", true);
+            var data = ListaRegistros(tbFilaMsgIoT.COMANDOS.CamposConsultaMensagens, SQLObj.Nome, string.Empty, tbFilaMsgIoT.COMANDOS.OrdemConsultaMensagens, true);
             // Returns null rather than an empty table when the query yields no table, so callers
             // must check for null.
             if (data.Tables.Count > 0 && data.Tables.Count > 0)
@@ -177,7 +177,7 @@ namespace talnevan.lmp.comuns.Negocio
 
             // The age limit here is in days, unlike the minutes used by the feedback queue: a row
             // added 4 days ago is deleted.
-            var comando = $"Delete from {Tabela} where DATEDIFF(day,dataadd , GETDATE()) > 3";
+            var comando = $"Delete from {Tabela} where DATEDIFF(day,FMI_DATA , GETDATE()) > 3";
 
             this.ExecutaComando(comando);
 
@@ -187,7 +187,7 @@ namespace talnevan.lmp.comuns.Negocio
         {
 
             // The code is a long, so it is written into the statement as a plain number.
-            string comandoSql = $"Delete from {Tabela} where codigo = {codigo}";
+            string comandoSql = $"Delete from {Tabela} where FMI_CODIGO = {codigo}";
 
             this.ExecutaComandoSQL(comandoSql);
         }
@@ -222,18 +222,18 @@ namespace talnevan.lmp.comuns.Negocio
             // column is added.
             var entidade = new FilaMsgIoT
             {
-                Codigo = linha["codigo"].ToString(),
-                DataAdd = Convert.ToDateTime(linha["dataadd"]),
-                DataUltimaTentativa = Convert.ToDateTime(linha["dataultimatentativa"]),
-                QtdeTentativasEnvio = Convert.ToInt32(linha["qtdetentativasenvio"]),
-                Enviada = Convert.ToBoolean(linha["enviada"]),
-                Unidade = Convert.ToInt32(linha["unidade"]),
-                SegundosValidade = Convert.ToInt32(linha["segundosvalidade"]),
+                Codigo = linha["FMI_CODIGO"].ToString(),
+                DataAdd = Convert.ToDateTime(linha["FMI_DATA"]),
+                DataUltimaTentativa = Convert.ToDateTime(linha["FMI_DATA_ULTIMA_TENTATIVA"]),
+                QtdeTentativasEnvio = Convert.ToInt32(linha["FMI_QTDE_TENTATIVAS"]),
+                Enviada = Convert.ToBoolean(linha["FMI_ENVIADA"]),
+                Unidade = Convert.ToInt32(linha["FMI_LOJA"]),
+                SegundosValidade = Convert.ToInt32(linha["FMI_SEGUNDOS_VALIDADE"]),
                 Msg =
                 {
-                    DeviceId = linha["deviceid"].ToString(),
-                    SharedKey = linha["sharedkey"].ToString(),
-                    MensagemJson = linha["mensagemjson"].ToString(),
+                    DeviceId = linha["FMI_DEVICE_ID"].ToString(),
+                    SharedKey = linha["FMI_SHARED_KEY"].ToString(),
+                    MensagemJson = linha["FMI_MSG_JSON"].ToString(),
                 },
 
             };
