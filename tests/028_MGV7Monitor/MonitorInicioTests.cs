@@ -5,8 +5,15 @@ using Xunit;
 
 namespace Tests
 {
-    public class MonitorInicioTests
+    public class MonitorInicioTests : IClassFixture<SchemaTests.Bancos>
     {
+        public MonitorInicioTests(SchemaTests.Bancos bancos)
+        {
+            // the monitor reads the central database
+            Alnolor.Componentes.ControleConexoesBancos.Objeto.StringConexaoMatriz = bancos.Central;
+            Alnolor.Componentes.ControleConexoesBancos.Objeto.AdicionaConexaoUN(1, bancos.Loja);
+        }
+
         [Fact]
         public void MonitorCriaEMostraSuaJanela()
         {
