@@ -117,6 +117,34 @@ namespace Alnolor.MGV7.Formularios.Comuns.Configuracao
         }
 
         /// <summary>
+        /// Opens on a new scale when nova is true (main window and setup wizard).
+        /// </summary>
+        public frCadBalanca(bool nova) : this()
+        {
+            this.FNovaBalanca = nova;
+        }
+
+        /// <summary>
+        /// Opens on the scale of the given code (main window's tree).
+        /// </summary>
+        public frCadBalanca(string codigoBalanca) : this()
+        {
+            this.CodigoPesquisaAberturaTela = codigoBalanca;
+        }
+
+        private bool FNovaBalanca;
+
+        /// <summary>
+        /// Raised after a scale is saved.
+        /// </summary>
+        public event EventHandler OnSalvar;
+
+        /// <summary>
+        /// Raised when a save or deletion may have changed the number of scales.
+        /// </summary>
+        public event EventHandler OnQuantidadeDeBalancaAtualizada;
+
+        /// <summary>
         /// A deletion counts as a change, so AssociacaoManual runs when the form closes.
         /// </summary>
         private void _onRegistroExcluido(object sender, EventArgs e)
@@ -571,8 +599,8 @@ namespace Alnolor.MGV7.Formularios.Comuns.Configuracao
             negocio.CodTipoBalanca = FBalancaNegocio.CodTipoBalanca;
 
             bool existeImagemAssociada = negocioBalImg.ExisteImagemAssociada(Convert.ToInt32(FBalancaNegocio.Codigo));
-            bool afetaCapacidadeDescricao = negocio.VerificaEtiquetaAfetaCapacidadeBalanca(TipoDadoEnum.DESCRICAO);
-            bool afetaCapacidadePlu = negocio.VerificaEtiquetaAfetaCapacidadeBalanca(TipoDadoEnum.PLU);
+            bool afetaCapacidadeDescricao = negocio.VerificaEtiquetaAfetaCapacidadeBalanca(TipoDadoEnum.DESCRICAO, FBalancaNegocio.CodEtiqueta ?? 0);
+            bool afetaCapacidadePlu = negocio.VerificaEtiquetaAfetaCapacidadeBalanca(TipoDadoEnum.PLU, FBalancaNegocio.CodEtiqueta ?? 0);
 
             string[] vetorParamConj = new string[3];
 
@@ -1107,6 +1135,8 @@ namespace Alnolor.MGV7.Formularios.Comuns.Configuracao
                 btnCopiarBal.Enabled = true;
                 // Saving counts as a change, so closing the form runs AssociacaoManual.
                 this._Alteracao = true;
+                OnSalvar?.Invoke(this, e);
+                OnQuantidadeDeBalancaAtualizada?.Invoke(this, e);
             }
             catch (Exception ex)
             {
@@ -1207,9 +1237,11 @@ namespace Alnolor.MGV7.Formularios.Comuns.Configuracao
                 ckExibirOpcoesAvancadas_CheckedChanged(this.ckExibirOpcoesAvancadas, new EventArgs());
 
                 AtualizaTituloLojaCentral();
-                if (navGeral.StatusNavegacao != StatusNavegacao.Consulta)
+                if (navGeral.StatusNavegacao != StatusNavegacao.snNavegacao)
                     navGeral.EstadoNavegacao();
                 ConfiguraBotoes(TipoDadoEnum.CODIGO, true);
+                if (this.FNovaBalanca)
+                    navGeral.FazNovo();
             }
             catch (Exception ex)
             {
@@ -1340,7 +1372,7 @@ namespace Alnolor.MGV7.Formularios.Comuns.Configuracao
         /// </summary>
         private void navGeral_OnAlteracaoEstadoNavegacao(object sender, EventArgs e)
         {
-            this.btnTestarBalanca.Enabled = this.navGeral.StatusNavegacao == StatusNavegacao.Consulta;
+            this.btnTestarBalanca.Enabled = this.navGeral.StatusNavegacao == StatusNavegacao.snNavegacao;
             this.btnConfiguracao.Enabled = FuncoesAcesso.TemPermisao(TipoAcessoEnum.TipoAcesso_BalancaConfigGlobaBalancadas);
             this.btnTeclado.Enabled = FuncoesAcesso.TemPermisao(TipoAcessoEnum.TipoAcesso_CadastroBalancaTeclado);
         }
@@ -1378,6 +1410,7 @@ namespace Alnolor.MGV7.Formularios.Comuns.Configuracao
         {
             LogAlnolorMessageNegocio.ObtemInstancia(InformacoesMGV.LojaLogada.CodigoInt)
                 .GeraLogProcesso10SemBalanca(EventosLogEnumP10.WS_EXCLUSAO, RetornoMsgLogEnum.OK, LogAlnolorMessageSituacaoEnum.MsgEnviado);
+            OnQuantidadeDeBalancaAtualizada?.Invoke(this, e);
         }
 
         private void btnMidias_Click(object sender, EventArgs e)
