@@ -59,7 +59,7 @@ namespace Alnolor.Componentes
             set { SugestaoBancoDeDados = value; }
         }
 
-        public string ScriptCriacao { get; set; }
+        public string ScriptCriacao { get { return ArquivoNovoBanco; } set { ArquivoNovoBanco = value; } }
         public string MensagemCaractereEspecial { get; set; }
         public string MensagemBancoEmUsoProibidoSobrescrever { get; set; }
         public string MensagemPastaNaoExiste { get; set; }

@@ -26,6 +26,8 @@ namespace Tests
             ControleConexoesBancos.Objeto.StringConexaoMatriz = bancos.Central;
             ControleConexoesBancos.Objeto.AdicionaConexaoUN(1, bancos.Loja);
             InformacoesMGV.LojaLogada = new LojaTO { Codigo = "1", StringConexaoSenhaDesmascarada = bancos.Loja };
+            // the log goes to the logged-in store's database (LoggerApp sets it so before each entry), not to an earlier test's server
+            Alnolor.Componentes.Logger.Logger.StringConexao = bancos.Loja;
             this.bancos = bancos;
         }
 

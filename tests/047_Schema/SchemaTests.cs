@@ -60,7 +60,10 @@ namespace Tests
                 Banco = banco,
                 UtilizaEncodingUTF8 = true
             };
-            Assert.True(script.Run(), script.LastException?.Message);
+            // ScriptExec makes a (hidden) progress form, which puts a WinForms context on the thread: an async caller keeps its own
+            var contexto = System.Threading.SynchronizationContext.Current;
+            try { Assert.True(script.Run(), script.LastException?.Message); }
+            finally { System.Threading.SynchronizationContext.SetSynchronizationContext(contexto); }
         }
 
         private static object Escalar(string stringConexao, string sql, params SqlParameter[] parametros)
