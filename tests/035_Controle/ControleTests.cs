@@ -6,7 +6,6 @@ using Alnolor.Componentes;
 using Alnolor.MGV7.Comunicacao.Balancas;
 using Alnolor.MGV7.Comuns.Enums;
 using Alnolor.MGV7.Comuns.TOs;
-using Alnolor.MGV7.Negocio.Persistencia;
 using Xunit;
 
 namespace Tests
