@@ -1311,6 +1311,14 @@ CREATE TABLE [dbo].[tbImportacaoWs] (
     [IMP_TIPO] INT NULL DEFAULT 0
 )
 FIM
+IF NOT EXISTS (SELECT name FROM sysobjects WHERE name = 'tbImpressor' AND xtype = 'U')
+CREATE TABLE [dbo].[tbImpressor] (
+    [IMP_CODIGO] INT NOT NULL PRIMARY KEY,
+    [IMP_DESCRICAO] NVARCHAR(255) NULL,
+    [ETQ_CODIGO] INT NULL,
+    [IMP_USA_MODO_COMANDA] BIT NULL DEFAULT 0
+)
+FIM
 IF NOT EXISTS (SELECT name FROM sysobjects WHERE name = 'tbImpressorItem' AND xtype = 'U')
 CREATE TABLE [dbo].[tbImpressorItem] (
     [IMI_CODIGO] INT IDENTITY(1,1) NOT NULL PRIMARY KEY,

@@ -11,6 +11,7 @@ using Alnolor.MGV7.Negocio;
 using Alnolor.MGV7.Comuns;
 using Alnolor.MGV7.Comuns.Enums;
 using Alnolor.MGV7.Formularios.Controles;
+using LoggerComum = Alnolor.Componentes.Logger;
 
 namespace Alnolor.MGV7.Formularios.Comuns.Configuracao
 {
