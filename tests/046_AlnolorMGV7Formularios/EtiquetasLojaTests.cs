@@ -82,7 +82,9 @@ namespace Tests
             using (var conexao = new SqlConnection(bancos.Central))
             {
                 conexao.Open();
-                var comando = new SqlCommand("IF NOT EXISTS (SELECT 1 FROM tbConfiguracaoSistema) INSERT INTO tbConfiguracaoSistema (CSI_HISTORICO_SINCRONIA_ETIQUETAS) VALUES (@H) ELSE UPDATE tbConfiguracaoSistema SET CSI_HISTORICO_SINCRONIA_ETIQUETAS = @H", conexao);
+                var comando = new SqlCommand("DELETE FROM tbConfiguracaoSistema; INSERT INTO tbConfiguracaoSistema (CSI_DATA_ARQ_LOJA, CSI_MODO_ATUALIZA_PRECO, CSI_MODO_ATUALIZACAO_ESTADO_OPERACAO, CSI_PADRAO_INF_NUTRI, " +
+                    "CSI_QTDE_ETIQUETAS_ATUALIZADAS, CSI_QTDE_ETIQUETAS_PARA_ATUALIZAR, CSI_HISTORICO_SINCRONIA_ETIQUETAS) VALUES (@D, 0, 0, 0, 0, 0, @H)", conexao);
+                comando.Parameters.AddWithValue("@D", System.DateTime.Now);
                 comando.Parameters.AddWithValue("@H", "Atualização 01/02/2026 Loja Solicitante: 0001\nLoja: 0001\n");
                 comando.ExecuteNonQuery();
             }
