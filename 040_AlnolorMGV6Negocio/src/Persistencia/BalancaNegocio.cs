@@ -17,7 +17,6 @@ using Alnolor.MGV6.Comuns.EntidadesImportacao;
 using Alnolor.MGV6.Comuns.Exceptions;
 using Alnolor.MGV6.Comuns.TOs;
 using Alnolor.MGV6.Comuns.Utils;
-using Alnolor.MGV6.Negocio.Exportacao;
 using Alnolor.MGV6.Negocio.Importacao;
 
 namespace Alnolor.MGV6.Negocio.Persistencia

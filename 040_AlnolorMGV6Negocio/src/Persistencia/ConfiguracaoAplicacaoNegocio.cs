@@ -13,7 +13,6 @@ using static Alnolor.MGV6.Comuns.BD_SQL.Tabela;
 using Alnolor.MGV6.Comuns.Exceptions;
 using Alnolor.MGV6.Comuns.Utils;
 using Alnolor.MGV6.Comuns.Enums;
-using Alnolor.MGV6.Negocio.Exportacao;
 using Alnolor.MGV6.Negocio.Importacao;
 
 using System.Text;

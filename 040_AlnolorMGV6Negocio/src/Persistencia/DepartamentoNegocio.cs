@@ -7,7 +7,6 @@ using Alnolor.MGV6.Comuns;
 using Alnolor.MGV6.Comuns.Exceptions;
 using Alnolor.MGV6.Comuns.TOs;
 using Alnolor.MGV6.Comuns.Utils;
-using Alnolor.MGV6.Negocio.Exportacao;
 using Alnolor.MGV6.Negocio.Importacao;
 using System.Reflection;
 using Alnolor.Componentes;
@@ -193,8 +192,8 @@ namespace Alnolor.MGV6.Negocio.Persistencia
 
                     LoggerApp.GeraLog($"Departamento: {codigoDepartamentoTemp} apagado - Loja: {NumeroUnidadeNegocio}"
                     , CategoriaLogAplicacao.RegistroEliminado
-                    , codigoUsuario: InformacoesMGV.CodigoUsuarioCorrente
-                    , codigoProduto: codigoDepartamentoTemp);
+                    , usuario: InformacoesMGV.CodigoUsuarioCorrente
+                    , referencia: codigoDepartamentoTemp, periferico: null);
                 }
             }
             catch (SqlException ex)

@@ -8,7 +8,6 @@ using Alnolor.MGV6.Comuns.Exceptions;
 using Alnolor.MGV6.Comuns.TOs;
 using Alnolor.MGV6.Comuns.Utils;
 using Alnolor.MGV6.Negocio.Importacao;
-using Alnolor.MGV6.Negocio.Exportacao;
 using System.IO;
 
 namespace Alnolor.MGV6.Negocio.Persistencia

@@ -11,7 +11,6 @@ using Alnolor.MGV6.Comuns.Enums;
 using Alnolor.MGV6.Comuns.Exceptions;
 using Alnolor.MGV6.Comuns.EntidadesImportacao;
 using Alnolor.MGV6.Comuns.Criptografia;
-using Alnolor.MGV6.Negocio.Exportacao;
 using Alnolor.MGV6.Negocio.Importacao;
 
 namespace Alnolor.MGV6.Negocio.Persistencia
@@ -440,7 +439,7 @@ namespace Alnolor.MGV6.Negocio.Persistencia
                         // Fabrica binds the transaction object to the same transaction, so a
                         // rollback also undoes the transaction deletion.
                         TransacaoBalancaNegocio _transacaoBalancaNegocio = SQLTransacao.Fabrica<TransacaoBalancaNegocio>();
-                        FiltroRelatorioTO _filtroRelatorioTO = new FiltroRelatorioTO();
+                        Alnolor.MGV7.Comuns.TOs.FiltroRelatorioTO _filtroRelatorioTO = new Alnolor.MGV7.Comuns.TOs.FiltroRelatorioTO();
                         _filtroRelatorioTO.Operadores.Add(operador);
                         _transacaoBalancaNegocio.ExcluiDadosPorFiltro(_filtroRelatorioTO);
                     }
@@ -501,9 +500,9 @@ namespace Alnolor.MGV6.Negocio.Persistencia
         /// </summary>
         /// <param name="lista">Lista a ser importada com os dados</param>
         /// <returns>Retorna uma lista com os registros importados</returns>
-        public override List<ERetornoImp> Importa(List<AbstractTO> lista, EstadoImportacaoNegocio estadoImportacaoNegocio)
+        public override List<Alnolor.MGV7.Comuns.EntidadesImportacao.ERetornoImp> Importa(List<AbstractTO> lista, Alnolor.MGV7.Comuns.InterfaceNegocio.IEstadoImportacaoNegocio estadoImportacaoNegocio)
         {
-            List<ERetornoImp> result = new List<ERetornoImp>();
+            var result = new List<Alnolor.MGV7.Comuns.EntidadesImportacao.ERetornoImp>();
 
             using (ConfiguracaoAplicacaoNegocio _configuracaoAplicacaoNegocio = new ConfiguracaoAplicacaoNegocio(NumeroUnidadeNegocio))
             {

@@ -13,7 +13,6 @@ using System.Reflection;
 using Alnolor.Componentes;
 using Alnolor.MGV6.Negocio.Importacao;
 using Alnolor.MGV6.Comuns.TOs;
-using Alnolor.MGV6.Negocio.Exportacao;
 
 namespace Alnolor.MGV6.Negocio.Persistencia
 {

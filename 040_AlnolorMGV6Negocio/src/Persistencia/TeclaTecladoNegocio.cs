@@ -11,7 +11,6 @@ using Alnolor.MGV6.Comuns.Exceptions;
 using Alnolor.MGV6.Comuns.Utils;
 using Alnolor.MGV6.Comuns;
 using Alnolor.MGV6.Negocio.Importacao;
-using Alnolor.MGV6.Negocio.Exportacao;
 using Alnolor.MGV6.Comuns.EntidadesImportacao;
 
 namespace Alnolor.MGV6.Negocio.Persistencia

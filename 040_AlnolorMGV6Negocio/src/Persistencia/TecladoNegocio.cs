@@ -12,7 +12,6 @@ namespace Alnolor.MGV6.Negocio.Persistencia
     using Comuns.Exceptions;
     using Comuns.TOs;
     using Comuns.Utils;
-    using Exportacao;
     using Importacao;
 
     /// <summary>
