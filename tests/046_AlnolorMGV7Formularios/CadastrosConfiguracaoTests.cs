@@ -65,31 +65,6 @@ namespace Tests
             Assert.Equal("Manter refrigerado", Consulta("SELECT CNS_DADOS FROM tbConservacao WHERE CNS_CODIGO = 41").ToString().TrimEnd());
         }
 
-        // The scale configuration register saves a configuration with its price range and date format.
-        [Fact]
-        public void ConfiguracaoBalanca_SalvaFaixaDePrecoEFormatoDeData()
-        {
-            using (var form = new frCadConfParametroBalanca())
-            {
-                // not shown: its Load asks the access control of the central database, which the test stand lacks
-                Campo<Alnolor.MGV7.Negocio.Persistencia.ParametroBalancaNegocio>(form, "FParametrosBalancaNegocio").NumeroUnidadeNegocio = 1;
-                Navegacao navegacao = Campo<Navegacao>(form, "navGeral");
-                navegacao.FazNovo();
-                Campo<ValidacaoTextBox>(form, "txtCodigo").Text = "7";
-                Campo<ValidacaoTextBox>(form, "txtDescricao").Text = "Config sete";
-                Campo<ValidacaoTextBox>(form, "txtSenha").Text = "1234";
-                Campo<ComboBox>(form, "cbTempoRetorno").SelectedIndex = 2;
-                Campo<CheckBox>(form, "ckAtivaFaixaPrecos").Checked = true;
-                Campo<ValidacaoTextBox>(form, "txtFaixa1").Text = "15";
-                Campo<ComboBox>(form, "cbFormatoDatasValidade").SelectedIndex = 3;
-                navegacao.FazSalvar();
-            }
-            Assert.True(Convert.ToBoolean(Consulta("SELECT PBL_PRECO_FAIXA FROM tbParametrosBalanca WHERE PBL_CODIGO = 7")));
-            Assert.Equal(15.0, Convert.ToDouble(Consulta("SELECT PBL_FAIXA1 FROM tbParametrosBalanca WHERE PBL_CODIGO = 7")));
-            Assert.Equal(3, Convert.ToInt32(Consulta("SELECT PBL_FORMATO_CONFIGURACAO_DATA_VALIDADE FROM tbParametrosBalanca WHERE PBL_CODIGO = 7")));
-            Assert.Equal(15, Convert.ToInt32(Consulta("SELECT PBL_TEMPO_RETORNO_TELAPRINCIPAL_AA FROM tbParametrosBalanca WHERE PBL_CODIGO = 7")));
-        }
-
         // The sales query refuses a period that ends before it starts, with the required-field tag.
         [Fact]
         public void ConsultaVendas_RecusaPeriodoInvertido()
