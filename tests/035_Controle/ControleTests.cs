@@ -1,6 +1,11 @@
 using System;
 using System.Collections.Generic;
 using System.Data.SqlClient;
+using System.Diagnostics;
+using System.IO;
+using System.Net;
+using System.Net.Sockets;
+using System.Threading;
 using System.Reflection;
 using Alnolor.Componentes;
 using Alnolor.MGV7.Comunicacao.Balancas;
@@ -25,6 +30,7 @@ namespace Tests
             ControleConexoesBancos.Objeto.StringConexaoMatriz = bancos.Central;
             ControleConexoesBancos.Objeto.AdicionaConexaoUN(1, bancos.Loja);
         }
+
 
         private void Executa(string sql)
         {
@@ -64,6 +70,57 @@ namespace Tests
             Assert.Equal(4101, balanca.PortaEthernet);
             Assert.Equal(MeioComunicacao.SOCKET, balanca.MeioComunicacao);
             Assert.Same(job, balanca.ConfiguracaoComunicacao);
+        }
+
+        /// <summary>
+        /// The queued load is taken by the store's controller: the prepared scale is started, asks
+        /// the stand-in scale on 127.0.0.1 for its state and ends the load with success.
+        /// </summary>
+        [Fact]
+        public void CargaDaLojaChegaNaBalanca()
+        {
+            var escuta = new TcpListener(IPAddress.Loopback, 0);
+            escuta.Start();
+            int porta = ((IPEndPoint)escuta.LocalEndpoint).Port;
+            escuta.Stop();
+            Executa("DELETE FROM tbBalanca WHERE BAL_CODIGO = 3; DELETE FROM tbCfgComunicacaoBal WHERE CCO_CODIGO = 901");
+            Executa("INSERT INTO tbBalanca (BAL_CODIGO, BAL_ENDERECO_IP, BAL_ATIVA, MCM_CODIGO, TPB_CODIGO, BAL_PORTA_COMUNICACAO) VALUES (3, '127.0.0.1', 1, "
+                + (int)MeioComunicacaoEnum.TCPIP + ", " + (int)TipoBalancaEnum.BALANCA_4N + ", " + porta + ")");
+            Executa("INSERT INTO tbCfgComunicacaoBal (CCO_CODIGO, BAL_CODIGO, CCB_ULTIMA_ATUALIZACAO) VALUES (901, 3, 0x01)");
+
+            Type tipo = typeof(Controle.srvControle).Assembly.GetType("Controle.Controller.LojaController");
+            object loja = Activator.CreateInstance(tipo, true);
+            tipo.GetField("_CodigoLoja", BindingFlags.NonPublic | BindingFlags.Instance).SetValue(loja, "1");
+            var job = new ConfiguracaoComunicacaoTO { Codigo = "901", Tipo = TipoConfiguracaoComunicacaoEnum.EnviaTodosDados, NumeroTentativas = 1,
+                ListaOpcoesComunicacao = new Dictionary<TipoDadoEnum, OpcoesComunicacaoEnum> { { TipoDadoEnum.Item, OpcoesComunicacaoEnum.TransmitirItensCompleto } } };
+            tipo.GetField("cfgComunicacao", BindingFlags.NonPublic | BindingFlags.Instance).SetValue(loja, job);
+            tipo.GetField("itemFilaComunicacao", BindingFlags.NonPublic | BindingFlags.Instance).SetValue(loja, new FilaComunicacaoTO { Codigo = "901", CodigoConfComunicacao = 901 });
+            Assert.True((bool)tipo.GetMethod("PreparaBalancas", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(loja, null));
+            var balanca = Assert.Single((List<BalancaPrix>)tipo.GetField("balancasPrix", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(loja));
+
+            string pasta = Path.Combine(Path.GetTempPath(), "cargas035_" + Guid.NewGuid().ToString("N"));
+            var simulada = new Balancas.Balanca { Codigo = 3, NumeroCarga = 7, Etiquetas = 12, Pasta = pasta, Chave = balanca.ChaveCripto };
+            simulada.Inicia(IPAddress.Loopback, porta);
+            // The controller's state handler saves the reply on the SQL stand-in, which takes longer
+            // than the driver's state wait; the wait for the next request (DMP data, which the
+            // stand-in does not answer) is short again.
+            balanca.TimeOutVerificacaoEstado = 30000;
+            balanca.OnEstadoDetalhadoBalanca += (s, e) => balanca.TimeOutVerificacaoEstado = 1000;
+            try
+            {
+                Assert.True((bool)tipo.GetMethod("TemPendenciasExecucao", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(loja, null));
+                var relogio = Stopwatch.StartNew();
+                while (balanca.EstadoBalanca != EstadoComunicacaoBalancaEnum.EnviadoComSucesso && balanca.EstadoBalanca != EstadoComunicacaoBalancaEnum.FalhaUltimaTransmissao && relogio.Elapsed.TotalSeconds < 90)
+                    Thread.Sleep(100);
+
+                Assert.Equal(EstadoComunicacaoBalancaEnum.EnviadoComSucesso, balanca.EstadoBalanca);
+                Assert.Contains("53 42 | 03", File.ReadAllText(Path.Combine(pasta, "quadros.log")));
+            }
+            finally
+            {
+                simulada.Para();
+                Directory.Delete(pasta, true);
+            }
         }
     }
 }

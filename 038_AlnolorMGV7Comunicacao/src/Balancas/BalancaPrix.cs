@@ -90,7 +90,7 @@ namespace Alnolor.MGV7.Comunicacao.Balancas
     private Thread ThreadProcessaDados;
     private object __locker = new object();
     private object __lockerEstado = new object();
-    private EstadoComunicacaoBalancaEnum _estadoBalanca;
+    private EstadoComunicacaoBalancaEnum _estadoBalanca = EstadoComunicacaoBalancaEnum.AguardandoInicio;
     private EstadoBalanca _informacoesBalanca;
     private int _transceptor;
     private int _codigoBalanca;
