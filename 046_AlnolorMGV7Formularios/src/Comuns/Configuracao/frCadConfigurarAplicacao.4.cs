@@ -300,7 +300,7 @@ namespace Alnolor.MGV7.Formularios.Comuns.Configuracao
 
             // When the QR code is disabled, the caption, AI identification and digital link are
             // all forced off and the URL is cleared. Their checkboxes are ignored in that case.
-            if (FConfiguracaoAplicacaoNegocio.FConfiguracaoAplicacaoTO.TipoQRCode == cloud.zalvivik.comuns.Enums.EnumMGVTiposQRCode.Desativado)
+            if (FConfiguracaoAplicacaoNegocio.FConfiguracaoAplicacaoTO.TipoQRCode == cloud.zalvivik.comuns.Enums.EnumMGVTiposQRCode.NaoUtilizar)
             {
                 FConfiguracaoAplicacaoNegocio.FConfiguracaoAplicacaoTO.ImprimeLegendaQRCode = false;
                 FConfiguracaoAplicacaoNegocio.FConfiguracaoAplicacaoTO.ImprimeIdentificacaoAIQRCode = false;

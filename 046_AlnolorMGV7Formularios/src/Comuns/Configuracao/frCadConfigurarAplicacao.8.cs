@@ -31,7 +31,18 @@ namespace Alnolor.MGV7.Formularios.Comuns.Configuracao
     public enum AbasEnum
     {
       Default = 0,
-      Validade = 1
+      Validade = 1,
+      // The tab members follow the order of the pages once Load has removed pPlanoFundo, because
+      // the selected page index is cast to this enum.
+      Padrao = Default,
+      ArquivoTexto = 0,
+      CargaAutomatica = 1,
+      Loja = 2,
+      CargaRemota = 3,
+      OpcoesCadastro = 4,
+      ControleOperadores = 5,
+      ControleValidade = 6,
+      ComponentCodigoBarras = 8
     }
   }
 }

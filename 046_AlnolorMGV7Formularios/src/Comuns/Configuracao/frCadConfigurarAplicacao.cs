@@ -6,6 +6,7 @@ using Alnolor.MGV7.Comunicacao;
 using Alnolor.MGV7.Comuns;
 using Alnolor.MGV7.Comuns.Enums;
 using Alnolor.MGV7.Comuns.Exceptions;
+using Alnolor.MGV7.Comuns.Utils;
 using Alnolor.MGV7.Formularios.Base;
 using Alnolor.MGV7.Formularios.Controles;
 using Alnolor.MGV7.Formularios.Controles.ProvedoresValidacao;
@@ -607,10 +608,9 @@ namespace Alnolor.MGV7.Formularios.Comuns.Configuracao
         /// </summary>
         /// <param name="sender">Objeto chamador.</param>
         /// <param name="e">Parâmetros.</param>
-        protected override void frm_Load(object sender, EventArgs e)
+        protected void frm_Load(object sender, EventArgs e)
         {
-            base.frm_Load(sender, e);
-            this.ConfiguraTela();
+            this.HabilitaControlesTela();
         }
 
         /// <summary>
@@ -618,9 +618,8 @@ namespace Alnolor.MGV7.Formularios.Comuns.Configuracao
         /// </summary>
         /// <param name="sender">Objeto chamador.</param>
         /// <param name="e">Parâmetros.</param>
-        protected override void frm_Paint(object sender, PaintEventArgs e)
+        protected void frm_Paint(object sender, PaintEventArgs e)
         {
-            base.frm_Paint(sender, e);
         }
 
         /// <summary>
@@ -647,7 +646,6 @@ namespace Alnolor.MGV7.Formularios.Comuns.Configuracao
                 frmPrincipal.IndiceGeralSelecionado = IndiceGeralConfiguracaoMGV.NENHUM;
             }
 
-            base.frm_MudaEstado(sender, e);
         }
 
         /// <summary>
@@ -672,9 +670,8 @@ namespace Alnolor.MGV7.Formularios.Comuns.Configuracao
         /// </summary>
         /// <param name="sender"></param>
         /// <param name="e"></param>
-        protected override void frm_Validar(object sender, FormClosingEventArgs e)
+        protected void frm_Validar(object sender, FormClosingEventArgs e)
         {
-            base.frm_Validar(sender, e);
 
             // The flag is raised so that Focus and Validate calls made during validation do not
             // run the handlers in frm_CapturaEventos.
@@ -790,7 +787,7 @@ namespace Alnolor.MGV7.Formularios.Comuns.Configuracao
         /// </summary>
         /// <param name="sender">Objeto chamador.</param>
         /// <param name="e">Parâmetros.</param>
-        protected override void frm_FormClosed(object sender, FormClosedEventArgs e)
+        protected void frm_FormClosed(object sender, FormClosedEventArgs e)
         {
             try
             {
@@ -973,11 +970,11 @@ namespace Alnolor.MGV7.Formularios.Comuns.Configuracao
                     case AbasEnum.ArquivoTexto:
                         if (this.btnPastaImportacaoArquivo.Equals(sender))
                         {
-                            PRIRALIX.MGV.Comuns.Utilidades.UtilPastaBrowser.BuscarPasta(this.txtPastaImportacaoArquivo);
+                            this.btnPastaImportacaoArquivo_Click(sender, e);
                         }
                         else if (this.btnPastaImportacaoImagem.Equals(sender))
                         {
-                            PRIRALIX.MGV.Comuns.Utilidades.UtilPastaBrowser.BuscarPasta(this.txtPastaImportacaoImagem);
+                            this.btnPastaImportacaoImagem_Click(sender, e);
                         }
                         break;
                     #endregion
@@ -1585,7 +1582,7 @@ namespace Alnolor.MGV7.Formularios.Comuns.Configuracao
         {
             // The combo's SelectedIndex is cast directly to RegraArredonPrecoPT, so the order of
             // the items must match the enum.
-            RegraArredondamentoPT = (RegraArredonPrecoPT)cbRegraArredondamentoPT.SelectedIndex;
+            RegraArredondamentoPT = (ArredondamentoPrecoTotalEnum)cbRegraArredondamentoPT.SelectedIndex;
         }
 
         private void btnIps_Click(object sender, EventArgs e)

@@ -4,9 +4,6 @@ using System.Windows.Forms;
 using Alnolor.MGV7.Formularios.Base;
 using Alnolor.MGV7.Formularios.Controles;
 using Alnolor.MGV7.Comuns;
-using Ferramentas = Alnolor.MGV7.Formularios.Nucleo.Controles.Ferramentas;
-using ComumMensagens = Alnolor.MGV7.Formularios.Nucleo.Controles.ComumMensagens;
-using Alerta = Alnolor.MGV7.Formularios.Nucleo.Controles.Alerta;
 using System.Management;
 namespace Alnolor.MGV7.Formularios.Comuns.Configuracao
 {
