@@ -58,6 +58,17 @@ namespace Alnolor.MGV7.Comuns.Enums
         FORMATO_333_2011,
         RDC_360_2003,
         SALVADOR,
-        SO_VALOR_ENERGETICO
+        SO_VALOR_ENERGETICO,
+        // Standards and store-value patterns the settings screen (046 frCadConfigurarAplicacao) offers; numbers guessed (next free), Colombia is the stored Colombian standard.
+        Mercosul = 18,
+        AnvisaRdc359 = 19,
+        AnvisaRdc429ARDC556 = 20,
+        MercosulUruguai = 21,
+        MercosulPersonalizado1 = 22,
+        Colombia = Colombia_RES_333_2011,
+        UtilizaPorcentagens = 23,
+        UtilizaValoresAbsolutos = 24,
+        UtilizaPorcentagensRDC54 = 25,
+        UtilizaValoresAbsolutosRDC54 = 26
     }
 }
