@@ -46,7 +46,7 @@ namespace Tests
             {
                 foreach (Form aberto in Application.OpenForms.Cast<Form>().Where(f => f.Modal).ToList())
                 {
-                    System.IO.File.AppendAllText("/tmp/cfgA_msgs.txt", aberto.GetType() + ": " + aberto.Text + " | " + string.Join(" | ", aberto.Controls.Cast<Control>().SelectMany(c => new[] { c.Text }.Concat(c.Controls.Cast<Control>().Select(x => x.Text)))) + "\n");
+                    System.IO.File.AppendAllText("/tmp/cfgA_msgs.txt", Environment.StackTrace + aberto.GetType() + ": " + aberto.Text + " | " + string.Join(" | ", aberto.Controls.Cast<Control>().SelectMany(c => new[] { c.Text }.Concat(c.Controls.Cast<Control>().Select(x => x.Text)))) + "\n");
                     aberto.Close();
                     aoFechar?.Invoke();
                 }
@@ -60,6 +60,7 @@ namespace Tests
         public void ConfigurarAplicacao_AbreComAsConfiguracoesDaLoja()
         {
             int mensagens = 0;
+            AppDomain.CurrentDomain.FirstChanceException += (o, ev) => System.IO.File.AppendAllText("/tmp/cfgA_msgs.txt", ev.Exception.GetType() + ": " + ev.Exception.Message + "\n" + ev.Exception.StackTrace + "\n----\n");
             using (FechaMensagens(() => mensagens++))
             using (var form = new frCadConfigurarAplicacao())
             {
