@@ -285,3 +285,8 @@ global using EtiquetaLojaTO = Alnolor.MGV7.Comuns.TOs.EtiquetaLojaTO;
 global using ImagemEtiquetaTO = Alnolor.MGV7.Comuns.TOs.ImagemEtiquetaTO;
 global using TipoIdiomaBalancaTO = Alnolor.MGV7.Comuns.TOs.TipoIdiomaBalancaTO;
 global using InfLayerTecladoTO = Alnolor.MGV7.Comuns.TOs.InfLayerTecladoTO;
+global using ConstantesNegocio = Alnolor.MGV7.Negocio.ConstantesNegocio;
+global using InformacoesDMPTO = Alnolor.MGV7.Comuns.TOs.InformacoesDMPTO;
+global using EnumIdiomaBalanca = Alnolor.MGV7.Comuns.Enums.EnumIdiomaBalanca;
+global using EnumModoExportacaoBalanca = Alnolor.MGV7.Comuns.Enums.EnumModoExportacaoBalanca;
+global using static Alnolor.MGV7.Negocio.Extensoes;

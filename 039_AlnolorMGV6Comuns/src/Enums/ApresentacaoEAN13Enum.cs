@@ -16,5 +16,6 @@ namespace Alnolor.MGV6.Comuns.Enums
         [TraducaoTag(1152)]
         [Description("Peso/QuantidadeXX")]
         PesoQuantidade,
+        primeiraParte,
     }
 }

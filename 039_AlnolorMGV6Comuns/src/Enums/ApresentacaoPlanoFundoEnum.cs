@@ -16,5 +16,6 @@ namespace Alnolor.MGV6.Comuns.Enums
         [TraducaoTag(1154)]
         [Description("AmpliadoXX")]
         Ampliado,
+        Original,
     }
 }

@@ -14,5 +14,6 @@ namespace Alnolor.MGV6.Comuns.Enums
         [TraducaoTag(1237)]
         [Description("PDVs")]
         PDVs,
+        Matematico,
     }
 }

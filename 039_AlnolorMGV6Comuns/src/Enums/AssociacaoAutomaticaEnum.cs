@@ -19,6 +19,12 @@ namespace Alnolor.MGV6.Comuns.Enums
         [TraducaoTag(106012)]
         [Description("SimulaçãoXX")]
         SIMULACAO,
+        AssociacaoDesassociacaoManual,
+        AutomaticoDeptoImagemBalanca,
+        AssociacaoAutomatica,
+        Automatica_Departamentos,
+        Desativado,
+        SomenteIndividuais,
     }
 
 }

@@ -149,6 +149,7 @@ namespace Alnolor.MGV6.Comuns.Enums
         AtualizacaoZalvenex = 41,
         [Description("NOVPLUS*.{0:0000}")]
         [Atributos.IsentoCriptografia(true)]
-        NovPlusZalvenex = 42
+        NovPlusZalvenex = 42,
+        ConfiguracoesSG6 = 43
     }
 }

@@ -15,7 +15,8 @@ namespace Alnolor.MGV6.Comuns.Enums
         Colombia_RES_333_2011 = 2,
 
         [TraducaoTag(5033)]
-        ANVISA_RDC_359_360_LINEAR = 3
+        ANVISA_RDC_359_360_LINEAR = 3,
+        PadraoColunaIndividual = 4
     }
 
 }

@@ -376,17 +376,17 @@ namespace Alnolor.MGV6.Negocio.Persistencia
             // which rejects all codes.
             switch (balanca.CodTipoBalanca)
             {
-                case (int)TipoBalanca.Ethernet_Alnolor:
+                case (int)TipoBalancaEnum.MGV:
                     // For this model, 22 to 234 are rejected. For example, 21 and 235 pass, while
                     // 100 fails.
                     if (codigoImagem > NumerosConstantes.INT_21 && codigoImagem < NumerosConstantes.INT_235)
                         return false;
                     break;
-                case (int)TipoBalanca.Ethernet_TS3_Com_Tela_Larga:
-                case (int)TipoBalanca.Ethernet_TS3_1P_Com_Tela_Larga:
-                case (int)TipoBalanca.Ethernet_TS3_2P_Tela_Larga:
-                case (int)TipoBalanca.Ethernet_TS3_Sem_Visor:
-                case (int)TipoBalanca.Ethernet_TS3_Com_Tela_Pequena:
+                case (int)TipoBalancaEnum.MGV3000:
+                case (int)TipoBalancaEnum.MGV5000:
+                case (int)TipoBalancaEnum.PIX5:
+                case (int)TipoBalancaEnum.PIXMGV:
+                case (int)TipoBalancaEnum.PDX5:
                     // Every TS3 model rejects any code, so no image can be linked to these scales.
                     return false;
                 default:

@@ -1895,7 +1895,7 @@ namespace Alnolor.MGV6.Negocio.Persistencia
         /// <remarks>
         /// Criado em: 16/06/2014.
         /// </remarks>
-        public void AssociaDadosBalancas(List<AbstractTO> dados, TipoDadoEnum? tipoDado, List<BalancaTO> balancas, List<FamiliaBalancaMGV3Enum> balancasMGV3, AssociacaoAutomaticaEnum tipoAssociacaoAutomatica)
+        public void AssociaDadosBalancas(List<AbstractTO> dados = null, TipoDadoEnum? tipoDado = null, List<BalancaTO> balancas = null, List<FamiliaBalancaMGV3Enum> balancasMGV3 = null, AssociacaoAutomaticaEnum tipoAssociacaoAutomatica = AssociacaoAutomaticaEnum.AssociacaoAutomatica)
         {
             MetodosBD.AtualizaParametrosAssociacao(base.NumeroUnidadeNegocio);
             if (tipoAssociacaoAutomatica == AssociacaoAutomaticaEnum.AutomaticoDeptoImagemBalanca)

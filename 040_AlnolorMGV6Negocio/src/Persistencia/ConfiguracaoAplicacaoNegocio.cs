@@ -1379,7 +1379,7 @@ namespace Alnolor.MGV6.Negocio.Persistencia
             return configuracaoTO;
         }
 
-        public ConfiguracaoAplicacaoTO CarregaDadosEncoding(ConfiguracaoAplicacaoTO configuracaoTO)
+        public ConfiguracaoAplicacaoTO CarregaDadosEncoding(ConfiguracaoAplicacaoTO configuracaoTO = null)
         {
             if (configuracaoTO == null)
                 configuracaoTO = new ConfiguracaoAplicacaoTO();
@@ -1511,7 +1511,7 @@ namespace Alnolor.MGV6.Negocio.Persistencia
             FConfiguracaoAplicacaoTO.EndIpCargaRemota = string.Empty;
             // The first local address of this computer becomes the default remote-load address; it
             // stays empty if none is found.
-            List<string> endereco = Funcoes.RetornaEnderecosComputador();
+            List<string> endereco = Funcoes.RetornaEnderecosComputador(false);
             if (endereco.Count > 0)
                 FConfiguracaoAplicacaoTO.EndIpCargaRemota = endereco[0];
 

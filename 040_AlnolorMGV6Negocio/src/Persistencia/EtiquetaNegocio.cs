@@ -461,7 +461,7 @@ namespace Alnolor.MGV6.Negocio.Persistencia
         /// </summary>
         public byte[] CarregaFotoEtiqueta(int numeroEtiqueta)
         {
-            string nomeArqETQ = EtiquetaTO.ObtemNomeArqImagemETQ(numeroEtiqueta);
+            string nomeArqETQ = cloud.zalvivik.MGV.Shared.TO.EtiquetaTO.ObtemNomeArqImagemETQ(numeroEtiqueta);
             
             if (nomeArqETQ.Length != 0)
                 return File.ReadAllBytes(nomeArqETQ);

@@ -109,8 +109,8 @@ namespace Alnolor.MGV6.Negocio.Persistencia
 
                 foreach (BalancaTO balanca in balancas)
                 {
-                    parametroCapacidades = limiteDadosNegocio.ConsultaParametrosCapacidade((Int32)TipoDadoEnum.Item, balanca);
-                    parametroCapacidadesInformacoesExtras = limiteDadosNegocio.ConsultaParametrosCapacidade((Int32)TipoDadoEnum.InformacaoExtra, balanca);
+                    parametroCapacidades = limiteDadosNegocio.ConsultaParametrosCapacidade(TipoDadoEnum.Item, balanca);
+                    parametroCapacidadesInformacoesExtras = limiteDadosNegocio.ConsultaParametrosCapacidade(TipoDadoEnum.InformacaoExtra, balanca);
 
                     // Extra information defaults to no detach when the capacity map lacks the
                     // Normal key. Items get no such guard: the item map is indexed directly at
@@ -185,7 +185,7 @@ namespace Alnolor.MGV6.Negocio.Persistencia
 
                 foreach (BalancaTO balanca in balancas)
                 {
-                    parametroCapacidades = limiteDadosNegocio.ConsultaParametrosCapacidade((Int32)TipoDadoEnum.Item, balanca);
+                    parametroCapacidades = limiteDadosNegocio.ConsultaParametrosCapacidade(TipoDadoEnum.Item, balanca);
 
                     balancaIndices = MontaListaCodBalanca(balanca);
 

@@ -13,6 +13,8 @@ namespace Alnolor.MGV6.Negocio.Persistencia
     using Comuns.TOs;
     using Comuns.Utils;
     using Importacao;
+    using BalancaTO = Alnolor.MGV7.Comuns.TOs.BalancaTO;
+    using InfLayerTecladoTO = Alnolor.MGV7.Comuns.TOs.InfLayerTecladoTO;
 
     /// <summary>
     /// Classe de negócio que contém todos os métodos de Teclado.

@@ -152,6 +152,15 @@ namespace Alnolor.MGV7.Negocio.Persistencia
         }
 
         /// <summary>
+        /// Clears the image table but keeps its default entries.
+        /// </summary>
+        public void ExcluiDadosTabelaImagemMantendoPadrao()
+        {
+            using (ImagemNegocio imagemNegocio = new ImagemNegocio(NumeroUnidadeNegocio))
+                imagemNegocio.ApagaImagensBanco();
+        }
+
+        /// <summary>
         /// condicaoLimpeza is appended as raw SQL after the table name, so it must be a complete
         /// clause that can follow the DELETE, such as a WHERE.
         /// </summary>

@@ -6,7 +6,7 @@ using System.IO;
 using System.Linq;
 using System.Text;
 using Alnolor.Componentes;
-using Alnolor.MGV6.Comuns.Criptografia;
+using Alnolor.MGV7.Comuns.Criptografia;
 using Alnolor.MGV7.Comuns.Enums;
 using Alnolor.MGV7.Comuns.TOs;
 using Alnolor.MGV7.Comuns.Utils;
@@ -68,7 +68,7 @@ namespace Alnolor.MGV7.Formularios.Comuns.WizardMigracaoMGV6
                 Dictionary<int, string> conexoesStringLojasMGV6 = new Dictionary<int, string>();
                 Dictionary<int, string> lojasMGV6EDescricao = new Dictionary<int, string>();
 
-                using (Alnolor.MGV6.Negocio.Persistencia.LojaNegocio lojaMGV6Negocio = new Alnolor.MGV6.Negocio.Persistencia.LojaNegocio())
+                using (LojaNegocio lojaMGV6Negocio = new LojaNegocio())
                 {
                     lojaMGV6Negocio.StringConexao = connectionStringMGV6;
 
@@ -488,11 +488,11 @@ namespace Alnolor.MGV7.Formularios.Comuns.WizardMigracaoMGV6
                                         balancaNegocioMgv6.StringConexao = connectionStringLojaOrigem;
                                         etiquetaNegocioMgv6.StringConexao = connectionStringLojaOrigem;
 
-                                        var listaBalancasMgv6 = balancaNegocioMgv6.SelecionaTOs(true).Cast<Alnolor.MGV6.Comuns.TOs.BalancaTO>().ToList();
+                                        var listaBalancasMgv6 = balancaNegocioMgv6.SelecionaTOs(true).Cast<BalancaTO>().ToList();
                                         var listaEtiquetasMGV7 = etiquetaNegocioMgv7.SelecionaTOs().Cast<EtiquetaTO>();
                                         var listaTiposBalanca = tipoBalancaNegocioMgv7.SelecionaTOs(false).Cast<TipoBalancaTO>().Where(tb => tb.Ativo == true);
 
-                                        foreach (Alnolor.MGV6.Comuns.TOs.BalancaTO balancaMgv6 in listaBalancasMgv6)
+                                        foreach (BalancaTO balancaMgv6 in listaBalancasMgv6)
                                         {
                                             CopiaPropriedades(balancaMgv6, balancaNegocioMgv7);
 
@@ -679,7 +679,7 @@ namespace Alnolor.MGV7.Formularios.Comuns.WizardMigracaoMGV6
             }
         }
 
-        private static List<HorariosCargaRemotaTO> TraduzListaHorariosCargaRemota(List<Alnolor.MGV6.Comuns.TOs.HorariosCargaRemotaTO> listaHorariosCargaRemota)
+        private static List<HorariosCargaRemotaTO> TraduzListaHorariosCargaRemota(List<HorariosCargaRemotaTO> listaHorariosCargaRemota)
         {
             List<HorariosCargaRemotaTO> listaTraduzida = new List<HorariosCargaRemotaTO>();
 
@@ -700,7 +700,7 @@ namespace Alnolor.MGV7.Formularios.Comuns.WizardMigracaoMGV6
             return listaTraduzida;
         }
 
-        private static Dictionary<TipoDadoEnum, OpcoesComunicacaoEnum> TraduzListaCargaAutomaticaManual(Dictionary<Alnolor.MGV6.Comuns.Enums.TipoDadoEnum, Alnolor.MGV6.Comuns.Enums.OpcoesComunicacaoEnum> listaCargaAutomaticaManual)
+        private static Dictionary<TipoDadoEnum, OpcoesComunicacaoEnum> TraduzListaCargaAutomaticaManual(Dictionary<TipoDadoEnum, OpcoesComunicacaoEnum> listaCargaAutomaticaManual)
         {
             Dictionary<TipoDadoEnum, OpcoesComunicacaoEnum> listaTraduzida = new Dictionary<TipoDadoEnum, OpcoesComunicacaoEnum>();
 
@@ -714,7 +714,7 @@ namespace Alnolor.MGV7.Formularios.Comuns.WizardMigracaoMGV6
             return listaTraduzida;
         }
 
-        private static Dictionary<TipoDadoEnum, bool> TraduzDicitonary(Dictionary<Alnolor.MGV6.Comuns.Enums.TipoDadoEnum, bool> dicionario)
+        private static Dictionary<TipoDadoEnum, bool> TraduzDicitonary(Dictionary<TipoDadoEnum, bool> dicionario)
         {
             Dictionary<TipoDadoEnum, bool> listaTraduzida = new Dictionary<TipoDadoEnum, bool>();
 
@@ -745,7 +745,7 @@ namespace Alnolor.MGV7.Formularios.Comuns.WizardMigracaoMGV6
             return listaTraduzida;
         }
 
-        private static Dictionary<TipoDadoEnum, ManutencaoArquivoEnum> TraduzListaManutencaoArquivo(Dictionary<Alnolor.MGV6.Comuns.Enums.TipoDadoEnum, Alnolor.MGV6.Comuns.Enums.ManutencaoArquivoEnum> listaManutencaoArquivo)
+        private static Dictionary<TipoDadoEnum, ManutencaoArquivoEnum> TraduzListaManutencaoArquivo(Dictionary<TipoDadoEnum, ManutencaoArquivoEnum> listaManutencaoArquivo)
         {
             Dictionary<TipoDadoEnum, ManutencaoArquivoEnum> listaTraduzida = new Dictionary<TipoDadoEnum, ManutencaoArquivoEnum>();
 
@@ -899,7 +899,7 @@ namespace Alnolor.MGV7.Formularios.Comuns.WizardMigracaoMGV6
                     {
                         using (Alnolor.MGV7.Negocio.InfLayerTecladoNegocio infLayerNegocioMgv7 = new Alnolor.MGV7.Negocio.InfLayerTecladoNegocio(lojaDestino))
                         {
-                            using (Alnolor.MGV6.Negocio.InfLayerTecladoNegocio infLayerNegocioMgv6 = new Alnolor.MGV6.Negocio.InfLayerTecladoNegocio())
+                            using (Alnolor.MGV7.Negocio.InfLayerTecladoNegocio infLayerNegocioMgv6 = new Alnolor.MGV7.Negocio.InfLayerTecladoNegocio())
                             {
                                 using (TeclaTecladoNegocio teclaNegocioMGV7 = new TeclaTecladoNegocio(lojaDestino))
                                 {
@@ -911,7 +911,7 @@ namespace Alnolor.MGV7.Formularios.Comuns.WizardMigracaoMGV6
                                             DataSet dadosTecladoMGV7 = tecladoNegocioMGV6.ListaRegistros();
 
                                             infLayerNegocioMgv6.StringConexao = connectionStringLojaOrigem;
-                                            var layersMgv6 = infLayerNegocioMgv6.SelecionaTOs().Cast<Alnolor.MGV6.Comuns.TOs.InfLayerTecladoTO>();
+                                            var layersMgv6 = infLayerNegocioMgv6.SelecionaTOs().Cast<InfLayerTecladoTO>();
 
 
                                             teclaNegocioMGV6.StringConexao = connectionStringLojaOrigem;
@@ -919,7 +919,7 @@ namespace Alnolor.MGV7.Formularios.Comuns.WizardMigracaoMGV6
 
 
                                             List<InfLayerTecladoTO> listaLayers = new List<InfLayerTecladoTO>();
-                                            foreach (Alnolor.MGV6.Comuns.TOs.InfLayerTecladoTO layerMGV6 in layersMgv6)
+                                            foreach (InfLayerTecladoTO layerMGV6 in layersMgv6)
                                             {
                                                 InfLayerTecladoTO layerMGV7 = new InfLayerTecladoTO();
                                                 CopiaPropriedades(layerMGV6, layerMGV7);
@@ -955,7 +955,7 @@ namespace Alnolor.MGV7.Formularios.Comuns.WizardMigracaoMGV6
                                                 OnProgressoChange.Report(new Tuple<int, bool>((100 / CONSTANTE_AJUSTE_BARRA_PROGRESSO) / dadosTecladoMGV7.Tables[0].Rows.Count / 4, false));
                                             }
 
-                                            foreach (Alnolor.MGV6.Comuns.TOs.InfLayerTecladoTO layerMGV6 in layersMgv6)
+                                            foreach (InfLayerTecladoTO layerMGV6 in layersMgv6)
                                             {
                                                 CopiaPropriedades(layerMGV6, infLayerNegocioMgv7.InfLayerTecladoEntidade);
 
