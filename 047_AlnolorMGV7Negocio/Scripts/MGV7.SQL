@@ -1228,6 +1228,17 @@ CREATE TABLE [dbo].[tbFuncionalidadesMGV] (
     [FCD_COD_FENLELOR] INT NULL DEFAULT 0
 )
 FIM
+-- the registers (type C) are the codes of CadastrosSistemaEnum; the wizard marks which are active (FCD_ATIVA)
+INSERT INTO tbFuncionalidadesMGV (FCD_CODIGO, FCD_DESCRICAO, FCD_TIPO)
+SELECT C.FCD_CODIGO, C.FCD_DESCRICAO, 'C' FROM (
+    SELECT 11 AS FCD_CODIGO, 'InformacaoExtra' AS FCD_DESCRICAO
+    UNION ALL SELECT 12, 'InformacaoNutricional' UNION ALL SELECT 13, 'Fornecedor' UNION ALL SELECT 14, 'Fracionador' UNION ALL SELECT 15, 'Conservacao'
+    UNION ALL SELECT 16, 'CampoExtra1' UNION ALL SELECT 29, 'CampoExtra2' UNION ALL SELECT 17, 'Imagem' UNION ALL SELECT 18, 'TextoGenerico'
+    UNION ALL SELECT 19, 'Tara' UNION ALL SELECT 20, 'Som' UNION ALL SELECT 21, 'MensagemPublicitaria' UNION ALL SELECT 22, 'Teclado'
+    UNION ALL SELECT 27, 'Operadores' UNION ALL SELECT 28, 'Glaciamento' UNION ALL SELECT 32, 'CampoExtra3' UNION ALL SELECT 33, 'CampoExtra4'
+    UNION ALL SELECT 34, 'Midias' UNION ALL SELECT 35, 'AutoManager' UNION ALL SELECT 37, 'ExclusaoItem' UNION ALL SELECT 38, 'WebService'
+) C WHERE NOT EXISTS (SELECT 1 FROM tbFuncionalidadesMGV F WHERE F.FCD_CODIGO = C.FCD_CODIGO)
+FIM
 IF NOT EXISTS (SELECT name FROM sysobjects WHERE name = 'tbHistoricoSenhasUsuario' AND xtype = 'U')
 CREATE TABLE [dbo].[tbHistoricoSenhasUsuario] (
     [HSU_SEQUENCIAL] INT IDENTITY(1,1) NOT NULL PRIMARY KEY,
@@ -1610,7 +1621,14 @@ CREATE TABLE [dbo].[tbMonitoramentoDownload] (
     [MVS_ENDERECO_BALANCA_LOJA] INT NULL DEFAULT 0,
     [MVS_REQUISICAO_MSG] NVARCHAR(MAX) NULL,
     [MVS_STATUS_CLOUD] INT NULL DEFAULT 0,
-    [MVS_DMP_RELEVANTE] NVARCHAR(255) NULL
+    [MVS_DMP_RELEVANTE] NVARCHAR(255) NULL,
+    [produto] AS ([MVS_PRODUTO_ID]),
+    [dataUltimaVerificacao] AS ([MVS_DATA_ULTIMA_VERIFICACAO]),
+    [tipoMonitoramento] AS ([MVS_TIPO_MONITORAMENTO]),
+    [statusMonitoramento] AS ([MVS_STATUS_MONITORAMENTO]),
+    [assinatura] AS ([MVS_ASSINATURA]),
+    [loja] AS ([MVS_LOJA]),
+    [enderecoBalancaLoja] AS ([MVS_ENDERECO_BALANCA_LOJA])
 )
 FIM
 IF NOT EXISTS (SELECT name FROM sysobjects WHERE name = 'tbMonitorServico' AND xtype = 'U')
@@ -2994,6 +3012,16 @@ CREATE VIEW vw_InternacionalizacaoFuncionalidades AS
 SELECT F.FCD_CODIGO, F.FCD_COD_TRAD, F.FCD_DESCRICAO, F.FCD_TIPO, F.FCD_ATIVA, F.FCD_COD_TRAD_HELP, F.FCD_COD_FENLELOR,
     ISNULL((SELECT TOP 1 T.texto FROM tbTexto T INNER JOIN idiomas I ON I.ididioma = T.idioma WHERE I.padrao = 1 AND T.numero = F.FCD_COD_TRAD), F.FCD_DESCRICAO) AS FUNCIONALIDADE_DESCRICAO_TRADUZIDA
 FROM tbFuncionalidadesMGV F
+FIM
+IF OBJECT_ID('EstimativaTempoPorTentativa') IS NOT NULL DROP FUNCTION EstimativaTempoPorTentativa
+FIM
+CREATE FUNCTION dbo.EstimativaTempoPorTentativa (@QTDE_TENTATIVAS INT)
+RETURNS INT
+AS
+BEGIN
+    -- minutes after queueing before a message of the IoT queue is tried again: one more for each attempt made
+    RETURN ISNULL(@QTDE_TENTATIVAS, 0)
+END
 FIM
 IF OBJECT_ID('spNomeAplicacao') IS NOT NULL DROP PROCEDURE spNomeAplicacao
 FIM

@@ -38,6 +38,7 @@ namespace SqlServerStub
                     }
                 case "VIEW": Roda(t); break;
                 case "PROCEDURE": case "PROC": GuardaProc(t, i + 1); break;
+                case "FUNCTION": GuardaFuncao(t, i + 1); break;
                 case "SCHEMA": case "LOGIN": case "USER": case "ROLE": case "STATISTICS": break;
                 default: throw new ErroSql(50000, "CREATE " + o + " is not supported by the stand-in server.");
             }
@@ -231,7 +232,7 @@ namespace SqlServerStub
                             con.Roda("DROP INDEX" + (seExiste ? " IF EXISTS" : "") + " [" + ix + "]", null);
                             break;
                         }
-                    case "PROCEDURE": case "PROC":
+                    case "PROCEDURE": case "PROC": case "FUNCTION":
                         {
                             var r = con.Roda("DELETE FROM main.__procedimentos WHERE nome = @n", new Dictionary<string, object> { { "@n", nome } })[0];
                             if (r.Alteradas == 0 && !seExiste) throw new ErroSql(3701, "Cannot drop the procedure '" + nome + "', because it does not exist or you do not have permission.", 11);
@@ -277,6 +278,26 @@ namespace SqlServerStub
             {
                 { "@n", nome }, { "@p", Tradutor.Texto(pars) }, { "@c", Tradutor.Texto(t.Skip(como + 1)) }
             });
+        }
+
+        /// <summary>A scalar function whose body is BEGIN RETURN expr END is kept as its parameters and that expression.</summary>
+        void GuardaFuncao(List<Tk> t, int i)
+        {
+            string nome = t[i].S;
+            int fecha = Tradutor.Fecha(t, i + 1), ret = t.FindIndex(fecha, x => x.E("RETURN"));
+            if (ret < 0 || !t[t.Count - 1].E("END")) throw new ErroSql(50000, "CREATE FUNCTION " + nome + ": only a scalar function that returns one expression is supported by the stand-in server.");
+            con.Roda("INSERT OR REPLACE INTO main.__procedimentos (nome, parametros, corpo) VALUES (@n, @p, @c)", new Dictionary<string, object>
+            {
+                { "@n", nome }, { "@p", Tradutor.Texto(t.GetRange(i + 2, fecha - i - 2)) }, { "@c", Tradutor.Texto(t.GetRange(ret, t.Count - 1 - ret)) }
+            });
+        }
+
+        public Tuple<List<string>, List<Tk>> Funcao(string nome)
+        {
+            var linhas = con.Roda("SELECT parametros, corpo FROM main.__procedimentos WHERE nome = @n", new Dictionary<string, object> { { "@n", nome } })[0].Linhas;
+            var corpo = linhas.Count == 0 ? null : Tradutor.Tokens((string)linhas[0][1]);
+            if (corpo == null || corpo.Count == 0 || !corpo[0].E("RETURN")) return null;
+            return Tuple.Create(Parametros((string)linhas[0][0]).Select(p => p.Nome).ToList(), corpo.Skip(1).ToList());
         }
 
         List<Parametro> Parametros(string texto)

@@ -30,6 +30,7 @@ namespace SqlServerStub
         bool VariavelTexto(string nome);
         string Anexa(string banco);
         object Global(string nome);
+        Tuple<List<string>, List<Tk>> Funcao(string nome);
     }
 
     public static class Tradutor
@@ -431,6 +432,24 @@ namespace SqlServerStub
                 else if (t[i].S.Equals("dbo", StringComparison.OrdinalIgnoreCase) && i + 1 < t.Count && t[i + 1].EhSimb(".") && (i == 0 || !t[i - 1].EhSimb(".")))
                 {
                     t.RemoveRange(i, 2);
+                    // dbo.funcao(args): a scalar function becomes its RETURN expression, each parameter replaced by its argument
+                    var f = i + 1 < t.Count && t[i + 1].EhSimb("(") ? ctx.Funcao(t[i].S) : null;
+                    if (f != null)
+                    {
+                        int fecha = Fecha(t, i + 1);
+                        var args = Virgulas(t, i + 2, fecha);
+                        var novo = new List<Tk> { new Tk(TT.Simb, "(") };
+                        foreach (var k in f.Item2)
+                        {
+                            int p = k.T == TT.Var ? f.Item1.FindIndex(n => n.Equals(k.S, StringComparison.OrdinalIgnoreCase)) : -1;
+                            if (p < 0 || p >= args.Count) novo.Add(new Tk(k.T, k.S));
+                            else { novo.Add(new Tk(TT.Simb, "(")); novo.AddRange(args[p]); novo.Add(new Tk(TT.Simb, ")")); }
+                        }
+                        novo.Add(new Tk(TT.Simb, ")"));
+                        t.RemoveRange(i, fecha - i + 1);
+                        t.InsertRange(i, novo);
+                        continue;
+                    }
                 }
                 if (i < t.Count && t[i].EhNome)
                 {

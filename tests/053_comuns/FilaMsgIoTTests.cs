@@ -32,6 +32,8 @@ namespace Tests
                 Assert.Equal(300, Convert.ToInt32(linha["FMI_SEGUNDOS_VALIDADE"]));
                 Assert.Equal("Não", linha["FMI_ENVIADA_TRAD"]);
                 Assert.Equal("1", linha["FMI_LOJA_TRAD"]);
+                // not yet tried: due at once (dbo.EstimativaTempoPorTentativa of 0 attempts)
+                Assert.Equal("balanca-07", Assert.Single(negocio.SelecionaMsgsNaoEnviadas()).Msg.DeviceId);
 
                 negocio.ExcluiRegistro(Convert.ToInt64(linha["FMI_CODIGO"]));
 

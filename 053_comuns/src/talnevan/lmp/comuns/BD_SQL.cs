@@ -329,7 +329,14 @@ namespace talnevan.lmp.comuns
                                 [MVS_ENDERECO_BALANCA_LOJA] [int] NULL,
                                 [MVS_REQUISICAO_MSG] [varchar](MAX) NULL,
                                 [MVS_STATUS_CLOUD] [INT] NULL,
-                                [MVS_DMP_RELEVANTE] [varchar](MAX) NULL)
+                                [MVS_DMP_RELEVANTE] [varchar](MAX) NULL,
+                                [produto] AS ([MVS_PRODUTO_ID]),
+                                [dataUltimaVerificacao] AS ([MVS_DATA_ULTIMA_VERIFICACAO]),
+                                [tipoMonitoramento] AS ([MVS_TIPO_MONITORAMENTO]),
+                                [statusMonitoramento] AS ([MVS_STATUS_MONITORAMENTO]),
+                                [assinatura] AS ([MVS_ASSINATURA]),
+                                [loja] AS ([MVS_LOJA]),
+                                [enderecoBalancaLoja] AS ([MVS_ENDERECO_BALANCA_LOJA]))
                             END"; 
                     /// <summary>
                     /// Each Update command adds one column to an older table and can run
