@@ -492,7 +492,7 @@ namespace Alnolor.MGV7.Negocio.Persistencia
 
         public void RemoveTodasInformacoesExtras()
         {
-            Executa("excluirTodosRelacionamentosInfoExtras");
+            Executa("excluirTodosRelacionamentosInfoExtras", null, false);
         }
 
         /// <summary>
@@ -537,7 +537,7 @@ namespace Alnolor.MGV7.Negocio.Persistencia
         /// </summary>
         public void DesassociaTodasMensagensPublicitarias()
         {
-            Executa("desassociarTodasMensagensPublicitarias");
+            Executa("desassociarTodasMensagensPublicitarias", null, false);
         }
 
 
