@@ -251,9 +251,9 @@ namespace Alnolor.MGV7.Formularios.UserControlsConfiguracao
                 || (rbApresentacaoEAN13PesoQuantidade.Checked && configuracaoAtual.ApresentacaoEan13 == ApresentacaoEAN13Enum.PrecoTotal)
                 || (int)configuracaoAtual.PrecoPromocional != cbOpcaoUsoPreco.SelectedIndex
                 || configuracaoAtual.DigitoDestaqueCodeBar != (int)cbDigitoDestaque.SelectedValue
-                || configuracaoAtual.LegendaPreco1 != txtLegendaPreco1.Text
-                || configuracaoAtual.LegendaPreco2 != txtLegendaPreco2.Text
-                || configuracaoAtual.LegendaPreco3 != txtLegendaPreco3.Text
+                || (configuracaoAtual.LegendaPreco1 ?? string.Empty) != txtLegendaPreco1.Text
+                || (configuracaoAtual.LegendaPreco2 ?? string.Empty) != txtLegendaPreco2.Text
+                || (configuracaoAtual.LegendaPreco3 ?? string.Empty) != txtLegendaPreco3.Text
                 || configuracaoAtual.PrecoSolicitado != ckPrecoSolicitado.Checked
                 || configuracaoAtual.TipoQRCode != TipoQRCodeSelecionado
                 || (configuracaoAtual.CamposQRCode ?? string.Empty) != RetornaCamposSelecionadosQRCode()
@@ -266,7 +266,7 @@ namespace Alnolor.MGV7.Formularios.UserControlsConfiguracao
             if (TipoQRCodeSelecionado != EnumMGVTiposQRCode.NaoUtilizar
                 && (configuracaoAtual.ImprimeLegendaQRCode != ckImprimirLegenda.Checked
                     || configuracaoAtual.MontaDigitalLinkQRCode != ckMontarDigitalLink.Checked
-                    || (ckMontarDigitalLink.Checked && configuracaoAtual.UrlDigitalLink != txtURLDigitalLink.Text)))
+                    || (ckMontarDigitalLink.Checked && (configuracaoAtual.UrlDigitalLink ?? string.Empty) != txtURLDigitalLink.Text)))
             {
                 return true;
             }
