@@ -43,6 +43,7 @@ namespace Tests
                 finally
                 {
                     InformacoesMGV.ModoCentral = false;
+                    ControleConexoesBancos.Objeto.GerarExcecaoSeFaltarBancoControlado = false;
                 }
             }
 

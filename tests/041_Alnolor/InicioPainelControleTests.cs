@@ -40,7 +40,15 @@ namespace Tests
                     }
                 };
                 relogio.Start();
-                typeof(PainelControle.frPrincipal).Assembly.EntryPoint.Invoke(null, new object[] { new[] { "AUTENTICADO", "USER=ADMIN" } });
+                try
+                {
+                    typeof(PainelControle.frPrincipal).Assembly.EntryPoint.Invoke(null, new object[] { new[] { "AUTENTICADO", "USER=ADMIN" } });
+                }
+                finally
+                {
+                    InformacoesMGV.AutenticacaoAutomatica = false;
+                    ControleConexoesBancos.Objeto.GerarExcecaoSeFaltarBancoControlado = false;
+                }
             }
 
             Assert.Equal("MessageBoxForm", Assert.Single(janelas.Distinct()));
