@@ -35,11 +35,11 @@ namespace Alnolor.MGV6.Formularios.Base
             this.panel3 = new System.Windows.Forms.Panel();
             this.panel4 = new System.Windows.Forms.Panel();
             this.groupBox1 = new System.Windows.Forms.GroupBox();
-            this.cbTipoImpressao = new Alnolor.MGV6.Formularios.Controles.ValidacaoComboBox(this.components);
+            this.cbTipoImpressao = new Alnolor.MGV7.Formularios.Controles.ValidacaoComboBox(this.components);
             this.label2 = new System.Windows.Forms.Label();
             this.label1 = new System.Windows.Forms.Label();
             this.textBox1 = new System.Windows.Forms.TextBox();
-            this.cbModeloBalanca = new Alnolor.MGV6.Formularios.Controles.ValidacaoComboBox(this.components);
+            this.cbModeloBalanca = new Alnolor.MGV7.Formularios.Controles.ValidacaoComboBox(this.components);
             this.lbModeloBalanca = new System.Windows.Forms.Label();
             this.panel1 = new System.Windows.Forms.Panel();
             this.btnDetalhe = new System.Windows.Forms.Button();

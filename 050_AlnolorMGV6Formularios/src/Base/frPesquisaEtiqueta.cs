@@ -9,9 +9,9 @@ using Alnolor.MGV6.Comuns;
 using Alnolor.MGV6.Comuns.Enums;
 using Alnolor.MGV6.Comuns.TOs;
 using Alnolor.MGV6.Comuns.Utils;
-using Alnolor.MGV6.Formularios.Comuns.Configuracao;
-using Alnolor.MGV6.Formularios.Controles;
-using Alnolor.MGV6.Formularios.Controles.VOs;
+using Alnolor.MGV7.Formularios.Comuns.Configuracao;
+using Alnolor.MGV7.Formularios.Controles;
+using Alnolor.MGV7.Formularios.Controles.VOs;
 using Alnolor.MGV6.Negocio.Persistencia;
 
 namespace Alnolor.MGV6.Formularios.Base

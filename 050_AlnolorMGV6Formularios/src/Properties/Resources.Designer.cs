@@ -16,7 +16,7 @@ namespace Alnolor.MGV6.Formularios.Properties {
         internal static global::System.Resources.ResourceManager ResourceManager {
             get {
                 if (object.ReferenceEquals(resourceMan, null)) {
-                    global::System.Resources.ResourceManager temp = new global::System.Resources.ResourceManager("Alnolor.MGV6.Formularios.Properties.Resources", typeof(Resources).Assembly);
+                    global::System.Resources.ResourceManager temp = new global::Alnolor.Componentes.RecursosEmBranco(typeof(Resources));
                     resourceMan = temp;
                 }
                 return resourceMan;

@@ -1,7 +1,7 @@
 using Alnolor.Componentes;
 using Alnolor.MGV6.Comuns;
 using Alnolor.MGV6.Comuns.Utils;
-using Alnolor.MGV6.Formularios.Base;
+using Alnolor.MGV7.Formularios.Base;
 using Alnolor.MGV6.Negocio.Persistencia;
 using System;
 using System.ComponentModel;
@@ -133,16 +133,16 @@ namespace Alnolor.MGV6.Formularios.Comuns.Etiqueta
 		private void InitializeComponent()
 		{
 			this.label1 = new System.Windows.Forms.Label();
-            this.txtObservacao = new Alnolor.MGV6.Formularios.Controles.ValidacaoTextBox();
+            this.txtObservacao = new Alnolor.MGV7.Formularios.Controles.ValidacaoTextBox();
             this.lbObservacao = new System.Windows.Forms.Label();
-            this.txtDataAlteracao = new Alnolor.MGV6.Formularios.Controles.ValidacaoTextBox();
+            this.txtDataAlteracao = new Alnolor.MGV7.Formularios.Controles.ValidacaoTextBox();
             this.lbDataAlteracao = new System.Windows.Forms.Label();
             this.lbPosicionamentoLoja = new System.Windows.Forms.Label();
-            this.txtCodigo = new Alnolor.MGV6.Formularios.Controles.ValidacaoTextBox();
-            this.inteirosProvedorValidacao1 = new Alnolor.MGV6.Formularios.Controles.ProvedoresValidacao.InteirosProvedorValidacao();
-            this.txtDescricao = new Alnolor.MGV6.Formularios.Controles.ValidacaoTextBox();
+            this.txtCodigo = new Alnolor.MGV7.Formularios.Controles.ValidacaoTextBox();
+            this.inteirosProvedorValidacao1 = new Alnolor.MGV7.Formularios.Controles.ProvedoresValidacao.InteirosProvedorValidacao();
+            this.txtDescricao = new Alnolor.MGV7.Formularios.Controles.ValidacaoTextBox();
             this.lbCodigo = new System.Windows.Forms.Label();
-            this.txtValorHexa = new Alnolor.MGV6.Formularios.Controles.ValidacaoTextBox();
+            this.txtValorHexa = new Alnolor.MGV7.Formularios.Controles.ValidacaoTextBox();
             this.FTipoCampoNegocio = new Alnolor.MGV6.Negocio.Persistencia.TipoCampoNegocio();
             ((System.ComponentModel.ISupportInitialize)(this.ErrorProviderCad)).BeginInit();
             this.pConsulta.SuspendLayout();
@@ -197,7 +197,7 @@ namespace Alnolor.MGV6.Formularios.Comuns.Etiqueta
             this.txtObservacao.Multiline = true;
             this.txtObservacao.Name = "txtObservacao";
             this.txtObservacao.Obrigatorio = false;
-            this.txtObservacao.Preset = Alnolor.MGV6.Formularios.Controles.Enums.PresetProvedorValidacaoEnum.Nenhum;
+            this.txtObservacao.Preset = Alnolor.MGV7.Formularios.Controles.Enums.PresetProvedorValidacaoEnum.Nenhum;
             this.txtObservacao.ProvedorValidacao = null;
             this.txtObservacao.Size = new System.Drawing.Size(475, 40);
             this.txtObservacao.TabIndex = 2;
@@ -225,7 +225,7 @@ namespace Alnolor.MGV6.Formularios.Comuns.Etiqueta
             this.txtDataAlteracao.MaxLength = 0;
             this.txtDataAlteracao.Name = "txtDataAlteracao";
             this.txtDataAlteracao.Obrigatorio = false;
-            this.txtDataAlteracao.Preset = Alnolor.MGV6.Formularios.Controles.Enums.PresetProvedorValidacaoEnum.Data;
+            this.txtDataAlteracao.Preset = Alnolor.MGV7.Formularios.Controles.Enums.PresetProvedorValidacaoEnum.Data;
             this.txtDataAlteracao.ProvedorValidacao = null;
             this.txtDataAlteracao.ReadOnly = true;
             this.txtDataAlteracao.Size = new System.Drawing.Size(116, 20);
@@ -264,7 +264,7 @@ namespace Alnolor.MGV6.Formularios.Comuns.Etiqueta
             this.txtCodigo.MaxLength = 4;
             this.txtCodigo.Name = "txtCodigo";
             this.txtCodigo.Obrigatorio = true;
-            this.txtCodigo.Preset = Alnolor.MGV6.Formularios.Controles.Enums.PresetProvedorValidacaoEnum.Inteiros;
+            this.txtCodigo.Preset = Alnolor.MGV7.Formularios.Controles.Enums.PresetProvedorValidacaoEnum.Inteiros;
             this.txtCodigo.ProvedorValidacao = this.inteirosProvedorValidacao1;
             this.txtCodigo.ShortcutsEnabled = false;
             this.txtCodigo.Size = new System.Drawing.Size(73, 20);
@@ -281,7 +281,7 @@ namespace Alnolor.MGV6.Formularios.Comuns.Etiqueta
             this.txtDescricao.MaxLength = 50;
             this.txtDescricao.Name = "txtDescricao";
             this.txtDescricao.Obrigatorio = true;
-            this.txtDescricao.Preset = Alnolor.MGV6.Formularios.Controles.Enums.PresetProvedorValidacaoEnum.Customizado;
+            this.txtDescricao.Preset = Alnolor.MGV7.Formularios.Controles.Enums.PresetProvedorValidacaoEnum.Customizado;
             this.txtDescricao.ProvedorValidacao = null;
             this.txtDescricao.Size = new System.Drawing.Size(475, 20);
             this.txtDescricao.TabIndex = 1;
@@ -307,7 +307,7 @@ namespace Alnolor.MGV6.Formularios.Comuns.Etiqueta
             this.txtValorHexa.MaxLength = 50;
             this.txtValorHexa.Name = "txtValorHexa";
             this.txtValorHexa.Obrigatorio = false;
-            this.txtValorHexa.Preset = Alnolor.MGV6.Formularios.Controles.Enums.PresetProvedorValidacaoEnum.Customizado;
+            this.txtValorHexa.Preset = Alnolor.MGV7.Formularios.Controles.Enums.PresetProvedorValidacaoEnum.Customizado;
             this.txtValorHexa.ProvedorValidacao = null;
             this.txtValorHexa.ReadOnly = true;
             this.txtValorHexa.Size = new System.Drawing.Size(135, 20);

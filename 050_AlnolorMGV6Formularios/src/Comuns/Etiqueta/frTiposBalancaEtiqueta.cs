@@ -1,6 +1,6 @@
 using Alnolor.MGV6.Comuns;
 using Alnolor.MGV6.Comuns.Utils;
-using Alnolor.MGV6.Formularios.Base;
+using Alnolor.MGV7.Formularios.Base;
 using Alnolor.MGV6.Formularios.Properties;
 using Alnolor.MGV6.Negocio.Persistencia;
 using System;
@@ -206,7 +206,7 @@ namespace Alnolor.MGV6.Formularios.Comuns.Etiqueta
 		{
 			this.lblTotalRegistros = new System.Windows.Forms.Label();
             this.btnCancelar = new System.Windows.Forms.Button();
-            this.ckListaTipoBal = new Alnolor.MGV6.Formularios.Controles.CustomCheckedListBox();
+            this.ckListaTipoBal = new Alnolor.MGV7.Formularios.Controles.CustomCheckedListBox();
             this.pLinhaDivisao = new System.Windows.Forms.Panel();
             this.lblDescricaoEtiqueta = new System.Windows.Forms.Label();
             this.label2 = new System.Windows.Forms.Label();

@@ -6,7 +6,7 @@ using Alnolor.MGV6.Comuns.Enums;
 using Alnolor.MGV6.Comuns.TOs;
 using Alnolor.MGV6.Comuns.Utils;
 using Alnolor.MGV6.Negocio.Persistencia;
-using Alnolor.MGV6.WM;
+using Alnolor.MGV7.WM;
 using System;
 using System.ComponentModel;
 using System.Data;
@@ -16,7 +16,7 @@ using Alnolor.Componentes.Eventos;
 
 namespace Alnolor.MGV6.Formularios.Comuns.Monitor
 {
-	public class frmLogsCargaRemotaTCP : Alnolor.MGV6.Formularios.Base.frManutencaoEspecifico
+	public class frmLogsCargaRemotaTCP : Alnolor.MGV7.Formularios.Base.frManutencaoEspecifico
 	{
 		#region Constante
 

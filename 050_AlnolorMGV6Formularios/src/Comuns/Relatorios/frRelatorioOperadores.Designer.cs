@@ -2,14 +2,14 @@ namespace Alnolor.MGV6.Formularios.Comuns.Relatorios
 {
     using System;
     using System.Collections.Generic;
-    using Alnolor.MGV6.Comuns.TOs;
+    using Alnolor.MGV7.Comuns.TOs;
     using System.Windows.Forms;
     using System.Drawing;
-    using Alnolor.MGV6.Comuns;
+    using Alnolor.MGV7.Comuns;
     using Microsoft.Reporting.WinForms;
     using System.Data;
-    using Alnolor.MGV6.Comuns.Enums;
-    using Alnolor.MGV6.Comuns.Utils;
+    using Alnolor.MGV7.Comuns.Enums;
+    using Alnolor.MGV7.Comuns.Utils;
 
     public class frRelatorioOperadores : frRelatorioAbstract
     {
