@@ -24,6 +24,12 @@ namespace Tests
             InformacoesMGV.LojaLogada = new LojaTO { Codigo = "1", StringConexaoSenhaDesmascarada = bancos.Loja };
             InformacoesMGV.CodigoLojaLogada = 1;
             NegocioTests.GaranteAConfiguracaoDaLoja(bancos);
+            // the client name and the EAN-13 code length are required to save the settings; the wizard fills them before this screen
+            using (var conexao = new System.Data.SqlClient.SqlConnection(bancos.Loja))
+            {
+                conexao.Open();
+                new System.Data.SqlClient.SqlCommand("UPDATE tbConfiguracao SET CFG_NOME_CLIENTE = 'Mercado Central', CFG_DIGITOS_CODIGO_EAN_13 = 4", conexao).ExecuteNonQuery();
+            }
             this.bancos = bancos;
         }
 
@@ -66,6 +72,7 @@ namespace Tests
             {
                 form.Show();
                 Application.DoEvents();
+                System.IO.File.AppendAllText("/tmp/cfgA_msgs.txt", "ERRCAD " + form.GetConfiguracaoAplicacaoNegocio.MensagemErroCadastro + "\n"); //DBG
                 Assert.Equal(0, mensagens);
                 Assert.Equal(form.GetConfiguracaoAplicacaoNegocio.FConfiguracaoAplicacaoTO.NomeCliente ?? string.Empty, Campo<Control>(form, "txtNomeCliente").Text);
                 Assert.NotEmpty(Campo<ComboBox>(form, "cbPadraoArquivoItens").Items.Cast<object>());
