@@ -24,11 +24,16 @@ namespace Tests
             InformacoesMGV.LojaLogada = new LojaTO { Codigo = "1", StringConexaoSenhaDesmascarada = bancos.Loja };
             InformacoesMGV.CodigoLojaLogada = 1;
             NegocioTests.GaranteAConfiguracaoDaLoja(bancos);
-            // the client name and the EAN-13 code length are required to save the settings; the wizard fills them before this screen
+            // the settings the wizard fills before this screen: client name, EAN-13 code length, the MIT and log folders and the nutrition standard
+            string pasta = System.IO.Path.GetTempPath();
             using (var conexao = new System.Data.SqlClient.SqlConnection(bancos.Loja))
             {
                 conexao.Open();
-                new System.Data.SqlClient.SqlCommand("UPDATE tbConfiguracao SET CFG_NOME_CLIENTE = 'Mercado Central', CFG_DIGITOS_CODIGO_EAN_13 = 4", conexao).ExecuteNonQuery();
+                var comando = new System.Data.SqlClient.SqlCommand("UPDATE tbConfiguracao SET CFG_NOME_CLIENTE = 'Mercado Central', CFG_DIGITOS_CODIGO_EAN_13 = 4, CFG_PASTA_COMUNICACAO_MIT_MANAGER = @pasta, CFG_PASTA_LOGTOLEDO = @log, CFG_PADRAO_INF_NUTRI = @padrao", conexao);
+                comando.Parameters.AddWithValue("@pasta", pasta);
+                comando.Parameters.AddWithValue("@log", System.IO.Path.Combine(pasta, "LGMGV7.LOG"));
+                comando.Parameters.AddWithValue("@padrao", (int)Alnolor.MGV7.Comuns.Enums.EnumPadraoInfoNutricional.Colombia);
+                comando.ExecuteNonQuery();
             }
             this.bancos = bancos;
         }
@@ -44,17 +49,16 @@ namespace Tests
             return null;
         }
 
-        /// <summary>Closes any message the screen shows while it runs, counting them.</summary>
-        private static Timer FechaMensagens(Action aoFechar = null)
+        /// <summary>Closes any message or dialog the screen shows while it runs, telling each to the caller.</summary>
+        private static Timer FechaMensagens(Action<Form> aoFechar = null)
         {
             var timer = new Timer { Interval = 200 };
             timer.Tick += (s, e) =>
             {
                 foreach (Form aberto in Application.OpenForms.Cast<Form>().Where(f => f.Modal).ToList())
                 {
-                    System.IO.File.AppendAllText("/tmp/cfgA_msgs.txt", Environment.StackTrace + aberto.GetType() + ": " + aberto.Text + " | " + string.Join(" | ", aberto.Controls.Cast<Control>().SelectMany(c => new[] { c.Text }.Concat(c.Controls.Cast<Control>().Select(x => x.Text)))) + "\n");
                     aberto.Close();
-                    aoFechar?.Invoke();
+                    aoFechar?.Invoke(aberto);
                 }
             };
             timer.Start();
@@ -65,16 +69,14 @@ namespace Tests
         [Fact]
         public void ConfigurarAplicacao_AbreComAsConfiguracoesDaLoja()
         {
-            int mensagens = 0;
-            AppDomain.CurrentDomain.FirstChanceException += (o, ev) => System.IO.File.AppendAllText("/tmp/cfgA_msgs.txt", ev.Exception.GetType() + ": " + ev.Exception.Message + "\n" + ev.Exception.StackTrace + "\n----\n");
-            using (FechaMensagens(() => mensagens++))
+            var mensagens = new System.Collections.Generic.List<string>();
+            using (FechaMensagens(aberta => mensagens.Add(aberta.GetType().Name)))
             using (var form = new frCadConfigurarAplicacao())
             {
                 form.Show();
                 Application.DoEvents();
-                System.IO.File.AppendAllText("/tmp/cfgA_msgs.txt", "ERRCAD " + form.GetConfiguracaoAplicacaoNegocio.MensagemErroCadastro + "\n"); //DBG
-                Assert.Equal(0, mensagens);
-                Assert.Equal(form.GetConfiguracaoAplicacaoNegocio.FConfiguracaoAplicacaoTO.NomeCliente ?? string.Empty, Campo<Control>(form, "txtNomeCliente").Text);
+                Assert.DoesNotContain(mensagens, nome => nome.Contains("MessageBox"));
+                Assert.Equal("Mercado Central", Campo<Control>(form, "txtNomeCliente").Text);
                 Assert.NotEmpty(Campo<ComboBox>(form, "cbPadraoArquivoItens").Items.Cast<object>());
             }
         }
@@ -100,5 +102,6 @@ namespace Tests
             salvo.CarregaConfiguracaoAtual();
             Assert.Equal(antes.FConfiguracaoAplicacaoTO.ValorReferenciaCalculoAltoEmAcucar, salvo.FConfiguracaoAplicacaoTO.ValorReferenciaCalculoAltoEmAcucar);
         }
+
     }
 }

@@ -937,7 +937,6 @@ namespace Alnolor.MGV7.Negocio.Persistencia
 
         protected internal void TrataErro(Exception ex)
         {
-            System.IO.File.AppendAllText("/tmp/cfgA_msgs.txt", "TRATAERRO " + ex + "\n");
             string mensagemRetorno = Funcoes.TrataErro(ex);
 
             MensagemErroCadastro = mensagemRetorno;

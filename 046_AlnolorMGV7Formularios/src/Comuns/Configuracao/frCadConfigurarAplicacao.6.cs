@@ -260,7 +260,6 @@ namespace Alnolor.MGV7.Formularios.Comuns.Configuracao
             }
             catch (Exception ex)
             {
-                System.IO.File.AppendAllText("/tmp/cfgA_msgs.txt", "DBGCFGA " + ex.ToString() + "\n"); //DBGCFGA
                 LoggerApp.GeraLog(Alnolor.Componentes.Logger.CategoriaLogAplicacao.Erro, ex,
                                        GetType().ToString(), MethodBase.GetCurrentMethod().Name,
                                        InformacoesMGV.CodigoUsuarioCorrente);
