@@ -14,8 +14,5 @@ namespace Alnolor.MGV7.Comuns.Enums
         [TraducaoTag(8070)]
         [Description("Não")]
         Nao = 2,
-        S,
-        N,
-        SIM,
     }
 }

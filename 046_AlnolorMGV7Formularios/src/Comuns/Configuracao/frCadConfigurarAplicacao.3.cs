@@ -139,14 +139,14 @@ namespace Alnolor.MGV7.Formularios.Comuns.Configuracao
             // the same order as the PrecoPromocional enum values, starting at 0.
             ucCfgTpCodigoBarras.cbOpcaoUsoPreco.SelectedIndex = (int)FConfiguracaoAplicacaoNegocio.FConfiguracaoAplicacaoTO.PrecoPromocional;
 
-            // The combo works with SimNaoEnum values, so the boolean is mapped to S or N.
+            // The combo works with SimNaoEnum values, so the boolean is mapped to Sim or Nao.
             if (FConfiguracaoAplicacaoNegocio.FConfiguracaoAplicacaoTO.UtilizaFundoReverso)
             {
-                ucCfgTpCodigoBarras.cbFundoReverso.SelectedValue = SimNaoEnum.S;
+                ucCfgTpCodigoBarras.cbFundoReverso.SelectedValue = SimNaoEnum.Sim;
             }
             else
             {
-                ucCfgTpCodigoBarras.cbFundoReverso.SelectedValue = SimNaoEnum.N;
+                ucCfgTpCodigoBarras.cbFundoReverso.SelectedValue = SimNaoEnum.Nao;
             }
 
             ucCfgTpCodigoBarras.cbDigitoDestaque.SelectedValue = FConfiguracaoAplicacaoNegocio.FConfiguracaoAplicacaoTO.DigitoDestaqueCodeBar;

@@ -164,7 +164,7 @@ namespace Alnolor.MGV7.Formularios.Comuns.Configuracao
             // must match the enum's numeric values.
             FConfiguracaoAplicacaoNegocio.FConfiguracaoAplicacaoTO.PrecoPromocional = (PrecoPromocionalEnum)ucCfgTpCodigoBarras.cbOpcaoUsoPreco.SelectedIndex;
 
-            FConfiguracaoAplicacaoNegocio.FConfiguracaoAplicacaoTO.UtilizaFundoReverso = ucCfgTpCodigoBarras.cbFundoReverso.SelectedValue.ToString() == SimNaoEnum.SIM.ToString();
+            FConfiguracaoAplicacaoNegocio.FConfiguracaoAplicacaoTO.UtilizaFundoReverso = ucCfgTpCodigoBarras.cbFundoReverso.SelectedValue.ToString() == SimNaoEnum.Sim.ToString();
             FConfiguracaoAplicacaoNegocio.FConfiguracaoAplicacaoTO.DigitoDestaqueCodeBar = (int)ucCfgTpCodigoBarras.cbDigitoDestaque.SelectedValue;
 
             // A blank or whitespace-only caption falls back to the default text, so the stored
