@@ -5,6 +5,7 @@ using System.IO;
 using System.Linq;
 using Alnolor.Componentes;
 using Alnolor.MGV7.Comuns.Criptografia;
+using Alnolor.MGV7.Comuns.Enums;
 using Alnolor.MGV7.Comuns.Utils;
 using Alnolor.MGV7.Formularios.Comuns.WizardMigracaoMGV6;
 using Xunit;
@@ -35,6 +36,7 @@ namespace Tests
             SchemaTests.CriaPeloScript(bancos.Servidor.StringConexao("master"), "MGV7.SQL", "MGV7_0048");
             origem = bancos.Servidor.StringConexao("MGV7_0047");
             destino = bancos.Servidor.StringConexao("MGV7_0048");
+            ControleConexoesBancos.Objeto.StringConexaoMatriz = bancos.Central;
             ControleConexoesBancos.Objeto.AdicionaConexaoUN(LojaDestino, destino);
             Migracao.OnLojaAtualChange = new Progresso<string>();
             Migracao.OnProcessoChange = new Progresso<string>();
@@ -85,10 +87,15 @@ namespace Tests
                 "INSERT INTO tbOperador (OPE_CODIGO, OPE_OPERADOR, OPE_NOME, OPE_SENHA) VALUES (14, 'op14', 'Maria', @senha)",
                 new SqlParameter("@senha", CriptografiaMGV6.Criptografa("1234")));
             Consulta(origem,
-                "INSERT INTO tbConfiguracao (CFG_CODIGO, CFG_NOME_CLIENTE) VALUES (1, 'Mercado Central'); " +
+                "INSERT INTO tbConfiguracao (CFG_CODIGO, CFG_NOME_CLIENTE, CFG_DIGITOS_CODIGO_EAN_13) VALUES (1, 'Mercado Central', 4); " +
                 "INSERT INTO tbParametrosBalanca (PBL_CODIGO, PBL_DESCRICAO) VALUES (15, 'Padrao'); " +
                 "INSERT INTO tbImagem (IMG_CODIGO, IMG_NOME, IMG_OBSERVACAO, IMG_POSICIONAMENTO, IMG_DATA, IMG_ARQUIVO) VALUES (300, 'logo.bmp', 'Logo', 0, GETDATE(), @arquivo)",
                 new SqlParameter("@arquivo", Bitmap()));
+            // the text-file register options of the MGV6 configuration: none of the item's data comes by file
+            foreach (TipoDadoEnum tipo in new[] { TipoDadoEnum.Item, TipoDadoEnum.Fornecedor, TipoDadoEnum.Risco, TipoDadoEnum.Associacao18,
+                TipoDadoEnum.Associacao, TipoDadoEnum.RedutorAnvisa, TipoDadoEnum.PrecoPromocional, TipoDadoEnum.Convenio })
+                Consulta(origem, "INSERT INTO tbCfgOpcoesCadastro (CFG_CODIGO, TPD_CODIGO, OCD_MANUAL, OCD_ARQUIVO_TEXTO) VALUES (1, @tipo, 1, 0)",
+                    new SqlParameter("@tipo", (int)tipo));
 
             Migracao.RealizaMigracaoTextoGenerico = true;
             Migracao.RealizaMigracaoMensagensPublicitarias = true;
