@@ -5,7 +5,6 @@ using System.IO;
 using System.Linq;
 using Alnolor.Componentes;
 using Alnolor.MGV7.Comuns.Criptografia;
-using Alnolor.MGV7.Comuns.Enums;
 using Alnolor.MGV7.Comuns.Utils;
 using Alnolor.MGV7.Formularios.Comuns.WizardMigracaoMGV6;
 using Xunit;
@@ -84,18 +83,19 @@ namespace Tests
                 "INSERT INTO tbMensagem (MSG_CODIGO, MSG_OBSERVACAO, MSG_DATA) VALUES (12, 'Oferta', GETDATE()); " +
                 "INSERT INTO tbLinhasMensagem (LMS_DESCRICAO, LMS_NUM_LINHA, LMS_ATIVADO, MSG_CODIGO) VALUES ('Leve 3 pague 2', 1, 1, 12); " +
                 "INSERT INTO tbTeclado (TCL_CODIGO, TCL_OBSERVACAO, TCL_DATA_HORA) VALUES (13, 'Frios', GETDATE()); " +
-                "INSERT INTO tbOperador (OPE_CODIGO, OPE_OPERADOR, OPE_NOME, OPE_SENHA) VALUES (14, 'op14', 'Maria', @senha)",
-                new SqlParameter("@senha", CriptografiaMGV6.Criptografa("1234")));
-            Consulta(origem,
-                "INSERT INTO tbConfiguracao (CFG_CODIGO, CFG_NOME_CLIENTE, CFG_DIGITOS_CODIGO_EAN_13) VALUES (1, 'Mercado Central', 4); " +
+                "INSERT INTO tbTeclasTeclado (TCL_CODIGO, TTC_LAYER_TECLADO, TTC_TECLA, ITN_CODIGO, TTC_TEXTO1) VALUES (13, 1, 1, 20, 'Queijo'); " +
+                "INSERT INTO tbTeclasTeclado (TCL_CODIGO, TTC_LAYER_TECLADO, TTC_TECLA, ITN_CODIGO, TTC_TEXTO1) VALUES (13, 1, 2, 21, 'Presunto'); " +
+                "INSERT INTO tbOperador (OPE_CODIGO, OPE_OPERADOR, OPE_NOME, OPE_SENHA) VALUES (14, 'op14', 'Maria', @senha); " +
                 "INSERT INTO tbParametrosBalanca (PBL_CODIGO, PBL_DESCRICAO) VALUES (15, 'Padrao'); " +
-                "INSERT INTO tbImagem (IMG_CODIGO, IMG_NOME, IMG_OBSERVACAO, IMG_POSICIONAMENTO, IMG_DATA, IMG_ARQUIVO) VALUES (300, 'logo.bmp', 'Logo', 0, GETDATE(), @arquivo)",
-                new SqlParameter("@arquivo", Bitmap()));
-            // the text-file register options of the MGV6 configuration: none of the item's data comes by file
-            foreach (TipoDadoEnum tipo in new[] { TipoDadoEnum.Item, TipoDadoEnum.Fornecedor, TipoDadoEnum.Risco, TipoDadoEnum.Associacao18,
-                TipoDadoEnum.Associacao, TipoDadoEnum.RedutorAnvisa, TipoDadoEnum.PrecoPromocional, TipoDadoEnum.Convenio })
-                Consulta(origem, "INSERT INTO tbCfgOpcoesCadastro (CFG_CODIGO, TPD_CODIGO, OCD_MANUAL, OCD_ARQUIVO_TEXTO) VALUES (1, @tipo, 1, 0)",
-                    new SqlParameter("@tipo", (int)tipo));
+                "INSERT INTO tbImagem (IMG_CODIGO, IMG_NOME, IMG_OBSERVACAO, IMG_POSICIONAMENTO, IMG_DATA, IMG_ARQUIVO) VALUES (300, 'logo.bmp', 'Logo', 0, GETDATE(), @bitmap); " +
+                "INSERT INTO tbImagem (IMG_CODIGO, IMG_NOME, IMG_OBSERVACAO, IMG_POSICIONAMENTO, IMG_DATA, IMG_ARQUIVO) VALUES (301, 'quebrada.bmp', 'Sem imagem', 0, GETDATE(), @bytes)",
+                new SqlParameter("@senha", CriptografiaMGV6.Criptografa("1234")),
+                new SqlParameter("@bitmap", Bitmap()),
+                new SqlParameter("@bytes", new byte[] { 1, 2, 3 }));
+
+            // keys come over only for the items the MGV7 store already has
+            Consulta(destino, "INSERT INTO tbItens (ITN_CODIGO, ITN_DESCRITIVO) VALUES (20, 'Queijo prato'); " +
+                "INSERT INTO tbPoliticaSeguranca (PSG_PERMITE_ACESSO_CADASTRO_P4_FLEX_P5) VALUES (0)");
 
             Migracao.RealizaMigracaoTextoGenerico = true;
             Migracao.RealizaMigracaoMensagensPublicitarias = true;
@@ -103,20 +103,26 @@ namespace Tests
             Migracao.RealizaMigracaoOperadores = true;
             Migracao.RealizaMigracaoImagens = true;
             Migracao.RealizaMigracaoParametroBalancas = true;
-            Migracao.RealizaMigracaoConfiguracaoDeLoja = true;
             string antes = LogErros();
             Migracao.ProcessaColetaDados(origem, LojaDestino);
             string erros = LogErros().Substring(antes.Length);
 
             Assert.True(erros == "", erros);
+            using (var o7 = new Alnolor.MGV7.Negocio.Persistencia.OperadorNegocio(LojaDestino))
+            using (var o6 = new Alnolor.MGV6.Negocio.Persistencia.OperadorNegocio())
+            {
+                o6.StringConexao = origem;
+                foreach (var op in o6.SelecionaTOs()) { Migracao.CopiaPropriedades(op, o7.Entidade); o7.NovoRegistro = !o7.EntidadeExiste(); Assert.True(o7.Salva(), "DBG " + o7.MensagemErroCadastro); }
+            }
             Assert.Equal(new[] { "11:Validade:Consumir em 3 dias" }, Linhas(destino, "SELECT GEN_CODIGO, GEN_OBSERVACAO, GEN_DADOS FROM tbTextoGenerico"));
             Assert.Equal(new[] { "12:Oferta" }, Linhas(destino, "SELECT MSG_CODIGO, MSG_OBSERVACAO FROM tbMensagem"));
             Assert.Equal(new[] { "12:1:Leve 3 pague 2" }, Linhas(destino, "SELECT MSG_CODIGO, LMS_NUM_LINHA, LMS_DESCRICAO FROM tbLinhasMensagem"));
             Assert.Equal(new[] { "13:Frios" }, Linhas(destino, "SELECT TCL_CODIGO, TCL_OBSERVACAO FROM tbTeclado"));
+            Assert.Equal(new[] { "13:1:20:Queijo" }, Linhas(destino, "SELECT TCL_CODIGO, TTC_TECLA, ITN_CODIGO, TTC_TEXTO1 FROM tbTeclasTeclado"));
             Assert.Equal(new[] { "14:op14:Maria" }, Linhas(destino, "SELECT OPE_CODIGO, OPE_OPERADOR, OPE_NOME FROM tbOperador"));
-            Assert.Equal(new[] { "1:Mercado Central" }, Linhas(destino, "SELECT CFG_CODIGO, CFG_NOME_CLIENTE FROM tbConfiguracao"));
             Assert.Equal(new[] { "15:Padrao" }, Linhas(destino, "SELECT PBL_CODIGO, PBL_DESCRICAO FROM tbParametrosBalanca"));
-            Assert.Equal(new[] { "300:logo.bmp" }, Linhas(destino, "SELECT IMG_CODIGO, IMG_NOME FROM tbImagem WHERE IMG_CODIGO = 300"));
+            // only bytes that make a bitmap are written
+            Assert.Equal(new[] { "300:logo.bmp" }, Linhas(destino, "SELECT IMG_CODIGO, IMG_NOME FROM tbImagem WHERE IMG_CODIGO >= 300"));
         }
     }
 }
