@@ -5,6 +5,8 @@ using System.IO;
 using System.Linq;
 using Alnolor.Componentes;
 using Alnolor.MGV7.Comuns.Criptografia;
+using Alnolor.MGV7.Comuns.Enums;
+using Alnolor.MGV7.Comuns.TOs;
 using Alnolor.MGV7.Comuns.Utils;
 using Alnolor.MGV7.Formularios.Comuns.WizardMigracaoMGV6;
 using Xunit;
@@ -37,6 +39,9 @@ namespace Tests
             destino = bancos.Servidor.StringConexao("MGV7_0048");
             ControleConexoesBancos.Objeto.StringConexaoMatriz = bancos.Central;
             ControleConexoesBancos.Objeto.AdicionaConexaoUN(LojaDestino, destino);
+            // the wizard runs in the program with a store logged in
+            InformacoesMGV.LojaLogada = new LojaTO { Codigo = LojaDestino.ToString(), StringConexaoSenhaDesmascarada = destino };
+            InformacoesMGV.CodigoLojaLogada = LojaDestino;
             Migracao.OnLojaAtualChange = new Progresso<string>();
             Migracao.OnProcessoChange = new Progresso<string>();
             Migracao.OnProgressoChange = new Progresso<Tuple<int, bool>>();
@@ -92,6 +97,12 @@ namespace Tests
                 new SqlParameter("@senha", CriptografiaMGV6.Criptografa("1234")),
                 new SqlParameter("@bitmap", Bitmap()),
                 new SqlParameter("@bytes", new byte[] { 1, 2, 3 }));
+            Consulta(origem, "INSERT INTO tbConfiguracao (CFG_CODIGO, CFG_NOME_CLIENTE, CFG_DIGITOS_CODIGO_EAN_13) VALUES (1, 'Mercado Central', 4)");
+            // the configuration's register options: the item and its subordinate data are kept by hand, none comes by text file
+            foreach (TipoDadoEnum tipo in new[] { TipoDadoEnum.Item, TipoDadoEnum.Fornecedor, TipoDadoEnum.Risco, TipoDadoEnum.Associacao18,
+                TipoDadoEnum.Associacao, TipoDadoEnum.RedutorAnvisa, TipoDadoEnum.PrecoPromocional, TipoDadoEnum.Convenio })
+                Consulta(origem, "INSERT INTO tbCfgOpcoesCadastro (CFG_CODIGO, TPD_CODIGO, OCD_MANUAL, OCD_ARQUIVO_TEXTO) VALUES (1, @tipo, 1, 0)",
+                    new SqlParameter("@tipo", (int)tipo));
 
             // keys come over only for the items the MGV7 store already has
             Consulta(destino, "INSERT INTO tbItens (ITN_CODIGO, ITN_DESCRITIVO) VALUES (20, 'Queijo prato'); " +
@@ -103,23 +114,19 @@ namespace Tests
             Migracao.RealizaMigracaoOperadores = true;
             Migracao.RealizaMigracaoImagens = true;
             Migracao.RealizaMigracaoParametroBalancas = true;
+            Migracao.RealizaMigracaoConfiguracaoDeLoja = true;
             string antes = LogErros();
             Migracao.ProcessaColetaDados(origem, LojaDestino);
             string erros = LogErros().Substring(antes.Length);
 
             Assert.True(erros == "", erros);
-            using (var o7 = new Alnolor.MGV7.Negocio.Persistencia.OperadorNegocio(LojaDestino))
-            using (var o6 = new Alnolor.MGV6.Negocio.Persistencia.OperadorNegocio())
-            {
-                o6.StringConexao = origem;
-                foreach (var op in o6.SelecionaTOs()) { Migracao.CopiaPropriedades(op, o7.Entidade); o7.NovoRegistro = !o7.EntidadeExiste(); Assert.True(o7.Salva(), "DBG " + o7.MensagemErroCadastro); }
-            }
             Assert.Equal(new[] { "11:Validade:Consumir em 3 dias" }, Linhas(destino, "SELECT GEN_CODIGO, GEN_OBSERVACAO, GEN_DADOS FROM tbTextoGenerico"));
             Assert.Equal(new[] { "12:Oferta" }, Linhas(destino, "SELECT MSG_CODIGO, MSG_OBSERVACAO FROM tbMensagem"));
             Assert.Equal(new[] { "12:1:Leve 3 pague 2" }, Linhas(destino, "SELECT MSG_CODIGO, LMS_NUM_LINHA, LMS_DESCRICAO FROM tbLinhasMensagem"));
             Assert.Equal(new[] { "13:Frios" }, Linhas(destino, "SELECT TCL_CODIGO, TCL_OBSERVACAO FROM tbTeclado"));
             Assert.Equal(new[] { "13:1:20:Queijo" }, Linhas(destino, "SELECT TCL_CODIGO, TTC_TECLA, ITN_CODIGO, TTC_TEXTO1 FROM tbTeclasTeclado"));
             Assert.Equal(new[] { "14:op14:Maria" }, Linhas(destino, "SELECT OPE_CODIGO, OPE_OPERADOR, OPE_NOME FROM tbOperador"));
+            Assert.Equal(new[] { "1:Mercado Central" }, Linhas(destino, "SELECT CFG_CODIGO, CFG_NOME_CLIENTE FROM tbConfiguracao"));
             Assert.Equal(new[] { "15:Padrao" }, Linhas(destino, "SELECT PBL_CODIGO, PBL_DESCRICAO FROM tbParametrosBalanca"));
             // only bytes that make a bitmap are written
             Assert.Equal(new[] { "300:logo.bmp" }, Linhas(destino, "SELECT IMG_CODIGO, IMG_NOME FROM tbImagem WHERE IMG_CODIGO >= 300"));

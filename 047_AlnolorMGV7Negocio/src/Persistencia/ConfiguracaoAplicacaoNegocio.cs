@@ -472,7 +472,7 @@ namespace Alnolor.MGV7.Negocio.Persistencia
 
         private void ExcluiTodasCargasAutomaticasManuais()
         {
-            Executa("excluirTodasCargaAutoManual");
+            Executa("excluirTodasCargaAutoManual", null, false);
 
             if(FConfiguracaoAplicacaoTO.ListaCargaAutomaticaManual.Count > 0)
             {
