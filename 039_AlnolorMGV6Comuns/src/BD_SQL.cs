@@ -2217,6 +2217,12 @@ order by 2 ";
 
                 }
 
+                public const string CampoCodigo = CAMPOS.APP_CODIGO;
+                public const string CampoNome = CAMPOS.APP_NOME;
+                public const string CampoTipo = CAMPOS.APP_TIPO;
+                public const string CampoTipoInformativa = CAMPOS.APP_TIPO_INFORMATIVA;
+                public const string CampoCodigoSoftware = CAMPOS.APP_COD_SOFTWARE;
+
 
                 #endregion
 

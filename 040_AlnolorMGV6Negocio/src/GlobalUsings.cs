@@ -290,3 +290,15 @@ global using InformacoesDMPTO = Alnolor.MGV7.Comuns.TOs.InformacoesDMPTO;
 global using EnumIdiomaBalanca = Alnolor.MGV7.Comuns.Enums.EnumIdiomaBalanca;
 global using EnumModoExportacaoBalanca = Alnolor.MGV7.Comuns.Enums.EnumModoExportacaoBalanca;
 global using static Alnolor.MGV7.Negocio.Extensoes;
+// h040a
+global using GerenciadorWebNegocio = Alnolor.MGV7.Negocio.GerenciadorWeb.GerenciadorWebNegocio;
+global using ImportacaoGarveDex = Alnolor.MGV7.Negocio.Importacao.ImportacaoGarveDex;
+global using CfgPainelControleNegocio = Alnolor.MGV7.Negocio.Persistencia.CfgPainelControleNegocio;
+global using ConfiguracaoComunicacaoNegocio = Alnolor.MGV7.Negocio.Persistencia.ConfiguracaoComunicacaoNegocio;
+global using ConfiguracaoContingencia = Alnolor.MGV7.Negocio.Persistencia.ConfiguracaoContingencia;
+global using ConfiguracaoContingenciaRedeNegocio = Alnolor.MGV7.Negocio.Persistencia.ConfiguracaoContingenciaRedeNegocio;
+global using ConfiguracaoLojaPrincipalNegocio = Alnolor.MGV7.Negocio.Persistencia.ConfiguracaoLojaPrincipalNegocio;
+global using IdiomaNegocio = Alnolor.MGV7.Negocio.Persistencia.IdiomaNegocio;
+global using ImportaWsNegocio = Alnolor.MGV7.Negocio.Persistencia.ImportaWsNegocio;
+global using AcumuladosNegocio = Alnolor.MGV7.Negocio.Persistencia.AcumuladosNegocio;
+global using ConfiguracaoMonitorNegocio = Alnolor.MGV7.Negocio.Persistencia.ConfiguracaoMonitorNegocio;
