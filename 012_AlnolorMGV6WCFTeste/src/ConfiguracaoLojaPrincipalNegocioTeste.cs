@@ -2,10 +2,8 @@ using Microsoft.VisualStudio.TestTools.UnitTesting;
 using System;
 using System.Collections.Generic;
 using System.Linq;
-using Alnolor.MGV6.Comuns.Constantes;
 using Alnolor.MGV6.Comuns.TOs;
 using Alnolor.MGV6.Negocio.Persistencia;
-using Alnolor.MGV6.Negocio.PesquisaNegocio;
 
 namespace Alnolor.MGV6.WCF.Teste
 {

@@ -3,19 +3,13 @@ using System.Windows.Forms;
 using System.Linq;
 using Alnolor.Componentes;
 using Alnolor.MGV6.Comuns;
-using Alnolor.MGV6.Comuns.Formularios;
 using Alnolor.MGV6.Formularios.Comuns.Monitor;
-using Alnolor.MGV6.Negocio.Configuracao;
-using Alnolor.MGV6.Negocio.Configuracao.Lote;
-using Alnolor.MGV6.Negocio.GerenciadorAplicacao;
 using Alnolor.MGV6.WCF;
 using Alnolor.MGV6.Negocio.Persistencia;
-using Alnolor.MGV6.Negocio.PesquisaNegocio;
 using Microsoft.VisualStudio.TestTools.UnitTesting;
 using Alnolor.MGV6.Comuns.TOs;
 using Alnolor.MGV6.Formularios.Comuns;
 using System.Data;
-using Alnolor.MGV6.Negocio.Agents.Balanca.CruzTransmitter.TCP;
 
 namespace Alnolor.MGV6.WCF.Teste
 {

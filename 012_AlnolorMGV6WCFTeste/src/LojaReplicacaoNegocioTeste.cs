@@ -1,7 +1,6 @@
 using Microsoft.VisualStudio.TestTools.UnitTesting;
 using Alnolor.MGV6.Comuns.TOs;
 using Alnolor.MGV6.Negocio.Persistencia;
-using Alnolor.MGV6.Negocio.PesquisaNegocio;
 using Alnolor.Componentes;
 
 namespace Alnolor.MGV6.WCF.Teste
