@@ -567,7 +567,7 @@ namespace SqlServerStub
             cmd.CommandText = "INSERT INTO [" + tabela + "] (" + string.Join(", ", nomes.Select(x => "[" + x + "]")) + ") VALUES ("
                 + string.Join(", ", nomes.Select((x, i) => "@p" + i)) + ")";
             for (int i = 0; i < n; i++) cmd.Parameters.Add(new SqliteParameter("@p" + i, null));
-            bool propria = trancount == 0;
+            bool propria = trancount == 0 && SQLitePCL.raw.sqlite3_get_autocommit(con.Sqlite.Handle) != 0;
             if (propria) con.Roda("BEGIN IMMEDIATE", null);
             long linhas = 0;
             try

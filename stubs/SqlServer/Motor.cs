@@ -643,12 +643,16 @@ namespace SqlServerStub
         // ---- transactions ----
         byte[] Descritor => BitConverter.GetBytes((long)spid);
 
+        /// <summary>Savepoint of a transaction begun on another session's open one (see Sessao.Trata); null for one of its own.</summary>
+        string aninhada;
+
         void IniciaTransacao()
         {
             if (trancount == 0)
             {
+                aninhada = SQLitePCL.raw.sqlite3_get_autocommit(con.Sqlite.Handle) == 0 ? "__spid" + spid : null;
                 // IMMEDIATE: a transaction that reads and then writes must not lose its write to another one
-                con.Roda("BEGIN IMMEDIATE", null);
+                con.Roda(aninhada == null ? "BEGIN IMMEDIATE" : "SAVEPOINT [" + aninhada + "]", null);
                 txCon = con;
                 pontos.Clear();
                 saida.EnvChangeBytes(8, Descritor, new byte[0]);
@@ -661,7 +665,8 @@ namespace SqlServerStub
             if (trancount == 0) throw new ErroSql(3902, "The COMMIT TRANSACTION request has no corresponding BEGIN TRANSACTION.");
             if (--trancount == 0)
             {
-                txCon.Roda("COMMIT", null);
+                if (aninhada == null) txCon.Roda("COMMIT", null);
+                else try { txCon.Roda("RELEASE [" + aninhada + "]", null); } catch (ErroSql) { } // gone with the other transaction's end
                 saida.EnvChangeBytes(9, new byte[0], Descritor);
             }
         }
@@ -674,9 +679,15 @@ namespace SqlServerStub
                 txCon.Roda("ROLLBACK TO [" + ponto + "]", null);
                 return;
             }
-            trancount = 0;
-            try { txCon.Roda("ROLLBACK", null); } catch (ErroSql) { }
+            DesfazTudo();
             saida.EnvChangeBytes(10, new byte[0], Descritor);
+        }
+
+        /// <summary>Rolls the whole transaction back: for one begun on another's, only down to its savepoint.</summary>
+        void DesfazTudo()
+        {
+            trancount = 0;
+            try { txCon.Roda(aninhada == null ? "ROLLBACK" : "ROLLBACK TO [" + aninhada + "]; RELEASE [" + aninhada + "]", null); } catch (ErroSql) { }
         }
 
         void Salva(string ponto)

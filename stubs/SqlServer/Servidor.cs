@@ -57,5 +57,14 @@ namespace SqlServerStub
         }
 
         internal void Saiu(Sessao s) { lock (sessoes) sessoes.Remove(s); }
+
+        /// <summary>The connection of another session that has a transaction open on the database; null when none has.</summary>
+        internal Conexao TransacaoAberta(Sessao pedinte, string banco)
+        {
+            lock (sessoes)
+                foreach (var s in sessoes)
+                    if (s != pedinte && s.TransacaoAberta(banco) is Conexao c) return c;
+            return null;
+        }
     }
 }

@@ -46,7 +46,7 @@ namespace SqlServerStub
             catch (SocketException) { }
             finally
             {
-                try { if (trancount > 0) txCon?.Roda("ROLLBACK", null); } catch { }
+                try { if (trancount > 0) lock (txCon) DesfazTudo(); } catch { }
                 foreach (var c in conexoes.Values) c.Dispose();
                 servidor.Saiu(this);
             }
@@ -143,10 +143,29 @@ namespace SqlServerStub
             if ((m.Status & 0x08) != 0 || (m.Status & 0x10) != 0)
             {
                 // connection taken again from the client's pool
-                if ((m.Status & 0x10) == 0 && trancount > 0) { try { txCon.Roda("ROLLBACK", null); } catch { } trancount = 0; }
+                if ((m.Status & 0x10) == 0 && trancount > 0) lock (txCon) DesfazTudo();
                 con = Conecta(bancoLogin);
                 nocount = false;
             }
+            // SQL Server locks rows, so another connection gets through to what an open transaction has not
+            // touched; SQLite has one writer per file: the request runs on the open transaction's connection.
+            if (trancount == 0) con = servidor.TransacaoAberta(this, con.Nome) ?? con;
+            else if (aninhada != null) con = txCon;
+            lock (con)
+                Atende(m);
+            if (trancount == 0 && !conexoes.ContainsValue(con)) con = Conecta(con.Nome);
+            pac.Enviar(Pacotes.Resposta, saida.Ms.ToArray());
+        }
+
+        /// <summary>Another session's connection to the database, when that session has a transaction open on it.</summary>
+        internal Conexao TransacaoAberta(string banco)
+        {
+            var c = txCon;
+            return trancount > 0 && c != null && c.Nome.Equals(banco, StringComparison.OrdinalIgnoreCase) ? c : null;
+        }
+
+        void Atende(Mensagem m)
+        {
             switch (m.Tipo)
             {
                 case Pacotes.Lote:
@@ -166,7 +185,6 @@ namespace SqlServerStub
                 case 7: Lote(() => CargaEmMassa(m.Dados)); break;
                 default: saida.Erro(true, 8016, 1, 16, "Unsupported request.", "", 1); saida.Done(0xFD, 2, 0, 0); break;
             }
-            pac.Enviar(Pacotes.Resposta, saida.Ms.ToArray());
         }
 
         /// <summary>Runs a request; an error that escapes ends it with an ERROR token and a DONE marked as failed.</summary>

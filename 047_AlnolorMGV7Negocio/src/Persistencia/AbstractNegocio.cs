@@ -1153,9 +1153,11 @@ namespace Alnolor.MGV7.Negocio.Persistencia
                     if (string.IsNullOrEmpty(stringConexao))
                         stringConexao = RetornaStringConexaoAtual();
                     
-                    // A new connection adds ";async=true" to the current string; this connection
-                    // is always closed in the finally block, including one that was reused.
-                    con_Async = new SqlConnection(stringConexao + ";async=true");
+                    // A new connection takes the current string as it is: since .NET Framework 4.5
+                    // BeginExecuteNonQuery needs no ";async=true" (the keyword is ignored there and
+                    // refused by Mono's SqlClient). This connection is always closed in the finally
+                    // block, including one that was reused.
+                    con_Async = new SqlConnection(stringConexao);
                     con_Async.Open();
                 }
 
