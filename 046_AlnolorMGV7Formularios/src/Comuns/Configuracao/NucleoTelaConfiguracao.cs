@@ -171,9 +171,9 @@ namespace Alnolor.MGV7.Formularios.Comuns.Configuracao
         /// </summary>
         public static KeyValuePair<TValor, bool> TryGet<TChave, TValor>(this IDictionary<TChave, TValor> dicionario, TChave chave, TValor padrao)
         {
-            TValor valor;
+            TValor valor = padrao;
             bool achou = dicionario != null && dicionario.TryGetValue(chave, out valor);
-            return new KeyValuePair<TValor, bool>(achou ? dicionario[chave] : padrao, achou);
+            return new KeyValuePair<TValor, bool>(achou ? valor : padrao, achou);
         }
 
         public static string AsString(this Enum valor)

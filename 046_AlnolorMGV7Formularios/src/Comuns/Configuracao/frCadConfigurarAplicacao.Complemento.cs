@@ -1329,30 +1329,15 @@ namespace Alnolor.MGV7.Formularios.Comuns.Configuracao
         }
 
         /// <summary>
-        /// Loads a picture chosen by the user into the preview, its path into the text box and its
-        /// bytes into the logo or the background, by the preview it goes to.
+        /// Loads a picture chosen by the user into the logo or the background, through the
+        /// button handler of the preview it goes to.
         /// </summary>
         private void CarregarManutencaoArquivoBitmap(AbasEnum aba, Button botao, TextBox txtCaminho, PictureBox pbImagem, string filtro)
         {
-            OpenFileDialog ofd = new OpenFileDialog();
-            ofd.Filter = filtro;
-            if (ofd.ShowDialog() == DialogResult.OK)
-            {
-                try
-                {
-                    pbImagem.Image = System.Drawing.Image.FromFile(ofd.FileName);
-                    txtCaminho.Text = ofd.FileName;
-                    if (pbImagem == pbLogotipo)
-                        FArquivoLogotipo = Formatacao.ArquivoParaByte(txtCaminho.Text);
-                    else
-                        FArquivoPlanoFundo = Formatacao.ArquivoParaByte(txtCaminho.Text);
-                }
-                catch (Exception ex)
-                {
-                    MostraMensagem("1515");
-                    LoggerApp.GeraLog(CategoriaLogAplicacao.ERRO, ex, GetType().ToString(), System.Reflection.MethodBase.GetCurrentMethod().Name, InformacoesMGV.CodigoUsuarioCorrente);
-                }
-            }
+            if (pbImagem == pbLogotipo)
+                Logotipo_Click();
+            else
+                btnPlanoFundo_Click(botao, EventArgs.Empty);
         }
 
         /// <summary>
