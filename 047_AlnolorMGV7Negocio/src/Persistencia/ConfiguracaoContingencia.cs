@@ -2,6 +2,7 @@ using System;
 using System.Linq;
 using System.Xml;
 using System.IO;
+using System.Runtime.Serialization;
 using System.Runtime.Serialization.Formatters.Soap;
 using Alnolor.MGV7.Comuns;
 using Alnolor.MGV7.Comuns.InterfaceNegocio;
@@ -296,6 +297,14 @@ namespace Alnolor.MGV7.Negocio.Persistencia
                         // Simple assembly style matches the type by assembly name only, ignoring
                         // version, so files written by other builds still deserialize.
                         s.AssemblyFormat = System.Runtime.Serialization.Formatters.FormatterAssemblyStyle.Simple;
+                        // Mono's formatter reads each DateTime field and then asks it to rebuild itself
+                        // from no data; the surrogate keeps the value read.
+                        if (Type.GetType("Mono.Runtime") != null)
+                        {
+                            SurrogateSelector seletor = new SurrogateSelector();
+                            seletor.AddSurrogate(typeof(DateTime), s.Context, new DataLidaMono());
+                            s.SurrogateSelector = seletor;
+                        }
 
                         ConfiguracaoContingencia config = (ConfiguracaoContingencia)s.Deserialize(arq);
 
@@ -390,6 +399,12 @@ namespace Alnolor.MGV7.Negocio.Persistencia
                     System.Threading.Thread.Sleep(100);
                 }
             }
+        }
+
+        private class DataLidaMono : ISerializationSurrogate
+        {
+            public void GetObjectData(object obj, SerializationInfo info, StreamingContext context) { }
+            public object SetObjectData(object obj, SerializationInfo info, StreamingContext context, ISurrogateSelector selector) { return obj; }
         }
 
         private void ValidaEstruturaCfg(string texto)
