@@ -1969,6 +1969,9 @@ namespace Alnolor.MGV7.Comuns.Utils
         /// <returns>Verdadeiro se serviço está instalado</returns>
         public static bool VerificaServicoInstalado(string nomeServico)
         {
+            // A machine with no Windows service manager (Mono on Unix) has no such service.
+            if (Environment.OSVersion.Platform == PlatformID.Unix)
+                return false;
             foreach (ServiceController serv in ServiceController.GetServices())
             {
                 if (serv.ServiceName.ToUpper().Equals(nomeServico.ToUpper()))
