@@ -1,0 +1,3 @@
+-- Update of an MGV7 central database to this program's version, run by frMainUpdate through ScriptExec (each batch
+-- ends with a line FIM) on a database made by MGV6_Central.SQL: at this version it has nothing to change.
+FIM
