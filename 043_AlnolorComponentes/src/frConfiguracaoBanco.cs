@@ -310,6 +310,7 @@ namespace Alnolor.Componentes
 
         private void FazCriacaoBanco(string Banco)
         {
+            CheckBanco.BancoNovoFoiCriado = true;
             ScriptExec Inst = new ScriptExec();
             Inst.StrConexao = ConfiguracaoBase("master", false);
             Inst.ArquivoScript = ArquivoNovoBanco;
