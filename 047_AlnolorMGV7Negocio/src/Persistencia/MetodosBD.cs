@@ -595,11 +595,11 @@ namespace Alnolor.MGV7.Negocio.Persistencia
                 // It counts as a store database only if the VerificaBD query returns a row and the
                 // VerificaBDGlobal query returns nothing. Any exception, such as a failed
                 // connection, is treated as not a store database.
-                retorno = ExecutaEscalar(LeitorQuery.ObtemInstancia().ObtemQuery("VerificaBD", typeof(AcessoSistemaNegocio))) != null;
+                retorno = ExecutaEscalar(LeitorQuery.ObtemInstancia().ObtemQuery("VerificaBD", typeof(AcessoSistemaNegocio)), null, false, true) != null;
 
                 if(retorno)
                 {
-                    retorno = ExecutaEscalar(LeitorQuery.ObtemInstancia().ObtemQuery("VerificaBDGlobal", typeof(AcessoSistemaNegocio))) == null;
+                    retorno = ExecutaEscalar(LeitorQuery.ObtemInstancia().ObtemQuery("VerificaBDGlobal", typeof(AcessoSistemaNegocio)), null, false, true) == null;
                 }
             }
             catch
