@@ -28,7 +28,6 @@ namespace Tests
             using (var configuracao = new ConfiguracaoSistemaNegocio(-1))
             {
                 configuracao.CarregaConfiguracaoAtual();
-                configuracao.DataHoraPedidoSincronizacaoEtiqueta = null;
                 configuracao.Salva();
             }
         }
