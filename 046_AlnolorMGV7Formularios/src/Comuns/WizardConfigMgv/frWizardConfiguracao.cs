@@ -218,6 +218,9 @@ namespace Alnolor.MGV7.Formularios.Comuns.WizardConfigMgv
             this.folderBrowserDialog1.SelectedPath = Alnolor.MGV7.Comuns.Utils.Funcoes.GetPreConfigPath();
             lblPastaCfg.Text = folderBrowserDialog1.SelectedPath;
 
+            // Before the login no user's permissions are loaded: the wizard runs as the built-in ADMING.
+            if (InformacoesMGV.FuncionalidadesSistemaHabilitadas == null)
+                Alnolor.MGV7.Negocio.Persistencia.AcessoSistemaNegocio.RecarregaListaAcesso("ADMING");
             ConfiguraUcBtnWizard();
 
             #region //Traduzindo telas.
@@ -336,7 +339,7 @@ namespace Alnolor.MGV7.Formularios.Comuns.WizardConfigMgv
                 // - Centro". A null name still yields " - ", since concatenation treats null as
                 // empty.
                 string Loja = string.Empty;
-                Loja += " - " + Alnolor.MGV7.Comuns.Utils.InformacoesMGV.LojaLogada.Nome;
+                Loja += " - " + Alnolor.MGV7.Comuns.Utils.InformacoesMGV.LojaLogada?.Nome;
                 this.Text = string.Format(this.Text, Loja);
             }
 
@@ -389,9 +392,9 @@ namespace Alnolor.MGV7.Formularios.Comuns.WizardConfigMgv
         private bool ValidaConexao()
         {
             string strConn;
-            // Headquarters validates against its own connection string. Every other type uses the
+            // Headquarters, and a central with no store logged in, validate against the head-office connection. Every other type uses the
             // connection of the logged store's unit, looked up by its numeric code.
-            if (tipoWizard == TipoAppEnum.MGVAlnolorUnidadeMatriz)
+            if (tipoWizard == TipoAppEnum.MGVAlnolorUnidadeMatriz || InformacoesMGV.LojaLogada == null)
                 strConn = Alnolor.Componentes.ControleConexoesBancos.Objeto.StringConexaoMatriz;
             else
                 strConn = Alnolor.Componentes.ControleConexoesBancos.Objeto.ObtemConexaoUN(InformacoesMGV.LojaLogada.CodigoInt);
