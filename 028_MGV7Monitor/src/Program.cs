@@ -2,13 +2,14 @@ using System;
 using System.Windows.Forms;
 
 using Alnolor.MGV7.Comuns.Utils;
+using Alnolor.MGV7.Negocio.Persistencia;
 
 namespace MGV7Monitor
 {
     static class Program
     {
         /// <summary>
-        /// Start of the tray monitor (MGV7MONITOR.EXE, started by Funcoes.ApresentaMonitor): the MGV data the window reads, then the window.
+        /// Start of the tray monitor (MGV7MONITOR.EXE, started by Funcoes.ApresentaMonitor): the MGV data and the stores the window reads, then the window.
         /// </summary>
         [STAThread]
         static void Main(string[] args)
@@ -16,6 +17,8 @@ namespace MGV7Monitor
             Application.EnableVisualStyles();
             Application.SetCompatibleTextRenderingDefault(false);
             InformacoesMGV.DefineInformacoesMGV(args);
+            // As the other starts' splash does: the configured stores (LOJAS.LST) before the first window.
+            LojaNegocio.ObtemLojasConfiguradas();
             Application.Run(new frPrincipalMonitor());
         }
     }
