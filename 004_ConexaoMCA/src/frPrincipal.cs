@@ -1,6 +1,7 @@
 using System;
 using System.Windows.Forms;
 using PRIRALIX.PCLINK7;
+using Enums = PRIRALIX.PCLINK7.Enums;
 
 namespace ConexaoMCA
 {

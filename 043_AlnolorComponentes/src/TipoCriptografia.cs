@@ -9,5 +9,7 @@ public enum TipoCriptografia
     HCCripto,
     HCCripto128,
     /// <summary>Nome usado pelo PTOL para Cripto32 (classe Criptografia).</summary>
-    HC01 = Cripto32
+    HC01 = Cripto32,
+    /// <summary>Cifra do enlace do MCA (052): sem chave, pela tabela do HCCripto.</summary>
+    Avancada = HCCripto
 }

@@ -7,6 +7,9 @@ namespace Alnolor.Componentes.MCA
     {
         LadoA = (int)'A',
         LadoB = (int)'B',
-        Nenhum = (int)'N'
+        Nenhum = (int)'N',
+        /// <summary>Nomes usados pelo conector PCLINK7 (052).</summary>
+        A = LadoA,
+        B = LadoB
     }
 }

@@ -8,5 +8,7 @@ namespace PRIRALIX.PCLINK7.Enums
         ApagarDisplay,
         ManterMensagem,
         RetornaBackground,
+        /// <summary>Nome usado pela janela de teste (004).</summary>
+        Apagar = ApagarDisplay,
     }
 }
