@@ -22,6 +22,7 @@ namespace CargaRemota
             Logger.RealizaLimpezaLogsAoLogar = false;
             Logger.onFiltro += Logger_onFiltro;
             AppDataHelper.IsRunningAsService = true;
+            InformacoesMGV.VerificaSeEModoCentral();
             Funcoes.AssociaTraducaoLogger();
 
             // Removing the handler before adding it keeps a single subscription even if this setup

@@ -23,6 +23,7 @@ namespace GerenciadorWeb
             Logger.RealizaLimpezaLogsAoLogar = false;
             Funcoes.AssociaTraducaoLogger();
             AppDataHelper.IsRunningAsService = true;
+            InformacoesMGV.VerificaSeEModoCentral();
 
             Application.ThreadException += new ThreadExceptionEventHandler(ApplicationThreadException);
 

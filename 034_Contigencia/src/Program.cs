@@ -43,6 +43,7 @@ namespace Contigencia
             Logger.RealizaLimpezaLogsAoLogar = false;
             Funcoes.AssociaTraducaoLogger();
             Alnolor.MGV7.Comuns.Utils.AppDataHelper.IsRunningAsService = true;
+            InformacoesMGV.VerificaSeEModoCentral();
 
             try
             {

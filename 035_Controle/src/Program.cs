@@ -30,6 +30,7 @@ namespace Controle
             Funcoes.AssociaTraducaoLogger();
 
             AppDataHelper.IsRunningAsService = true;
+            InformacoesMGV.VerificaSeEModoCentral();
 
             // This catches only unhandled exceptions on Windows Forms threads.
             Application.ThreadException += new System.Threading.ThreadExceptionEventHandler(ApplicationThreadException);

@@ -38,6 +38,7 @@ namespace GerenciadorWeb.Controller
 
         public void Inicializa()
         {
+            LojaNegocio.ObtemLojasConfiguradas();
             using (ConfiguracaoSistemaNegocio cfg = new ConfiguracaoSistemaNegocio(-1))
             {
                 cfg.CarregaConfiguracaoAtual();
