@@ -32,9 +32,9 @@ namespace Alnolor.MGV7.Negocio.Persistencia
         {
             IAsyncResult result;
 
-            // The async flag is appended because BeginExecuteNonQuery in System.Data.SqlClient
-            // needs Asynchronous Processing on the connection.
-            using (SqlConnection conn = new SqlConnection(strConexao + ";async=true"))
+            // Since .NET Framework 4.5 BeginExecuteNonQuery needs no ";async=true" (Mono's SqlClient
+            // refuses the keyword), so the connection string is used as given.
+            using (SqlConnection conn = new SqlConnection(strConexao))
             {
                 try
                 {
@@ -97,7 +97,7 @@ namespace Alnolor.MGV7.Negocio.Persistencia
 
                 // Pooling is off so that closing in finally really releases the session instead of
                 // keeping it in the pool.
-                var conn = (new SqlConnection(stringConexao + ";Pooling=false;;async=true"));
+                var conn = (new SqlConnection(stringConexao + ";Pooling=false"));
                 conn.Open();
                 // The connection is stored on the instance because RealizaProcedimentoAssincrono
                 // uses this.Conexao. The finally block clears it again.
