@@ -15,8 +15,10 @@ namespace Balancas
     ///   Scale i (1..N) answers the PTOL link on ip:porta+i-1, or with --ip-por-balanca on the ip whose
     ///   last number is raised by i-1, same port (the program wants one IP per scale); with --porta-ftp
     ///   it also serves FTP on porta-ftp+i-1 (same rule). Switched-off scales listen on nothing.
-    /// mono Balancas.exe enviar ip porta opcode texto [--chave K] [--texto]
-    ///   One PTOL frame to a program's server (019 GerenciadorWeb: transactions, load number, state...).
+    /// mono Balancas.exe enviar ip porta opcode texto [--chave K] [--espera ms]
+    ///   One PTOL frame to a program's server (019 GerenciadorWeb: transactions, load number, state...),
+    ///   framed as the scale sends it to that server (no DLE before ETX); like a scale, it repeats the
+    ///   frame while no answer comes (the server registers a connection before it reads from it).
     /// mono Balancas.exe wm ip porta registro...
     ///   Remote load records to 049 WM: each as STX record ETX; "?NNN" asks the state of scale NNN (ETX NNN ENQ).
     /// </summary>
@@ -104,22 +106,29 @@ namespace Balancas
 
         static int Enviar(List<string> p, Dictionary<string, string> o)
         {
-            var ptol = new Ptol { Chave = Op(o, "chave", null), Binario = !o.ContainsKey("texto"), BytesOpcode = p[2].Length };
+            var ptol = new Ptol { Chave = Op(o, "chave", null), Binario = false, BytesOpcode = p[2].Length };
             using (var c = new TcpClient(p[0], int.Parse(p[1])))
             {
                 var s = c.GetStream();
                 var quadro = ptol.Gera(p[2], Ptol.Bytes(p[3]), !string.IsNullOrEmpty(ptol.Chave));
-                s.Write(quadro, 0, quadro.Length);
                 s.ReadTimeout = int.Parse(Op(o, "espera", "3000"));
                 var buffer = new byte[8192];
-                try
+                int respostas = 0, lidos = 1;
+                for (int tentativa = 0; tentativa < 5 && respostas == 0 && lidos > 0; tentativa++)
                 {
-                    int lidos;
-                    while ((lidos = s.Read(buffer, 0, buffer.Length)) > 0)
-                        foreach (var q in ptol.Trata(buffer, lidos))
-                            Console.WriteLine(q.Opcode + " " + Ptol.Texto(q.Dado));
+                    s.Write(quadro, 0, quadro.Length);
+                    try
+                    {
+                        while ((lidos = s.Read(buffer, 0, buffer.Length)) > 0)
+                            foreach (var q in ptol.Trata(buffer, lidos))
+                            {
+                                respostas++;
+                                Console.WriteLine(q.Opcode + " " + Ptol.Texto(q.Dado));
+                            }
+                    }
+                    catch (IOException) { }
                 }
-                catch (IOException) { }
+                if (respostas == 0) Console.WriteLine("sem resposta");
             }
             return 0;
         }

@@ -28,6 +28,7 @@ namespace Alnolor.MGV7.Comuns.Enums
         PerdaPorVencimentoOuOutroMotivo,
         EmbaladoParaVenda,
         EMBALADO,
+        [TraducaoTag(1218)] // a complete (not cancelled) scale transaction is stored as Embalada
         TransacaoCompleta,
         Validada,
         EtiquetaValidadaDescartada,
