@@ -1223,12 +1223,13 @@ CREATE TABLE [dbo].[tbFuncionalidadesMGV] (
     [FCD_COD_TRAD] INT NULL DEFAULT 0,
     [FCD_DESCRICAO] NVARCHAR(255) NULL,
     [FCD_TIPO] CHAR(1) NULL,
-    [FCD_ATIVA] BIT NULL DEFAULT 0,
+    [FCD_ATIVA] BIT NULL DEFAULT 1,
     [FCD_COD_TRAD_HELP] INT NULL DEFAULT 0,
     [FCD_COD_FENLELOR] INT NULL DEFAULT 0
 )
 FIM
--- the registers (type C) are the codes of CadastrosSistemaEnum; the wizard marks which are active (FCD_ATIVA)
+-- the registers (type C) are the codes of CadastrosSistemaEnum, on by default (FCD_ATIVA, as FuncionalidadesSistemaNegocio.ValorPadrao);
+-- the wizard and the system screen switch them
 INSERT INTO tbFuncionalidadesMGV (FCD_CODIGO, FCD_DESCRICAO, FCD_TIPO)
 SELECT C.FCD_CODIGO, C.FCD_DESCRICAO, 'C' FROM (
     SELECT 11 AS FCD_CODIGO, 'InformacaoExtra' AS FCD_DESCRICAO
@@ -1237,6 +1238,65 @@ SELECT C.FCD_CODIGO, C.FCD_DESCRICAO, 'C' FROM (
     UNION ALL SELECT 19, 'Tara' UNION ALL SELECT 20, 'Som' UNION ALL SELECT 21, 'MensagemPublicitaria' UNION ALL SELECT 22, 'Teclado'
     UNION ALL SELECT 27, 'Operadores' UNION ALL SELECT 28, 'Glaciamento' UNION ALL SELECT 32, 'CampoExtra3' UNION ALL SELECT 33, 'CampoExtra4'
     UNION ALL SELECT 34, 'Midias' UNION ALL SELECT 35, 'AutoManager' UNION ALL SELECT 37, 'ExclusaoItem' UNION ALL SELECT 38, 'WebService'
+) C WHERE NOT EXISTS (SELECT 1 FROM tbFuncionalidadesMGV F WHERE F.FCD_CODIGO = C.FCD_CODIGO)
+FIM
+-- the features (type F) are the codes of FuncionalidadesSistemaEnum, on by default like the registers
+INSERT INTO tbFuncionalidadesMGV (FCD_CODIGO, FCD_DESCRICAO, FCD_TIPO)
+SELECT C.FCD_CODIGO, C.FCD_DESCRICAO, 'F' FROM (
+    SELECT 200 AS FCD_CODIGO, 'CargaRemota' AS FCD_DESCRICAO UNION ALL SELECT 201, 'Exportacao_SonarQube_AlgoritmoMD5'
+    UNION ALL SELECT 202, 'FNC_BALANCA_CONFIGURA_PORTA_TCP' UNION ALL SELECT 203, 'DATA_RETROATIVA' UNION ALL SELECT 204, 'MODO_AUDITORIA'
+    UNION ALL SELECT 205, 'Atualizacao_Rapida' UNION ALL SELECT 206, 'AcceptControl' UNION ALL SELECT 207, 'GERENCIADOR_WEB_TRABALHA_COM_NOVO_SPED'
+    UNION ALL SELECT 208, 'ExibirDadosModoQuebra' UNION ALL SELECT 209, 'ExibirDadosTransacoesCanceladas' UNION ALL SELECT 210, 'ClienteWebPedido'
+    UNION ALL SELECT 211, 'TBRWSMGVCLIENTE' UNION ALL SELECT 212, 'DepartamentosProdutoPorBalanca' UNION ALL SELECT 213, 'TBRPARTNERCOMTBRBALANCAS'
+    UNION ALL SELECT 214, 'PRECO_PROMOCIONAL' UNION ALL SELECT 215, 'LicencaRdcVigente' UNION ALL SELECT 216, 'Contingencia'
+    UNION ALL SELECT 217, 'IMPRESSAO_INFORMACOES_NUTRICIONAIS' UNION ALL SELECT 218, 'ValidaItensCancelados'
+    UNION ALL SELECT 219, 'BalancaCargaDadosBalancas' UNION ALL SELECT 220, 'FNC_BALANCA_2'
+    UNION ALL SELECT 221, 'PermiteSincronizacaoGlobalEContingencia' UNION ALL SELECT 222, 'ImportacoesEContingencia'
+    UNION ALL SELECT 223, 'PermitirCadastrarEspelhoLoja' UNION ALL SELECT 224, 'PrecosFuturos' UNION ALL SELECT 225, 'RastreabilidadeProdutoVencido'
+    UNION ALL SELECT 226, 'AlgoritimoCriptografiaV1' UNION ALL SELECT 227, 'AutoManager' UNION ALL SELECT 228, 'LogAlnolor'
+    UNION ALL SELECT 229, 'GestaoValidadePorLote' UNION ALL SELECT 230, 'RetaguardaAuditoriaLoja' UNION ALL SELECT 231, 'WebService'
+    UNION ALL SELECT 232, 'GERENCIAMENTO_REPLICACAO_MATRIZ' UNION ALL SELECT 233, 'Desabilitar_funcionalidade_carga_central'
+    UNION ALL SELECT 234, 'Desabilitar_funcionalidade_configuracoes' UNION ALL SELECT 235, 'Desabilitar_funcionalidade_exportacao'
+    UNION ALL SELECT 236, 'Desabilitar_funcionalidade_importacao' UNION ALL SELECT 237, 'Desabilitar_funcionalidade_macro'
+    UNION ALL SELECT 238, 'desabilitar_funcionalidade_configuracao_loja_principal' UNION ALL SELECT 239, 'Desabilitar_funcionalidade_gestao_validade'
+    UNION ALL SELECT 240, 'CadastrosAdicionais' UNION ALL SELECT 241, 'ATIVAR_CHAT_SUPORTE' UNION ALL SELECT 242, 'Replicacao'
+    UNION ALL SELECT 243, 'Cargas' UNION ALL SELECT 244, 'Balancas' UNION ALL SELECT 245, 'Exportacao' UNION ALL SELECT 246, 'Importacao'
+    UNION ALL SELECT 247, 'MacrosMT1' UNION ALL SELECT 248, 'Promocoes_Lojas' UNION ALL SELECT 249, 'Sincronizacao'
+    UNION ALL SELECT 250, 'GestaoDeValidadeDeProduto' UNION ALL SELECT 251, 'CadastroProdutoExtra' UNION ALL SELECT 252, 'CONTROLE_DE_VALIDADE'
+    UNION ALL SELECT 253, 'SAIR_DO_MONITOR' UNION ALL SELECT 254, 'AtualizacaoAutomaticaFirmware' UNION ALL SELECT 255, 'SequencialPesagemAlpha'
+    UNION ALL SELECT 256, 'UpdateFirmwareEquipamentoViaCloud' UNION ALL SELECT 257, 'Agendamento' UNION ALL SELECT 258, 'SyncV3'
+    UNION ALL SELECT 259, 'PROMOCOES_INTELIGENTES' UNION ALL SELECT 260, 'ControleValidaERP' UNION ALL SELECT 261, 'CADASTRA_OPERADOR'
+    UNION ALL SELECT 262, 'ETIQ_PROPAGA_RANGE' UNION ALL SELECT 263, 'VENDA_PROM' UNION ALL SELECT 264, 'TELA_OPCOES_NUM_OP'
+    UNION ALL SELECT 265, 'MODO_QUEBRA' UNION ALL SELECT 266, 'TREINAMENTO_CONFIRMADO' UNION ALL SELECT 267, 'SOLIC_FORN_BALANCA'
+    UNION ALL SELECT 268, 'SOLICITACAO_TARA' UNION ALL SELECT 269, 'OPERACOES_ONLINE' UNION ALL SELECT 270, 'ProtecaoDados'
+    UNION ALL SELECT 271, 'ExportarParaAutoManager' UNION ALL SELECT 272, 'Exporta_Log_Alnolor_Message' UNION ALL SELECT 273, 'FuncionalidadeThsafe'
+    UNION ALL SELECT 274, 'USB_CLOUD' UNION ALL SELECT 275, 'CargaAutomaticaBalanca' UNION ALL SELECT 276, 'ATIVA_CARGA_AUTOMATICA'
+    UNION ALL SELECT 277, 'MGVProtocoloWeb' UNION ALL SELECT 278, 'ContingenciaRedeLojaCentral' UNION ALL SELECT 279, 'ContingenciaMGVCloud'
+    UNION ALL SELECT 280, 'RedeAcessoRemotoPDV' UNION ALL SELECT 281, 'VisualizaDadosAcumuladosModoQuebra'
+    UNION ALL SELECT 282, 'AgendaExportacaoDadosGerenciais' UNION ALL SELECT 283, 'MSG_PROMOCIONAIS' UNION ALL SELECT 284, 'ATTFirmwareAutomatica'
+    UNION ALL SELECT 285, 'RestAPIsModoCentral' UNION ALL SELECT 286, 'AGENDAMENTO_RECARGA' UNION ALL SELECT 287, 'ATTAUTOMATICA_BALANCAS'
+    UNION ALL SELECT 288, 'EncargosFinanceiros' UNION ALL SELECT 289, 'ZalrenoCorrigeEtiquetaNaoImpressaItemViaPromoMaior'
+    UNION ALL SELECT 290, 'ConfiguraVariantesAnvisaPorLoja' UNION ALL SELECT 291, 'PRECOS_VENCIDOS_ETIQ'
+    UNION ALL SELECT 292, 'ControleDeMidiasEVerbas' UNION ALL SELECT 293, 'ExportacaoConsultorPromotor'
+    UNION ALL SELECT 294, 'AgendamentoExportacaoDadosGerenciais' UNION ALL SELECT 295, 'AtivaInativaItensGeral'
+    UNION ALL SELECT 296, 'HabilitarValoresDaLojaCFGVisual' UNION ALL SELECT 297, 'GerenciamentoDeSeriais'
+    UNION ALL SELECT 298, 'ModoAuditoriaDisponivel' UNION ALL SELECT 299, 'AlteraOrdemCamposEEscolheEtiqueta'
+    UNION ALL SELECT 300, 'CRIPTOGRAFIA_DE_CAMPOS' UNION ALL SELECT 301, 'QUEBRA_DE_ITENS' UNION ALL SELECT 302, 'DATA_MANIPULACAO_RETROATIVA'
+    UNION ALL SELECT 303, 'SOLICITACAO_PROCESSAR_FORNECEDOR' UNION ALL SELECT 304, 'IA_MACHINE_VISION_LOCAL_COM_AUTOTREINAMENTO'
+    UNION ALL SELECT 305, 'ATUALIZACAO_AUTOMATICA_FIRMWARE' UNION ALL SELECT 306, 'PRECO_AMPLIADO' UNION ALL SELECT 307, 'Transacao_Validas'
+    UNION ALL SELECT 308, 'ReimpressaoEtiquetaViaLeitorCodigoBarras' UNION ALL SELECT 309, 'ITMManager' UNION ALL SELECT 310, 'FunEspBoiSuino'
+    UNION ALL SELECT 311, 'ModuloDataEmbalagemImpressaoTempoReal' UNION ALL SELECT 312, 'UtilizaDigitalLinkQRCode'
+    UNION ALL SELECT 313, 'PortalAlnolor' UNION ALL SELECT 314, 'EWORKS_CORE' UNION ALL SELECT 315, 'AutomationProtocol'
+    UNION ALL SELECT 316, 'InformacoesNutricionaisRDC429' UNION ALL SELECT 317, 'UsaCargaAutomaticaTabela'
+    UNION ALL SELECT 318, 'RelatorioGeracaoArquivosSeguranca' UNION ALL SELECT 319, 'Balconista'
+    UNION ALL SELECT 320, 'ORRenegNovoGlobusNaoHabilitado' UNION ALL SELECT 321, 'DataRetroativa' UNION ALL SELECT 322, 'LicencaV7'
+    UNION ALL SELECT 323, 'ItemIndustrializado_68' UNION ALL SELECT 324, 'EstoquePresente' UNION ALL SELECT 325, 'CadastroManual'
+    UNION ALL SELECT 326, 'INTEGRACAO_WHITELABLE' UNION ALL SELECT 327, 'CargaAutomatica' UNION ALL SELECT 328, 'CargaPar'
+    UNION ALL SELECT 329, 'CargaAutConservacao' UNION ALL SELECT 330, 'ValidadeProduto' UNION ALL SELECT 331, 'PesagemPreCodificada'
+    UNION ALL SELECT 332, 'LogCargaAutomatica' UNION ALL SELECT 333, 'AgendamentoCargas' UNION ALL SELECT 334, 'NovoPacote'
+    UNION ALL SELECT 335, 'Associação_Manual' UNION ALL SELECT 336, 'Preco_Futuro' UNION ALL SELECT 337, 'OPCAO_ATIVAR_INATIVAR_ITEM_ASSOCIADO'
+    UNION ALL SELECT 338, 'TRANSACOESIMPORTADAS' UNION ALL SELECT 339, 'MITManager' UNION ALL SELECT 340, 'INTEGRACAO_IOT'
+    UNION ALL SELECT 341, 'Etiqueta_para_venda_a_embalada'
 ) C WHERE NOT EXISTS (SELECT 1 FROM tbFuncionalidadesMGV F WHERE F.FCD_CODIGO = C.FCD_CODIGO)
 FIM
 IF NOT EXISTS (SELECT name FROM sysobjects WHERE name = 'tbHistoricoSenhasUsuario' AND xtype = 'U')

@@ -1,11 +1,13 @@
 namespace Alnolor.MGV7.Comuns.Enums
 {
     /// <summary>
-    /// Members are those its callers use.
+    /// Members are those its callers use. Their numbers are the FCD_CODIGO of the feature rows (type 'F')
+    /// of tbFuncionalidadesMGV, which the creation scripts insert; they follow the register codes
+    /// (CadastrosSistemaEnum) that share that key.
     /// </summary>
     public enum FuncionalidadesSistemaEnum
     {
-        CargaRemota,
+        CargaRemota = 200,
         Exportacao_SonarQube_AlgoritmoMD5,
         FNC_BALANCA_CONFIGURA_PORTA_TCP,
         DATA_RETROATIVA,
