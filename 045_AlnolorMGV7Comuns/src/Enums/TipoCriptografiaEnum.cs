@@ -53,8 +53,8 @@ namespace Alnolor.MGV7.Comuns.Enums
         [IsentoCriptografia(true)]
         Zalvenex = 5,
         BraritoAlnolor,
-        Nenhum,
-        ArquivoAtualizacao,
+        Nenhum = NaoUtiliza, // no encryption: plain text files
+        ArquivoAtualizacao = 8,
         TBRWSMGVCLIENTE,
         Integracao4,
         Serial,
@@ -74,8 +74,8 @@ namespace Alnolor.MGV7.Comuns.Enums
         Importa,
         Mim2004,
         Xml,
-        Desativada,
-        ArqRemotoMGV505,
+        Desativada = NaoUtiliza, // encryption switched off
+        ArqRemotoMGV505 = 29,
         StreamPadrao,
         XmlCriptografado,
         Binario,

@@ -243,7 +243,7 @@ namespace Alnolor.MGV7.Negocio.Exportacao
             var tipoCriptografiaFinal = politicaSegurancaTO.GetAlgoritimoCriptografiaLicenca(funcionalidadeMD5);
 
 
-            strArquivo.Substring(0, strArquivo.LastIndexOf("\\"));
+            strArquivo.Substring(0, strArquivo.LastIndexOf(Path.DirectorySeparatorChar));
             StreamReader path = null;
 
             try
