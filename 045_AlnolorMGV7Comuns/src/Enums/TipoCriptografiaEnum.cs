@@ -53,8 +53,8 @@ namespace Alnolor.MGV7.Comuns.Enums
         [IsentoCriptografia(true)]
         Zalvenex = 5,
         BraritoAlnolor,
-        Nenhum = NaoUtiliza, // no encryption: plain text files
-        ArquivoAtualizacao = 8,
+        Nenhum,
+        ArquivoAtualizacao,
         TBRWSMGVCLIENTE,
         Integracao4,
         Serial,
@@ -74,8 +74,8 @@ namespace Alnolor.MGV7.Comuns.Enums
         Importa,
         Mim2004,
         Xml,
-        Desativada = NaoUtiliza, // encryption switched off
-        ArqRemotoMGV505 = 29,
+        Desativada,
+        ArqRemotoMGV505,
         StreamPadrao,
         XmlCriptografado,
         Binario,

@@ -76,7 +76,7 @@ namespace Alnolor.MGV7.Negocio.Exportacao
 
                 switch (tipOCriptografia)
                 {
-                    case TipoCriptografiaEnum.Nenhum:
+                    case TipoCriptografiaEnum.NaoUtiliza:
                         criptografado = false;
                         break;
 
@@ -143,7 +143,7 @@ namespace Alnolor.MGV7.Negocio.Exportacao
                         #endregion  
                         break;
 
-                    case TipoCriptografiaEnum.Nenhum:
+                    case TipoCriptografiaEnum.NaoUtiliza:
                     default:
                         break;
                 }
@@ -254,7 +254,7 @@ namespace Alnolor.MGV7.Negocio.Exportacao
 
                 if (ignoraCriptografia)
                 {
-                    tipoCriptografia = TipoCriptografiaEnum.Nenhum;
+                    tipoCriptografia = TipoCriptografiaEnum.NaoUtiliza;
                 }
 
                 // Valida a configuração de criptografia
@@ -285,7 +285,7 @@ namespace Alnolor.MGV7.Negocio.Exportacao
 
                 switch (tipoCriptografia)
                 {
-                    case TipoCriptografiaEnum.Nenhum:
+                    case TipoCriptografiaEnum.NaoUtiliza:
                         path = Formatacao.ArquivoParaStream(strArquivo, encodingCarregado);
                         break;
 

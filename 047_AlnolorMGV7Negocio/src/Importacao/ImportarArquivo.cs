@@ -1241,13 +1241,13 @@ namespace Alnolor.MGV7.Negocio.Importacao
                 case TipoArquivoItemEnum.Nenhum:
                     VerificaArquivo(nomeArquivos, EntidadeImportacaoEnum.ItemMGVPlusCSV, pasta);
                     break;
-                case TipoArquivoItemEnum.MGVPlus:
+                case TipoArquivoItemEnum.TXITENS:
                     VerificaArquivo(nomeArquivos, EntidadeImportacaoEnum.ItemMGVPlus, pasta);
                     break;
-                case TipoArquivoItemEnum.MGV:
+                case TipoArquivoItemEnum.ITENSMGV:
                     VerificaArquivo(nomeArquivos, EntidadeImportacaoEnum.ItemMGV, pasta);
                     break;
-                case TipoArquivoItemEnum.AmbosMGVeMGVplus:
+                case TipoArquivoItemEnum.ITENSMGVTXITENS:
                     VerificaArquivo(nomeArquivos, EntidadeImportacaoEnum.ItemMGV, pasta);
                     VerificaArquivo(nomeArquivos, EntidadeImportacaoEnum.ItemMGVPlusCSV, pasta);
                     break;
@@ -1315,7 +1315,7 @@ namespace Alnolor.MGV7.Negocio.Importacao
 
             switch (PoliticaSeguranca.FPoliticaSegurancaTO.AlgoritimoCriptografia)
             {
-                case TipoCriptografiaEnum.Nenhum:
+                case TipoCriptografiaEnum.NaoUtiliza:
                     _verificaCriptografia = false;
                     break;
                 case TipoCriptografiaEnum.ArqRemotoMGV505:

@@ -600,7 +600,7 @@ namespace Alnolor.MGV7.Formularios.Comuns.Configuracao
 
                     // Without encryption the dialog offers .txt and .cad files; with any algorithm
                     // it offers .mim and .txt.
-                    if (politicaSegurancaNegocio.FPoliticaSegurancaTO.AlgoritimoCriptografia == TipoCriptografiaEnum.Nenhum)
+                    if (politicaSegurancaNegocio.FPoliticaSegurancaTO.AlgoritimoCriptografia == TipoCriptografiaEnum.NaoUtiliza)
                         this.FdArquivoImportacao.Filter = "(*.txt ou *.cad)|*.txt;*.cad";
                     else
                         this.FdArquivoImportacao.Filter = "(*.mim ou *.txt)|*.mim;*.txt";
@@ -668,7 +668,7 @@ namespace Alnolor.MGV7.Formularios.Comuns.Configuracao
 
             politicaSegurancaNegocio.CarregaPoliticaSegurancaAtual ();
 
-            if (politicaSegurancaNegocio.FPoliticaSegurancaTO.AlgoritimoCriptografia != TipoCriptografiaEnum.Nenhum)
+            if (politicaSegurancaNegocio.FPoliticaSegurancaTO.AlgoritimoCriptografia != TipoCriptografiaEnum.NaoUtiliza)
             {
                 foreach (var item in dcSelecionado)
                 {
