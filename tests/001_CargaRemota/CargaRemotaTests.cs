@@ -1,4 +1,6 @@
 using System;
+using System.IO;
+using System.Linq;
 using System.Net;
 using System.Net.Sockets;
 using System.Reflection;
@@ -9,23 +11,99 @@ using Alnolor.Componentes;
 using Alnolor.MGV7.Comuns.Enums;
 using Alnolor.MGV7.Comuns.TOs;
 using Alnolor.MGV7.Comuns.Utils;
+using Alnolor.MGV7.Negocio.Persistencia;
 using Alnolor.MGV7.WCF;
 using Xunit;
 
 namespace Tests
 {
     /// <summary>
-    /// The remote-load service's WCF host (WcfController) serving MGVService over net.tcp on loopback; the request log
-    /// it keeps goes to the store database, on the SQL Server stand-in.
+    /// The remote-load service on the SQL Server stand-in: its start up to the licence, a store's file
+    /// import, and its WCF host (WcfController) serving MGVService over net.tcp on loopback.
     /// </summary>
     [Collection("047")]
     public class CargaRemotaTests : IClassFixture<SchemaTests.Bancos>
     {
+        private readonly SchemaTests.Bancos bancos;
+
         public CargaRemotaTests(SchemaTests.Bancos bancos)
         {
+            this.bancos = bancos;
             ControleConexoesBancos.Objeto.StringConexaoMatriz = bancos.Central;
             ControleConexoesBancos.Objeto.AdicionaConexaoUN(1, bancos.Loja);
             InformacoesMGV.LojaLogada = new LojaTO { Codigo = "1", StringConexaoSenhaDesmascarada = bancos.Loja };
+        }
+
+        /// <summary>
+        /// Started as mono-service starts it, the service takes central mode and the central's
+        /// connection from LOJAS.LST; with no licence its supervisor switches the store off.
+        /// </summary>
+        [Fact]
+        public void Inicio_ModoCentralAteALicencaQueDesligaALoja()
+        {
+            Servicos.EscreveLojasLst(bancos);
+            using (new Servicos.Inicio(typeof(CargaRemota.srvCargaRemota)))
+            {
+                Assert.True(InformacoesMGV.ModoCentral);
+                var relogio = System.Diagnostics.Stopwatch.StartNew();
+                while (LojaNegocio.RetornaListaSomenteLojas("").Single().Ativo && relogio.Elapsed.TotalSeconds < 60)
+                    Thread.Sleep(200);
+
+                Assert.Equal("MGV7_GLOBAL", Servicos.Banco(ControleConexoesBancos.Objeto.StringConexaoMatriz));
+                Assert.False(LojaNegocio.RetornaListaSomenteLojas("").Single().Ativo);
+            }
+        }
+
+        /// <summary>
+        /// Behind the licence, the store's loop imports the files dropped in the store's import folder
+        /// with their signal file (folder and item file standard set on the settings screen): a
+        /// department and two items; the line with a broken price is left out.
+        /// </summary>
+        [Fact]
+        public void LojaController_ImportaOsArquivosDaPastaDaLoja()
+        {
+            Servicos.EscreveLojasLst(bancos);
+            InformacoesMGV.VerificaSeEModoCentral();
+            LojaNegocio.ObtemLojasConfiguradas();
+            string pasta = Directory.CreateDirectory(Path.Combine(Path.GetTempPath(), "cr001_" + Guid.NewGuid().ToString("N"))).FullName + Path.DirectorySeparatorChar;
+            // the store's settings as the settings screen saves them (client name and EAN-13 code length are required)
+            NegocioTests.GaranteAConfiguracaoDaLoja(bancos);
+            var configuracao = new ConfiguracaoAplicacaoNegocio(1);
+            configuracao.CarregaConfiguracaoAtual();
+            configuracao.FConfiguracaoAplicacaoTO.NomeCliente = "Loja 1";
+            configuracao.FConfiguracaoAplicacaoTO.DigitosCodigoEan13 = 4;
+            configuracao.FConfiguracaoAplicacaoTO.PastaImportacaoArquivos = pasta;
+            configuracao.FConfiguracaoAplicacaoTO.PadraoItem = TipoArquivoItemEnum.ITENSMGV;
+            configuracao.FConfiguracaoAplicacaoTO.UtilizaCadastroFornecedorLote = false;
+            Assert.True(configuracao.Salva(), configuracao.MensagemErroCadastro);
+            File.WriteAllText(pasta + "DEPTO.TXT", "31" + "LATICINIOS".PadRight(40) + "1\r\n");
+            File.WriteAllText(pasta + "ITENSMGV.TXT", string.Concat(new[] { "000901", "000902", "000903" }.Select(codigo =>
+                "31" + "0" + codigo + (codigo == "000902" ? "0012X0" : "001250") + "010" + ("QUEIJO " + codigo).PadRight(25) + "".PadRight(25)
+                + "000000" + "000" + "0000" + "1" + "1" + "0000" + "000000000000" + "00000000000" + "0" + "\r\n")));
+            File.WriteAllText(pasta + "ARQSOK.TXT", "");
+
+            var loja = new CargaRemota.Controller.LojaController();
+            loja.Inicializa(LojaNegocio.RetornaListaSomenteLojas("").Single(), 1);
+            try
+            {
+                var relogio = System.Diagnostics.Stopwatch.StartNew();
+                while (File.Exists(pasta + "ITENSMGV.TXT") && relogio.Elapsed.TotalSeconds < 60)
+                    Thread.Sleep(200);
+            }
+            finally
+            {
+                loja.NotificaEncerramento();
+                loja.Encerra();
+                InformacoesMGV.ModoCentral = false;
+                File.Delete(Path.Combine(InfoProduto.AreaSalvacaoDadosComum(), "LOJAS.LST"));
+            }
+
+            var itens = new ItemNegocio(1);
+            Assert.Equal("LATICINIOS", new DepartamentoNegocio(1).SelecionaPorCodigo(31).Descricao);
+            Assert.StartsWith("QUEIJO 000901", itens.SelecionaPorCodigo(901).Descricao);
+            Assert.True(string.IsNullOrEmpty(itens.SelecionaPorCodigo(902).Codigo));
+            Assert.StartsWith("QUEIJO 000903", itens.SelecionaPorCodigo(903).Descricao);
+            Assert.True(File.Exists(pasta + "ARQSOK.BAK"));
         }
 
         [Fact]
