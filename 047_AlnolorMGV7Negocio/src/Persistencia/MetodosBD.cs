@@ -215,7 +215,7 @@ namespace Alnolor.MGV7.Negocio.Persistencia
             connectString = AlteraParaConexaoMaster(connectString, servidorBD);
 
             string testeDeCommand = string.Empty;
-            var files = Directory.GetFiles(pastaRestore, "*.bak");
+            var files = Directory.GetFiles(pastaRestore, "*.BAK");
             int i = 0;
             // Each file is reported to the callback as (name, i, total) with i starting at 1. A
             // folder with no .bak files returns true without calling the callback.
