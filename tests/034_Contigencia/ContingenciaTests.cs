@@ -1,10 +1,13 @@
 using System;
-using System.Collections.Generic;
+using System.Data.SqlClient;
 using System.IO;
+using System.IO.Compression;
+using System.Linq;
 using System.Reflection;
 using Alnolor.Componentes;
 using Alnolor.Componentes.Enum;
 using Alnolor.MGV7.Comuns.TOs;
+using Alnolor.MGV7.Comuns.Utils;
 using Alnolor.MGV7.Negocio.Persistencia;
 using Contigencia;
 using Xunit;
@@ -12,54 +15,128 @@ using Xunit;
 namespace Tests
 {
     /// <summary>
-    /// The contingency service in backup mode ("O"): one cycle of MonitorBackup on the SQL Server
-    /// stand-in, the store list (LOJAS.LST) holding store 1.
+    /// The contingency service on the SQL Server stand-in, with the central and store 1 in LOJAS.LST
+    /// and its settings (ConfiguracaoContingencia.xml) as the contingency screen saves them.
     /// </summary>
     [Collection("047")]
     public class ContingenciaTests : IClassFixture<SchemaTests.Bancos>
     {
         private readonly SchemaTests.Bancos bancos;
+        private readonly string pasta = Path.Combine(Path.GetTempPath(), "bkp034_" + Guid.NewGuid().ToString("N"));
+        private static readonly Type programa = typeof(OperationService).Assembly.GetType("Contigencia.Program");
+
+        /// <summary>The settings the service read (Program.CarregaCfgContingencia, once a cycle).</summary>
+        private static ConfiguracaoContingencia CarregaConfiguracao(bool carrega)
+        {
+            if (carrega)
+                programa.GetMethod("CarregaCfgContingencia").Invoke(null, null);
+            return (ConfiguracaoContingencia)programa.GetField("_Configuracao").GetValue(null);
+        }
+
+        /// <summary>One cycle of the monitor's thread, on the folders its start takes from the settings.</summary>
+        private static void Ciclo(MonitorAbstrato monitor)
+        {
+            ConfiguracaoContingencia configuracao = CarregaConfiguracao(true);
+            typeof(MonitorAbstrato).GetField("_PastaBackup", BindingFlags.NonPublic | BindingFlags.Instance).SetValue(monitor, configuracao.PastaBackup);
+            if (monitor is MonitorRestore)
+                typeof(MonitorRestore).GetField("_PastaRestore", BindingFlags.NonPublic | BindingFlags.Instance).SetValue(monitor, configuracao.PastaRestore);
+            monitor.GetType().GetMethod("ProcessaThread", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(monitor, null);
+        }
 
         public ContingenciaTests(SchemaTests.Bancos bancos)
         {
             this.bancos = bancos;
-            ControleConexoesBancos.Objeto.StringConexaoMatriz = bancos.Central;
-            ControleConexoesBancos.Objeto.AdicionaConexaoUN(1, bancos.Loja);
         }
 
-        [Fact]
-        public void CicloDeBackupGravaZipEArquivoDeSinalizacao()
+        /// <summary>The contingency screen's save: mode, folders and this machine's SQL Server.</summary>
+        private void SalvaConfiguracao(string modo)
         {
-            string pasta = Path.Combine(Path.GetTempPath(), "bkp034_" + Guid.NewGuid().ToString("N"));
-            Directory.CreateDirectory(pasta);
-            LojaNegocio.Salva(new List<LojaTO> { new LojaTO { Codigo = "1", Nome = "Loja 1", StringConexaoSenhaDesmascarada = bancos.Loja } }, DateTime.Now, true, false);
-
-            // Built without its constructor, whose first-run default asks the local SQL Server
-            // instance for its data folder.
             var configuracao = (ConfiguracaoContingencia)System.Runtime.Serialization.FormatterServices.GetUninitializedObject(typeof(ConfiguracaoContingencia));
-            configuracao.NivelCompactacao = CompactacaoEnum.Maximo;
-            configuracao.ModoOperacao = "O";
+            configuracao.ModoOperacao = modo;
             configuracao.ModoContingencia = true;
+            configuracao.ModoCom = "P";
             configuracao.IntervaloBackup = 1;
             configuracao.UltimoBackup = DateTime.Now.AddHours(-1);
-            configuracao.PastaBackup = pasta;
-            configuracao.PastaBackup2 = string.Empty;
-            typeof(OperationService).Assembly.GetType("Contigencia.Program").GetField("_Configuracao").SetValue(null, configuracao);
+            configuracao.PastaBackup = Path.Combine(pasta, "backup");
+            configuracao.PastaRestore = Path.Combine(pasta, "restore");
+            configuracao.PastaDados = Path.Combine(pasta, "dados");
+            configuracao.ServidorBD = new SqlConnectionStringBuilder(bancos.Loja).DataSource;
+            configuracao.SenhaFtp = configuracao.HorariosBackup = configuracao.InformacoesAdicionais = string.Empty;
+            configuracao.Salva();
+            Directory.CreateDirectory(configuracao.PastaBackup);
+        }
 
-            var monitor = new MonitorBackup();
-            typeof(MonitorAbstrato).GetField("_PastaBackup", BindingFlags.NonPublic | BindingFlags.Instance).SetValue(monitor, pasta);
-            typeof(MonitorBackup).GetMethod("ProcessaThread", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(monitor, null);
+        private object Departamento(int codigo)
+        {
+            using (var conexao = new SqlConnection(bancos.Loja))
+            {
+                conexao.Open();
+                return new SqlCommand("SELECT DPT_NOME FROM tbDepartamento WHERE DPT_CODIGO = " + codigo, conexao).ExecuteScalar();
+            }
+        }
 
+        /// <summary>Started as mono-service starts it: central mode and connection from LOJAS.LST, the backup monitor from the saved mode.</summary>
+        [Fact]
+        public void Inicio_LeAConfiguracaoEEntraEmModoCentral()
+        {
+            SalvaConfiguracao("O");
+            Servicos.EscreveLojasLst(bancos);
             try
             {
-                Assert.Single(Directory.GetFiles(pasta, "Backup_*.zip"));
-                Assert.True(File.Exists(Path.Combine(pasta, "BACKUPOK.TXT")));
-                Assert.True(configuracao.UltimoBackup > DateTime.Now.AddMinutes(-5));
+                using (new Servicos.Inicio(typeof(OperationService)))
+                {
+                    Assert.True(InformacoesMGV.ModoCentral);
+                    Assert.Equal("MGV7_GLOBAL", Servicos.Banco(ControleConexoesBancos.Objeto.StringConexaoMatriz));
+                    Assert.Equal(Path.Combine(pasta, "backup"), CarregaConfiguracao(false).PastaBackup);
+                }
             }
             finally
             {
+                File.Delete(Funcoes.GetConfiguracaoContingenciaPath());
                 Directory.Delete(pasta, true);
+            }
+        }
+
+        /// <summary>
+        /// A backup cycle zips the store's database, and the restore cycle on the standby brings
+        /// back a department deleted after the backup.
+        /// </summary>
+        [Fact]
+        public void BackupERestore_DevolvemODepartamentoDaLoja()
+        {
+            Servicos.EscreveLojasLst(bancos);
+            InformacoesMGV.VerificaSeEModoCentral();
+            LojaNegocio.ObtemLojasConfiguradas();
+            var departamento = new DepartamentoNegocio(1);
+            departamento.AtualizaDados(new DepartamentoTO { Codigo = "64", Descricao = "Rotisseria", Data = DateTime.Now });
+            departamento.NovoRegistro = true;
+            Assert.True(departamento.Salva());
+            try
+            {
+                SalvaConfiguracao("O");
+                Ciclo(new MonitorBackup());
+
+                string zip = Assert.Single(Directory.GetFiles(Path.Combine(pasta, "backup"), "Backup_*.zip"));
+                using (var arquivo = ZipFile.OpenRead(zip))
+                    Assert.Contains(arquivo.Entries, e => e.Name.StartsWith("MGV7_0001_") && e.Length > 0);
+                using (var conexao = new SqlConnection(bancos.Loja))
+                {
+                    conexao.Open();
+                    new SqlCommand("DELETE FROM tbDepartamento WHERE DPT_CODIGO = 64", conexao).ExecuteNonQuery();
+                }
+
+                SalvaConfiguracao("C");
+                Ciclo(new MonitorRestore());
+
+                Assert.Equal("Rotisseria", Departamento(64));
+            }
+            finally
+            {
+                InformacoesMGV.ModoCentral = false;
+                File.Delete(Funcoes.GetConfiguracaoContingenciaPath());
+                File.Delete(Funcoes.GetLojasLSTPath());
                 File.Delete(Path.Combine(InfoProduto.AreaSalvacaoDadosComum(), "LOJAS.LST"));
+                Directory.Delete(pasta, true);
             }
         }
     }

@@ -36,7 +36,10 @@ namespace Tests
             catch (UnauthorizedAccessException) { }
         }
 
-        /// <summary>The central (-1) and store 1, saved as the connection screen of the central saves them.</summary>
+        /// <summary>
+        /// The central (-1) and store 1, saved as the connection screen of the central saves them
+        /// (its SQL logins keep the password in the open connection's string: Persist Security Info).
+        /// </summary>
         internal static void EscreveLojasLst(SchemaTests.Bancos bancos)
         {
             InformacoesMGV.ModoCentral = true;
@@ -44,8 +47,8 @@ namespace Tests
             {
                 LojaNegocio.Salva(new List<LojaTO>
                 {
-                    new LojaTO { Codigo = "-1", Nome = "Central", StringConexaoSenhaDesmascarada = bancos.Central },
-                    new LojaTO { Codigo = "1", Nome = "Loja 1", StringConexaoSenhaDesmascarada = bancos.Loja }
+                    new LojaTO { Codigo = "-1", Nome = "Central", StringConexaoSenhaDesmascarada = bancos.Central + ";Persist Security Info=True" },
+                    new LojaTO { Codigo = "1", Nome = "Loja 1", StringConexaoSenhaDesmascarada = bancos.Loja + ";Persist Security Info=True" }
                 }, DateTime.Now, true, true);
             }
             finally { InformacoesMGV.ModoCentral = false; }
