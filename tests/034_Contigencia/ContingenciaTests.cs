@@ -48,22 +48,9 @@ namespace Tests
             this.bancos = bancos;
         }
 
-        /// <summary>The contingency screen's save: mode, folders and this machine's SQL Server.</summary>
         private void SalvaConfiguracao(string modo)
         {
-            var configuracao = (ConfiguracaoContingencia)System.Runtime.Serialization.FormatterServices.GetUninitializedObject(typeof(ConfiguracaoContingencia));
-            configuracao.ModoOperacao = modo;
-            configuracao.ModoContingencia = true;
-            configuracao.ModoCom = "P";
-            configuracao.IntervaloBackup = 1;
-            configuracao.UltimoBackup = DateTime.Now.AddHours(-1);
-            configuracao.PastaBackup = Path.Combine(pasta, "backup");
-            configuracao.PastaRestore = Path.Combine(pasta, "restore");
-            configuracao.PastaDados = Path.Combine(pasta, "dados");
-            configuracao.ServidorBD = new SqlConnectionStringBuilder(bancos.Loja).DataSource;
-            configuracao.SenhaFtp = configuracao.HorariosBackup = configuracao.InformacoesAdicionais = string.Empty;
-            configuracao.Salva();
-            Directory.CreateDirectory(configuracao.PastaBackup);
+            Servicos.SalvaConfiguracaoContingencia(modo, pasta, new SqlConnectionStringBuilder(bancos.Loja).DataSource);
         }
 
         private object Departamento(int codigo)

@@ -11,13 +11,14 @@ using Alnolor.Componentes;
 using Alnolor.MGV7.Comunicacao.Balancas;
 using Alnolor.MGV7.Comuns.Enums;
 using Alnolor.MGV7.Comuns.TOs;
+using Alnolor.MGV7.Comuns.Utils;
 using Xunit;
 
 namespace Tests
 {
     /// <summary>
-    /// The store controller of the Controle service on the SQL Server stand-in: a load job of
-    /// store 1 is prepared with the drivers of its scales.
+    /// The Controle service on the SQL Server stand-in: its start up to the licence, and the store
+    /// controller behind it, where a load job of store 1 is prepared with the drivers of its scales.
     /// </summary>
     [Collection("047")]
     public class ControleTests : IClassFixture<SchemaTests.Bancos>
@@ -31,6 +32,37 @@ namespace Tests
             ControleConexoesBancos.Objeto.AdicionaConexaoUN(1, bancos.Loja);
         }
 
+
+        /// <summary>
+        /// Started as mono-service starts it, with the contingency settings saved and LOJAS.LST as
+        /// the connection screen writes it: central mode, the central's connection once it answers,
+        /// and the supervisor's licence check, which refuses, so no store is run.
+        /// </summary>
+        [Fact]
+        public void Inicio_ModoCentralAteALicenca()
+        {
+            string pasta = Path.Combine(Path.GetTempPath(), "ctl035_" + Guid.NewGuid().ToString("N"));
+            Servicos.SalvaConfiguracaoContingencia("O", pasta, new SqlConnectionStringBuilder(bancos.Loja).DataSource);
+            Servicos.EscreveLojasLst(bancos);
+            try
+            {
+                using (new Servicos.Inicio(typeof(Controle.srvControle)))
+                {
+                    Assert.True(InformacoesMGV.ModoCentral);
+                    var relogio = Stopwatch.StartNew();
+                    while (Servicos.Licenca() == null && relogio.Elapsed.TotalSeconds < 60)
+                        Thread.Sleep(200);
+
+                    Assert.Equal("MGV7_GLOBAL", Servicos.Banco(ControleConexoesBancos.Objeto.StringConexaoMatriz));
+                    Assert.False(Servicos.Licenca());
+                }
+            }
+            finally
+            {
+                File.Delete(Alnolor.MGV7.Comuns.Utils.Funcoes.GetConfiguracaoContingenciaPath());
+                Directory.Delete(pasta, true);
+            }
+        }
 
         private void Executa(string sql)
         {

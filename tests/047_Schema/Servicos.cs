@@ -7,6 +7,7 @@ using Alnolor.Componentes;
 using Alnolor.MGV7.Comuns;
 using Alnolor.MGV7.Comuns.TOs;
 using Alnolor.MGV7.Comuns.Utils;
+using Alnolor.MGV7.Negocio.Lmp;
 using Alnolor.MGV7.Negocio.Persistencia;
 
 namespace System.Runtime.CompilerServices
@@ -55,6 +56,30 @@ namespace Tests
             ControleConexoesBancos.Objeto.StringConexaoMatriz = null;
         }
 
+        /// <summary>The contingency screen's save of ConfiguracaoContingencia.xml: mode, folders under pasta and this machine's SQL Server.</summary>
+        internal static void SalvaConfiguracaoContingencia(string modo, string pasta, string servidorBD)
+        {
+            var configuracao = (ConfiguracaoContingencia)System.Runtime.Serialization.FormatterServices.GetUninitializedObject(typeof(ConfiguracaoContingencia));
+            configuracao.ModoOperacao = modo;
+            configuracao.ModoContingencia = true;
+            configuracao.ModoCom = "P";
+            configuracao.IntervaloBackup = 1;
+            configuracao.UltimoBackup = DateTime.Now.AddHours(-1);
+            configuracao.PastaBackup = System.IO.Path.Combine(pasta, "backup");
+            configuracao.PastaRestore = System.IO.Path.Combine(pasta, "restore");
+            configuracao.PastaDados = System.IO.Path.Combine(pasta, "dados");
+            configuracao.ServidorBD = servidorBD;
+            configuracao.SenhaFtp = configuracao.HorariosBackup = configuracao.InformacoesAdicionais = string.Empty;
+            configuracao.Salva();
+            System.IO.Directory.CreateDirectory(configuracao.PastaBackup);
+        }
+
+        /// <summary>The licence as the service last checked it: null before its first check.</summary>
+        internal static bool? Licenca()
+        {
+            return (bool?)typeof(Licenciamento).GetField("ultimaValidadeLicenca", BindingFlags.NonPublic | BindingFlags.Static).GetValue(null);
+        }
+
         internal static string Banco(string stringConexao)
         {
             return new SqlConnectionStringBuilder(stringConexao ?? string.Empty).InitialCatalog;
@@ -70,8 +95,9 @@ namespace Tests
 
             internal Inicio(Type tipoServico, params string[] args)
             {
-                // the store licence check runs once an hour per process; a started service is a new process
+                // the licence checks keep their result for a while in the process; a started service is a new process
                 typeof(LojaNegocio).GetField("ultimaVerificacaoDeLicencaDasLojas", BindingFlags.NonPublic | BindingFlags.Static).SetValue(null, DateTime.MinValue);
+                typeof(Licenciamento).GetField("ultimaValidadeLicenca", BindingFlags.NonPublic | BindingFlags.Static).SetValue(null, null);
                 MethodInfo main = tipoServico.Assembly.EntryPoint;
                 main.Invoke(null, main.GetParameters().Length == 0 ? null : new object[] { args });
                 servico = (ServiceBase)Activator.CreateInstance(tipoServico);
