@@ -1223,13 +1223,12 @@ CREATE TABLE [dbo].[tbFuncionalidadesMGV] (
     [FCD_COD_TRAD] INT NULL DEFAULT 0,
     [FCD_DESCRICAO] NVARCHAR(255) NULL,
     [FCD_TIPO] CHAR(1) NULL,
-    [FCD_ATIVA] BIT NULL DEFAULT 1,
+    [FCD_ATIVA] BIT NULL DEFAULT 0,
     [FCD_COD_TRAD_HELP] INT NULL DEFAULT 0,
     [FCD_COD_FENLELOR] INT NULL DEFAULT 0
 )
 FIM
--- the registers (type C) are the codes of CadastrosSistemaEnum, on by default (FCD_ATIVA, as FuncionalidadesSistemaNegocio.ValorPadrao);
--- the wizard and the system screen switch them
+-- the registers (type C) are the codes of CadastrosSistemaEnum; the wizard marks which are active (FCD_ATIVA)
 INSERT INTO tbFuncionalidadesMGV (FCD_CODIGO, FCD_DESCRICAO, FCD_TIPO)
 SELECT C.FCD_CODIGO, C.FCD_DESCRICAO, 'C' FROM (
     SELECT 11 AS FCD_CODIGO, 'InformacaoExtra' AS FCD_DESCRICAO
@@ -1240,9 +1239,9 @@ SELECT C.FCD_CODIGO, C.FCD_DESCRICAO, 'C' FROM (
     UNION ALL SELECT 34, 'Midias' UNION ALL SELECT 35, 'AutoManager' UNION ALL SELECT 37, 'ExclusaoItem' UNION ALL SELECT 38, 'WebService'
 ) C WHERE NOT EXISTS (SELECT 1 FROM tbFuncionalidadesMGV F WHERE F.FCD_CODIGO = C.FCD_CODIGO)
 FIM
--- the features (type F) are the codes of FuncionalidadesSistemaEnum, on by default like the registers
-INSERT INTO tbFuncionalidadesMGV (FCD_CODIGO, FCD_DESCRICAO, FCD_TIPO)
-SELECT C.FCD_CODIGO, C.FCD_DESCRICAO, 'F' FROM (
+-- the features (type F) are the codes of FuncionalidadesSistemaEnum, on (FuncionalidadesSistemaNegocio.ValorPadrao) until the wizard or the system screen switches them
+INSERT INTO tbFuncionalidadesMGV (FCD_CODIGO, FCD_DESCRICAO, FCD_TIPO, FCD_ATIVA)
+SELECT C.FCD_CODIGO, C.FCD_DESCRICAO, 'F', 1 FROM (
     SELECT 200 AS FCD_CODIGO, 'CargaRemota' AS FCD_DESCRICAO UNION ALL SELECT 201, 'Exportacao_SonarQube_AlgoritmoMD5'
     UNION ALL SELECT 202, 'FNC_BALANCA_CONFIGURA_PORTA_TCP' UNION ALL SELECT 203, 'DATA_RETROATIVA' UNION ALL SELECT 204, 'MODO_AUDITORIA'
     UNION ALL SELECT 205, 'Atualizacao_Rapida' UNION ALL SELECT 206, 'AcceptControl' UNION ALL SELECT 207, 'GERENCIADOR_WEB_TRABALHA_COM_NOVO_SPED'
