@@ -1,38 +1,114 @@
 using System.Collections.Generic;
+using System.Data.SqlClient;
 using System.IO;
 using System.Linq;
+using System.Reflection;
 using System.Windows.Forms;
 using Alnolor.Componentes;
 using Alnolor.MGV7.Comuns.Utils;
+using Alnolor.MGV7.Formularios.Comuns.WizardConfigMgv;
 using Xunit;
 
 namespace Tests
 {
-    /// <summary>The start of 027 (Program.Main in central mode) up to its first window after the splash.</summary>
+    /// <summary>The start of 027 (Program.Main in central mode) from a machine with nothing configured to its main window.</summary>
     [Collection("047")]
     public class InicioCentralTests
     {
+        private static T Controle<T>(Form janela, string nome) where T : Control
+        {
+            return (T)janela.Controls.Find(nome, true).Single();
+        }
+
+        /// <summary>A click posted to the window's loop, as a user's: the dialog it opens runs its own loop, where the timer goes on.</summary>
+        private static void Clica(Form janela, string botao)
+        {
+            janela.BeginInvoke((MethodInvoker)Controle<Button>(janela, botao).PerformClick);
+        }
+
         /// <summary>
-        /// With no LOJAS.LST, the splash's check opens the central's connection screen; closed with
-        /// nothing configured, the splash ends the start. Each window Main opens is noted and closed.
+        /// As the README's user, on the SQL Server stand-in under the homologation server's name: the connection screen's
+        /// database dialog makes a new central database with the program's script, "Salvar" writes LOJAS.LST, the first-time
+        /// wizard opens with its steps enabled, ADMING logs in with ADMING, and frPrincipal's Load runs to its end (the licence
+        /// timer is the last thing it starts). Message boxes (the suggested server, the missing InsereBinToBD) are closed.
         /// </summary>
         [Fact]
-        public void SemConfiguracao_OSplashAbreATelaDeConexaoDaCentral()
+        public void SemConfiguracao_ChegaAoFrPrincipalPelaConexaoAssistenteELogin()
         {
-            File.Delete(Path.Combine(InfoProduto.AreaSalvacaoDadosComum(), "LOJAS.LST"));
+            string lojas = Path.Combine(InfoProduto.AreaSalvacaoDadosComum(), "LOJAS.LST");
+            File.Delete(lojas);
             var janelas = new List<string>();
-            using (var relogio = new Timer { Interval = 100 })
+            bool configurou = false, salvou = false, saiu = false, passosHabilitados = false, carregou = false;
+            using (var servidor = new ServidorSqlSubstituto())
+            using (var relogio = new Timer { Interval = 200 })
             {
+                string porta = new SqlConnectionStringBuilder(servidor.StringConexao("master")).DataSource.Split(',')[1];
+                var tempo = System.Diagnostics.Stopwatch.StartNew();
                 relogio.Tick += (s, e) =>
                 {
-                    foreach (Form aberta in Application.OpenForms.Cast<Form>().ToList())
+                    // a start that stops on the way unwinds its windows instead of hanging the run
+                    if (tempo.Elapsed.TotalMinutes > 4)
+                        throw new System.TimeoutException(string.Join(", ", janelas));
+                    // the window on top, as a user sees it
+                    Form aberta = Application.OpenForms.Cast<Form>().LastOrDefault(f => f.Visible && f.Enabled);
+                    if (aberta == null || !aberta.IsHandleCreated)
+                        return;
+                    string nome = aberta.GetType().Name;
+                    if (janelas.LastOrDefault() != nome)
+                        janelas.Add(nome);
+                    switch (nome)
                     {
-                        string nome = aberta.GetType().Name;
-                        if (janelas.LastOrDefault() != nome)
-                            janelas.Add(nome);
-                        // the splash closes itself once its check is done
-                        if (nome != "frSplash")
+                        case "frSplash":
+                        case "frMainUpdate":
+                        case "frGauge":
+                            break;
+                        case "frCfgConexaoCentral":
+                            if (!configurou)
+                                Clica(aberta, "btnConfigDb");
+                            else if (!salvou && Controle<Label>(aberta, "lblDescBanco").Text.Length > 0)
+                                Clica(aberta, "btnSalvar");
+                            configurou = true;
+                            salvou = salvou || Controle<Label>(aberta, "lblDescBanco").Text.Length > 0;
+                            break;
+                        case "FrmConfiguracaoBanco":
+                            Controle<ComboBox>(aberta, "cbServidores").Text = @"127.0.0.1\srvhomolog.example," + porta;
+                            Controle<TextBox>(aberta, "txtLogin").Text = "sa";
+                            Controle<TextBox>(aberta, "txtSenha").Text = "Teste047";
+                            // the program's script beside it: Application.StartupPath is the test host's folder here
+                            aberta.GetType().GetProperty("ScriptCriacao").SetValue(aberta, Path.Combine(InfoProduto.AreaSalvacaoDadosComum(), "Scripts", "MGV6_Central.SQL"));
+                            // entering the list loads it; its last entry makes a new database
+                            var bancos = Controle<ComboBox>(aberta, "cbBancos");
+                            aberta.ActiveControl = bancos;
+                            bancos.SelectedIndex = bancos.Items.Count - 1;
+                            Clica(aberta, "btnOK");
+                            break;
+                        case "frWizardConfiguracao":
+                            if (saiu)
+                                break;
+                            // its steps' configure buttons, on the pages not shown yet
+                            var passos = aberta.GetType().GetFields(BindingFlags.NonPublic | BindingFlags.Instance).Where(c => c.FieldType == typeof(ucBotaoWizard)).Select(c => (ucBotaoWizard)c.GetValue(aberta)).ToList();
+                            passosHabilitados = passos.Count > 0 && passos.All(b => b.Enabled && !b.Configurado);
+                            var assistente = (Alnolor.Componentes.Wizard.WizardControl)aberta.GetType().GetField("wizardControl1", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(aberta);
+                            aberta.BeginInvoke((MethodInvoker)assistente.CancelButton.PerformClick);
+                            saiu = true;
+                            break;
+                        case "frLogin":
+                            Controle<TextBox>(aberta, "txtLogin").Text = "ADMING";
+                            Controle<TextBox>(aberta, "txtSenha").Text = "ADMING";
+                            Clica(aberta, "btnOK");
+                            break;
+                        case "frPrincipal":
+                            carregou = ((Timer)aberta.GetType().GetField("timerVerificaLicenca", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(aberta)).Enabled;
                             aberta.Close();
+                            break;
+                        default:
+                            // a message: its default button (OK, or Yes to leave the wizard)
+                            var padrao = aberta.AcceptButton as Button ?? aberta.Controls.OfType<Button>().FirstOrDefault();
+                            if (padrao != null)
+                                aberta.BeginInvoke((MethodInvoker)padrao.PerformClick);
+                            else
+                                aberta.Close();
+                            break;
                     }
                 };
                 relogio.Start();
@@ -42,12 +118,18 @@ namespace Tests
                 }
                 finally
                 {
+                    relogio.Stop();
                     InformacoesMGV.ModoCentral = false;
                     ControleConexoesBancos.Objeto.GerarExcecaoSeFaltarBancoControlado = false;
+                    File.Delete(lojas);
                 }
             }
 
-            Assert.Equal(new[] { "frSplash", "frCfgConexaoCentral", "frSplash" }, janelas);
+            Assert.Equal(new[] { "frSplash", "frCfgConexaoCentral", "FrmConfiguracaoBanco", "frMainUpdate", "frWizardConfiguracao", "frLogin", "frPrincipal" },
+                janelas.Where(j => j != "MessageBoxForm" && j != "frGauge").Distinct());
+            Assert.True(passosHabilitados);
+            Assert.True(carregou);
+            Assert.Equal("ADMING", InformacoesMGV.UsuarioLogado);
         }
     }
 }

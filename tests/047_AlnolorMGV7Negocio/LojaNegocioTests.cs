@@ -84,6 +84,8 @@ namespace Tests
                 Assert.False(LojaNegocio.PodeAdicionarNovaLoja(out int emUso, out int contratadas));
                 Assert.Equal(new[] { 1, 0 }, new[] { emUso, contratadas });
 
+                // an hour after any earlier check in this run (the main window's Load makes one)
+                typeof(LojaNegocio).GetField("ultimaVerificacaoDeLicencaDasLojas", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Static).SetValue(null, DateTime.Now.AddHours(-1));
                 LojaNegocio.VerificaEInativaLojasSemLicencaACadaXHoras();
                 Assert.False(LojaNegocio.RetornaLoja(1).Ativo);
             }

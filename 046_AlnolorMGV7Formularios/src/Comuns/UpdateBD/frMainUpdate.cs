@@ -55,8 +55,9 @@ namespace Alnolor.MGV7.Formularios.Comuns.UpdateBD
         private void frMainUpdate_Load(object sender, EventArgs e)
         {
             // Upper-cased once here. The log folder, the store list and the INI file written
-            // before InsereBinToBD all build on it.
-            MainDir = Environment.CurrentDirectory.ToUpper();
+            // before InsereBinToBD all build on it. Where names keep their case (Mono on Unix),
+            // the upper-cased path is another folder, so it is kept as it is.
+            MainDir = Path.DirectorySeparatorChar == '\\' ? Environment.CurrentDirectory.ToUpper() : Environment.CurrentDirectory;
 
             string arqTraducao = Metodos.CompositeFullPath(MainDir, "Traducao.XML");
             if (File.Exists(arqTraducao))
