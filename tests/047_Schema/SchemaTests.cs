@@ -138,6 +138,18 @@ namespace Tests
             Assert.NotNull(Escalar(bancos.Central, verifica["VerificaBDGlobal"]));
         }
 
+        /// <summary>A tag with the customer's text in the default language (the creation script's tbIdioma row) reads that text.</summary>
+        [Fact]
+        public void TagComTextoDoCliente_EhTraduzidaPelaTabelaDeMensagens()
+        {
+            Executa(bancos.Central, "INSERT INTO MensagemPadronizadaPriralix (CodigoTexto, CodigoIdioma, TextoCliente) VALUES (@Codigo, 1, @Texto)",
+                new SqlParameter("@Codigo", 990001), new SqlParameter("@Texto", "Balanças"));
+            Alnolor.Componentes.ControleConexoesBancos.Objeto.StringConexaoMatriz = bancos.Central;
+            var traducao = new Alnolor.Componentes.Traducao { UtilizaConexaoMatriz = true, Idioma = Convert.ToInt32(Escalar(bancos.Central, "SELECT IDM_CODIGO FROM tbIdioma WHERE IDM_DEFAULT = 1")) };
+
+            Assert.Equal("Balanças", traducao.PegaTexto("990001", "sem tradução"));
+        }
+
         [Fact]
         public void ScriptDeCriacao_RodaDeNovoSemErro_EGuardaAVersao()
         {
