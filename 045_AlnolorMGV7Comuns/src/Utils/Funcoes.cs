@@ -2182,7 +2182,9 @@ namespace Alnolor.MGV7.Comuns.Utils
         /// <returns></returns>
         private static bool VerificaEIniciaServico(string nomeServico, int tempoParaRegistrarMsgLog)
         {
-            if (VerificaSeServicoEstaAtivo(nomeServico) && !VerificaSeServicoEstaParado(nomeServico))
+            // Mono has no ServiceController.StartType, so the method that reads it is called only where
+            // the service can be installed (never on Unix, where it would not even compile).
+            if (VerificaServicoInstalado(nomeServico) && VerificaSeServicoEstaAtivo(nomeServico) && !VerificaSeServicoEstaParado(nomeServico))
             {
                 return true;
             }
