@@ -17,7 +17,9 @@ namespace MGV7Monitor
             Application.EnableVisualStyles();
             Application.SetCompatibleTextRenderingDefault(false);
             InformacoesMGV.DefineInformacoesMGV(args);
-            // As the other starts' splash does: the configured stores (LOJAS.LST) before the first window.
+            // As the other starts do before their first window: started with no arguments, the central
+            // mode comes from LOJAS.LST, then the configured stores.
+            InformacoesMGV.VerificaSeEModoCentral();
             LojaNegocio.ObtemLojasConfiguradas();
             Application.Run(new frPrincipalMonitor());
         }
