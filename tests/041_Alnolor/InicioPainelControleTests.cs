@@ -1,9 +1,13 @@
+using System;
 using System.Collections.Generic;
 using System.Data.SqlClient;
+using System.IO;
 using System.Linq;
 using System.Windows.Forms;
 using Alnolor.Componentes;
+using Alnolor.MGV7.Comuns.TOs;
 using Alnolor.MGV7.Comuns.Utils;
+using Alnolor.MGV7.Negocio.Persistencia;
 using Xunit;
 
 namespace Tests
@@ -12,8 +16,11 @@ namespace Tests
     [Collection("047")]
     public class InicioPainelControleTests : IClassFixture<SchemaTests.Bancos>
     {
+        private readonly SchemaTests.Bancos bancos;
+
         public InicioPainelControleTests(SchemaTests.Bancos bancos)
         {
+            this.bancos = bancos;
             // the error message's translation reads the head-office database: one default language
             ControleConexoesBancos.Objeto.StringConexaoMatriz = bancos.Central;
             using (var conexao = new SqlConnection(bancos.Central))
@@ -52,6 +59,49 @@ namespace Tests
             }
 
             Assert.Equal("MessageBoxForm", Assert.Single(janelas.Distinct()));
+        }
+
+        /// <summary>
+        /// With the central saved as the connection screen saves it (LOJAS.LST, under the homologation server's name, see the
+        /// README), the built-in user given on the command line opens the control panel's main window without the login form.
+        /// </summary>
+        [Fact]
+        public void AutenticadoComOUsuarioPadrao_AbreAJanelaPrincipal()
+        {
+            string lojas = Path.Combine(InfoProduto.AreaSalvacaoDadosComum(), "LOJAS.LST");
+            var central = new SqlConnectionStringBuilder(bancos.Central);
+            central.DataSource = @"127.0.0.1\srvhomolog.example," + central.DataSource.Split(',')[1];
+            InformacoesMGV.ModoCentral = true;
+            LojaNegocio.Salva(new List<LojaTO> { new LojaTO { Codigo = "-1", Nome = "Central", StringConexaoSenhaDesmascarada = central.ConnectionString } }, DateTime.Now, true, true);
+            var janelas = new List<string>();
+            using (var relogio = new Timer { Interval = 200 })
+            {
+                relogio.Tick += (s, e) =>
+                {
+                    foreach (Form aberta in Application.OpenForms.Cast<Form>().Where(f => f.Visible).ToList())
+                    {
+                        janelas.Add(aberta.GetType().Name);
+                        if (aberta.GetType().Name != "frSplash")
+                            aberta.Close();
+                    }
+                };
+                relogio.Start();
+                try
+                {
+                    typeof(PainelControle.frPrincipal).Assembly.EntryPoint.Invoke(null, new object[] { new[] { "CENTRAL", "AUTENTICADO", "USER=ADMING", "SENHA=ADMING" } });
+                }
+                finally
+                {
+                    relogio.Stop();
+                    InformacoesMGV.AutenticacaoAutomatica = false;
+                    InformacoesMGV.ModoCentral = false;
+                    ControleConexoesBancos.Objeto.GerarExcecaoSeFaltarBancoControlado = false;
+                    File.Delete(lojas);
+                }
+            }
+
+            Assert.Equal(new[] { "frSplash", "frPrincipal" }, janelas.Where(j => j != "MessageBoxForm").Distinct());
+            Assert.Equal("ADMING", InformacoesMGV.UsuarioLogado);
         }
     }
 }
