@@ -19,17 +19,6 @@ namespace Tests
             return (T)form.GetType().GetField(nome, BindingFlags.Instance | BindingFlags.NonPublic).GetValue(form);
         }
 
-        /// <summary>
-        /// Cria as janelas de todos os controles antes do Load: a thread de monitoramento do frPrincipal, iniciada no Load,
-        /// só consegue usar Invoke com os controles já criados.
-        /// </summary>
-        private static void CriaJanelas(Control controle)
-        {
-            IntPtr janela = controle.Handle;
-            foreach (Control filho in controle.Controls)
-                CriaJanelas(filho);
-        }
-
         [Fact]
         public void SemServicoLmpMostraSemConexao()
         {
@@ -55,7 +44,6 @@ namespace Tests
                             form.Close();
                     };
                     verificacao.Start();
-                    CriaJanelas(form);
                     Application.Run(form);
                 }
             });

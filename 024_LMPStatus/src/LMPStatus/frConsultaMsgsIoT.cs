@@ -137,10 +137,10 @@ namespace LMPStatus
                 // The count summary on the code column shows how many messages are listed.
                 gridMensagens.AlnolorCriaSumario(colunas[nColunas], DevExpress.Data.SummaryItemType.Count, "Qtde: {0}", "FMI_CODIGO");
 
-                colunas[++nColunas] = gridMensagens.AlnolorCriaColunaData(false, "FMI_DATA", "Data", "dd/mm/yyyy hh:nn:ss");
+                colunas[++nColunas] = gridMensagens.AlnolorCriaColunaData(false, "FMI_DATA", "Data", "dd/MM/yyyy HH:mm:ss");
                 colunas[nColunas].MinWidth = 110;
 
-                colunas[++nColunas] = gridMensagens.AlnolorCriaColunaData(false, "FMI_DATA_ULTIMA_TENTATIVA", "Última tentativa", "dd/mm/yyyy hh:nn:ss");
+                colunas[++nColunas] = gridMensagens.AlnolorCriaColunaData(false, "FMI_DATA_ULTIMA_TENTATIVA", "Última tentativa", "dd/MM/yyyy HH:mm:ss");
                 colunas[nColunas].MinWidth = 110;
 
                 colunas[++nColunas] = gridMensagens.AlnolorCriaColunaDefault(false, "FMI_ENVIADA_TRAD", "Enviado");

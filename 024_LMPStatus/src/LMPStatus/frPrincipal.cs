@@ -567,7 +567,7 @@ namespace LMPStatus
                 if (textBox != null && !textBox.Disposing)
                 {
                     SetTextCallback d = new SetTextCallback(SincronizaConteudo);
-                    this.Invoke(d, new object[] { textBox, texto });
+                    textBox.Invoke(d, new object[] { textBox, texto });
                 }
             }
             else
