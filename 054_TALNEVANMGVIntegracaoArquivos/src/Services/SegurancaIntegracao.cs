@@ -54,9 +54,7 @@ namespace TALNEVAN.MGV.Integracao.Arquivos.Services
         {
             bool resultado = false;
 
-            // Assumes a backslash-separated path. With no backslash, LastIndexOf returns -1 and
-            // Substring throws.
-            string DiretorioCripto = strArquivoTemp.Substring(0, strArquivoTemp.LastIndexOf(@"\"));
+            string DiretorioCripto = Path.GetDirectoryName(strArquivoTemp);
             try
             {
                 var InfoLoja = StaticData.InformacaoLoja(Assinatura, NumeroUnidadeNegocio);

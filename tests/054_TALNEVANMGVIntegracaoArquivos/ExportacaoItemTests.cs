@@ -1,0 +1,80 @@
+using System;
+using System.Collections.Generic;
+using System.IO;
+using System.Text;
+using cloud.zalvivik.MGV.Shared.Enum;
+using cloud.zalvivik.MGV.Shared.TO;
+using TALNEVAN.MGV.Integracao.Arquivos.EntidadesImportacao;
+using TALNEVAN.MGV.Integracao.Arquivos.Exportacao;
+using TALNEVAN.MGV.Integracao.Arquivos.Layouts;
+using TALNEVAN.MGV.Integracao.Arquivos.Log;
+using TALNEVAN.MGV.Integracao.Arquivos.Services;
+using Xunit;
+
+namespace Tests
+{
+    /// <summary>The item file is exported to the folder asked for, encrypted by the store's security policy.</summary>
+    public class ExportacaoItemTests
+    {
+        private const string Linha =
+            "01" + "0" + "000123" + "001990" + "010" + "PATINHO MOIDO            " + "ESPECIAL                 " +
+            "000005" + "000" + "0007" + "1" + "0" + "0003" + "000000000042" + "00000000000" + "0" + "  ";
+
+        /// <summary>Exports one item for the store under the given policy; returns the exported file and the line written in clear.</summary>
+        private static string Exporta(int loja, PoliticaSegurancaTO politica, List<Exception> erros, out string claro)
+        {
+            string pasta = Path.Combine(Path.GetTempPath(), "J054Exporta", loja.ToString());
+            if (Directory.Exists(pasta))
+                Directory.Delete(pasta, true);
+            StaticData.AreaSalvacaoDadosComum = Path.Combine(Path.GetTempPath(), "J054Testes");
+            var layout = new LayoutArquivoItemITENSMGV { LogErro = new LogErroImportacao(), Assinatura = 79, NumeroUnidadeNegocio = loja };
+            var info = StaticData.InformacaoLoja(79, loja);
+            info.ConfiguracaoAplicacao = new ConfiguracaoAplicacaoTO { TrabalharCentavos = true };
+            info.ListaIgnorar = new Dictionary<EnumTipoDado, bool>();
+            info.PoliticaSeguranca = politica;
+            var item = (ItemTO)layout.LeLinha(Linha, 1);
+            claro = LayoutsTextoTests.Escreve(layout, item) + Environment.NewLine;
+            LogIntegracao.MetodoSolicitacaoLog = (categoria, erro, classe, metodo, usuario, assinatura, numeroLoja) => erros.Add(erro);
+
+            new ExportacaoItem(new ExportaArquivoTO { CaminhoArquivo = Path.Combine(pasta, "ITENSMGV.TXT") }, layout, loja, 79).Exporta(new List<AbstractTO> { item });
+
+            return Path.Combine(pasta, "ITENSMGV.TXT");
+        }
+
+        [Fact]
+        public void ExportaItensCifradosPeloSYVITIXQueODecifraDeVolta()
+        {
+            string chaves = Path.Combine(Path.GetTempPath(), "J054Chaves");
+            Directory.CreateDirectory(chaves);
+            File.WriteAllText(Path.Combine(chaves, "pacsox.ini"), "CHAVE SYVITIX 2026");
+            var erros = new List<Exception>();
+
+            string arquivo = Exporta(11, new PoliticaSegurancaTO { AlgoritimoCriptografia = EnumTipoCriptografia.SYVITIX, LocalChaveCriptografia = chaves }, erros, out string claro);
+
+            Assert.Empty(erros);
+            byte[] cifrado = File.ReadAllBytes(arquivo);
+            Assert.Equal(Encoding.UTF8.GetByteCount(claro), cifrado.Length);
+            Assert.NotEqual(Encoding.UTF8.GetBytes(claro), cifrado);
+            // Only the encrypted file is left: the clear copy in the temporary folder is gone.
+            Assert.Empty(Directory.GetFiles(Path.Combine(StaticData.AreaSalvacaoDadosComum, "Temp"), "ITENSMGV*"));
+
+            // The import side deciphers it with the same key file; its paths, like the export's temporary ones, are written with '\'.
+            string decifrados = Path.Combine(Path.GetTempPath(), "J054Exporta", "decifrados");
+            Directory.CreateDirectory(decifrados);
+            var info = new EInfoPedidoStart { TipoCriptografia = EnumTipoCriptografia.SYVITIX, LocalChaveCriptografia = chaves };
+            string decifrado = new SegurancaIntegracao(79, 11).DescriptografaArquivo(Path.GetDirectoryName(arquivo) + "\\ITENSMGV.TXT", info, decifrados);
+            Assert.Equal(claro, File.ReadAllText(decifrado));
+        }
+
+        [Fact]
+        public void SemCriptografiaExportaOsItensEmClaroSemErro()
+        {
+            var erros = new List<Exception>();
+
+            string arquivo = Exporta(12, new PoliticaSegurancaTO { AlgoritimoCriptografia = EnumTipoCriptografia.NaoUtiliza }, erros, out string claro);
+
+            Assert.Empty(erros);
+            Assert.Equal(claro, File.ReadAllText(arquivo));
+        }
+    }
+}
