@@ -23,6 +23,7 @@ namespace Tests
             bool autenticado = true;
             Thread janela = new Thread(() =>
             {
+                ChatControlTests.ContinuacoesNaThreadDaJanela();
                 using (LoginForm form = new LoginForm())
                 using (System.Windows.Forms.Timer passos = new System.Windows.Forms.Timer { Interval = 300 })
                 {
