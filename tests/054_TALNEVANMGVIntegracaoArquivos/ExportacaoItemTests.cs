@@ -26,7 +26,7 @@ namespace Tests
             string pasta = Path.Combine(Path.GetTempPath(), "J054Exporta", loja.ToString());
             if (Directory.Exists(pasta))
                 Directory.Delete(pasta, true);
-            StaticData.AreaSalvacaoDadosComum = Path.Combine(Path.GetTempPath(), "J054Testes");
+            StaticData.AreaSalvacaoDadosComum = Path.Combine(pasta, "Dados");
             var layout = new LayoutArquivoItemITENSMGV { LogErro = new LogErroImportacao(), Assinatura = 79, NumeroUnidadeNegocio = loja };
             var info = StaticData.InformacaoLoja(79, loja);
             info.ConfiguracaoAplicacao = new ConfiguracaoAplicacaoTO { TrabalharCentavos = true };
