@@ -20,12 +20,15 @@ namespace Tests
             "01" + "0" + "000123" + "001990" + "010" + "PATINHO MOIDO            " + "ESPECIAL                 " +
             "000005" + "000" + "0007" + "1" + "0" + "0003" + "000000000042" + "00000000000" + "0" + "  ";
 
-        /// <summary>Exports one item for the store under the given policy; returns the exported file and the line written in clear.</summary>
-        private static string Exporta(int loja, PoliticaSegurancaTO politica, List<Exception> erros, out string claro)
+        /// <summary>A folder of this run alone.</summary>
+        private static string NovaPasta()
         {
-            string pasta = Path.Combine(Path.GetTempPath(), "J054Exporta", loja.ToString());
-            if (Directory.Exists(pasta))
-                Directory.Delete(pasta, true);
+            return Directory.CreateDirectory(Path.Combine(Path.GetTempPath(), "J054Exporta" + Guid.NewGuid().ToString("N"))).FullName;
+        }
+
+        /// <summary>Exports one item for the store, into the folder, under the given policy; returns the exported file and the line written in clear.</summary>
+        private static string Exporta(string pasta, int loja, PoliticaSegurancaTO politica, List<Exception> erros, out string claro)
+        {
             StaticData.AreaSalvacaoDadosComum = Path.Combine(pasta, "Dados");
             var layout = new LayoutArquivoItemITENSMGV { LogErro = new LogErroImportacao(), Assinatura = 79, NumeroUnidadeNegocio = loja };
             var info = StaticData.InformacaoLoja(79, loja);
@@ -44,12 +47,12 @@ namespace Tests
         [Fact]
         public void ExportaItensCifradosPeloSYVITIXQueODecifraDeVolta()
         {
-            string chaves = Path.Combine(Path.GetTempPath(), "J054Chaves");
-            Directory.CreateDirectory(chaves);
+            string pasta = NovaPasta();
+            string chaves = Directory.CreateDirectory(Path.Combine(pasta, "Chaves")).FullName;
             File.WriteAllText(Path.Combine(chaves, "pacsox.ini"), "CHAVE SYVITIX 2026");
             var erros = new List<Exception>();
 
-            string arquivo = Exporta(11, new PoliticaSegurancaTO { AlgoritimoCriptografia = EnumTipoCriptografia.SYVITIX, LocalChaveCriptografia = chaves }, erros, out string claro);
+            string arquivo = Exporta(pasta, 11, new PoliticaSegurancaTO { AlgoritimoCriptografia = EnumTipoCriptografia.SYVITIX, LocalChaveCriptografia = chaves }, erros, out string claro);
 
             Assert.Empty(erros);
             byte[] cifrado = File.ReadAllBytes(arquivo);
@@ -59,8 +62,7 @@ namespace Tests
             Assert.Empty(Directory.GetFiles(Path.Combine(StaticData.AreaSalvacaoDadosComum, "Temp"), "ITENSMGV*"));
 
             // The import side deciphers it with the same key file; its paths, like the export's temporary ones, are written with '\'.
-            string decifrados = Path.Combine(Path.GetTempPath(), "J054Exporta", "decifrados");
-            Directory.CreateDirectory(decifrados);
+            string decifrados = Directory.CreateDirectory(Path.Combine(pasta, "Decifrados")).FullName;
             var info = new EInfoPedidoStart { TipoCriptografia = EnumTipoCriptografia.SYVITIX, LocalChaveCriptografia = chaves };
             string decifrado = new SegurancaIntegracao(79, 11).DescriptografaArquivo(Path.GetDirectoryName(arquivo) + "\\ITENSMGV.TXT", info, decifrados);
             Assert.Equal(claro, File.ReadAllText(decifrado));
@@ -71,7 +73,7 @@ namespace Tests
         {
             var erros = new List<Exception>();
 
-            string arquivo = Exporta(12, new PoliticaSegurancaTO { AlgoritimoCriptografia = EnumTipoCriptografia.NaoUtiliza }, erros, out string claro);
+            string arquivo = Exporta(NovaPasta(), 12, new PoliticaSegurancaTO { AlgoritimoCriptografia = EnumTipoCriptografia.NaoUtiliza }, erros, out string claro);
 
             Assert.Empty(erros);
             Assert.Equal(claro, File.ReadAllText(arquivo));
