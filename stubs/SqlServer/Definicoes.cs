@@ -94,6 +94,7 @@ namespace SqlServerStub
             }
             if (chave) pk = true;
             var c = Tipos.Analisa(tipo);
+            if (!adicao && (tipo.Equals("timestamp", StringComparison.OrdinalIgnoreCase) || tipo.Equals("rowversion", StringComparison.OrdinalIgnoreCase))) versaoLinha = nome;
             string s = "[" + nome + "] " + tipo;
             if (naoNulo && (!adicao || temPadrao)) s += " NOT NULL";
             if (chave && !adicao) s += " PRIMARY KEY";
@@ -104,6 +105,7 @@ namespace SqlServerStub
         }
 
         string esquema = "main";
+        string versaoLinha;
 
         /// <summary>A table name that may be db..tabela or db.tabela (dbo already dropped): the database is attached.</summary>
         string NomeTabela(List<Tk> t, ref int i)
@@ -171,6 +173,12 @@ namespace SqlServerStub
             if (identidade != null && pkColuna)
                 for (int k = 0; k < defs.Count; k++) defs[k] = defs[k].Replace(" PRIMARY KEY", defs[k].Contains("AUTOINCREMENT") ? " PRIMARY KEY" : " UNIQUE");
             con.Roda("CREATE " + (EhTemp(nome) ? "TEMP " : "") + "TABLE " + (esquema == "main" ? "" : esquema + ".") + "[" + nome + "] (" + string.Join(", ", defs) + ")", null);
+            // A timestamp (rowversion) column takes a new, larger value on every insert and update of its row.
+            if (versaoLinha != null && !EhTemp(nome))
+                foreach (string quando in new[] { "INSERT", "UPDATE" })
+                    con.Roda("CREATE TRIGGER " + esquema + ".[__versao_" + nome + "_" + quando + "] AFTER " + quando + " ON [" + nome + "] BEGIN UPDATE [" + nome
+                        + "] SET [" + versaoLinha + "] = __rowversion() WHERE rowid = NEW.rowid; END", null);
+            versaoLinha = null;
         }
 
         void Muda(List<Tk> t)

@@ -10,6 +10,7 @@ namespace SqlServerStub
     public static class Funcoes
     {
         static readonly CultureInfo Inv = CultureInfo.InvariantCulture;
+        static long versaoLinha = DateTime.UtcNow.Ticks;
 
         static object N(object v) => v is DBNull ? null : v;
 
@@ -167,6 +168,7 @@ namespace SqlServerStub
             F("month", a => { var d = Data(a[0]); return d == null ? null : (object)(long)d.Value.Month; });
             F("day", a => { var d = Data(a[0]); return d == null ? null : (object)(long)d.Value.Day; });
             F("newid", a => Guid.NewGuid().ToString().ToUpperInvariant());
+            F("__rowversion", a => { var b = BitConverter.GetBytes(System.Threading.Interlocked.Increment(ref versaoLinha)); Array.Reverse(b); return b; });
             F("__left", a => a[0] == null || a[1] == null ? null : new string(Convert.ToString(a[0], Inv).Take(Convert.ToInt32(a[1], Inv)).ToArray()));
             F("__right", a =>
             {
