@@ -1,16 +1,17 @@
 using System;
 using System.Collections.Generic;
 using System.Data.SqlClient;
-using System.Diagnostics;
 using System.IO;
 using System.Net;
 using System.Net.Sockets;
-using System.Threading;
+using System.Linq;
 using System.Reflection;
 using Alnolor.Componentes;
 using Alnolor.MGV7.Comunicacao.Balancas;
 using Alnolor.MGV7.Comuns.Enums;
 using Alnolor.MGV7.Comuns.TOs;
+using Alnolor.MGV7.Comuns.Utils;
+using Alnolor.MGV7.Negocio.Persistencia;
 using Xunit;
 
 namespace Tests
@@ -52,7 +53,7 @@ namespace Tests
             Executa("INSERT INTO tbBalanca (BAL_CODIGO, BAL_ENDERECO_IP, BAL_ATIVA, MCM_CODIGO, TPB_CODIGO, BAL_PORTA_COMUNICACAO) VALUES (31, '127.0.0.1', 1, "
                 + (int)MeioComunicacaoEnum.TCPIP + ", " + (int)TipoBalancaEnum.BALANCA_4N + ", 4101)");
             Executa("INSERT INTO tbBalanca (BAL_CODIGO, BAL_ENDERECO_IP, BAL_ATIVA, MCM_CODIGO, TPB_CODIGO) VALUES (32, '127.0.0.2', 0, 3, " + (int)TipoBalancaEnum.BALANCA_4N + ")");
-            Executa("INSERT INTO tbCfgComunicacaoBal (CCO_CODIGO, BAL_CODIGO, CCB_ULTIMA_ATUALIZACAO) VALUES (900, 31, 0x01); INSERT INTO tbCfgComunicacaoBal (CCO_CODIGO, BAL_CODIGO, CCB_ULTIMA_ATUALIZACAO) VALUES (900, 32, 0x01)");
+            Executa("INSERT INTO tbCfgComunicacaoBal (CCO_CODIGO, BAL_CODIGO) VALUES (900, 31); INSERT INTO tbCfgComunicacaoBal (CCO_CODIGO, BAL_CODIGO) VALUES (900, 32)");
 
             Type tipo = typeof(Controle.srvControle).Assembly.GetType("Controle.Controller.LojaController");
             object loja = Activator.CreateInstance(tipo, true);
@@ -73,53 +74,95 @@ namespace Tests
         }
 
         /// <summary>
-        /// The queued load is taken by the store's controller: the prepared scale is started, asks
-        /// the stand-in scale on 127.0.0.1 for its state and ends the load with success.
+        /// The user's load, as the main window asks it, on a central with store 1: two items in
+        /// the register, associated with two scales that point at the scale stand-in on
+        /// 127.0.0.11 and 127.0.0.12 (the second switched off). The request is queued; behind the
+        /// licence (the service's ProgramaAtivo, which refuses here) the store's controller runs
+        /// the job: the items reach the scale that is on, and the other scale fails in the
+        /// database.
         /// </summary>
         [Fact]
-        public void CargaDaLojaChegaNaBalanca()
+        public void CargaDaLojaChegaNaBalancaLigadaEFalhaNaDesligada()
         {
             var escuta = new TcpListener(IPAddress.Loopback, 0);
             escuta.Start();
             int porta = ((IPEndPoint)escuta.LocalEndpoint).Port;
             escuta.Stop();
-            Executa("DELETE FROM tbBalanca WHERE BAL_CODIGO = 3; DELETE FROM tbCfgComunicacaoBal WHERE CCO_CODIGO = 901");
-            Executa("INSERT INTO tbBalanca (BAL_CODIGO, BAL_ENDERECO_IP, BAL_ATIVA, MCM_CODIGO, TPB_CODIGO, BAL_PORTA_COMUNICACAO) VALUES (3, '127.0.0.1', 1, "
-                + (int)MeioComunicacaoEnum.TCPIP + ", " + (int)TipoBalancaEnum.BALANCA_4N + ", " + porta + ")");
-            Executa("INSERT INTO tbCfgComunicacaoBal (CCO_CODIGO, BAL_CODIGO, CCB_ULTIMA_ATUALIZACAO) VALUES (901, 3, 0x01)");
-
-            Type tipo = typeof(Controle.srvControle).Assembly.GetType("Controle.Controller.LojaController");
-            object loja = Activator.CreateInstance(tipo, true);
-            tipo.GetField("_CodigoLoja", BindingFlags.NonPublic | BindingFlags.Instance).SetValue(loja, "1");
-            var job = new ConfiguracaoComunicacaoTO { Codigo = "901", Tipo = TipoConfiguracaoComunicacaoEnum.EnviaTodosDados, NumeroTentativas = 1,
-                ListaOpcoesComunicacao = new Dictionary<TipoDadoEnum, OpcoesComunicacaoEnum> { { TipoDadoEnum.Item, OpcoesComunicacaoEnum.TransmitirItensCompleto } } };
-            tipo.GetField("cfgComunicacao", BindingFlags.NonPublic | BindingFlags.Instance).SetValue(loja, job);
-            tipo.GetField("itemFilaComunicacao", BindingFlags.NonPublic | BindingFlags.Instance).SetValue(loja, new FilaComunicacaoTO { Codigo = "901", CodigoConfComunicacao = 901 });
-            Assert.True((bool)tipo.GetMethod("PreparaBalancas", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(loja, null));
-            var balanca = Assert.Single((List<BalancaPrix>)tipo.GetField("balancasPrix", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(loja));
-
             string pasta = Path.Combine(Path.GetTempPath(), "cargas035_" + Guid.NewGuid().ToString("N"));
-            var simulada = new Balancas.Balanca { Codigo = 3, NumeroCarga = 7, Etiquetas = 12, Pasta = pasta, Chave = balanca.ChaveCripto };
-            simulada.Inicia(IPAddress.Loopback, porta);
-            // The controller's state handler saves the reply on the SQL stand-in, which takes longer
-            // than the driver's state wait; the wait for the next request (DMP data, which the
-            // stand-in does not answer) is short again.
-            balanca.TimeOutVerificacaoEstado = 30000;
-            balanca.OnEstadoDetalhadoBalanca += (s, e) => balanca.TimeOutVerificacaoEstado = 1000;
+            Balancas.Balanca ligada = null;
             try
             {
-                Assert.True((bool)tipo.GetMethod("TemPendenciasExecucao", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(loja, null));
-                var relogio = Stopwatch.StartNew();
-                while (balanca.EstadoBalanca != EstadoComunicacaoBalancaEnum.EnviadoComSucesso && balanca.EstadoBalanca != EstadoComunicacaoBalancaEnum.FalhaUltimaTransmissao && relogio.Elapsed.TotalSeconds < 90)
-                    Thread.Sleep(100);
+                // the central's start and its connection screen: LOJAS.LST and tbLojas
+                InformacoesMGV.DefineInformacoesMGV(new[] { "CENTRAL" });
+                LojaNegocio.Salva(new List<LojaTO> { new LojaTO { Codigo = "-1", Nome = "Central", StringConexaoSenhaDesmascarada = bancos.Central },
+                    new LojaTO { Codigo = "1", Nome = "Loja 1", StringConexaoSenhaDesmascarada = bancos.Loja } }, DateTime.Now, true);
+                LojaNegocio.ObtemLojasConfiguradas();
+                InformacoesMGV.LojaLogada = LojaNegocio.RetornaListaSomenteLojas()[0];
+                typeof(Alnolor.MGV7.Negocio.Lmp.Licenciamento).GetField("infoLMP", BindingFlags.NonPublic | BindingFlags.Static).SetValue(null, null);
 
-                Assert.Equal(EstadoComunicacaoBalancaEnum.EnviadoComSucesso, balanca.EstadoBalanca);
-                Assert.Contains("53 42 | 03", File.ReadAllText(Path.Combine(pasta, "quadros.log")));
+                // the registers: department, scale settings, the two scales, the two items and their association with the scales
+                var departamento = new DepartamentoNegocio(1);
+                departamento.AtualizaDados(new DepartamentoTO { Codigo = "1", Descricao = "Frios", Data = DateTime.Now });
+                departamento.NovoRegistro = true;
+                Assert.True(departamento.Salva());
+                var parametros = new ParametroBalancaNegocio(1);
+                parametros.ValorPadrao();
+                parametros.Codigo = "1";
+                parametros.Descricao = "Frios";
+                parametros.NovoRegistro = true;
+                Assert.True(parametros.Salva());
+                foreach (int codigo in new[] { 1, 2 })
+                {
+                    var balanca = new BalancaNegocio(1);
+                    balanca.AtualizaDados(new BalancaTO { Codigo = codigo.ToString(), EnderecoIP = "127.0.0.1" + codigo, PortaComunicacao = porta, Ativa = true,
+                        MeioComunicacao = (int)MeioComunicacaoEnum.TCPIP, CodTipoBalanca = (int)TipoBalancaEnum.BALANCA_4N, CodDepartamento = 1, CodParametro = 1, CodEtiquetLoja = null, Data = DateTime.Now });
+                    balanca.NovoRegistro = true;
+                    Assert.True(balanca.Salva(), balanca.MensagemErroCadastro);
+                }
+                var itens = new List<AbstractTO>();
+                foreach (var (codigo, descricao) in new[] { (777, "QUEIJO PRATO"), (778, "PRESUNTO COZIDO") })
+                {
+                    var item = new ItemNegocio(1);
+                    item.AtualizaDados(new ItemTO { Codigo = codigo.ToString(), Descricao = descricao + "$#$", CodDepartamento = 1, Preco = 12.5m, TipoVenda = TipoVendaEnum.Peso, IndicadorUso = "", Data = DateTime.Now });
+                    item.NovoRegistro = true;
+                    Assert.True(item.Salva(), item.MensagemErroCadastro);
+                    itens.Add(item.SelecionaPorCodigo(codigo));
+                }
+                new BalancaNegocio(1).AssociaDadosBalancas(itens, TipoDadoEnum.Item, new BalancaNegocio(1).SelecionaTOs(true).Cast<BalancaTO>().ToList(), null, AssociacaoAutomaticaEnum.NAO);
+
+                new ConfiguracaoComunicacaoNegocio(1).SalvaPedidoCarga("MGV7");
+
+                // the store's controller as the service starts it, without its thread; the queue holds the request
+                Type tipo = typeof(Controle.srvControle).Assembly.GetType("Controle.Controller.LojaController");
+                object loja = Activator.CreateInstance(tipo, true);
+                tipo.GetField("_CodigoLoja", BindingFlags.NonPublic | BindingFlags.Instance).SetValue(loja, "1");
+                tipo.GetField("_StringConexao", BindingFlags.NonPublic | BindingFlags.Instance).SetValue(loja, bancos.Loja);
+                tipo.GetField("threadAtiva", BindingFlags.NonPublic | BindingFlags.Instance).SetValue(loja, true);
+                Assert.True((bool)tipo.GetMethod("CarregaDadosCFG", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(loja, null));
+                var pendente = (FilaComunicacaoTO)Assert.Single(new FilaComunicacaoNegocio(1).SelecionaPendencias());
+                Assert.False(InformacoesMGV.ProgramaAtivo());
+
+                // scale 1 on, with the key of the control panel's settings; scale 2 off
+                string chave = ((dynamic)tipo.GetMethod("ObtemConfiguracaoPainelControle", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(loja, null)).ChaveObrigBalEth;
+                ligada = new Balancas.Balanca { Codigo = 1, NumeroCarga = 7, Pasta = pasta, Chave = chave };
+                ligada.Inicia(IPAddress.Parse("127.0.0.11"), porta);
+
+                var configuracao = new ConfiguracaoComunicacaoNegocio(1).SelecionaPorCodigo(pendente.CodigoConfComunicacao);
+                tipo.GetMethod("ExecutaComunicacao", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(loja, new object[] { configuracao, pendente });
+
+                string carga = System.Text.Encoding.ASCII.GetString(File.ReadAllBytes(Assert.Single(Directory.GetFiles(pasta, "carga_*.bin"))));
+                Assert.Contains("QUEIJO PRATO", carga);
+                Assert.Contains("PRESUNTO COZIDO", carga);
+                var estados = new ConfComunicacaoBalancaNegocio(1).ConsultaConfComunicacaoBalanca(configuracao).ToDictionary(b => b.CodigoBalanca, b => b.CodigoEstadoBalanca);
+                Assert.Equal(EstadoComunicacaoBalancaEnum.EnviadoComSucesso, estados[1]);
+                Assert.Equal(EstadoComunicacaoBalancaEnum.FalhaUltimaTransmissao, estados[2]);
             }
             finally
             {
-                simulada.Para();
-                Directory.Delete(pasta, true);
+                ligada?.Para();
+                InformacoesMGV.ModoCentral = false;
+                File.Delete(Path.Combine(InfoProduto.AreaSalvacaoDadosComum(), "LOJAS.LST"));
+                if (Directory.Exists(pasta)) Directory.Delete(pasta, true);
             }
         }
     }

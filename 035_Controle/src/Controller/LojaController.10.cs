@@ -150,8 +150,8 @@ namespace Controle.Controller
 
             // OpcoesIntegracao is JSON. Its Estado field, converted to bool, decides whether IoT
             // is active in the monitor configuration, independent of the online operations
-            // licence.
-            ConfiguracaoIntegracaoTO jsonOperacoesOnLine =(JsonConvert.DeserializeObject<ConfiguracaoIntegracaoTO>(validacao.OpcoesIntegracao));
+            // licence; an empty answer (no integration options) leaves it off.
+            ConfiguracaoIntegracaoTO jsonOperacoesOnLine =(JsonConvert.DeserializeObject<ConfiguracaoIntegracaoTO>(validacao.OpcoesIntegracao)) ?? new ConfiguracaoIntegracaoTO();
             monitorTO.CfgIoTAtiva = Convert.ToBoolean(jsonOperacoesOnLine.Estado);
 
             // Without the online operations licence, the monitor receives the integration JSON

@@ -41,12 +41,17 @@ namespace Controle.Controller
         /// <summary>
         /// Builds, through FabricaBalanca, the driver of each active scale of the job and connects
         /// the handlers of this controller; inactive scales are marked CanceladaINA. Returns true
-        /// when at least one scale is ready.
+        /// when at least one scale is ready. The job reads the store's data as of its start: the
+        /// supervision base is copied first and its moment kept in dataPreparacao.
         /// </summary>
         private bool PreparaBalancas()
         {
             balancasPrix.Clear();
             codigoBalancasPrix.Clear();
+            using (ComunicacaoNegocio comunicacao = new ComunicacaoNegocio(CodigoLojaInt))
+            {
+                dataPreparacao = comunicacao.AtualizaBaseSupervisao();
+            }
             string chaveCripto = ObtemConfiguracaoPainelControle().ChaveObrigBalEth;
             using (ConfComunicacaoBalancaNegocio negocioConfBalanca = new ConfComunicacaoBalancaNegocio(CodigoLojaInt))
             using (BalancaNegocio negocioBalanca = new BalancaNegocio(CodigoLojaInt))

@@ -324,7 +324,9 @@ namespace Controle.Controller
                 {
                     switch (balanca.EstadoBalanca)
                     {
+                        case EstadoComunicacaoBalancaEnum.Inicio:
                         case EstadoComunicacaoBalancaEnum.Comunicada:
+                        case EstadoComunicacaoBalancaEnum.Preparando:
                         case EstadoComunicacaoBalancaEnum.ConfirmaManual:
                         case EstadoComunicacaoBalancaEnum.ErroConfirma:
                             comecouEx++;

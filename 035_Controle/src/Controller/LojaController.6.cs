@@ -154,7 +154,7 @@ namespace Controle.Controller
 					using (LimiteDadosNegocio limiteDadosNegocio = new LimiteDadosNegocio(CodigoLojaInt))
 					{
 						int codigoTipoBalanca = e.ObjBalanca.CodigoTipoBalanca;
-						List<AbstractTO> list = limiteDadosNegocio.ConsultaPorTipoDadoECodTipoBalanca(TipoDadoEnum.Conservacoes, codigoTipoBalanca);
+						List<AbstractTO> list = limiteDadosNegocio.ConsultaPorTipoDadoECodTipoBalanca(TipoDadoEnum.Conservacao, codigoTipoBalanca);
 						if (list != null && list.Count() > 0)
 						{
 							LimiteDadoTO limiteDadoTO = list[0] as LimiteDadoTO;
@@ -173,9 +173,9 @@ namespace Controle.Controller
 						int num = (sender as DadosRedeFast).ConservacoesBalanca.Count + (sender as DadosRedeFast).ConservacoesExcluidasBalanca.Count;
 						if (!mantemCargaDeAlterados && num > 0 && source.Count / 2d <= num && !(sender as DadosRedeFast).ComunicacaoViaArquivo)
 						{
-							GeraLogMudancaAlterados(TipoDadoEnum.Conservacoes, num, e.Balanca);
+							GeraLogMudancaAlterados(TipoDadoEnum.Conservacao, num, e.Balanca);
 							e.OpcaoComunicacao = OpcoesComunicacaoEnum.ViaArquivo;
-							e.ObjBalanca.ConfiguracaoComunicacao.ListaOpcoesComunicacao[TipoDadoEnum.Conservacoes] = OpcoesComunicacaoEnum.ViaArquivo;
+							e.ObjBalanca.ConfiguracaoComunicacao.ListaOpcoesComunicacao[TipoDadoEnum.Conservacao] = OpcoesComunicacaoEnum.ViaArquivo;
 							(sender as DadosRedeFast).ConservacoesBalanca = source;
 							(sender as DadosRedeFast).ConservacoesExcluidasBalanca.Clear();
 						}
@@ -200,7 +200,7 @@ namespace Controle.Controller
 					using (LimiteDadosNegocio limiteDadosNegocio = new LimiteDadosNegocio(CodigoLojaInt))
 					{
 						int codigoTipoBalanca = e.ObjBalanca.CodigoTipoBalanca;
-						List<AbstractTO> list = limiteDadosNegocio.ConsultaPorTipoDadoECodTipoBalanca(TipoDadoEnum.Fornecedores, codigoTipoBalanca);
+						List<AbstractTO> list = limiteDadosNegocio.ConsultaPorTipoDadoECodTipoBalanca(TipoDadoEnum.Fornecedor, codigoTipoBalanca);
 						if (list != null && list.Count() > 0)
 						{
 							LimiteDadoTO limiteDadoTO = list[0] as LimiteDadoTO;
@@ -228,7 +228,7 @@ namespace Controle.Controller
 							if (num4 > 0 && num / 2d <= num4 && !comunicacaoViaArquivo)
 							{
 								flag = true;
-								GeraLogMudancaAlterados(TipoDadoEnum.Fornecedores, num4, e.Balanca);
+								GeraLogMudancaAlterados(TipoDadoEnum.Fornecedor, num4, e.Balanca);
 							}
 						}
 						if (flag)
@@ -236,7 +236,7 @@ namespace Controle.Controller
 							e.OpcaoComunicacao = OpcoesComunicacaoEnum.ViaArquivo;
 							// The switch is recorded on the scale before the full supplier list is
 							// loaded, so it stays in effect if that query throws.
-							e.ObjBalanca.ConfiguracaoComunicacao.ListaOpcoesComunicacao[TipoDadoEnum.Fornecedores] = OpcoesComunicacaoEnum.ViaArquivo;
+							e.ObjBalanca.ConfiguracaoComunicacao.ListaOpcoesComunicacao[TipoDadoEnum.Fornecedor] = OpcoesComunicacaoEnum.ViaArquivo;
 							(sender as DadosRedeFast).FornecedoresBalanca = fornecedorNegocio.ConsultaFornecedoresAssociadosBalanca(e.Balanca, "selecionarFornecedoresAssociadosTX");
 						}
 						else

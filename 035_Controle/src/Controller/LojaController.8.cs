@@ -31,11 +31,11 @@ namespace Controle.Controller
                 // Items are handled for every configuration type. The other data kinds below are
                 // handled only for TCPIP and Serial. A missing key is treated the same as
                 // NaoEnvia.
-                if (((BalancaPrix)sender).ConfiguracaoComunicacao.ListaOpcoesComunicacao.ContainsKey(TipoDadoEnum.Itens))
+                if (((BalancaPrix)sender).ConfiguracaoComunicacao.ListaOpcoesComunicacao.ContainsKey(TipoDadoEnum.Item))
                 {
-                    if (((BalancaPrix)sender).ConfiguracaoComunicacao.ListaOpcoesComunicacao[TipoDadoEnum.Itens] != OpcoesComunicacaoEnum.NaoEnvia)
+                    if (((BalancaPrix)sender).ConfiguracaoComunicacao.ListaOpcoesComunicacao[TipoDadoEnum.Item] != OpcoesComunicacaoEnum.NaoEnvia)
                     {
-                        opcoesComunicacao = ((BalancaPrix)sender).ConfiguracaoComunicacao.ListaOpcoesComunicacao[TipoDadoEnum.Itens];
+                        opcoesComunicacao = ((BalancaPrix)sender).ConfiguracaoComunicacao.ListaOpcoesComunicacao[TipoDadoEnum.Item];
 
                         using (ItemNegocio itemNegocio = new ItemNegocio(CodigoLojaInt))
                         {

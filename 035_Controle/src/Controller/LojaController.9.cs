@@ -107,7 +107,7 @@ namespace Controle.Controller
                                     if (totalAlterado > 0 && (numeroItens / 2.0D <= totalAlterado) && !viaArquivo) //Pelo menos 50% da base de itens
                                     {
                                         alterouOpcao = true;
-                                        GeraLogMudancaAlterados(TipoDadoEnum.Itens, totalAlterado, e.Balanca);
+                                        GeraLogMudancaAlterados(TipoDadoEnum.Item, totalAlterado, e.Balanca);
                                     }
 
 
@@ -122,7 +122,7 @@ namespace Controle.Controller
                                     // Both the scale's stored option and the request are set to
                                     // full, so anything reading either one after this handler sees
                                     // a full load and not an incremental one.
-                                    e.ObjBalanca.ConfiguracaoComunicacao.ListaOpcoesComunicacao[TipoDadoEnum.Itens] = OpcoesComunicacaoEnum.apenasCompletos;
+                                    e.ObjBalanca.ConfiguracaoComunicacao.ListaOpcoesComunicacao[TipoDadoEnum.Item] = OpcoesComunicacaoEnum.apenasCompletos;
                                     e.OpcaoComunicacao = OpcoesComunicacaoEnum.apenasCompletos;
                                     (sender as DadosRedeFast).ItensBalanca = itemNegocio.ConsultaItensBalanca(e.Balanca, "itensAssociadosBalancaTx", true);
                                 }

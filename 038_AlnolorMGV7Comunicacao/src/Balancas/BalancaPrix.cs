@@ -1016,12 +1016,12 @@ namespace Alnolor.MGV7.Comunicacao.Balancas
 
     private List<TipoDadoEnum> BalancaPrix_EpelhosDependencia()
     {
-      return new List<TipoDadoEnum> { TipoDadoEnum.Mercadorias, TipoDadoEnum.InformacaoExtra, TipoDadoEnum.Tara, TipoDadoEnum.Fornecedor, TipoDadoEnum.InformacaoNutricional, TipoDadoEnum.Conservacao, TipoDadoEnum.CampoExtra, TipoDadoEnum.Receita, TipoDadoEnum.Alergenicos, TipoDadoEnum.Etiqueta, TipoDadoEnum.Logotipo };
+      return new List<TipoDadoEnum> { TipoDadoEnum.Item, TipoDadoEnum.InformacaoExtra, TipoDadoEnum.Tara, TipoDadoEnum.Fornecedor, TipoDadoEnum.InformacaoNutricional, TipoDadoEnum.Conservacao, TipoDadoEnum.CampoExtra, TipoDadoEnum.Receita, TipoDadoEnum.Alergenicos, TipoDadoEnum.Etiqueta, TipoDadoEnum.Logotipo };
     }
 
     private List<TipoDadoEnum> BalancaPrix_TabelasCarregadas_Preco()
     {
-      return new List<TipoDadoEnum> { TipoDadoEnum.Configuracao, TipoDadoEnum.Mercadorias, TipoDadoEnum.Departamento, TipoDadoEnum.Setor, TipoDadoEnum.Teclado, TipoDadoEnum.TabelaFavoritosDepartamento, TipoDadoEnum.Som, TipoDadoEnum.InformacaoExtra, TipoDadoEnum.Tara, TipoDadoEnum.Fornecedor, TipoDadoEnum.Fracionador, TipoDadoEnum.InformacaoNutricional, TipoDadoEnum.Conservacao, TipoDadoEnum.CampoExtra, TipoDadoEnum.Receita, TipoDadoEnum.Alergenicos, TipoDadoEnum.Etiqueta, TipoDadoEnum.Logotipo };
+      return new List<TipoDadoEnum> { TipoDadoEnum.Configuracao, TipoDadoEnum.Item, TipoDadoEnum.Departamento, TipoDadoEnum.Setor, TipoDadoEnum.Teclado, TipoDadoEnum.TabelaFavoritosDepartamento, TipoDadoEnum.Som, TipoDadoEnum.InformacaoExtra, TipoDadoEnum.Tara, TipoDadoEnum.Fornecedor, TipoDadoEnum.Fracionador, TipoDadoEnum.InformacaoNutricional, TipoDadoEnum.Conservacao, TipoDadoEnum.CampoExtra, TipoDadoEnum.Receita, TipoDadoEnum.Alergenicos, TipoDadoEnum.Etiqueta, TipoDadoEnum.Logotipo };
     }
 
     protected virtual bool VerificaNecessidadeAtualizarFirmwareDuranteCarga()

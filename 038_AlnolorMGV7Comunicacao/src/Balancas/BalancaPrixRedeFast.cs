@@ -69,7 +69,7 @@ namespace Alnolor.MGV7.Comunicacao.Balancas
                         _dadosFast.PreparaInformacoesModeloTreinamento();
                         break;
                     }
-                case TipoDadoEnum.Itens:
+                case TipoDadoEnum.Item:
                     {
                         _dadosFast.MontaBufferItens(OpcoesServico);
                         break;
@@ -84,27 +84,27 @@ namespace Alnolor.MGV7.Comunicacao.Balancas
                         _dadosFast.MontaBufferTextoGenerico();
                         break;
                     }
-                case TipoDadoEnum.InformacoesExtras:
+                case TipoDadoEnum.InformacaoExtra:
                     {
                         _dadosFast.MontaBufferInformacaoExtra(OpcoesServico);
                         break;
                     }
-                case TipoDadoEnum.Nutricional:
+                case TipoDadoEnum.InformacaoNutricional:
                     {
                         _dadosFast.MontaBufferInformacaoNutricional(OpcoesServico);
                         break;
                     }
-                case TipoDadoEnum.Fornecedores:
+                case TipoDadoEnum.Fornecedor:
                     {
                         _dadosFast.MontaBufferFornecedor(OpcoesServico);
                         break;
                     }
-                case TipoDadoEnum.Conservacoes:
+                case TipoDadoEnum.Conservacao:
                     {
                         _dadosFast.MontaBufferConservacao(OpcoesServico);
                         break;
                     }
-                case TipoDadoEnum.InformacoesFracionador:
+                case TipoDadoEnum.Fracionador:
                     {
                         _dadosFast.MontaBufferFracionador(OpcoesServico);
                         break;
@@ -145,12 +145,12 @@ namespace Alnolor.MGV7.Comunicacao.Balancas
                         _dadosFast.MontaBufferSom(OpcoesServico);
                         break;
                     }
-                case TipoDadoEnum.Taras:
+                case TipoDadoEnum.Tara:
                     {
                         _dadosFast.MontaBufferTaras();
                         break;
                     }
-                case TipoDadoEnum.ConfiguracoesTeclado:
+                case TipoDadoEnum.Teclado:
                     {
                         _dadosFast.MontaBufferTeclado();
                         break;
@@ -301,32 +301,32 @@ namespace Alnolor.MGV7.Comunicacao.Balancas
             _dadosFast.ObjetoBalanca = this;
             switch (TipoCmd)
             {
-                case TipoDadoEnum.Itens:
+                case TipoDadoEnum.Item:
                     {
                         _dadosFast.MontaBufferExclusaoItens();
                         break;
                     }
-                case TipoDadoEnum.InformacoesExtras:
+                case TipoDadoEnum.InformacaoExtra:
                     {
                         _dadosFast.MontaBufferExclusaoInformacaoExtra();
                         break;
                     }
-                case TipoDadoEnum.Nutricional:
+                case TipoDadoEnum.InformacaoNutricional:
                     {
                         _dadosFast.MontaBufferExclusaoInformacaoNutricional();
                         break;
                     }
-                case TipoDadoEnum.Fornecedores:
+                case TipoDadoEnum.Fornecedor:
                     {
                         _dadosFast.MontaBufferExclusaoFornecedor();
                         break;
                     }
-                case TipoDadoEnum.Conservacoes:
+                case TipoDadoEnum.Conservacao:
                     {
                         _dadosFast.MontaBufferExclusaoConservacao();
                         break;
                     }
-                case TipoDadoEnum.InformacoesFracionador:
+                case TipoDadoEnum.Fracionador:
                     {
                         _dadosFast.MontaBufferExclusaoFracionador();
                         break;
@@ -356,7 +356,7 @@ namespace Alnolor.MGV7.Comunicacao.Balancas
                         _dadosFast.MontaBufferExclusMidia();
                         break;
                     }
-                case TipoDadoEnum.Taras:
+                case TipoDadoEnum.Tara:
                     {
                         break;
                     }

@@ -1,4 +1,5 @@
 using System.Collections.Generic;
+using Alnolor.MGV7.Comuns.Enums;
 using Alnolor.MGV7.Comuns.TOs;
 using Alnolor.MGV7.Comunicacao.Handlers;
 
@@ -85,11 +86,17 @@ namespace Alnolor.MGV7.Comunicacao.RedeFast
         }
 
         /// <summary>
-        /// Called before each entity asks the host for its data; its body is in no copy of the
-        /// class, and nothing the callers read afterwards depends on it.
+        /// Called before each entity asks the host for its data: the frames are built with the
+        /// scale's parameters and the store's settings, which the configuration request supplies,
+        /// so it is made once, before the first entity.
         /// </summary>
         private void PreparaControleTransmissao()
         {
+            if (ParametrosBalanca == null && _onPedidoConfiguracao != null)
+            {
+                OpcoesComunicacaoEnum opcao = OpcoesComunicacaoEnum.Completa;
+                _onPedidoConfiguracao(this, new PedidoMessage(Balanca, ref opcao, ObjetoBalanca));
+            }
         }
     }
 }

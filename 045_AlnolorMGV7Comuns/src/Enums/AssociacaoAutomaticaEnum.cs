@@ -27,11 +27,13 @@ public enum AssociacaoAutomaticaEnum
         Nao,
         NaoAutomatico,
         TodosItensComDescricoesPersonalizadas,
-        depende_da_configuracao,
         Ativada,
         desassociarTodas,
         TIPOENTIDADES,
         Utilizada,
         NENHUMA,
-        Nenhum
+        Nenhum,
+        // The callers that redo every association after an import (WM, WCF, the store import):
+        // the automatic removal over the whole MGV, keeping manual links as the settings say.
+        depende_da_configuracao = MGV
     }

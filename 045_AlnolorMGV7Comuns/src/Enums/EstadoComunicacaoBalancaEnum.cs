@@ -41,7 +41,6 @@ namespace Alnolor.MGV7.Comuns.Enums
         AguardandoAbrirConexao,
         CONECTADA,
         FALHA_COMUNICACAO_TCP,
-        CONCLUIDA,
         INATIVA,
         ForaArea,
         Inconsistente,
@@ -59,8 +58,6 @@ namespace Alnolor.MGV7.Comuns.Enums
         Aguardando,
         NaoIniciada,
         ComunicadoComSucesso,
-        DESCONECTADA,
-        Comunicada,
         ConfirmaManual,
         ErroConfirma,
         AguardandoInicio,
@@ -100,5 +97,10 @@ namespace Alnolor.MGV7.Comuns.Enums
         // BalancaPrix reads that outcome as EnviadoComSucesso.
         Processo_Comunicacao_Ok = EnviadoComSucesso,
         Sucesso = EnviadoComSucesso,
+        // The store's controller's names for the driver's states: communicating, the load sent,
+        // the load failed.
+        Comunicada = Comunica,
+        CONCLUIDA = EnviadoComSucesso,
+        DESCONECTADA = FalhaUltimaTransmissao,
     }
 }

@@ -16,7 +16,6 @@ namespace Alnolor.MGV7.Comuns.Enums
         emPendencia,
         VERIFICADO_PARCIAL,
         EmAndamento,
-        EmComunicacao,
         Iniciado,
         Aceito,
         Conectado,
@@ -28,12 +27,15 @@ namespace Alnolor.MGV7.Comuns.Enums
         Cancelada,
         CONCLUIDA,
         Aguardando,
-        Agendada,
         FALHA,
-        NaoIniciada,
-        ENTRE_NA_FILA,
         PROCESSANDO,
         Desconhecido,
-        ErroDeCodificador
+        ErroDeCodificador,
+        // The queue's names from the other versions: an entry waiting for the store's controller
+        // (written by the request, read by SelecionaPendencias) and one it is running.
+        NaoIniciada = emPendencia,
+        Agendada = emPendencia,
+        ENTRE_NA_FILA = emPendencia,
+        EmComunicacao = Executando,
     }
 }

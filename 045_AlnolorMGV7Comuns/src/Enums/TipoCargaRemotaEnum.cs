@@ -15,17 +15,11 @@ namespace Alnolor.MGV7.Comuns.Enums
         /// NaoEnviar, 2, means no load is sent.
         /// </summary>
         NaoEnviar = 2,
-        Completa,
-        Nenhum,
         Generico,
         Alnolor,
         NaoRealiza,
-        NaoRealizar,
         Manual,
         Automatico,
-        NaoPerfomar,
-        Bloqueada,
-        SoAlterados,
         MGV7,
         Balanca,
         MExpress,
@@ -47,5 +41,12 @@ namespace Alnolor.MGV7.Comuns.Enums
         CR_ALTERADA,
         Inibido,
         AlteradosManualAutomatica,
+        // The settings' names from the other versions: a full load, changes only, none.
+        Completa = Completo,
+        Bloqueada = Completo,
+        SoAlterados = Alterados,
+        NaoRealizar = NaoEnviar,
+        NaoPerfomar = NaoEnviar,
+        Nenhum = NaoEnviar,
     }
 }

@@ -54,7 +54,6 @@ namespace Alnolor.MGV7.Comuns.Enums
         RecebeBackupBalanca = 9,
         ComandoGeral,
         ENVIA_CARGA_PARCIAL_AUTO,
-        ENVIA_CARGA_TODA,
         ENVIA_CARGA_PARCIAL,
         RECUPERA_DETALHES_BALANCA,
         ENVIA_CARGA_TODA_AUTO,
@@ -77,7 +76,6 @@ namespace Alnolor.MGV7.Comuns.Enums
         FENLELOR,
         ConsultaAlteradosPreco,
         PreEnvioDados,
-        EnviaTodosDados,
         AssistenteAjustesBalanca,
         EnviaTabelasPendentes,
         IniciaBalanca,
@@ -128,5 +126,9 @@ namespace Alnolor.MGV7.Comuns.Enums
         SolicitarAtualizacao,
         Balanca,
         RecepcaoDados,
+        // The full load under the names of the store's controller (035) and of the scale driver
+        // (038): the job the request writes.
+        ENVIA_CARGA_TODA = CargaBalanca,
+        EnviaTodosDados = CargaBalanca,
     }
 }

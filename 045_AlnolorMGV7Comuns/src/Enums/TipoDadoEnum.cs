@@ -1026,9 +1026,5 @@ namespace Alnolor.MGV7.Comuns.Enums
         FormasDistribuicao,
         TabelaNutricional,
         TipoTara,
-        // Names the scale drivers use for the item table (BalancaPrixRedeFast's table switch,
-        // BalancaPrix's load lists, 035): the same table as Item, the value the host stores.
-        Itens = Item,
-        Mercadorias = Item,
     }
 }

@@ -37,7 +37,7 @@ namespace Alnolor.MGV7.Negocio.Persistencia
             get { return this.FDataHoraPedidoSincronizacaoEtiqueta; }
             set { FDataHoraPedidoSincronizacaoEtiqueta = value; }
         }
-        DateTime? FDataHoraPedidoSincronizacaoEtiqueta = new DateTime();
+        DateTime? FDataHoraPedidoSincronizacaoEtiqueta;
 
 
         /// <summary>

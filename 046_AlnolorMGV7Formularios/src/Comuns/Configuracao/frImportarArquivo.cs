@@ -136,14 +136,14 @@ namespace Alnolor.MGV7.Formularios.Comuns.Configuracao
         {
             FConfiguracaoAplicacao.CarregaConfiguracaoAtual ();
 
-            configuraCheckbox (ckItens, TipoDadoEnum.Itens);
+            configuraCheckbox (ckItens, TipoDadoEnum.Item);
             configuraCheckbox (ckInformacoesExtras, TipoDadoEnum.InformacaoExtra);
             configuraCheckbox (ckInformacoesNutricionais, TipoDadoEnum.InformacaoNutricional);
             configuraCheckbox (ckFornecedores, TipoDadoEnum.Fornecedor);
             configuraCheckbox (ckFracionadores, TipoDadoEnum.Tipo_fracionador);
-            // ckItensPadraoMGVIII shares TipoDadoEnum.Itens with ckItens, so both follow the same
+            // ckItensPadraoMGVIII shares TipoDadoEnum.Item with ckItens, so both follow the same
             // configuration flag.
-            configuraCheckbox (ckItensPadraoMGVIII, TipoDadoEnum.Itens);
+            configuraCheckbox (ckItensPadraoMGVIII, TipoDadoEnum.Item);
             configuraCheckbox (ckCamposExtras1, TipoDadoEnum.CampoExtra1);
             configuraCheckbox (ckCamposExtras2, TipoDadoEnum.CampoExtra2);
             configuraCheckbox (ckCamposExtras3, TipoDadoEnum.CampoExtra3);

@@ -224,7 +224,7 @@ namespace LanviNia.MEF.Plugins
                 {TipoDadoEnum.ImpressaoEtiquetaQuantidade,OpcoesComunicacaoEnum.Selecionado },
                 {TipoDadoEnum.ImpressaoEtiquetaQuantidade_1, OpcoesComunicacaoEnum.Selecionado},
                 {TipoDadoEnum.Informacoes, OpcoesComunicacaoEnum.Selecionado },
-                {TipoDadoEnum.Itens,OpcoesComunicacaoEnum.Selecionado },
+                {TipoDadoEnum.Item,OpcoesComunicacaoEnum.Selecionado },
                 {TipoDadoEnum.LayoutEtiquetaQuantidade, OpcoesComunicacaoEnum.Selecionado},
                 {TipoDadoEnum.LayoutEtiquetaDePeso,OpcoesComunicacaoEnum.Selecionado },
                 {TipoDadoEnum.LimiteContadores, OpcoesComunicacaoEnum.Selecionado},

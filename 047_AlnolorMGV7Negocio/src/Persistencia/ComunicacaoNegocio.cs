@@ -3,18 +3,19 @@ using System.Data;
 using System.Data.SqlClient;
 using System.Threading;
 using Alnolor.Componentes.Logger;
-using Alnolor.MGV6.Comuns;
-using Alnolor.MGV6.Comuns.Enums;
-using Alnolor.MGV6.Comuns.TOs;
-using Alnolor.MGV6.Comuns.Utils;
+using Alnolor.MGV7.Comuns;
+using Alnolor.MGV7.Comuns.Enums;
+using Alnolor.MGV7.Comuns.InterfaceNegocio;
+using Alnolor.MGV7.Comuns.TOs;
+using Alnolor.MGV7.Comuns.Utils;
 using Alnolor.Componentes;
 
-namespace Alnolor.MGV6.Negocio.Persistencia
+namespace Alnolor.MGV7.Negocio.Persistencia
 {
 	/// <summary>
 	/// Only provides the supervision database rebuild. The abstract CRUD members throw when called.
 	/// </summary>
-	public class ComunicacaoNegocio : AbstractNegocio
+	public class ComunicacaoNegocio : AbstractNegocio, IComunicacaoNegocio
 	{
 		#region Metodos proprios de ComunicacaoNegocio
 		private void ConstroiClasse()
