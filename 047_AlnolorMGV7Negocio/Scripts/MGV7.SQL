@@ -797,6 +797,9 @@ FIM
 -- a new store's settings row, which the registers, the imports and the load requests read; a load sends the changed data
 INSERT INTO tbConfiguracao (CFG_CODIGO, CFG_CARGA_REMOTA_ALTERADOS) SELECT 1, 1 WHERE NOT EXISTS (SELECT 1 FROM tbConfiguracao)
 FIM
+-- and its centralization entry for the item description (TipoDadoEnum.DescricaoItem, 187), which the WM import reads: not centralized
+INSERT INTO tbCfgCentralizacao (CFG_CODIGO, TPD_CODIGO, CFC_VALOR) SELECT 1, 187, 0 WHERE NOT EXISTS (SELECT 1 FROM tbCfgCentralizacao WHERE TPD_CODIGO = 187)
+FIM
 IF NOT EXISTS (SELECT name FROM sysobjects WHERE name = 'tbConfiguracaoContingenciaRede' AND xtype = 'U')
 CREATE TABLE [dbo].[tbConfiguracaoContingenciaRede] (
     [CCR_CODIGO] INT IDENTITY(1,1) NOT NULL PRIMARY KEY,

@@ -514,7 +514,7 @@ namespace Alnolor.MGV7.WCF
 								item2.Codigo = num.ToString();
 								list7.Add(item2);
 							}
-							balancaNegocio.AssociaDadosBalancas(list3, new TipoDadoEnum?(TipoDadoEnum.ITENS), list4, list5, AssociacaoAutomaticaEnum.NENHUMA);
+							balancaNegocio.AssociaDadosBalancas(list3, new TipoDadoEnum?(TipoDadoEnum.Item), list4, list5, AssociacaoAutomaticaEnum.NENHUMA);
 							foreach (string text in errosAssociacaoNegocio.RecuperaErrosAssociacao())
 							{
 								list2.Add(new ERetornoImp

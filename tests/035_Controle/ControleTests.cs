@@ -74,6 +74,40 @@ namespace Tests
         }
 
         /// <summary>
+        /// The central's start and its connection screen (LOJAS.LST and tbLojas) with store 1,
+        /// chosen in the main window; the store's department and scale settings registers.
+        /// </summary>
+        internal static void CentralComLoja(SchemaTests.Bancos bancos)
+        {
+            InformacoesMGV.DefineInformacoesMGV(new[] { "CENTRAL" });
+            LojaNegocio.Salva(new List<LojaTO> { new LojaTO { Codigo = "-1", Nome = "Central", StringConexaoSenhaDesmascarada = bancos.Central },
+                new LojaTO { Codigo = "1", Nome = "Loja 1", StringConexaoSenhaDesmascarada = bancos.Loja } }, DateTime.Now, true);
+            LojaNegocio.ObtemLojasConfiguradas();
+            InformacoesMGV.LojaLogada = LojaNegocio.RetornaListaSomenteLojas()[0];
+            typeof(Alnolor.MGV7.Negocio.Lmp.Licenciamento).GetField("infoLMP", BindingFlags.NonPublic | BindingFlags.Static).SetValue(null, null);
+            var departamento = new DepartamentoNegocio(1);
+            departamento.AtualizaDados(new DepartamentoTO { Codigo = "1", Descricao = "Frios", Data = DateTime.Now });
+            departamento.NovoRegistro = true;
+            Assert.True(departamento.Salva());
+            var parametros = new ParametroBalancaNegocio(1);
+            parametros.ValorPadrao();
+            parametros.Codigo = "1";
+            parametros.Descricao = "Frios";
+            parametros.NovoRegistro = true;
+            Assert.True(parametros.Salva());
+        }
+
+        /// <summary>A scale of department 1 in the scale register, on the network at the address given.</summary>
+        internal static void CadastraBalanca(int codigo, string ip, int porta)
+        {
+            var balanca = new BalancaNegocio(1);
+            balanca.AtualizaDados(new BalancaTO { Codigo = codigo.ToString(), EnderecoIP = ip, PortaComunicacao = porta, Ativa = true, MeioComunicacao = (int)MeioComunicacaoEnum.TCPIP,
+                CodTipoBalanca = (int)TipoBalancaEnum.BALANCA_4N, CodDepartamento = 1, CodParametro = 1, CodEtiquetLoja = null, Data = DateTime.Now });
+            balanca.NovoRegistro = true;
+            Assert.True(balanca.Salva(), balanca.MensagemErroCadastro);
+        }
+
+        /// <summary>
         /// The user's load, as the main window asks it, on a central with store 1: two items in
         /// the register, associated with two scales that point at the scale stand-in on
         /// 127.0.0.11 and 127.0.0.12 (the second switched off). The request is queued; behind the
@@ -92,33 +126,9 @@ namespace Tests
             Balancas.Balanca ligada = null;
             try
             {
-                // the central's start and its connection screen: LOJAS.LST and tbLojas
-                InformacoesMGV.DefineInformacoesMGV(new[] { "CENTRAL" });
-                LojaNegocio.Salva(new List<LojaTO> { new LojaTO { Codigo = "-1", Nome = "Central", StringConexaoSenhaDesmascarada = bancos.Central },
-                    new LojaTO { Codigo = "1", Nome = "Loja 1", StringConexaoSenhaDesmascarada = bancos.Loja } }, DateTime.Now, true);
-                LojaNegocio.ObtemLojasConfiguradas();
-                InformacoesMGV.LojaLogada = LojaNegocio.RetornaListaSomenteLojas()[0];
-                typeof(Alnolor.MGV7.Negocio.Lmp.Licenciamento).GetField("infoLMP", BindingFlags.NonPublic | BindingFlags.Static).SetValue(null, null);
-
-                // the registers: department, scale settings, the two scales, the two items and their association with the scales
-                var departamento = new DepartamentoNegocio(1);
-                departamento.AtualizaDados(new DepartamentoTO { Codigo = "1", Descricao = "Frios", Data = DateTime.Now });
-                departamento.NovoRegistro = true;
-                Assert.True(departamento.Salva());
-                var parametros = new ParametroBalancaNegocio(1);
-                parametros.ValorPadrao();
-                parametros.Codigo = "1";
-                parametros.Descricao = "Frios";
-                parametros.NovoRegistro = true;
-                Assert.True(parametros.Salva());
+                CentralComLoja(bancos);
                 foreach (int codigo in new[] { 1, 2 })
-                {
-                    var balanca = new BalancaNegocio(1);
-                    balanca.AtualizaDados(new BalancaTO { Codigo = codigo.ToString(), EnderecoIP = "127.0.0.1" + codigo, PortaComunicacao = porta, Ativa = true,
-                        MeioComunicacao = (int)MeioComunicacaoEnum.TCPIP, CodTipoBalanca = (int)TipoBalancaEnum.BALANCA_4N, CodDepartamento = 1, CodParametro = 1, CodEtiquetLoja = null, Data = DateTime.Now });
-                    balanca.NovoRegistro = true;
-                    Assert.True(balanca.Salva(), balanca.MensagemErroCadastro);
-                }
+                    CadastraBalanca(codigo, "127.0.0.1" + codigo, porta);
                 var itens = new List<AbstractTO>();
                 foreach (var (codigo, descricao) in new[] { (777, "QUEIJO PRATO"), (778, "PRESUNTO COZIDO") })
                 {

@@ -492,7 +492,8 @@ namespace Alnolor.MGV7.Comuns.Enums
         MerchConcessao,
         Foto,
         DepartamentoTO,
-        DescricaoItem,
+        // Numbered as the centralization entry of a new store's creation script holds it.
+        DescricaoItem = 187,
         MsgRodape,
         DescrMensagem,
         DescricaoAcessoRapido,
