@@ -3316,75 +3316,76 @@ END
 FIM
 IF OBJECT_ID('spAssociaDadosBalancas') IS NOT NULL DROP PROCEDURE spAssociaDadosBalancas
 FIM
+-- with no data type (0) every type is associated: the association redone after an import
 CREATE PROCEDURE spAssociaDadosBalancas @tipoAssociacaoAutomatica SMALLINT, @tipoDado SMALLINT, @dados VARCHAR(MAX), @balancas VARCHAR(MAX), @balancasMGV3 VARCHAR(MAX) = NULL
 AS
 BEGIN
-    IF @tipoDado = 3
+    IF @tipoDado IN (0, 3)
         INSERT INTO tbItemBalanca (BAL_CODIGO, ITN_CODIGO, ITB_ESTADO, ITB_MANUAL)
         SELECT B.BAL_CODIGO, E.ITN_CODIGO, 0, 0 FROM tbBalanca B CROSS JOIN tbItens E
         WHERE (@balancas IS NULL OR @balancas = '' OR CHARINDEX(',' + CAST(B.BAL_CODIGO AS VARCHAR(20)) + ',', ',' + @balancas + ',') > 0) AND (@dados IS NULL OR @dados = '' OR CHARINDEX(',' + CAST(E.ITN_CODIGO AS VARCHAR(20)) + ',', ',' + @dados + ',') > 0)
           AND NOT EXISTS (SELECT A.ITB_CODIGO FROM tbItemBalanca A WHERE A.BAL_CODIGO = B.BAL_CODIGO AND A.ITN_CODIGO = E.ITN_CODIGO)
-    IF @tipoDado = 4
+    IF @tipoDado IN (0, 4)
         INSERT INTO tbBalIE (BAL_CODIGO, IET_CODIGO, BIE_ESTADO, BIE_MANUAL)
         SELECT B.BAL_CODIGO, E.IET_CODIGO, 0, 0 FROM tbBalanca B CROSS JOIN tbInfExtra E
         WHERE (@balancas IS NULL OR @balancas = '' OR CHARINDEX(',' + CAST(B.BAL_CODIGO AS VARCHAR(20)) + ',', ',' + @balancas + ',') > 0) AND (@dados IS NULL OR @dados = '' OR CHARINDEX(',' + CAST(E.IET_CODIGO AS VARCHAR(20)) + ',', ',' + @dados + ',') > 0)
           AND NOT EXISTS (SELECT A.BIE_CODIGO FROM tbBalIE A WHERE A.BAL_CODIGO = B.BAL_CODIGO AND A.IET_CODIGO = E.IET_CODIGO)
-    IF @tipoDado = 5
+    IF @tipoDado IN (0, 5)
         INSERT INTO tbBalIN (BAL_CODIGO, IN_CODIGO, BIN_ESTADO, BIN_MANUAL)
         SELECT B.BAL_CODIGO, E.IN_CODIGO, 0, 0 FROM tbBalanca B CROSS JOIN tbInfoNutri E
         WHERE (@balancas IS NULL OR @balancas = '' OR CHARINDEX(',' + CAST(B.BAL_CODIGO AS VARCHAR(20)) + ',', ',' + @balancas + ',') > 0) AND (@dados IS NULL OR @dados = '' OR CHARINDEX(',' + CAST(E.IN_CODIGO AS VARCHAR(20)) + ',', ',' + @dados + ',') > 0)
           AND NOT EXISTS (SELECT A.BIN_CODIGO FROM tbBalIN A WHERE A.BAL_CODIGO = B.BAL_CODIGO AND A.IN_CODIGO = E.IN_CODIGO)
-    IF @tipoDado = 6
+    IF @tipoDado IN (0, 6)
         INSERT INTO tbBalFornecedor (BAL_CODIGO, FRN_CODIGO, BFN_ESTADO, BFN_MANUAL)
         SELECT B.BAL_CODIGO, E.FRN_CODIGO, 0, 0 FROM tbBalanca B CROSS JOIN tbFornecedor E
         WHERE (@balancas IS NULL OR @balancas = '' OR CHARINDEX(',' + CAST(B.BAL_CODIGO AS VARCHAR(20)) + ',', ',' + @balancas + ',') > 0) AND (@dados IS NULL OR @dados = '' OR CHARINDEX(',' + CAST(E.FRN_CODIGO AS VARCHAR(20)) + ',', ',' + @dados + ',') > 0)
           AND NOT EXISTS (SELECT A.BFN_CODIGO FROM tbBalFornecedor A WHERE A.BAL_CODIGO = B.BAL_CODIGO AND A.FRN_CODIGO = E.FRN_CODIGO)
-    IF @tipoDado = 7
+    IF @tipoDado IN (0, 7)
         INSERT INTO tbBalTara (BAL_CODIGO, TAR_CODIGO, BTR_ESTADO, BTR_MANUAL)
         SELECT B.BAL_CODIGO, E.TAR_CODIGO, 0, 0 FROM tbBalanca B CROSS JOIN tbTara E
         WHERE (@balancas IS NULL OR @balancas = '' OR CHARINDEX(',' + CAST(B.BAL_CODIGO AS VARCHAR(20)) + ',', ',' + @balancas + ',') > 0) AND (@dados IS NULL OR @dados = '' OR CHARINDEX(',' + CAST(E.TAR_CODIGO AS VARCHAR(20)) + ',', ',' + @dados + ',') > 0)
           AND NOT EXISTS (SELECT A.BTR_CODIGO FROM tbBalTara A WHERE A.BAL_CODIGO = B.BAL_CODIGO AND A.TAR_CODIGO = E.TAR_CODIGO)
-    IF @tipoDado = 8
+    IF @tipoDado IN (0, 8)
         INSERT INTO tbBalFracionador (BAL_CODIGO, FRC_CODIGO, BFR_ESTADO, BFR_MANUAL)
         SELECT B.BAL_CODIGO, E.FRC_CODIGO, 0, 0 FROM tbBalanca B CROSS JOIN tbFracionador E
         WHERE (@balancas IS NULL OR @balancas = '' OR CHARINDEX(',' + CAST(B.BAL_CODIGO AS VARCHAR(20)) + ',', ',' + @balancas + ',') > 0) AND (@dados IS NULL OR @dados = '' OR CHARINDEX(',' + CAST(E.FRC_CODIGO AS VARCHAR(20)) + ',', ',' + @dados + ',') > 0)
           AND NOT EXISTS (SELECT A.BFR_CODIGO FROM tbBalFracionador A WHERE A.BAL_CODIGO = B.BAL_CODIGO AND A.FRC_CODIGO = E.FRC_CODIGO)
-    IF @tipoDado = 9
+    IF @tipoDado IN (0, 9)
         INSERT INTO tbBalConservacao (BAL_CODIGO, CNS_CODIGO, BCN_ESTADO, BCN_MANUAL)
         SELECT B.BAL_CODIGO, E.CNS_CODIGO, 0, 0 FROM tbBalanca B CROSS JOIN tbConservacao E
         WHERE (@balancas IS NULL OR @balancas = '' OR CHARINDEX(',' + CAST(B.BAL_CODIGO AS VARCHAR(20)) + ',', ',' + @balancas + ',') > 0) AND (@dados IS NULL OR @dados = '' OR CHARINDEX(',' + CAST(E.CNS_CODIGO AS VARCHAR(20)) + ',', ',' + @dados + ',') > 0)
           AND NOT EXISTS (SELECT A.BCN_CODIGO FROM tbBalConservacao A WHERE A.BAL_CODIGO = B.BAL_CODIGO AND A.CNS_CODIGO = E.CNS_CODIGO)
-    IF @tipoDado = 10
+    IF @tipoDado IN (0, 10)
         INSERT INTO tbBalCE1 (BAL_CODIGO, CE1_CODIGO, BC1_ESTADO, BC1_MANUAL)
         SELECT B.BAL_CODIGO, E.CE1_CODIGO, 0, 0 FROM tbBalanca B CROSS JOIN tbCE1 E
         WHERE (@balancas IS NULL OR @balancas = '' OR CHARINDEX(',' + CAST(B.BAL_CODIGO AS VARCHAR(20)) + ',', ',' + @balancas + ',') > 0) AND (@dados IS NULL OR @dados = '' OR CHARINDEX(',' + CAST(E.CE1_CODIGO AS VARCHAR(20)) + ',', ',' + @dados + ',') > 0)
           AND NOT EXISTS (SELECT A.BC1_CODIGO FROM tbBalCE1 A WHERE A.BAL_CODIGO = B.BAL_CODIGO AND A.CE1_CODIGO = E.CE1_CODIGO)
-    IF @tipoDado = 11
+    IF @tipoDado IN (0, 11)
         INSERT INTO tbBalCE2 (BAL_CODIGO, CE2_CODIGO, BC2_ESTADO, BC2_MANUAL)
         SELECT B.BAL_CODIGO, E.CE2_CODIGO, 0, 0 FROM tbBalanca B CROSS JOIN tbCE2 E
         WHERE (@balancas IS NULL OR @balancas = '' OR CHARINDEX(',' + CAST(B.BAL_CODIGO AS VARCHAR(20)) + ',', ',' + @balancas + ',') > 0) AND (@dados IS NULL OR @dados = '' OR CHARINDEX(',' + CAST(E.CE2_CODIGO AS VARCHAR(20)) + ',', ',' + @dados + ',') > 0)
           AND NOT EXISTS (SELECT A.BC2_CODIGO FROM tbBalCE2 A WHERE A.BAL_CODIGO = B.BAL_CODIGO AND A.CE2_CODIGO = E.CE2_CODIGO)
-    IF @tipoDado = 16
+    IF @tipoDado IN (0, 16)
         INSERT INTO tbBalImagem (BAL_CODIGO, IMG_CODIGO, BMG_ESTADO, BMG_MANUAL)
         SELECT B.BAL_CODIGO, E.IMG_CODIGO, 0, 0 FROM tbBalanca B CROSS JOIN tbImagem E
         WHERE (@balancas IS NULL OR @balancas = '' OR CHARINDEX(',' + CAST(B.BAL_CODIGO AS VARCHAR(20)) + ',', ',' + @balancas + ',') > 0) AND (@dados IS NULL OR @dados = '' OR CHARINDEX(',' + CAST(E.IMG_CODIGO AS VARCHAR(20)) + ',', ',' + @dados + ',') > 0)
           AND NOT EXISTS (SELECT A.BMG_CODIGO FROM tbBalImagem A WHERE A.BAL_CODIGO = B.BAL_CODIGO AND A.IMG_CODIGO = E.IMG_CODIGO)
-    IF @tipoDado = 17
+    IF @tipoDado IN (0, 17)
         INSERT INTO tbBalSom (BAL_CODIGO, SOM_CODIGO, BSM_ESTADO, BSM_MANUAL)
         SELECT B.BAL_CODIGO, E.SOM_CODIGO, 0, 0 FROM tbBalanca B CROSS JOIN tbSom E
         WHERE (@balancas IS NULL OR @balancas = '' OR CHARINDEX(',' + CAST(B.BAL_CODIGO AS VARCHAR(20)) + ',', ',' + @balancas + ',') > 0) AND (@dados IS NULL OR @dados = '' OR CHARINDEX(',' + CAST(E.SOM_CODIGO AS VARCHAR(20)) + ',', ',' + @dados + ',') > 0)
           AND NOT EXISTS (SELECT A.BSM_CODIGO FROM tbBalSom A WHERE A.BAL_CODIGO = B.BAL_CODIGO AND A.SOM_CODIGO = E.SOM_CODIGO)
-    IF @tipoDado = 34
+    IF @tipoDado IN (0, 34)
         INSERT INTO tbBalCE3 (BAL_CODIGO, CE3_CODIGO, BC3_ESTADO, BC3_MANUAL)
         SELECT B.BAL_CODIGO, E.CE3_CODIGO, 0, 0 FROM tbBalanca B CROSS JOIN tbCE3 E
         WHERE (@balancas IS NULL OR @balancas = '' OR CHARINDEX(',' + CAST(B.BAL_CODIGO AS VARCHAR(20)) + ',', ',' + @balancas + ',') > 0) AND (@dados IS NULL OR @dados = '' OR CHARINDEX(',' + CAST(E.CE3_CODIGO AS VARCHAR(20)) + ',', ',' + @dados + ',') > 0)
           AND NOT EXISTS (SELECT A.BC3_CODIGO FROM tbBalCE3 A WHERE A.BAL_CODIGO = B.BAL_CODIGO AND A.CE3_CODIGO = E.CE3_CODIGO)
-    IF @tipoDado = 35
+    IF @tipoDado IN (0, 35)
         INSERT INTO tbBalCE4 (BAL_CODIGO, CE4_CODIGO, BC4_ESTADO, BC4_MANUAL)
         SELECT B.BAL_CODIGO, E.CE4_CODIGO, 0, 0 FROM tbBalanca B CROSS JOIN tbCE4 E
         WHERE (@balancas IS NULL OR @balancas = '' OR CHARINDEX(',' + CAST(B.BAL_CODIGO AS VARCHAR(20)) + ',', ',' + @balancas + ',') > 0) AND (@dados IS NULL OR @dados = '' OR CHARINDEX(',' + CAST(E.CE4_CODIGO AS VARCHAR(20)) + ',', ',' + @dados + ',') > 0)
           AND NOT EXISTS (SELECT A.BC4_CODIGO FROM tbBalCE4 A WHERE A.BAL_CODIGO = B.BAL_CODIGO AND A.CE4_CODIGO = E.CE4_CODIGO)
-    IF @tipoDado = 36
+    IF @tipoDado IN (0, 36)
         INSERT INTO tbBalMidia (BAL_CODIGO, MID_CODIGO, BMD_ESTADO, BMD_MANUAL)
         SELECT B.BAL_CODIGO, E.MID_CODIGO, 0, 0 FROM tbBalanca B CROSS JOIN tbMidias E
         WHERE (@balancas IS NULL OR @balancas = '' OR CHARINDEX(',' + CAST(B.BAL_CODIGO AS VARCHAR(20)) + ',', ',' + @balancas + ',') > 0) AND (@dados IS NULL OR @dados = '' OR CHARINDEX(',' + CAST(E.MID_CODIGO AS VARCHAR(20)) + ',', ',' + @dados + ',') > 0)

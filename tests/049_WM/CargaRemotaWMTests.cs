@@ -45,7 +45,7 @@ namespace Tests
         /// <summary>
         /// A new store with scale 5: the records of two items reach the WM server, which the
         /// remote-load service starts for the store (behind its licensed store list); when the scale
-        /// closes the connection the items are saved in the register.
+        /// closes the connection the items are saved in the register and associated with the scale.
         /// </summary>
         [Fact]
         public void CargaRemotaWM_GravaOsItensNumaLojaNova()
@@ -87,6 +87,10 @@ namespace Tests
                     Thread.Sleep(500);
                 Assert.StartsWith("LINGUICA TOSCANA", new ItemNegocio(1).SelecionaPorCodigo(601).Descricao);
                 Assert.StartsWith("COSTELA SUINA", item.Descricao);
+                // then the scales' associations are redone, so a load sends the items to scale 5
+                for (int espera = 0; espera < 60 && new ItemNegocio(1).ConsultaItensBalanca(5, "itensAssociadosBalancaTx", false).Count < 2; espera++)
+                    Thread.Sleep(500);
+                Assert.Equal(new[] { "601", "602" }, new ItemNegocio(1).ConsultaItensBalanca(5, "itensAssociadosBalancaTx", false).Select(i => i.Codigo));
             }
             finally
             {
