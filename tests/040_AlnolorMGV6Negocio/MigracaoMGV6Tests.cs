@@ -97,7 +97,7 @@ namespace Tests
                 new SqlParameter("@senha", CriptografiaMGV6.Criptografa("1234")),
                 new SqlParameter("@bitmap", Bitmap()),
                 new SqlParameter("@bytes", new byte[] { 1, 2, 3 }));
-            Consulta(origem, "INSERT INTO tbConfiguracao (CFG_CODIGO, CFG_NOME_CLIENTE, CFG_DIGITOS_CODIGO_EAN_13) VALUES (1, 'Mercado Central', 4)");
+            Consulta(origem, "UPDATE tbConfiguracao SET CFG_NOME_CLIENTE = 'Mercado Central', CFG_DIGITOS_CODIGO_EAN_13 = 4");
             // the configuration's register options: the item and its subordinate data are kept by hand, none comes by text file
             foreach (TipoDadoEnum tipo in new[] { TipoDadoEnum.Item, TipoDadoEnum.Fornecedor, TipoDadoEnum.Risco, TipoDadoEnum.Associacao18,
                 TipoDadoEnum.Associacao, TipoDadoEnum.RedutorAnvisa, TipoDadoEnum.PrecoPromocional, TipoDadoEnum.Convenio })
