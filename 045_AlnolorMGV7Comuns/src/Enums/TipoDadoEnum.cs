@@ -492,7 +492,8 @@ namespace Alnolor.MGV7.Comuns.Enums
         MerchConcessao,
         Foto,
         DepartamentoTO,
-        DescricaoItem,
+        // Numbered as the centralization entry of a new store's creation script holds it.
+        DescricaoItem = 187,
         MsgRodape,
         DescrMensagem,
         DescricaoAcessoRapido,
@@ -1026,9 +1027,5 @@ namespace Alnolor.MGV7.Comuns.Enums
         FormasDistribuicao,
         TabelaNutricional,
         TipoTara,
-        // Names the scale drivers use for the item table (BalancaPrixRedeFast's table switch,
-        // BalancaPrix's load lists, 035): the same table as Item, the value the host stores.
-        Itens = Item,
-        Mercadorias = Item,
     }
 }
