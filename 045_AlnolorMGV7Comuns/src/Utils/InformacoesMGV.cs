@@ -70,7 +70,14 @@ namespace Alnolor.MGV7.Comuns.Utils
 
         #region Loja e usuário
 
-        public static LojaTO LojaLogada { get; set; }
+        private static LojaTO lojaLogada;
+
+        /// <summary>Loja selecionada; CodigoLojaLogada passa a ser o seu código (0 sem loja).</summary>
+        public static LojaTO LojaLogada
+        {
+            get { return lojaLogada; }
+            set { lojaLogada = value; CodigoLojaLogada = value != null ? value.CodigoInt : 0; }
+        }
 
         public static LojaTO LojaCentral { get; set; }
 
