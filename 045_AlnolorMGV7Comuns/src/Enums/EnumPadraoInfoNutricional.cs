@@ -43,28 +43,39 @@ namespace Alnolor.MGV7.Comuns.Enums
         [PadraoInternacionalIN(true)]
         [Alnolor.Componentes.Atributos.TraducaoTag(2002304)] // CHILE (PADRAO 20606)
         CHILE_PADRAO_20606 = 8,
-        // Standards group as 047 ConfiguracaoSistemaNegocio / ItemNegocio name it (members their callers use).
-        Default,
-        Utilizada,
-        Anvisa,
-        AnvisaReforcada,
-        Uruguai,
-        UruguaiInfoBasico,
-        Chile,
-        P_INFORMACAONUTRI_NORMAS_2004,
-        P_INFORMACAONUTRI_NORMAS_2019,
+        // Names the other versions give (047 ConfiguracaoSistemaNegocio and ItemNegocio, 046's screens): a name for
+        // a standard above is that member, with its tag; the others have numbers no other member holds, and the four
+        // the settings screen lists carry tag 0, since the tree holds no text for them.
+        Default = 9,
+        Utilizada = 10,
+        [Alnolor.Componentes.Atributos.TraducaoTag(0)]
+        Anvisa = 11,
+        AnvisaReforcada = 12,
+        Uruguai = 13,
+        UruguaiInfoBasico = 14,
+        [Alnolor.Componentes.Atributos.TraducaoTag(2002304)]
+        Chile = CHILE_PADRAO_20606,
+        P_INFORMACAONUTRI_NORMAS_2004 = 16,
+        P_INFORMACAONUTRI_NORMAS_2019 = 17,
         Undefined = 0,
-        Brasileira,
-        FORMATO_333_2011,
-        RDC_360_2003,
-        SALVADOR,
-        SO_VALOR_ENERGETICO,
-        // Standards and store-value patterns the settings screen (046 frCadConfigurarAplicacao) offers; numbers guessed (next free), Colombia is the stored Colombian standard.
+        Brasileira = 27,
+        [Alnolor.Componentes.Atributos.TraducaoTag(5032)]
+        FORMATO_333_2011 = Colombia_RES_333_2011,
+        [Alnolor.Componentes.Atributos.TraducaoTag(5031)]
+        RDC_360_2003 = ANVISA_RDC_359_360,
+        SALVADOR = 28,
+        SO_VALOR_ENERGETICO = 29,
+        [Alnolor.Componentes.Atributos.TraducaoTag(0)]
         Mercosul = 18,
-        AnvisaRdc359 = 19,
-        AnvisaRdc429ARDC556 = 20,
+        [Alnolor.Componentes.Atributos.TraducaoTag(5031)]
+        AnvisaRdc359 = ANVISA_RDC_359_360,
+        [Alnolor.Componentes.Atributos.TraducaoTag(122045)]
+        AnvisaRdc429ARDC556 = ANVISA_RDC_429_VERTICAL,
+        [Alnolor.Componentes.Atributos.TraducaoTag(0)]
         MercosulUruguai = 21,
+        [Alnolor.Componentes.Atributos.TraducaoTag(0)]
         MercosulPersonalizado1 = 22,
+        [Alnolor.Componentes.Atributos.TraducaoTag(5032)]
         Colombia = Colombia_RES_333_2011,
         UtilizaPorcentagens = 23,
         UtilizaValoresAbsolutos = 24,
