@@ -27,6 +27,7 @@ namespace Alnolor.MGV7.Comuns.Enums
         ReprovadoPorGramatura,
         PerdaPorVencimentoOuOutroMotivo,
         EmbaladoParaVenda,
+        [TraducaoTag(1218)] // the expiry screen's packed state is Embalada's
         EMBALADO,
         TransacaoCompleta,
         Validada,
