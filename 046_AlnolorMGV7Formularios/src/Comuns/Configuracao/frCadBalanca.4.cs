@@ -179,7 +179,7 @@ namespace Alnolor.MGV7.Formularios.Comuns.Configuracao
                 PreencheCombos();
                 this.FListaDeptosAssociados = ConvertToParaListaInteiro(FBalancaNegocio.ListaDeptosAssociados);
                 PopulaComboDepartamento();
-                txtEnderecoRedeMGV6.Text = FBalancaNegocio.Codigo;
+                txtEnderecoRedeMGV7.Text = FBalancaNegocio.Codigo;
                 cbAtivo.Checked = FBalancaNegocio.Ativa;
                 txtCampoObservacao.Text = FBalancaNegocio.Observacao;
                 txtData.Text = FBalancaNegocio.Data.ToString("dd/MM/yyyy - HH:mm");
@@ -357,7 +357,7 @@ namespace Alnolor.MGV7.Formularios.Comuns.Configuracao
                     // CancelaProximaAcao but does not return, so the copy below still runs and
                     // only the save is stopped.
                     TrataBalancaNaoNovoRegistro();
-                    FBalancaNegocio.Codigo = txtEnderecoRedeMGV6.Text;
+                    FBalancaNegocio.Codigo = txtEnderecoRedeMGV7.Text;
                     FBalancaNegocio.Ativa = cbAtivo.Checked;
                     if (cbModeloBalanca.SelectedItem != null)
                     {
@@ -484,7 +484,7 @@ namespace Alnolor.MGV7.Formularios.Comuns.Configuracao
                             DeptosBalancaTO itemDepto = new DeptosBalancaTO();
                             itemDepto.CodigoDepto = idDepto;
                             // CodigoBalanca comes from Codigo, so Codigo must parse as an integer
-                            // by this point. txtEnderecoRedeMGV6 accepts only digits.
+                            // by this point. txtEnderecoRedeMGV7 accepts only digits.
                             itemDepto.CodigoBalanca = Convert.ToInt32(FBalancaNegocio.Codigo);
                             listaRetorno.Add(itemDepto);
                             idDeptosAssociados.Add(idDepto);
@@ -532,7 +532,7 @@ namespace Alnolor.MGV7.Formularios.Comuns.Configuracao
                 int? codigoCartaoSomAnterior = null;
                 int? codigoConfigAnterior = null;
 
-                BalancaTO balancaTO = negocio.SelecionaPorCodigo(Convert.ToInt32(txtEnderecoRedeMGV6.Text), true);
+                BalancaTO balancaTO = negocio.SelecionaPorCodigo(Convert.ToInt32(txtEnderecoRedeMGV7.Text), true);
                 FBalancaNegocio.Ativa = cbAtivo.Checked;
                 FBalancaNegocio.CodEtiquetaAnterior = balancaTO.CodEtiquetLoja;
                 FBalancaNegocio.CodCartaoSomAnterior = balancaTO.CodCartaoSom;
@@ -1125,12 +1125,12 @@ namespace Alnolor.MGV7.Formularios.Comuns.Configuracao
         {
             try
             {
-                if (!string.IsNullOrEmpty(txtEnderecoRedeMGV6.Text))
+                if (!string.IsNullOrEmpty(txtEnderecoRedeMGV7.Text))
                 {
-                    int balancaAux = Convert.ToInt32(txtEnderecoRedeMGV6.Text);
-                    txtEnderecoRedeMGV6.ControleNavegacao = null;
-                    txtEnderecoRedeMGV6.Text = balancaAux.ToString();
-                    txtEnderecoRedeMGV6.ControleNavegacao = navGeral;
+                    int balancaAux = Convert.ToInt32(txtEnderecoRedeMGV7.Text);
+                    txtEnderecoRedeMGV7.ControleNavegacao = null;
+                    txtEnderecoRedeMGV7.Text = balancaAux.ToString();
+                    txtEnderecoRedeMGV7.ControleNavegacao = navGeral;
                 }
                 btnCopiarBal.Enabled = true;
                 // Saving counts as a change, so closing the form runs AssociacaoManual.
@@ -1178,7 +1178,7 @@ namespace Alnolor.MGV7.Formularios.Comuns.Configuracao
                 this.FListaDeptosAssociados = new List<int>();
 
 
-                txtEnderecoRedeMGV6.Focus();
+                txtEnderecoRedeMGV7.Focus();
             }
             catch (Exception ex)
             {
@@ -1262,14 +1262,14 @@ namespace Alnolor.MGV7.Formularios.Comuns.Configuracao
         /// </summary>
         private void btnDeptosAssociados_Click(object sender, EventArgs e)
         {
-            if (txtEnderecoRedeMGV6.Text.TryConvert(0) == 0)
+            if (txtEnderecoRedeMGV7.Text.TryConvert(0) == 0)
             {
-                Mensagem.Alerta(this, Convert.ToInt32(this.txtEnderecoRedeMGV6.TagErro));
-                txtEnderecoRedeMGV6.Focus();
+                Mensagem.Alerta(this, Convert.ToInt32(this.txtEnderecoRedeMGV7.TagErro));
+                txtEnderecoRedeMGV7.Focus();
             }
             else
             {
-                int idBalanca = Convert.ToInt32(txtEnderecoRedeMGV6.Text);
+                int idBalanca = Convert.ToInt32(txtEnderecoRedeMGV7.Text);
                 string label = idBalanca.ToString("00");
                 if (this.txtEnderecoDeComunicacao.Text.Length != 0)
                     label += " - " + txtEnderecoDeComunicacao.Text;
@@ -1393,9 +1393,9 @@ namespace Alnolor.MGV7.Formularios.Comuns.Configuracao
                 _Alteracao = true;
                 using (frTesteComunicacaoBalanca FrComunicacaoBalanca = new frTesteComunicacaoBalanca())
                 {
-                    FrComunicacaoBalanca.Balanca = this.FBalancaNegocio.SelecionaPorCodigo(Convert.ToInt32(txtEnderecoRedeMGV6.Text), false);
+                    FrComunicacaoBalanca.Balanca = this.FBalancaNegocio.SelecionaPorCodigo(Convert.ToInt32(txtEnderecoRedeMGV7.Text), false);
                     FrComunicacaoBalanca.ShowDialog();
-                    this.FBalancaNegocio.Localiza(txtEnderecoRedeMGV6.Text);
+                    this.FBalancaNegocio.Localiza(txtEnderecoRedeMGV7.Text);
                 }
             }
         }

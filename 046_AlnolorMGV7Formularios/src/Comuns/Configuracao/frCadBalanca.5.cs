@@ -54,7 +54,6 @@ namespace Alnolor.MGV7.Formularios.Comuns.Configuracao
         private Controles.ValidacaoTextBox txtCampoObservacao;
         private Controles.ValidacaoTextBox txtEnderecoDeComunicacao;
         private Controles.ValidacaoTextBox txtData;
-        private Controles.ValidacaoTextBox txtEnderecoRedeMGV6;
         private Controles.ValidacaoComboBox cbTeclado;
         private Controles.ValidacaoComboBox cbTextoGenerico;
         private Controles.ValidacaoComboBox cbMsgPublicitaria;

@@ -62,6 +62,13 @@ namespace Alnolor.MGV7.Formularios.Comuns.Configuracao
 			this.btnMidias = new System.Windows.Forms.Button();
 			this.FBalancaNegocio = new Alnolor.MGV7.Negocio.Persistencia.BalancaNegocio();
 			this.cbAtivo = new Alnolor.MGV7.Formularios.Controles.ValidacaoCheckBox();
+			// read by the screen's code, not placed by this layout: the sound card, lot and serial; the advanced options are a tab here, always shown
+			this.pnlSomAmbiente = new System.Windows.Forms.Panel();
+			this.btnAssociarSom = new System.Windows.Forms.Button();
+			this.cbCapacidadeCartaoSom = new Alnolor.MGV7.Formularios.Controles.ValidacaoComboBox(this.components);
+			this.ckExibirOpcoesAvancadas = new System.Windows.Forms.CheckBox { Checked = true };
+			this.txtLote = new System.Windows.Forms.TextBox();
+			this.txtSerial = new System.Windows.Forms.TextBox();
 			this.btnDeptosAssociados = new System.Windows.Forms.Button();
 			this.FProvedorErros = new System.Windows.Forms.ErrorProvider(this.components);
 			this.btnTestarBalanca = new System.Windows.Forms.Button();
