@@ -45,7 +45,8 @@ namespace Tests
             using (var conexao = new SqlConnection(bancos.Loja))
             {
                 conexao.Open();
-                new SqlCommand("INSERT INTO tbEtiqueta (ETQ_NUMERO, ETQ_DESCRICAO) VALUES (1, 'ETQ 60X40'); INSERT INTO tbEtiqueta (ETQ_NUMERO, ETQ_DESCRICAO) VALUES (2, 'ETQ 60X30')", conexao).ExecuteNonQuery();
+                // label 1 is the one the creation script ships
+                new SqlCommand("INSERT INTO tbEtiqueta (ETQ_NUMERO, ETQ_DESCRICAO) VALUES (2, 'ETQ 60X30')", conexao).ExecuteNonQuery();
                 etiquetas = Consulta(conexao, "SELECT ETQ_CODIGO FROM tbEtiqueta ORDER BY ETQ_NUMERO");
                 var comando = new SqlCommand("INSERT INTO tbEtiquetaLoja (ETL_CODIGO, ETQ_CODIGO) VALUES (1, @A); INSERT INTO tbEtiquetaLoja (ETL_CODIGO, ETQ_CODIGO) VALUES (2, @B); INSERT INTO tbImpressor (IMP_CODIGO, IMP_DESCRICAO, ETQ_CODIGO, IMP_USA_MODO_COMANDA) VALUES (1, 'Impressor', @A, 0)", conexao);
                 comando.Parameters.AddWithValue("@A", etiquetas[0]);
