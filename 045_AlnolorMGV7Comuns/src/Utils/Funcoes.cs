@@ -830,7 +830,7 @@ namespace Alnolor.MGV7.Comuns.Utils
             }
             else
             {
-                mensagemErro = TraducaoAlnolor.ObtemInstancia().TraduzTag((int)TagsAplicacaoEnum.Comuns_Excessao);
+                mensagemErro = TraducaoAlnolor.TraduzTagCache((int)TagsAplicacaoEnum.Comuns_Excessao, "Erro: {0}");
                 string exceptionMessage = erro.Message;
                 int tagExceptionMessage;
                 if (int.TryParse(exceptionMessage, out tagExceptionMessage))
