@@ -314,7 +314,7 @@ namespace Alnolor.MGV7.Formularios.Base
                         // Existing scale associations are cleared before AssociaDadosBalancas
                         // rebuilds and re-sends them, so the sequence must stay in this order.
                         balancaNegocio.DesassociaDadosBalancas(Config.FConfiguracaoAplicacaoTO.SalvarAssociacaoRealizacaManualmente,
-                                                           AssociacaoAutomaticaEnum.TodosItensComDescricoesPersonalizadas);
+                                                           AssociacaoAutomaticaEnum.MGV);
 
                         balancaNegocio.AssociaDadosBalancas(null, null);
                     }
