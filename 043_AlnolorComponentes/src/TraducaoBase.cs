@@ -225,7 +225,7 @@ namespace Alnolor.Componentes
                     string textoTraducao = string.Empty;
 
                     //1-Primeiro tenta a busca da tradução na MSGPARD
-                    using (SqlCommand comandoMsgPar = new SqlCommand("SELECT TextoCliente FROM MensagemPadronizadaPriralix WHERE MensagemPadronizadaPriralix.CodigoTexto = @Codigo AND MENSAGEMPADRONIZADATBR.CODIGOIDIOMA = @Linguagem", this.Conexao))
+                    using (SqlCommand comandoMsgPar = new SqlCommand("SELECT TextoCliente FROM MensagemPadronizadaPriralix WHERE MensagemPadronizadaPriralix.CodigoTexto = @Codigo AND MensagemPadronizadaPriralix.CodigoIdioma = @Linguagem", this.Conexao))
                     {
                         comandoMsgPar.Parameters.Add("Codigo", System.Data.SqlDbType.Int).Value = codigoInt;
                         comandoMsgPar.Parameters.Add("Linguagem", System.Data.SqlDbType.Int).Value = this.Idioma;
