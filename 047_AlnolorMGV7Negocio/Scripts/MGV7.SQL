@@ -3133,6 +3133,27 @@ BEGIN
     SET @NOM_APLICACAO = 'MGV7'
 END
 FIM
+IF OBJECT_ID('SP_ADICIONALINKEDSERVER') IS NOT NULL DROP PROCEDURE SP_ADICIONALINKEDSERVER
+FIM
+CREATE PROCEDURE SP_ADICIONALINKEDSERVER @SERVIDOR NVARCHAR(255), @AUTENTICACAOSEGURA BIT, @USUARIO NVARCHAR(255), @SENHA NVARCHAR(255)
+AS
+BEGIN
+    -- a store's server as a linked server of the central, reached with the store's SQL login unless it connects integrated
+    IF NOT EXISTS (SELECT 1 FROM sys.servers WHERE name = @SERVIDOR)
+        EXEC sp_addlinkedserver @server = @SERVIDOR, @srvproduct = N'SQL Server'
+    IF @AUTENTICACAOSEGURA = 0
+        EXEC sp_addlinkedsrvlogin @rmtsrvname = @SERVIDOR, @useself = N'False', @rmtuser = @USUARIO, @rmtpassword = @SENHA
+END
+FIM
+IF OBJECT_ID('SP_REMOVELINKEDSERVER') IS NOT NULL DROP PROCEDURE SP_REMOVELINKEDSERVER
+FIM
+CREATE PROCEDURE SP_REMOVELINKEDSERVER @SERVIDOR NVARCHAR(255)
+AS
+BEGIN
+    IF EXISTS (SELECT 1 FROM sys.servers WHERE name = @SERVIDOR AND is_linked = 1)
+        EXEC sp_dropserver @server = @SERVIDOR, @droplogins = 'droplogins'
+END
+FIM
 IF OBJECT_ID('spAlteraVersao') IS NOT NULL DROP PROCEDURE spAlteraVersao
 FIM
 CREATE PROCEDURE spAlteraVersao @Versao VARCHAR(50)

@@ -25,6 +25,8 @@ namespace SqlServerStub
     public class Dados
     {
         public readonly string Pasta;
+        /// <summary>The linked servers (sp_addlinkedserver), by name, for the server's life.</summary>
+        public readonly List<string> Vinculados = new List<string>();
         public readonly object Trava = new object();
         public const string Extensao = ".sqlite";
 
@@ -184,6 +186,7 @@ namespace SqlServerStub
             "CREATE TEMP TABLE sysdatabases (name TEXT COLLATE NOCASE, dbid INT, sid BLOB, mode INT, status INT, status2 INT, crdate DATETIME, reserved DATETIME, category INT, cmptlevel TINYINT, filename NVARCHAR(260), version SMALLINT);" +
             "CREATE TEMP TABLE sys_databases (name SYSNAME COLLATE NOCASE, database_id INT, create_date DATETIME, compatibility_level TINYINT, state TINYINT, state_desc NVARCHAR(60), user_access_desc NVARCHAR(60), recovery_model_desc NVARCHAR(60));" +
             "CREATE TEMP TABLE sys_master_files (database_id INT, file_id INT, type TINYINT, type_desc NVARCHAR(60), name SYSNAME, physical_name NVARCHAR(260), state_desc NVARCHAR(60), size INT);" +
+            "CREATE TEMP TABLE sys_servers (server_id INT, name SYSNAME COLLATE NOCASE, product NVARCHAR(128), data_source NVARCHAR(4000), is_linked BIT);" +
             "CREATE TEMP VIEW sysobjects AS SELECT m.name AS name, __objid(m.name) AS id, CASE m.type WHEN 'table' THEN 'U' ELSE 'V' END AS xtype, CASE m.type WHEN 'table' THEN 'U' ELSE 'V' END AS type, 1 AS uid, 0 AS parent_obj FROM main.sqlite_master m WHERE m.type IN ('table','view') AND " + Interno +
             " UNION ALL SELECT nome, __objid(nome), 'P', 'P', 1, 0 FROM main.__procedimentos" +
             " UNION ALL SELECT m.name, __objid(m.name), 'U', 'U', 1, 0 FROM temp.sqlite_master m WHERE m.type = 'table' AND m.name LIKE '#%';" +
@@ -208,7 +211,7 @@ namespace SqlServerStub
         /// <summary>Fills the server-wide tables (databases and their files) before a statement that reads them.</summary>
         public void AtualizaServidor()
         {
-            var sb = new StringBuilder("DELETE FROM temp.sysdatabases; DELETE FROM temp.sys_databases; DELETE FROM temp.sys_master_files;");
+            var sb = new StringBuilder("DELETE FROM temp.sysdatabases; DELETE FROM temp.sys_databases; DELETE FROM temp.sys_master_files; DELETE FROM temp.sys_servers;");
             var p = new Dictionary<string, object>();
             int i = 0;
             foreach (var n in dados.Nomes())
@@ -220,6 +223,12 @@ namespace SqlServerStub
                 sb.Append($"INSERT INTO temp.sys_master_files VALUES (@i{i}, 1, 0, 'ROWS', @n{i}, @f{i}, 'ONLINE', 0), (@i{i}, 2, 1, 'LOG', @l{i}, @f{i}, 'ONLINE', 0);");
                 i++;
             }
+            lock (dados.Vinculados)
+                for (int v = 0; v < dados.Vinculados.Count; v++)
+                {
+                    p["@s" + v] = dados.Vinculados[v];
+                    sb.Append($"INSERT INTO temp.sys_servers VALUES ({v + 1}, @s{v}, 'SQL Server', @s{v}, 1);");
+                }
             Roda(sb.ToString(), p);
         }
 

@@ -358,6 +358,8 @@ namespace SqlServerStub
                 Envia(r, CmdSelect);
                 return 0;
             }
+            if (nome.Equals("sp_addlinkedserver", StringComparison.OrdinalIgnoreCase) || nome.Equals("sp_addlinkedsrvlogin", StringComparison.OrdinalIgnoreCase) || nome.Equals("sp_dropserver", StringComparison.OrdinalIgnoreCase))
+                return ServidorVinculado(nome, args);
             var linhas = con.Roda("SELECT parametros, corpo FROM main.__procedimentos WHERE nome = @n", new Dictionary<string, object> { { "@n", nome } })[0].Linhas;
             if (linhas.Count == 0) throw new ErroSql(2812, "Could not find stored procedure '" + nome + "'.");
             var pars = Parametros((string)linhas[0][0]);
@@ -416,6 +418,29 @@ namespace SqlServerStub
             {
                 foreach (var a in valores) if (a.Saida && a.Nome != null && novo.TryGetValue(a.Nome, out Var v)) a.Valor = v.Valor;
             }
+        }
+
+        /// <summary>
+        /// A linked server is added, given a login, or dropped; it is kept by name (sys.servers), and no query
+        /// goes through it here.
+        /// </summary>
+        int ServidorVinculado(string nome, List<Arg> args)
+        {
+            Arg primeiro = args.FirstOrDefault(a => a.Nome == null || a.Nome.Equals("@server", StringComparison.OrdinalIgnoreCase) || a.Nome.Equals("@rmtsrvname", StringComparison.OrdinalIgnoreCase));
+            string servidor = Convert.ToString(primeiro?.Valor);
+            lock (dados.Vinculados)
+            {
+                bool existe = dados.Vinculados.Exists(s => s.Equals(servidor, StringComparison.OrdinalIgnoreCase));
+                if (nome.Equals("sp_addlinkedserver", StringComparison.OrdinalIgnoreCase))
+                {
+                    if (existe) throw new ErroSql(15028, "The server '" + servidor + "' already exists.");
+                    dados.Vinculados.Add(servidor);
+                }
+                else if (!existe) throw new ErroSql(15015, "The server '" + servidor + "' does not exist. Use sp_helpserver to show available servers.");
+                else if (nome.Equals("sp_dropserver", StringComparison.OrdinalIgnoreCase))
+                    dados.Vinculados.RemoveAll(s => s.Equals(servidor, StringComparison.OrdinalIgnoreCase));
+            }
+            return 0;
         }
 
         void Exec(List<Tk> t)

@@ -134,7 +134,7 @@ namespace SqlServerStub
                     con.AtualizaParticoes();
                     valores["#part"] = null;
                 }
-                if (k.T == TT.Palavra && (k.S.Equals("sysdatabases", StringComparison.OrdinalIgnoreCase) || k.S.Equals("sys_databases", StringComparison.OrdinalIgnoreCase) || k.S.Equals("sys_master_files", StringComparison.OrdinalIgnoreCase)) && !valores.ContainsKey("#srv"))
+                if (k.T == TT.Palavra && (k.S.Equals("sysdatabases", StringComparison.OrdinalIgnoreCase) || k.S.Equals("sys_databases", StringComparison.OrdinalIgnoreCase) || k.S.Equals("sys_master_files", StringComparison.OrdinalIgnoreCase) || k.S.Equals("sys_servers", StringComparison.OrdinalIgnoreCase)) && !valores.ContainsKey("#srv"))
                 {
                     con.AtualizaServidor();
                     valores["#srv"] = null;

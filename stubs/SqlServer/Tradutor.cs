@@ -184,7 +184,7 @@ namespace SqlServerStub
         {
             { "sysobjects", "sysobjects" }, { "syscolumns", "syscolumns" }, { "sysdatabases", "sysdatabases" },
             { "sys.objects", "sys_objects" }, { "sys.tables", "sys_tables" }, { "sys.columns", "sys_columns" }, { "sys.indexes", "sys_indexes" },
-            { "sys.databases", "sys_databases" }, { "sys.database_files", "sys_database_files" }, { "sys.partitions", "sys_partitions" },
+            { "sys.databases", "sys_databases" }, { "sys.servers", "sys_servers" }, { "sys.database_files", "sys_database_files" }, { "sys.partitions", "sys_partitions" },
             { "sys.allocation_units", "sys_allocation_units" }, { "sys.master_files", "sys_master_files" }, { "sys.procedures", "sys_procedures" }, { "sys.views", "sys_views" },
             { "information_schema.tables", "information_schema_tables" }, { "information_schema.columns", "information_schema_columns" },
             { "information_schema.routines", "information_schema_routines" },
