@@ -2927,7 +2927,7 @@ CREATE TABLE [dbo].[tbTipoBalanca] (
 FIM
 -- the scale catalogues the scale register reads, in their plainest form: the media MeioComunicacaoEnum names; a model
 -- for each scale 038's FabricaBalanca builds (TipoBalancaEnum's number and name), in the default language, reached over
--- TCP/IP or its temporary (wireless) link, printing labels; one label, number 1, that every model takes
+-- TCP/IP or its temporary (wireless) link, printing labels; one label, number 1, that every model takes, and the label bank's version
 INSERT INTO tbMeioComunicacao (MCM_CODIGO, MCM_DESCRICAO)
 SELECT M.C, M.N FROM (SELECT 3 AS C, 'TCPIP' AS N UNION ALL SELECT 4, 'TCPIPTemporaria' UNION ALL SELECT 5, 'MgvWm' UNION ALL SELECT 6, 'TelaCaixaMgvWm') M
 WHERE NOT EXISTS (SELECT 1 FROM tbMeioComunicacao X WHERE X.MCM_CODIGO = M.C)
@@ -2954,6 +2954,8 @@ SELECT T.TPB_CODIGO, M.MCM_CODIGO FROM tbTipoBalanca T CROSS JOIN tbMeioComunica
 AND NOT EXISTS (SELECT 1 FROM tbMeioComunicacaoTipoBalanca X WHERE X.TPB_CODIGO = T.TPB_CODIGO AND X.MCM_CODIGO = M.MCM_CODIGO)
 FIM
 INSERT INTO tbEtiqueta (ETQ_NUMERO, ETQ_DESCRICAO, IDM_CODIGO) SELECT 1, '00001', NULL WHERE NOT EXISTS (SELECT 1 FROM tbEtiqueta)
+FIM
+INSERT INTO tbNumeroBcoEtq (NBE_CODIGO, NBE_VERSAO, NBE_DATA_ATUALIZACAO) SELECT 1, '0', GETDATE() WHERE NOT EXISTS (SELECT 1 FROM tbNumeroBcoEtq)
 FIM
 INSERT INTO tbCompatEtiqTipoBal (ETQ_CODIGO, TPB_CODIGO)
 SELECT E.ETQ_CODIGO, T.TPB_CODIGO FROM tbEtiqueta E CROSS JOIN tbTipoBalanca T WHERE E.ETQ_NUMERO = 1
