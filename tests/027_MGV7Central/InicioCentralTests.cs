@@ -37,6 +37,10 @@ namespace Tests
         {
             string lojas = Path.Combine(InfoProduto.AreaSalvacaoDadosComum(), "LOJAS.LST");
             File.Delete(lojas);
+            // nothing configured, as in a new process: no connection left by an earlier test's start
+            ((Dictionary<int, string>)typeof(ControleConexoesBancos).GetField("conexoesUN", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(ControleConexoesBancos.Objeto)).Clear();
+            ControleConexoesBancos.Objeto.StringConexaoMatriz = null;
+            InformacoesMGV.LojaCentral = null;
             var janelas = new List<string>();
             bool configurou = false, salvou = false, saiu = false, passosHabilitados = false, carregou = false;
             using (var servidor = new ServidorSqlSubstituto())
@@ -65,10 +69,13 @@ namespace Tests
                         case "frCfgConexaoCentral":
                             if (!configurou)
                                 Clica(aberta, "btnConfigDb");
-                            else if (!salvou && Controle<Label>(aberta, "lblDescBanco").Text.Length > 0)
+                            else if (!salvou && Controle<Label>(aberta, "lblDescServidor").Text.EndsWith("," + porta))
+                            {
+                                // the central this run's dialog made (an earlier start's stays on the screen until then)
                                 Clica(aberta, "btnSalvar");
+                                salvou = true;
+                            }
                             configurou = true;
-                            salvou = salvou || Controle<Label>(aberta, "lblDescBanco").Text.Length > 0;
                             break;
                         case "FrmConfiguracaoBanco":
                             Controle<ComboBox>(aberta, "cbServidores").Text = @"127.0.0.1\srvhomolog.example," + porta;
@@ -114,6 +121,7 @@ namespace Tests
                 relogio.Start();
                 try
                 {
+                    LacoDoPrograma.NestaThread();
                     typeof(MGV7Central.frPrincipal).Assembly.EntryPoint.Invoke(null, new object[] { new[] { "CENTRAL" } });
                 }
                 finally

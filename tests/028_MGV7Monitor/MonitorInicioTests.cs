@@ -48,6 +48,7 @@ namespace Tests
                         Campo<ToolStripMenuItem>(monitor, "miSair").PerformClick();
                     };
                     relogio.Start();
+                    LacoDoPrograma.NestaThread();
                     typeof(frPrincipalMonitor).Assembly.EntryPoint.Invoke(null, new object[] { new string[0] });
                 }
             }

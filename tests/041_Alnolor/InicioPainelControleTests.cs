@@ -49,6 +49,7 @@ namespace Tests
                 relogio.Start();
                 try
                 {
+                    LacoDoPrograma.NestaThread();
                     typeof(PainelControle.frPrincipal).Assembly.EntryPoint.Invoke(null, new object[] { new[] { "AUTENTICADO", "USER=ADMIN" } });
                 }
                 finally
@@ -88,6 +89,7 @@ namespace Tests
                 relogio.Start();
                 try
                 {
+                    LacoDoPrograma.NestaThread();
                     typeof(PainelControle.frPrincipal).Assembly.EntryPoint.Invoke(null, new object[] { new[] { "CENTRAL", "AUTENTICADO", "USER=ADMING", "SENHA=ADMING" } });
                 }
                 finally
