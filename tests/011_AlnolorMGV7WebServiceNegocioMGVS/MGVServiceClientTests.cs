@@ -64,6 +64,7 @@ namespace Tests
         }
     }
 
+    [Collection("047")]
     public class MGVServiceClientTests : IClassFixture<SchemaTests.Bancos>
     {
         public MGVServiceClientTests(SchemaTests.Bancos bancos)

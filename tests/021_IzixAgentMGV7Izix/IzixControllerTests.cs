@@ -14,6 +14,7 @@ using Xunit;
 
 namespace Tests
 {
+    [Collection("047")]
     public class IzixControllerTests
     {
         /// <summary>

@@ -104,6 +104,8 @@ namespace Tests
             Assert.Equal(4101, balanca.PortaEthernet);
             Assert.Equal(MeioComunicacao.SOCKET, balanca.MeioComunicacao);
             Assert.Same(job, balanca.ConfiguracaoComunicacao);
+            // an active scale left in the register would join the store's next load
+            Executa("DELETE FROM tbBalanca WHERE BAL_CODIGO IN (31, 32); DELETE FROM tbCfgComunicacaoBal WHERE CCO_CODIGO = 900");
         }
 
         /// <summary>

@@ -15,6 +15,7 @@ namespace Tests
     /// The Izix chat window (046's frIzixChat over 044's ChatControl, on the WebView2 stand-in) shows a chat turn's answer on its
     /// page: with labels offered and none chosen, the answer is the label the model picks for the question.
     /// </summary>
+    [Collection("047")]
     public class ChatControlTests
     {
         private static T Campo<T>(object objeto, string nome)

@@ -5,6 +5,7 @@ using Xunit;
 
 namespace Tests
 {
+    [Collection("047")]
     public class InformacoesMGVTests
     {
         [Fact]

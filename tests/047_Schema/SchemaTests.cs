@@ -14,6 +14,7 @@ namespace Tests
     /// Os scripts de criação (047 Scripts/MGV7.SQL e MGV6_Central.SQL), as procedures e os arquivos de
     /// consulta (047 XML) rodados no servidor SQL substituto, com uma SqlConnection comum.
     /// </summary>
+    [Collection("047")]
     public class SchemaTests : IClassFixture<SchemaTests.Bancos>
     {
         public class Bancos : IDisposable
