@@ -183,12 +183,14 @@ int Seta_Ip(const char *ip)
     return i < MAXIMO ? i : -1;
 }
 
+/* The callers ask for the channel of an address again before each reading: the one already made is handed back. */
 static int novo_canal(const char *endereco, int porta, int serial)
 {
-    int i;
+    int i, livre = -1;
     pthread_mutex_lock(&trava);
-    for (i = 0; i < MAXIMO && canais[i].usado; i++);
-    if (i < MAXIMO) {
+    for (i = 0; i < MAXIMO && !(canais[i].usado && canais[i].porta == porta && !strcmp(canais[i].endereco, endereco)); i++)
+        if (!canais[i].usado && livre < 0) livre = i;
+    if (i == MAXIMO && (i = livre) >= 0) {
         memset(&canais[i], 0, sizeof(Canal));
         canais[i].usado = 1; canais[i].fd = -1; canais[i].porta = porta; canais[i].serial = serial;
         snprintf(canais[i].endereco, 64, "%s", endereco);
