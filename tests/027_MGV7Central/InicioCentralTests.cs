@@ -37,6 +37,9 @@ namespace Tests
         {
             string lojas = Path.Combine(InfoProduto.AreaSalvacaoDadosComum(), "LOJAS.LST");
             File.Delete(lojas);
+            // a process that has read no LOJAS.LST yet: no central from a start run before this one
+            InformacoesMGV.LojaCentral = null;
+            ControleConexoesBancos.Objeto.StringConexaoMatriz = null;
             var janelas = new List<string>();
             bool configurou = false, salvou = false, saiu = false, passosHabilitados = false, carregou = false;
             using (var servidor = new ServidorSqlSubstituto())
