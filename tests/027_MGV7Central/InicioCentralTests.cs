@@ -40,6 +40,14 @@ namespace Tests
             // a process that has read no LOJAS.LST yet: no central from a start run before this one
             InformacoesMGV.LojaCentral = null;
             ControleConexoesBancos.Objeto.StringConexaoMatriz = null;
+            // Mono's WindowsFormsSynchronizationContext sends through one control, made on the first thread of the process
+            // that used it; the update's workers send their progress through it, so it is made on this test's thread, as
+            // it is on the program's one thread
+            var envio = typeof(WindowsFormsSynchronizationContext).GetField("invoke_control", BindingFlags.NonPublic | BindingFlags.Static);
+            var envioAnterior = envio?.GetValue(null);
+            var controleEnvio = new Control();
+            controleEnvio.CreateControl();
+            envio?.SetValue(null, controleEnvio);
             var janelas = new List<string>();
             bool configurou = false, salvou = false, saiu = false, passosHabilitados = false, carregou = false;
             using (var servidor = new ServidorSqlSubstituto())
@@ -122,6 +130,7 @@ namespace Tests
                 finally
                 {
                     relogio.Stop();
+                    envio?.SetValue(null, envioAnterior);
                     InformacoesMGV.ModoCentral = false;
                     ControleConexoesBancos.Objeto.GerarExcecaoSeFaltarBancoControlado = false;
                     File.Delete(lojas);
