@@ -69,7 +69,7 @@ namespace Tests
                 conexao.Open();
                 new SqlCommand("IF NOT EXISTS (SELECT 1 FROM tbPerfilUsuario WHERE PRF_CODIGO = 77) INSERT INTO tbPerfilUsuario (PRF_CODIGO, PRF_DESCRICAO) VALUES (77, 'Gerente');" +
                     "IF NOT EXISTS (SELECT 1 FROM tbPerfisDoUsuario WHERE USR_SEQUENCIAL = 1) INSERT INTO tbPerfisDoUsuario (USR_SEQUENCIAL, PRF_SEQUENCIAL) SELECT 1, PRF_SEQUENCIAL FROM tbPerfilUsuario WHERE PRF_CODIGO = 77;" +
-                    "IF NOT EXISTS (SELECT 1 FROM tbAcessosLojaPerfil WHERE LOJ_CODIGO = 1) INSERT INTO tbAcessosLojaPerfil (PRF_SEQUENCIAL, LOJ_CODIGO) SELECT PRF_SEQUENCIAL, 1 FROM tbPerfilUsuario WHERE PRF_CODIGO = 77", conexao).ExecuteNonQuery();
+                    "IF NOT EXISTS (SELECT 1 FROM tbAcessosLojaPerfil WHERE LOJ_CODIGO = 1) INSERT INTO tbAcessosLojaPerfil (PRF_SEQUENCIAL, LOJ_CODIGO) SELECT PRF_SEQUENCIAL, 1 FROM tbPerfisDoUsuario WHERE USR_SEQUENCIAL = 1", conexao).ExecuteNonQuery();
             }
             InformacoesMGV.CodigoUsuarioCorrente = 1;
             InformacoesMGV.FuncionalidadesSistemaHabilitadas = new List<TipoAcessoEnum> { TipoAcessoEnum.CadastroItem };
