@@ -67,8 +67,7 @@ namespace Tests
         [Fact]
         public void VersaoDoBancoDeEtiquetas_AtualizadaNaLojaEGuardadaNoArquivoDeVersao()
         {
-            Executa("INSERT INTO tbNumeroBcoEtq (NBE_CODIGO, NBE_VERSAO) VALUES (1, '3')");
-
+            // the label bank's version row comes with the store's creation script
             NumeroBcoEtqNegocio.AtualizaVersaoPorLoja(new NumeroBcoEtqTO { Codigo = "1", Versao = 4, DataAtualizacao = new DateTime(2026, 3, 1) }, bancos.Loja);
 
             NumeroBcoEtqTO versao;
