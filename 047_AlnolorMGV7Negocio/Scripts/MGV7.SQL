@@ -27,6 +27,9 @@ CREATE TABLE [dbo].[idiomas] (
     [padrao] BIT NULL DEFAULT 0
 )
 FIM
+-- the translator's default language, the same code 1 as tbIdioma's default row
+INSERT INTO idiomas (ididioma, descricao, padrao) SELECT 1, 'Portuguese (Brazil)', 1 WHERE NOT EXISTS (SELECT 1 FROM idiomas)
+FIM
 IF NOT EXISTS (SELECT name FROM sysobjects WHERE name = 'Log_Aplicacao' AND xtype = 'U')
 CREATE TABLE [dbo].[Log_Aplicacao] (
     [Log_Sequencial] INT IDENTITY(1,1) NOT NULL PRIMARY KEY,
@@ -46,6 +49,17 @@ CREATE TABLE [dbo].[MensagemPadronizadaPriralix] (
     [CodigoIdioma] INT NOT NULL,
     [TextoCliente] NVARCHAR(MAX) NULL
 )
+FIM
+-- the file dialogs' filters (description|pattern pairs) that the screens read by tag, in the default language
+INSERT INTO MensagemPadronizadaPriralix (CodigoTexto, CodigoIdioma, TextoCliente) SELECT 6015, 1, 'Imagem (*.bmp;*.jpg;*.jpeg)|*.bmp;*.jpg;*.jpeg' WHERE NOT EXISTS (SELECT 1 FROM MensagemPadronizadaPriralix WHERE CodigoTexto = 6015)
+FIM
+INSERT INTO MensagemPadronizadaPriralix (CodigoTexto, CodigoIdioma, TextoCliente) SELECT 20027, 1, 'Imagem (*.bmp;*.jpg)|*.bmp;*.jpg' WHERE NOT EXISTS (SELECT 1 FROM MensagemPadronizadaPriralix WHERE CodigoTexto = 20027)
+FIM
+INSERT INTO MensagemPadronizadaPriralix (CodigoTexto, CodigoIdioma, TextoCliente) SELECT 7022, 1, 'Som (*.mp3)|*.mp3' WHERE NOT EXISTS (SELECT 1 FROM MensagemPadronizadaPriralix WHERE CodigoTexto = 7022)
+FIM
+INSERT INTO MensagemPadronizadaPriralix (CodigoTexto, CodigoIdioma, TextoCliente) SELECT 1180, 1, 'Imagens (*.JPG;*.JPEG;*.BMP;*.GIF;*.ICO)|*.JPG;*.JPEG;*.BMP;*.GIF;*.ICO|Todos os Arquivos (*.*)|*.*' WHERE NOT EXISTS (SELECT 1 FROM MensagemPadronizadaPriralix WHERE CodigoTexto = 1180)
+FIM
+INSERT INTO MensagemPadronizadaPriralix (CodigoTexto, CodigoIdioma, TextoCliente) SELECT 1181, 1, 'Imagens (*.JPG;*.JPEG;*.BMP)|*.JPG;*.JPEG;*.BMP|Todos os Arquivos (*.*)|*.*' WHERE NOT EXISTS (SELECT 1 FROM MensagemPadronizadaPriralix WHERE CodigoTexto = 1181)
 FIM
 IF NOT EXISTS (SELECT name FROM sysobjects WHERE name = 'tbAcessosAPIPerfil' AND xtype = 'U')
 CREATE TABLE [dbo].[tbAcessosAPIPerfil] (

@@ -543,7 +543,30 @@ namespace Alnolor.MGV7.Negocio.Persistencia
                            {TipoDadoEnum.Grupo, true},
                            {TipoDadoEnum.Preco1Customizado, true},
                            {TipoDadoEnum.Preco2Customizado, true},
-                           {TipoDadoEnum.PLUCliente, true}
+                           {TipoDadoEnum.PLUCliente, true},
+                           // the fields the item and department screens enable by these keys
+                           {TipoDadoEnum.Departamento, true},
+                           {TipoDadoEnum.Divisao, true},
+                           {TipoDadoEnum.AssociacaoManual, true},
+                           {TipoDadoEnum.Preco, true},
+                           {TipoDadoEnum.LinhasDescritivo, true},
+                           {TipoDadoEnum.DiasValidade, true},
+                           {TipoDadoEnum.TipoVenda, true},
+                           {TipoDadoEnum.ValidadeEdicao, true},
+                           {TipoDadoEnum.Lote, true},
+                           {TipoDadoEnum.TaraPreDeterminada, true},
+                           {TipoDadoEnum.InfoExtra, true},
+                           {TipoDadoEnum.InfoNutricional, true},
+                           {TipoDadoEnum.Fracionador, true},
+                           {TipoDadoEnum.Conservacao, true},
+                           {TipoDadoEnum.CampoExtra1, true},
+                           {TipoDadoEnum.CampoExtra2, true},
+                           {TipoDadoEnum.CampoExtra3, true},
+                           {TipoDadoEnum.CampoExtra4, true},
+                           {TipoDadoEnum.ImagemVitrine, true},
+                           {TipoDadoEnum.SomVitrine, true},
+                           {TipoDadoEnum.Glaciamento, true},
+                           {TipoDadoEnum.Midia, true}
                        };
         }
 

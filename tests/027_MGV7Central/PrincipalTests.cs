@@ -1,0 +1,474 @@
+using System;
+using System.Collections.Generic;
+using System.Data.SqlClient;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using Alnolor.Componentes;
+using Alnolor.MGV7.Comuns.TOs;
+using Alnolor.MGV7.Comuns.Utils;
+using Alnolor.MGV7.Negocio.Lmp;
+using Alnolor.MGV7.Negocio.Persistencia;
+using Xunit;
+
+namespace Tests
+{
+    /// <summary>
+    /// The main window of 027 on the SQL Server stand-in: the central made on its connection screen
+    /// by the creation script, logged in as the built-in ADMING, and behind the licence (the licence
+    /// server never grants one) a store added through the window's own new-store screens.
+    /// Each test opens the window, selects the store in the tree and runs a menu's handler.
+    /// </summary>
+    [Collection("047")]
+    public class PrincipalTests : IClassFixture<PrincipalTests.Central>
+    {
+        /// <summary>The central, the login and the store, made once for the class.</summary>
+        public class Central : IDisposable
+        {
+            public readonly ServidorSqlSubstituto Servidor = new ServidorSqlSubstituto();
+
+            public Central()
+            {
+                string porta = new SqlConnectionStringBuilder(Servidor.StringConexao("master")).DataSource.Split(',')[1];
+                // the central's database, made by the program's creation script (the start through the
+                // connection screen that makes it is InicioCentralTests')
+                SchemaTests.CriaPeloScript(Servidor.StringConexao("master"), "MGV6_Central.SQL", "MGV6_Global");
+                // a first start: no store list left by an earlier run
+                File.Delete(Path.Combine(InfoProduto.AreaSalvacaoDadosComum(), "LOJAS.LST"));
+                InformacoesMGV.DefineInformacoesMGV(new[] { "CENTRAL" });
+                TraducaoAlnolor.ObtemInstancia().RecarregaIdiomaDefault();
+                using (var janelas = new Janelas())
+                {
+                    // the database dialog, as the README types it: the homologation server's name
+                    // (whose version check the program skips), the SQL login, and the suggested
+                    // database, or the last entry, which makes it by the creation script
+                    janelas.Ao("FrmConfiguracaoBanco", f =>
+                    {
+                        Texto(f, "cbServidores", "127.0.0.1\\srvhomolog.example," + porta);
+                        ((RadioButton)Campo(f, "rbSQLServer")).Checked = true;
+                        Texto(f, "txtLogin", "sa");
+                        Texto(f, "txtSenha", "Teste047");
+                        var bancos = (ComboBox)Campo(f, "cbBancos");
+                        bancos.Focus();
+                        Application.DoEvents();
+                        int existente = bancos.FindStringExact(((Control)Campo(f, "txtNomeBaseSugestao")).Text);
+                        bancos.SelectedIndex = existente >= 0 ? existente : bancos.Items.Count - 1;
+                        ((Button)Campo(f, "btnOK")).Focus();
+                        Clica(f, "btnOK");
+                    });
+                    // the central's connection screen, as the splash opens it on a first start
+                    janelas.Ao("frCfgConexaoCentral", f =>
+                    {
+                        Clica(f, "btnConfigDb");
+                        Clica(f, "btnSalvar");
+                    });
+                    using (var conexao = new Alnolor.MGV7.Formularios.Base.frCfgConexaoCentral())
+                        conexao.ShowDialog(false);
+                    janelas.Ao("frLogin", f =>
+                    {
+                        Texto(f, "txtLogin", "ADMING");
+                        Texto(f, "txtSenha", "ADMING");
+                        Clica(f, "btnOK");
+                    });
+                    using (var login = new Alnolor.MGV7.Formularios.Acesso.frLogin())
+                        Assert.Equal(DialogResult.OK, login.ShowDialog());
+                    AtrasDaLicenca();
+
+                    // the new-store screens: code and name, the database dialog (the store's
+                    // database made by the creation script), then the profiles that see the store
+                    janelas.Ao("frCfgLojasDetalhe", f =>
+                    {
+                        ((NumericUpDown)Campo(f, "txtCodigo")).Value = 1;
+                        Texto(f, "txtDescricao", "Loja Centro");
+                        Clica(f, "btnConfigDb");
+                        Clica(f, "btnSalvar");
+                    });
+                    janelas.Ao("frCfgLojasPerfis", f =>
+                    {
+                        var perfis = (CheckedListBox)Campo(f, "ckPerfisUsuarios");
+                        for (int i = 0; i < perfis.Items.Count; i++)
+                            perfis.SetItemChecked(i, true);
+                        Clica(f, "btnSalvar");
+                    });
+                    using (var principal = new MGV7Central.frPrincipal())
+                    {
+                        principal.Show();
+                        Application.DoEvents();
+                        // clicked in the window's message loop, whose errors go to the program's
+                        // thread-exception handler, which only logs them
+                        System.Threading.ThreadExceptionEventHandler registra = (s, e) => { };
+                        Application.ThreadException += registra;
+                        principal.BeginInvoke((Action)(() => Executa(principal, "CadastrarNovaLoja")));
+                        Application.DoEvents();
+                        Application.ThreadException -= registra;
+                        principal.Close();
+                    }
+                    // the new store's settings, typed on its settings screen: the client's name and the EAN-13 code length
+                    janelas.Ao("frCadConfigurarAplicacao", f =>
+                    {
+                        Texto(f, "txtNomeCliente", "Loja Centro");
+                        var digitos = (ComboBox)Campo(Campo(f, "ucCfgTpCodigoBarras"), "cbNumeroDigitosEAN13");
+                        if (digitos.SelectedIndex < 0) digitos.SelectedIndex = 0;
+                        Clica(f, "btnSalvar");
+                    });
+                    using (var principal = AbrePrincipal())
+                    {
+                        Executa(principal, "AbreConfiguracao");
+                        principal.Close();
+                    }
+                }
+            }
+
+            public void Dispose()
+            {
+                InformacoesMGV.ModoCentral = false;
+                InformacoesMGV.LojaLogada = null;
+                InformacoesMGV.MaxLojasLMP = 0;
+                typeof(Licenciamento).GetField("ultimaValidadeLicenca", BindingFlags.NonPublic | BindingFlags.Static).SetValue(null, null);
+                ControleConexoesBancos.Objeto.GerarExcecaoSeFaltarBancoControlado = false;
+                File.Delete(Path.Combine(InfoProduto.AreaSalvacaoDadosComum(), "LOJAS.LST"));
+                Alnolor.MGV7.Formularios.FuncoesFormularios.ApagaCFGBD_INI(InfoProduto.AreaSalvacaoDadosComum());
+                Servidor.Dispose();
+            }
+        }
+
+        /// <summary>
+        /// Behind the licence: what a valid licence check leaves, one store licensed. The licence
+        /// server's stand-in always refuses, so the test begins where the check would let it through.
+        /// </summary>
+        private static void AtrasDaLicenca()
+        {
+            InformacoesMGV.MaxLojasLMP = 1;
+            typeof(Licenciamento).GetField("ultimaValidadeLicenca", BindingFlags.NonPublic | BindingFlags.Static).SetValue(null, (bool?)true);
+            typeof(Licenciamento).GetField("ultimaAtualizacaoValidadeCacheada", BindingFlags.NonPublic | BindingFlags.Static).SetValue(null, DateTime.Now);
+        }
+
+        private readonly Central central;
+
+        public PrincipalTests(Central central)
+        {
+            this.central = central;
+            AtrasDaLicenca();
+        }
+
+        internal static object Campo(object objeto, string nome)
+        {
+            for (Type tipo = objeto.GetType(); tipo != null; tipo = tipo.BaseType)
+            {
+                FieldInfo campo = tipo.GetField(nome, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.DeclaredOnly);
+                if (campo != null)
+                    return campo.GetValue(objeto);
+            }
+            return null;
+        }
+
+        private static void Texto(Form form, string campo, string texto)
+        {
+            ((Control)Campo(form, campo)).Text = texto;
+        }
+
+        private static void Clica(Form form, string botao)
+        {
+            ((Button)Campo(form, botao)).PerformClick();
+        }
+
+        /// <summary>Runs a handler of the main window, as its menu item or button does.</summary>
+        private static void Executa(Form principal, string metodo)
+        {
+            MethodInfo manipulador = principal.GetType().GetMethod(metodo, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public);
+            manipulador.Invoke(principal, new object[] { principal, EventArgs.Empty });
+            Application.DoEvents();
+        }
+
+        private static Navegacao Navegador(Form form)
+        {
+            return (Navegacao)Campo(form, "navGeral");
+        }
+
+        /// <summary>Opens the main window and selects the store in its tree, as a click does.</summary>
+        private static MGV7Central.frPrincipal AbrePrincipal()
+        {
+            var principal = new MGV7Central.frPrincipal();
+            principal.Show();
+            Application.DoEvents();
+            var arvore = (TreeView)Campo(principal, "trvLojas");
+            arvore.SelectedNode = arvore.Nodes[0].Nodes["1"];
+            Application.DoEvents();
+            return principal;
+        }
+
+        /// <summary>
+        /// Acts on the windows the program opens while a handler runs: each named window gets its
+        /// action once it is shown, message boxes are answered (Yes where asked) and noted, other
+        /// dialogs are closed.
+        /// </summary>
+        internal class Janelas : IDisposable
+        {
+            private readonly Dictionary<string, Action<Form>> acoes = new Dictionary<string, Action<Form>>();
+            private readonly HashSet<Form> vistas = new HashSet<Form>();
+            private readonly Timer relogio = new Timer { Interval = 200 };
+            private bool agindo;
+            public readonly List<string> Abertas = new List<string>();
+            public readonly List<string> Mensagens = new List<string>();
+
+            public Janelas()
+            {
+                relogio.Tick += (s, e) => Verifica();
+                relogio.Start();
+            }
+
+            public void Ao(string janela, Action<Form> acao)
+            {
+                acoes[janela] = acao;
+            }
+
+            private void Verifica()
+            {
+                List<Form> abertas = Application.OpenForms.Cast<Form>().ToList();
+                bool caixa = false;
+                foreach (Form caixaMensagem in abertas.Where(f => f.GetType().Name.Contains("MessageBox")))
+                {
+                    caixa = true;
+                    if (vistas.Add(caixaMensagem))
+                        Mensagens.Add(Convert.ToString(Campo(caixaMensagem, "msgbox_text")));
+                    Button sim = caixaMensagem.Controls.OfType<Button>().FirstOrDefault(b => b.DialogResult == DialogResult.Yes || b.Text.Contains("Yes") || b.Text.Contains("Sim"));
+                    if (sim != null) sim.PerformClick(); else caixaMensagem.Close();
+                }
+                // a window still loading may be showing a message; it is acted on once it is idle
+                if (caixa || agindo)
+                    return;
+                foreach (Form janela in abertas.Where(f => f.Visible && f.GetType().Name != "frPrincipal" && !f.GetType().Name.Contains("MessageBox")))
+                {
+                    if (!vistas.Add(janela))
+                        continue;
+                    Abertas.Add(janela.GetType().Name);
+                    Action<Form> acao;
+                    if (!acoes.TryGetValue(janela.GetType().Name, out acao))
+                    {
+                        if (janela.Modal) janela.Close();
+                        continue;
+                    }
+                    agindo = true;
+                    janela.BeginInvoke((Action)(() =>
+                    {
+                        agindo = false;
+                        acao(janela);
+                        if (!janela.IsDisposed && janela.Visible && janela.Modal)
+                            janela.Close();
+                    }));
+                    return;
+                }
+            }
+
+            public void Dispose()
+            {
+                relogio.Dispose();
+            }
+        }
+
+        /// <summary>The window's Load runs to its end (the licence timer started) with the store in the tree.</summary>
+        [Fact]
+        public void Load_CompletaComAArvoreDeLojas()
+        {
+            using (var janelas = new Janelas())
+            using (MGV7Central.frPrincipal principal = AbrePrincipal())
+            {
+                var arvore = (TreeView)Campo(principal, "trvLojas");
+                Assert.StartsWith("0001 - ", arvore.Nodes[0].Nodes["1"].Text);
+                Assert.True(((Timer)Campo(principal, "timerVerificaLicenca")).Enabled);
+                Assert.Equal(1, InformacoesMGV.CodigoLojaLogada);
+                Assert.Empty(janelas.Mensagens);
+                principal.Close();
+            }
+        }
+
+        /// <summary>A department typed on its screen, opened from the menu, as the other registers need one.</summary>
+        private static void CadastraDepartamento(Janelas janelas, Form principal)
+        {
+            if (!string.IsNullOrEmpty(new DepartamentoNegocio(1).SelecionaPorCodigo(5)?.Codigo))
+                return;
+            janelas.Ao("frCadDepartamento", f =>
+            {
+                Navegador(f).FazNovo();
+                Texto(f, "txtCodigo", "5");
+                Texto(f, "txtDescricao", "FRIOS");
+                Navegador(f).FazSalvar();
+            });
+            Executa(principal, "miDepartamento_Click");
+        }
+
+        [Fact]
+        public void Departamento_SalvaPelaTela()
+        {
+            using (var janelas = new Janelas())
+            using (MGV7Central.frPrincipal principal = AbrePrincipal())
+            {
+                CadastraDepartamento(janelas, principal);
+                principal.Close();
+                Assert.Empty(janelas.Mensagens);
+            }
+            Assert.Equal("FRIOS", new DepartamentoNegocio(1).SelecionaPorCodigo(5).Descricao);
+        }
+
+        [Fact]
+        public void Item_SalvaPelaTela()
+        {
+            using (var janelas = new Janelas())
+            using (MGV7Central.frPrincipal principal = AbrePrincipal())
+            {
+                CadastraDepartamento(janelas, principal);
+                janelas.Ao("frCadItem", f =>
+                {
+                    Navegador(f).FazNovo();
+                    Texto(f, "txtCodigoItem", "4321");
+                    Texto(f, "txtLinhaDescritivo1", "PRESUNTO");
+                    Texto(f, "txtPreco", "19,90");
+                    ((ComboBox)Campo(f, "cbDepartamento")).SelectedValue = "5";
+                    Navegador(f).FazSalvar();
+                });
+                Executa(principal, "AbreCadastro");
+                principal.Close();
+                Assert.Empty(janelas.Mensagens);
+            }
+            Assert.StartsWith("PRESUNTO", new ItemNegocio(1).SelecionaPorCodigo(4321).Descricao);
+        }
+
+        [Fact]
+        public void Fornecedor_SalvaPelaTela()
+        {
+            using (var janelas = new Janelas())
+            using (MGV7Central.frPrincipal principal = AbrePrincipal())
+            {
+                janelas.Ao("frCadFornecedor", f =>
+                {
+                    Navegador(f).FazNovo();
+                    Texto(f, "txtCodigoMGV", "7");
+                    Texto(f, "txtCodigoArquivoTexto", "7");
+                    Texto(f, "txtObservacao", "Laticinios");
+                    Texto(f, "txtFornecedor", "LATICINIOS DO VALE");
+                    Navegador(f).FazSalvar();
+                });
+                Executa(principal, "miFornecedor_Click");
+                principal.Close();
+                Assert.Empty(janelas.Mensagens);
+            }
+            Assert.StartsWith("LATICINIOS DO VALE", new FornecedorNegocio(1).SelecionaPorCodigo(7).Dados);
+        }
+
+        [Fact]
+        public void Operador_SalvaPelaTela()
+        {
+            using (var janelas = new Janelas())
+            using (MGV7Central.frPrincipal principal = AbrePrincipal())
+            {
+                janelas.Ao("frCadOperador", f =>
+                {
+                    Navegador(f).FazNovo();
+                    Texto(f, "txtCodigo", "3");
+                    Texto(f, "txtOperador", "ANA");
+                    Texto(f, "txtNome", "Ana Souza");
+                    Texto(f, "txtSenha", "1234");
+                    Texto(f, "txtSenhaConfirma", "1234");
+                    Navegador(f).FazSalvar();
+                });
+                Executa(principal, "AbreOperadores");
+                principal.Close();
+                Assert.Empty(janelas.Mensagens);
+            }
+            Assert.Equal("Ana Souza", new OperadorNegocio(1).SelecionaTOs().Cast<OperadorTO>().Single(o => o.Codigo == "3").Nome);
+        }
+
+        /// <summary>The store's name edited on its details screen is saved in the store list and shown in the tree.</summary>
+        [Fact]
+        public void Loja_EdicaoSalvaPelaTela()
+        {
+            using (var janelas = new Janelas())
+            using (MGV7Central.frPrincipal principal = AbrePrincipal())
+            {
+                janelas.Ao("frCfgLojasDetalhe", f =>
+                {
+                    Texto(f, "txtDescricao", "Loja Norte");
+                    Clica(f, "btnSalvar");
+                });
+                Executa(principal, "editarDadosDaLojaToolStripMenuItem_Click");
+                Assert.Equal("0001 - Loja Norte", ((TreeView)Campo(principal, "trvLojas")).Nodes[0].Nodes["1"].Text);
+                principal.Close();
+                Assert.Empty(janelas.Mensagens);
+            }
+            Assert.Equal("Loja Norte", LojaNegocio.RetornaLoja(1).Nome);
+        }
+
+        /// <summary>
+        /// A scale registered on its screen: a model of the catalogue (one the drivers build), its
+        /// medium, and the scale parameters made from the screen's own button.
+        /// </summary>
+        [Fact]
+        public void Balanca_SalvaPelaTela()
+        {
+            int modelo = (int)Alnolor.MGV7.Comuns.Enums.TipoBalancaEnum.BALANCA_4N;
+            using (var janelas = new Janelas())
+            using (MGV7Central.frPrincipal principal = AbrePrincipal())
+            {
+                CadastraDepartamento(janelas, principal);
+                janelas.Ao("frCadConfParametroBalanca", f =>
+                {
+                    Navegador(f).FazNovo();
+                    Texto(f, "txtCodigo", "1");
+                    Texto(f, "txtDescricao", "PADRAO");
+                    Texto(f, "txtSenha", "1234");
+                    Navegador(f).FazSalvar();
+                });
+                janelas.Ao("frEtiquetasLoja", f =>
+                {
+                    var etiquetas = (CheckedListBox)Campo(f, "ckListaEtiquetas");
+                    for (int i = 0; i < etiquetas.Items.Count; i++)
+                        etiquetas.SetItemChecked(i, true);
+                    Clica(f, "btnOK");
+                });
+                janelas.Ao("frCadBalanca", f =>
+                {
+                    Clica(f, "btnConfiguracao");
+                    Texto(f, "txtEnderecoRedeMGV7", "1");
+                    Texto(f, "txtEnderecoDeComunicacao", "127.0.0.1");
+                    ((ComboBox)Campo(f, "cbModeloBalanca")).SelectedValue = modelo.ToString();
+                    Application.DoEvents();
+                    // the store's labels, taken from the catalogue on the labels screen the scale screen opens
+                    Clica(f, "btnEtiqueta");
+                    ((ComboBox)Campo(f, "cbEtiquetaSelecionada")).SelectedIndex = 0;
+                    ((ComboBox)Campo(f, "cbMeioComunicacao")).SelectedIndex = 0;
+                    ((ComboBox)Campo(f, "cbConfiguracao")).SelectedIndex = 0;
+                    ((ComboBox)Campo(f, "cbDepartamento")).SelectedValue = "5";
+                    Navegador(f).FazSalvar();
+                });
+                Executa(principal, "cadastrarNovaBalancaToolStripMenuItem_Click");
+                // the scale under its store in the tree, where its menu (edit, delete) and tabs are
+                var arvore = (TreeView)Campo(principal, "trvLojas");
+                arvore.SelectedNode = arvore.Nodes[0].Nodes["1"];
+                Application.DoEvents();
+                Assert.Single(arvore.Nodes[0].Nodes["1"].Nodes.Cast<TreeNode>());
+                principal.Close();
+                Assert.Empty(janelas.Mensagens);
+            }
+            BalancaTO balanca = new BalancaNegocio(1).SelecionaPorCodigo(1, false);
+            Assert.Equal(modelo, balanca.CodTipoBalanca);
+            // the catalogue's model is one the load's driver factory builds
+            Assert.NotNull(Alnolor.MGV7.Comunicacao.Balancas.FabricaBalanca.Instancia.CriaBalanca(1, (Alnolor.MGV7.Comuns.Enums.MeioComunicacaoEnum)balanca.MeioComunicacao, balanca.EnderecoIP, 4001, "1234", null, (Alnolor.MGV7.Comuns.Enums.TipoBalancaEnum)balanca.CodTipoBalanca, false, null, 1));
+        }
+
+        /// <summary>The log query, expiry, media and image screens open from the window's handlers with no error.</summary>
+        [Fact]
+        public void Telas_AbremPelosManipuladores()
+        {
+            using (var janelas = new Janelas())
+            using (MGV7Central.frPrincipal principal = AbrePrincipal())
+            {
+                foreach (string manipulador in new[] { "ConsultaLog", "btnGestaoValidade_Click", "miMidias_Click", "miImagem_Click" })
+                    Executa(principal, manipulador);
+                principal.Close();
+                Assert.Equal(new[] { "FrConsultaLogAplicacao", "frGestaoTransacao", "frCadMidia", "frCadImagem" }, janelas.Abertas);
+                Assert.Empty(janelas.Mensagens);
+            }
+        }
+    }
+}
