@@ -34,8 +34,9 @@ namespace Tests
                 // the central's database, made by the program's creation script (the start through the
                 // connection screen that makes it is InicioCentralTests')
                 SchemaTests.CriaPeloScript(Servidor.StringConexao("master"), "MGV6_Central.SQL", "MGV6_Global");
-                // a first start: no store list left by an earlier run
+                // a first start: no store list or central settings left by an earlier run
                 File.Delete(Path.Combine(InfoProduto.AreaSalvacaoDadosComum(), "LOJAS.LST"));
+                Alnolor.MGV7.Formularios.FuncoesFormularios.ApagaCFGBD_INI(InfoProduto.AreaSalvacaoDadosComum());
                 InformacoesMGV.DefineInformacoesMGV(new[] { "CENTRAL" });
                 TraducaoAlnolor.ObtemInstancia().RecarregaIdiomaDefault();
                 using (var janelas = new Janelas())
@@ -209,6 +210,7 @@ namespace Tests
             private readonly HashSet<Form> vistas = new HashSet<Form>();
             private readonly Timer relogio = new Timer { Interval = 200 };
             private bool agindo;
+            private readonly System.Diagnostics.Stopwatch tempo = System.Diagnostics.Stopwatch.StartNew();
             public readonly List<string> Abertas = new List<string>();
             public readonly List<string> Mensagens = new List<string>();
 
@@ -225,6 +227,9 @@ namespace Tests
 
             private void Verifica()
             {
+                // a screen that stops on the way fails the run instead of hanging it
+                if (tempo.Elapsed.TotalMinutes > 3)
+                    throw new TimeoutException(string.Join(", ", Abertas));
                 List<Form> abertas = Application.OpenForms.Cast<Form>().ToList();
                 bool caixa = false;
                 foreach (Form caixaMensagem in abertas.Where(f => f.GetType().Name.Contains("MessageBox")))
