@@ -67,7 +67,8 @@ namespace Tests
         [Fact]
         public void VersaoDoBancoDeEtiquetas_AtualizadaNaLojaEGuardadaNoArquivoDeVersao()
         {
-            Executa("INSERT INTO tbNumeroBcoEtq (NBE_CODIGO, NBE_VERSAO) VALUES (1, '3')");
+            // the version row the creation script gives a store
+            Executa("UPDATE tbNumeroBcoEtq SET NBE_VERSAO = '3' WHERE NBE_CODIGO = 1");
 
             NumeroBcoEtqNegocio.AtualizaVersaoPorLoja(new NumeroBcoEtqTO { Codigo = "1", Versao = 4, DataAtualizacao = new DateTime(2026, 3, 1) }, bancos.Loja);
 
