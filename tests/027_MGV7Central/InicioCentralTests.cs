@@ -37,10 +37,7 @@ namespace Tests
         {
             string lojas = Path.Combine(InfoProduto.AreaSalvacaoDadosComum(), "LOJAS.LST");
             File.Delete(lojas);
-            // nothing configured, as in a new process: no connection left by an earlier test's start
-            ((Dictionary<int, string>)typeof(ControleConexoesBancos).GetField("conexoesUN", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(ControleConexoesBancos.Objeto)).Clear();
-            ControleConexoesBancos.Objeto.StringConexaoMatriz = null;
-            InformacoesMGV.LojaCentral = null;
+            LacoDoPrograma.SemConexoes();
             var janelas = new List<string>();
             bool configurou = false, salvou = false, saiu = false, passosHabilitados = false, carregou = false;
             using (var servidor = new ServidorSqlSubstituto())

@@ -1,5 +1,8 @@
+using System.Collections.Generic;
 using System.Reflection;
 using System.Windows.Forms;
+using Alnolor.Componentes;
+using Alnolor.MGV7.Comuns.Utils;
 
 namespace Tests
 {
@@ -16,6 +19,14 @@ namespace Tests
             var controle = new Control();
             controle.CreateControl();
             typeof(WindowsFormsSynchronizationContext).GetField("invoke_control", BindingFlags.NonPublic | BindingFlags.Static).SetValue(null, controle);
+        }
+
+        /// <summary>Nothing configured, as in a new process: no connection or central left by an earlier test's start.</summary>
+        public static void SemConexoes()
+        {
+            ((Dictionary<int, string>)typeof(ControleConexoesBancos).GetField("conexoesUN", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(ControleConexoesBancos.Objeto)).Clear();
+            ControleConexoesBancos.Objeto.StringConexaoMatriz = null;
+            InformacoesMGV.LojaCentral = null;
         }
     }
 }
