@@ -17,7 +17,7 @@ namespace Tests
     {
         private static T Controle<T>(Form janela, string nome) where T : Control
         {
-            return (T)janela.Controls.Find(nome, true).Single();
+            return (T)Janelas.Campo(janela, nome);
         }
 
         /// <summary>A click posted to the window's loop, as a user's: the dialog it opens runs its own loop, where the timer goes on.</summary>
@@ -39,7 +39,7 @@ namespace Tests
             File.Delete(lojas);
             LacoDoPrograma.SemConexoes();
             var janelas = new List<string>();
-            bool configurou = false, salvou = false, saiu = false, passosHabilitados = false, carregou = false;
+            bool esgotado = false, configurou = false, salvou = false, saiu = false, passosHabilitados = false, carregou = false;
             using (var servidor = new ServidorSqlSubstituto())
             using (var relogio = new Timer { Interval = 200 })
             {
@@ -47,9 +47,15 @@ namespace Tests
                 var tempo = System.Diagnostics.Stopwatch.StartNew();
                 relogio.Tick += (s, e) =>
                 {
-                    // a start that stops on the way unwinds its windows instead of hanging the run
+                    // a start that stops on the way closes its windows instead of hanging the run (under Mono an
+                    // exception thrown here goes to the program's thread-exception handler and ends no loop)
                     if (tempo.Elapsed.TotalMinutes > 4)
-                        throw new System.TimeoutException(string.Join(", ", janelas));
+                    {
+                        esgotado = true;
+                        foreach (Form janela in Application.OpenForms.Cast<Form>().Reverse().ToList())
+                            janela.Close();
+                        return;
+                    }
                     // the window on top, as a user sees it
                     Form aberta = Application.OpenForms.Cast<Form>().LastOrDefault(f => f.Visible && f.Enabled);
                     if (aberta == null || !aberta.IsHandleCreated)
@@ -130,6 +136,7 @@ namespace Tests
                 }
             }
 
+            Assert.False(esgotado, string.Join(", ", janelas));
             Assert.Equal(new[] { "frSplash", "frCfgConexaoCentral", "FrmConfiguracaoBanco", "frMainUpdate", "frWizardConfiguracao", "frLogin", "frPrincipal" },
                 janelas.Where(j => j != "MessageBoxForm" && j != "frGauge").Distinct());
             Assert.True(passosHabilitados);

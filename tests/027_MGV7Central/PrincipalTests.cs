@@ -11,6 +11,7 @@ using Alnolor.MGV7.Comuns.Utils;
 using Alnolor.MGV7.Negocio.Lmp;
 using Alnolor.MGV7.Negocio.Persistencia;
 using Xunit;
+using static Tests.Janelas;
 
 namespace Tests
 {
@@ -41,7 +42,7 @@ namespace Tests
                 LacoDoPrograma.NestaThread();
                 InformacoesMGV.DefineInformacoesMGV(new[] { "CENTRAL" });
                 TraducaoAlnolor.ObtemInstancia().RecarregaIdiomaDefault();
-                using (var janelas = new Janelas())
+                using (var janelas = new Janelas(typeof(MGV7Central.frPrincipal)))
                 {
                     // the database dialog, as the README types it: the homologation server's name
                     // (whose version check the program skips), the SQL login, and the suggested
@@ -126,6 +127,7 @@ namespace Tests
             public void Dispose()
             {
                 InformacoesMGV.ModoCentral = false;
+                InformacoesMGV.ModoCentralLoja = false;
                 InformacoesMGV.LojaLogada = null;
                 InformacoesMGV.MaxLojasLMP = 0;
                 typeof(Licenciamento).GetField("ultimaValidadeLicenca", BindingFlags.NonPublic | BindingFlags.Static).SetValue(null, null);
@@ -157,27 +159,6 @@ namespace Tests
             AtrasDaLicenca();
         }
 
-        internal static object Campo(object objeto, string nome)
-        {
-            for (Type tipo = objeto.GetType(); tipo != null; tipo = tipo.BaseType)
-            {
-                FieldInfo campo = tipo.GetField(nome, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.DeclaredOnly);
-                if (campo != null)
-                    return campo.GetValue(objeto);
-            }
-            return null;
-        }
-
-        private static void Texto(Form form, string campo, string texto)
-        {
-            ((Control)Campo(form, campo)).Text = texto;
-        }
-
-        private static void Clica(Form form, string botao)
-        {
-            ((Button)Campo(form, botao)).PerformClick();
-        }
-
         /// <summary>Runs a handler of the main window, as its menu item or button does.</summary>
         private static void Executa(Form principal, string metodo)
         {
@@ -203,84 +184,11 @@ namespace Tests
             return principal;
         }
 
-        /// <summary>
-        /// Acts on the windows the program opens while a handler runs: each named window gets its
-        /// action once it is shown, message boxes are answered (Yes where asked) and noted, other
-        /// dialogs are closed.
-        /// </summary>
-        internal class Janelas : IDisposable
-        {
-            private readonly Dictionary<string, Action<Form>> acoes = new Dictionary<string, Action<Form>>();
-            private readonly HashSet<Form> vistas = new HashSet<Form>();
-            private readonly Timer relogio = new Timer { Interval = 200 };
-            private bool agindo;
-            private readonly System.Diagnostics.Stopwatch tempo = System.Diagnostics.Stopwatch.StartNew();
-            public readonly List<string> Abertas = new List<string>();
-            public readonly List<string> Mensagens = new List<string>();
-
-            public Janelas()
-            {
-                relogio.Tick += (s, e) => Verifica();
-                relogio.Start();
-            }
-
-            public void Ao(string janela, Action<Form> acao)
-            {
-                acoes[janela] = acao;
-            }
-
-            private void Verifica()
-            {
-                // a screen that stops on the way fails the run instead of hanging it
-                if (tempo.Elapsed.TotalMinutes > 3)
-                    throw new TimeoutException(string.Join(", ", Abertas));
-                List<Form> abertas = Application.OpenForms.Cast<Form>().ToList();
-                bool caixa = false;
-                foreach (Form caixaMensagem in abertas.Where(f => f.GetType().Name.Contains("MessageBox")))
-                {
-                    caixa = true;
-                    if (vistas.Add(caixaMensagem))
-                        Mensagens.Add(Convert.ToString(Campo(caixaMensagem, "msgbox_text")));
-                    Button sim = caixaMensagem.Controls.OfType<Button>().FirstOrDefault(b => b.DialogResult == DialogResult.Yes || b.Text.Contains("Yes") || b.Text.Contains("Sim"));
-                    if (sim != null) sim.PerformClick(); else caixaMensagem.Close();
-                }
-                // a window still loading may be showing a message; it is acted on once it is idle
-                if (caixa || agindo)
-                    return;
-                foreach (Form janela in abertas.Where(f => f.Visible && f.GetType().Name != "frPrincipal" && !f.GetType().Name.Contains("MessageBox")))
-                {
-                    if (!vistas.Add(janela))
-                        continue;
-                    Abertas.Add(janela.GetType().Name);
-                    Action<Form> acao;
-                    if (!acoes.TryGetValue(janela.GetType().Name, out acao))
-                    {
-                        if (janela.Modal) janela.Close();
-                        continue;
-                    }
-                    agindo = true;
-                    janela.BeginInvoke((Action)(() =>
-                    {
-                        agindo = false;
-                        acao(janela);
-                        if (!janela.IsDisposed && janela.Visible && janela.Modal)
-                            janela.Close();
-                    }));
-                    return;
-                }
-            }
-
-            public void Dispose()
-            {
-                relogio.Dispose();
-            }
-        }
-
         /// <summary>The window's Load runs to its end (the licence timer started) with the store in the tree.</summary>
         [Fact]
         public void Load_CompletaComAArvoreDeLojas()
         {
-            using (var janelas = new Janelas())
+            using (var janelas = new Janelas(typeof(MGV7Central.frPrincipal)))
             using (MGV7Central.frPrincipal principal = AbrePrincipal())
             {
                 var arvore = (TreeView)Campo(principal, "trvLojas");
@@ -310,7 +218,7 @@ namespace Tests
         [Fact]
         public void Departamento_SalvaPelaTela()
         {
-            using (var janelas = new Janelas())
+            using (var janelas = new Janelas(typeof(MGV7Central.frPrincipal)))
             using (MGV7Central.frPrincipal principal = AbrePrincipal())
             {
                 CadastraDepartamento(janelas, principal);
@@ -323,7 +231,7 @@ namespace Tests
         [Fact]
         public void Item_SalvaPelaTela()
         {
-            using (var janelas = new Janelas())
+            using (var janelas = new Janelas(typeof(MGV7Central.frPrincipal)))
             using (MGV7Central.frPrincipal principal = AbrePrincipal())
             {
                 CadastraDepartamento(janelas, principal);
@@ -346,7 +254,7 @@ namespace Tests
         [Fact]
         public void Fornecedor_SalvaPelaTela()
         {
-            using (var janelas = new Janelas())
+            using (var janelas = new Janelas(typeof(MGV7Central.frPrincipal)))
             using (MGV7Central.frPrincipal principal = AbrePrincipal())
             {
                 janelas.Ao("frCadFornecedor", f =>
@@ -368,7 +276,7 @@ namespace Tests
         [Fact]
         public void Operador_SalvaPelaTela()
         {
-            using (var janelas = new Janelas())
+            using (var janelas = new Janelas(typeof(MGV7Central.frPrincipal)))
             using (MGV7Central.frPrincipal principal = AbrePrincipal())
             {
                 janelas.Ao("frCadOperador", f =>
@@ -392,7 +300,7 @@ namespace Tests
         [Fact]
         public void Loja_EdicaoSalvaPelaTela()
         {
-            using (var janelas = new Janelas())
+            using (var janelas = new Janelas(typeof(MGV7Central.frPrincipal)))
             using (MGV7Central.frPrincipal principal = AbrePrincipal())
             {
                 janelas.Ao("frCfgLojasDetalhe", f =>
@@ -416,7 +324,7 @@ namespace Tests
         public void Balanca_SalvaPelaTela()
         {
             int modelo = (int)Alnolor.MGV7.Comuns.Enums.TipoBalancaEnum.BALANCA_4N;
-            using (var janelas = new Janelas())
+            using (var janelas = new Janelas(typeof(MGV7Central.frPrincipal)))
             using (MGV7Central.frPrincipal principal = AbrePrincipal())
             {
                 CadastraDepartamento(janelas, principal);
@@ -465,17 +373,20 @@ namespace Tests
             Assert.NotNull(Alnolor.MGV7.Comunicacao.Balancas.FabricaBalanca.Instancia.CriaBalanca(1, (Alnolor.MGV7.Comuns.Enums.MeioComunicacaoEnum)balanca.MeioComunicacao, balanca.EnderecoIP, 4001, "1234", null, (Alnolor.MGV7.Comuns.Enums.TipoBalancaEnum)balanca.CodTipoBalanca, false, null, 1));
         }
 
-        /// <summary>The log query, expiry, media and image screens open from the window's handlers with no error.</summary>
+        /// <summary>
+        /// The log query, expiry, media, image and contingency screens, and 041's control panel, open from the window's
+        /// handlers with no error.
+        /// </summary>
         [Fact]
         public void Telas_AbremPelosManipuladores()
         {
-            using (var janelas = new Janelas())
+            using (var janelas = new Janelas(typeof(MGV7Central.frPrincipal)))
             using (MGV7Central.frPrincipal principal = AbrePrincipal())
             {
-                foreach (string manipulador in new[] { "ConsultaLog", "btnGestaoValidade_Click", "miMidias_Click", "miImagem_Click" })
+                foreach (string manipulador in new[] { "ConsultaLog", "btnGestaoValidade_Click", "miMidias_Click", "miImagem_Click", "AbreContingencia", "btnPainelControle_Click" })
                     Executa(principal, manipulador);
                 principal.Close();
-                Assert.Equal(new[] { "FrConsultaLogAplicacao", "frGestaoTransacao", "frCadMidia", "frCadImagem" }, janelas.Abertas);
+                Assert.Equal(new[] { "FrConsultaLogAplicacao", "frGestaoTransacao", "frCadMidia", "frCadImagem", "frConfigurarContingencia", "frPrincipal" }, janelas.Abertas);
                 Assert.Empty(janelas.Mensagens);
             }
         }
