@@ -103,5 +103,52 @@ namespace Tests
             Assert.Equal(antes.FConfiguracaoAplicacaoTO.ValorReferenciaCalculoAltoEmAcucar, salvo.FConfiguracaoAplicacaoTO.ValorReferenciaCalculoAltoEmAcucar);
         }
 
+        /// <summary>Price typed in by hand switched off on this screen (price from the file only) locks the item screen's price, and only it.</summary>
+        [Fact]
+        public void ConfigurarAplicacao_PrecoSoPorArquivoTravaOPrecoDoItem()
+        {
+            // the save reads the store list on the program's configured database (the central), as ConfiguracaoAplicacaoTests sets it
+            string loja = bancos.Loja + ";Persist Security Info=True";
+            ControleConexoesBancos.Objeto.AdicionaConexaoUN(1, loja);
+            InformacoesMGV.LojaLogada = new LojaTO { Codigo = "1", StringConexaoSenhaDesmascarada = loja };
+            using (var conexao = new System.Data.SqlClient.SqlConnection(bancos.Central))
+            {
+                conexao.Open();
+                var comando = new System.Data.SqlClient.SqlCommand("IF NOT EXISTS (SELECT 1 FROM tbLojas WHERE LOJ_CODIGO = 1) INSERT INTO tbLojas (LOJ_CODIGO, LOJ_NOME, LOJ_CONEXAO, LOJ_ATIVO) VALUES (1, 'Loja 1', @conexao, 1)", conexao);
+                comando.Parameters.AddWithValue("@conexao", Alnolor.MGV7.Comuns.Criptografia.CriptografiaMGV6.Criptografa(loja));
+                comando.ExecuteNonQuery();
+            }
+            CheckBanco.STRING_CONEXAO_TESTE = bancos.Central;
+            CheckBanco.DETERMINA_STRING_CONEXAO_TESTE = true;
+            try
+            {
+                using (FechaMensagens())
+                {
+                    using (var form = new frCadConfigurarAplicacao())
+                    {
+                        form.Show();
+                        Application.DoEvents();
+                        Campo<CheckBox>(form, "ckAICItemPrecoArquivo").Checked = true;
+                        Campo<CheckBox>(form, "ckAICItemPrecoManual").Checked = false;
+                        Campo<Button>(form, "btnSalvar").PerformClick();
+                        Application.DoEvents();
+                        Assert.Equal(string.Empty, Campo<ConfiguracaoAplicacaoNegocio>(form, "FConfiguracaoAplicacaoNegocio").MensagemErroCadastro ?? string.Empty);
+                    }
+                    using (var item = new frCadItem())
+                    {
+                        item.Show();
+                        Application.DoEvents();
+                        Campo<Navegacao>(item, "navGeral").FazNovo();
+                        Application.DoEvents();
+                        Assert.False(Campo<Control>(item, "txtPreco").Enabled);
+                        Assert.True(Campo<Control>(item, "txtLinhaDescritivo1").Enabled);
+                    }
+                }
+            }
+            finally
+            {
+                CheckBanco.DETERMINA_STRING_CONEXAO_TESTE = false;
+            }
+        }
     }
 }

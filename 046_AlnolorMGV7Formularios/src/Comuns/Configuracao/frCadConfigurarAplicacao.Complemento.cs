@@ -264,7 +264,7 @@ namespace Alnolor.MGV7.Formularios.Comuns.Configuracao
             bool retorno = false;
             if (caminho.ToUpper().Contains(".LOG"))
             {
-                int posicaoBarra = caminho.LastIndexOf('\\');
+                int posicaoBarra = caminho.LastIndexOf(Path.DirectorySeparatorChar);
                 if (posicaoBarra > 0 && Directory.Exists(caminho.Substring(0, posicaoBarra)))
                 {
                     retorno = true;

@@ -290,7 +290,7 @@ namespace Alnolor.MGV7.Formularios.Comuns.Configuracao
             // database is available.
             if (!DesignMode)
             {
-                ConfiguraBotoes(TipoDadoEnum.Divisao, true);
+                ConfiguraBotoes(TipoDadoEnum.AIC_DEPARTAMENTO, true);
             }
         }
 
@@ -305,7 +305,7 @@ namespace Alnolor.MGV7.Formularios.Comuns.Configuracao
                 negocio.CarregaConfiguracaoAtual();
                 // When manual registration of this data type is turned off in the application
                 // configuration, insert, save and delete are disabled. Browsing stays available.
-                if (!negocio.FConfiguracaoAplicacaoTO.ListaCadManual[TipoDadoEnum.Divisao])
+                if (!negocio.FConfiguracaoAplicacaoTO.ListaCadManual[TipoDadoEnum.AIC_DEPARTAMENTO])
                 {
                     EstadoBotoesNavegacao estadoBotoes = new EstadoBotoesNavegacao();
                     // A fresh button state is assigned before the three flags are cleared.

@@ -171,26 +171,26 @@ namespace Alnolor.MGV7.Formularios.Comuns.Configuracao
         {
             Boolean Temp;
 
-            Temp = FConfiguracao.FConfiguracaoAplicacaoTO.ListaCadManual[TipoDadoEnum.AssociacaoManual];
+            Temp = FConfiguracao.FConfiguracaoAplicacaoTO.ListaCadManual[TipoDadoEnum.AIC_ITEM];
             // True when the user may change prices but lacks full item rights. In that case every
             // field except price and promotional price is locked.
             bool VerificaPermitirEdicao = VerificaSeHabilitaEdicaoSomentePreco();
 
             // The price fields depend only on the store setting and are deliberately left editable
             // in price-only mode.
-            txtPreco.Enabled = FConfiguracao.FConfiguracaoAplicacaoTO.ListaCadManual[TipoDadoEnum.Preco];
-            txtPrecoPromocional.Enabled = FConfiguracao.FConfiguracaoAplicacaoTO.ListaCadManual[TipoDadoEnum.PrecoPromocional];
-            txtLinhaDescritivo1.Enabled = FConfiguracao.FConfiguracaoAplicacaoTO.ListaCadManual[TipoDadoEnum.LinhasDescritivo] && !VerificaPermitirEdicao;
-            txtLinhaDescritivo2.Enabled = FConfiguracao.FConfiguracaoAplicacaoTO.ListaCadManual[TipoDadoEnum.LinhasDescritivo] && !VerificaPermitirEdicao;
-            txtLinhaDescritivo3.Enabled = FConfiguracao.FConfiguracaoAplicacaoTO.ListaCadManual[TipoDadoEnum.LinhasDescritivo] && !VerificaPermitirEdicao;
-            txtLinhaDescritivo4.Enabled = FConfiguracao.FConfiguracaoAplicacaoTO.ListaCadManual[TipoDadoEnum.LinhasDescritivo] && !VerificaPermitirEdicao;
-            btnAlinhaCentro.Enabled = FConfiguracao.FConfiguracaoAplicacaoTO.ListaCadManual[TipoDadoEnum.LinhasDescritivo] && !VerificaPermitirEdicao;
-            btnAlinhaEsquerda.Enabled = FConfiguracao.FConfiguracaoAplicacaoTO.ListaCadManual[TipoDadoEnum.LinhasDescritivo] && !VerificaPermitirEdicao;
-            txtDiasValidade.Enabled = FConfiguracao.FConfiguracaoAplicacaoTO.ListaCadManual[TipoDadoEnum.DiasValidade] && !VerificaPermitirEdicao;
-            cbTipoVenda.Enabled = FConfiguracao.FConfiguracaoAplicacaoTO.ListaCadManual[TipoDadoEnum.TipoVenda] && !VerificaPermitirEdicao;
-            ckValidade.Enabled = FConfiguracao.FConfiguracaoAplicacaoTO.ListaCadManual[TipoDadoEnum.ValidadeEdicao] && !VerificaPermitirEdicao;
-            ckEmbalagem.Enabled = FConfiguracao.FConfiguracaoAplicacaoTO.ListaCadManual[TipoDadoEnum.ValidadeEdicao] && !VerificaPermitirEdicao;
-            txtLote.Enabled = FConfiguracao.FConfiguracaoAplicacaoTO.ListaCadManual[TipoDadoEnum.Lote] && !VerificaPermitirEdicao;
+            txtPreco.Enabled = FConfiguracao.FConfiguracaoAplicacaoTO.ListaCadManual[TipoDadoEnum.AIC_ITEM_PRECO];
+            txtPrecoPromocional.Enabled = FConfiguracao.FConfiguracaoAplicacaoTO.ListaCadManual[TipoDadoEnum.AIC_ITEM_PROMOCIONAL];
+            txtLinhaDescritivo1.Enabled = FConfiguracao.FConfiguracaoAplicacaoTO.ListaCadManual[TipoDadoEnum.AIC_ITEM_DESCRICAO] && !VerificaPermitirEdicao;
+            txtLinhaDescritivo2.Enabled = FConfiguracao.FConfiguracaoAplicacaoTO.ListaCadManual[TipoDadoEnum.AIC_ITEM_DESCRICAO] && !VerificaPermitirEdicao;
+            txtLinhaDescritivo3.Enabled = FConfiguracao.FConfiguracaoAplicacaoTO.ListaCadManual[TipoDadoEnum.AIC_ITEM_DESCRICAO] && !VerificaPermitirEdicao;
+            txtLinhaDescritivo4.Enabled = FConfiguracao.FConfiguracaoAplicacaoTO.ListaCadManual[TipoDadoEnum.AIC_ITEM_DESCRICAO] && !VerificaPermitirEdicao;
+            btnAlinhaCentro.Enabled = FConfiguracao.FConfiguracaoAplicacaoTO.ListaCadManual[TipoDadoEnum.AIC_ITEM_DESCRICAO] && !VerificaPermitirEdicao;
+            btnAlinhaEsquerda.Enabled = FConfiguracao.FConfiguracaoAplicacaoTO.ListaCadManual[TipoDadoEnum.AIC_ITEM_DESCRICAO] && !VerificaPermitirEdicao;
+            txtDiasValidade.Enabled = FConfiguracao.FConfiguracaoAplicacaoTO.ListaCadManual[TipoDadoEnum.AIC_ITEM_VALIDADE] && !VerificaPermitirEdicao;
+            cbTipoVenda.Enabled = FConfiguracao.FConfiguracaoAplicacaoTO.ListaCadManual[TipoDadoEnum.AIC_ITEM_TIPO_VENDA] && !VerificaPermitirEdicao;
+            ckValidade.Enabled = FConfiguracao.FConfiguracaoAplicacaoTO.ListaCadManual[TipoDadoEnum.AIC_ITEM_IMP_DATA] && !VerificaPermitirEdicao;
+            ckEmbalagem.Enabled = FConfiguracao.FConfiguracaoAplicacaoTO.ListaCadManual[TipoDadoEnum.AIC_ITEM_IMP_DATA] && !VerificaPermitirEdicao;
+            txtLote.Enabled = FConfiguracao.FConfiguracaoAplicacaoTO.ListaCadManual[TipoDadoEnum.AIC_ITEM_LOTE] && !VerificaPermitirEdicao;
 
             // The special code panel is shown only when the store is configured for the special
             // EAN-13 barcode type.
@@ -198,25 +198,25 @@ namespace Alnolor.MGV7.Formularios.Comuns.Configuracao
             // The department combo and both department buttons share one enabled state here.
             // DesabilitaCadastros may later overwrite the buttons' state from user rights, so the
             // final state depends on call order.
-            cbDepartamento.Enabled = btnDepartamento.Enabled = btnDeptosAssociados.Enabled = FConfiguracao.FConfiguracaoAplicacaoTO.ListaCadManual[TipoDadoEnum.Departamento] && !VerificaPermitirEdicao;
+            cbDepartamento.Enabled = btnDepartamento.Enabled = btnDeptosAssociados.Enabled = FConfiguracao.FConfiguracaoAplicacaoTO.ListaCadManual[TipoDadoEnum.AIC_DEPARTAMENTO] && !VerificaPermitirEdicao;
 
             // The data linked to other registers is editable only when manual association is on
             // (Temp) and the field itself is enabled in the store settings. Both values are read
             // from ListaCadManual, so an enum key that dictionary lacks would throw here.
-            txtTaraPreDeterminada.Enabled = FConfiguracao.FConfiguracaoAplicacaoTO.ListaCadManual[TipoDadoEnum.TaraPreDeterminada] & Temp && !VerificaPermitirEdicao;
-            txtInfoExtra.Enabled = FConfiguracao.FConfiguracaoAplicacaoTO.ListaCadManual[TipoDadoEnum.InfoExtra] & Temp && !VerificaPermitirEdicao;
-            txtInfoNutricional.Enabled = FConfiguracao.FConfiguracaoAplicacaoTO.ListaCadManual[TipoDadoEnum.InfoNutricional] & Temp && !VerificaPermitirEdicao;
-            txtFornecedor.Enabled = btnFornecedorAssociado.Enabled = FConfiguracao.FConfiguracaoAplicacaoTO.ListaCadManual[TipoDadoEnum.Fornecedor] & Temp && !VerificaPermitirEdicao;
-            txtFracionador.Enabled = FConfiguracao.FConfiguracaoAplicacaoTO.ListaCadManual[TipoDadoEnum.Fracionador] & Temp && !VerificaPermitirEdicao;
-            txtConservacao.Enabled = FConfiguracao.FConfiguracaoAplicacaoTO.ListaCadManual[TipoDadoEnum.Conservacao] & Temp && !VerificaPermitirEdicao;
-            txtCampoExtra1.Enabled = FConfiguracao.FConfiguracaoAplicacaoTO.ListaCadManual[TipoDadoEnum.CampoExtra1] & Temp && !VerificaPermitirEdicao;
-            txtCampoExtra2.Enabled = FConfiguracao.FConfiguracaoAplicacaoTO.ListaCadManual[TipoDadoEnum.CampoExtra2] & Temp && !VerificaPermitirEdicao;
-            txtCampoExtra3.Enabled = FConfiguracao.FConfiguracaoAplicacaoTO.ListaCadManual[TipoDadoEnum.CampoExtra3] & Temp && !VerificaPermitirEdicao;
-            txtCampoExtra4.Enabled = FConfiguracao.FConfiguracaoAplicacaoTO.ListaCadManual[TipoDadoEnum.CampoExtra4] & Temp && !VerificaPermitirEdicao;
-            txtImagemItem.Enabled = FConfiguracao.FConfiguracaoAplicacaoTO.ListaCadManual[TipoDadoEnum.ImagemVitrine] & Temp && !VerificaPermitirEdicao;
-            txtSomItem.Enabled = FConfiguracao.FConfiguracaoAplicacaoTO.ListaCadManual[TipoDadoEnum.SomVitrine] & Temp && !VerificaPermitirEdicao;
-            txtGlaciamento.Enabled = FConfiguracao.FConfiguracaoAplicacaoTO.ListaCadManual[TipoDadoEnum.Glaciamento] & Temp && !VerificaPermitirEdicao;
-            txtMidia.Enabled = FConfiguracao.FConfiguracaoAplicacaoTO.ListaCadManual[TipoDadoEnum.Midia] & Temp && !VerificaPermitirEdicao;
+            txtTaraPreDeterminada.Enabled = FConfiguracao.FConfiguracaoAplicacaoTO.ListaCadManual[TipoDadoEnum.AIC_TARA] & Temp && !VerificaPermitirEdicao;
+            txtInfoExtra.Enabled = FConfiguracao.FConfiguracaoAplicacaoTO.ListaCadManual[TipoDadoEnum.AIC_INFO_EXTRA] & Temp && !VerificaPermitirEdicao;
+            txtInfoNutricional.Enabled = FConfiguracao.FConfiguracaoAplicacaoTO.ListaCadManual[TipoDadoEnum.AIC_INFO_NUTRICIONAL] & Temp && !VerificaPermitirEdicao;
+            txtFornecedor.Enabled = btnFornecedorAssociado.Enabled = FConfiguracao.FConfiguracaoAplicacaoTO.ListaCadManual[TipoDadoEnum.AIC_FORNECEDOR] & Temp && !VerificaPermitirEdicao;
+            txtFracionador.Enabled = FConfiguracao.FConfiguracaoAplicacaoTO.ListaCadManual[TipoDadoEnum.AIC_FRACIONADOR] & Temp && !VerificaPermitirEdicao;
+            txtConservacao.Enabled = FConfiguracao.FConfiguracaoAplicacaoTO.ListaCadManual[TipoDadoEnum.AIC_CONSERVACAO] & Temp && !VerificaPermitirEdicao;
+            txtCampoExtra1.Enabled = FConfiguracao.FConfiguracaoAplicacaoTO.ListaCadManual[TipoDadoEnum.AIC_CAMPO_EXTRA_1] & Temp && !VerificaPermitirEdicao;
+            txtCampoExtra2.Enabled = FConfiguracao.FConfiguracaoAplicacaoTO.ListaCadManual[TipoDadoEnum.AIC_CAMPO_EXTRA_2] & Temp && !VerificaPermitirEdicao;
+            txtCampoExtra3.Enabled = FConfiguracao.FConfiguracaoAplicacaoTO.ListaCadManual[TipoDadoEnum.AIC_CAMPO_EXTRA_3] & Temp && !VerificaPermitirEdicao;
+            txtCampoExtra4.Enabled = FConfiguracao.FConfiguracaoAplicacaoTO.ListaCadManual[TipoDadoEnum.AIC_CAMPO_EXTRA_4] & Temp && !VerificaPermitirEdicao;
+            txtImagemItem.Enabled = FConfiguracao.FConfiguracaoAplicacaoTO.ListaCadManual[TipoDadoEnum.AIC_IMAGEM] & Temp && !VerificaPermitirEdicao;
+            txtSomItem.Enabled = FConfiguracao.FConfiguracaoAplicacaoTO.ListaCadManual[TipoDadoEnum.AIC_SOM] & Temp && !VerificaPermitirEdicao;
+            txtGlaciamento.Enabled = FConfiguracao.FConfiguracaoAplicacaoTO.ListaCadManual[TipoDadoEnum.AIC_GLACIAMENTO] & Temp && !VerificaPermitirEdicao;
+            txtMidia.Enabled = FConfiguracao.FConfiguracaoAplicacaoTO.ListaCadManual[TipoDadoEnum.AIC_MIDIAS] & Temp && !VerificaPermitirEdicao;
                         
             // The special code and EAN fields follow manual association and rights only. No
             // per-field ListaCadManual entry applies to them.
