@@ -76,5 +76,31 @@ namespace Tests
             Assert.Equal("Mercado Novo", salvo.FConfiguracaoAplicacaoTO.NomeCliente);
             Assert.True(salvo.FConfiguracaoAplicacaoTO.UtilizaCadastroFornecedorLote);
         }
+
+        /// <summary>An MGV5 settings file that takes the item price from the file only switches off typing it in, under the key the item screen reads.</summary>
+        [Fact]
+        public void ConfiguracaoMGV5_PrecoSoPorArquivoDesligaADigitacaoDoPreco()
+        {
+            var cript = new Criptografia();
+            string ini = cript.CriptografaDado("[TOpcoesDeCadastro]") + "\r\n" + cript.CriptografaDado("SoImpPreco=1") + "\r\n";
+            var estado = new EstadoImportacaoNegocio(1);
+            estado.MarcaInicioImportacao(1);
+            CheckBanco.STRING_CONEXAO_TESTE = bancos.Central;
+            CheckBanco.DETERMINA_STRING_CONEXAO_TESTE = true;
+            try
+            {
+                using (var arquivo = new System.IO.StreamReader(new System.IO.MemoryStream(System.Text.Encoding.UTF8.GetBytes(ini))))
+                    new ConfiguracaoAplicacaoNegocio(1).ImportaConfiguracaoAplicacao(arquivo, 2, estado, EntidadeImportacaoEnum.ConfiguracaoMGV5);
+            }
+            finally
+            {
+                CheckBanco.DETERMINA_STRING_CONEXAO_TESTE = false;
+            }
+
+            var salvo = new ConfiguracaoAplicacaoNegocio(1);
+            salvo.CarregaConfiguracaoAtual();
+            Assert.False(salvo.FConfiguracaoAplicacaoTO.ListaCadManual[TipoDadoEnum.AIC_ITEM_PRECO]);
+            Assert.True(salvo.FConfiguracaoAplicacaoTO.ListaCadArquivoTexto[TipoDadoEnum.AIC_ITEM_PRECO]);
+        }
     }
 }

@@ -612,44 +612,44 @@ namespace Alnolor.MGV7.Negocio.Importacao
 		private void CarregaDadosAbaOpcoesCadastro(ConfiguracaoAplicacaoNegocio configuracaoNegocio, IniFile ini)
 		{
 			// Unlike the item-related keys below, SoImpItem only affects the Item entry itself.
-			this.AtualizaListaArquivoTextoManual(configuracaoNegocio, ini, CONSTANTES.SO_IMP_ITEM,          TipoDadoEnum.Item);
+			this.AtualizaListaArquivoTextoManual(configuracaoNegocio, ini, CONSTANTES.SO_IMP_ITEM,          TipoDadoEnum.AIC_ITEM);
 						
 			// Each price, validity, date, description, promotion, sale type or lot option taken
 			// from the text file also turns off manual maintenance of Item, even when SoImpItem is
 			// off.
-			if (this.AtualizaListaArquivoTextoManual(configuracaoNegocio, ini, CONSTANTES.SO_IMP_PRECO,         TipoDadoEnum.Preco))
-				configuracaoNegocio.FConfiguracaoAplicacaoTO.ListaCadManual[TipoDadoEnum.Item] = false;
+			if (this.AtualizaListaArquivoTextoManual(configuracaoNegocio, ini, CONSTANTES.SO_IMP_PRECO,         TipoDadoEnum.AIC_ITEM_PRECO))
+				configuracaoNegocio.FConfiguracaoAplicacaoTO.ListaCadManual[TipoDadoEnum.AIC_ITEM] = false;
 			
-			if (this.AtualizaListaArquivoTextoManual(configuracaoNegocio, ini, CONSTANTES.SO_IMP_VALIDADE,      TipoDadoEnum.Validade))
-				configuracaoNegocio.FConfiguracaoAplicacaoTO.ListaCadManual[TipoDadoEnum.Item] = false;
+			if (this.AtualizaListaArquivoTextoManual(configuracaoNegocio, ini, CONSTANTES.SO_IMP_VALIDADE,      TipoDadoEnum.AIC_ITEM_VALIDADE))
+				configuracaoNegocio.FConfiguracaoAplicacaoTO.ListaCadManual[TipoDadoEnum.AIC_ITEM] = false;
 
-			if (this.AtualizaListaArquivoTextoManual(configuracaoNegocio, ini, CONSTANTES.SO_IMP_DATAS,         TipoDadoEnum.Datas))
-				configuracaoNegocio.FConfiguracaoAplicacaoTO.ListaCadManual[TipoDadoEnum.Item] = false;
+			if (this.AtualizaListaArquivoTextoManual(configuracaoNegocio, ini, CONSTANTES.SO_IMP_DATAS,         TipoDadoEnum.AIC_ITEM_IMP_DATA))
+				configuracaoNegocio.FConfiguracaoAplicacaoTO.ListaCadManual[TipoDadoEnum.AIC_ITEM] = false;
 
-			if (this.AtualizaListaArquivoTextoManual(configuracaoNegocio, ini, CONSTANTES.SO_IMP_DESCRICAO,     TipoDadoEnum.Descritivo))
-				configuracaoNegocio.FConfiguracaoAplicacaoTO.ListaCadManual[TipoDadoEnum.Item] = false;
+			if (this.AtualizaListaArquivoTextoManual(configuracaoNegocio, ini, CONSTANTES.SO_IMP_DESCRICAO,     TipoDadoEnum.AIC_ITEM_DESCRICAO))
+				configuracaoNegocio.FConfiguracaoAplicacaoTO.ListaCadManual[TipoDadoEnum.AIC_ITEM] = false;
 
-			if (this.AtualizaListaArquivoTextoManual(configuracaoNegocio, ini, CONSTANTES.SO_IMP_PROMOCAO,      TipoDadoEnum.Promocao))
-				configuracaoNegocio.FConfiguracaoAplicacaoTO.ListaCadManual[TipoDadoEnum.Item] = false;
+			if (this.AtualizaListaArquivoTextoManual(configuracaoNegocio, ini, CONSTANTES.SO_IMP_PROMOCAO,      TipoDadoEnum.AIC_ITEM_PROMOCIONAL))
+				configuracaoNegocio.FConfiguracaoAplicacaoTO.ListaCadManual[TipoDadoEnum.AIC_ITEM] = false;
 
-			if (this.AtualizaListaArquivoTextoManual(configuracaoNegocio, ini, CONSTANTES.SO_IMP_TIPO_VENDA,    TipoDadoEnum.TipoDeVenda))
-				configuracaoNegocio.FConfiguracaoAplicacaoTO.ListaCadManual[TipoDadoEnum.Item] = false;
+			if (this.AtualizaListaArquivoTextoManual(configuracaoNegocio, ini, CONSTANTES.SO_IMP_TIPO_VENDA,    TipoDadoEnum.AIC_ITEM_TIPO_VENDA))
+				configuracaoNegocio.FConfiguracaoAplicacaoTO.ListaCadManual[TipoDadoEnum.AIC_ITEM] = false;
 
-			if (this.AtualizaListaArquivoTextoManual(configuracaoNegocio, ini, CONSTANTES.SO_IMP_LOTE,			TipoDadoEnum.Lote))
-				configuracaoNegocio.FConfiguracaoAplicacaoTO.ListaCadManual[TipoDadoEnum.Item] = false;
+			if (this.AtualizaListaArquivoTextoManual(configuracaoNegocio, ini, CONSTANTES.SO_IMP_LOTE,			TipoDadoEnum.AIC_ITEM_LOTE))
+				configuracaoNegocio.FConfiguracaoAplicacaoTO.ListaCadManual[TipoDadoEnum.AIC_ITEM] = false;
 
-			this.AtualizaListaArquivoTextoManual(configuracaoNegocio, ini, CONSTANTES.SO_IMP_FORN,				TipoDadoEnum.Fornecedor);
-			this.AtualizaListaArquivoTextoManual(configuracaoNegocio, ini, CONSTANTES.SO_IMP_IMAGEM,			TipoDadoEnum.Imagem);
-			this.AtualizaListaArquivoTextoManual(configuracaoNegocio, ini, CONSTANTES.SO_IMP_FRAC,				TipoDadoEnum.Fracionador);
-			this.AtualizaListaArquivoTextoManual(configuracaoNegocio, ini, CONSTANTES.SO_IMP_CE1,				TipoDadoEnum.CampoExtra1);
-			this.AtualizaListaArquivoTextoManual(configuracaoNegocio, ini, CONSTANTES.SO_IMP_CE2,				TipoDadoEnum.CampoExtra2);
-			this.AtualizaListaArquivoTextoManual(configuracaoNegocio, ini, CONSTANTES.SO_IMP_IE,				TipoDadoEnum.InfExtra);
-			this.AtualizaListaArquivoTextoManual(configuracaoNegocio, ini, CONSTANTES.SO_IMP_GLACI,			TipoDadoEnum.GlaciadosTeorAgua);
-			this.AtualizaListaArquivoTextoManual(configuracaoNegocio, ini, CONSTANTES.SO_IMP_CONS,				TipoDadoEnum.Conservacao);
-			this.AtualizaListaArquivoTextoManual(configuracaoNegocio, ini, CONSTANTES.SO_IMP_TARA,				TipoDadoEnum.Tara);
-			this.AtualizaListaArquivoTextoManual(configuracaoNegocio, ini, CONSTANTES.SO_IMP_DEPTO,				TipoDadoEnum.Departamento);
-			this.AtualizaListaArquivoTextoManual(configuracaoNegocio, ini, CONSTANTES.SO_IMP_IN,				TipoDadoEnum.InfNutri);
-			this.AtualizaListaArquivoTextoManual(configuracaoNegocio, ini, CONSTANTES.SO_IMP_OPER,				TipoDadoEnum.Operador);
+			this.AtualizaListaArquivoTextoManual(configuracaoNegocio, ini, CONSTANTES.SO_IMP_FORN,				TipoDadoEnum.AIC_FORNECEDOR);
+			this.AtualizaListaArquivoTextoManual(configuracaoNegocio, ini, CONSTANTES.SO_IMP_IMAGEM,			TipoDadoEnum.AIC_IMAGEM);
+			this.AtualizaListaArquivoTextoManual(configuracaoNegocio, ini, CONSTANTES.SO_IMP_FRAC,				TipoDadoEnum.AIC_FRACIONADOR);
+			this.AtualizaListaArquivoTextoManual(configuracaoNegocio, ini, CONSTANTES.SO_IMP_CE1,				TipoDadoEnum.AIC_CAMPO_EXTRA_1);
+			this.AtualizaListaArquivoTextoManual(configuracaoNegocio, ini, CONSTANTES.SO_IMP_CE2,				TipoDadoEnum.AIC_CAMPO_EXTRA_2);
+			this.AtualizaListaArquivoTextoManual(configuracaoNegocio, ini, CONSTANTES.SO_IMP_IE,				TipoDadoEnum.AIC_INFO_EXTRA);
+			this.AtualizaListaArquivoTextoManual(configuracaoNegocio, ini, CONSTANTES.SO_IMP_GLACI,			TipoDadoEnum.AIC_GLACIAMENTO);
+			this.AtualizaListaArquivoTextoManual(configuracaoNegocio, ini, CONSTANTES.SO_IMP_CONS,				TipoDadoEnum.AIC_CONSERVACAO);
+			this.AtualizaListaArquivoTextoManual(configuracaoNegocio, ini, CONSTANTES.SO_IMP_TARA,				TipoDadoEnum.AIC_TARA);
+			this.AtualizaListaArquivoTextoManual(configuracaoNegocio, ini, CONSTANTES.SO_IMP_DEPTO,				TipoDadoEnum.AIC_DEPARTAMENTO);
+			this.AtualizaListaArquivoTextoManual(configuracaoNegocio, ini, CONSTANTES.SO_IMP_IN,				TipoDadoEnum.AIC_INFO_NUTRICIONAL);
+			this.AtualizaListaArquivoTextoManual(configuracaoNegocio, ini, CONSTANTES.SO_IMP_OPER,				TipoDadoEnum.AIC_OPERADOR);
 
 			// Only "0" or a missing key gives SemRetorno. Any other value gives Venda.
 			if(ini.ReadValue(CONSTANTES.SESSAO_OPCOES_CADASTRO, CONSTANTES.PRECO_PROMOCIONAL, "0") == "0")
