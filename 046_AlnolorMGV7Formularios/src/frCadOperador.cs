@@ -219,7 +219,7 @@ namespace Alnolor.MGV7.Formularios
                 navGeral.OnBotaoExcluirPressionado -= new EventHandler(OnBotaoExcluirPressionado);
                 navGeral.OnBotaoExcluirPressionado += new EventHandler(OnBotaoExcluirPressionado);
 
-                ConfiguraBotoes(TipoDadoEnum.Termo, true);
+                ConfiguraBotoes(TipoDadoEnum.AIC_OPERADOR, true);
 
                 using (ConfiguracaoAplicacaoNegocio config = new ConfiguracaoAplicacaoNegocio(InformacoesMGV.LojaLogada.CodigoInt))
                 {

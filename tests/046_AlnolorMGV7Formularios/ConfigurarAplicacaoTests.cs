@@ -103,9 +103,12 @@ namespace Tests
             Assert.Equal(antes.FConfiguracaoAplicacaoTO.ValorReferenciaCalculoAltoEmAcucar, salvo.FConfiguracaoAplicacaoTO.ValorReferenciaCalculoAltoEmAcucar);
         }
 
-        /// <summary>Price typed in by hand switched off on this screen (price from the file only) locks the item screen's price, and only it.</summary>
+        /// <summary>
+        /// Price and tares typed in by hand switched off on this screen (from the file only) lock the item screen's price, and only
+        /// it, and the tare register's include button.
+        /// </summary>
         [Fact]
-        public void ConfigurarAplicacao_PrecoSoPorArquivoTravaOPrecoDoItem()
+        public void ConfigurarAplicacao_PrecoETaraSoPorArquivoTravamOItemEATara()
         {
             // the save reads the store list on the program's configured database (the central), as ConfiguracaoAplicacaoTests sets it
             string loja = bancos.Loja + ";Persist Security Info=True";
@@ -122,7 +125,8 @@ namespace Tests
             CheckBanco.DETERMINA_STRING_CONEXAO_TESTE = true;
             try
             {
-                using (FechaMensagens())
+                var mensagens = new System.Collections.Generic.List<string>();
+                using (FechaMensagens(aberta => mensagens.Add(aberta.Text)))
                 {
                     using (var form = new frCadConfigurarAplicacao())
                     {
@@ -130,9 +134,12 @@ namespace Tests
                         Application.DoEvents();
                         Campo<CheckBox>(form, "ckAICItemPrecoArquivo").Checked = true;
                         Campo<CheckBox>(form, "ckAICItemPrecoManual").Checked = false;
+                        Campo<CheckBox>(form, "ckAICTaraArquivo").Checked = true;
+                        Campo<CheckBox>(form, "ckAICTaraManual").Checked = false;
+                        // the expiry check interval, on its tab when the user holds the control panel's right (the main window's tests log one in)
+                        Campo<Control>(Campo<Control>(form, "ucCfgControleValidade1"), "txtTempoVerifValidade").Text = "60";
                         Campo<Button>(form, "btnSalvar").PerformClick();
                         Application.DoEvents();
-                        Assert.Equal(string.Empty, Campo<ConfiguracaoAplicacaoNegocio>(form, "FConfiguracaoAplicacaoNegocio").MensagemErroCadastro ?? string.Empty);
                     }
                     using (var item = new frCadItem())
                     {
@@ -140,8 +147,14 @@ namespace Tests
                         Application.DoEvents();
                         Campo<Navegacao>(item, "navGeral").FazNovo();
                         Application.DoEvents();
-                        Assert.False(Campo<Control>(item, "txtPreco").Enabled);
+                        Assert.False(Campo<Control>(item, "txtPreco").Enabled, string.Join(", ", mensagens));
                         Assert.True(Campo<Control>(item, "txtLinhaDescritivo1").Enabled);
+                    }
+                    using (var tara = new Alnolor.MGV7.Formularios.Comuns.Tara.frCadTara())
+                    {
+                        tara.Show();
+                        Application.DoEvents();
+                        Assert.False(Campo<Control>(Campo<Navegacao>(tara, "navGeral"), "btnIncluir").Enabled);
                     }
                 }
             }

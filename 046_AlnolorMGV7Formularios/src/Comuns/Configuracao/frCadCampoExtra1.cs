@@ -72,7 +72,7 @@ namespace Alnolor.MGV7.Formularios.Comuns.Configuracao
 		{
 			if (!this.DesignMode)
 			{
-				this.ConfiguraBotoes(TipoDadoEnum.ufrCE1, true);
+				this.ConfiguraBotoes(TipoDadoEnum.AIC_CAMPO_EXTRA_1, true);
 			}
 		}
 

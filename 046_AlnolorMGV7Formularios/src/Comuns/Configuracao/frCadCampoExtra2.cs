@@ -56,7 +56,7 @@ namespace Alnolor.MGV7.Formularios.Comuns.Configuracao
             // Skips button setup in the designer, where runtime state is unavailable.
             if (!DesignMode)
             {
-                ConfiguraBotoes(TipoDadoEnum.CampoExtra2, true);
+                ConfiguraBotoes(TipoDadoEnum.AIC_CAMPO_EXTRA_2, true);
             }
         }
 

@@ -128,7 +128,7 @@ namespace Alnolor.MGV7.Formularios.Comuns.Configuracao
             // application.
             if (!DesignMode)
             {
-                ConfiguraBotoes(TipoDadoEnum.Alfa);
+                ConfiguraBotoes(TipoDadoEnum.AIC_CAMPO_EXTRA_3);
 
             }
         }

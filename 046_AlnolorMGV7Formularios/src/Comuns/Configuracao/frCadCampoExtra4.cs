@@ -413,7 +413,7 @@ namespace Alnolor.MGV7.Formularios.Comuns.Configuracao
                 // available.
                 if (!DesignMode)
                 {
-                    ConfiguraBotoes(TipoDadoEnum.TabCampoExtra4, true);
+                    ConfiguraBotoes(TipoDadoEnum.AIC_CAMPO_EXTRA_4, true);
                 }
             }
 

@@ -262,7 +262,7 @@ namespace Alnolor.MGV7.Formularios.Comuns.Configuracao
             if (!DesignMode)
             {
                 // Skipped in the designer, where the runtime configuration is not available.
-                ConfiguraBotoes(TipoDadoEnum.EanFabrica, true);
+                ConfiguraBotoes(TipoDadoEnum.AIC_CONSERVACAO, true);
             }
         }
 

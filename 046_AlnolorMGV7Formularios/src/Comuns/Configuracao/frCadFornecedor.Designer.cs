@@ -257,7 +257,7 @@ public class frCadFornecedor : frManutencao
 		{
 			if (!base.DesignMode)
 			{
-				ConfiguraBotoes(TipoDadoEnum.tdUsuario, true);
+				ConfiguraBotoes(TipoDadoEnum.AIC_FORNECEDOR, true);
 				bool flag = FFornecedorNegocio.VerificaArquivoTextoRecFor();
 				txtCodigoArquivoTexto.Visible = flag;
 				lbCodigoArquivoTexto.Visible = txtCodigoArquivoTexto.Visible;

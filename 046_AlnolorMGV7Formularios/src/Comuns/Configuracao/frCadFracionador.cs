@@ -230,7 +230,7 @@ namespace Alnolor.MGV7.Formularios.Comuns.Configuracao
         {
             // Skipped in the designer, where the store and user context are not available.
             if (!DesignMode)
-                ConfiguraBotoes(TipoDadoEnum.Fracionador, true);
+                ConfiguraBotoes(TipoDadoEnum.AIC_FRACIONADOR, true);
         }
 
         public override frPesquisaAvancada CriaFormularioPesquisaAvancada()

@@ -711,7 +711,7 @@ namespace Alnolor.MGV7.Formularios.Comuns.Configuracao
                 {
                     PopulaComboBoxTipoBalanca();
 
-                    ConfiguraBotoes(TipoDadoEnum.Imagem, true);
+                    ConfiguraBotoes(TipoDadoEnum.AIC_IMAGEM, true);
                 }
             }
             catch (Exception ex)

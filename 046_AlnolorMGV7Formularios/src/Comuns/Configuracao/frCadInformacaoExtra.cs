@@ -310,7 +310,7 @@ namespace Alnolor.MGV7.Formularios.Comuns.Configuracao
             {
                 try
                 {
-                    this.ConfiguraBotoes(TipoDadoEnum.ETIQUETA, true);
+                    this.ConfiguraBotoes(TipoDadoEnum.AIC_INFO_EXTRA, true);
                 }
                 catch (Exception ex)
                 {

@@ -465,7 +465,7 @@ namespace Alnolor.MGV7.Formularios.Comuns.Configuracao
             // Load also runs in the designer host, and the setup is skipped there.
             if (!DesignMode)
             {
-                ConfiguraBotoes(TipoDadoEnum.Texto, true);
+                ConfiguraBotoes(TipoDadoEnum.AIC_INFO_NUTRICIONAL, true);
                 // Only the seven DevExpress nutrient editors take EstiloBorda here.
                 txtCarboidratos.BorderStyle = EstiloBorda;
                 txtProteinas.BorderStyle = EstiloBorda;

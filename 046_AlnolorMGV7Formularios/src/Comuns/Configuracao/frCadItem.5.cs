@@ -578,7 +578,7 @@ namespace Alnolor.MGV7.Formularios.Comuns.Configuracao
             
             // Buttons, fields, registries and entities start disabled; they are enabled again when
             // a record is inserted or edited.
-            ConfiguraBotoes(TipoDadoEnum.Codigo, false);
+            ConfiguraBotoes(TipoDadoEnum.AIC_ITEM, false);
             DesabilitaBotoes();
             DesabilitaCampos();
             DesabilitaCadastros();

@@ -605,7 +605,7 @@ namespace Alnolor.MGV7.Formularios.Comuns.Configuracao
                 TraducaoAlnolor lTraducao = TraducaoAlnolor.ObtemInstancia();
 
                 //Configura dados gerais dos botoes             
-                ConfiguraBotoes(TipoDadoEnum.tdSom, true);
+                ConfiguraBotoes(TipoDadoEnum.AIC_SOM, true);
                 
                 //Traduzir labels dos botoes
                 FToolTip.SetToolTip(btnAcima, lTraducao.TraduzTag(Convert.ToInt32("7016")));

@@ -74,7 +74,7 @@ namespace Alnolor.MGV7.Formularios.Comuns.Midias
             cbTipoMidia.ValueMember = "Valor";
             cbTipoMidia.DataSource = lista;
 
-            this.ConfiguraBotoes(TipoDadoEnum.Base, true);
+            this.ConfiguraBotoes(TipoDadoEnum.AIC_MIDIAS, true);
 
             this.tpAudioVideo.Text = TraducaoAlnolor.TraduzTagCache(14620);
             this.tpImagem.Text = this.tpAudioVideo.Text;

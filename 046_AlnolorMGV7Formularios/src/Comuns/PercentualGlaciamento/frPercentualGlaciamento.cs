@@ -85,7 +85,7 @@ namespace Alnolor.MGV7.Formularios.Comuns.PercentualGlaciamento
             // Keeps the designer from running the button setup.
             if (!this.DesignMode)
             {
-                this.ConfiguraBotoes(Alnolor.MGV7.Comuns.Enums.TipoDadoEnum.PercentualGlaciamento, true);
+                this.ConfiguraBotoes(Alnolor.MGV7.Comuns.Enums.TipoDadoEnum.AIC_GLACIAMENTO, true);
             }
         }
 

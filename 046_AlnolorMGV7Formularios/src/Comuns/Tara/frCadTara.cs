@@ -190,7 +190,7 @@ namespace Alnolor.MGV7.Formularios.Comuns.Tara
 
                 base.ContaRegistros = true;
 
-                base.ConfiguraBotoes(TipoDadoEnum.Tara, true);                
+                base.ConfiguraBotoes(TipoDadoEnum.AIC_TARA, true);                
             }
         }
 
