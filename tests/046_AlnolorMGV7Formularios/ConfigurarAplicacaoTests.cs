@@ -103,5 +103,65 @@ namespace Tests
             Assert.Equal(antes.FConfiguracaoAplicacaoTO.ValorReferenciaCalculoAltoEmAcucar, salvo.FConfiguracaoAplicacaoTO.ValorReferenciaCalculoAltoEmAcucar);
         }
 
+        /// <summary>
+        /// Price and tares typed in by hand switched off on this screen (from the file only) lock the item screen's price, and only
+        /// it, and the tare register's include button.
+        /// </summary>
+        [Fact]
+        public void ConfigurarAplicacao_PrecoETaraSoPorArquivoTravamOItemEATara()
+        {
+            // the save reads the store list on the program's configured database (the central), as ConfiguracaoAplicacaoTests sets it
+            string loja = bancos.Loja + ";Persist Security Info=True";
+            ControleConexoesBancos.Objeto.AdicionaConexaoUN(1, loja);
+            InformacoesMGV.LojaLogada = new LojaTO { Codigo = "1", StringConexaoSenhaDesmascarada = loja };
+            using (var conexao = new System.Data.SqlClient.SqlConnection(bancos.Central))
+            {
+                conexao.Open();
+                var comando = new System.Data.SqlClient.SqlCommand("IF NOT EXISTS (SELECT 1 FROM tbLojas WHERE LOJ_CODIGO = 1) INSERT INTO tbLojas (LOJ_CODIGO, LOJ_NOME, LOJ_CONEXAO, LOJ_ATIVO) VALUES (1, 'Loja 1', @conexao, 1)", conexao);
+                comando.Parameters.AddWithValue("@conexao", Alnolor.MGV7.Comuns.Criptografia.CriptografiaMGV6.Criptografa(loja));
+                comando.ExecuteNonQuery();
+            }
+            CheckBanco.STRING_CONEXAO_TESTE = bancos.Central;
+            CheckBanco.DETERMINA_STRING_CONEXAO_TESTE = true;
+            try
+            {
+                var mensagens = new System.Collections.Generic.List<string>();
+                using (FechaMensagens(aberta => mensagens.Add(aberta.Text)))
+                {
+                    using (var form = new frCadConfigurarAplicacao())
+                    {
+                        form.Show();
+                        Application.DoEvents();
+                        Campo<CheckBox>(form, "ckAICItemPrecoArquivo").Checked = true;
+                        Campo<CheckBox>(form, "ckAICItemPrecoManual").Checked = false;
+                        Campo<CheckBox>(form, "ckAICTaraArquivo").Checked = true;
+                        Campo<CheckBox>(form, "ckAICTaraManual").Checked = false;
+                        // the expiry check interval, on its tab when the user holds the control panel's right (the main window's tests log one in)
+                        Campo<Control>(Campo<Control>(form, "ucCfgControleValidade1"), "txtTempoVerifValidade").Text = "60";
+                        Campo<Button>(form, "btnSalvar").PerformClick();
+                        Application.DoEvents();
+                    }
+                    using (var item = new frCadItem())
+                    {
+                        item.Show();
+                        Application.DoEvents();
+                        Campo<Navegacao>(item, "navGeral").FazNovo();
+                        Application.DoEvents();
+                        Assert.False(Campo<Control>(item, "txtPreco").Enabled, string.Join(", ", mensagens));
+                        Assert.True(Campo<Control>(item, "txtLinhaDescritivo1").Enabled);
+                    }
+                    using (var tara = new Alnolor.MGV7.Formularios.Comuns.Tara.frCadTara())
+                    {
+                        tara.Show();
+                        Application.DoEvents();
+                        Assert.False(Campo<Control>(Campo<Navegacao>(tara, "navGeral"), "btnIncluir").Enabled);
+                    }
+                }
+            }
+            finally
+            {
+                CheckBanco.DETERMINA_STRING_CONEXAO_TESTE = false;
+            }
+        }
     }
 }
