@@ -114,13 +114,7 @@ namespace Tests
             string loja = bancos.Loja + ";Persist Security Info=True";
             ControleConexoesBancos.Objeto.AdicionaConexaoUN(1, loja);
             InformacoesMGV.LojaLogada = new LojaTO { Codigo = "1", StringConexaoSenhaDesmascarada = loja };
-            using (var conexao = new System.Data.SqlClient.SqlConnection(bancos.Central))
-            {
-                conexao.Open();
-                var comando = new System.Data.SqlClient.SqlCommand("IF NOT EXISTS (SELECT 1 FROM tbLojas WHERE LOJ_CODIGO = 1) INSERT INTO tbLojas (LOJ_CODIGO, LOJ_NOME, LOJ_CONEXAO, LOJ_ATIVO) VALUES (1, 'Loja 1', @conexao, 1)", conexao);
-                comando.Parameters.AddWithValue("@conexao", Alnolor.MGV7.Comuns.Criptografia.CriptografiaMGV6.Criptografa(loja));
-                comando.ExecuteNonQuery();
-            }
+            ConfiguracaoAplicacaoTests.CadastraLojaNaCentral(bancos, loja);
             CheckBanco.STRING_CONEXAO_TESTE = bancos.Central;
             CheckBanco.DETERMINA_STRING_CONEXAO_TESTE = true;
             try

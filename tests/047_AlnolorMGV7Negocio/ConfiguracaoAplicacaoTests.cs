@@ -38,6 +38,12 @@ namespace Tests
                 comando.Parameters.AddWithValue("@padrao", (int)EnumPadraoInfoNutricional.Colombia);
                 comando.ExecuteNonQuery();
             }
+            CadastraLojaNaCentral(bancos, loja);
+        }
+
+        /// <summary>The store in the central's list, where the settings' save reads it.</summary>
+        internal static void CadastraLojaNaCentral(SchemaTests.Bancos bancos, string loja)
+        {
             using (var conexao = new SqlConnection(bancos.Central))
             {
                 conexao.Open();
