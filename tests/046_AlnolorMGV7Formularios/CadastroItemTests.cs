@@ -28,13 +28,7 @@ namespace Tests
 
         private static T Campo<T>(object form, string nome) where T : class
         {
-            for (Type tipo = form.GetType(); tipo != null; tipo = tipo.BaseType)
-            {
-                FieldInfo campo = tipo.GetField(nome, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.DeclaredOnly);
-                if (campo != null)
-                    return campo.GetValue(form) as T;
-            }
-            return null;
+            return Janelas.Campo(form, nome) as T;
         }
 
         /// <summary>Closes any message the screen shows while it runs.</summary>

@@ -1,6 +1,5 @@
 using System;
 using System.Data.SqlClient;
-using System.Reflection;
 using System.Windows.Forms;
 using Alnolor.Componentes;
 using Alnolor.MGV7.Comuns.TOs;
@@ -31,13 +30,7 @@ namespace Tests
 
         private static T Campo<T>(object form, string nome) where T : class
         {
-            for (Type tipo = form.GetType(); tipo != null; tipo = tipo.BaseType)
-            {
-                FieldInfo campo = tipo.GetField(nome, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public);
-                if (campo != null)
-                    return campo.GetValue(form) as T;
-            }
-            return null;
+            return Janelas.Campo(form, nome) as T;
         }
 
         private object Consulta(string sql)

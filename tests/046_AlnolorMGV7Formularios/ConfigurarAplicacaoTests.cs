@@ -1,6 +1,5 @@
 using System;
 using System.Linq;
-using System.Reflection;
 using System.Windows.Forms;
 using Alnolor.Componentes;
 using Alnolor.MGV7.Comuns.TOs;
@@ -40,13 +39,7 @@ namespace Tests
 
         private static T Campo<T>(object form, string nome) where T : class
         {
-            for (Type tipo = form.GetType(); tipo != null; tipo = tipo.BaseType)
-            {
-                FieldInfo campo = tipo.GetField(nome, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.DeclaredOnly);
-                if (campo != null)
-                    return campo.GetValue(form) as T;
-            }
-            return null;
+            return Janelas.Campo(form, nome) as T;
         }
 
         /// <summary>Closes any message or dialog the screen shows while it runs, telling each to the caller.</summary>
