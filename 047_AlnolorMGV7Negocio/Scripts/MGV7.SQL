@@ -821,6 +821,13 @@ FIM
 -- and its centralization entry for the item description (TipoDadoEnum.DescricaoItem, 187), which the WM import reads: not centralized
 INSERT INTO tbCfgCentralizacao (CFG_CODIGO, TPD_CODIGO, CFC_VALOR) SELECT 1, 187, 0 WHERE NOT EXISTS (SELECT 1 FROM tbCfgCentralizacao WHERE TPD_CODIGO = 187)
 FIM
+-- and the entries of the settings screen's centralization boxes, which the importers read (TipoDadoEnum: InformacaoExtra 4, Fornecedor 6, Fracionador 8,
+-- Conservacao 9, CampoExtra1 10, CampoExtra2 11, TextoGenerico 14, ItemDescricao 19, CampoExtra3 34, CampoExtra4 35): not centralized
+INSERT INTO tbCfgCentralizacao (CFG_CODIGO, TPD_CODIGO, CFC_VALOR)
+SELECT 1, T.TPD_CODIGO, 0 FROM (SELECT 4 AS TPD_CODIGO UNION ALL SELECT 6 UNION ALL SELECT 8 UNION ALL SELECT 9 UNION ALL SELECT 10 UNION ALL SELECT 11
+    UNION ALL SELECT 14 UNION ALL SELECT 19 UNION ALL SELECT 34 UNION ALL SELECT 35
+) T WHERE NOT EXISTS (SELECT 1 FROM tbCfgCentralizacao C WHERE C.CFG_CODIGO = 1 AND C.TPD_CODIGO = T.TPD_CODIGO)
+FIM
 -- and its registration options (RecuperaCadastroManualPadrao's TipoDadoEnum keys, typed in and from the file), which the settings screen saves and the item screen reads
 INSERT INTO tbCfgOpcoesCadastro (CFG_CODIGO, TPD_CODIGO, OCD_MANUAL, OCD_ARQUIVO_TEXTO)
 SELECT 1, T.TPD_CODIGO, 1, 1 FROM (

@@ -765,30 +765,30 @@ namespace Alnolor.MGV7.Negocio.Importacao
             bool recebeuArqVenda = false;
             Dictionary<EntidadeImportacaoEnum, string> listaArquivos = this.RecuperaNomeArquivos(pasta,tipoPasta);
 
-            this.AjustaListaImportacao(listaArquivos, TipoDadoEnum.ListaCadCampoExtra1, EntidadeImportacaoEnum.CampoExtra1);
-            this.AjustaListaImportacao(listaArquivos, TipoDadoEnum.ListaCadCampoExtra2, EntidadeImportacaoEnum.CampoExtra2);
-            this.AjustaListaImportacao(listaArquivos, TipoDadoEnum.ListaCadCampoExtra3, EntidadeImportacaoEnum.CampoExtra3);
-            this.AjustaListaImportacao(listaArquivos, TipoDadoEnum.ListaCadCampoExtra4, EntidadeImportacaoEnum.CampoExtra4);
-            this.AjustaListaImportacao(listaArquivos, TipoDadoEnum.ListaCadConservacao, EntidadeImportacaoEnum.Conservacao);
-            this.AjustaListaImportacao(listaArquivos, TipoDadoEnum.ListaCadDepartamento, EntidadeImportacaoEnum.Departamento);
-            this.AjustaListaImportacao(listaArquivos, TipoDadoEnum.ListaCadDepartamento, EntidadeImportacaoEnum.DeptosBalanca);
-            this.AjustaListaImportacao(listaArquivos, TipoDadoEnum.ListaCadFornecedor, EntidadeImportacaoEnum.Fornecedor);
-            this.AjustaListaImportacao(listaArquivos, TipoDadoEnum.ListaCadFornecedor, EntidadeImportacaoEnum.FornecedorMGVPlus);
-            this.AjustaListaImportacao(listaArquivos, TipoDadoEnum.ListaCadGlaciamento, EntidadeImportacaoEnum.PercentualGlaciamento);
-            this.AjustaListaImportacao(listaArquivos, TipoDadoEnum.ListaCadInformacaoExtra, EntidadeImportacaoEnum.InformacaoExtra);
-            this.AjustaListaImportacao(listaArquivos, TipoDadoEnum.ListaCadInformacaoNutricional, EntidadeImportacaoEnum.InformacaoNutricional);
-            this.AjustaListaImportacao(listaArquivos, TipoDadoEnum.ListaCadProduto, EntidadeImportacaoEnum.ItemMGV);
-            this.AjustaListaImportacao(listaArquivos, TipoDadoEnum.ListaCadProduto, EntidadeImportacaoEnum.ItemMGVPlus);
-            this.AjustaListaImportacao(listaArquivos, TipoDadoEnum.ListaCadProduto, EntidadeImportacaoEnum.ItemMGVPlusCSV);
-            this.AjustaListaImportacao(listaArquivos, TipoDadoEnum.ListaCadProduto, EntidadeImportacaoEnum.Item);
-            this.AjustaListaImportacao(listaArquivos, TipoDadoEnum.ListaCadProduto, EntidadeImportacaoEnum.ItemMGVIII);
-            this.AjustaListaImportacao(listaArquivos, TipoDadoEnum.ListaCadFracionador, EntidadeImportacaoEnum.Fracionador);
-            this.AjustaListaImportacao(listaArquivos, TipoDadoEnum.ListaCadGlaciamento, EntidadeImportacaoEnum.PercentualGlaciamento);
-            this.AjustaListaImportacao(listaArquivos, TipoDadoEnum.ListaCadTara, EntidadeImportacaoEnum.Tara);
-            this.AjustaListaImportacao(listaArquivos, TipoDadoEnum.ListaCadOperador, EntidadeImportacaoEnum.Operador);
-            this.AjustaListaImportacao(listaArquivos, TipoDadoEnum.ListaCadMensagens, EntidadeImportacaoEnum.Midia);
-            this.AjustaListaImportacao(listaArquivos, TipoDadoEnum.ListaCadProduto, EntidadeImportacaoEnum.ExclusaoItens);
-            this.AjustaListaImportacao(listaArquivos, TipoDadoEnum.ListaCadProduto, EntidadeImportacaoEnum.ExclusaoItens);
+            this.AjustaListaImportacao(listaArquivos, TipoDadoEnum.AIC_CAMPO_EXTRA_1, EntidadeImportacaoEnum.CampoExtra1);
+            this.AjustaListaImportacao(listaArquivos, TipoDadoEnum.AIC_CAMPO_EXTRA_2, EntidadeImportacaoEnum.CampoExtra2);
+            this.AjustaListaImportacao(listaArquivos, TipoDadoEnum.AIC_CAMPO_EXTRA_3, EntidadeImportacaoEnum.CampoExtra3);
+            this.AjustaListaImportacao(listaArquivos, TipoDadoEnum.AIC_CAMPO_EXTRA_4, EntidadeImportacaoEnum.CampoExtra4);
+            this.AjustaListaImportacao(listaArquivos, TipoDadoEnum.AIC_CONSERVACAO, EntidadeImportacaoEnum.Conservacao);
+            this.AjustaListaImportacao(listaArquivos, TipoDadoEnum.AIC_DEPARTAMENTO, EntidadeImportacaoEnum.Departamento);
+            this.AjustaListaImportacao(listaArquivos, TipoDadoEnum.AIC_DEPARTAMENTO, EntidadeImportacaoEnum.DeptosBalanca);
+            this.AjustaListaImportacao(listaArquivos, TipoDadoEnum.AIC_FORNECEDOR, EntidadeImportacaoEnum.Fornecedor);
+            this.AjustaListaImportacao(listaArquivos, TipoDadoEnum.AIC_FORNECEDOR, EntidadeImportacaoEnum.FornecedorMGVPlus);
+            this.AjustaListaImportacao(listaArquivos, TipoDadoEnum.AIC_GLACIAMENTO, EntidadeImportacaoEnum.PercentualGlaciamento);
+            this.AjustaListaImportacao(listaArquivos, TipoDadoEnum.AIC_INFO_EXTRA, EntidadeImportacaoEnum.InformacaoExtra);
+            this.AjustaListaImportacao(listaArquivos, TipoDadoEnum.AIC_INFO_NUTRICIONAL, EntidadeImportacaoEnum.InformacaoNutricional);
+            this.AjustaListaImportacao(listaArquivos, TipoDadoEnum.AIC_ITEM, EntidadeImportacaoEnum.ItemMGV);
+            this.AjustaListaImportacao(listaArquivos, TipoDadoEnum.AIC_ITEM, EntidadeImportacaoEnum.ItemMGVPlus);
+            this.AjustaListaImportacao(listaArquivos, TipoDadoEnum.AIC_ITEM, EntidadeImportacaoEnum.ItemMGVPlusCSV);
+            this.AjustaListaImportacao(listaArquivos, TipoDadoEnum.AIC_ITEM, EntidadeImportacaoEnum.Item);
+            this.AjustaListaImportacao(listaArquivos, TipoDadoEnum.AIC_ITEM, EntidadeImportacaoEnum.ItemMGVIII);
+            this.AjustaListaImportacao(listaArquivos, TipoDadoEnum.AIC_FRACIONADOR, EntidadeImportacaoEnum.Fracionador);
+            this.AjustaListaImportacao(listaArquivos, TipoDadoEnum.AIC_GLACIAMENTO, EntidadeImportacaoEnum.PercentualGlaciamento);
+            this.AjustaListaImportacao(listaArquivos, TipoDadoEnum.AIC_TARA, EntidadeImportacaoEnum.Tara);
+            this.AjustaListaImportacao(listaArquivos, TipoDadoEnum.AIC_OPERADOR, EntidadeImportacaoEnum.Operador);
+            this.AjustaListaImportacao(listaArquivos, TipoDadoEnum.AIC_MIDIAS, EntidadeImportacaoEnum.Midia);
+            this.AjustaListaImportacao(listaArquivos, TipoDadoEnum.AIC_ITEM, EntidadeImportacaoEnum.ExclusaoItens);
+            this.AjustaListaImportacao(listaArquivos, TipoDadoEnum.AIC_ITEM, EntidadeImportacaoEnum.ExclusaoItens);
 
             // Must run after every AjustaListaImportacao call, because removing keys can disturb
             // the enumeration order of a Dictionary; the reordered copy is what fixes the import

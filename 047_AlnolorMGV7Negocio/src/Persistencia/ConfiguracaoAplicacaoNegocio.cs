@@ -140,7 +140,17 @@ namespace Alnolor.MGV7.Negocio.Persistencia
                            {TipoDadoEnum.CMCMarkup, false},
                            {TipoDadoEnum.Legenda, false},
                            {TipoDadoEnum.Fornecedor, false},
-                           {TipoDadoEnum.Venda, false}
+                           {TipoDadoEnum.Venda, false},
+                           // the settings screen's centralization boxes and the importers' keys
+                           {TipoDadoEnum.CampoExtra1, false},
+                           {TipoDadoEnum.CampoExtra2, false},
+                           {TipoDadoEnum.CampoExtra3, false},
+                           {TipoDadoEnum.CampoExtra4, false},
+                           {TipoDadoEnum.Conservacao, false},
+                           {TipoDadoEnum.Fracionador, false},
+                           {TipoDadoEnum.InformacaoExtra, false},
+                           {TipoDadoEnum.ItemDescricao, false},
+                           {TipoDadoEnum.TextoGenerico, false}
                        };
         }
 
@@ -296,7 +306,25 @@ namespace Alnolor.MGV7.Negocio.Persistencia
                            {TipoDadoEnum.Venda, ManutencaoArquivoEnum.ManterArquivo},
                            {TipoDadoEnum.BalancaMGVIII, ManutencaoArquivoEnum.ManterArquivo},
                            {TipoDadoEnum.Computador, ManutencaoArquivoEnum.ManterArquivo},
-                           {TipoDadoEnum.PLUCliente, ManutencaoArquivoEnum.ManterArquivo}
+                           {TipoDadoEnum.PLUCliente, ManutencaoArquivoEnum.ManterArquivo},
+                           // the settings screen's file upkeep buttons and the importers' keys
+                           {TipoDadoEnum.Departamento, ManutencaoArquivoEnum.ManterArquivo},
+                           {TipoDadoEnum.InformacaoExtra, ManutencaoArquivoEnum.ManterArquivo},
+                           {TipoDadoEnum.InformacaoNutricional, ManutencaoArquivoEnum.ManterArquivo},
+                           {TipoDadoEnum.Fornecedor, ManutencaoArquivoEnum.ManterArquivo},
+                           {TipoDadoEnum.Tara, ManutencaoArquivoEnum.ManterArquivo},
+                           {TipoDadoEnum.Fracionador, ManutencaoArquivoEnum.ManterArquivo},
+                           {TipoDadoEnum.Conservacao, ManutencaoArquivoEnum.ManterArquivo},
+                           {TipoDadoEnum.CampoExtra1, ManutencaoArquivoEnum.ManterArquivo},
+                           {TipoDadoEnum.CampoExtra2, ManutencaoArquivoEnum.ManterArquivo},
+                           {TipoDadoEnum.CampoExtra3, ManutencaoArquivoEnum.ManterArquivo},
+                           {TipoDadoEnum.CampoExtra4, ManutencaoArquivoEnum.ManterArquivo},
+                           {TipoDadoEnum.Teclado, ManutencaoArquivoEnum.ManterArquivo},
+                           {TipoDadoEnum.Mensagem, ManutencaoArquivoEnum.ManterArquivo},
+                           {TipoDadoEnum.TextoGenerico, ManutencaoArquivoEnum.ManterArquivo},
+                           {TipoDadoEnum.Glaciamento, ManutencaoArquivoEnum.ManterArquivo},
+                           {TipoDadoEnum.Operadores, ManutencaoArquivoEnum.ManterArquivo},
+                           {TipoDadoEnum.Midias, ManutencaoArquivoEnum.ManterArquivo}
                        };
         }
 

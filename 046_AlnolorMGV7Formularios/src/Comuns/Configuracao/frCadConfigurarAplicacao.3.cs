@@ -42,41 +42,41 @@ namespace Alnolor.MGV7.Formularios.Comuns.Configuracao
 
             // Each centering checkbox reflects whether its field type is present in
             // ListaCentralizacao. A field type missing from the list shows as not centered.
-            DefineValorSeExistirNaLista(ckCentralizaCampoExtra1, TipoDadoEnum.FormatacaoItensCampoExtra1, FConfiguracaoAplicacaoNegocio.FConfiguracaoAplicacaoTO.ListaCentralizacao);
-            DefineValorSeExistirNaLista(ckCentralizaCampoExtra2, TipoDadoEnum.FormatacaoItensCampoExtra2, FConfiguracaoAplicacaoNegocio.FConfiguracaoAplicacaoTO.ListaCentralizacao);
-            DefineValorSeExistirNaLista(ckCentralizaCampoExtra3, TipoDadoEnum.FormatacaoItensCampoExtra3, FConfiguracaoAplicacaoNegocio.FConfiguracaoAplicacaoTO.ListaCentralizacao);
-            DefineValorSeExistirNaLista(ckCentralizaCampoExtra4, TipoDadoEnum.FormatacaoItensCampoExtra4, FConfiguracaoAplicacaoNegocio.FConfiguracaoAplicacaoTO.ListaCentralizacao);
-            DefineValorSeExistirNaLista(ckCentralizaConservacao, TipoDadoEnum.FormatacaoItensConservacao, FConfiguracaoAplicacaoNegocio.FConfiguracaoAplicacaoTO.ListaCentralizacao);
-            DefineValorSeExistirNaLista(ckCentralizaFornecedor, TipoDadoEnum.FormatacaoItensFornecedor, FConfiguracaoAplicacaoNegocio.FConfiguracaoAplicacaoTO.ListaCentralizacao);
-            DefineValorSeExistirNaLista(ckCentralizaFracionador, TipoDadoEnum.FormatacaoItensFracionador, FConfiguracaoAplicacaoNegocio.FConfiguracaoAplicacaoTO.ListaCentralizacao);
-            DefineValorSeExistirNaLista(ckCentralizaInformacaoExtra, TipoDadoEnum.FormatacaoItensInfoExtra, FConfiguracaoAplicacaoNegocio.FConfiguracaoAplicacaoTO.ListaCentralizacao);
-            DefineValorSeExistirNaLista(ckCentralizaItemDescricao, TipoDadoEnum.FormatacaoItensDescricao, FConfiguracaoAplicacaoNegocio.FConfiguracaoAplicacaoTO.ListaCentralizacao);
-            DefineValorSeExistirNaLista(ckCentralizaTextoGenerico, TipoDadoEnum.FormatacaoItensTextoGenerico, FConfiguracaoAplicacaoNegocio.FConfiguracaoAplicacaoTO.ListaCentralizacao);
+            DefineValorSeExistirNaLista(ckCentralizaCampoExtra1, TipoDadoEnum.CampoExtra1, FConfiguracaoAplicacaoNegocio.FConfiguracaoAplicacaoTO.ListaCentralizacao);
+            DefineValorSeExistirNaLista(ckCentralizaCampoExtra2, TipoDadoEnum.CampoExtra2, FConfiguracaoAplicacaoNegocio.FConfiguracaoAplicacaoTO.ListaCentralizacao);
+            DefineValorSeExistirNaLista(ckCentralizaCampoExtra3, TipoDadoEnum.CampoExtra3, FConfiguracaoAplicacaoNegocio.FConfiguracaoAplicacaoTO.ListaCentralizacao);
+            DefineValorSeExistirNaLista(ckCentralizaCampoExtra4, TipoDadoEnum.CampoExtra4, FConfiguracaoAplicacaoNegocio.FConfiguracaoAplicacaoTO.ListaCentralizacao);
+            DefineValorSeExistirNaLista(ckCentralizaConservacao, TipoDadoEnum.Conservacao, FConfiguracaoAplicacaoNegocio.FConfiguracaoAplicacaoTO.ListaCentralizacao);
+            DefineValorSeExistirNaLista(ckCentralizaFornecedor, TipoDadoEnum.Fornecedor, FConfiguracaoAplicacaoNegocio.FConfiguracaoAplicacaoTO.ListaCentralizacao);
+            DefineValorSeExistirNaLista(ckCentralizaFracionador, TipoDadoEnum.Fracionador, FConfiguracaoAplicacaoNegocio.FConfiguracaoAplicacaoTO.ListaCentralizacao);
+            DefineValorSeExistirNaLista(ckCentralizaInformacaoExtra, TipoDadoEnum.InformacaoExtra, FConfiguracaoAplicacaoNegocio.FConfiguracaoAplicacaoTO.ListaCentralizacao);
+            DefineValorSeExistirNaLista(ckCentralizaItemDescricao, TipoDadoEnum.ItemDescricao, FConfiguracaoAplicacaoNegocio.FConfiguracaoAplicacaoTO.ListaCentralizacao);
+            DefineValorSeExistirNaLista(ckCentralizaTextoGenerico, TipoDadoEnum.TextoGenerico, FConfiguracaoAplicacaoNegocio.FConfiguracaoAplicacaoTO.ListaCentralizacao);
 
 
             // The indexer is used directly, so ListaManutencaoArquivo must hold a key for every
             // type listed here. A missing type throws KeyNotFoundException and stops the fill
             // partway through.
             DefineValorRadioButton(FConfiguracaoAplicacaoNegocio.FConfiguracaoAplicacaoTO.ListaManutencaoArquivo[TipoDadoEnum.Balanca], rbMATBalancaCompleto, rbMATBalancaParcial);
-            DefineValorRadioButton(FConfiguracaoAplicacaoNegocio.FConfiguracaoAplicacaoTO.ListaManutencaoArquivo[TipoDadoEnum.FormatacaoItensCampoExtra1], rbMATCampoExtra1Completo, rbMATCampoExtra1Parcial);
-            DefineValorRadioButton(FConfiguracaoAplicacaoNegocio.FConfiguracaoAplicacaoTO.ListaManutencaoArquivo[TipoDadoEnum.FormatacaoItensCampoExtra2], rbMATCampoExtra2Completo, rbMATCampoExtra2Parcial);
-            DefineValorRadioButton(FConfiguracaoAplicacaoNegocio.FConfiguracaoAplicacaoTO.ListaManutencaoArquivo[TipoDadoEnum.FormatacaoItensCampoExtra3], rbMATCampoExtra3Completo, rbMATCampoExtra3Parcial);
-            DefineValorRadioButton(FConfiguracaoAplicacaoNegocio.FConfiguracaoAplicacaoTO.ListaManutencaoArquivo[TipoDadoEnum.FormatacaoItensCampoExtra4], rbMATCampoExtra4Completo, rbMATCampoExtra4Parcial);
-            DefineValorRadioButton(FConfiguracaoAplicacaoNegocio.FConfiguracaoAplicacaoTO.ListaManutencaoArquivo[TipoDadoEnum.FormatacaoItensConservacao], rbMATConservacaoCompleto, rbMATConservacaoParcial);
-            DefineValorRadioButton(FConfiguracaoAplicacaoNegocio.FConfiguracaoAplicacaoTO.ListaManutencaoArquivo[TipoDadoEnum.FormatacaoItensDepartamento], rbMATDepartamentoCompleto, rbMATDepartamentoParcial);
-            DefineValorRadioButton(FConfiguracaoAplicacaoNegocio.FConfiguracaoAplicacaoTO.ListaManutencaoArquivo[TipoDadoEnum.FormatacaoItensFornecedor], rbMATFornecedorCompleto, rbMATFornecedorParcial);
-            DefineValorRadioButton(FConfiguracaoAplicacaoNegocio.FConfiguracaoAplicacaoTO.ListaManutencaoArquivo[TipoDadoEnum.FormatacaoItensFracionador], rbMATFracionadorCompleto, rbMATFracionadorParcial);
-            DefineValorRadioButton(FConfiguracaoAplicacaoNegocio.FConfiguracaoAplicacaoTO.ListaManutencaoArquivo[TipoDadoEnum.FormatacaoItensInfoExtra], rbMATInfoExtraCompleto, rbMATInfoExtraParcial);
-            DefineValorRadioButton(FConfiguracaoAplicacaoNegocio.FConfiguracaoAplicacaoTO.ListaManutencaoArquivo[TipoDadoEnum.FormatacaoItensInformacaoNutricional], rbMATInfoNutricionalCompleto, rbMATInfoNutricionalParcial);
-            DefineValorRadioButton(FConfiguracaoAplicacaoNegocio.FConfiguracaoAplicacaoTO.ListaManutencaoArquivo[TipoDadoEnum.FormatacaoItensItem], rbMATItemCompleto, rbMATItemParcial);
-            DefineValorRadioButton(FConfiguracaoAplicacaoNegocio.FConfiguracaoAplicacaoTO.ListaManutencaoArquivo[TipoDadoEnum.FormatacaoItensMensagem], rbMATMensagemCompleto, rbMATMensagemParcial);
-            DefineValorRadioButton(FConfiguracaoAplicacaoNegocio.FConfiguracaoAplicacaoTO.ListaManutencaoArquivo[TipoDadoEnum.FormatacaoItensTara], rbMATTaraCompleto, rbMATTaraParcial);
-            DefineValorRadioButton(FConfiguracaoAplicacaoNegocio.FConfiguracaoAplicacaoTO.ListaManutencaoArquivo[TipoDadoEnum.FormatacaoItensTeclado], rbMATTecladoCompleto, rbMATTecladoParcial);
-            DefineValorRadioButton(FConfiguracaoAplicacaoNegocio.FConfiguracaoAplicacaoTO.ListaManutencaoArquivo[TipoDadoEnum.FormatacaoItensTextoGenerico], rbMATTextoGenericoCompleto, rbMATTextoGenericoParcial);
+            DefineValorRadioButton(FConfiguracaoAplicacaoNegocio.FConfiguracaoAplicacaoTO.ListaManutencaoArquivo[TipoDadoEnum.CampoExtra1], rbMATCampoExtra1Completo, rbMATCampoExtra1Parcial);
+            DefineValorRadioButton(FConfiguracaoAplicacaoNegocio.FConfiguracaoAplicacaoTO.ListaManutencaoArquivo[TipoDadoEnum.CampoExtra2], rbMATCampoExtra2Completo, rbMATCampoExtra2Parcial);
+            DefineValorRadioButton(FConfiguracaoAplicacaoNegocio.FConfiguracaoAplicacaoTO.ListaManutencaoArquivo[TipoDadoEnum.CampoExtra3], rbMATCampoExtra3Completo, rbMATCampoExtra3Parcial);
+            DefineValorRadioButton(FConfiguracaoAplicacaoNegocio.FConfiguracaoAplicacaoTO.ListaManutencaoArquivo[TipoDadoEnum.CampoExtra4], rbMATCampoExtra4Completo, rbMATCampoExtra4Parcial);
+            DefineValorRadioButton(FConfiguracaoAplicacaoNegocio.FConfiguracaoAplicacaoTO.ListaManutencaoArquivo[TipoDadoEnum.Conservacao], rbMATConservacaoCompleto, rbMATConservacaoParcial);
+            DefineValorRadioButton(FConfiguracaoAplicacaoNegocio.FConfiguracaoAplicacaoTO.ListaManutencaoArquivo[TipoDadoEnum.Departamento], rbMATDepartamentoCompleto, rbMATDepartamentoParcial);
+            DefineValorRadioButton(FConfiguracaoAplicacaoNegocio.FConfiguracaoAplicacaoTO.ListaManutencaoArquivo[TipoDadoEnum.Fornecedor], rbMATFornecedorCompleto, rbMATFornecedorParcial);
+            DefineValorRadioButton(FConfiguracaoAplicacaoNegocio.FConfiguracaoAplicacaoTO.ListaManutencaoArquivo[TipoDadoEnum.Fracionador], rbMATFracionadorCompleto, rbMATFracionadorParcial);
+            DefineValorRadioButton(FConfiguracaoAplicacaoNegocio.FConfiguracaoAplicacaoTO.ListaManutencaoArquivo[TipoDadoEnum.InformacaoExtra], rbMATInfoExtraCompleto, rbMATInfoExtraParcial);
+            DefineValorRadioButton(FConfiguracaoAplicacaoNegocio.FConfiguracaoAplicacaoTO.ListaManutencaoArquivo[TipoDadoEnum.InformacaoNutricional], rbMATInfoNutricionalCompleto, rbMATInfoNutricionalParcial);
+            DefineValorRadioButton(FConfiguracaoAplicacaoNegocio.FConfiguracaoAplicacaoTO.ListaManutencaoArquivo[TipoDadoEnum.Item], rbMATItemCompleto, rbMATItemParcial);
+            DefineValorRadioButton(FConfiguracaoAplicacaoNegocio.FConfiguracaoAplicacaoTO.ListaManutencaoArquivo[TipoDadoEnum.Mensagem], rbMATMensagemCompleto, rbMATMensagemParcial);
+            DefineValorRadioButton(FConfiguracaoAplicacaoNegocio.FConfiguracaoAplicacaoTO.ListaManutencaoArquivo[TipoDadoEnum.Tara], rbMATTaraCompleto, rbMATTaraParcial);
+            DefineValorRadioButton(FConfiguracaoAplicacaoNegocio.FConfiguracaoAplicacaoTO.ListaManutencaoArquivo[TipoDadoEnum.Teclado], rbMATTecladoCompleto, rbMATTecladoParcial);
+            DefineValorRadioButton(FConfiguracaoAplicacaoNegocio.FConfiguracaoAplicacaoTO.ListaManutencaoArquivo[TipoDadoEnum.TextoGenerico], rbMATTextoGenericoCompleto, rbMATTextoGenericoParcial);
             DefineValorRadioButton(FConfiguracaoAplicacaoNegocio.FConfiguracaoAplicacaoTO.ListaManutencaoArquivo[TipoDadoEnum.Operadores], rbMATOperadoresCompleto, rbMATOperadoresParcial);
-            DefineValorRadioButton(FConfiguracaoAplicacaoNegocio.FConfiguracaoAplicacaoTO.ListaManutencaoArquivo[TipoDadoEnum.PercentualGlaciamento], rbMATPercGlaciamentoCompleto, rbMATPercGlaciamentoParcial);
+            DefineValorRadioButton(FConfiguracaoAplicacaoNegocio.FConfiguracaoAplicacaoTO.ListaManutencaoArquivo[TipoDadoEnum.Glaciamento], rbMATPercGlaciamentoCompleto, rbMATPercGlaciamentoParcial);
 
-            DefineValorRadioButton(FConfiguracaoAplicacaoNegocio.FConfiguracaoAplicacaoTO.ListaManutencaoArquivo[TipoDadoEnum.MidiaDigital], rbMATMidiaCompleto, rbMATMidiaParcial);
+            DefineValorRadioButton(FConfiguracaoAplicacaoNegocio.FConfiguracaoAplicacaoTO.ListaManutencaoArquivo[TipoDadoEnum.Midias], rbMATMidiaCompleto, rbMATMidiaParcial);
 
             // The saved encoding is matched by its text form. If that text is not one of the combo
             // items, IndexOf returns -1 and the combo is left with no selection.

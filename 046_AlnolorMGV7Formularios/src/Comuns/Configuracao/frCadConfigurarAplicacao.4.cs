@@ -80,7 +80,7 @@ namespace Alnolor.MGV7.Formularios.Comuns.Configuracao
             FConfiguracaoAplicacaoNegocio.FConfiguracaoAplicacaoTO.ListaCentralizacao[TipoDadoEnum.Conservacao] = ckCentralizaConservacao.Checked;
             FConfiguracaoAplicacaoNegocio.FConfiguracaoAplicacaoTO.ListaCentralizacao[TipoDadoEnum.Fornecedor] = ckCentralizaFornecedor.Checked;
             FConfiguracaoAplicacaoNegocio.FConfiguracaoAplicacaoTO.ListaCentralizacao[TipoDadoEnum.Fracionador] = ckCentralizaFracionador.Checked;
-            FConfiguracaoAplicacaoNegocio.FConfiguracaoAplicacaoTO.ListaCentralizacao[TipoDadoEnum.InfoExtra] = ckCentralizaInformacaoExtra.Checked;
+            FConfiguracaoAplicacaoNegocio.FConfiguracaoAplicacaoTO.ListaCentralizacao[TipoDadoEnum.InformacaoExtra] = ckCentralizaInformacaoExtra.Checked;
             FConfiguracaoAplicacaoNegocio.FConfiguracaoAplicacaoTO.ListaCentralizacao[TipoDadoEnum.ItemDescricao] = ckCentralizaItemDescricao.Checked;
             FConfiguracaoAplicacaoNegocio.FConfiguracaoAplicacaoTO.ListaCentralizacao[TipoDadoEnum.TextoGenerico] = ckCentralizaTextoGenerico.Checked;
 

@@ -109,52 +109,52 @@ namespace Alnolor.MGV7.Formularios.Comuns.Configuracao
             
             // Each centralization checkbox is compared with the entry for its own data type in
             // ListaCentralizacao.
-            if (configuracaoAtual.ListaCentralizacao[TipoDadoEnum.AIC_CAMPO_EXTRA_1] != ckCentralizaCampoExtra1.Checked)
+            if (configuracaoAtual.ListaCentralizacao[TipoDadoEnum.CampoExtra1] != ckCentralizaCampoExtra1.Checked)
             {
                 return true;
             }
 
-            if (configuracaoAtual.ListaCentralizacao[TipoDadoEnum.AIC_CAMPO_EXTRA_2] != ckCentralizaCampoExtra2.Checked)
+            if (configuracaoAtual.ListaCentralizacao[TipoDadoEnum.CampoExtra2] != ckCentralizaCampoExtra2.Checked)
             {
                 return true;
             }
 
-            if (configuracaoAtual.ListaCentralizacao[TipoDadoEnum.AIC_CAMPO_EXTRA_3] != ckCentralizaCampoExtra3.Checked)
+            if (configuracaoAtual.ListaCentralizacao[TipoDadoEnum.CampoExtra3] != ckCentralizaCampoExtra3.Checked)
             {
                 return true;
             }
 
-            if (configuracaoAtual.ListaCentralizacao[TipoDadoEnum.AIC_CAMPO_EXTRA_4] != ckCentralizaCampoExtra4.Checked)
+            if (configuracaoAtual.ListaCentralizacao[TipoDadoEnum.CampoExtra4] != ckCentralizaCampoExtra4.Checked)
             {
                 return true;
             }
 
-            if (configuracaoAtual.ListaCentralizacao[TipoDadoEnum.AIC_CONSERVACAO] != ckCentralizaConservacao.Checked)
+            if (configuracaoAtual.ListaCentralizacao[TipoDadoEnum.Conservacao] != ckCentralizaConservacao.Checked)
             {
                 return true;
             }
 
-            if (configuracaoAtual.ListaCentralizacao[TipoDadoEnum.AIC_FORNECEDOR] != ckCentralizaFornecedor.Checked)
+            if (configuracaoAtual.ListaCentralizacao[TipoDadoEnum.Fornecedor] != ckCentralizaFornecedor.Checked)
             {
                 return true;
             }
 
-            if (configuracaoAtual.ListaCentralizacao[TipoDadoEnum.AIC_FRACIONADOR] != ckCentralizaFracionador.Checked)
+            if (configuracaoAtual.ListaCentralizacao[TipoDadoEnum.Fracionador] != ckCentralizaFracionador.Checked)
             {
                 return true;
             }
 
-            if (configuracaoAtual.ListaCentralizacao[TipoDadoEnum.AIC_INFO_EXTRA] != ckCentralizaInformacaoExtra.Checked)
+            if (configuracaoAtual.ListaCentralizacao[TipoDadoEnum.InformacaoExtra] != ckCentralizaInformacaoExtra.Checked)
             {
                 return true;
             }
 
-            if (configuracaoAtual.ListaCentralizacao[TipoDadoEnum.AIC_ITEM_DESCRICAO] != ckCentralizaItemDescricao.Checked)
+            if (configuracaoAtual.ListaCentralizacao[TipoDadoEnum.ItemDescricao] != ckCentralizaItemDescricao.Checked)
             {
                 return true;
             }
 
-            if (configuracaoAtual.ListaCentralizacao[TipoDadoEnum.AIC_TEXTO_GENERICO] != ckCentralizaTextoGenerico.Checked)
+            if (configuracaoAtual.ListaCentralizacao[TipoDadoEnum.TextoGenerico] != ckCentralizaTextoGenerico.Checked)
             {
                 return true;
             }

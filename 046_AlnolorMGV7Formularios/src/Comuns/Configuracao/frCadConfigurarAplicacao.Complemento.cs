@@ -778,52 +778,52 @@ namespace Alnolor.MGV7.Formularios.Comuns.Configuracao
             // The later assignment silently wins, and the first pair for that button is lost. Keep
             // each button on exactly one line.
             FDicManutencaoArquivo[rbMATBalancaCompleto] = new KeyValuePair<TipoDadoEnum, ManutencaoArquivoEnum>(TipoDadoEnum.Balanca, ManutencaoArquivoEnum.TODOS);
-            // The CampoExtra1 to CampoExtra4 buttons map to FormatacaoItensCampoExtra1 to 4 in the same numeric
+            // The CampoExtra1 to CampoExtra4 buttons map to CampoExtra1 to 4, the types the importers read, in the same numeric
             // order. Swapping a digit sends one field's setting to another.
-            FDicManutencaoArquivo[rbMATCampoExtra1Completo] = new KeyValuePair<TipoDadoEnum, ManutencaoArquivoEnum>(TipoDadoEnum.FormatacaoItensCampoExtra1, ManutencaoArquivoEnum.TODOS);
-            FDicManutencaoArquivo[rbMATCampoExtra2Completo] = new KeyValuePair<TipoDadoEnum, ManutencaoArquivoEnum>(TipoDadoEnum.FormatacaoItensCampoExtra2, ManutencaoArquivoEnum.TODOS);
-            FDicManutencaoArquivo[rbMATCampoExtra3Completo] = new KeyValuePair<TipoDadoEnum, ManutencaoArquivoEnum>(TipoDadoEnum.FormatacaoItensCampoExtra3, ManutencaoArquivoEnum.TODOS);
-            FDicManutencaoArquivo[rbMATCampoExtra4Completo] = new KeyValuePair<TipoDadoEnum, ManutencaoArquivoEnum>(TipoDadoEnum.FormatacaoItensCampoExtra4, ManutencaoArquivoEnum.TODOS);
-            FDicManutencaoArquivo[rbMATConservacaoCompleto] = new KeyValuePair<TipoDadoEnum, ManutencaoArquivoEnum>(TipoDadoEnum.FormatacaoItensConservacao, ManutencaoArquivoEnum.TODOS);
-            FDicManutencaoArquivo[rbMATDepartamentoCompleto] = new KeyValuePair<TipoDadoEnum, ManutencaoArquivoEnum>(TipoDadoEnum.FormatacaoItensDepartamento, ManutencaoArquivoEnum.TODOS);
-            FDicManutencaoArquivo[rbMATFornecedorCompleto] = new KeyValuePair<TipoDadoEnum, ManutencaoArquivoEnum>(TipoDadoEnum.FormatacaoItensFornecedor, ManutencaoArquivoEnum.TODOS);
-            FDicManutencaoArquivo[rbMATFracionadorCompleto] = new KeyValuePair<TipoDadoEnum, ManutencaoArquivoEnum>(TipoDadoEnum.FormatacaoItensFracionador, ManutencaoArquivoEnum.TODOS);
+            FDicManutencaoArquivo[rbMATCampoExtra1Completo] = new KeyValuePair<TipoDadoEnum, ManutencaoArquivoEnum>(TipoDadoEnum.CampoExtra1, ManutencaoArquivoEnum.TODOS);
+            FDicManutencaoArquivo[rbMATCampoExtra2Completo] = new KeyValuePair<TipoDadoEnum, ManutencaoArquivoEnum>(TipoDadoEnum.CampoExtra2, ManutencaoArquivoEnum.TODOS);
+            FDicManutencaoArquivo[rbMATCampoExtra3Completo] = new KeyValuePair<TipoDadoEnum, ManutencaoArquivoEnum>(TipoDadoEnum.CampoExtra3, ManutencaoArquivoEnum.TODOS);
+            FDicManutencaoArquivo[rbMATCampoExtra4Completo] = new KeyValuePair<TipoDadoEnum, ManutencaoArquivoEnum>(TipoDadoEnum.CampoExtra4, ManutencaoArquivoEnum.TODOS);
+            FDicManutencaoArquivo[rbMATConservacaoCompleto] = new KeyValuePair<TipoDadoEnum, ManutencaoArquivoEnum>(TipoDadoEnum.Conservacao, ManutencaoArquivoEnum.TODOS);
+            FDicManutencaoArquivo[rbMATDepartamentoCompleto] = new KeyValuePair<TipoDadoEnum, ManutencaoArquivoEnum>(TipoDadoEnum.Departamento, ManutencaoArquivoEnum.TODOS);
+            FDicManutencaoArquivo[rbMATFornecedorCompleto] = new KeyValuePair<TipoDadoEnum, ManutencaoArquivoEnum>(TipoDadoEnum.Fornecedor, ManutencaoArquivoEnum.TODOS);
+            FDicManutencaoArquivo[rbMATFracionadorCompleto] = new KeyValuePair<TipoDadoEnum, ManutencaoArquivoEnum>(TipoDadoEnum.Fracionador, ManutencaoArquivoEnum.TODOS);
             FDicManutencaoArquivo[rbMATInfoExtraCompleto] = new KeyValuePair<TipoDadoEnum, ManutencaoArquivoEnum
-                >(TipoDadoEnum.FormatacaoItensInfoExtra, ManutencaoArquivoEnum.TODOS);
-            FDicManutencaoArquivo[rbMATInfoNutricionalCompleto] = new KeyValuePair<TipoDadoEnum, ManutencaoArquivoEnum>(TipoDadoEnum.FormatacaoItensInformacaoNutricional, ManutencaoArquivoEnum.TODOS);
-            FDicManutencaoArquivo[rbMATItemCompleto] = new KeyValuePair<TipoDadoEnum, ManutencaoArquivoEnum>(TipoDadoEnum.FormatacaoItensItem, ManutencaoArquivoEnum.TODOS);
-            FDicManutencaoArquivo[rbMATMensagemCompleto] = new KeyValuePair<TipoDadoEnum, ManutencaoArquivoEnum>(TipoDadoEnum.FormatacaoItensMensagem, ManutencaoArquivoEnum.TODOS);
-            FDicManutencaoArquivo[rbMATTaraCompleto] = new KeyValuePair<TipoDadoEnum, ManutencaoArquivoEnum>(TipoDadoEnum.FormatacaoItensTara, ManutencaoArquivoEnum.TODOS);
-            FDicManutencaoArquivo[rbMATTecladoCompleto] = new KeyValuePair<TipoDadoEnum, ManutencaoArquivoEnum>(TipoDadoEnum.FormatacaoItensTeclado, ManutencaoArquivoEnum.TODOS);
-            FDicManutencaoArquivo[rbMATTextoGenericoCompleto] = new KeyValuePair<TipoDadoEnum, ManutencaoArquivoEnum>(TipoDadoEnum.FormatacaoItensTextoGenerico, ManutencaoArquivoEnum.TODOS);
-            FDicManutencaoArquivo[rbMATPercGlaciamentoCompleto] = new KeyValuePair<TipoDadoEnum, ManutencaoArquivoEnum>(TipoDadoEnum.PercentualGlaciamento, ManutencaoArquivoEnum.TODOS);
+                >(TipoDadoEnum.InformacaoExtra, ManutencaoArquivoEnum.TODOS);
+            FDicManutencaoArquivo[rbMATInfoNutricionalCompleto] = new KeyValuePair<TipoDadoEnum, ManutencaoArquivoEnum>(TipoDadoEnum.InformacaoNutricional, ManutencaoArquivoEnum.TODOS);
+            FDicManutencaoArquivo[rbMATItemCompleto] = new KeyValuePair<TipoDadoEnum, ManutencaoArquivoEnum>(TipoDadoEnum.Item, ManutencaoArquivoEnum.TODOS);
+            FDicManutencaoArquivo[rbMATMensagemCompleto] = new KeyValuePair<TipoDadoEnum, ManutencaoArquivoEnum>(TipoDadoEnum.Mensagem, ManutencaoArquivoEnum.TODOS);
+            FDicManutencaoArquivo[rbMATTaraCompleto] = new KeyValuePair<TipoDadoEnum, ManutencaoArquivoEnum>(TipoDadoEnum.Tara, ManutencaoArquivoEnum.TODOS);
+            FDicManutencaoArquivo[rbMATTecladoCompleto] = new KeyValuePair<TipoDadoEnum, ManutencaoArquivoEnum>(TipoDadoEnum.Teclado, ManutencaoArquivoEnum.TODOS);
+            FDicManutencaoArquivo[rbMATTextoGenericoCompleto] = new KeyValuePair<TipoDadoEnum, ManutencaoArquivoEnum>(TipoDadoEnum.TextoGenerico, ManutencaoArquivoEnum.TODOS);
+            FDicManutencaoArquivo[rbMATPercGlaciamentoCompleto] = new KeyValuePair<TipoDadoEnum, ManutencaoArquivoEnum>(TipoDadoEnum.Glaciamento, ManutencaoArquivoEnum.TODOS);
             // The Operadores buttons map to Operadores. The control name and the enum name differ
             // here, so match by this line rather than by the name.
             FDicManutencaoArquivo[rbMATOperadoresCompleto] = new KeyValuePair<TipoDadoEnum, ManutencaoArquivoEnum>(TipoDadoEnum.Operadores, ManutencaoArquivoEnum.TODOS);
-            FDicManutencaoArquivo[rbMATMidiaCompleto] = new KeyValuePair<TipoDadoEnum, ManutencaoArquivoEnum>(TipoDadoEnum.MidiaDigital, ManutencaoArquivoEnum.TODOS);
+            FDicManutencaoArquivo[rbMATMidiaCompleto] = new KeyValuePair<TipoDadoEnum, ManutencaoArquivoEnum>(TipoDadoEnum.Midias, ManutencaoArquivoEnum.TODOS);
 
             // Partial-update buttons. They mirror the block above one for one, giving 19 × 2 = 38
             // entries in total. When a data type or button pair is added, it needs a line in both
             // blocks, or one of its buttons will have no mapping.
             FDicManutencaoArquivo[rbMATBalancaParcial] = new KeyValuePair<TipoDadoEnum, ManutencaoArquivoEnum>(TipoDadoEnum.Balanca, ManutencaoArquivoEnum.PARCIAL);
-            FDicManutencaoArquivo[rbMATCampoExtra1Parcial] = new KeyValuePair<TipoDadoEnum, ManutencaoArquivoEnum>(TipoDadoEnum.FormatacaoItensCampoExtra1, ManutencaoArquivoEnum.PARCIAL);
-            FDicManutencaoArquivo[rbMATCampoExtra2Parcial] = new KeyValuePair<TipoDadoEnum, ManutencaoArquivoEnum>(TipoDadoEnum.FormatacaoItensCampoExtra2, ManutencaoArquivoEnum.PARCIAL);
-            FDicManutencaoArquivo[rbMATCampoExtra3Parcial] = new KeyValuePair<TipoDadoEnum, ManutencaoArquivoEnum>(TipoDadoEnum.FormatacaoItensCampoExtra3, ManutencaoArquivoEnum.PARCIAL);
-            FDicManutencaoArquivo[rbMATCampoExtra4Parcial] = new KeyValuePair<TipoDadoEnum, ManutencaoArquivoEnum>(TipoDadoEnum.FormatacaoItensCampoExtra4, ManutencaoArquivoEnum.PARCIAL);
-            FDicManutencaoArquivo[rbMATConservacaoParcial] = new KeyValuePair<TipoDadoEnum, ManutencaoArquivoEnum>(TipoDadoEnum.FormatacaoItensConservacao, ManutencaoArquivoEnum.PARCIAL);
-            FDicManutencaoArquivo[rbMATDepartamentoParcial] = new KeyValuePair<TipoDadoEnum, ManutencaoArquivoEnum>(TipoDadoEnum.FormatacaoItensDepartamento, ManutencaoArquivoEnum.PARCIAL);
-            FDicManutencaoArquivo[rbMATFornecedorParcial] = new KeyValuePair<TipoDadoEnum, ManutencaoArquivoEnum>(TipoDadoEnum.FormatacaoItensFornecedor, ManutencaoArquivoEnum.PARCIAL);
-            FDicManutencaoArquivo[rbMATFracionadorParcial] = new KeyValuePair<TipoDadoEnum, ManutencaoArquivoEnum>(TipoDadoEnum.FormatacaoItensFracionador, ManutencaoArquivoEnum.PARCIAL);
-            FDicManutencaoArquivo[rbMATInfoExtraParcial] = new KeyValuePair<TipoDadoEnum, ManutencaoArquivoEnum>(TipoDadoEnum.FormatacaoItensInfoExtra, ManutencaoArquivoEnum.PARCIAL);
-            FDicManutencaoArquivo[rbMATInfoNutricionalParcial] = new KeyValuePair<TipoDadoEnum, ManutencaoArquivoEnum>(TipoDadoEnum.FormatacaoItensInformacaoNutricional, ManutencaoArquivoEnum.PARCIAL);
-            FDicManutencaoArquivo[rbMATItemParcial] = new KeyValuePair<TipoDadoEnum, ManutencaoArquivoEnum>(TipoDadoEnum.FormatacaoItensItem, ManutencaoArquivoEnum.PARCIAL);
-            FDicManutencaoArquivo[rbMATMensagemParcial] = new KeyValuePair<TipoDadoEnum, ManutencaoArquivoEnum>(TipoDadoEnum.FormatacaoItensMensagem, ManutencaoArquivoEnum.PARCIAL);
-            FDicManutencaoArquivo[rbMATTaraParcial] = new KeyValuePair<TipoDadoEnum, ManutencaoArquivoEnum>(TipoDadoEnum.FormatacaoItensTara, ManutencaoArquivoEnum.PARCIAL);
-            FDicManutencaoArquivo[rbMATTecladoParcial] = new KeyValuePair<TipoDadoEnum, ManutencaoArquivoEnum>(TipoDadoEnum.FormatacaoItensTeclado, ManutencaoArquivoEnum.PARCIAL);
-            FDicManutencaoArquivo[rbMATTextoGenericoParcial] = new KeyValuePair<TipoDadoEnum, ManutencaoArquivoEnum>(TipoDadoEnum.FormatacaoItensTextoGenerico, ManutencaoArquivoEnum.PARCIAL);
-            FDicManutencaoArquivo[rbMATPercGlaciamentoParcial] = new KeyValuePair<TipoDadoEnum, ManutencaoArquivoEnum>(TipoDadoEnum.PercentualGlaciamento, ManutencaoArquivoEnum.PARCIAL);
+            FDicManutencaoArquivo[rbMATCampoExtra1Parcial] = new KeyValuePair<TipoDadoEnum, ManutencaoArquivoEnum>(TipoDadoEnum.CampoExtra1, ManutencaoArquivoEnum.PARCIAL);
+            FDicManutencaoArquivo[rbMATCampoExtra2Parcial] = new KeyValuePair<TipoDadoEnum, ManutencaoArquivoEnum>(TipoDadoEnum.CampoExtra2, ManutencaoArquivoEnum.PARCIAL);
+            FDicManutencaoArquivo[rbMATCampoExtra3Parcial] = new KeyValuePair<TipoDadoEnum, ManutencaoArquivoEnum>(TipoDadoEnum.CampoExtra3, ManutencaoArquivoEnum.PARCIAL);
+            FDicManutencaoArquivo[rbMATCampoExtra4Parcial] = new KeyValuePair<TipoDadoEnum, ManutencaoArquivoEnum>(TipoDadoEnum.CampoExtra4, ManutencaoArquivoEnum.PARCIAL);
+            FDicManutencaoArquivo[rbMATConservacaoParcial] = new KeyValuePair<TipoDadoEnum, ManutencaoArquivoEnum>(TipoDadoEnum.Conservacao, ManutencaoArquivoEnum.PARCIAL);
+            FDicManutencaoArquivo[rbMATDepartamentoParcial] = new KeyValuePair<TipoDadoEnum, ManutencaoArquivoEnum>(TipoDadoEnum.Departamento, ManutencaoArquivoEnum.PARCIAL);
+            FDicManutencaoArquivo[rbMATFornecedorParcial] = new KeyValuePair<TipoDadoEnum, ManutencaoArquivoEnum>(TipoDadoEnum.Fornecedor, ManutencaoArquivoEnum.PARCIAL);
+            FDicManutencaoArquivo[rbMATFracionadorParcial] = new KeyValuePair<TipoDadoEnum, ManutencaoArquivoEnum>(TipoDadoEnum.Fracionador, ManutencaoArquivoEnum.PARCIAL);
+            FDicManutencaoArquivo[rbMATInfoExtraParcial] = new KeyValuePair<TipoDadoEnum, ManutencaoArquivoEnum>(TipoDadoEnum.InformacaoExtra, ManutencaoArquivoEnum.PARCIAL);
+            FDicManutencaoArquivo[rbMATInfoNutricionalParcial] = new KeyValuePair<TipoDadoEnum, ManutencaoArquivoEnum>(TipoDadoEnum.InformacaoNutricional, ManutencaoArquivoEnum.PARCIAL);
+            FDicManutencaoArquivo[rbMATItemParcial] = new KeyValuePair<TipoDadoEnum, ManutencaoArquivoEnum>(TipoDadoEnum.Item, ManutencaoArquivoEnum.PARCIAL);
+            FDicManutencaoArquivo[rbMATMensagemParcial] = new KeyValuePair<TipoDadoEnum, ManutencaoArquivoEnum>(TipoDadoEnum.Mensagem, ManutencaoArquivoEnum.PARCIAL);
+            FDicManutencaoArquivo[rbMATTaraParcial] = new KeyValuePair<TipoDadoEnum, ManutencaoArquivoEnum>(TipoDadoEnum.Tara, ManutencaoArquivoEnum.PARCIAL);
+            FDicManutencaoArquivo[rbMATTecladoParcial] = new KeyValuePair<TipoDadoEnum, ManutencaoArquivoEnum>(TipoDadoEnum.Teclado, ManutencaoArquivoEnum.PARCIAL);
+            FDicManutencaoArquivo[rbMATTextoGenericoParcial] = new KeyValuePair<TipoDadoEnum, ManutencaoArquivoEnum>(TipoDadoEnum.TextoGenerico, ManutencaoArquivoEnum.PARCIAL);
+            FDicManutencaoArquivo[rbMATPercGlaciamentoParcial] = new KeyValuePair<TipoDadoEnum, ManutencaoArquivoEnum>(TipoDadoEnum.Glaciamento, ManutencaoArquivoEnum.PARCIAL);
             FDicManutencaoArquivo[rbMATOperadoresParcial] = new KeyValuePair<TipoDadoEnum, ManutencaoArquivoEnum>(TipoDadoEnum.Operadores, ManutencaoArquivoEnum.PARCIAL);
-            FDicManutencaoArquivo[rbMATMidiaParcial] = new KeyValuePair<TipoDadoEnum, ManutencaoArquivoEnum>(TipoDadoEnum.MidiaDigital, ManutencaoArquivoEnum.PARCIAL);
+            FDicManutencaoArquivo[rbMATMidiaParcial] = new KeyValuePair<TipoDadoEnum, ManutencaoArquivoEnum>(TipoDadoEnum.Midias, ManutencaoArquivoEnum.PARCIAL);
         }
 
       /// <summary>

@@ -136,27 +136,27 @@ namespace Alnolor.MGV7.Formularios.Comuns.Configuracao
         {
             FConfiguracaoAplicacao.CarregaConfiguracaoAtual ();
 
-            configuraCheckbox (ckItens, TipoDadoEnum.Item);
-            configuraCheckbox (ckInformacoesExtras, TipoDadoEnum.InformacaoExtra);
-            configuraCheckbox (ckInformacoesNutricionais, TipoDadoEnum.InformacaoNutricional);
-            configuraCheckbox (ckFornecedores, TipoDadoEnum.Fornecedor);
-            configuraCheckbox (ckFracionadores, TipoDadoEnum.Tipo_fracionador);
-            // ckItensPadraoMGVIII shares TipoDadoEnum.Item with ckItens, so both follow the same
+            configuraCheckbox (ckItens, TipoDadoEnum.AIC_ITEM);
+            configuraCheckbox (ckInformacoesExtras, TipoDadoEnum.AIC_INFO_EXTRA);
+            configuraCheckbox (ckInformacoesNutricionais, TipoDadoEnum.AIC_INFO_NUTRICIONAL);
+            configuraCheckbox (ckFornecedores, TipoDadoEnum.AIC_FORNECEDOR);
+            configuraCheckbox (ckFracionadores, TipoDadoEnum.AIC_FRACIONADOR);
+            // ckItensPadraoMGVIII shares TipoDadoEnum.AIC_ITEM with ckItens, so both follow the same
             // configuration flag.
-            configuraCheckbox (ckItensPadraoMGVIII, TipoDadoEnum.Item);
-            configuraCheckbox (ckCamposExtras1, TipoDadoEnum.CampoExtra1);
-            configuraCheckbox (ckCamposExtras2, TipoDadoEnum.CampoExtra2);
-            configuraCheckbox (ckCamposExtras3, TipoDadoEnum.CampoExtra3);
-            configuraCheckbox (ckCamposExtras4, TipoDadoEnum.CampoExtra4);
-            configuraCheckbox (ckConservacoes, TipoDadoEnum.Conservacao);
-            configuraCheckbox (ckDepartamentos, TipoDadoEnum.Departamento);
-            // ckDeptosBal shares TipoDadoEnum.Departamento with ckDepartamentos.
-            configuraCheckbox (ckDeptosBal, TipoDadoEnum.Departamento);
-            configuraCheckbox (ckTaras, TipoDadoEnum.Tara);
-            configuraCheckbox (ckPrecosPromocionais, TipoDadoEnum.PrecosPromo);
-            configuraCheckbox (ckArquivoOperadores, TipoDadoEnum.ArquivoOperador);
-            configuraCheckbox (ckArquivoGlaciamento, TipoDadoEnum.ArquivoGlaciamento);
-            configuraCheckbox (ckMidias, TipoDadoEnum.Midias);
+            configuraCheckbox (ckItensPadraoMGVIII, TipoDadoEnum.AIC_ITEM);
+            configuraCheckbox (ckCamposExtras1, TipoDadoEnum.AIC_CAMPO_EXTRA_1);
+            configuraCheckbox (ckCamposExtras2, TipoDadoEnum.AIC_CAMPO_EXTRA_2);
+            configuraCheckbox (ckCamposExtras3, TipoDadoEnum.AIC_CAMPO_EXTRA_3);
+            configuraCheckbox (ckCamposExtras4, TipoDadoEnum.AIC_CAMPO_EXTRA_4);
+            configuraCheckbox (ckConservacoes, TipoDadoEnum.AIC_CONSERVACAO);
+            configuraCheckbox (ckDepartamentos, TipoDadoEnum.AIC_DEPARTAMENTO);
+            // ckDeptosBal shares TipoDadoEnum.AIC_DEPARTAMENTO with ckDepartamentos.
+            configuraCheckbox (ckDeptosBal, TipoDadoEnum.AIC_DEPARTAMENTO);
+            configuraCheckbox (ckTaras, TipoDadoEnum.AIC_TARA);
+            configuraCheckbox (ckPrecosPromocionais, TipoDadoEnum.AIC_ITEM_PROMOCIONAL);
+            configuraCheckbox (ckArquivoOperadores, TipoDadoEnum.AIC_OPERADOR);
+            configuraCheckbox (ckArquivoGlaciamento, TipoDadoEnum.AIC_GLACIAMENTO);
+            configuraCheckbox (ckMidias, TipoDadoEnum.AIC_MIDIAS);
         }
 
         private void configuraCheckbox(CheckBox cb, TipoDadoEnum tipodado)
