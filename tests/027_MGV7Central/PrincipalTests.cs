@@ -374,6 +374,49 @@ namespace Tests
         }
 
         /// <summary>
+        /// The SETUP start of a central (no store logged in): the wizard's department step opens the
+        /// department register, and what is typed there is saved in the central's database and
+        /// marks the step configured. The wizard is then left, and the login cancelled.
+        /// </summary>
+        [Fact]
+        public void AssistenteSetup_PassoDepartamentoSalvaNaCentral()
+        {
+            bool configurado = false;
+            InformacoesMGV.RodouWizard = false;
+            using (var janelas = new Janelas(typeof(MGV7Central.frPrincipal)))
+            {
+                janelas.Ao("frSplash", null);
+                janelas.Ao("frCadDepartamento", f =>
+                {
+                    Navegador(f).FazNovo();
+                    Texto(f, "txtCodigo", "6");
+                    Texto(f, "txtDescricao", "PADARIA");
+                    Navegador(f).FazSalvar();
+                });
+                janelas.Ao("frWizardConfiguracao", f =>
+                {
+                    var passo = (Alnolor.MGV7.Formularios.Comuns.WizardConfigMgv.ucBotaoWizard)Campo(f, "ucBotaoDepto");
+                    ((Button)Campo(passo, "btnConfigurar")).PerformClick();
+                    configurado = passo.Configurado;
+                    ((Alnolor.Componentes.Wizard.WizardControl)Campo(f, "wizardControl1")).CancelButton.PerformClick();
+                });
+                janelas.Ao("frLogin", f => Clica(f, "btnCancelar"));
+                try
+                {
+                    LacoDoPrograma.NestaThread();
+                    typeof(MGV7Central.frPrincipal).Assembly.EntryPoint.Invoke(null, new object[] { new[] { "CENTRAL", "SETUP" } });
+                }
+                finally
+                {
+                    InformacoesMGV.ModoSetup = false;
+                    ControleConexoesBancos.Objeto.GerarExcecaoSeFaltarBancoControlado = false;
+                }
+                Assert.True(configurado, string.Join(", ", janelas.Abertas) + " | " + string.Join(", ", janelas.Mensagens));
+            }
+            Assert.Equal("PADARIA", new DepartamentoNegocio(ControleConexoesBancos.UN_MATRIZ).SelecionaPorCodigo(6).Descricao);
+        }
+
+        /// <summary>
         /// The log query, expiry, media, image and contingency screens, and 041's control panel, open from the window's
         /// handlers with no error.
         /// </summary>

@@ -93,6 +93,9 @@ namespace Tests
                     if (janela.Modal) janela.Close();
                     continue;
                 }
+                // a window left to run on its own (a splash that closes itself)
+                if (acao == null)
+                    continue;
                 agindo = true;
                 janela.BeginInvoke((Action)(() =>
                 {
