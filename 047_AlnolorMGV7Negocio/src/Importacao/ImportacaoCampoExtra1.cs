@@ -202,7 +202,7 @@ namespace Alnolor.MGV7.Negocio.Importacao
 
                 // With text-file registration off, existing records are never updated, only new
                 // ones inserted.
-                if (!ConfiguracaoApp.FConfiguracaoAplicacaoTO.ListaCadArquivoTexto[TipoDadoEnum.CampoExtra1])
+                if (!ConfiguracaoApp.FConfiguracaoAplicacaoTO.ListaCadArquivoTexto[TipoDadoEnum.AIC_CAMPO_EXTRA_1])
                 {
                     if (!this.Negocio.NovoRegistro)
                     {

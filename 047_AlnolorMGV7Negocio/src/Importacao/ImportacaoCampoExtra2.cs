@@ -206,7 +206,7 @@ namespace Alnolor.MGV7.Negocio.Importacao
 
         // When registration from text files is off, only new codes may be saved, and existing ones
         // stay as stored.
-        if (ConfiguracaoApp.FConfiguracaoAplicacaoTO.ListaCadArquivoTexto[TipoDadoEnum.CampoExtra2] == false)
+        if (ConfiguracaoApp.FConfiguracaoAplicacaoTO.ListaCadArquivoTexto[TipoDadoEnum.AIC_CAMPO_EXTRA_2] == false)
           if (campoExtra2Negocio.NovoRegistro)
             permiteInserir = true;
           else

@@ -240,7 +240,7 @@ namespace Alnolor.MGV7.Negocio.Importacao
 
                 // When the text-file registration option is off, existing records are never
                 // overwritten; only new ones are saved.
-                if (!ConfiguracaoApp.FConfiguracaoAplicacaoTO.ListaCadArquivoTexto[TipoDadoEnum.CampoExtra3] && !campoExtra3Negocio.NovoRegistro)
+                if (!ConfiguracaoApp.FConfiguracaoAplicacaoTO.ListaCadArquivoTexto[TipoDadoEnum.AIC_CAMPO_EXTRA_3] && !campoExtra3Negocio.NovoRegistro)
                     cadastraNovoRegistro = false;
 
                 // New records are always saved; existing ones only when CampoExtra3Alterado finds

@@ -96,7 +96,7 @@ namespace Alnolor.MGV7.Negocio.Importacao
                 }
             }
             BarraProgresso.FinalizaProgresso();
-            if (ConfiguracaoApp.FConfiguracaoAplicacaoTO.ListaManutencaoArquivo[TipoDadoEnum.ConservacaoTO] == ManutencaoArquivoEnum.Incluir)
+            if (ConfiguracaoApp.FConfiguracaoAplicacaoTO.ListaManutencaoArquivo[TipoDadoEnum.Conservacao] == ManutencaoArquivoEnum.Incluir)
             {
                 ExclusaoEntidadesTO exclusaoEntidadesTO = new ExclusaoEntidadesTO();
                 exclusaoEntidadesTO.ListaEntidadesCadastradas = new List<AbstractTO>(ListaConservacoesCadastradas.Values);
@@ -170,7 +170,7 @@ namespace Alnolor.MGV7.Negocio.Importacao
                     // With centralization on for this type, the text is wrapped to NumeroLinhas
                     // lines of the scale message width, centered, and right-padded. Padding
                     // happens before the comparison below.
-                    if (ConfiguracaoApp.FConfiguracaoAplicacaoTO.ListaCentralizacao[TipoDadoEnum.ConservacaoTO])
+                    if (ConfiguracaoApp.FConfiguracaoAplicacaoTO.ListaCentralizacao[TipoDadoEnum.Conservacao])
                     {
                         conservacaoTO.Dados = Formatacao.InsereQuebraDeLinha(conservacaoTO.Dados, TamanhoMensagensBalanca, conservacaoTO.NumeroLinhas, Constantes.DEFAULT_NEWLINE);
                         conservacaoTO.Dados = Formatacao.AlinharTexto(conservacaoTO.Dados, TamanhoMensagensBalanca, TipoAlinhamentoEnum.CentralizadoTexto, Constantes.DEFAULT_NEWLINE);
@@ -194,7 +194,7 @@ namespace Alnolor.MGV7.Negocio.Importacao
 
                 // When text-file registration is off for this type, existing records are never
                 // updated and only new ones are inserted.
-                if (!ConfiguracaoApp.FConfiguracaoAplicacaoTO.ListaCadArquivoTexto[TipoDadoEnum.ConservacaoTO] && !negocio.NovoRegistro)
+                if (!ConfiguracaoApp.FConfiguracaoAplicacaoTO.ListaCadArquivoTexto[TipoDadoEnum.AIC_CONSERVACAO] && !negocio.NovoRegistro)
                 {
                     salva = false;
                 }

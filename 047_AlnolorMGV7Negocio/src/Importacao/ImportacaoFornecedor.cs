@@ -608,7 +608,7 @@ namespace Alnolor.MGV7.Negocio.Importacao
 
                 // When text-file maintenance is off for suppliers, existing suppliers are never
                 // updated, only new ones are added.
-                if (!ConfiguracaoApp.FConfiguracaoAplicacaoTO.ListaCadArquivoTexto[TipoDadoEnum.Fornecedor] && (FornecedorNegocio.NovoRegistro == false))
+                if (!ConfiguracaoApp.FConfiguracaoAplicacaoTO.ListaCadArquivoTexto[TipoDadoEnum.AIC_FORNECEDOR] && (FornecedorNegocio.NovoRegistro == false))
                     seguirAdiante = false;
 
                 if (registroAlterado && seguirAdiante)

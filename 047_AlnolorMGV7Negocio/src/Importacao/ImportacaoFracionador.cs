@@ -218,7 +218,7 @@ namespace Alnolor.MGV7.Negocio.Importacao
                 }
 
                 //Se for inclusão salva, se for alteração analisa pela config RpsCadTextoAtualizaDeArquivo
-                if (!ConfiguracaoApp.FConfiguracaoAplicacaoTO.ListaCadArquivoTexto[TipoDadoEnum.Fracionador] && !(fFracionador.NovoRegistro))
+                if (!ConfiguracaoApp.FConfiguracaoAplicacaoTO.ListaCadArquivoTexto[TipoDadoEnum.AIC_FRACIONADOR] && !(fFracionador.NovoRegistro))
                 {
                     salvar = false;
                 }

@@ -87,7 +87,7 @@ namespace Alnolor.MGV7.Negocio.Importacao
 
       // In Substitui mode, registered percentages missing from the file are detached from items
       // and deleted before the imported ones are saved.
-      if (ConfiguracaoApp.FConfiguracaoAplicacaoTO.ListaManutencaoArquivo[TipoDadoEnum.Glaciamentos] == ManutencaoArquivoEnum.Substitui)
+      if (ConfiguracaoApp.FConfiguracaoAplicacaoTO.ListaManutencaoArquivo[TipoDadoEnum.Glaciamento] == ManutencaoArquivoEnum.Substitui)
       {
         ExclusaoEntidadesTO exclusaoEntidadesTO = new ExclusaoEntidadesTO();
         exclusaoEntidadesTO.ListaEntidadesCadastradas = new List<AbstractTO>(this.ListaGlaciamentosCadastrados.Values);//Duplo valor do dicionário pois a coleção de dados dos cadastrados não é mudada no decorrer da importação.

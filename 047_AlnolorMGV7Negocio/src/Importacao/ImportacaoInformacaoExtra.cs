@@ -109,7 +109,7 @@ namespace Alnolor.MGV7.Negocio.Importacao
 
             // With APAGA_LISTA, stored records absent from the file are unlinked from items and
             // then deleted.
-            if (ConfiguracaoApp.FConfiguracaoAplicacaoTO.ListaManutencaoArquivo[TipoDadoEnum.INFORMACAO_EXTRA] == ManutencaoArquivoEnum.APAGA_LISTA)
+            if (ConfiguracaoApp.FConfiguracaoAplicacaoTO.ListaManutencaoArquivo[TipoDadoEnum.InformacaoExtra] == ManutencaoArquivoEnum.APAGA_LISTA)
             {
                 ExclusaoEntidadesTO exclusaoEntidadesTO = new ExclusaoEntidadesTO();
 
@@ -177,7 +177,7 @@ namespace Alnolor.MGV7.Negocio.Importacao
                 bool podeSalvar = true;
 
                 //modifica os campos da Informação Extra antes de salvar no banco
-                if (!string.IsNullOrEmpty(IETOLayout.InformacaoExtra) && ConfiguracaoApp.FConfiguracaoAplicacaoTO.ListaCentralizacao[TipoDadoEnum.INFORMACAO_EXTRA])
+                if (!string.IsNullOrEmpty(IETOLayout.InformacaoExtra) && ConfiguracaoApp.FConfiguracaoAplicacaoTO.ListaCentralizacao[TipoDadoEnum.InformacaoExtra])
                 {
                     // The order matters: break the text into lines of 56 columns, centre each
                     // line, then pad it on the right to 56 columns.
@@ -206,7 +206,7 @@ namespace Alnolor.MGV7.Negocio.Importacao
                 }
 
                 //verifica se o codigo eh um codigo novo e se a configuração pede pra cadastrar
-                if (!ConfiguracaoApp.FConfiguracaoAplicacaoTO.ListaCadArquivoTexto[TipoDadoEnum.INFORMACAO_EXTRA])
+                if (!ConfiguracaoApp.FConfiguracaoAplicacaoTO.ListaCadArquivoTexto[TipoDadoEnum.AIC_INFO_EXTRA])
                 {
                     if (!IETONegocio.NovoRegistro)
                     {

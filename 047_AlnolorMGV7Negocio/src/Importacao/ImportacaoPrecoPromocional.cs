@@ -174,7 +174,7 @@ namespace Alnolor.MGV7.Negocio.Importacao
 
                 // When text-file registration is off for promotional prices, only new records may
                 // be saved; an existing item is then left unchanged.
-                if (!ConfiguracaoApp.FConfiguracaoAplicacaoTO.ListaCadArquivoTexto[TipoDadoEnum.PrecoPromocional])
+                if (!ConfiguracaoApp.FConfiguracaoAplicacaoTO.ListaCadArquivoTexto[TipoDadoEnum.AIC_ITEM_PROMOCIONAL])
                 {
                     if (!this.Negocio.NovoRegistro)
                     {

@@ -99,7 +99,7 @@ namespace Alnolor.MGV7.Negocio.Importacao
 
             // In Atualizar mode the file becomes the full list: any stored text whose code is
             // absent or duplicated in the file is deleted before the save.
-            if (ConfiguracaoApp.FConfiguracaoAplicacaoTO.ListaManutencaoArquivo[TipoDadoEnum.TabelaTextoGenerico] == ManutencaoArquivoEnum.Atualizar)
+            if (ConfiguracaoApp.FConfiguracaoAplicacaoTO.ListaManutencaoArquivo[TipoDadoEnum.TextoGenerico] == ManutencaoArquivoEnum.Atualizar)
             {
                 foreach (AbstractTO textoBanco in this.ListaTextosGenericosCadastrados.Values)
                 {
