@@ -28,10 +28,11 @@ namespace Tests
         public class Central : IDisposable
         {
             public readonly ServidorSqlSubstituto Servidor = new ServidorSqlSubstituto();
+            public readonly string Porta;
 
             public Central()
             {
-                string porta = new SqlConnectionStringBuilder(Servidor.StringConexao("master")).DataSource.Split(',')[1];
+                Porta = new SqlConnectionStringBuilder(Servidor.StringConexao("master")).DataSource.Split(',')[1];
                 // the central's database, made by the program's creation script (the start through the
                 // connection screen that makes it is InicioCentralTests')
                 SchemaTests.CriaPeloScript(Servidor.StringConexao("master"), "MGV6_Central.SQL", "MGV6_Global");
@@ -47,20 +48,7 @@ namespace Tests
                     // the database dialog, as the README types it: the homologation server's name
                     // (whose version check the program skips), the SQL login, and the suggested
                     // database, or the last entry, which makes it by the creation script
-                    janelas.Ao("FrmConfiguracaoBanco", f =>
-                    {
-                        Texto(f, "cbServidores", "127.0.0.1\\srvhomolog.example," + porta);
-                        ((RadioButton)Campo(f, "rbSQLServer")).Checked = true;
-                        Texto(f, "txtLogin", "sa");
-                        Texto(f, "txtSenha", "Teste047");
-                        var bancos = (ComboBox)Campo(f, "cbBancos");
-                        bancos.Focus();
-                        Application.DoEvents();
-                        int existente = bancos.FindStringExact(((Control)Campo(f, "txtNomeBaseSugestao")).Text);
-                        bancos.SelectedIndex = existente >= 0 ? existente : bancos.Items.Count - 1;
-                        ((Button)Campo(f, "btnOK")).Focus();
-                        Clica(f, "btnOK");
-                    });
+                    NoBancoDeDados(janelas, Porta);
                     // the central's connection screen, as the splash opens it on a first start
                     janelas.Ao("frCfgConexaoCentral", f =>
                     {
@@ -79,22 +67,7 @@ namespace Tests
                         Assert.Equal(DialogResult.OK, login.ShowDialog());
                     AtrasDaLicenca();
 
-                    // the new-store screens: code and name, the database dialog (the store's
-                    // database made by the creation script), then the profiles that see the store
-                    janelas.Ao("frCfgLojasDetalhe", f =>
-                    {
-                        ((NumericUpDown)Campo(f, "txtCodigo")).Value = 1;
-                        Texto(f, "txtDescricao", "Loja Centro");
-                        Clica(f, "btnConfigDb");
-                        Clica(f, "btnSalvar");
-                    });
-                    janelas.Ao("frCfgLojasPerfis", f =>
-                    {
-                        var perfis = (CheckedListBox)Campo(f, "ckPerfisUsuarios");
-                        for (int i = 0; i < perfis.Items.Count; i++)
-                            perfis.SetItemChecked(i, true);
-                        Clica(f, "btnSalvar");
-                    });
+                    NaNovaLoja(janelas, 1, "Loja Centro");
                     using (var principal = new MGV7Central.frPrincipal())
                     {
                         principal.Show();
@@ -149,6 +122,51 @@ namespace Tests
             InformacoesMGV.MaxLojasLMP = 1;
             typeof(Licenciamento).GetField("ultimaValidadeLicenca", BindingFlags.NonPublic | BindingFlags.Static).SetValue(null, (bool?)true);
             typeof(Licenciamento).GetField("ultimaAtualizacaoValidadeCacheada", BindingFlags.NonPublic | BindingFlags.Static).SetValue(null, DateTime.Now);
+        }
+
+        /// <summary>
+        /// The database dialog, as the README types it: the homologation server's name (whose
+        /// version check the program skips), the SQL login, and the suggested database, or the
+        /// last entry, which makes it by the creation script.
+        /// </summary>
+        private static void NoBancoDeDados(Janelas janelas, string porta)
+        {
+            janelas.Ao("FrmConfiguracaoBanco", f =>
+            {
+                Texto(f, "cbServidores", "127.0.0.1\\srvhomolog.example," + porta);
+                ((RadioButton)Campo(f, "rbSQLServer")).Checked = true;
+                Texto(f, "txtLogin", "sa");
+                Texto(f, "txtSenha", "Teste047");
+                var bancos = (ComboBox)Campo(f, "cbBancos");
+                bancos.Focus();
+                Application.DoEvents();
+                int existente = bancos.FindStringExact(((Control)Campo(f, "txtNomeBaseSugestao")).Text);
+                bancos.SelectedIndex = existente >= 0 ? existente : bancos.Items.Count - 1;
+                ((Button)Campo(f, "btnOK")).Focus();
+                Clica(f, "btnOK");
+            });
+        }
+
+        /// <summary>
+        /// The new-store screens: code and name, the database dialog (the store's database made
+        /// by the creation script), then the profiles that see the store.
+        /// </summary>
+        private static void NaNovaLoja(Janelas janelas, int codigo, string nome)
+        {
+            janelas.Ao("frCfgLojasDetalhe", f =>
+            {
+                ((NumericUpDown)Campo(f, "txtCodigo")).Value = codigo;
+                Texto(f, "txtDescricao", nome);
+                Clica(f, "btnConfigDb");
+                Clica(f, "btnSalvar");
+            });
+            janelas.Ao("frCfgLojasPerfis", f =>
+            {
+                var perfis = (CheckedListBox)Campo(f, "ckPerfisUsuarios");
+                for (int i = 0; i < perfis.Items.Count; i++)
+                    perfis.SetItemChecked(i, true);
+                Clica(f, "btnSalvar");
+            });
         }
 
         private readonly Central central;
@@ -431,6 +449,30 @@ namespace Tests
                 principal.Close();
                 Assert.Equal(new[] { "FrConsultaLogAplicacao", "frGestaoTransacao", "frCadMidia", "frCadImagem", "frConfigurarContingencia", "frPrincipal" }, janelas.Abertas);
                 Assert.Empty(janelas.Mensagens);
+            }
+        }
+
+        /// <summary>
+        /// A second store added from the window's new-store menu (the licence allowing two) ends
+        /// with no error, its settings saved in its new database.
+        /// </summary>
+        [Fact]
+        public void NovaLoja_TerminaComAsConfiguracoesSalvas()
+        {
+            InformacoesMGV.MaxLojasLMP = 2;
+            using (var janelas = new Janelas(typeof(MGV7Central.frPrincipal)))
+            using (MGV7Central.frPrincipal principal = AbrePrincipal())
+            {
+                NoBancoDeDados(janelas, central.Porta);
+                NaNovaLoja(janelas, 2, "Loja Sul");
+                Executa(principal, "CadastrarNovaLoja");
+                principal.Close();
+            }
+            // the row in the store's database, saved with the client's name a new store starts with
+            using (var conexao = new SqlConnection(LojaNegocio.RetornaLoja(2).StringConexaoSenhaDesmascarada))
+            {
+                conexao.Open();
+                Assert.Equal(new ConfiguracaoAplicacaoTO().NomeCliente, new SqlCommand("SELECT CFG_NOME_CLIENTE FROM tbConfiguracao", conexao).ExecuteScalar());
             }
         }
     }

@@ -1162,7 +1162,9 @@ namespace Alnolor.MGV7.Negocio.Persistencia
             configuracaoTO.DigitosCodigoEan13 = Convert.ToInt32(drAtual["CFG_DIGITOS_CODIGO_EAN_13"]);
             configuracaoTO.ImprimeUltimoDigitoEan13 = Convert.ToBoolean(drAtual["CFG_IMPRIME_ULTIMO_DIGITO_EAN_13"]);
             configuracaoTO.UtilizaIndicadorUso = Convert.ToBoolean(drAtual["CFG_UTILIZA_INDICADOR_USO"]);
-            configuracaoTO.NomeCliente = Convert.ToString(drAtual["CFG_NOME_CLIENTE"]);
+            // a new store's row has no client name yet: it keeps the one a store with no row starts with (ValorPadrao)
+            if (drAtual["CFG_NOME_CLIENTE"] != DBNull.Value)
+                configuracaoTO.NomeCliente = Convert.ToString(drAtual["CFG_NOME_CLIENTE"]);
             configuracaoTO.UtilizaLogo = Convert.ToBoolean(drAtual["CFG_UTILIZA_LOGO"]);
             configuracaoTO.CaminhoLogotipo = Convert.ToString(drAtual["CFG_CAMINHO_LOGOTIPO_CLIENTE"]);
 
