@@ -72,13 +72,7 @@ namespace Tests
                     {
                         principal.Show();
                         Application.DoEvents();
-                        // clicked in the window's message loop, whose errors go to the program's
-                        // thread-exception handler, which only logs them
-                        System.Threading.ThreadExceptionEventHandler registra = (s, e) => { };
-                        Application.ThreadException += registra;
-                        principal.BeginInvoke((Action)(() => Executa(principal, "CadastrarNovaLoja")));
-                        Application.DoEvents();
-                        Application.ThreadException -= registra;
+                        Executa(principal, "CadastrarNovaLoja");
                         principal.Close();
                     }
                     // the new store's settings, typed on its settings screen: the client's name and the EAN-13 code length
