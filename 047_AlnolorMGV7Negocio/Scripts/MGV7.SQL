@@ -818,8 +818,8 @@ FIM
 -- a new store's settings row, which the registers, the imports and the load requests read; a load sends the changed data
 INSERT INTO tbConfiguracao (CFG_CODIGO, CFG_CARGA_REMOTA_ALTERADOS) SELECT 1, 1 WHERE NOT EXISTS (SELECT 1 FROM tbConfiguracao)
 FIM
--- and its centralization entry for the item description (TipoDadoEnum.DescricaoItem, 187), which the WM import reads: not centralized
-INSERT INTO tbCfgCentralizacao (CFG_CODIGO, TPD_CODIGO, CFC_VALOR) SELECT 1, 187, 0 WHERE NOT EXISTS (SELECT 1 FROM tbCfgCentralizacao WHERE TPD_CODIGO = 187)
+-- and its centralization entry for the item description (TipoDadoEnum.ItemDescricao, 19), which the settings screen saves and the WM and item imports read: not centralized
+INSERT INTO tbCfgCentralizacao (CFG_CODIGO, TPD_CODIGO, CFC_VALOR) SELECT 1, 19, 0 WHERE NOT EXISTS (SELECT 1 FROM tbCfgCentralizacao WHERE TPD_CODIGO = 19)
 FIM
 -- and the entries of the settings screen's centralization boxes, which the importers read (TipoDadoEnum: InformacaoExtra 4, Fornecedor 6, Fracionador 8,
 -- Conservacao 9, CampoExtra1 10, CampoExtra2 11, TextoGenerico 14, ItemDescricao 19, CampoExtra3 34, CampoExtra4 35): not centralized
@@ -841,6 +841,15 @@ SELECT 1, T.TPD_CODIGO, 1, 1 FROM (
     UNION ALL SELECT 122 UNION ALL SELECT 123 UNION ALL SELECT 124 UNION ALL SELECT 131 UNION ALL SELECT 132 UNION ALL SELECT 178
     UNION ALL SELECT 179 UNION ALL SELECT 180 UNION ALL SELECT 181 UNION ALL SELECT 182 UNION ALL SELECT 354
 ) T WHERE NOT EXISTS (SELECT 1 FROM tbCfgOpcoesCadastro O WHERE O.CFG_CODIGO = 1 AND O.TPD_CODIGO = T.TPD_CODIGO)
+FIM
+-- and its options to ignore item fields of a text file (the TipoDadoEnum keys the item import reads), which the settings screen lists and saves: none ignored
+INSERT INTO tbCfgOpcoesIgnorarArqTexto (OIG_CODIGO, CFG_CODIGO, TPD_CODIGO, OIG_IGNORAR)
+SELECT T.TPD_CODIGO, 1, T.TPD_CODIGO, 0 FROM (
+    SELECT 1 AS TPD_CODIGO
+    UNION ALL SELECT 6 UNION ALL SELECT 7 UNION ALL SELECT 8 UNION ALL SELECT 9 UNION ALL SELECT 10 UNION ALL SELECT 11 UNION ALL SELECT 16
+    UNION ALL SELECT 30 UNION ALL SELECT 34 UNION ALL SELECT 35 UNION ALL SELECT 46 UNION ALL SELECT 47 UNION ALL SELECT 49 UNION ALL SELECT 50
+    UNION ALL SELECT 55 UNION ALL SELECT 70 UNION ALL SELECT 93 UNION ALL SELECT 94 UNION ALL SELECT 141 UNION ALL SELECT 142 UNION ALL SELECT 143
+) T WHERE NOT EXISTS (SELECT 1 FROM tbCfgOpcoesIgnorarArqTexto O WHERE O.TPD_CODIGO = T.TPD_CODIGO)
 FIM
 IF NOT EXISTS (SELECT name FROM sysobjects WHERE name = 'tbConfiguracaoContingenciaRede' AND xtype = 'U')
 CREATE TABLE [dbo].[tbConfiguracaoContingenciaRede] (

@@ -178,7 +178,7 @@ namespace Alnolor.MGV7.WCF
 						importaWsNegocio.Entidade = importacaoWsTO;
 						importaWsNegocio.Salva();
 						bool flag2 = ServiceHelper.AssociaDadosImportados(importacaoWsTO);
-						bool flag3 = flag2 && importacaoWsTO.TipoDeImportacao == TipoDeImportacaoEnum.PADRAO && !importacaoWsTO.Chamados.Contains("SolicitaCargaNaBalanca");
+						bool flag3 = flag2 && importacaoWsTO.TipoDeImportacao == TipoDeImportacaoEnum.MGV7 && !importacaoWsTO.Chamados.Contains("SolicitaCargaNaBalanca");
 						if (flag3)
 						{
 							ServiceHelper.EfetuaCarga(importacaoWsTO.LojaId);

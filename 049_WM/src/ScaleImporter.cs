@@ -539,7 +539,7 @@ internal sealed class ScaleImporter
             itemNegocio.Descricao = PreencherDescricaoDadosAReceber(itemNegocio.Descricao, itemNegocio.TipoVenda, codigoTara);
 
             string novaDescricao;
-            if (configuracaoLoja.ListaCentralizacao[TipoDadoEnum.DescricaoItem] == true)
+            if (configuracaoLoja.ListaCentralizacao[TipoDadoEnum.ItemDescricao] == true)
             {
                 novaDescricao = Alnolor.MGV7.Comuns.Utils.Formatacao.AlinharTexto(itemNegocio.Descricao, 25, TipoAlinhamentoEnum.Centro, "\n");
             }

@@ -62,9 +62,9 @@ namespace Tests
                 conexao.Open();
                 new SqlCommand("IF NOT EXISTS (SELECT 1 FROM tbConfiguracao) INSERT INTO tbConfiguracao (CFG_CODIGO) VALUES (1)", conexao).ExecuteNonQuery();
                 // per data type options (ignore in text file, centralise, file upkeep, register), none set
-                if (Convert.ToInt32(new SqlCommand("SELECT COUNT(*) FROM tbCfgOpcoesIgnorarArqTexto", conexao).ExecuteScalar()) == 0)
+                if (Convert.ToInt32(new SqlCommand("SELECT COUNT(*) FROM tbCfgManutencaoArquivo", conexao).ExecuteScalar()) == 0)
                     new SqlCommand(string.Concat(Enum.GetValues(typeof(TipoDadoEnum)).Cast<int>().Distinct().Select(tipo =>
-                        string.Format("INSERT INTO tbCfgOpcoesIgnorarArqTexto (OIG_CODIGO, CFG_CODIGO, TPD_CODIGO, OIG_IGNORAR) VALUES ({1}, {0}, {1}, 0);", 1, tipo)
+                        string.Format("IF NOT EXISTS (SELECT 1 FROM tbCfgOpcoesIgnorarArqTexto WHERE TPD_CODIGO = {1}) INSERT INTO tbCfgOpcoesIgnorarArqTexto (OIG_CODIGO, CFG_CODIGO, TPD_CODIGO, OIG_IGNORAR) VALUES ({1}, {0}, {1}, 0);", 1, tipo)
                         + string.Format("IF NOT EXISTS (SELECT 1 FROM tbCfgCentralizacao WHERE TPD_CODIGO = {1}) INSERT INTO tbCfgCentralizacao (CFG_CODIGO, TPD_CODIGO, CFC_VALOR) VALUES ({0}, {1}, 0);", 1, tipo)
                         + string.Format("IF NOT EXISTS (SELECT 1 FROM tbCfgManutencaoArquivo WHERE TPD_CODIGO = {1}) INSERT INTO tbCfgManutencaoArquivo (CFG_CODIGO, TPD_CODIGO, CMA_VALOR) VALUES ({0}, {1}, 0);", 1, tipo)
                         + string.Format("IF NOT EXISTS (SELECT 1 FROM tbCfgOpcoesCadastro WHERE TPD_CODIGO = {1}) INSERT INTO tbCfgOpcoesCadastro (CFG_CODIGO, TPD_CODIGO, OCD_MANUAL, OCD_ARQUIVO_TEXTO) VALUES ({0}, {1}, 1, 1);", 1, tipo))), conexao).ExecuteNonQuery();

@@ -40,8 +40,6 @@ namespace Tests
                 InformacoesMGV.DefineInformacoesMGV(new[] { "CENTRAL" });
                 LojaNegocio.Salva(new List<LojaTO> { new LojaTO { Codigo = "-1", Nome = "Central", StringConexaoSenhaDesmascarada = bancos.Central },
                     new LojaTO { Codigo = "1", Nome = "Loja 1", StringConexaoSenhaDesmascarada = bancos.Loja } }, DateTime.Now, true);
-                // the per-type import settings (register, file, centralization) a plain import reads, which the creation script does not hold yet
-                NegocioTests.GaranteAConfiguracaoDaLoja(bancos);
                 var servico = new MGVService();
                 Assert.Equal("-5", servico.IniciaImportacao(1, "", 1).Codigo);
 
@@ -50,7 +48,7 @@ namespace Tests
                 var estado = new EstadoImportacaoNegocio(1);
                 estado.MarcaInicioImportacao(2);
                 importacao.Entidade = new ImportacaoWsTO { DataInicial = DateTime.Now, StatusDaImportacao = EnumStatusImportacao.IMPORTACAO_INICIADA, LojaId = 1,
-                    CodigoDoEstadoDaImportacao = estado.Codigo, Chamados = "IniciaImportacao", TipoDeImportacao = TipoDeImportacaoEnum.PADRAO };
+                    CodigoDoEstadoDaImportacao = estado.Codigo, Chamados = "IniciaImportacao", TipoDeImportacao = TipoDeImportacaoEnum.MGV7 };
                 Assert.True(importacao.Salva());
                 int numero = Convert.ToInt32(importacao.Codigo);
 
@@ -60,6 +58,7 @@ namespace Tests
                 Assert.All(servico.ImportaItem(numero, itens), r => Assert.True(r.Importado, r.Msg));
                 Assert.True(servico.FinalizaImportacao(numero).Importado);
 
+                Assert.Equal("FRIOS", new DepartamentoNegocio(1).SelecionaPorCodigo(1).Descricao.Trim());
                 Assert.StartsWith("PEITO DE PERU", new ItemNegocio(1).SelecionaPorCodigo(901).Descricao);
                 Assert.StartsWith("MORTADELA", new ItemNegocio(1).SelecionaPorCodigo(902).Descricao);
                 Assert.Single(new FilaComunicacaoNegocio(1).SelecionaPendencias());

@@ -91,7 +91,7 @@ namespace Alnolor.MGV7.Negocio.Importacao
                 }
             }
             BarraProgresso.FinalizaProgresso();
-            if (ConfiguracaoApp.FConfiguracaoAplicacaoTO.ListaManutencaoArquivo[TipoDadoEnum.DepartamentoTO] == ManutencaoArquivoEnum.Incluir)
+            if (ConfiguracaoApp.FConfiguracaoAplicacaoTO.ListaManutencaoArquivo[TipoDadoEnum.Departamento] == ManutencaoArquivoEnum.Incluir)
             {
                 ExclusaoEntidadesTO exclusaoEntidadesTO = new ExclusaoEntidadesTO();
                 exclusaoEntidadesTO.ListaEntidadesCadastradas = new List<AbstractTO>(ListaDepartamentosCadastrados.Values);
@@ -149,7 +149,7 @@ namespace Alnolor.MGV7.Negocio.Importacao
 
                 // When text-file registration is off for departments, only new codes are inserted
                 // and existing ones stay unchanged.
-                if (!ConfiguracaoApp.FConfiguracaoAplicacaoTO.ListaCadArquivoTexto[TipoDadoEnum.DepartamentoTO] && !Negocio.NovoRegistro)
+                if (!ConfiguracaoApp.FConfiguracaoAplicacaoTO.ListaCadArquivoTexto[TipoDadoEnum.AIC_DEPARTAMENTO] && !Negocio.NovoRegistro)
                 {
                     salva = false;
                 }

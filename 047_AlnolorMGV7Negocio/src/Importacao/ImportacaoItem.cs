@@ -519,7 +519,7 @@ namespace Alnolor.MGV7.Negocio.Importacao
                 // Entity validation stays off during the batch and is always turned back on in
                 // finally, even on failure.
                 ItensNegocio.ValidaEntidades = false;
-                CentralizarDescritivo = ConfiguracaoApp.FConfiguracaoAplicacaoTO.ListaCentralizacao[TipoDadoEnum.Descritivo];
+                CentralizarDescritivo = ConfiguracaoApp.FConfiguracaoAplicacaoTO.ListaCentralizacao[TipoDadoEnum.ItemDescricao];
                 // The lists of existing entities must be loaded before any SalvaItem call, because
                 // every lookup depends on them.
                 CarregaValoresExistentes();
@@ -808,7 +808,7 @@ namespace Alnolor.MGV7.Negocio.Importacao
 
                 // When the item entity is not configured for the text file, existing items are
                 // neither reassigned nor saved, so only new items get written.
-                if (!ConfiguracaoApp.FConfiguracaoAplicacaoTO.ListaCadArquivoTexto[TipoDadoEnum.Item] && !itemNegocio.NovoRegistro)
+                if (!ConfiguracaoApp.FConfiguracaoAplicacaoTO.ListaCadArquivoTexto[TipoDadoEnum.AIC_ITEM] && !itemNegocio.NovoRegistro)
                 {
                     atribuiDadosNaoCriticos = false;
                 }
@@ -858,7 +858,7 @@ namespace Alnolor.MGV7.Negocio.Importacao
                     {
                         if (!itemExiste || ImportacaoTxItens
                         ||
-                        ((!ListaIgnorar[TipoDadoEnum.Preco] && ConfiguracaoApp.FConfiguracaoAplicacaoTO.ListaCadArquivoTexto[TipoDadoEnum.Preco])))
+                        ((!ListaIgnorar[TipoDadoEnum.Preco] && ConfiguracaoApp.FConfiguracaoAplicacaoTO.ListaCadArquivoTexto[TipoDadoEnum.AIC_ITEM_PRECO])))
                         {
                             itemNegocio.Preco = itemArquivo.Preco;
 
@@ -872,7 +872,7 @@ namespace Alnolor.MGV7.Negocio.Importacao
 
                         if (!itemExiste || ImportacaoTxItens
                         ||
-                        ((!ListaIgnorar[TipoDadoEnum.PrecoPromocional] && ConfiguracaoApp.FConfiguracaoAplicacaoTO.ListaCadArquivoTexto[TipoDadoEnum.PrecoPromocional])))
+                        ((!ListaIgnorar[TipoDadoEnum.PrecoPromocional] && ConfiguracaoApp.FConfiguracaoAplicacaoTO.ListaCadArquivoTexto[TipoDadoEnum.AIC_ITEM_PROMOCIONAL])))
                         {
                             itemNegocio.PrecoPromocional = itemArquivo.PrecoPromocional;
                             if (ConfiguracaoApp.FConfiguracaoAplicacaoTO.TrabalharCentavos)
@@ -1816,7 +1816,7 @@ namespace Alnolor.MGV7.Negocio.Importacao
                     preco3Arq = preco3Arq / 100;
                 }
 
-                if ((!ListaIgnorar[TipoDadoEnum.Preco] && ConfiguracaoApp.FConfiguracaoAplicacaoTO.ListaCadArquivoTexto[TipoDadoEnum.Preco]) || ImportacaoTxItens)
+                if ((!ListaIgnorar[TipoDadoEnum.Preco] && ConfiguracaoApp.FConfiguracaoAplicacaoTO.ListaCadArquivoTexto[TipoDadoEnum.AIC_ITEM_PRECO]) || ImportacaoTxItens)
                 {
                     if (itemCadastrado.Preco != precoArq)
                     {
@@ -1824,7 +1824,7 @@ namespace Alnolor.MGV7.Negocio.Importacao
                     }
                 }
 
-                if ((!ListaIgnorar[TipoDadoEnum.PrecoPromocional] && ConfiguracaoApp.FConfiguracaoAplicacaoTO.ListaCadArquivoTexto[TipoDadoEnum.PrecoPromocional]) || ImportacaoTxItens)
+                if ((!ListaIgnorar[TipoDadoEnum.PrecoPromocional] && ConfiguracaoApp.FConfiguracaoAplicacaoTO.ListaCadArquivoTexto[TipoDadoEnum.AIC_ITEM_PROMOCIONAL]) || ImportacaoTxItens)
                 {
                     if (itemCadastrado.PrecoPromocional != precoPromocionalArq)
                     {
@@ -1889,12 +1889,12 @@ namespace Alnolor.MGV7.Negocio.Importacao
 
         private void VerificaOpcaoViaArquivoTexto1(ItemTO itemCadastrado, ItemTO itemTO)
         {
-            if (ConfiguracaoApp.FConfiguracaoAplicacaoTO.ListaCadArquivoTexto[TipoDadoEnum.Item])
+            if (ConfiguracaoApp.FConfiguracaoAplicacaoTO.ListaCadArquivoTexto[TipoDadoEnum.AIC_ITEM])
             {
                 // Verifica objects relacionado ao item
                 // TIPO DESCRITIVO - TipoDadoEnum.Descritivo
                 if ((ListaIgnorar[TipoDadoEnum.Descritivo] && !ImportacaoTxItens) ||
-                    (!ConfiguracaoApp.FConfiguracaoAplicacaoTO.ListaCadArquivoTexto[TipoDadoEnum.Descritivo]))
+                    (!ConfiguracaoApp.FConfiguracaoAplicacaoTO.ListaCadArquivoTexto[TipoDadoEnum.AIC_ITEM_DESCRICAO]))
                 {
                     // No caso do item, quebra a associacao, apenas repassa o
                     // descritivo do item cadastrado
@@ -1903,32 +1903,32 @@ namespace Alnolor.MGV7.Negocio.Importacao
                 }
                 // TIPO PRECO - TipoDadoEnum.Preco
                 if ((ListaIgnorar[TipoDadoEnum.Preco] && !ImportacaoTxItens) ||
-                    (!ConfiguracaoApp.FConfiguracaoAplicacaoTO.ListaCadArquivoTexto[TipoDadoEnum.Preco]))
+                    (!ConfiguracaoApp.FConfiguracaoAplicacaoTO.ListaCadArquivoTexto[TipoDadoEnum.AIC_ITEM_PRECO]))
                 {
                     itemTO.Preco = itemCadastrado.Preco;
                 }
                 // TIPO PRECO PROMOCIONAL - TipoDadoEnum.PrecoPromocional
                 if ((ListaIgnorar[TipoDadoEnum.PrecoPromocional] && !ImportacaoTxItens) ||
-                    (!ConfiguracaoApp.FConfiguracaoAplicacaoTO.ListaCadArquivoTexto[TipoDadoEnum.PrecoPromocional]))
+                    (!ConfiguracaoApp.FConfiguracaoAplicacaoTO.ListaCadArquivoTexto[TipoDadoEnum.AIC_ITEM_PROMOCIONAL]))
                 {
                     itemTO.PrecoPromocional = itemCadastrado.PrecoPromocional;
                 }
                 // TIPO VALIDADE - TipoDadoEnum.Validade
                 if ((ListaIgnorar[TipoDadoEnum.Validade] && !ImportacaoTxItens) ||
-                    (!ConfiguracaoApp.FConfiguracaoAplicacaoTO.ListaCadArquivoTexto[TipoDadoEnum.Validade]))
+                    (!ConfiguracaoApp.FConfiguracaoAplicacaoTO.ListaCadArquivoTexto[TipoDadoEnum.AIC_ITEM_VALIDADE]))
                 {
                     itemTO.DiasValidade = itemCadastrado.DiasValidade;
                     itemTO.AtivaValidadeBalanca = itemCadastrado.AtivaValidadeBalanca;
                 }
                 // TIPO TIPO VENDA - TipoDadoEnum.TipoVenda
                 if ((ListaIgnorar[TipoDadoEnum.TipoVenda] && !ImportacaoTxItens) ||
-                    (!ConfiguracaoApp.FConfiguracaoAplicacaoTO.ListaCadArquivoTexto[TipoDadoEnum.TipoVenda]))
+                    (!ConfiguracaoApp.FConfiguracaoAplicacaoTO.ListaCadArquivoTexto[TipoDadoEnum.AIC_ITEM_TIPO_VENDA]))
                 {
                     itemTO.TipoVenda = itemCadastrado.TipoVenda;
                 }
                 // TIPO IMPRIME VALIDADE NA EMBALAGEM - TipoDadoEnum.ImprimeValidadeNaEmbalagem
                 if ((ListaIgnorar[TipoDadoEnum.ImprimeValidadeNaEmbalagem] && !ImportacaoTxItens) ||
-                    (!ConfiguracaoApp.FConfiguracaoAplicacaoTO.ListaCadArquivoTexto[TipoDadoEnum.ImprimeValidadeNaEmbalagem]))
+                    (!ConfiguracaoApp.FConfiguracaoAplicacaoTO.ListaCadArquivoTexto[TipoDadoEnum.AIC_ITEM_IMP_DATA]))
                 {
                     itemTO.AtivaImprDataEmbalagem = itemCadastrado.AtivaImprDataEmbalagem;
                     itemTO.AtivaImprDataValidade = itemCadastrado.AtivaImprDataValidade;
@@ -1937,27 +1937,27 @@ namespace Alnolor.MGV7.Negocio.Importacao
                 itemTO.CodEspecial = itemCadastrado.CodEspecial;
                 // TIPO LOTE - TipoDadoEnum.Lote
                 if ((ListaIgnorar[TipoDadoEnum.Lote] && !ImportacaoTxItens) ||
-                    (!ConfiguracaoApp.FConfiguracaoAplicacaoTO.ListaCadArquivoTexto[TipoDadoEnum.Lote]))
+                    (!ConfiguracaoApp.FConfiguracaoAplicacaoTO.ListaCadArquivoTexto[TipoDadoEnum.AIC_ITEM_LOTE]))
                 {
                     itemTO.Lote = itemCadastrado.Lote;
                 }
                 // TIPO INFO EXTRA - TipoDadoEnum.InfoExtra
                 if ((ListaIgnorar[TipoDadoEnum.InfoExtra] && !ImportacaoTxItens) ||
-                    (!ConfiguracaoApp.FConfiguracaoAplicacaoTO.ListaCadArquivoTexto[TipoDadoEnum.InfoExtra]))
+                    (!ConfiguracaoApp.FConfiguracaoAplicacaoTO.ListaCadArquivoTexto[TipoDadoEnum.AIC_INFO_EXTRA]))
                 {
                     itemTO.CodInfoExtra = itemCadastrado.CodInfoExtra;
                     itemTO.InformacaoExtraDescricao = string.Empty;
                 }
                 // TIPO DEPARTAMENTO - TipoDadoEnum.Departamento
                 if ((ListaIgnorar[TipoDadoEnum.Departamento] && !ImportacaoTxItens) ||
-                    (!ConfiguracaoApp.FConfiguracaoAplicacaoTO.ListaCadArquivoTexto[TipoDadoEnum.Departamento]))
+                    (!ConfiguracaoApp.FConfiguracaoAplicacaoTO.ListaCadArquivoTexto[TipoDadoEnum.AIC_DEPARTAMENTO]))
                 {
                     itemTO.CodDepartamento = itemCadastrado.CodDepartamento;
                     itemTO.ListaDeptosAssociados = itemCadastrado.ListaDeptosAssociados;
                 }
                 // TIPO TARA - TipoDadoEnum.Tara
                 if ((ListaIgnorar[TipoDadoEnum.Tara] && !ImportacaoTxItens) ||
-                    (!ConfiguracaoApp.FConfiguracaoAplicacaoTO.ListaCadArquivoTexto[TipoDadoEnum.Tara]))
+                    (!ConfiguracaoApp.FConfiguracaoAplicacaoTO.ListaCadArquivoTexto[TipoDadoEnum.AIC_TARA]))
                 {
                     itemTO.CodTara = itemCadastrado.CodTara;
                     itemTO.ListaTarassAssociadas = itemCadastrado.ListaTarassAssociadas;
@@ -1971,44 +1971,44 @@ namespace Alnolor.MGV7.Negocio.Importacao
         {
             // TIPO INFO NUTRICIONAL - TipoDadoEnum.InfoNutricional
             if ((ListaIgnorar[TipoDadoEnum.InfoNutricional] && !ImportacaoTxItens) ||
-                (!ConfiguracaoApp.FConfiguracaoAplicacaoTO.ListaCadArquivoTexto[TipoDadoEnum.InfoNutricional]))
+                (!ConfiguracaoApp.FConfiguracaoAplicacaoTO.ListaCadArquivoTexto[TipoDadoEnum.AIC_INFO_NUTRICIONAL]))
             {
                 itemTO.CodInfoNutricional = itemCadastrado.CodInfoNutricional;
             }
             // TIPO FORNECEDOR - TipoDadoEnum.Fornecedor
             if ((ListaIgnorar[TipoDadoEnum.Fornecedor] && !ImportacaoTxItens) ||
-                (!ConfiguracaoApp.FConfiguracaoAplicacaoTO.ListaCadArquivoTexto[TipoDadoEnum.Fornecedor]))
+                (!ConfiguracaoApp.FConfiguracaoAplicacaoTO.ListaCadArquivoTexto[TipoDadoEnum.AIC_FORNECEDOR]))
             {
                 itemTO.CodFornecedor = itemCadastrado.CodFornecedor;
                 itemTO.ListaFornecedoressAssociados = itemCadastrado.ListaFornecedoressAssociados;
             }
             // TIPO FRACIONADOR - TipoDadoEnum.Fracionador
             if ((ListaIgnorar[TipoDadoEnum.Fracionador] && !ImportacaoTxItens) ||
-                (!ConfiguracaoApp.FConfiguracaoAplicacaoTO.ListaCadArquivoTexto[TipoDadoEnum.Fracionador]))
+                (!ConfiguracaoApp.FConfiguracaoAplicacaoTO.ListaCadArquivoTexto[TipoDadoEnum.AIC_FRACIONADOR]))
             {
                 itemTO.CodFracionador = itemCadastrado.CodFracionador;
             }
             // TIPO CAMPO EXTRA 1 - TipoDadoEnum.CampoExtra1
             if ((ListaIgnorar[TipoDadoEnum.CampoExtra1] && !ImportacaoTxItens) ||
-                (!ConfiguracaoApp.FConfiguracaoAplicacaoTO.ListaCadArquivoTexto[TipoDadoEnum.CampoExtra1]))
+                (!ConfiguracaoApp.FConfiguracaoAplicacaoTO.ListaCadArquivoTexto[TipoDadoEnum.AIC_CAMPO_EXTRA_1]))
             {
                 itemTO.CodCampoExtra1 = itemCadastrado.CodCampoExtra1;
             }
             // TIPO CAMPO EXTRA 2 - TipoDadoEnum.CampoExtra2
             if ((ListaIgnorar[TipoDadoEnum.CampoExtra2] && !ImportacaoTxItens) ||
-                (!ConfiguracaoApp.FConfiguracaoAplicacaoTO.ListaCadArquivoTexto[TipoDadoEnum.CampoExtra2]))
+                (!ConfiguracaoApp.FConfiguracaoAplicacaoTO.ListaCadArquivoTexto[TipoDadoEnum.AIC_CAMPO_EXTRA_2]))
             {
                 itemTO.CodCampoExtra2 = itemCadastrado.CodCampoExtra2;
             }
             // TIPO CONSERVACAO - TipoDadoEnum.Conservacao
             if ((ListaIgnorar[TipoDadoEnum.Conservacao] && !ImportacaoTxItens) ||
-                (!ConfiguracaoApp.FConfiguracaoAplicacaoTO.ListaCadArquivoTexto[TipoDadoEnum.Conservacao]))
+                (!ConfiguracaoApp.FConfiguracaoAplicacaoTO.ListaCadArquivoTexto[TipoDadoEnum.AIC_CONSERVACAO]))
             {
                 itemTO.CodConservacao = itemCadastrado.CodConservacao;
             }
             // TIPO IMAGEM/ROTULO - TipoDadoEnum.Imagem
             if ((ListaIgnorar[TipoDadoEnum.Imagem] && !ImportacaoTxItens) ||
-                (!ConfiguracaoApp.FConfiguracaoAplicacaoTO.ListaCadArquivoTexto[TipoDadoEnum.Imagem]))
+                (!ConfiguracaoApp.FConfiguracaoAplicacaoTO.ListaCadArquivoTexto[TipoDadoEnum.AIC_IMAGEM]))
             {
                 itemTO.CodImagem = itemCadastrado.CodImagem;
             }
@@ -2019,26 +2019,26 @@ namespace Alnolor.MGV7.Negocio.Importacao
             }
             // TIPO CAMPO EXTRA 3 - TipoDadoEnum.CampoExtra3
             if ((ListaIgnorar[TipoDadoEnum.CampoExtra3] && !ImportacaoTxItens) ||
-                (!ConfiguracaoApp.FConfiguracaoAplicacaoTO.ListaCadArquivoTexto[TipoDadoEnum.CampoExtra3]))
+                (!ConfiguracaoApp.FConfiguracaoAplicacaoTO.ListaCadArquivoTexto[TipoDadoEnum.AIC_CAMPO_EXTRA_3]))
             {
                 itemTO.CodCampoExtra3 = itemCadastrado.CodCampoExtra3;
             }
             // TIPO CAMPO EXTRA 4 - TipoDadoEnum.CampoExtra4
             if ((ListaIgnorar[TipoDadoEnum.CampoExtra4] && !ImportacaoTxItens) ||
-                (!ConfiguracaoApp.FConfiguracaoAplicacaoTO.ListaCadArquivoTexto[TipoDadoEnum.CampoExtra4]))
+                (!ConfiguracaoApp.FConfiguracaoAplicacaoTO.ListaCadArquivoTexto[TipoDadoEnum.AIC_CAMPO_EXTRA_4]))
             {
                 itemTO.CodCampoExtra4 = itemCadastrado.CodCampoExtra4;
             }
             // TIPO MIDIA - TipoDadoEnum.Midia
             if ((ListaIgnorar[TipoDadoEnum.Midia] && !ImportacaoTxItens) ||
-                (!ConfiguracaoApp.FConfiguracaoAplicacaoTO.ListaCadArquivoTexto[TipoDadoEnum.Midia]))
+                (!ConfiguracaoApp.FConfiguracaoAplicacaoTO.ListaCadArquivoTexto[TipoDadoEnum.AIC_MIDIAS]))
             {
                 itemTO.CodMidia = itemCadastrado.CodMidia;
             }
 
             // TIPO GLACIAMENTO - TipoDadoEnum.Glaciamento
             if ((ListaIgnorar[TipoDadoEnum.Glaciamento] && !ImportacaoTxItens) ||
-                (!ConfiguracaoApp.FConfiguracaoAplicacaoTO.ListaCadArquivoTexto[TipoDadoEnum.Glaciamento]))
+                (!ConfiguracaoApp.FConfiguracaoAplicacaoTO.ListaCadArquivoTexto[TipoDadoEnum.AIC_GLACIAMENTO]))
             {
                 itemTO.CodGlaciamento = itemCadastrado.CodGlaciamento;
             }
@@ -2092,7 +2092,7 @@ namespace Alnolor.MGV7.Negocio.Importacao
 
             // The extra info is wrapped at 50 characters per line and padded on the right to 56
             // columns. When centring is configured, it is also centred in 56 columns.
-            if (ConfiguracaoApp.FConfiguracaoAplicacaoTO.ListaCentralizacao[TipoDadoEnum.InfoExtra])
+            if (ConfiguracaoApp.FConfiguracaoAplicacaoTO.ListaCentralizacao[TipoDadoEnum.InformacaoExtra])
             {
                 //ajusto a quebra de linha de 50chars por linha
                 nrLinhas = Formatacao.CalculaNumeroLinhas(50, textoOriginal);
