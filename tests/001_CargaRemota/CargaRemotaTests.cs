@@ -67,7 +67,6 @@ namespace Tests
             LojaNegocio.ObtemLojasConfiguradas();
             string pasta = Directory.CreateDirectory(Path.Combine(Path.GetTempPath(), "cr001_" + Guid.NewGuid().ToString("N"))).FullName + Path.DirectorySeparatorChar;
             // the store's settings as the settings screen saves them (client name and EAN-13 code length are required)
-            NegocioTests.GaranteAConfiguracaoDaLoja(bancos);
             var configuracao = new ConfiguracaoAplicacaoNegocio(1);
             configuracao.CarregaConfiguracaoAtual();
             configuracao.FConfiguracaoAplicacaoTO.NomeCliente = "Loja 1";

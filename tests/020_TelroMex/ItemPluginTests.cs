@@ -44,7 +44,6 @@ namespace Tests
             InformacoesMGV.LojaLogada = new LojaTO { Codigo = "1", StringConexaoSenhaDesmascarada = bancos.Loja };
             // the log goes to the logged-in store's database (LoggerApp sets it so before each entry)
             Alnolor.Componentes.Logger.Logger.StringConexao = bancos.Loja;
-            NegocioTests.GaranteAConfiguracaoDaLoja(bancos);
             LojaNegocio.Salva(new List<LojaTO> { new LojaTO { Codigo = "1", Nome = "Loja 1", StringConexaoSenhaDesmascarada = bancos.Loja } }, DateTime.Now, true, false);
             if (new DepartamentoNegocio(1).SelecionaPorCodigo(3)?.Descricao != "Acougue")
             {

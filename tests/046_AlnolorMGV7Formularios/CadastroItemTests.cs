@@ -44,7 +44,6 @@ namespace Tests
         [Fact]
         public void CadastroItem_SalvaUmItemNovo()
         {
-            typeof(NegocioTests).GetMethod("GaranteAConfiguracaoDaLoja", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(new NegocioTests(bancos), null);
             var departamento = new DepartamentoNegocio(1);
             departamento.AtualizaDados(new DepartamentoTO { Codigo = "5", Descricao = "Frios", Data = DateTime.Now });
             departamento.NovoRegistro = true;

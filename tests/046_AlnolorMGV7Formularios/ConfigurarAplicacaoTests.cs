@@ -22,7 +22,6 @@ namespace Tests
             ControleConexoesBancos.Objeto.AdicionaConexaoUN(1, bancos.Loja);
             InformacoesMGV.LojaLogada = new LojaTO { Codigo = "1", StringConexaoSenhaDesmascarada = bancos.Loja };
             InformacoesMGV.CodigoLojaLogada = 1;
-            NegocioTests.GaranteAConfiguracaoDaLoja(bancos);
             // the settings the wizard fills before this screen: client name, EAN-13 code length, the MIT and log folders and the nutrition standard
             string pasta = System.IO.Path.GetTempPath();
             using (var conexao = new System.Data.SqlClient.SqlConnection(bancos.Loja))

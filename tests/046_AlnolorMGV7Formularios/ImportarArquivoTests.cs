@@ -44,7 +44,6 @@ namespace Tests
             string pasta = Directory.CreateDirectory(Path.Combine(Path.GetTempPath(), "imp046_" + Guid.NewGuid().ToString("N"), "DEPTO")).FullName;
             string arquivo = pasta.Substring(0, pasta.Length - 6) + "\\DEPTO/DEPTO.TXT";
             File.WriteAllText(arquivo, "31" + "PADARIA".PadRight(40) + "1\r\n");
-            typeof(NegocioTests).GetMethod("GaranteAConfiguracaoDaLoja", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(new NegocioTests(bancos), null);
 
             using (FechaMensagens())
             using (var form = new frImportarArquivo())

@@ -26,7 +26,6 @@ namespace Tests
             InformacoesMGV.LojaLogada = new LojaTO { Codigo = "1", StringConexaoSenhaDesmascarada = loja };
             InformacoesMGV.CodigoLojaLogada = 1;
             Alnolor.Componentes.Logger.Logger.StringConexao = loja;
-            NegocioTests.GaranteAConfiguracaoDaLoja(bancos);
             // what the wizard writes before: EAN-13 code length, the MIT and log folders, the nutrition standard; and the store in the central's list
             string pasta = System.IO.Path.GetTempPath();
             using (var conexao = new SqlConnection(bancos.Loja))

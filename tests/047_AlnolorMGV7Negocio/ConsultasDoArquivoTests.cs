@@ -87,7 +87,6 @@ namespace Tests
         [Fact]
         public void ItensNaoAssociados_DeixamDeForaOsDaBalanca_ETodosFiltramPorDepartamento()
         {
-            NegocioTests.GaranteAConfiguracaoDaLoja(bancos);
             Executa("INSERT INTO tbItens (ITN_CODIGO, ITN_DESCRITIVO, DPT_CODIGO, ITN_ATIVO) VALUES (701, 'Presunto', 7, 1);" +
                     "INSERT INTO tbItens (ITN_CODIGO, ITN_DESCRITIVO, DPT_CODIGO, ITN_ATIVO) VALUES (702, 'Mortadela', 7, 1);" +
                     "INSERT INTO tbItens (ITN_CODIGO, ITN_DESCRITIVO, DPT_CODIGO, ITN_ATIVO) VALUES (703, 'Bolo', 8, 1);" +

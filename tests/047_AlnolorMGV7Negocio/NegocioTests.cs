@@ -46,31 +46,6 @@ namespace Tests
             return dados;
         }
 
-        /// <summary>Imports read the security policies (store and head office) and the store's options, which setup writes once.</summary>
-        private void GaranteAConfiguracaoDaLoja() { GaranteAConfiguracaoDaLoja(bancos); }
-
-        internal static void GaranteAConfiguracaoDaLoja(SchemaTests.Bancos bancos)
-        {
-            foreach (string banco in new[] { bancos.Central, bancos.Loja })
-                using (var conexao = new SqlConnection(banco))
-                {
-                    conexao.Open();
-                    new SqlCommand("IF NOT EXISTS (SELECT 1 FROM tbPoliticaSeguranca) INSERT INTO tbPoliticaSeguranca (PSG_TIPO_CRIPTOGRAFIA) VALUES (0)", conexao).ExecuteNonQuery();
-                }
-            using (var conexao = new SqlConnection(bancos.Loja))
-            {
-                conexao.Open();
-                new SqlCommand("IF NOT EXISTS (SELECT 1 FROM tbConfiguracao) INSERT INTO tbConfiguracao (CFG_CODIGO) VALUES (1)", conexao).ExecuteNonQuery();
-                // per data type options (ignore in text file, centralise, file upkeep, register), none set
-                if (Convert.ToInt32(new SqlCommand("SELECT COUNT(*) FROM tbCfgManutencaoArquivo", conexao).ExecuteScalar()) == 0)
-                    new SqlCommand(string.Concat(Enum.GetValues(typeof(TipoDadoEnum)).Cast<int>().Distinct().Select(tipo =>
-                        string.Format("IF NOT EXISTS (SELECT 1 FROM tbCfgOpcoesIgnorarArqTexto WHERE TPD_CODIGO = {1}) INSERT INTO tbCfgOpcoesIgnorarArqTexto (OIG_CODIGO, CFG_CODIGO, TPD_CODIGO, OIG_IGNORAR) VALUES ({1}, {0}, {1}, 0);", 1, tipo)
-                        + string.Format("IF NOT EXISTS (SELECT 1 FROM tbCfgCentralizacao WHERE TPD_CODIGO = {1}) INSERT INTO tbCfgCentralizacao (CFG_CODIGO, TPD_CODIGO, CFC_VALOR) VALUES ({0}, {1}, 0);", 1, tipo)
-                        + string.Format("IF NOT EXISTS (SELECT 1 FROM tbCfgManutencaoArquivo WHERE TPD_CODIGO = {1}) INSERT INTO tbCfgManutencaoArquivo (CFG_CODIGO, TPD_CODIGO, CMA_VALOR) VALUES ({0}, {1}, 0);", 1, tipo)
-                        + string.Format("IF NOT EXISTS (SELECT 1 FROM tbCfgOpcoesCadastro WHERE TPD_CODIGO = {1}) INSERT INTO tbCfgOpcoesCadastro (CFG_CODIGO, TPD_CODIGO, OCD_MANUAL, OCD_ARQUIVO_TEXTO) VALUES ({0}, {1}, 1, 1);", 1, tipo))), conexao).ExecuteNonQuery();
-            }
-        }
-
         [Fact]
         public void Departamento_SalvaEAchaPeloCodigo()
         {
@@ -91,7 +66,6 @@ namespace Tests
             string pasta = Directory.CreateDirectory(Path.Combine(Path.GetTempPath(), "imp047_" + Guid.NewGuid().ToString("N"), "DEPTO")).FullName;
             string arquivo = pasta.Substring(0, pasta.Length - 6) + "\\DEPTO/DEPTO.TXT";
             File.WriteAllText(arquivo, "07" + "ACOUGUE".PadRight(40) + "1\r\n" + "08" + "HORTIFRUTI".PadRight(40) + "0\r\n");
-            GaranteAConfiguracaoDaLoja();
             var estado = new EstadoImportacaoNegocio(1);
             estado.MarcaInicioImportacao(1);
 
@@ -110,7 +84,6 @@ namespace Tests
             string arquivo = pasta.Substring(0, pasta.Length - 6) + "\\ITENS/ITENSMGV.TXT";
             File.WriteAllText(arquivo, "21" + "0" + "000777" + "001250" + "010" + "QUEIJO PRATO".PadRight(25) + "FATIADO".PadRight(25)
                 + "000000" + "000" + "0000" + "1" + "1" + "0000" + "000000000000" + "00000000000" + "0" + "\r\n");
-            GaranteAConfiguracaoDaLoja();
             var departamento = new DepartamentoNegocio(1);
             departamento.AtualizaDados(new DepartamentoTO { Codigo = "21", Descricao = "Frios", Data = DateTime.Now });
             departamento.NovoRegistro = true;
@@ -131,7 +104,6 @@ namespace Tests
         public void ExportacaoDepartamentos_EscreveOLayoutDoArquivo()
         {
             string pasta = Directory.CreateDirectory(Path.Combine(Path.GetTempPath(), "exp047_" + Guid.NewGuid().ToString("N"), "DEPTO")).FullName;
-            GaranteAConfiguracaoDaLoja();
             var lista = new System.Collections.Generic.List<AbstractTO> { new DepartamentoTO { Codigo = "9", Descricao = "PADARIA" } };
 
             new DepartamentoNegocio(1).ExportaDepartamento(lista, new ExportaArquivoTO { EntidadeExportacao = EntidadeExportacaoEnum.Departamento, CaminhoArquivo = pasta.Substring(0, pasta.Length - 6) + "\\DEPTO/DEPTO.TXT" }, EnumTipoExportacao.TXT);

@@ -127,7 +127,7 @@ namespace Alnolor.MGV7.Negocio.Importacao
         private void ValidaDescricao(ItemTO itemTO)
         {
             //Quando a lista de ignorar.
-            if (!ListaIgnorar[TipoDadoEnum.tutpdItemDescricao])
+            if (!ListaIgnorar[TipoDadoEnum.Descritivo])
             {
                 //Quando a descrição é vazia e a lista de ignorar na Descrição é falsa.
                 if (itemTO.Descricao.Replace("$#$", string.Empty).Length < 1)

@@ -121,7 +121,7 @@ namespace Alnolor.MGV7.Negocio.Importacao
                 itemTO.DiasValidade = Convert.ToInt32(Numero(itemTO, linha.PadRight(18, ' ').Substring(15, 3).Trim(), 3, "55509", "55510"));
 
                 itemTO.Descricao = linha.PadRight(43, ' ').Substring(18, 25).Trim() + "$#$" + linha.PadRight(68, ' ').Substring(43, 25).Trim();
-                if (!ListaIgnorar[TipoDadoEnum.Descricao] && (itemTO.Descricao.Replace("$#$", string.Empty).Length < 1))
+                if (!ListaIgnorar[TipoDadoEnum.Descritivo] && (itemTO.Descricao.Replace("$#$", string.Empty).Length < 1))
                 {
                     throw new ImportarException("55511", itemTO.Codigo);
                 }

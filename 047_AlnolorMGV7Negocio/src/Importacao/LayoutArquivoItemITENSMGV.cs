@@ -173,7 +173,7 @@ namespace Alnolor.MGV7.Negocio.Importacao
         {
             // ListaIgnorar is indexed directly, so the configuration dictionary must contain a
             // Descricao entry or this throws KeyNotFoundException.
-            if (!ListaIgnorar[TipoDadoEnum.Descricao])
+            if (!ListaIgnorar[TipoDadoEnum.Descritivo])
             {
                 // The separator is removed before measuring, so a record whose two description
                 // lines are both blank counts as empty.

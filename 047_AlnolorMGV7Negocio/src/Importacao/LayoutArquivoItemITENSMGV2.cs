@@ -194,7 +194,7 @@ namespace Alnolor.MGV7.Negocio.Importacao
         /// </summary>
         private void ValidaDescricao(ItemTO itemTO)
         {
-            if (!ListaIgnorar[TipoDadoEnum.DescricaoDoItem]) //Caso NÃO esteja nas opções para ignorar, executa validação abaixo:
+            if (!ListaIgnorar[TipoDadoEnum.Descritivo]) //Caso NÃO esteja nas opções para ignorar, executa validação abaixo:
             {
                 if (itemTO.Descricao.Replace("$#$", String.Empty).Length < 1)
                 {

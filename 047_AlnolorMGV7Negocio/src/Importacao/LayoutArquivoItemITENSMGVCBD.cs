@@ -194,7 +194,7 @@ namespace Alnolor.MGV7.Negocio.Importacao
             // The separator is removed before measuring, so the check fails only when both
             // description lines are blank. The check is skipped when the configuration says to
             // ignore descriptions. The indexer needs a DescricaoItem key in the dictionary.
-            if (!ListaIgnorar[TipoDadoEnum.DescricaoItem] && (itemTO.Descricao.Replace("$#$", string.Empty).Length < 1))
+            if (!ListaIgnorar[TipoDadoEnum.Descritivo] && (itemTO.Descricao.Replace("$#$", string.Empty).Length < 1))
             {
                 ImportarException exceptionItem = new ImportarException("55511", itemTO.Codigo);
                 throw exceptionItem;
