@@ -728,7 +728,7 @@ namespace Alnolor.MGV7.Negocio.Exportacao
 			case EntidadeExportacaoEnum.MENSAGEM_PUBLICITARIA:
 				MensagemPublicitaria.ExportaMensagemPublicitaria(exportaArquivoTO, tipoExportacao);
 				break;
-			case EntidadeExportacaoEnum.DEPARTAMENTO:
+			case EntidadeExportacaoEnum.Departamento:
 				Departamento.ExportaDepartamento(exportaArquivoTO, tipoExportacao);
 				break;
 			case EntidadeExportacaoEnum.PARAMETRO_BALANCA:
@@ -744,10 +744,10 @@ namespace Alnolor.MGV7.Negocio.Exportacao
 				// The ITEM entity takes no tipoExportacao, so it never produces XLSX output here.
 				Item.ExportaItensMGVIII(exportaArquivoTO);
 				break;
-			case EntidadeExportacaoEnum.ITEM_TODOS:
-			case EntidadeExportacaoEnum.ITEM_TODOS_ETIQUETAS:
-			case EntidadeExportacaoEnum.ITEM_DEPARTAMENTO:
-			case EntidadeExportacaoEnum.ITEM_DEPARTAMENTO_DESC_COMPLETA:
+			case EntidadeExportacaoEnum.ItemMGV:
+			case EntidadeExportacaoEnum.ItemCadastro:
+			case EntidadeExportacaoEnum.ItemTX:
+			case EntidadeExportacaoEnum.ItemMgvTX:
 				Item.ExportaItem(exportaArquivoTO, tipoExportacao);
 				break;
 			case EntidadeExportacaoEnum.TECLAS_TECLADO:
@@ -852,7 +852,7 @@ namespace Alnolor.MGV7.Negocio.Exportacao
 				return InformacaoExtra.QuantidadeRegistros() > 0;
 			case EntidadeExportacaoEnum.MENSAGEM_PUBLICITARIA:
 				return MensagemPublicitaria.QuantidadeRegistros() > 0;
-			case EntidadeExportacaoEnum.DEPARTAMENTO:
+			case EntidadeExportacaoEnum.Departamento:
 				return Departamento.QuantidadeRegistros() > 0;
 			case EntidadeExportacaoEnum.PARAMETRO_BALANCA:
 				return ParametroBalanca.QuantidadeRegistros() > 0;
@@ -860,10 +860,10 @@ namespace Alnolor.MGV7.Negocio.Exportacao
 				return Balanca.QuantidadeRegistros() > 0;
 			case EntidadeExportacaoEnum.ITEM:
 				return Item.QuantidadeRegistros() > 0;
-			case EntidadeExportacaoEnum.ITEM_TODOS:
-			case EntidadeExportacaoEnum.ITEM_TODOS_ETIQUETAS:
-			case EntidadeExportacaoEnum.ITEM_DEPARTAMENTO:
-			case EntidadeExportacaoEnum.ITEM_DEPARTAMENTO_DESC_COMPLETA:
+			case EntidadeExportacaoEnum.ItemMGV:
+			case EntidadeExportacaoEnum.ItemCadastro:
+			case EntidadeExportacaoEnum.ItemTX:
+			case EntidadeExportacaoEnum.ItemMgvTX:
 				return Item.QuantidadeRegistros() > 0;
 			case EntidadeExportacaoEnum.TECLAS_TECLADO:
 				// The keyboard counts as filled when either the keyboards or their keys have

@@ -53,9 +53,9 @@ namespace Alnolor.MGV7.Negocio.Exportacao
             Boolean criptografado = false;
             String diretorio;
             PoliticaSegurancaNegocio politicaNegocio = new PoliticaSegurancaNegocio(this.NumeroUnidadeNegocio);
-            // The directory is everything before the last backslash; a path without a backslash
-            // makes LastIndexOf return -1 and Substring throw before the try block.
-            diretorio = strArquivoTemp.Substring(0, strArquivoTemp.LastIndexOf("\\"));
+            // The directory is everything before the last separator; a path without one makes
+            // LastIndexOf return -1 and Substring throw before the try block.
+            diretorio = strArquivoTemp.Substring(0, strArquivoTemp.LastIndexOf(Path.DirectorySeparatorChar));
 
             try
             {

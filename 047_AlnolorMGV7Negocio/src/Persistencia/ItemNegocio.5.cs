@@ -560,7 +560,7 @@ namespace Alnolor.MGV7.Negocio.Persistencia
 
             switch (exportaArquivoTO.EntidadeExportacao)
             {
-                case EntidadeExportacaoEnum.ItemBalAnterior:
+                case EntidadeExportacaoEnum.ItemMGV:
                     exportacao = new ExportacaoItem(exportaArquivoTO, new LayoutArquivoItemITENSMGV(NumeroUnidadeNegocio),
                         NumeroUnidadeNegocio);
                     break;
@@ -569,7 +569,7 @@ namespace Alnolor.MGV7.Negocio.Persistencia
                         new ExportacaoItem(exportaArquivoTO, new LayoutArquivoItemCADASTRO(NumeroUnidadeNegocio),
                             NumeroUnidadeNegocio);
                     break;
-                case EntidadeExportacaoEnum.ItemBal3:
+                case EntidadeExportacaoEnum.ItemTX:
                     exportacao =
                         new ExportacaoItem(exportaArquivoTO, new LayoutArquivoItemTXITENS(NumeroUnidadeNegocio),
                             NumeroUnidadeNegocio);

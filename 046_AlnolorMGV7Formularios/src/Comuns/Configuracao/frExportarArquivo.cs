@@ -644,16 +644,16 @@ namespace Alnolor.MGV7.Formularios.Comuns.Configuracao
                 exportarTo.EntidadeExportacao = entidade;
                 lstSelecionado.Add(exportarTo);
 
-                // In the APENAS_CAMPOS_BALANCA_E_3_INFORMACOES layout the items box yields two
-                // files: the ITEMMENORBALANCA one mapped in SelecionaEntidadeExportacao, and this
-                // extra ITEMMAIORBALANCA one in the same folder. This happens only with fixed file
+                // In the ITENSMGVTXITENS layout the items box yields two
+                // files: the ItemMGV one mapped in SelecionaEntidadeExportacao, and this
+                // extra ItemTX one in the same folder. This happens only with fixed file
                 // names.
-                if ((checkedBox.Equals(ckArquivoItens) && FConfiguracaoAplicacao.FConfiguracaoAplicacaoTO.PadraoItem == TipoArquivoItemEnum.APENAS_CAMPOS_BALANCA_E_3_INFORMACOES)
+                if ((checkedBox.Equals(ckArquivoItens) && FConfiguracaoAplicacao.FConfiguracaoAplicacaoTO.PadraoItem == TipoArquivoItemEnum.ITENSMGVTXITENS)
                     )
                 {
                     ExportaArquivoTO exportaARquivoAuxiliarTO = new ExportaArquivoTO();                    
-                    exportaARquivoAuxiliarTO.CaminhoArquivo = caminhoArquivo + Enumerador.RecuperaDescricao(EntidadeExportacaoEnum.ITEMMAIORBALANCA);
-                    exportaARquivoAuxiliarTO.EntidadeExportacao = EntidadeExportacaoEnum.ITEMMAIORBALANCA;
+                    exportaARquivoAuxiliarTO.CaminhoArquivo = caminhoArquivo + Enumerador.RecuperaDescricao(EntidadeExportacaoEnum.ItemTX);
+                    exportaARquivoAuxiliarTO.EntidadeExportacao = EntidadeExportacaoEnum.ItemTX;
                     lstSelecionado.Add(exportaARquivoAuxiliarTO);
                 }
             }
@@ -724,7 +724,7 @@ namespace Alnolor.MGV7.Formularios.Comuns.Configuracao
             }
             else if (ckArquivoDepartamentos.Equals(ckArquivo))
             {
-                entidade = EntidadeExportacaoEnum.DEPARTAMENTO;
+                entidade = EntidadeExportacaoEnum.Departamento;
             }
             else if (ckArquivoParametrosBalanca.Equals(ckArquivo))
             {
@@ -742,15 +742,15 @@ namespace Alnolor.MGV7.Formularios.Comuns.Configuracao
             {
                 switch (FConfiguracaoAplicacao.FConfiguracaoAplicacaoTO.PadraoItem)
                 {
-                    case TipoArquivoItemEnum.TOTAL:
-                        entidade = EntidadeExportacaoEnum.ITEMMAIORBALANCA;
+                    case TipoArquivoItemEnum.TXITENS:
+                        entidade = EntidadeExportacaoEnum.ItemTX;
                         break;
-                    case TipoArquivoItemEnum.TEXTO:
-                        entidade = EntidadeExportacaoEnum.ITEM_TEXTO;
+                    case TipoArquivoItemEnum.CADASTRO:
+                        entidade = EntidadeExportacaoEnum.ItemCadastro;
                         break;
-                    case TipoArquivoItemEnum.APENAS_CAMPOS_BALANCA:
-                    case TipoArquivoItemEnum.APENAS_CAMPOS_BALANCA_E_3_INFORMACOES:
-                        entidade = EntidadeExportacaoEnum.ITEMMENORBALANCA;
+                    case TipoArquivoItemEnum.ITENSMGV:
+                    case TipoArquivoItemEnum.ITENSMGVTXITENS:
+                        entidade = EntidadeExportacaoEnum.ItemMGV;
                         break;
                 }
             }
@@ -1046,7 +1046,7 @@ namespace Alnolor.MGV7.Formularios.Comuns.Configuracao
                     return this.ckArquivoInformacoesExtra;
                 case EntidadeExportacaoEnum.MENSAGEM:
                     return this.ckArquivoMensagens;
-                case EntidadeExportacaoEnum.DEPARTAMENTO:
+                case EntidadeExportacaoEnum.Departamento:
                     return this.ckArquivoDepartamentos;
                 case EntidadeExportacaoEnum.PARAMETROBALANCA:
                     return this.ckArquivoParametrosBalanca;
@@ -1054,11 +1054,11 @@ namespace Alnolor.MGV7.Formularios.Comuns.Configuracao
                     return this.ckArquivoBalancas;
                 case EntidadeExportacaoEnum.ITEMPADRAOMGV3:
                     return this.ckArquivoItensPadraoMGV3;
-                case EntidadeExportacaoEnum.ITEMMENORBALANCA:
+                case EntidadeExportacaoEnum.ItemMGV:
                     return this.ckArquivoItens;
-                case EntidadeExportacaoEnum.ITEM_TEXTO:
+                case EntidadeExportacaoEnum.ItemCadastro:
                     return this.ckArquivoItens;
-                case EntidadeExportacaoEnum.ITEMMAIORBALANCA:
+                case EntidadeExportacaoEnum.ItemTX:
                     return this.ckArquivoItens;
                 case EntidadeExportacaoEnum.ITEM_TEXR:
                     return this.ckArquivoItens;

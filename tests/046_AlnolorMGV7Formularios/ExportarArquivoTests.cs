@@ -1,0 +1,60 @@
+using System;
+using System.IO;
+using System.Windows.Forms;
+using Alnolor.Componentes;
+using Alnolor.MGV7.Comuns.Enums;
+using Alnolor.MGV7.Comuns.TOs;
+using Alnolor.MGV7.Comuns.Utils;
+using Alnolor.MGV7.Formularios.Comuns.Configuracao;
+using Alnolor.MGV7.Negocio.Persistencia;
+using Xunit;
+
+namespace Tests
+{
+    /// <summary>The file export screen of 046 on the store database made on the SQL Server stand-in.</summary>
+    [Collection("047")]
+    public class ExportarArquivoTests : IClassFixture<SchemaTests.Bancos>
+    {
+        public ExportarArquivoTests(SchemaTests.Bancos bancos)
+        {
+            ControleConexoesBancos.Objeto.StringConexaoMatriz = bancos.Central;
+            ControleConexoesBancos.Objeto.AdicionaConexaoUN(1, bancos.Loja);
+            InformacoesMGV.LojaLogada = new LojaTO { Codigo = "1", StringConexaoSenhaDesmascarada = bancos.Loja };
+            InformacoesMGV.CodigoLojaLogada = 1;
+        }
+
+        /// <summary>Items and departments checked, Exportar, a folder chosen: the store's item standard (ITENSMGV) and DEPTO files are written there.</summary>
+        [Fact]
+        public void ExportarArquivo_EscreveOsArquivosDeItensEDepartamentos()
+        {
+            var departamento = new DepartamentoNegocio(1);
+            departamento.AtualizaDados(new DepartamentoTO { Codigo = "5", Descricao = "Frios", Data = DateTime.Now });
+            departamento.NovoRegistro = true;
+            departamento.Salva();
+            var item = new ItemNegocio(1);
+            item.AtualizaDados(new ItemTO { Codigo = "777", Descricao = "QUEIJO PRATO$#$", CodDepartamento = 5, Preco = 12m, TipoVenda = TipoVendaEnum.Peso, IndicadorUso = "", Data = DateTime.Now });
+            item.NovoRegistro = true;
+            Assert.True(item.Salva(), item.MensagemErroCadastro);
+            string pasta = Directory.CreateDirectory(Path.Combine(Path.GetTempPath(), "exp046_" + Guid.NewGuid().ToString("N"))).FullName;
+
+            using (var janelas = new Janelas(typeof(frExportarArquivo)))
+            using (var form = new frExportarArquivo())
+            {
+                // the folder dialog (Mono's DialogForm): the folder the user picks, then OK
+                janelas.Ao("DialogForm", f =>
+                {
+                    ((FolderBrowserDialog)Janelas.Campo(form, "FdPastaExportacao")).SelectedPath = pasta;
+                    ((Button)f.AcceptButton).PerformClick();
+                });
+                form.Show();
+                Application.DoEvents();
+                ((CheckBox)Janelas.Campo(form, "ckArquivoItens")).Checked = true;
+                ((CheckBox)Janelas.Campo(form, "ckArquivoDepartamentos")).Checked = true;
+                Janelas.Clica(form, "btnSalvar");
+            }
+
+            Assert.StartsWith("05" + "0" + "000777" + "000012" + "000" + "QUEIJO PRATO", File.ReadAllLines(Path.Combine(pasta, "ITENSMGV.TXT"))[0]);
+            Assert.StartsWith("05" + "Frios".PadRight(40), File.ReadAllLines(Path.Combine(pasta, "DEPTO.TXT"))[0]);
+        }
+    }
+}
