@@ -429,6 +429,57 @@ namespace Tests
         }
 
         /// <summary>
+        /// "Fazer logoff" on the main window the program's loop opened: the window closes and the
+        /// login comes back. Cancelled there after a logoff, the main window opens again; its "Sair" ends the program.
+        /// </summary>
+        [Fact]
+        public void Logoff_VoltaAoLogin()
+        {
+            int logins = 0;
+            var principais = new List<MGV7Central.frPrincipal>();
+            using (var janelas = new Janelas(typeof(MGV7Central.frPrincipal)))
+            using (var relogio = new Timer { Interval = 500 })
+            {
+                janelas.Ao("frSplash", null);
+                janelas.Ao("frLogin", f =>
+                {
+                    if (++logins > 1)
+                    {
+                        Clica(f, "btnCancelar");
+                        return;
+                    }
+                    Texto(f, "txtLogin", "ADMING");
+                    Texto(f, "txtSenha", "ADMING");
+                    Clica(f, "btnOK");
+                });
+                relogio.Tick += (s, e) =>
+                {
+                    var principal = Application.OpenForms.OfType<MGV7Central.frPrincipal>().FirstOrDefault(p => p.Visible);
+                    if (principal == null || principais.Contains(principal) || !((Timer)Campo(principal, "timerVerificaLicenca")).Enabled)
+                        return;
+                    principais.Add(principal);
+                    // the menu item clicked, with no DoEvents after it: under Mono a DoEvents run once
+                    // the window is gone takes the loop's quit message and drops it
+                    string item = principais.Count == 1 ? "logoffToolStripMenuItem" : "sairXXToolStripMenuItem";
+                    principal.BeginInvoke((Action)(() => ((ToolStripMenuItem)Campo(principal, item)).PerformClick()));
+                };
+                relogio.Start();
+                try
+                {
+                    LacoDoPrograma.NestaThread();
+                    typeof(MGV7Central.frPrincipal).Assembly.EntryPoint.Invoke(null, new object[] { new[] { "CENTRAL" } });
+                }
+                finally
+                {
+                    ControleConexoesBancos.Objeto.GerarExcecaoSeFaltarBancoControlado = false;
+                }
+                Assert.Empty(janelas.Mensagens);
+            }
+            Assert.Equal(2, logins);
+            Assert.Equal(2, principais.Count);
+        }
+
+        /// <summary>
         /// The log query, expiry, media, image and contingency screens, and 041's control panel, open from the window's
         /// handlers with no error.
         /// </summary>
