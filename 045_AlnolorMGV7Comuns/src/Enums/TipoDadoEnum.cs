@@ -492,7 +492,7 @@ namespace Alnolor.MGV7.Comuns.Enums
         MerchConcessao,
         Foto,
         DepartamentoTO,
-        // Numbered as the centralization entry of a new store's creation script holds it.
+        // Numbered explicitly: a new store's creation script lists the numbers of the members from here on.
         DescricaoItem = 187,
         MsgRodape,
         DescrMensagem,
