@@ -375,7 +375,7 @@ namespace Tests
                 var arvore = (TreeView)Campo(principal, "trvLojas");
                 arvore.SelectedNode = arvore.Nodes[0].Nodes["1"];
                 Application.DoEvents();
-                Assert.Single(arvore.Nodes[0].Nodes["1"].Nodes.Cast<TreeNode>());
+                Assert.Contains(arvore.Nodes[0].Nodes["1"].Nodes.Cast<TreeNode>(), n => n.Text == "Balança 0001");
                 principal.Close();
                 Assert.Empty(janelas.Mensagens);
             }
@@ -426,6 +426,82 @@ namespace Tests
                 Assert.True(configurado, string.Join(", ", janelas.Abertas) + " | " + string.Join(", ", janelas.Mensagens));
             }
             Assert.Equal("PADARIA", new DepartamentoNegocio(ControleConexoesBancos.UN_MATRIZ).SelecionaPorCodigo(6).Descricao);
+        }
+
+        /// <summary>
+        /// The SETUP start of a central with its store (CENTRALLOJA): the wizard's scale step opens the
+        /// scale register of the configured store, and the scale saved there marks the step configured
+        /// and is in the store's database. The wizard is then left, and the login cancelled.
+        /// </summary>
+        [Fact]
+        public void AssistenteSetup_PassoBalancaSalvaNaLoja()
+        {
+            bool configurado = false;
+            using (var janelas = new Janelas(typeof(MGV7Central.frPrincipal)))
+            {
+                // the store's department, which the scale needs, typed on its screen from the main window
+                using (MGV7Central.frPrincipal principal = AbrePrincipal())
+                {
+                    CadastraDepartamento(janelas, principal);
+                    principal.Close();
+                }
+                InformacoesMGV.RodouWizard = false;
+                janelas.Ao("frSplash", null);
+                janelas.Ao("frCadConfParametroBalanca", f =>
+                {
+                    Navegador(f).FazNovo();
+                    Texto(f, "txtCodigo", "2");
+                    Texto(f, "txtDescricao", "ASSISTENTE");
+                    Texto(f, "txtSenha", "1234");
+                    Navegador(f).FazSalvar();
+                });
+                janelas.Ao("frEtiquetasLoja", f =>
+                {
+                    var etiquetas = (CheckedListBox)Campo(f, "ckListaEtiquetas");
+                    for (int i = 0; i < etiquetas.Items.Count; i++)
+                        etiquetas.SetItemChecked(i, true);
+                    Clica(f, "btnOK");
+                });
+                janelas.Ao("frCadBalanca", f =>
+                {
+                    Navegador(f).FazNovo();
+                    Clica(f, "btnConfiguracao");
+                    Texto(f, "txtEnderecoRedeMGV7", "2");
+                    Texto(f, "txtEnderecoDeComunicacao", "127.0.0.2");
+                    ((ComboBox)Campo(f, "cbModeloBalanca")).SelectedValue = ((int)Alnolor.MGV7.Comuns.Enums.TipoBalancaEnum.BALANCA_4N).ToString();
+                    Application.DoEvents();
+                    Clica(f, "btnEtiqueta");
+                    ((ComboBox)Campo(f, "cbEtiquetaSelecionada")).SelectedIndex = 0;
+                    ((ComboBox)Campo(f, "cbMeioComunicacao")).SelectedIndex = 0;
+                    ((ComboBox)Campo(f, "cbConfiguracao")).SelectedIndex = 0;
+                    ((ComboBox)Campo(f, "cbDepartamento")).SelectedValue = "5";
+                    Navegador(f).FazSalvar();
+                });
+                janelas.Ao("frWizardConfiguracao", f =>
+                {
+                    var passo = (Alnolor.MGV7.Formularios.Comuns.WizardConfigMgv.ucBotaoWizard)Campo(f, "ucBotaoBalanca");
+                    ((Button)Campo(passo, "btnConfigurar")).PerformClick();
+                    configurado = passo.Configurado;
+                    ((Alnolor.Componentes.Wizard.WizardControl)Campo(f, "wizardControl1")).CancelButton.PerformClick();
+                });
+                janelas.Ao("frLogin", f => Clica(f, "btnCancelar"));
+                try
+                {
+                    LacoDoPrograma.NestaThread();
+                    // a new start, in which only the command line's mode is on
+                    InformacoesMGV.ModoCentral = false;
+                    typeof(MGV7Central.frPrincipal).Assembly.EntryPoint.Invoke(null, new object[] { new[] { "CENTRALLOJA", "SETUP" } });
+                }
+                finally
+                {
+                    InformacoesMGV.ModoSetup = false;
+                    InformacoesMGV.ModoCentralLoja = false;
+                    InformacoesMGV.ModoCentral = true;
+                    ControleConexoesBancos.Objeto.GerarExcecaoSeFaltarBancoControlado = false;
+                }
+                Assert.True(configurado, string.Join(", ", janelas.Abertas) + " | " + string.Join(", ", janelas.Mensagens));
+            }
+            Assert.Equal("127.0.0.2", new BalancaNegocio(1).SelecionaPorCodigo(2, false).EnderecoIP);
         }
 
         /// <summary>
