@@ -818,11 +818,8 @@ FIM
 -- a new store's settings row, which the registers, the imports and the load requests read; a load sends the changed data
 INSERT INTO tbConfiguracao (CFG_CODIGO, CFG_CARGA_REMOTA_ALTERADOS) SELECT 1, 1 WHERE NOT EXISTS (SELECT 1 FROM tbConfiguracao)
 FIM
--- and its centralization entry for the item description (TipoDadoEnum.ItemDescricao, 19), which the settings screen saves and the WM and item imports read: not centralized
-INSERT INTO tbCfgCentralizacao (CFG_CODIGO, TPD_CODIGO, CFC_VALOR) SELECT 1, 19, 0 WHERE NOT EXISTS (SELECT 1 FROM tbCfgCentralizacao WHERE TPD_CODIGO = 19)
-FIM
--- and the entries of the settings screen's centralization boxes, which the importers read (TipoDadoEnum: InformacaoExtra 4, Fornecedor 6, Fracionador 8,
--- Conservacao 9, CampoExtra1 10, CampoExtra2 11, TextoGenerico 14, ItemDescricao 19, CampoExtra3 34, CampoExtra4 35): not centralized
+-- and the entries of the settings screen's centralization boxes, which the importers (and WM, for the item description) read (TipoDadoEnum: InformacaoExtra 4,
+-- Fornecedor 6, Fracionador 8, Conservacao 9, CampoExtra1 10, CampoExtra2 11, TextoGenerico 14, ItemDescricao 19, CampoExtra3 34, CampoExtra4 35): not centralized
 INSERT INTO tbCfgCentralizacao (CFG_CODIGO, TPD_CODIGO, CFC_VALOR)
 SELECT 1, T.TPD_CODIGO, 0 FROM (SELECT 4 AS TPD_CODIGO UNION ALL SELECT 6 UNION ALL SELECT 8 UNION ALL SELECT 9 UNION ALL SELECT 10 UNION ALL SELECT 11
     UNION ALL SELECT 14 UNION ALL SELECT 19 UNION ALL SELECT 34 UNION ALL SELECT 35
