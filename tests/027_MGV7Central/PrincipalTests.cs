@@ -386,6 +386,37 @@ namespace Tests
         }
 
         /// <summary>
+        /// A SETUP start of the program in the given mode: on the first-time wizard the given step's
+        /// button is clicked (its screen run by the caller's handlers), the wizard is left and the
+        /// login cancelled. Tells whether the step was marked configured.
+        /// </summary>
+        private static bool PassoDoAssistente(Janelas janelas, string passo, string modo)
+        {
+            bool configurado = false;
+            InformacoesMGV.RodouWizard = false;
+            janelas.Ao("frSplash", null);
+            janelas.Ao("frWizardConfiguracao", f =>
+            {
+                var botao = (Alnolor.MGV7.Formularios.Comuns.WizardConfigMgv.ucBotaoWizard)Campo(f, passo);
+                ((Button)Campo(botao, "btnConfigurar")).PerformClick();
+                configurado = botao.Configurado;
+                ((Alnolor.Componentes.Wizard.WizardControl)Campo(f, "wizardControl1")).CancelButton.PerformClick();
+            });
+            janelas.Ao("frLogin", f => Clica(f, "btnCancelar"));
+            try
+            {
+                LacoDoPrograma.NestaThread();
+                typeof(MGV7Central.frPrincipal).Assembly.EntryPoint.Invoke(null, new object[] { new[] { modo, "SETUP" } });
+            }
+            finally
+            {
+                InformacoesMGV.ModoSetup = false;
+                ControleConexoesBancos.Objeto.GerarExcecaoSeFaltarBancoControlado = false;
+            }
+            return configurado;
+        }
+
+        /// <summary>
         /// The SETUP start of a central (no store logged in): the wizard's department step opens the
         /// department register, and what is typed there is saved in the central's database and
         /// marks the step configured. The wizard is then left, and the login cancelled.
@@ -393,11 +424,8 @@ namespace Tests
         [Fact]
         public void AssistenteSetup_PassoDepartamentoSalvaNaCentral()
         {
-            bool configurado = false;
-            InformacoesMGV.RodouWizard = false;
             using (var janelas = new Janelas(typeof(MGV7Central.frPrincipal)))
             {
-                janelas.Ao("frSplash", null);
                 janelas.Ao("frCadDepartamento", f =>
                 {
                     Navegador(f).FazNovo();
@@ -405,25 +433,7 @@ namespace Tests
                     Texto(f, "txtDescricao", "PADARIA");
                     Navegador(f).FazSalvar();
                 });
-                janelas.Ao("frWizardConfiguracao", f =>
-                {
-                    var passo = (Alnolor.MGV7.Formularios.Comuns.WizardConfigMgv.ucBotaoWizard)Campo(f, "ucBotaoDepto");
-                    ((Button)Campo(passo, "btnConfigurar")).PerformClick();
-                    configurado = passo.Configurado;
-                    ((Alnolor.Componentes.Wizard.WizardControl)Campo(f, "wizardControl1")).CancelButton.PerformClick();
-                });
-                janelas.Ao("frLogin", f => Clica(f, "btnCancelar"));
-                try
-                {
-                    LacoDoPrograma.NestaThread();
-                    typeof(MGV7Central.frPrincipal).Assembly.EntryPoint.Invoke(null, new object[] { new[] { "CENTRAL", "SETUP" } });
-                }
-                finally
-                {
-                    InformacoesMGV.ModoSetup = false;
-                    ControleConexoesBancos.Objeto.GerarExcecaoSeFaltarBancoControlado = false;
-                }
-                Assert.True(configurado, string.Join(", ", janelas.Abertas) + " | " + string.Join(", ", janelas.Mensagens));
+                Assert.True(PassoDoAssistente(janelas, "ucBotaoDepto", "CENTRAL"), string.Join(", ", janelas.Abertas) + " | " + string.Join(", ", janelas.Mensagens));
             }
             Assert.Equal("PADARIA", new DepartamentoNegocio(ControleConexoesBancos.UN_MATRIZ).SelecionaPorCodigo(6).Descricao);
         }
@@ -436,7 +446,6 @@ namespace Tests
         [Fact]
         public void AssistenteSetup_PassoBalancaSalvaNaLoja()
         {
-            bool configurado = false;
             using (var janelas = new Janelas(typeof(MGV7Central.frPrincipal)))
             {
                 // the store's department, which the scale needs, typed on its screen from the main window
@@ -445,8 +454,6 @@ namespace Tests
                     CadastraDepartamento(janelas, principal);
                     principal.Close();
                 }
-                InformacoesMGV.RodouWizard = false;
-                janelas.Ao("frSplash", null);
                 janelas.Ao("frCadConfParametroBalanca", f =>
                 {
                     Navegador(f).FazNovo();
@@ -477,27 +484,17 @@ namespace Tests
                     ((ComboBox)Campo(f, "cbDepartamento")).SelectedValue = "5";
                     Navegador(f).FazSalvar();
                 });
-                janelas.Ao("frWizardConfiguracao", f =>
-                {
-                    var passo = (Alnolor.MGV7.Formularios.Comuns.WizardConfigMgv.ucBotaoWizard)Campo(f, "ucBotaoBalanca");
-                    ((Button)Campo(passo, "btnConfigurar")).PerformClick();
-                    configurado = passo.Configurado;
-                    ((Alnolor.Componentes.Wizard.WizardControl)Campo(f, "wizardControl1")).CancelButton.PerformClick();
-                });
-                janelas.Ao("frLogin", f => Clica(f, "btnCancelar"));
+                bool configurado;
                 try
                 {
-                    LacoDoPrograma.NestaThread();
                     // a new start, in which only the command line's mode is on
                     InformacoesMGV.ModoCentral = false;
-                    typeof(MGV7Central.frPrincipal).Assembly.EntryPoint.Invoke(null, new object[] { new[] { "CENTRALLOJA", "SETUP" } });
+                    configurado = PassoDoAssistente(janelas, "ucBotaoBalanca", "CENTRALLOJA");
                 }
                 finally
                 {
-                    InformacoesMGV.ModoSetup = false;
                     InformacoesMGV.ModoCentralLoja = false;
                     InformacoesMGV.ModoCentral = true;
-                    ControleConexoesBancos.Objeto.GerarExcecaoSeFaltarBancoControlado = false;
                 }
                 Assert.True(configurado, string.Join(", ", janelas.Abertas) + " | " + string.Join(", ", janelas.Mensagens));
             }
