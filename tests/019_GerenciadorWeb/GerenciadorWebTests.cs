@@ -92,10 +92,11 @@ namespace Tests
 
         /// <summary>
         /// Behind the licence (the scale found in store 1), a sale the scale reports (opcode 02:
-        /// operator, scale, date, time, item, text, sale type, weight, prices) is stored as packed.
+        /// operator, scale, date, time, item, text, sale type, weight, prices) is stored as packed;
+        /// a sale by weight (type 0) with its weight.
         /// </summary>
         [Fact]
-        public void TransacaoDaBalanca_GravadaComoEmbalada()
+        public void TransacaoDaBalanca_GravadaComoEmbaladaComSeuPeso()
         {
             PreparaCentralELoja(PortaLivre());
             using (new Servicos.Inicio(typeof(GerenciadorWeb.srvGerenciadorWeb)))
@@ -119,6 +120,11 @@ namespace Tests
                     }
                 }
                 Assert.Equal(1218, Convert.ToInt32(situacao));
+                using (var conexao = new SqlConnection(bancos.Loja))
+                {
+                    conexao.Open();
+                    Assert.Equal(1.25m, Convert.ToDecimal(new SqlCommand("SELECT TRB_PESO FROM tbTransacoesBalanca WHERE ITN_CODIGO = 901 AND BAL_CODIGO = 7", conexao).ExecuteScalar()));
+                }
             }
         }
     }

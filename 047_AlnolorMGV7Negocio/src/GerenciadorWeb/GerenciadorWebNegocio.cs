@@ -242,20 +242,21 @@ namespace Alnolor.MGV7.Negocio.GerenciadorWeb
                 transacaoBalanca.TipoDavenda = (int)tipoVenda;
 
                 // Types not listed here leave both Peso and Quantidade at zero, so the record is
-                // still built and stored with only prices filled in.
+                // still built and stored with only prices filled in. The frame's numbers are the
+                // sale types of TipoVendaEnum (0 by weight, 1 by unit, 14/15 their break modes).
                 switch (tipoVenda)
                 {
-                    case TipoVendaEnum.Venda:
-                    case TipoVendaEnum.Preset:
-                    case TipoVendaEnum.Autotara:
-                    case TipoVendaEnum.PresetAutotara:
-                    case TipoVendaEnum.VendaAtacado:
+                    case TipoVendaEnum.Peso:
+                    case TipoVendaEnum.EAN13PorPeso:
+                    case TipoVendaEnum.Glaciado:
+                    case TipoVendaEnum.Drenado:
+                    case TipoVendaEnum.ModoQuebraPeso:
                         transacaoBalanca.Peso = Funcoes.ConvertParaDecimalBR(Metodos.ConvertByteListToString(dados.PesoQuantidade));
                         break;
 
-                    case TipoVendaEnum.VendaUnitaria:
-                    case TipoVendaEnum.PresetUnitario:
-                    case TipoVendaEnum.VendaAtacUnit:
+                    case TipoVendaEnum.Unidade:
+                    case TipoVendaEnum.EAN13PorUnidade:
+                    case TipoVendaEnum.ModoQuebraUnidade:
                         transacaoBalanca.Quantidade = Convert.ToInt32(Metodos.ConvertByteListToString(dados.PesoQuantidade));
                         break;
                 }
@@ -763,19 +764,18 @@ namespace Alnolor.MGV7.Negocio.GerenciadorWeb
                 // nibble encoding in the binary layout. No cancel flag is read in this format.
                 TipoVendaEnum tipoVenda = (TipoVendaEnum)Convert.ToInt32(Convert.ToChar(dados.TipoItem).ToString());
 
-                // Here VendaAtacado is not listed, so its weight stays zero, and Situacao is never
-                // set.
+                // One digit cannot carry the break modes (14, 15), so they are not listed here;
+                // Situacao is never set.
                 switch (tipoVenda)
                 {
-                    case TipoVendaEnum.Venda:
-                    case TipoVendaEnum.Preset:
-                    case TipoVendaEnum.Autotara:
-                    case TipoVendaEnum.PresetAutotara:
+                    case TipoVendaEnum.Peso:
+                    case TipoVendaEnum.EAN13PorPeso:
+                    case TipoVendaEnum.Glaciado:
+                    case TipoVendaEnum.Drenado:
                         transacaoBalanca.Peso = Funcoes.ConvertParaDecimalBR(Metodos.ConvertByteListToString(dados.PesoQuantidade));
                         break;
-                    case TipoVendaEnum.VendaUnitaria:
-                    case TipoVendaEnum.PresetUnitario:
-                    case TipoVendaEnum.VendaAtacUnit:
+                    case TipoVendaEnum.Unidade:
+                    case TipoVendaEnum.EAN13PorUnidade:
                         transacaoBalanca.Quantidade = Convert.ToInt32(Metodos.ConvertByteListToString(dados.PesoQuantidade));
                         break;
                 }
