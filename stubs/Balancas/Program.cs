@@ -21,6 +21,8 @@ namespace Balancas
     ///   frame while no answer comes (the server registers a connection before it reads from it).
     /// mono Balancas.exe wm ip porta registro...
     ///   Remote load records to 049 WM: each as STX record ETX; "?NNN" asks the state of scale NNN (ETX NNN ENQ).
+    ///   Like enviar, it repeats a frame while no answer comes ("sem resposta" after five tries), and
+    ///   sends the next one once the whole answer to it has come.
     /// </summary>
     public static class Program
     {
@@ -145,12 +147,22 @@ namespace Balancas
                     var quadro = registro.StartsWith("?")
                         ? new[] { Ptol.ETX }.Concat(Ptol.Bytes(registro.Substring(1))).Concat(new[] { Ptol.ENQ }).ToArray()
                         : new[] { Ptol.STX }.Concat(Ptol.Bytes(registro)).Concat(new[] { Ptol.ETX }).ToArray();
-                    s.Write(quadro, 0, quadro.Length);
                     var resposta = new byte[64];
-                    int lidos = s.Read(resposta, 0, resposta.Length);
+                    int lidos = -1;
+                    for (int tentativa = 0; tentativa < 5 && lidos < 0; tentativa++)
+                        try
+                        {
+                            s.Write(quadro, 0, quadro.Length);
+                            lidos = s.Read(resposta, 0, resposta.Length);
+                        }
+                        catch (IOException) { }
+                    // the whole answer is taken before the next frame: a state request is answered
+                    // twice (the scale's state, then ACK)
+                    for (var fim = DateTime.Now.AddMilliseconds(500); lidos > 0 && DateTime.Now < fim; Thread.Sleep(10))
+                        while (s.DataAvailable) s.Read(new byte[64], 0, 64);
                     bool ack = lidos > 0 && resposta[0] == Ptol.ACK;
                     if (!ack) falhas++;
-                    Console.WriteLine((ack ? "ACK " : "NAK ") + registro);
+                    Console.WriteLine((lidos <= 0 ? "sem resposta " : ack ? "ACK " : "NAK ") + registro);
                 }
                 return falhas;
             }

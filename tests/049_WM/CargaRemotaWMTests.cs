@@ -43,7 +43,8 @@ namespace Tests
         }
 
         /// <summary>
-        /// A new store with scale 5: the records of two items reach the WM server, which the
+        /// A new store with scale 5: the records of two items, sent in one connection by the scale
+        /// stand-in, reach the WM server, which the
         /// remote-load service starts for the store (behind its licensed store list); when the scale
         /// closes the connection the items are saved in the register and associated with the scale.
         /// </summary>
@@ -64,23 +65,9 @@ namespace Tests
                 wm.InicializaServidorTCP(porta);
                 Assert.True(wm.Inicializa(1, bancos.Loja));
 
-                using (var balanca = new TcpClient("127.0.0.1", porta))
-                {
-                    var rede = balanca.GetStream();
-                    rede.ReadTimeout = 10000;
-                    // the server takes a new connection's data once it has registered the connection
-                    Thread.Sleep(1000);
-                    // the scale names itself (ETX code ENQ), then sends the records; each is answered with ACK first
-                    foreach (string quadro in new[] { "\u00030005\u0005", "\u0002" + Registro(601, "LINGUICA TOSCANA") + "\u0003", "\u0002" + Registro(602, "COSTELA SUINA") + "\u0003" })
-                    {
-                        byte[] dados = Encoding.ASCII.GetBytes(quadro);
-                        rede.Write(dados, 0, dados.Length);
-                        byte[] resposta = new byte[64];
-                        Assert.True(rede.Read(resposta, 0, resposta.Length) > 0);
-                        Assert.Equal(6, resposta[0]);
-                        Thread.Sleep(300);
-                    }
-                }
+                // the scale stand-in names the scale (ETX code ENQ), then sends the records, each once
+                // the whole answer to the frame before it has come; every one is answered with ACK
+                Assert.Equal(0, Balancas.Program.Main(new[] { "wm", "127.0.0.1", porta.ToString(), "?0005", Registro(601, "LINGUICA TOSCANA"), Registro(602, "COSTELA SUINA") }));
 
                 ItemTO item = null;
                 for (int espera = 0; espera < 120 && !(item = new ItemNegocio(1).SelecionaPorCodigo(602)).Descricao.StartsWith("COSTELA"); espera++)
