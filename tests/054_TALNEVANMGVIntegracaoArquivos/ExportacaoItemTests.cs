@@ -61,10 +61,10 @@ namespace Tests
             // Only the encrypted file is left: the clear copy in the temporary folder is gone.
             Assert.Empty(Directory.GetFiles(Path.Combine(StaticData.AreaSalvacaoDadosComum, "Temp"), "ITENSMGV*"));
 
-            // The import side deciphers it with the same key file; its paths, like the export's temporary ones, are written with '\'.
+            // The import side deciphers the exported file with the same key file.
             string decifrados = Directory.CreateDirectory(Path.Combine(pasta, "Decifrados")).FullName;
             var info = new EInfoPedidoStart { TipoCriptografia = EnumTipoCriptografia.SYVITIX, LocalChaveCriptografia = chaves };
-            string decifrado = new SegurancaIntegracao(79, 11).DescriptografaArquivo(Path.GetDirectoryName(arquivo) + "\\ITENSMGV.TXT", info, decifrados);
+            string decifrado = new SegurancaIntegracao(79, 11).DescriptografaArquivo(arquivo, info, decifrados);
             Assert.Equal(claro, File.ReadAllText(decifrado));
         }
 

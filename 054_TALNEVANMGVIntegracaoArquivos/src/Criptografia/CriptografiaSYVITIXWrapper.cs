@@ -95,7 +95,7 @@ namespace TALNEVAN.MGV.Integracao.Arquivos.Criptografia
                 chaveRC4 = TrataChaveSYVITIX(chave);
 
                 rc4_struct_ptr = Marshal.AllocHGlobal(STRUCT_SIZE);
-                nomeArquivo = arquivo.Substring(arquivo.LastIndexOf("\\") + 1);
+                nomeArquivo = arquivo.Substring(arquivo.LastIndexOf(Path.DirectorySeparatorChar) + 1);
                 fsBase = File.Open(arquivo, FileMode.Open);
                 nomeArquivo = nomeArquivo.Substring(0, nomeArquivo.Length - 3);
                 nomeArquivo = nomeArquivo + "TXT";
