@@ -26,6 +26,20 @@ namespace Alnolor.Componentes
 
 		}
 
+		/// <summary>
+		/// Lista os registros da tabela do cadastro pelo filtro dos cadastros do LMP ("WHERE ...", ou
+		/// só a condição, com ou sem ORDER BY); uma consulta inteira (SELECT ...) roda como está.
+		/// </summary>
+		public new DataSet ListaRegistros(string filtro, bool baixarNivelIsolamento)
+		{
+			string texto = filtro.TrimStart();
+			if (texto.StartsWith("SELECT", System.StringComparison.OrdinalIgnoreCase))
+				return base.ListaRegistros(filtro, baixarNivelIsolamento);
+			if (!texto.StartsWith("WHERE", System.StringComparison.OrdinalIgnoreCase))
+				texto = "WHERE " + texto;
+			return base.ListaRegistros(string.Format("SELECT {0} FROM {1} {2}", CamposCadastro, Tabela, texto), baixarNivelIsolamento);
+		}
+
         /// <summary>
         /// Este método deve retornar uma instância preenchida da entidade.
         /// </summary>

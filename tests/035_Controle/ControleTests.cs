@@ -38,12 +38,16 @@ namespace Tests
         /// <summary>
         /// Started as mono-service starts it, with the contingency settings saved and LOJAS.LST as
         /// the connection screen writes it: central mode, the central's connection once it answers,
-        /// and the supervisor's licence check, which refuses, so no store is run.
+        /// and the supervisor's licence check, which refuses, so no store is run. On the way the
+        /// cleanup of old update requests and software versions (LMP tables) logs no SQL error in
+        /// the service's LOG folder (made beside it, as the README's start does).
         /// </summary>
         [Fact]
         public void Inicio_ModoCentralAteALicenca()
         {
             string pasta = Path.Combine(Path.GetTempPath(), "ctl035_" + Guid.NewGuid().ToString("N"));
+            string log = Path.Combine(Directory.CreateDirectory(Path.Combine(InfoProduto.AreaSalvacaoDadosComumInterop(), "LOG")).FullName, "MGV6.LOG");
+            long inicioLog = File.Exists(log) ? new FileInfo(log).Length : 0;
             Servicos.SalvaConfiguracaoContingencia("O", pasta, new SqlConnectionStringBuilder(bancos.Loja).DataSource);
             Servicos.EscreveLojasLst(bancos);
             try
@@ -58,6 +62,10 @@ namespace Tests
                     Assert.Equal("MGV7_GLOBAL", Servicos.Banco(ControleConexoesBancos.Objeto.StringConexaoMatriz));
                     Assert.False(Servicos.Licenca());
                 }
+                // what this start logged (a log grown past its limit starts over): no SqlException's stack
+                byte[] escrito = File.Exists(log) ? File.ReadAllBytes(log) : new byte[0];
+                int desde = escrito.Length >= inicioLog ? (int)inicioLog : 0;
+                Assert.DoesNotContain("SqlClient", System.Text.Encoding.UTF8.GetString(escrito, desde, escrito.Length - desde));
             }
             finally
             {
