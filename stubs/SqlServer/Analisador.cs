@@ -28,6 +28,9 @@ namespace SqlServerStub
         public Bloco Tudo()
         {
             var b = new Bloco();
+            // the first statement of a batch may name a procedure without EXEC (sp_linkedservers)
+            if (t.Count > 0 && (t[0].T == TT.Nome || (t[0].T == TT.Palavra && !Inicio.Contains(t[0].S) && !t[0].E("WITH"))))
+                t.Insert(0, new Tk(TT.Palavra, "EXEC"));
             while (true)
             {
                 Pula();

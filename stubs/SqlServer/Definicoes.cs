@@ -368,6 +368,15 @@ namespace SqlServerStub
             }
             if (nome.Equals("sp_addlinkedserver", StringComparison.OrdinalIgnoreCase) || nome.Equals("sp_addlinkedsrvlogin", StringComparison.OrdinalIgnoreCase) || nome.Equals("sp_dropserver", StringComparison.OrdinalIgnoreCase))
                 return ServidorVinculado(nome, args);
+            if (nome.Equals("sp_linkedservers", StringComparison.OrdinalIgnoreCase))
+            {
+                // the linked servers kept, by the name the central's store check compares (SRV_NAME)
+                var r = new ResultadoSql { Colunas = new List<Coluna> { new Coluna { Nome = "SRV_NAME", Tipo = "nvarchar", Tamanho = 128 } } };
+                lock (dados.Vinculados)
+                    foreach (var s in dados.Vinculados) r.Linhas.Add(new object[] { s });
+                Envia(r, CmdSelect);
+                return 0;
+            }
             var linhas = con.Roda("SELECT parametros, corpo FROM main.__procedimentos WHERE nome = @n", new Dictionary<string, object> { { "@n", nome } })[0].Linhas;
             if (linhas.Count == 0) throw new ErroSql(2812, "Could not find stored procedure '" + nome + "'.");
             var pars = Parametros((string)linhas[0][0]);

@@ -73,6 +73,31 @@ namespace Tests
             }
         }
 
+        /// <summary>
+        /// The central's check of its stores' linked servers (035's start, the migration wizard): the
+        /// store's server, missing, is added, and the central's list of linked servers then names it.
+        /// </summary>
+        [Fact]
+        public void VerificaLinkedServers_AdicionaOServidorDaLojaEOLista()
+        {
+            InformacoesMGV.ModoCentral = true;
+            try
+            {
+                LojaNegocio.Salva(new List<LojaTO> { InformacoesMGV.LojaCentral, Loja(1, bancos.Loja) }, DateTime.Now, true);
+                using (var negocio = new LojaNegocio())
+                {
+                    negocio.VerificaLinkedServers(LojaNegocio.RetornaListaSomenteLojas(""));
+                    var servidores = negocio.CarregaListaLinkedServers().Tables[0].Rows.Cast<System.Data.DataRow>().Select(l => l["SRV_NAME"].ToString());
+                    Assert.Contains(new System.Data.SqlClient.SqlConnectionStringBuilder(bancos.Loja).DataSource, servidores);
+                }
+            }
+            finally
+            {
+                InformacoesMGV.ModoCentral = false;
+                File.Delete(Path.Combine(InfoProduto.AreaSalvacaoDadosComum(), "LOJAS.LST"));
+            }
+        }
+
         /// <summary>The licence stand-in finds no licence: no store may be added, and the active ones are inactivated.</summary>
         [Fact]
         public void SemLicenca_NaoAdicionaLojaEInativaAsAtivas()
