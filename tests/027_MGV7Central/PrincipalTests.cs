@@ -332,6 +332,52 @@ namespace Tests
         /// A scale registered on its screen: a model of the catalogue (one the drivers build), its
         /// medium, and the scale parameters made from the screen's own button.
         /// </summary>
+        /// <summary>
+        /// A 4N scale typed on its register, opened from the menu, in the department of
+        /// CadastraDepartamento: the store's scale settings saved (once) on the screen its
+        /// Configuração button opens, the store's labels taken from the catalogue on the screen its
+        /// Etiqueta button opens; a port of 0 keeps the register's default port.
+        /// </summary>
+        private static void CadastraBalanca(Janelas janelas, Form principal, int codigo, string ip, int porta)
+        {
+            bool comConfiguracao = new ParametroBalancaNegocio(1).SelecionaPorCodigo(1) != null;
+            janelas.Ao("frCadConfParametroBalanca", f =>
+            {
+                if (comConfiguracao)
+                    return;
+                Navegador(f).FazNovo();
+                Texto(f, "txtCodigo", "1");
+                Texto(f, "txtDescricao", "PADRAO");
+                Texto(f, "txtSenha", "1234");
+                Navegador(f).FazSalvar();
+            });
+            janelas.Ao("frEtiquetasLoja", f =>
+            {
+                var etiquetas = (CheckedListBox)Campo(f, "ckListaEtiquetas");
+                for (int i = 0; i < etiquetas.Items.Count; i++)
+                    etiquetas.SetItemChecked(i, true);
+                Clica(f, "btnOK");
+            });
+            janelas.Ao("frCadBalanca", f =>
+            {
+                Clica(f, "btnConfiguracao");
+                Texto(f, "txtEnderecoRedeMGV7", codigo.ToString());
+                Texto(f, "txtEnderecoDeComunicacao", ip);
+                ((ComboBox)Campo(f, "cbModeloBalanca")).SelectedValue = ((int)Alnolor.MGV7.Comuns.Enums.TipoBalancaEnum.BALANCA_4N).ToString();
+                Application.DoEvents();
+                // the store's labels, taken from the catalogue on the labels screen the scale screen opens
+                Clica(f, "btnEtiqueta");
+                ((ComboBox)Campo(f, "cbEtiquetaSelecionada")).SelectedIndex = 0;
+                ((ComboBox)Campo(f, "cbMeioComunicacao")).SelectedIndex = 0;
+                ((ComboBox)Campo(f, "cbConfiguracao")).SelectedIndex = 0;
+                ((ComboBox)Campo(f, "cbDepartamento")).SelectedValue = "5";
+                if (porta > 0)
+                    ((NumericUpDown)Campo(f, "edPorta")).Value = porta;
+                Navegador(f).FazSalvar();
+            });
+            Executa(principal, "cadastrarNovaBalancaToolStripMenuItem_Click");
+        }
+
         [Fact]
         public void Balanca_SalvaPelaTela()
         {
@@ -340,37 +386,7 @@ namespace Tests
             using (MGV7Central.frPrincipal principal = AbrePrincipal())
             {
                 CadastraDepartamento(janelas, principal);
-                janelas.Ao("frCadConfParametroBalanca", f =>
-                {
-                    Navegador(f).FazNovo();
-                    Texto(f, "txtCodigo", "1");
-                    Texto(f, "txtDescricao", "PADRAO");
-                    Texto(f, "txtSenha", "1234");
-                    Navegador(f).FazSalvar();
-                });
-                janelas.Ao("frEtiquetasLoja", f =>
-                {
-                    var etiquetas = (CheckedListBox)Campo(f, "ckListaEtiquetas");
-                    for (int i = 0; i < etiquetas.Items.Count; i++)
-                        etiquetas.SetItemChecked(i, true);
-                    Clica(f, "btnOK");
-                });
-                janelas.Ao("frCadBalanca", f =>
-                {
-                    Clica(f, "btnConfiguracao");
-                    Texto(f, "txtEnderecoRedeMGV7", "1");
-                    Texto(f, "txtEnderecoDeComunicacao", "127.0.0.1");
-                    ((ComboBox)Campo(f, "cbModeloBalanca")).SelectedValue = modelo.ToString();
-                    Application.DoEvents();
-                    // the store's labels, taken from the catalogue on the labels screen the scale screen opens
-                    Clica(f, "btnEtiqueta");
-                    ((ComboBox)Campo(f, "cbEtiquetaSelecionada")).SelectedIndex = 0;
-                    ((ComboBox)Campo(f, "cbMeioComunicacao")).SelectedIndex = 0;
-                    ((ComboBox)Campo(f, "cbConfiguracao")).SelectedIndex = 0;
-                    ((ComboBox)Campo(f, "cbDepartamento")).SelectedValue = "5";
-                    Navegador(f).FazSalvar();
-                });
-                Executa(principal, "cadastrarNovaBalancaToolStripMenuItem_Click");
+                CadastraBalanca(janelas, principal, 1, "127.0.0.1", 0);
                 // the scale under its store in the tree, where its menu (edit, delete) and tabs are
                 var arvore = (TreeView)Campo(principal, "trvLojas");
                 arvore.SelectedNode = arvore.Nodes[0].Nodes["1"];
@@ -383,6 +399,57 @@ namespace Tests
             Assert.Equal(modelo, balanca.CodTipoBalanca);
             // the catalogue's model is one the load's driver factory builds
             Assert.NotNull(Alnolor.MGV7.Comunicacao.Balancas.FabricaBalanca.Instancia.CriaBalanca(1, (Alnolor.MGV7.Comuns.Enums.MeioComunicacaoEnum)balanca.MeioComunicacao, balanca.EnderecoIP, 4001, "1234", null, (Alnolor.MGV7.Comuns.Enums.TipoBalancaEnum)balanca.CodTipoBalanca, false, null, 1));
+        }
+
+        /// <summary>
+        /// A new store's load as a user asks it: a scale registered on its register's screens at the
+        /// scale stand-in's address and port, an item typed with its price in cents, and the main
+        /// window's Carga, which queues the request. Behind the licence 035's store controller sends
+        /// it, and the scale receives the item with the price as typed (code 004322, price 001250).
+        /// </summary>
+        [Fact]
+        public void Carga_DaBalancaCadastradaPelaTelaChegaComOPrecoDigitado()
+        {
+            var escuta = new System.Net.Sockets.TcpListener(System.Net.IPAddress.Loopback, 0);
+            escuta.Start();
+            int porta = ((System.Net.IPEndPoint)escuta.LocalEndpoint).Port;
+            escuta.Stop();
+            string pasta = Path.Combine(Path.GetTempPath(), "carga027_" + Guid.NewGuid().ToString("N"));
+            var balanca = new Balancas.Balanca { Codigo = 2, NumeroCarga = 7, Pasta = pasta };
+            // the screens read numbers in the current culture, as the README starts the program (pt_BR)
+            var cultura = System.Threading.Thread.CurrentThread.CurrentCulture;
+            System.Threading.Thread.CurrentThread.CurrentCulture = new System.Globalization.CultureInfo("pt-BR");
+            try
+            {
+                using (var janelas = new Janelas(typeof(MGV7Central.frPrincipal)))
+                using (MGV7Central.frPrincipal principal = AbrePrincipal())
+                {
+                    CadastraDepartamento(janelas, principal);
+                    CadastraBalanca(janelas, principal, 2, "127.0.0.12", porta);
+                    janelas.Ao("frCadItem", f =>
+                    {
+                        Navegador(f).FazNovo();
+                        Texto(f, "txtCodigoItem", "4322");
+                        Texto(f, "txtLinhaDescritivo1", "QUEIJO MINAS");
+                        Texto(f, "txtPreco", "12,50");
+                        ((ComboBox)Campo(f, "cbDepartamento")).SelectedValue = "5";
+                        Navegador(f).FazSalvar();
+                    });
+                    Executa(principal, "AbreCadastro");
+                    janelas.Ao("frSolicitarCargaBalancas", f => Clica(f, "btnSolicitaCarga"));
+                    Executa(principal, "AbreCarga");
+                    principal.Close();
+                }
+                ControleTests.EnviaOPedidoDaFila(InformacoesMGV.LojaLogada.StringConexaoSenhaDesmascarada, balanca, System.Net.IPAddress.Parse("127.0.0.12"), porta);
+            }
+            finally
+            {
+                System.Threading.Thread.CurrentThread.CurrentCulture = cultura;
+                balanca.Para();
+            }
+            string carga = System.Text.Encoding.ASCII.GetString(File.ReadAllBytes(Assert.Single(Directory.GetFiles(pasta, "carga_*.bin"))));
+            Directory.Delete(pasta, true);
+            Assert.Contains("004322001250", carga);
         }
 
         /// <summary>

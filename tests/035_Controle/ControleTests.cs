@@ -153,6 +153,29 @@ namespace Tests
         }
 
         /// <summary>
+        /// Store 1's controller as the service starts it, without its thread, behind the licence: it
+        /// reads the one request the queue holds, the scale stand-in given is started at its address
+        /// with the key of the control panel's settings, and the controller runs the request's job.
+        /// </summary>
+        internal static ConfiguracaoComunicacaoTO EnviaOPedidoDaFila(string conexaoLoja, Balancas.Balanca ligada, IPAddress ip, int porta)
+        {
+            Type tipo = typeof(Controle.srvControle).Assembly.GetType("Controle.Controller.LojaController");
+            object loja = Activator.CreateInstance(tipo, true);
+            tipo.GetField("_CodigoLoja", BindingFlags.NonPublic | BindingFlags.Instance).SetValue(loja, "1");
+            tipo.GetField("_StringConexao", BindingFlags.NonPublic | BindingFlags.Instance).SetValue(loja, conexaoLoja);
+            tipo.GetField("threadAtiva", BindingFlags.NonPublic | BindingFlags.Instance).SetValue(loja, true);
+            Assert.True((bool)tipo.GetMethod("CarregaDadosCFG", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(loja, null));
+            var pendente = (FilaComunicacaoTO)Assert.Single(new FilaComunicacaoNegocio(1).SelecionaPendencias());
+
+            ligada.Chave = ((dynamic)tipo.GetMethod("ObtemConfiguracaoPainelControle", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(loja, null)).ChaveObrigBalEth;
+            ligada.Inicia(ip, porta);
+
+            var configuracao = new ConfiguracaoComunicacaoNegocio(1).SelecionaPorCodigo(pendente.CodigoConfComunicacao);
+            tipo.GetMethod("ExecutaComunicacao", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(loja, new object[] { configuracao, pendente });
+            return configuracao;
+        }
+
+        /// <summary>
         /// The user's load, as the main window asks it, on a central with store 1: two items in
         /// the register, associated with two scales that point at the scale stand-in on
         /// 127.0.0.11 and 127.0.0.12 (the second switched off). The request is queued; behind the
@@ -186,24 +209,11 @@ namespace Tests
                 new BalancaNegocio(1).AssociaDadosBalancas(itens, TipoDadoEnum.Item, new BalancaNegocio(1).SelecionaTOs(true).Cast<BalancaTO>().ToList(), null, AssociacaoAutomaticaEnum.NAO);
 
                 new ConfiguracaoComunicacaoNegocio(1).SalvaPedidoCarga("MGV7");
-
-                // the store's controller as the service starts it, without its thread; the queue holds the request
-                Type tipo = typeof(Controle.srvControle).Assembly.GetType("Controle.Controller.LojaController");
-                object loja = Activator.CreateInstance(tipo, true);
-                tipo.GetField("_CodigoLoja", BindingFlags.NonPublic | BindingFlags.Instance).SetValue(loja, "1");
-                tipo.GetField("_StringConexao", BindingFlags.NonPublic | BindingFlags.Instance).SetValue(loja, bancos.Loja);
-                tipo.GetField("threadAtiva", BindingFlags.NonPublic | BindingFlags.Instance).SetValue(loja, true);
-                Assert.True((bool)tipo.GetMethod("CarregaDadosCFG", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(loja, null));
-                var pendente = (FilaComunicacaoTO)Assert.Single(new FilaComunicacaoNegocio(1).SelecionaPendencias());
                 Assert.False(InformacoesMGV.ProgramaAtivo());
 
-                // scale 1 on, with the key of the control panel's settings; scale 2 off
-                string chave = ((dynamic)tipo.GetMethod("ObtemConfiguracaoPainelControle", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(loja, null)).ChaveObrigBalEth;
-                ligada = new Balancas.Balanca { Codigo = 1, NumeroCarga = 7, Pasta = pasta, Chave = chave };
-                ligada.Inicia(IPAddress.Parse("127.0.0.11"), porta);
-
-                var configuracao = new ConfiguracaoComunicacaoNegocio(1).SelecionaPorCodigo(pendente.CodigoConfComunicacao);
-                tipo.GetMethod("ExecutaComunicacao", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(loja, new object[] { configuracao, pendente });
+                // scale 1 on; scale 2 off
+                ligada = new Balancas.Balanca { Codigo = 1, NumeroCarga = 7, Pasta = pasta };
+                var configuracao = EnviaOPedidoDaFila(bancos.Loja, ligada, IPAddress.Parse("127.0.0.11"), porta);
 
                 string carga = System.Text.Encoding.ASCII.GetString(File.ReadAllBytes(Assert.Single(Directory.GetFiles(pasta, "carga_*.bin"))));
                 Assert.Contains("QUEIJO PRATO", carga);
