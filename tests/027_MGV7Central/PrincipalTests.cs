@@ -407,7 +407,7 @@ namespace Tests
         /// window's Carga, which queues the request. Behind the licence 035's store controller sends
         /// it, and the scale receives the item with the price as typed (code 004322, price 001250).
         /// </summary>
-        [Fact(Skip = "the store controller's send did not end in the first run (screens and queue reached, no connection to the stand-in); under investigation")]
+        [Fact]
         public void Carga_DaBalancaCadastradaPelaTelaChegaComOPrecoDigitado()
         {
             var escuta = new System.Net.Sockets.TcpListener(System.Net.IPAddress.Loopback, 0);
@@ -415,7 +415,7 @@ namespace Tests
             int porta = ((System.Net.IPEndPoint)escuta.LocalEndpoint).Port;
             escuta.Stop();
             string pasta = Path.Combine(Path.GetTempPath(), "carga027_" + Guid.NewGuid().ToString("N"));
-            var balanca = new Balancas.Balanca { Codigo = 2, NumeroCarga = 7, Pasta = pasta };
+            var balanca = new Balancas.Balanca { Codigo = 3, NumeroCarga = 7, Pasta = pasta };
             // the screens read numbers in the current culture, as the README starts the program (pt_BR)
             var cultura = System.Threading.Thread.CurrentThread.CurrentCulture;
             System.Threading.Thread.CurrentThread.CurrentCulture = new System.Globalization.CultureInfo("pt-BR");
@@ -425,7 +425,7 @@ namespace Tests
                 using (MGV7Central.frPrincipal principal = AbrePrincipal())
                 {
                     CadastraDepartamento(janelas, principal);
-                    CadastraBalanca(janelas, principal, 2, "127.0.0.12", porta);
+                    CadastraBalanca(janelas, principal, 3, "127.0.0.13", porta);
                     janelas.Ao("frCadItem", f =>
                     {
                         Navegador(f).FazNovo();
@@ -436,11 +436,15 @@ namespace Tests
                         Navegador(f).FazSalvar();
                     });
                     Executa(principal, "AbreCadastro");
-                    janelas.Ao("frSolicitarCargaBalancas", f => Clica(f, "btnSolicitaCarga"));
+                    janelas.Ao("frSolicitarCargaBalancas", f =>
+                    {
+                        ((RadioButton)Campo(f, "rbOTItemCompleta")).Checked = true;
+                        Clica(f, "btnSolicitaCarga");
+                    });
                     Executa(principal, "AbreCarga");
                     principal.Close();
                 }
-                ControleTests.EnviaOPedidoDaFila(InformacoesMGV.LojaLogada.StringConexaoSenhaDesmascarada, balanca, System.Net.IPAddress.Parse("127.0.0.12"), porta);
+                ControleTests.EnviaOPedidoDaFila(InformacoesMGV.LojaLogada.StringConexaoSenhaDesmascarada, balanca, System.Net.IPAddress.Parse("127.0.0.13"), porta);
             }
             finally
             {

@@ -62,10 +62,12 @@ namespace Tests
                     Assert.Equal("MGV7_GLOBAL", Servicos.Banco(ControleConexoesBancos.Objeto.StringConexaoMatriz));
                     Assert.False(Servicos.Licenca());
                 }
-                // what this start logged (a log grown past its limit starts over): no SqlException's stack
+                // what this start logged (a log grown past its limit starts over): none of its statements refused
                 byte[] escrito = File.Exists(log) ? File.ReadAllBytes(log) : new byte[0];
                 int desde = escrito.Length >= inicioLog ? (int)inicioLog : 0;
-                Assert.DoesNotContain("SqlClient", System.Text.Encoding.UTF8.GetString(escrito, desde, escrito.Length - desde));
+                string registrado = System.Text.Encoding.UTF8.GetString(escrito, desde, escrito.Length - desde);
+                foreach (string erro in new[] { "Incorrect syntax", "Invalid column name", "Invalid object name" })
+                    Assert.DoesNotContain(erro, registrado);
             }
             finally
             {

@@ -3,8 +3,9 @@ using Alnolor.Componentes.Atributos;
 namespace Alnolor.MGV7.Comuns.Enums
 {
     /// <summary>
-    /// Members are those its callers use. The states a scale's register gives it carry the tags of
-    /// the same states in the cloud's EnumEstadoBalancaControle, which the main window's tree shows.
+    /// Members are those its callers use. The states a scale's register and 035's loads give it
+    /// carry the tags of the same states in the cloud's EnumEstadoBalancaControle, which the main
+    /// window's tree shows.
     /// </summary>
     public enum EstadoBalancaControleEnum
     {
@@ -20,7 +21,9 @@ namespace Alnolor.MGV7.Comuns.Enums
         Desconhecido,
         FALHA_ENVIO_DADOS,
         ATUALIZADA,
+        [TraducaoTag(42012)]
         SINCRONIZADA,
+        [TraducaoTag(42013)]
         NAO_SINCRONIZADA,
         OK,
         Indisponivel,
@@ -32,9 +35,14 @@ namespace Alnolor.MGV7.Comuns.Enums
         ComunicacaoDesabilitada,
         AindaNaoEstabeleceuEstado,
         DESCONHECIDO,
+        [TraducaoTag(42012)]
         CargaOk,
+        [TraducaoTag(42013)]
         IntegridadeCargaComPendencia,
+        // what 035 stores when a scale's communication fails
+        [TraducaoTag(42518)]
         COMUNICANDO,
+        [TraducaoTag(42518)]
         ERRO_COMUNICACAO,
         ESTADO_COMUNICANDO,
         Apologo,

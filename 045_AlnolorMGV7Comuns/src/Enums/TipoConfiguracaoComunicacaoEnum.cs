@@ -124,11 +124,11 @@ namespace Alnolor.MGV7.Comuns.Enums
         DownloadTill,
         BALANCA_LOJA,
         SolicitarAtualizacao,
-        Balanca,
         RecepcaoDados,
-        // The full load under the names of the store's controller (035) and of the scale driver
-        // (038): the job the request writes.
+        // The full load under the names of the store's controller (035), of the scale driver (038)
+        // and of the main window's load request (046): the job the request writes.
         ENVIA_CARGA_TODA = CargaBalanca,
         EnviaTodosDados = CargaBalanca,
+        Balanca = CargaBalanca,
     }
 }
