@@ -53,7 +53,8 @@ namespace Tests
                 Janelas.Clica(form, "btnSalvar");
             }
 
-            Assert.StartsWith("05" + "0" + "000777" + "000012" + "000" + "QUEIJO PRATO", File.ReadAllLines(Path.Combine(pasta, "ITENSMGV.TXT"))[0]);
+            // the price 12 in cents, as a new store works
+            Assert.StartsWith("05" + "0" + "000777" + "001200" + "000" + "QUEIJO PRATO", File.ReadAllLines(Path.Combine(pasta, "ITENSMGV.TXT"))[0]);
             Assert.StartsWith("05" + "Frios".PadRight(40), File.ReadAllLines(Path.Combine(pasta, "DEPTO.TXT"))[0]);
         }
     }
