@@ -329,10 +329,6 @@ namespace Tests
         }
 
         /// <summary>
-        /// A scale registered on its screen: a model of the catalogue (one the drivers build), its
-        /// medium, and the scale parameters made from the screen's own button.
-        /// </summary>
-        /// <summary>
         /// A 4N scale typed on its register, opened from the menu, in the department of
         /// CadastraDepartamento: the store's scale settings saved (once) on the screen its
         /// Configuração button opens, the store's labels taken from the catalogue on the screen its
@@ -378,6 +374,10 @@ namespace Tests
             Executa(principal, "cadastrarNovaBalancaToolStripMenuItem_Click");
         }
 
+        /// <summary>
+        /// A scale registered on its screen: a model of the catalogue (one the drivers build), its
+        /// medium, and the scale parameters made from the screen's own button.
+        /// </summary>
         [Fact]
         public void Balanca_SalvaPelaTela()
         {
