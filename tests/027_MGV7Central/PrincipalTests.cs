@@ -457,20 +457,24 @@ namespace Tests
         }
 
         /// <summary>
-        /// A SETUP start of the program in the given mode: on the first-time wizard the given step's
-        /// button is clicked (its screen run by the caller's handlers), the wizard is left and the
-        /// login cancelled. Tells whether the step was marked configured.
+        /// A SETUP start of the program in the given mode: on the first-time wizard the given steps'
+        /// buttons are clicked (their screens run by the caller's handlers), the wizard is left and the
+        /// login cancelled. Tells whether the steps were marked configured.
         /// </summary>
-        private static bool PassoDoAssistente(Janelas janelas, string passo, string modo)
+        private static bool PassoDoAssistente(Janelas janelas, string modo, params string[] passos)
         {
             bool configurado = false;
             InformacoesMGV.RodouWizard = false;
             janelas.Ao("frSplash", null);
             janelas.Ao("frWizardConfiguracao", f =>
             {
-                var botao = (Alnolor.MGV7.Formularios.Comuns.WizardConfigMgv.ucBotaoWizard)Campo(f, passo);
-                ((Button)Campo(botao, "btnConfigurar")).PerformClick();
-                configurado = botao.Configurado;
+                configurado = true;
+                foreach (string passo in passos)
+                {
+                    var botao = (Alnolor.MGV7.Formularios.Comuns.WizardConfigMgv.ucBotaoWizard)Campo(f, passo);
+                    ((Button)Campo(botao, "btnConfigurar")).PerformClick();
+                    configurado &= botao.Configurado;
+                }
                 ((Alnolor.Componentes.Wizard.WizardControl)Campo(f, "wizardControl1")).CancelButton.PerformClick();
             });
             janelas.Ao("frLogin", f => Clica(f, "btnCancelar"));
@@ -504,27 +508,32 @@ namespace Tests
                     Texto(f, "txtDescricao", "PADARIA");
                     Navegador(f).FazSalvar();
                 });
-                Assert.True(PassoDoAssistente(janelas, "ucBotaoDepto", "CENTRAL"), string.Join(", ", janelas.Abertas) + " | " + string.Join(", ", janelas.Mensagens));
+                Assert.True(PassoDoAssistente(janelas, "CENTRAL", "ucBotaoDepto"), string.Join(", ", janelas.Abertas) + " | " + string.Join(", ", janelas.Mensagens));
             }
             Assert.Equal("PADARIA", new DepartamentoNegocio(ControleConexoesBancos.UN_MATRIZ).SelecionaPorCodigo(6).Descricao);
         }
 
         /// <summary>
-        /// The SETUP start of a central with its store (CENTRALLOJA): the wizard's scale step opens the
-        /// scale register of the configured store, and the scale saved there marks the step configured
-        /// and is in the store's database. The wizard is then left, and the login cancelled.
+        /// The SETUP start of a central with its store (CENTRALLOJA) after the store was chosen in an
+        /// earlier start's main window: the wizard's department and scale steps open the registers of
+        /// that store, and what is saved there marks the steps configured and is in the store's database.
+        /// The wizard is then left, and the login cancelled.
         /// </summary>
         [Fact]
-        public void AssistenteSetup_PassoBalancaSalvaNaLoja()
+        public void AssistenteSetup_PassosDepartamentoEBalancaNaLojaEscolhida()
         {
             using (var janelas = new Janelas(typeof(MGV7Central.frPrincipal)))
             {
-                // the store's department, which the scale needs, typed on its screen from the main window
+                // the store chosen in the main window's tree
                 using (MGV7Central.frPrincipal principal = AbrePrincipal())
-                {
-                    CadastraDepartamento(janelas, principal);
                     principal.Close();
-                }
+                janelas.Ao("frCadDepartamento", f =>
+                {
+                    Navegador(f).FazNovo();
+                    Texto(f, "txtCodigo", "8");
+                    Texto(f, "txtDescricao", "ACOUGUE");
+                    Navegador(f).FazSalvar();
+                });
                 janelas.Ao("frCadConfParametroBalanca", f =>
                 {
                     Navegador(f).FazNovo();
@@ -552,15 +561,17 @@ namespace Tests
                     ((ComboBox)Campo(f, "cbEtiquetaSelecionada")).SelectedIndex = 0;
                     ((ComboBox)Campo(f, "cbMeioComunicacao")).SelectedIndex = 0;
                     ((ComboBox)Campo(f, "cbConfiguracao")).SelectedIndex = 0;
-                    ((ComboBox)Campo(f, "cbDepartamento")).SelectedValue = "5";
+                    ((ComboBox)Campo(f, "cbDepartamento")).SelectedValue = "8";
                     Navegador(f).FazSalvar();
                 });
                 bool configurado;
                 try
                 {
-                    // a new start, in which only the command line's mode is on
+                    // a new start, in which only the command line's mode is on and no store is in memory
                     InformacoesMGV.ModoCentral = false;
-                    configurado = PassoDoAssistente(janelas, "ucBotaoBalanca", "CENTRALLOJA");
+                    foreach (string campo in new[] { "lojaLogada", "codigoLojaLogada" })
+                        typeof(InformacoesMGV).GetField(campo, BindingFlags.NonPublic | BindingFlags.Static).SetValue(null, null);
+                    configurado = PassoDoAssistente(janelas, "CENTRALLOJA", "ucBotaoDepto", "ucBotaoBalanca");
                 }
                 finally
                 {
@@ -568,7 +579,10 @@ namespace Tests
                     InformacoesMGV.ModoCentral = true;
                 }
                 Assert.True(configurado, string.Join(", ", janelas.Abertas) + " | " + string.Join(", ", janelas.Mensagens));
+                // the wizard's confirmation on leaving it, and no error
+                Assert.Single(janelas.Mensagens);
             }
+            Assert.Equal("ACOUGUE", new DepartamentoNegocio(1).SelecionaPorCodigo(8).Descricao);
             Assert.Equal("127.0.0.2", new BalancaNegocio(1).SelecionaPorCodigo(2, false).EnderecoIP);
         }
 

@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using Microsoft.Win32;
 using Alnolor.Componentes;
 using Alnolor.MGV7.Comuns.Enums;
 using Alnolor.MGV7.Comuns.TOs;
@@ -81,7 +82,32 @@ namespace Alnolor.MGV7.Comuns.Utils
 
         public static LojaTO LojaCentral { get; set; }
 
-        public static int CodigoLojaLogada { get; set; }
+        private static int? codigoLojaLogada;
+
+        /// <summary>
+        /// Código da loja logada (0 sem loja), no valor LojaLogada da chave do MGV 7 no registro do
+        /// usuário: o programa iniciado a seguir (CENTRALLOJA, o painel de controle) lê ali a loja marcada.
+        /// </summary>
+        public static int CodigoLojaLogada
+        {
+            get
+            {
+                if (codigoLojaLogada == null)
+                    using (RegistryKey chave = Registry.CurrentUser.OpenSubKey(ChaveRegistroLojaLogada))
+                        codigoLojaLogada = Convert.ToInt32(chave?.GetValue(ConstantesComuns.STR_CHAVE_LOJA_LOGADA) ?? 0);
+                return codigoLojaLogada.Value;
+            }
+            set
+            {
+                if (codigoLojaLogada == value)
+                    return;
+                codigoLojaLogada = value;
+                using (RegistryKey chave = Registry.CurrentUser.CreateSubKey(ChaveRegistroLojaLogada))
+                    chave.SetValue(ConstantesComuns.STR_CHAVE_LOJA_LOGADA, value);
+            }
+        }
+
+        private const string ChaveRegistroLojaLogada = ConstantesComuns.STR_CHAVE_DADOS_INSTALACAO_MGV + "\\" + ChaveRegistroMGV;
 
         public static int? CodigoUsuarioCorrente { get; set; }
 

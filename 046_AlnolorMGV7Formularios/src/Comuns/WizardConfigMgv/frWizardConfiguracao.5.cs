@@ -296,8 +296,8 @@ namespace Alnolor.MGV7.Formularios.Comuns.WizardConfigMgv
                 int totalDeptos = 0;
                 // The count is taken after the dialog closes, so departments added in the dialog
                 // are counted. The step counts as configured only when at least one exists. It reads
-                // where the wizard keeps its departments: the central's with no store logged in.
-                using (var deptoNegocio = new DepartamentoNegocio(InformacoesMGV.CodigoLojaOuMatriz()))
+                // where the register saves them: the logged-in store's, or the central's with none.
+                using (var deptoNegocio = new DepartamentoNegocio(InformacoesMGV.LojaLogada?.CodigoInt ?? InformacoesMGV.CodigoLojaOuMatriz()))
                 using (var frDpto = new frCadDepartamento())
                 {
                     frDpto.ShowDialog();
