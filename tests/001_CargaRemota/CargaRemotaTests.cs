@@ -7,10 +7,12 @@ using System.Reflection;
 using System.ServiceModel;
 using System.Threading;
 using System.Transactions;
+using System.Windows.Forms;
 using Alnolor.Componentes;
 using Alnolor.MGV7.Comuns.Enums;
 using Alnolor.MGV7.Comuns.TOs;
 using Alnolor.MGV7.Comuns.Utils;
+using Alnolor.MGV7.Formularios.Comuns.FuncionalidadesECadastros;
 using Alnolor.MGV7.Negocio.Persistencia;
 using Alnolor.MGV7.WCF;
 using Xunit;
@@ -62,6 +64,68 @@ namespace Tests
         [Fact]
         public void LojaController_ImportaOsArquivosDaPastaDaLoja()
         {
+            string pasta = ImportaPelaPastaDaLoja(
+                "DEPTO.TXT", "31" + "LATICINIOS".PadRight(40) + "1\r\n",
+                "ITENSMGV.TXT", string.Concat(new[] { "000901", "000902", "000903" }.Select(codigo =>
+                "31" + "0" + codigo + (codigo == "000902" ? "0012X0" : "001250") + "010" + ("QUEIJO " + codigo).PadRight(25) + "".PadRight(25)
+                + "000000" + "000" + "0000" + "1" + "1" + "0000" + "000000000000" + "00000000000" + "0" + "\r\n")));
+
+            var itens = new ItemNegocio(1);
+            Assert.Equal("LATICINIOS", new DepartamentoNegocio(1).SelecionaPorCodigo(31).Descricao);
+            Assert.StartsWith("QUEIJO 000901", itens.SelecionaPorCodigo(901).Descricao);
+            Assert.True(string.IsNullOrEmpty(itens.SelecionaPorCodigo(902).Codigo));
+            Assert.StartsWith("QUEIJO 000903", itens.SelecionaPorCodigo(903).Descricao);
+            Assert.True(File.Exists(pasta + "ARQSOK.BAK"));
+        }
+
+        /// <summary>With the advertising-message register marked on the registers screen, the store's loop takes TXMENS.TXT from its folder.</summary>
+        [Fact]
+        public void LojaController_ImportaAsMensagensDaPastaDaLoja()
+        {
+            MarcaCadastro(CadastrosSistemaEnum.MensagemPublicitaria);
+            ImportaPelaPastaDaLoja("TXMENS.TXT", "41" + "1" + "OFERTA".PadRight(100) + "QUEIJO EM OFERTA\r\n" + "42" + "1" + "AVISO".PadRight(100) + "PAO QUENTINHO\r\n");
+
+            var mensagens = new MensagemPublicitariaNegocio(1).SelecionaTOs().Cast<MensagemPublicitariaTO>().ToDictionary(m => m.Codigo, m => m.Observacao);
+            Assert.Equal("OFERTA", mensagens["41"]);
+            Assert.Equal("AVISO", mensagens["42"]);
+        }
+
+        /// <summary>Once the nutritional-information register is marked on the registers screen, the store's loop takes INFNUTRI.TXT from its folder.</summary>
+        [Fact]
+        public void LojaController_ImportaAInformacaoNutricionalComOCadastroMarcado()
+        {
+            MarcaCadastro(CadastrosSistemaEnum.InformacaoNutricional);
+            ImportaPelaPastaDaLoja("INFNUTRI.TXT", string.Concat(new[] { "000051", "000052" }.Select(codigo =>
+                "N" + codigo + "0" + "100" + "0" + "01" + "0" + "00" + "0250" + "0125" + "010" + "020" + "005" + "000" + "010" + "00500" + "\r\n")));
+
+            Assert.Equal(250, new InformacaoNutricionalNegocio(1).SelecionaPorCodigo(51).ValorEnergetico);
+            Assert.Equal(250, new InformacaoNutricionalNegocio(1).SelecionaPorCodigo(52).ValorEnergetico);
+        }
+
+        /// <summary>Ticks a register on the registers screen (frFuncionalidadesECadastros) of the central, which the service reads, and saves it.</summary>
+        private void MarcaCadastro(CadastrosSistemaEnum cadastro)
+        {
+            Servicos.EscreveLojasLst(bancos);
+            InformacoesMGV.VerificaSeEModoCentral();
+            LojaNegocio.ObtemLojasConfiguradas();
+            using (new Janelas(typeof(frFuncionalidadesECadastros)))
+            using (var form = new frFuncionalidadesECadastros())
+            {
+                form.Show();
+                var lista = (CheckedListBox)Janelas.Campo(form, "cklCadastros");
+                for (int i = 0; i < lista.Items.Count; i++)
+                    if (((FuncionalidadesMGVTO)lista.Items[i]).Codigo == ((int)cadastro).ToString())
+                        lista.SetItemChecked(i, true);
+                Janelas.Clica(form, "btnSalvar");
+            }
+        }
+
+        /// <summary>
+        /// Drops the files (name, contents, …) in the store's import folder (set with the item file standard as the
+        /// settings screen saves them) with the signal file, and runs the store's loop until it has taken them.
+        /// </summary>
+        private string ImportaPelaPastaDaLoja(params string[] arquivos)
+        {
             Servicos.EscreveLojasLst(bancos);
             InformacoesMGV.VerificaSeEModoCentral();
             LojaNegocio.ObtemLojasConfiguradas();
@@ -75,10 +139,8 @@ namespace Tests
             configuracao.FConfiguracaoAplicacaoTO.PadraoItem = TipoArquivoItemEnum.ITENSMGV;
             configuracao.FConfiguracaoAplicacaoTO.UtilizaCadastroFornecedorLote = false;
             Assert.True(configuracao.Salva(), configuracao.MensagemErroCadastro);
-            File.WriteAllText(pasta + "DEPTO.TXT", "31" + "LATICINIOS".PadRight(40) + "1\r\n");
-            File.WriteAllText(pasta + "ITENSMGV.TXT", string.Concat(new[] { "000901", "000902", "000903" }.Select(codigo =>
-                "31" + "0" + codigo + (codigo == "000902" ? "0012X0" : "001250") + "010" + ("QUEIJO " + codigo).PadRight(25) + "".PadRight(25)
-                + "000000" + "000" + "0000" + "1" + "1" + "0000" + "000000000000" + "00000000000" + "0" + "\r\n")));
+            for (int i = 0; i < arquivos.Length; i += 2)
+                File.WriteAllText(pasta + arquivos[i], arquivos[i + 1]);
             File.WriteAllText(pasta + "ARQSOK.TXT", "");
 
             var loja = new CargaRemota.Controller.LojaController();
@@ -86,7 +148,7 @@ namespace Tests
             try
             {
                 var relogio = System.Diagnostics.Stopwatch.StartNew();
-                while (File.Exists(pasta + "ITENSMGV.TXT") && relogio.Elapsed.TotalSeconds < 60)
+                while (Enumerable.Range(0, arquivos.Length / 2).Any(i => File.Exists(pasta + arquivos[2 * i])) && relogio.Elapsed.TotalSeconds < 60)
                     Thread.Sleep(200);
             }
             finally
@@ -96,13 +158,7 @@ namespace Tests
                 InformacoesMGV.ModoCentral = false;
                 File.Delete(Path.Combine(InfoProduto.AreaSalvacaoDadosComum(), "LOJAS.LST"));
             }
-
-            var itens = new ItemNegocio(1);
-            Assert.Equal("LATICINIOS", new DepartamentoNegocio(1).SelecionaPorCodigo(31).Descricao);
-            Assert.StartsWith("QUEIJO 000901", itens.SelecionaPorCodigo(901).Descricao);
-            Assert.True(string.IsNullOrEmpty(itens.SelecionaPorCodigo(902).Codigo));
-            Assert.StartsWith("QUEIJO 000903", itens.SelecionaPorCodigo(903).Descricao);
-            Assert.True(File.Exists(pasta + "ARQSOK.BAK"));
+            return pasta;
         }
 
         [Fact]

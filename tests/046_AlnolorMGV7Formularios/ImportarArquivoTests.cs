@@ -55,5 +55,39 @@ namespace Tests
 
             Assert.Equal("PADARIA", new DepartamentoNegocio(1).SelecionaPorCodigo(31).Descricao);
         }
+
+        /// <summary>
+        /// Departments and items ticked, Importar, the folder chosen: on a new store (item standard ITENSMGV) both items of
+        /// ITENSMGV.TXT are stored.
+        /// </summary>
+        [Fact]
+        public void ImportarArquivo_GravaOsItensDoPadraoDaLoja()
+        {
+            string pasta = Directory.CreateDirectory(Path.Combine(Path.GetTempPath(), "imp046_" + Guid.NewGuid().ToString("N"))).FullName;
+            File.WriteAllText(Path.Combine(pasta, "DEPTO.TXT"), "32" + "FRIOS".PadRight(40) + "1\r\n");
+            File.WriteAllText(Path.Combine(pasta, "ITENSMGV.TXT"), string.Concat(new[] { "000911", "000912" }.Select(codigo =>
+                "32" + "0" + codigo + "001250" + "010" + ("PRESUNTO " + codigo).PadRight(25) + "".PadRight(25)
+                + "000000" + "000" + "0000" + "1" + "1" + "0000" + "000000000000" + "00000000000" + "0" + "\r\n")));
+
+            using (var janelas = new Janelas(typeof(frImportarArquivo)))
+            using (var form = new frImportarArquivo())
+            {
+                // the folder dialog (Mono's DialogForm): the folder the user picks, then OK
+                janelas.Ao("DialogForm", f =>
+                {
+                    ((FolderBrowserDialog)Janelas.Campo(form, "FdPastaImportacao")).SelectedPath = pasta;
+                    ((Button)f.AcceptButton).PerformClick();
+                });
+                form.Show();
+                Application.DoEvents();
+                ((CheckBox)Janelas.Campo(form, "ckDepartamentos")).Checked = true;
+                ((CheckBox)Janelas.Campo(form, "ckItens")).Checked = true;
+                Janelas.Clica(form, "btnSalvar");
+            }
+
+            var itens = new ItemNegocio(1);
+            Assert.StartsWith("PRESUNTO 000911", itens.SelecionaPorCodigo(911).Descricao);
+            Assert.StartsWith("PRESUNTO 000912", itens.SelecionaPorCodigo(912).Descricao);
+        }
     }
 }

@@ -119,7 +119,7 @@ namespace Alnolor.MGV7.Negocio.Importacao
                 extensaoFinal = ".mim";
 
             //Se a entidade for item MGVIII e o codigo departamento for igual a 0 lança exceção
-            if (entidadeImportacao == EntidadeImportacaoEnum.ItemMGVIII &&
+            if (entidadeImportacao == EntidadeImportacaoEnum.ItensPadraoMGVIII &&
                 codigoDepartamento <= 0)
             {
                 throw new CampoObrigatorioException("110502");
@@ -205,7 +205,7 @@ namespace Alnolor.MGV7.Negocio.Importacao
                         itemNegocio.ImportaItens(streamReader, quantidadeLinhas, entidadeImportacao, estadoImportacaoNegocio,
                                                  modoCargaRemota);
                         break;
-                    case EntidadeImportacaoEnum.ParametrosBalanca:
+                    case EntidadeImportacaoEnum.ParametroBalanca:
 
                         ParametroBalancaNegocio parametroBalancaNegocio = new ParametroBalancaNegocio(this.NumeroUnidadeNegocio);
                         parametroBalancaNegocio.ImportaParametrosBalanca(streamReader, quantidadeLinhas, estadoImportacaoNegocio);
@@ -255,7 +255,7 @@ namespace Alnolor.MGV7.Negocio.Importacao
                         break;
                     case EntidadeImportacaoEnum.Fracionador:
 
-                        if (ListaCadastros[CadastrosSistemaEnum.FracionadorCriacao])
+                        if (ListaCadastros[CadastrosSistemaEnum.Fracionador])
                         {
                             FracionadorNegocio fracionadorNegocio = new FracionadorNegocio(this.NumeroUnidadeNegocio);
 
@@ -271,8 +271,8 @@ namespace Alnolor.MGV7.Negocio.Importacao
                             taraNegocio.Importa(streamReader, quantidadeLinhas, estadoImportacaoNegocio);
                         }
                         break;
-                    case EntidadeImportacaoEnum.Fornecedor://Versão de arquivo MGV
-                    case EntidadeImportacaoEnum.FornecedorMGVPlus://Versão de arquivo MGV+
+                    case EntidadeImportacaoEnum.FornecedorTX://Versão de arquivo MGV
+                    case EntidadeImportacaoEnum.FornecedorREC://Versão de arquivo MGV+
                         if (ListaCadastros[CadastrosSistemaEnum.Fornecedor])
                         {
                             FornecedorNegocio fornecedorNegocio = new FornecedorNegocio(this.NumeroUnidadeNegocio);
@@ -281,7 +281,7 @@ namespace Alnolor.MGV7.Negocio.Importacao
                         }
                         break;
                     case EntidadeImportacaoEnum.InformacaoNutricional:
-                        if (ListaCadastros[CadastrosSistemaEnum.InformacoesNutricionais])
+                        if (ListaCadastros[CadastrosSistemaEnum.InformacaoNutricional])
                         {
                             InformacaoNutricionalNegocio informacaoNutricionalNegocio = new InformacaoNutricionalNegocio(this.NumeroUnidadeNegocio);
 
@@ -290,15 +290,15 @@ namespace Alnolor.MGV7.Negocio.Importacao
                         break;
                     case EntidadeImportacaoEnum.InformacaoExtra:
 
-                        if (ListaCadastros[CadastrosSistemaEnum.InformacoesExtras])
+                        if (ListaCadastros[CadastrosSistemaEnum.InformacaoExtra])
                         {
                             InformacaoExtraNegocio informacaoExtraNegocio = new InformacaoExtraNegocio(this.NumeroUnidadeNegocio);
 
                             informacaoExtraNegocio.Importa(streamReader, quantidadeLinhas, estadoImportacaoNegocio);
                         }
                         break;
-                    case EntidadeImportacaoEnum.Mensagens:
-                        if (ListaCadastros[CadastrosSistemaEnum.MensagensPublicitarias])
+                    case EntidadeImportacaoEnum.Mensagem:
+                        if (ListaCadastros[CadastrosSistemaEnum.MensagemPublicitaria])
                         {
                             MensagemPublicitariaNegocio mensagemPublicitariaNegocio = new MensagemPublicitariaNegocio(this.NumeroUnidadeNegocio);
 
@@ -319,7 +319,7 @@ namespace Alnolor.MGV7.Negocio.Importacao
                     // The department code is passed in as a number and converted to text; callers
                     // in this class pass 0, which ValidaImportacao rejects for this entity unless
                     // it is exempt from encryption.
-                    case EntidadeImportacaoEnum.ItemMGVIII:
+                    case EntidadeImportacaoEnum.ItensPadraoMGVIII:
                         ItemNegocio itemNegocioMGVIII = new ItemNegocio(this.NumeroUnidadeNegocio);
                         DepartamentoTO departamentoTO = new DepartamentoTO();
                         departamentoTO.Codigo = codigoDepartamento.ToString();
@@ -327,7 +327,7 @@ namespace Alnolor.MGV7.Negocio.Importacao
                         itemNegocioMGVIII.ImportaItensMGVIII(streamReader, departamentoTO, quantidadeLinhas, estadoImportacaoNegocio);
                         break;
                     case EntidadeImportacaoEnum.Teclas:
-                        if (ListaCadastros[CadastrosSistemaEnum.Teclas])
+                        if (ListaCadastros[CadastrosSistemaEnum.Teclado])
                         {
                             TecladoNegocio tecladoNegocio = new TecladoNegocio(this.NumeroUnidadeNegocio);
                             tecladoNegocio.ImportaTeclado(streamReader, quantidadeLinhas, estadoImportacaoNegocio, Path.GetDirectoryName(strArquivo));
@@ -347,8 +347,8 @@ namespace Alnolor.MGV7.Negocio.Importacao
                         itemNegocioPrecoAlterado.ImportaPrecoAlterado(streamReader, quantidadeLinhas, estadoImportacaoNegocio);
                         break;
 
-                    case EntidadeImportacaoEnum.Configuracao:
-                    case EntidadeImportacaoEnum.ConfiguracaoMGV5:
+                    case EntidadeImportacaoEnum.ConfiguracaoAplicacao:
+                    case EntidadeImportacaoEnum.ConfiguracaoAplicacaoMGV5:
                         ConfiguracaoAplicacaoNegocio configuracaoAplicacaoNegocio = new ConfiguracaoAplicacaoNegocio(this.NumeroUnidadeNegocio);
                         configuracaoAplicacaoNegocio.ImportaConfiguracaoAplicacao(streamReader, quantidadeLinhas, estadoImportacaoNegocio, entidadeImportacao);
                         break;
@@ -358,7 +358,7 @@ namespace Alnolor.MGV7.Negocio.Importacao
                         oNegocio.Importa(streamReader, quantidadeLinhas, estadoImportacaoNegocio);
                         break;
 
-                    case EntidadeImportacaoEnum.PercentualGlaciamento:
+                    case EntidadeImportacaoEnum.Glaciamento:
                         PercentualGlaciamentoNegocio pgNegocio = new PercentualGlaciamentoNegocio(this.NumeroUnidadeNegocio);
                         pgNegocio.Importa(streamReader, quantidadeLinhas, estadoImportacaoNegocio);
                         break;
@@ -388,8 +388,8 @@ namespace Alnolor.MGV7.Negocio.Importacao
                         ReqAcumuladosNegocio reqAcumuladoNegocio = new ReqAcumuladosNegocio(this.NumeroUnidadeNegocio);
                         reqAcumuladoNegocio.Exporta();
                         break;
-                    case EntidadeImportacaoEnum.Midia:
-                        if (ListaCadastros[CadastrosSistemaEnum.Midia])
+                    case EntidadeImportacaoEnum.Midias:
+                        if (ListaCadastros[CadastrosSistemaEnum.Midias])
                         {
                             MidiaNegocio midiaNegocio = new MidiaNegocio(this.NumeroUnidadeNegocio);
                             BarraProgresso.ExibeProgresso("46508");
@@ -482,8 +482,8 @@ namespace Alnolor.MGV7.Negocio.Importacao
                 case EntidadeImportacaoEnum.Tara:
                     nomeArquivo = "ErroImportacaoTara.log";
                     break;
-                case EntidadeImportacaoEnum.Fornecedor:
-                case EntidadeImportacaoEnum.FornecedorMGVPlus:
+                case EntidadeImportacaoEnum.FornecedorTX:
+                case EntidadeImportacaoEnum.FornecedorREC:
                     nomeArquivo = "ErroImportacaoFornecedor.log";
                     break;
                 case EntidadeImportacaoEnum.InformacaoNutricional:
@@ -492,19 +492,19 @@ namespace Alnolor.MGV7.Negocio.Importacao
                 case EntidadeImportacaoEnum.InformacaoExtra:
                     nomeArquivo = "ErroImportacaoInformacaoExtra.log";
                     break;
-                case EntidadeImportacaoEnum.Mensagens:
+                case EntidadeImportacaoEnum.Mensagem:
                     nomeArquivo = "ErroImportacaoMensagens.log";
                     break;
                 case EntidadeImportacaoEnum.Departamento:
                     nomeArquivo = "ErroImportacaoDepartamento.log";
                     break;
-                case EntidadeImportacaoEnum.ParametrosBalanca:
+                case EntidadeImportacaoEnum.ParametroBalanca:
                     nomeArquivo = "ErroImportacaoParamentrosBalanca.log";
                     break;
                 case EntidadeImportacaoEnum.Balanca:
                     nomeArquivo = "ErroImportacaoBalanca.log";
                     break;
-                case EntidadeImportacaoEnum.ItemMGVIII:
+                case EntidadeImportacaoEnum.ItensPadraoMGVIII:
                     nomeArquivo = "ErroImportacaoItensMGVIII.log";
                     break;
                 case EntidadeImportacaoEnum.Item:
@@ -519,19 +519,19 @@ namespace Alnolor.MGV7.Negocio.Importacao
                 case EntidadeImportacaoEnum.PrecoPromocional:
                     nomeArquivo = "ErroImportacaoPrecoPromocao.log";
                     break;
-                case EntidadeImportacaoEnum.Configuracao:
+                case EntidadeImportacaoEnum.ConfiguracaoAplicacao:
                     nomeArquivo = "ErroImportacaoConfiguracao.log";
                     break;
-                case EntidadeImportacaoEnum.PercentualGlaciamento:
+                case EntidadeImportacaoEnum.Glaciamento:
                     nomeArquivo = "ErroImportacaoGlaciamento.log";
                     break;
                 case EntidadeImportacaoEnum.Operador:
                     nomeArquivo = "ErroImportacaoOperador.log";
                     break;
-                case EntidadeImportacaoEnum.Midia:
+                case EntidadeImportacaoEnum.Midias:
                     nomeArquivo = "ErroImportacaoMidia.log";
                     break;
-                case EntidadeImportacaoEnum.ConfiguracaoMGV5:
+                case EntidadeImportacaoEnum.ConfiguracaoAplicacaoMGV5:
                     nomeArquivo = "ErroImportacaoConfiguracaoMGV5.log";
                     break;
                 case EntidadeImportacaoEnum.ExclusaoItens:
@@ -635,7 +635,7 @@ namespace Alnolor.MGV7.Negocio.Importacao
                 case EntidadeImportacaoEnum.ItemMGVPlusCSV:
                     vazio = EntidadeVazia<ItemNegocio>();
                     break;
-                case EntidadeImportacaoEnum.ParametrosBalanca:
+                case EntidadeImportacaoEnum.ParametroBalanca:
                     vazio = EntidadeVazia<ParametroBalancaNegocio>();
                     break;
                 case EntidadeImportacaoEnum.CampoExtra1:
@@ -659,8 +659,8 @@ namespace Alnolor.MGV7.Negocio.Importacao
                 case EntidadeImportacaoEnum.Tara:
                     vazio = EntidadeVazia<TaraNegocio>();
                     break;
-                case EntidadeImportacaoEnum.Fornecedor:
-                case EntidadeImportacaoEnum.FornecedorMGVPlus:
+                case EntidadeImportacaoEnum.FornecedorTX:
+                case EntidadeImportacaoEnum.FornecedorREC:
                     vazio = EntidadeVazia< FornecedorNegocio >();
                     break;
                 case EntidadeImportacaoEnum.InformacaoNutricional:
@@ -669,7 +669,7 @@ namespace Alnolor.MGV7.Negocio.Importacao
                 case EntidadeImportacaoEnum.InformacaoExtra:
                     vazio = EntidadeVazia<InformacaoExtraNegocio>();
                     break;
-                case EntidadeImportacaoEnum.Mensagens:
+                case EntidadeImportacaoEnum.Mensagem:
                     vazio = EntidadeVazia<MensagemPublicitariaNegocio>();
                     break;
                 case EntidadeImportacaoEnum.Departamento:
@@ -678,7 +678,7 @@ namespace Alnolor.MGV7.Negocio.Importacao
                 case EntidadeImportacaoEnum.Balanca:
                     vazio = EntidadeVazia<BalancaNegocio>();
                     break;
-                case EntidadeImportacaoEnum.ItemMGVIII:
+                case EntidadeImportacaoEnum.ItensPadraoMGVIII:
                     vazio = EntidadeVazia<ItemNegocio>();
                     break;
                 case EntidadeImportacaoEnum.Teclas:
@@ -687,8 +687,8 @@ namespace Alnolor.MGV7.Negocio.Importacao
                 case EntidadeImportacaoEnum.PrecoPromocional:
                     vazio = EntidadeVazia<ItemNegocio>();
                     break;
-                case EntidadeImportacaoEnum.Configuracao:
-                case EntidadeImportacaoEnum.ConfiguracaoMGV5:
+                case EntidadeImportacaoEnum.ConfiguracaoAplicacao:
+                case EntidadeImportacaoEnum.ConfiguracaoAplicacaoMGV5:
                     vazio = EntidadeVazia<ConfiguracaoAplicacaoNegocio>();
                     break;
 
@@ -696,7 +696,7 @@ namespace Alnolor.MGV7.Negocio.Importacao
                     vazio = EntidadeVazia<OperadorNegocio>();
                     break;
 
-                case EntidadeImportacaoEnum.PercentualGlaciamento:
+                case EntidadeImportacaoEnum.Glaciamento:
                     vazio = EntidadeVazia<PercentualGlaciamentoNegocio>();
                     break;
 
@@ -772,21 +772,21 @@ namespace Alnolor.MGV7.Negocio.Importacao
             this.AjustaListaImportacao(listaArquivos, TipoDadoEnum.AIC_CONSERVACAO, EntidadeImportacaoEnum.Conservacao);
             this.AjustaListaImportacao(listaArquivos, TipoDadoEnum.AIC_DEPARTAMENTO, EntidadeImportacaoEnum.Departamento);
             this.AjustaListaImportacao(listaArquivos, TipoDadoEnum.AIC_DEPARTAMENTO, EntidadeImportacaoEnum.DeptosBalanca);
-            this.AjustaListaImportacao(listaArquivos, TipoDadoEnum.AIC_FORNECEDOR, EntidadeImportacaoEnum.Fornecedor);
-            this.AjustaListaImportacao(listaArquivos, TipoDadoEnum.AIC_FORNECEDOR, EntidadeImportacaoEnum.FornecedorMGVPlus);
-            this.AjustaListaImportacao(listaArquivos, TipoDadoEnum.AIC_GLACIAMENTO, EntidadeImportacaoEnum.PercentualGlaciamento);
+            this.AjustaListaImportacao(listaArquivos, TipoDadoEnum.AIC_FORNECEDOR, EntidadeImportacaoEnum.FornecedorTX);
+            this.AjustaListaImportacao(listaArquivos, TipoDadoEnum.AIC_FORNECEDOR, EntidadeImportacaoEnum.FornecedorREC);
+            this.AjustaListaImportacao(listaArquivos, TipoDadoEnum.AIC_GLACIAMENTO, EntidadeImportacaoEnum.Glaciamento);
             this.AjustaListaImportacao(listaArquivos, TipoDadoEnum.AIC_INFO_EXTRA, EntidadeImportacaoEnum.InformacaoExtra);
             this.AjustaListaImportacao(listaArquivos, TipoDadoEnum.AIC_INFO_NUTRICIONAL, EntidadeImportacaoEnum.InformacaoNutricional);
             this.AjustaListaImportacao(listaArquivos, TipoDadoEnum.AIC_ITEM, EntidadeImportacaoEnum.ItemMGV);
             this.AjustaListaImportacao(listaArquivos, TipoDadoEnum.AIC_ITEM, EntidadeImportacaoEnum.ItemMGVPlus);
             this.AjustaListaImportacao(listaArquivos, TipoDadoEnum.AIC_ITEM, EntidadeImportacaoEnum.ItemMGVPlusCSV);
             this.AjustaListaImportacao(listaArquivos, TipoDadoEnum.AIC_ITEM, EntidadeImportacaoEnum.Item);
-            this.AjustaListaImportacao(listaArquivos, TipoDadoEnum.AIC_ITEM, EntidadeImportacaoEnum.ItemMGVIII);
+            this.AjustaListaImportacao(listaArquivos, TipoDadoEnum.AIC_ITEM, EntidadeImportacaoEnum.ItensPadraoMGVIII);
             this.AjustaListaImportacao(listaArquivos, TipoDadoEnum.AIC_FRACIONADOR, EntidadeImportacaoEnum.Fracionador);
-            this.AjustaListaImportacao(listaArquivos, TipoDadoEnum.AIC_GLACIAMENTO, EntidadeImportacaoEnum.PercentualGlaciamento);
+            this.AjustaListaImportacao(listaArquivos, TipoDadoEnum.AIC_GLACIAMENTO, EntidadeImportacaoEnum.Glaciamento);
             this.AjustaListaImportacao(listaArquivos, TipoDadoEnum.AIC_TARA, EntidadeImportacaoEnum.Tara);
             this.AjustaListaImportacao(listaArquivos, TipoDadoEnum.AIC_OPERADOR, EntidadeImportacaoEnum.Operador);
-            this.AjustaListaImportacao(listaArquivos, TipoDadoEnum.AIC_MIDIAS, EntidadeImportacaoEnum.Midia);
+            this.AjustaListaImportacao(listaArquivos, TipoDadoEnum.AIC_MIDIAS, EntidadeImportacaoEnum.Midias);
             this.AjustaListaImportacao(listaArquivos, TipoDadoEnum.AIC_ITEM, EntidadeImportacaoEnum.ExclusaoItens);
             this.AjustaListaImportacao(listaArquivos, TipoDadoEnum.AIC_ITEM, EntidadeImportacaoEnum.ExclusaoItens);
 
@@ -1213,11 +1213,11 @@ namespace Alnolor.MGV7.Negocio.Importacao
             VerificaArquivo(nomeArquivos, EntidadeImportacaoEnum.CampoExtra3, CadastrosSistemaEnum.CampoExtra3, pasta);
             VerificaArquivo(nomeArquivos, EntidadeImportacaoEnum.CampoExtra4, CadastrosSistemaEnum.CampoExtra4, pasta);
             VerificaArquivo(nomeArquivos, EntidadeImportacaoEnum.Conservacao, CadastrosSistemaEnum.Conservacao, pasta);
-            VerificaArquivo(nomeArquivos, EntidadeImportacaoEnum.Fracionador, CadastrosSistemaEnum.FracionadorCriacao, pasta);
+            VerificaArquivo(nomeArquivos, EntidadeImportacaoEnum.Fracionador, CadastrosSistemaEnum.Fracionador, pasta);
             VerificaArquivo(nomeArquivos, EntidadeImportacaoEnum.Tara, CadastrosSistemaEnum.Tara, pasta);
-            VerificaArquivo(nomeArquivos, EntidadeImportacaoEnum.InformacaoNutricional, CadastrosSistemaEnum.InformacoesNutricionais, pasta);
-            VerificaArquivo(nomeArquivos, EntidadeImportacaoEnum.InformacaoExtra, CadastrosSistemaEnum.InformacoesExtras, pasta);
-            VerificaArquivo(nomeArquivos, EntidadeImportacaoEnum.Mensagens, CadastrosSistemaEnum.MensagensPublicitarias, pasta);
+            VerificaArquivo(nomeArquivos, EntidadeImportacaoEnum.InformacaoNutricional, CadastrosSistemaEnum.InformacaoNutricional, pasta);
+            VerificaArquivo(nomeArquivos, EntidadeImportacaoEnum.InformacaoExtra, CadastrosSistemaEnum.InformacaoExtra, pasta);
+            VerificaArquivo(nomeArquivos, EntidadeImportacaoEnum.Mensagem, CadastrosSistemaEnum.MensagemPublicitaria, pasta);
             VerificaArquivo(nomeArquivos, EntidadeImportacaoEnum.Departamento, pasta);
             VerificaArquivo(nomeArquivos, EntidadeImportacaoEnum.CargaBalanca, pasta);
             VerificaArquivo(nomeArquivos, EntidadeImportacaoEnum.ReqStatus, pasta);
@@ -1227,12 +1227,12 @@ namespace Alnolor.MGV7.Negocio.Importacao
             //FORNECEDOR - Versão MGV
             if (configuracaoApp.FConfiguracaoAplicacaoTO.UtilizaCadastroFornecedorLote)
             {
-                if (configuracaoApp.FConfiguracaoAplicacaoTO.PadraoFornecedor == TipoArquivoFornecedorEnum.FornecedorMGV)
-                    VerificaArquivo(nomeArquivos, EntidadeImportacaoEnum.Fornecedor, CadastrosSistemaEnum.Fornecedor, pasta);
+                if (configuracaoApp.FConfiguracaoAplicacaoTO.PadraoFornecedor == TipoArquivoFornecedorEnum.TXFORN)
+                    VerificaArquivo(nomeArquivos, EntidadeImportacaoEnum.FornecedorTX, CadastrosSistemaEnum.Fornecedor, pasta);
             }
 
-            VerificaArquivo(nomeArquivos, EntidadeImportacaoEnum.PercentualGlaciamento, pasta);
-            VerificaArquivo(nomeArquivos, EntidadeImportacaoEnum.ParametrosBalanca, pasta);
+            VerificaArquivo(nomeArquivos, EntidadeImportacaoEnum.Glaciamento, pasta);
+            VerificaArquivo(nomeArquivos, EntidadeImportacaoEnum.ParametroBalanca, pasta);
             VerificaArquivo(nomeArquivos, EntidadeImportacaoEnum.Balanca, pasta);
 
             //PRODUTO-DEPATAMENTO
@@ -1256,17 +1256,17 @@ namespace Alnolor.MGV7.Negocio.Importacao
             //FORNECEDOR - Versão MGV+
             if (configuracaoApp.FConfiguracaoAplicacaoTO.UtilizaCadastroFornecedorLote)
             {
-                if (configuracaoApp.FConfiguracaoAplicacaoTO.PadraoFornecedor == TipoArquivoFornecedorEnum.FornecedorMGVPlus)
-                    VerificaArquivo(nomeArquivos, EntidadeImportacaoEnum.FornecedorMGVPlus, CadastrosSistemaEnum.Fornecedor, pasta);
+                if (configuracaoApp.FConfiguracaoAplicacaoTO.PadraoFornecedor == TipoArquivoFornecedorEnum.RECFOR)
+                    VerificaArquivo(nomeArquivos, EntidadeImportacaoEnum.FornecedorREC, CadastrosSistemaEnum.Fornecedor, pasta);
             }
 
             VerificaArquivo(nomeArquivos, EntidadeImportacaoEnum.PrecoPromocional, pasta);
-            VerificaArquivo(nomeArquivos, EntidadeImportacaoEnum.Teclas, CadastrosSistemaEnum.Teclas, pasta);
-            VerificaArquivo(nomeArquivos, EntidadeImportacaoEnum.Configuracao, pasta);
+            VerificaArquivo(nomeArquivos, EntidadeImportacaoEnum.Teclas, CadastrosSistemaEnum.Teclado, pasta);
+            VerificaArquivo(nomeArquivos, EntidadeImportacaoEnum.ConfiguracaoAplicacao, pasta);
             VerificaArquivo(nomeArquivos, EntidadeImportacaoEnum.Operador, pasta);
-            VerificaArquivo(nomeArquivos, EntidadeImportacaoEnum.ConfiguracaoMGV5, pasta);
+            VerificaArquivo(nomeArquivos, EntidadeImportacaoEnum.ConfiguracaoAplicacaoMGV5, pasta);
             VerificaArquivo(nomeArquivos, EntidadeImportacaoEnum.DeptosBalanca, pasta);
-            VerificaArquivo(nomeArquivos, EntidadeImportacaoEnum.Midia, pasta);
+            VerificaArquivo(nomeArquivos, EntidadeImportacaoEnum.Midias, pasta);
             VerificaArquivo(nomeArquivos, EntidadeImportacaoEnum.ExclusaoItens, pasta);
             VerificaArquivo(nomeArquivos, EntidadeImportacaoEnum.PrecoAlterado, pasta);
             VerificaArquivo(nomeArquivos, EntidadeImportacaoEnum.TransacoesBal, pasta);
@@ -1504,11 +1504,11 @@ namespace Alnolor.MGV7.Negocio.Importacao
 
             var ordem = new List<EntidadeImportacaoEnum>();
 
-            ordem.Add(EntidadeImportacaoEnum.Configuracao);
-            ordem.Add(EntidadeImportacaoEnum.ConfiguracaoMGV5);
+            ordem.Add(EntidadeImportacaoEnum.ConfiguracaoAplicacao);
+            ordem.Add(EntidadeImportacaoEnum.ConfiguracaoAplicacaoMGV5);
             ordem.Add(EntidadeImportacaoEnum.Departamento);
-            ordem.Add(EntidadeImportacaoEnum.Mensagens);
-            ordem.Add(EntidadeImportacaoEnum.ParametrosBalanca);
+            ordem.Add(EntidadeImportacaoEnum.Mensagem);
+            ordem.Add(EntidadeImportacaoEnum.ParametroBalanca);
             ordem.Add(EntidadeImportacaoEnum.Operador);
             ordem.Add(EntidadeImportacaoEnum.CampoExtra1);
             ordem.Add(EntidadeImportacaoEnum.CampoExtra2);
@@ -1517,17 +1517,17 @@ namespace Alnolor.MGV7.Negocio.Importacao
             ordem.Add(EntidadeImportacaoEnum.Conservacao);
             ordem.Add(EntidadeImportacaoEnum.Fracionador);
             ordem.Add(EntidadeImportacaoEnum.Tara);
-            ordem.Add(EntidadeImportacaoEnum.Fornecedor);
+            ordem.Add(EntidadeImportacaoEnum.FornecedorTX);
             ordem.Add(EntidadeImportacaoEnum.InformacaoNutricional);
             ordem.Add(EntidadeImportacaoEnum.InformacaoExtra);
-            ordem.Add(EntidadeImportacaoEnum.PercentualGlaciamento);
-            ordem.Add(EntidadeImportacaoEnum.Midia);
-            ordem.Add(EntidadeImportacaoEnum.ItemMGVIII);
+            ordem.Add(EntidadeImportacaoEnum.Glaciamento);
+            ordem.Add(EntidadeImportacaoEnum.Midias);
+            ordem.Add(EntidadeImportacaoEnum.ItensPadraoMGVIII);
             ordem.Add(EntidadeImportacaoEnum.ItemMGV);
             ordem.Add(EntidadeImportacaoEnum.ItemMGVPlus);
             ordem.Add(EntidadeImportacaoEnum.ItemMGVPlusCSV);
             ordem.Add(EntidadeImportacaoEnum.Item);
-            ordem.Add(EntidadeImportacaoEnum.FornecedorMGVPlus);
+            ordem.Add(EntidadeImportacaoEnum.FornecedorREC);
             ordem.Add(EntidadeImportacaoEnum.PrecoPromocional);
             ordem.Add(EntidadeImportacaoEnum.Teclas);
             ordem.Add(EntidadeImportacaoEnum.Balanca);

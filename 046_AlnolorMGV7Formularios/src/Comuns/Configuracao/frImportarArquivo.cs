@@ -363,18 +363,18 @@ namespace Alnolor.MGV7.Formularios.Comuns.Configuracao
                 // AtribuiControleSelecionado.
                 FuncionalidadesSistemaNegocio.CarregaListas ();
 
-                ckCamposExtras1.Visible = FuncionalidadesSistemaNegocio.FuncionalidadeAtiva (CadastrosSistemaEnum.CamposExtras);
-                ckCamposExtras2.Visible = FuncionalidadesSistemaNegocio.FuncionalidadeAtiva (CadastrosSistemaEnum.Campo_Extra_2);
-                ckCamposExtras3.Visible = FuncionalidadesSistemaNegocio.FuncionalidadeAtiva (CadastrosSistemaEnum.Campo_Extra_3);
-                ckCamposExtras4.Visible = FuncionalidadesSistemaNegocio.FuncionalidadeAtiva (CadastrosSistemaEnum.Campo_Extra_4);
-                ckConservacoes.Visible = FuncionalidadesSistemaNegocio.FuncionalidadeAtiva (CadastrosSistemaEnum.Conservacoes);
-                ckFracionadores.Visible = FuncionalidadesSistemaNegocio.FuncionalidadeAtiva (CadastrosSistemaEnum.Fracionadores);
-                ckTaras.Visible = FuncionalidadesSistemaNegocio.FuncionalidadeAtiva (CadastrosSistemaEnum.Taras);
-                ckFornecedores.Visible = FuncionalidadesSistemaNegocio.FuncionalidadeAtiva (CadastrosSistemaEnum.Fornecedores);
-                ckInformacoesNutricionais.Visible = FuncionalidadesSistemaNegocio.FuncionalidadeAtiva (CadastrosSistemaEnum.Informacoes_nutricionais);
-                ckInformacoesExtras.Visible = FuncionalidadesSistemaNegocio.FuncionalidadeAtiva (CadastrosSistemaEnum.Informacoes_extras);
-                ckMensagens.Visible = FuncionalidadesSistemaNegocio.FuncionalidadeAtiva (CadastrosSistemaEnum.Mensagens);
-                ckTeclas.Visible = FuncionalidadesSistemaNegocio.FuncionalidadeAtiva (CadastrosSistemaEnum.Teclas);
+                ckCamposExtras1.Visible = FuncionalidadesSistemaNegocio.FuncionalidadeAtiva (CadastrosSistemaEnum.CampoExtra1);
+                ckCamposExtras2.Visible = FuncionalidadesSistemaNegocio.FuncionalidadeAtiva (CadastrosSistemaEnum.CampoExtra2);
+                ckCamposExtras3.Visible = FuncionalidadesSistemaNegocio.FuncionalidadeAtiva (CadastrosSistemaEnum.CampoExtra3);
+                ckCamposExtras4.Visible = FuncionalidadesSistemaNegocio.FuncionalidadeAtiva (CadastrosSistemaEnum.CampoExtra4);
+                ckConservacoes.Visible = FuncionalidadesSistemaNegocio.FuncionalidadeAtiva (CadastrosSistemaEnum.Conservacao);
+                ckFracionadores.Visible = FuncionalidadesSistemaNegocio.FuncionalidadeAtiva (CadastrosSistemaEnum.Fracionador);
+                ckTaras.Visible = FuncionalidadesSistemaNegocio.FuncionalidadeAtiva (CadastrosSistemaEnum.Tara);
+                ckFornecedores.Visible = FuncionalidadesSistemaNegocio.FuncionalidadeAtiva (CadastrosSistemaEnum.Fornecedor);
+                ckInformacoesNutricionais.Visible = FuncionalidadesSistemaNegocio.FuncionalidadeAtiva (CadastrosSistemaEnum.InformacaoNutricional);
+                ckInformacoesExtras.Visible = FuncionalidadesSistemaNegocio.FuncionalidadeAtiva (CadastrosSistemaEnum.InformacaoExtra);
+                ckMensagens.Visible = FuncionalidadesSistemaNegocio.FuncionalidadeAtiva (CadastrosSistemaEnum.MensagemPublicitaria);
+                ckTeclas.Visible = FuncionalidadesSistemaNegocio.FuncionalidadeAtiva (CadastrosSistemaEnum.Teclado);
                 ckArquivoGlaciamento.Visible = FuncionalidadesSistemaNegocio.FuncionalidadeAtiva (CadastrosSistemaEnum.Glaciamento);
                 ckArquivoOperadores.Visible = FuncionalidadesSistemaNegocio.FuncionalidadeAtiva (CadastrosSistemaEnum.Operadores);
                 ckMidias.Visible = FuncionalidadesSistemaNegocio.FuncionalidadeAtiva (CadastrosSistemaEnum.Midias);
@@ -547,18 +547,18 @@ namespace Alnolor.MGV7.Formularios.Comuns.Configuracao
         private void VerificaSelecaoPadrao ()
         {
             dicSelecaoPadrao = new Dictionary<CadastrosSistemaEnum, bool> ();
-            this.dicSelecaoPadrao[CadastrosSistemaEnum.CamposExtras] = this.ckCamposExtras1.Checked;
-            this.dicSelecaoPadrao[CadastrosSistemaEnum.Campo_Extra_2] = this.ckCamposExtras2.Checked;
-            this.dicSelecaoPadrao[CadastrosSistemaEnum.Campo_Extra_3] = this.ckCamposExtras3.Checked;
-            this.dicSelecaoPadrao[CadastrosSistemaEnum.Campo_Extra_4] = this.ckCamposExtras4.Checked;
-            this.dicSelecaoPadrao[CadastrosSistemaEnum.Conservacoes] = this.ckConservacoes.Checked;
-            this.dicSelecaoPadrao[CadastrosSistemaEnum.Fracionadores] = this.ckFracionadores.Checked;
-            this.dicSelecaoPadrao[CadastrosSistemaEnum.Taras] = this.ckTaras.Checked;
-            this.dicSelecaoPadrao[CadastrosSistemaEnum.Fornecedores] = this.ckFornecedores.Checked;
-            this.dicSelecaoPadrao[CadastrosSistemaEnum.Informacoes_nutricionais] = this.ckInformacoesNutricionais.Checked;
-            this.dicSelecaoPadrao[CadastrosSistemaEnum.Informacoes_extras] = this.ckInformacoesExtras.Checked;
-            this.dicSelecaoPadrao[CadastrosSistemaEnum.Mensagens] = this.ckMensagens.Checked;
-            this.dicSelecaoPadrao[CadastrosSistemaEnum.Teclas] = this.ckTeclas.Checked;
+            this.dicSelecaoPadrao[CadastrosSistemaEnum.CampoExtra1] = this.ckCamposExtras1.Checked;
+            this.dicSelecaoPadrao[CadastrosSistemaEnum.CampoExtra2] = this.ckCamposExtras2.Checked;
+            this.dicSelecaoPadrao[CadastrosSistemaEnum.CampoExtra3] = this.ckCamposExtras3.Checked;
+            this.dicSelecaoPadrao[CadastrosSistemaEnum.CampoExtra4] = this.ckCamposExtras4.Checked;
+            this.dicSelecaoPadrao[CadastrosSistemaEnum.Conservacao] = this.ckConservacoes.Checked;
+            this.dicSelecaoPadrao[CadastrosSistemaEnum.Fracionador] = this.ckFracionadores.Checked;
+            this.dicSelecaoPadrao[CadastrosSistemaEnum.Tara] = this.ckTaras.Checked;
+            this.dicSelecaoPadrao[CadastrosSistemaEnum.Fornecedor] = this.ckFornecedores.Checked;
+            this.dicSelecaoPadrao[CadastrosSistemaEnum.InformacaoNutricional] = this.ckInformacoesNutricionais.Checked;
+            this.dicSelecaoPadrao[CadastrosSistemaEnum.InformacaoExtra] = this.ckInformacoesExtras.Checked;
+            this.dicSelecaoPadrao[CadastrosSistemaEnum.MensagemPublicitaria] = this.ckMensagens.Checked;
+            this.dicSelecaoPadrao[CadastrosSistemaEnum.Teclado] = this.ckTeclas.Checked;
             this.dicSelecaoPadrao[CadastrosSistemaEnum.Operadores] = this.ckArquivoOperadores.Checked;
             this.dicSelecaoPadrao[CadastrosSistemaEnum.Glaciamento] = this.ckArquivoGlaciamento.Checked;
             this.dicSelecaoPadrao[CadastrosSistemaEnum.Midias] = this.ckMidias.Checked;
@@ -706,18 +706,18 @@ namespace Alnolor.MGV7.Formularios.Comuns.Configuracao
                 new FuncionalidadesSistemaNegocio(InformacoesMGV.CodigoLojaOuMatriz ());
             Dictionary<CadastrosSistemaEnum, Boolean> dic = funcionalidadesSistemaNegocio.DicionarioDeCadastrosDoSistema ();
 
-            ckCamposExtras1.Enabled = dicSelecaoPadrao[CadastrosSistemaEnum.CamposExtras] & dic[CadastrosSistemaEnum.CamposExtras];
-            ckCamposExtras2.Enabled = dicSelecaoPadrao[CadastrosSistemaEnum.Campo_Extra_2] & dic[CadastrosSistemaEnum.Campo_Extra_2];
-            ckCamposExtras3.Enabled = dicSelecaoPadrao[CadastrosSistemaEnum.Campo_Extra_3] & dic[CadastrosSistemaEnum.Campo_Extra_3];
-            ckCamposExtras4.Enabled = dicSelecaoPadrao[CadastrosSistemaEnum.Campo_Extra_4] & dic[CadastrosSistemaEnum.Campo_Extra_4];
-            ckConservacoes.Enabled = dicSelecaoPadrao[CadastrosSistemaEnum.Conservacoes] & dic[CadastrosSistemaEnum.Conservacoes];
-            ckFracionadores.Enabled = dicSelecaoPadrao[CadastrosSistemaEnum.Fracionadores] & dic[CadastrosSistemaEnum.Fracionadores];
-            ckTaras.Enabled = dicSelecaoPadrao[CadastrosSistemaEnum.Taras] & dic[CadastrosSistemaEnum.Taras];
-            ckFornecedores.Enabled = dicSelecaoPadrao[CadastrosSistemaEnum.Fornecedores] & dic[CadastrosSistemaEnum.Fornecedores];
-            ckInformacoesNutricionais.Enabled = dicSelecaoPadrao[CadastrosSistemaEnum.Informacoes_nutricionais] & dic[CadastrosSistemaEnum.Informacoes_nutricionais];
-            ckInformacoesExtras.Enabled = dicSelecaoPadrao[CadastrosSistemaEnum.Informacoes_extras] & dic[CadastrosSistemaEnum.Informacoes_extras];
-            ckMensagens.Enabled = dicSelecaoPadrao[CadastrosSistemaEnum.Mensagens] & dic[CadastrosSistemaEnum.Mensagens];
-            ckTeclas.Enabled = dicSelecaoPadrao[CadastrosSistemaEnum.Teclas] & dic[CadastrosSistemaEnum.Teclas];
+            ckCamposExtras1.Enabled = dicSelecaoPadrao[CadastrosSistemaEnum.CampoExtra1] & dic[CadastrosSistemaEnum.CampoExtra1];
+            ckCamposExtras2.Enabled = dicSelecaoPadrao[CadastrosSistemaEnum.CampoExtra2] & dic[CadastrosSistemaEnum.CampoExtra2];
+            ckCamposExtras3.Enabled = dicSelecaoPadrao[CadastrosSistemaEnum.CampoExtra3] & dic[CadastrosSistemaEnum.CampoExtra3];
+            ckCamposExtras4.Enabled = dicSelecaoPadrao[CadastrosSistemaEnum.CampoExtra4] & dic[CadastrosSistemaEnum.CampoExtra4];
+            ckConservacoes.Enabled = dicSelecaoPadrao[CadastrosSistemaEnum.Conservacao] & dic[CadastrosSistemaEnum.Conservacao];
+            ckFracionadores.Enabled = dicSelecaoPadrao[CadastrosSistemaEnum.Fracionador] & dic[CadastrosSistemaEnum.Fracionador];
+            ckTaras.Enabled = dicSelecaoPadrao[CadastrosSistemaEnum.Tara] & dic[CadastrosSistemaEnum.Tara];
+            ckFornecedores.Enabled = dicSelecaoPadrao[CadastrosSistemaEnum.Fornecedor] & dic[CadastrosSistemaEnum.Fornecedor];
+            ckInformacoesNutricionais.Enabled = dicSelecaoPadrao[CadastrosSistemaEnum.InformacaoNutricional] & dic[CadastrosSistemaEnum.InformacaoNutricional];
+            ckInformacoesExtras.Enabled = dicSelecaoPadrao[CadastrosSistemaEnum.InformacaoExtra] & dic[CadastrosSistemaEnum.InformacaoExtra];
+            ckMensagens.Enabled = dicSelecaoPadrao[CadastrosSistemaEnum.MensagemPublicitaria] & dic[CadastrosSistemaEnum.MensagemPublicitaria];
+            ckTeclas.Enabled = dicSelecaoPadrao[CadastrosSistemaEnum.Teclado] & dic[CadastrosSistemaEnum.Teclado];
             ckArquivoGlaciamento.Enabled = dicSelecaoPadrao[CadastrosSistemaEnum.Glaciamento] & dic[CadastrosSistemaEnum.Glaciamento];
             ckArquivoOperadores.Enabled = dicSelecaoPadrao[CadastrosSistemaEnum.Operadores] & dic[CadastrosSistemaEnum.Operadores];
             ckMidias.Enabled = dicSelecaoPadrao[CadastrosSistemaEnum.Midias] & dic[CadastrosSistemaEnum.Midias];
@@ -727,39 +727,39 @@ namespace Alnolor.MGV7.Formularios.Comuns.Configuracao
 
             lstLogTodasLojas = new Dictionary<EntidadeImportacaoEnum, String>();
 
-            VerificaLog(CadastrosSistemaEnum.CamposExtras, @"ErroExportacaoCampoExtra1.log",
-                        EntidadeImportacaoEnum.Campo_Extra1, dic);
-            VerificaLog(CadastrosSistemaEnum.Campo_Extra_2, @"ErroExportacaoCampoExtra2.log",
-                        EntidadeImportacaoEnum.Campo_Extra2, dic);
-            VerificaLog(CadastrosSistemaEnum.Campo_Extra_3, @"ErroExportacaoCampoExtra3.log",
-                        EntidadeImportacaoEnum.Campo_Extra3, dic);
-            VerificaLog(CadastrosSistemaEnum.Campo_Extra_4, @"ErroExportacaoCampoExtra4.log",
-                        EntidadeImportacaoEnum.Campo_Extra4, dic);
-            VerificaLog(CadastrosSistemaEnum.Conservacoes, @"ErroExportacaoConservacao.log",
+            VerificaLog(CadastrosSistemaEnum.CampoExtra1, @"ErroExportacaoCampoExtra1.log",
+                        EntidadeImportacaoEnum.CampoExtra1, dic);
+            VerificaLog(CadastrosSistemaEnum.CampoExtra2, @"ErroExportacaoCampoExtra2.log",
+                        EntidadeImportacaoEnum.CampoExtra2, dic);
+            VerificaLog(CadastrosSistemaEnum.CampoExtra3, @"ErroExportacaoCampoExtra3.log",
+                        EntidadeImportacaoEnum.CampoExtra3, dic);
+            VerificaLog(CadastrosSistemaEnum.CampoExtra4, @"ErroExportacaoCampoExtra4.log",
+                        EntidadeImportacaoEnum.CampoExtra4, dic);
+            VerificaLog(CadastrosSistemaEnum.Conservacao, @"ErroExportacaoConservacao.log",
                         EntidadeImportacaoEnum.Conservacao, dic);
-            VerificaLog(CadastrosSistemaEnum.Fracionadores, @"ErroExportacaoFracionador.log",
+            VerificaLog(CadastrosSistemaEnum.Fracionador, @"ErroExportacaoFracionador.log",
                         EntidadeImportacaoEnum.Fracionador, dic);
-            VerificaLog(CadastrosSistemaEnum.Taras, @"ErroExportacaoTara.log",
+            VerificaLog(CadastrosSistemaEnum.Tara, @"ErroExportacaoTara.log",
                         EntidadeImportacaoEnum.Tara, dic);
-            VerificaLog(CadastrosSistemaEnum.Informacoes_nutricionais, @"ErroExportacaoInformacaoNutricional.log",
+            VerificaLog(CadastrosSistemaEnum.InformacaoNutricional, @"ErroExportacaoInformacaoNutricional.log",
                         EntidadeImportacaoEnum.InformacaoNutricional, dic);
-            VerificaLog(CadastrosSistemaEnum.Informacoes_extras, @"ErroExportacaoInformacaoExtra.log",
+            VerificaLog(CadastrosSistemaEnum.InformacaoExtra, @"ErroExportacaoInformacaoExtra.log",
                         EntidadeImportacaoEnum.InformacaoExtra, dic);
-            VerificaLog(CadastrosSistemaEnum.Mensagens, @"ErroExportacaoMensagem.log",
+            VerificaLog(CadastrosSistemaEnum.MensagemPublicitaria, @"ErroExportacaoMensagem.log",
                         EntidadeImportacaoEnum.Mensagem, dic);
-            VerificaLog(CadastrosSistemaEnum.Teclas, @"ErroExportacaoTeclas.log",
-                        EntidadeImportacaoEnum.Tecla, dic);
+            VerificaLog(CadastrosSistemaEnum.Teclado, @"ErroExportacaoTeclas.log",
+                        EntidadeImportacaoEnum.Teclas, dic);
             VerificaLog(CadastrosSistemaEnum.Midias, @"ErroExportacaoMidias.log",
-                        EntidadeImportacaoEnum.Midia, dic);
+                        EntidadeImportacaoEnum.Midias, dic);
             VerificaLog(CadastrosSistemaEnum.ExclusaoItem, @"ErroExportacaoExclusaoItens.log",
-                        EntidadeImportacaoEnum.ExclusaoItem, dic);
+                        EntidadeImportacaoEnum.ExclusaoItens, dic);
             if (FUtilizaCadastroFornecedorLote && !(FUtilizaCadastroFornecedorLote == FConfiguracaoAplicacao.FConfiguracaoAplicacaoTO.UtilizaCadastroFornecedorLote))
-                VerificaLog(CadastrosSistemaEnum.Fornecedores, @"ErroExportacaoFornecedor.log",
-                        EntidadeImportacaoEnum.Fornecedor1, dic);
+                VerificaLog(CadastrosSistemaEnum.Fornecedor, @"ErroExportacaoFornecedor.log",
+                        EntidadeImportacaoEnum.FornecedorREC, dic);
             VerificaLog(CadastrosSistemaEnum.Operadores, @"ErroExportacaoOperador.log",
-                        EntidadeImportacaoEnum.ArquivoOperador, dic);
+                        EntidadeImportacaoEnum.Operador, dic);
             VerificaLog(CadastrosSistemaEnum.Glaciamento, @"ErroExportacaoGlaciamento.log",
-                        EntidadeImportacaoEnum.ArquivoGlaciamento, dic);
+                        EntidadeImportacaoEnum.Glaciamento, dic);
         }
 
         void VerificaLog(CadastrosSistemaEnum cadastrosSistemaEnum, string arquivo, EntidadeImportacaoEnum entidadeImportacaoEnum, Dictionary<CadastrosSistemaEnum, bool> dic)
@@ -832,7 +832,7 @@ namespace Alnolor.MGV7.Formularios.Comuns.Configuracao
                 if (FConfiguracaoAplicacao.FConfiguracaoAplicacaoTO.ImportaArquivosNomeVariavel)
                 {
                     // With the txItensMGV item pattern, Itens needs two files. The first goes
-                    // under txITENSMGV_II and the second under txITENS, so the two keys never
+                    // under ItemMGV and the second under txITENS, so the two keys never
                     // collide.
                     if (checkedBox.Equals (ckItens) && FConfiguracaoAplicacao.FConfiguracaoAplicacaoTO.PadraoItem == TipoArquivoItemEnum.txItensMGV)
                     {
@@ -1203,17 +1203,17 @@ namespace Alnolor.MGV7.Formularios.Comuns.Configuracao
         private EntidadeImportacaoEnum SelecionaEntidadeImportacao (CheckBox ckArquivo)
         {
 
-            // Campo_Extra1 is the fallback for any box not listed below.
-            EntidadeImportacaoEnum entidadeArquivo = EntidadeImportacaoEnum.Campo_Extra1;
+            // CampoExtra1 is the fallback for any box not listed below.
+            EntidadeImportacaoEnum entidadeArquivo = EntidadeImportacaoEnum.CampoExtra1;
 
             if (ckCamposExtras1.Equals (ckArquivo)) {
-                entidadeArquivo = EntidadeImportacaoEnum.Campo_Extra1;
+                entidadeArquivo = EntidadeImportacaoEnum.CampoExtra1;
             } else if (ckCamposExtras2.Equals (ckArquivo)) {
-                entidadeArquivo = EntidadeImportacaoEnum.Campo_Extra2;
+                entidadeArquivo = EntidadeImportacaoEnum.CampoExtra2;
             } else if (ckCamposExtras3.Equals (ckArquivo)) {
-                entidadeArquivo = EntidadeImportacaoEnum.Campo_Extra3;
+                entidadeArquivo = EntidadeImportacaoEnum.CampoExtra3;
             } else if (ckCamposExtras4.Equals (ckArquivo)) {
-                entidadeArquivo = EntidadeImportacaoEnum.Campo_Extra4;
+                entidadeArquivo = EntidadeImportacaoEnum.CampoExtra4;
             } else if (ckConservacoes.Equals (ckArquivo)) {
                 entidadeArquivo = EntidadeImportacaoEnum.Conservacao;
             } else if (ckFracionadores.Equals (ckArquivo)) {
@@ -1221,15 +1221,15 @@ namespace Alnolor.MGV7.Formularios.Comuns.Configuracao
             } else if (ckTaras.Equals (ckArquivo)) {
                 entidadeArquivo = EntidadeImportacaoEnum.Tara;
             } else if (ckFornecedores.Equals (ckArquivo)) {
-                // The mgv6 supplier pattern maps to Fornecedor1; every other pattern maps to
-                // Fornecedor.
-                if (FConfiguracaoAplicacao.FConfiguracaoAplicacaoTO.PadraoFornecedor == TipoArquivoFornecedorEnum.mgv6)
+                // The RECFOR supplier pattern maps to FornecedorREC; every other pattern maps to
+                // FornecedorTX.
+                if (FConfiguracaoAplicacao.FConfiguracaoAplicacaoTO.PadraoFornecedor == TipoArquivoFornecedorEnum.RECFOR)
                 {
-                    entidadeArquivo = EntidadeImportacaoEnum.Fornecedor1;
+                    entidadeArquivo = EntidadeImportacaoEnum.FornecedorREC;
                 }
                 else
                 {
-                    entidadeArquivo = EntidadeImportacaoEnum.Fornecedor;
+                    entidadeArquivo = EntidadeImportacaoEnum.FornecedorTX;
                 }
             } else if (ckInformacoesNutricionais.Equals (ckArquivo)) {
                 entidadeArquivo = EntidadeImportacaoEnum.InformacaoNutricional;
@@ -1240,11 +1240,11 @@ namespace Alnolor.MGV7.Formularios.Comuns.Configuracao
             } else if (ckDepartamentos.Equals (ckArquivo)) {
                 entidadeArquivo = EntidadeImportacaoEnum.Departamento;
             } else if (ckParametrosBalanca.Equals (ckArquivo)) {
-                entidadeArquivo = EntidadeImportacaoEnum.BalancaParametros;
+                entidadeArquivo = EntidadeImportacaoEnum.ParametroBalanca;
             } else if (ckBalancas.Equals (ckArquivo)) {
                 entidadeArquivo = EntidadeImportacaoEnum.Balanca;
             } else if (ckItensPadraoMGVIII.Equals (ckArquivo)) {
-                entidadeArquivo = EntidadeImportacaoEnum.txITENSMGV;
+                entidadeArquivo = EntidadeImportacaoEnum.ItensPadraoMGVIII;
             } else if (ckItens.Equals (ckArquivo)) {
                 switch (this.FConfiguracaoAplicacao.FConfiguracaoAplicacaoTO.PadraoItem)
                 {
@@ -1256,30 +1256,30 @@ namespace Alnolor.MGV7.Formularios.Comuns.Configuracao
                         entidadeArquivo = EntidadeImportacaoEnum.txITENSPLUS;
                         break;
 
-                    case TipoArquivoItemEnum.txItensMGV_II:
-                    // Both MGV item patterns import through the txITENSMGV_II entity.
+                    case TipoArquivoItemEnum.ITENSMGV:
+                    // Both MGV item patterns import through the ItemMGV entity (ITENSMGV.TXT).
                     case TipoArquivoItemEnum.txItensMGV:
-                        entidadeArquivo = EntidadeImportacaoEnum.txITENSMGV_II;
+                        entidadeArquivo = EntidadeImportacaoEnum.ItemMGV;
                         break;
                 }
             } else if (ckTeclas.Equals (ckArquivo)) {
-                entidadeArquivo = EntidadeImportacaoEnum.Tecla;
+                entidadeArquivo = EntidadeImportacaoEnum.Teclas;
             } else if (ckPrecosPromocionais.Equals (ckArquivo)) {
-                entidadeArquivo = EntidadeImportacaoEnum.PrecoPromocao;
+                entidadeArquivo = EntidadeImportacaoEnum.PrecoPromocional;
             } else if (ckConfiguracao.Equals (ckArquivo)) {
-                entidadeArquivo = EntidadeImportacaoEnum.Configuracao;
+                entidadeArquivo = EntidadeImportacaoEnum.ConfiguracaoAplicacao;
             } else if (ckArquivoGlaciamento.Equals (ckArquivo)) {
-                entidadeArquivo = EntidadeImportacaoEnum.ArquivoGlaciamento;
+                entidadeArquivo = EntidadeImportacaoEnum.Glaciamento;
             } else if (ckArquivoOperadores.Equals (ckArquivo)) {
-                entidadeArquivo = EntidadeImportacaoEnum.ArquivoOperador;
+                entidadeArquivo = EntidadeImportacaoEnum.Operador;
             } else if (ckConfiguracaoMGV5.Equals (ckArquivo)) {
-                entidadeArquivo = EntidadeImportacaoEnum.ConfiguracaoMGV5;
+                entidadeArquivo = EntidadeImportacaoEnum.ConfiguracaoAplicacaoMGV5;
             } else if (ckDeptosBal.Equals (ckArquivo)) {
-                entidadeArquivo = EntidadeImportacaoEnum.DepartamentosBalanca;
+                entidadeArquivo = EntidadeImportacaoEnum.DeptosBalanca;
             } else if (ckMidias.Equals (ckArquivo)) {
-                entidadeArquivo = EntidadeImportacaoEnum.Midia;
+                entidadeArquivo = EntidadeImportacaoEnum.Midias;
             } else if (ckExclusaoItem.Equals(ckArquivo)) {
-                entidadeArquivo = EntidadeImportacaoEnum.ExclusaoItem;
+                entidadeArquivo = EntidadeImportacaoEnum.ExclusaoItens;
             }
 
             return entidadeArquivo;
@@ -1294,13 +1294,13 @@ namespace Alnolor.MGV7.Formularios.Comuns.Configuracao
         {
             switch (entidadeArquivo)
             {
-                case EntidadeImportacaoEnum.Campo_Extra1:
+                case EntidadeImportacaoEnum.CampoExtra1:
                     return ckCamposExtras1;
-                case EntidadeImportacaoEnum.Campo_Extra2:
+                case EntidadeImportacaoEnum.CampoExtra2:
                     return ckCamposExtras2;
-                case EntidadeImportacaoEnum.Campo_Extra3:
+                case EntidadeImportacaoEnum.CampoExtra3:
                     return ckCamposExtras3;
-                case EntidadeImportacaoEnum.Campo_Extra4:
+                case EntidadeImportacaoEnum.CampoExtra4:
                     return ckCamposExtras4;
                 case EntidadeImportacaoEnum.Conservacao:
                     return ckConservacoes;
@@ -1308,9 +1308,9 @@ namespace Alnolor.MGV7.Formularios.Comuns.Configuracao
                     return ckFracionadores;
                 case EntidadeImportacaoEnum.Tara:
                     return ckTaras;
-                case EntidadeImportacaoEnum.Fornecedor:
+                case EntidadeImportacaoEnum.FornecedorTX:
                     return ckFornecedores;
-                case EntidadeImportacaoEnum.Fornecedor1:
+                case EntidadeImportacaoEnum.FornecedorREC:
                     return ckFornecedores;
                 case EntidadeImportacaoEnum.InformacaoNutricional:
                     return ckInformacoesNutricionais;
@@ -1320,37 +1320,37 @@ namespace Alnolor.MGV7.Formularios.Comuns.Configuracao
                     return ckMensagens;
                 case EntidadeImportacaoEnum.Departamento:
                     return ckDepartamentos;
-                case EntidadeImportacaoEnum.BalancaParametros:
+                case EntidadeImportacaoEnum.ParametroBalanca:
                     return ckParametrosBalanca;
                 case EntidadeImportacaoEnum.Balanca:
                     return ckBalancas;
-                case EntidadeImportacaoEnum.txITENSMGV:
+                case EntidadeImportacaoEnum.ItensPadraoMGVIII:
                     return ckItensPadraoMGVIII;
                 case EntidadeImportacaoEnum.txITENS:
                     return ckItens;
-                case EntidadeImportacaoEnum.txITENSMGV_II:
+                case EntidadeImportacaoEnum.ItemMGV:
                     return ckItens;
                 case EntidadeImportacaoEnum.txITENSPLUS:
                     return ckItens;
                 case EntidadeImportacaoEnum.txITENS_DIMENSAO:
                     return ckItens;
-                case EntidadeImportacaoEnum.Tecla:
+                case EntidadeImportacaoEnum.Teclas:
                     return ckTeclas;
-                case EntidadeImportacaoEnum.PrecoPromocao:
+                case EntidadeImportacaoEnum.PrecoPromocional:
                     return ckPrecosPromocionais;
-                case EntidadeImportacaoEnum.Configuracao:
+                case EntidadeImportacaoEnum.ConfiguracaoAplicacao:
                     return ckConfiguracao;
-                case EntidadeImportacaoEnum.ArquivoOperador:
+                case EntidadeImportacaoEnum.Operador:
                     return ckArquivoOperadores;
-                case EntidadeImportacaoEnum.ArquivoGlaciamento:
+                case EntidadeImportacaoEnum.Glaciamento:
                     return ckArquivoGlaciamento;
-                case EntidadeImportacaoEnum.ConfiguracaoMGV5:
+                case EntidadeImportacaoEnum.ConfiguracaoAplicacaoMGV5:
                     return ckConfiguracaoMGV5;
-                case EntidadeImportacaoEnum.DepartamentosBalanca:
+                case EntidadeImportacaoEnum.DeptosBalanca:
                     return ckDeptosBal;
-                case EntidadeImportacaoEnum.Midia:
+                case EntidadeImportacaoEnum.Midias:
                     return ckMidias;
-                case EntidadeImportacaoEnum.ExclusaoItem:
+                case EntidadeImportacaoEnum.ExclusaoItens:
                     return ckExclusaoItem;
                 default:
                     return ckCamposExtras1;
