@@ -211,7 +211,7 @@ namespace Alnolor.Componentes
         }
 
         /// <summary>Lê o registro achado pela consulta; vazio, cai no primeiro se pedido.</summary>
-        private Boolean CarregaDadosLocaliza(String query, SqlParameter parametro, SqlTransaction transacao, Boolean padraoPrimeiro)
+        private Boolean CarregaDadosLocaliza(String query, SqlParameter[] parametros, SqlTransaction transacao, Boolean padraoPrimeiro)
         {
             try
             {
@@ -220,7 +220,7 @@ namespace Alnolor.Componentes
                 {
                     using (SqlDataAdapter adaptador = CriaAdaptador(query, transacao))
                     {
-                        adaptador.SelectCommand.Parameters.Add(parametro);
+                        adaptador.SelectCommand.Parameters.AddRange(parametros);
                         adaptador.Fill(resultado);
                     }
 
@@ -253,16 +253,37 @@ namespace Alnolor.Componentes
             }
         }
 
+        /// <summary>
+        /// Consulta da localização por um campo (= @Valor), ou por vários separados por ';', cada um igual ao valor
+        /// de mesma posição ("Codigo;DeviceId" e "1;1": Codigo = @Valor0 e DeviceId = @Valor1).
+        /// </summary>
         private String MontaConsultaLocaliza(String campoPesquisa)
         {
+            String[] campos = campoPesquisa.Split(';');
+            for (int i = 0; i < campos.Length; i++)
+                campos[i] = campos[i].Trim() + " = @Valor" + (campos.Length == 1 ? String.Empty : i.ToString());
+            String condicao = String.Join(") AND (", campos);
             if (!String.IsNullOrEmpty(Filtro))
-                return String.Format("SELECT {0} FROM {1} WHERE ({2} = @Valor) AND ({3}) ORDER BY {4}", CamposCadastro, TabelaConsulta, campoPesquisa, Filtro, Ordem);
-            return String.Format("SELECT {0} FROM {1} WHERE ({2} = @Valor) ORDER BY {3}", CamposCadastro, TabelaConsulta, campoPesquisa, Ordem);
+                return String.Format("SELECT {0} FROM {1} WHERE ({2}) AND ({3}) ORDER BY {4}", CamposCadastro, TabelaConsulta, condicao, Filtro, Ordem);
+            return String.Format("SELECT {0} FROM {1} WHERE ({2}) ORDER BY {3}", CamposCadastro, TabelaConsulta, condicao, Ordem);
         }
 
-        private static SqlParameter ParametroValor(String valor, SqlDbType? tipo)
+        /// <summary>Os parâmetros da consulta de MontaConsultaLocaliza: os valores separados por ';' como os campos.</summary>
+        private static SqlParameter[] ParametrosValor(String campoPesquisa, String valor, SqlDbType? tipo)
         {
-            SqlParameter parametro = tipo.HasValue ? new SqlParameter("@Valor", tipo.Value) : new SqlParameter("@Valor", SqlDbType.NVarChar);
+            int quantidade = campoPesquisa.Split(';').Length;
+            if (quantidade == 1)
+                return new[] { ParametroValor("@Valor", valor, tipo) };
+            String[] valores = (valor ?? String.Empty).Split(';');
+            SqlParameter[] parametros = new SqlParameter[quantidade];
+            for (int i = 0; i < quantidade; i++)
+                parametros[i] = ParametroValor("@Valor" + i, i < valores.Length ? valores[i] : null, tipo);
+            return parametros;
+        }
+
+        private static SqlParameter ParametroValor(String nome, String valor, SqlDbType? tipo)
+        {
+            SqlParameter parametro = new SqlParameter(nome, tipo ?? SqlDbType.NVarChar);
             parametro.Value = String.IsNullOrEmpty(valor) ? DBNull.Value : (object)valor;
             return parametro;
         }
@@ -270,22 +291,22 @@ namespace Alnolor.Componentes
         public virtual Boolean Localiza(Int32 CodigoPesquisa, SqlTransaction transacao = null)
         {
             SqlParameter parametro = new SqlParameter("@Valor", SqlDbType.Int) { Value = CodigoPesquisa };
-            return CarregaDadosLocaliza(MontaConsultaLocaliza(Chave), parametro, transacao, true);
+            return CarregaDadosLocaliza(MontaConsultaLocaliza(Chave), new[] { parametro }, transacao, true);
         }
 
         public virtual Boolean Localiza(String campoPesquisa, String valorPesquisa, SqlTransaction transacao = null)
         {
-            return CarregaDadosLocaliza(MontaConsultaLocaliza(campoPesquisa), ParametroValor(valorPesquisa, null), transacao, true);
+            return CarregaDadosLocaliza(MontaConsultaLocaliza(campoPesquisa), ParametrosValor(campoPesquisa, valorPesquisa, null), transacao, true);
         }
 
         public virtual Boolean Localiza(String campoPesquisa, String valorPesquisa, SqlDbType tipoParametro, SqlTransaction transacao = null)
         {
-            return CarregaDadosLocaliza(MontaConsultaLocaliza(campoPesquisa), ParametroValor(valorPesquisa, tipoParametro), transacao, true);
+            return CarregaDadosLocaliza(MontaConsultaLocaliza(campoPesquisa), ParametrosValor(campoPesquisa, valorPesquisa, tipoParametro), transacao, true);
         }
 
         public virtual Boolean Localiza(String campoPesquisa, String valorPesquisa, Boolean primeiro)
         {
-            return CarregaDadosLocaliza(MontaConsultaLocaliza(campoPesquisa), ParametroValor(valorPesquisa, null), null, primeiro);
+            return CarregaDadosLocaliza(MontaConsultaLocaliza(campoPesquisa), ParametrosValor(campoPesquisa, valorPesquisa, null), null, primeiro);
         }
 
         public virtual Boolean Localiza(String valorPesquisa)

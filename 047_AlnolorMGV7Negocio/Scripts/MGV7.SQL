@@ -1036,7 +1036,10 @@ CREATE TABLE [dbo].[tbDispositivo] (
     [DIP_FREQUENCIA] INT NOT NULL DEFAULT 0,
     [DIP_VIGENCIA] DATETIME NULL,
     [DIP_AMBIENTE] VARCHAR(50) NULL,
-    [DIP_STATUS_COMUNICACAO] BIT NULL
+    [DIP_STATUS_COMUNICACAO] BIT NULL,
+    [Sequencial] AS ([DIP_SEQUENCIAL]),
+    [Codigo] AS ([DIP_CODIGO]),
+    [DeviceId] AS ([DIP_ID])
 )
 FIM
 IF NOT EXISTS (SELECT name FROM sysobjects WHERE name = 'tbEmailAlerta' AND xtype = 'U')

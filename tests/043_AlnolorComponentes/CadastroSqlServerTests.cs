@@ -82,6 +82,10 @@ namespace Tests
                 Assert.False(idioma.IdiomaPadrao);
                 Assert.Equal(2, idioma.IdiomaDefault());
                 Assert.Equal(new[] { 1, 2 }, idioma.ListaRegistros().Tables[0].Rows.Cast<DataRow>().Select(l => Convert.ToInt32(l["ididioma"])));
+                // Several fields and their values separated by ';', as 053 looks its licence device up: every pair must match.
+                Assert.True(idioma.Localiza("ididioma;descricao", "2;Espanol", false), idioma.MensagemErroCadastro);
+                Assert.Equal("Espanol", idioma.Descricao);
+                Assert.False(idioma.Localiza("ididioma;descricao", "2;Portugues", false), idioma.MensagemErroCadastro);
 
                 Assert.True(idioma.Localiza("1"));
                 Assert.True(idioma.Exclui(), idioma.MensagemErroCadastro);
