@@ -68,7 +68,6 @@ namespace Alnolor.Componentes
         public string MensagemTrocaEnderecoLocalPorEnderecoServidorBD { get; set; }
         public string MensagemConfiguracaoInvalida { get; set; }
         public string MensagemTooltipDeterminaLocalArquivosAutomaticamente { get; set; }
-        public bool UtilizaEncodingUTF8 { get; set; }
         public CheckBanco.TipoConexaoEnum TipoDeConexao { get; set; }
         public ConfigurarNovoBancoCustom ConfigurarNovoBancoCustom { get; set; }
 

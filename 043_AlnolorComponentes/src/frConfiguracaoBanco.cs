@@ -77,6 +77,9 @@ namespace Alnolor.Componentes
 
         public bool ClickOK { get { return FClickOK; } }
 
+        /// <summary>The creation script is read as UTF-8 (its accented column names), not in the machine's default encoding.</summary>
+        public bool UtilizaEncodingUTF8 { get; set; }
+
         public string ArquivoNovoBanco
         {
             get
@@ -315,6 +318,7 @@ namespace Alnolor.Componentes
             Inst.StrConexao = ConfiguracaoBase("master", false);
             Inst.ArquivoScript = ArquivoNovoBanco;
             Inst.Banco = Banco;
+            Inst.UtilizaEncodingUTF8 = UtilizaEncodingUTF8;
             // A separator is always appended, so a folder ending in a separator ends up with two,
             // for example "D:\Dados\" becomes "D:\Dados\\".
             Inst.PastaArqLDF = txtPastaArqLDF.Text + Path.DirectorySeparatorChar;

@@ -212,6 +212,20 @@ namespace Tests
             }
         }
 
+        /// <summary>
+        /// The store's database, made by its creation script from the new-store screens, has the script's accented column
+        /// names whatever the machine's default encoding (ASCII under Mono where the locale is missing).
+        /// </summary>
+        [Fact]
+        public void NovaLoja_BancoTemAsColunasAcentuadasDoScript()
+        {
+            using (var conexao = new SqlConnection(LojaNegocio.RetornaLoja(1).StringConexaoSenhaDesmascarada))
+            {
+                conexao.Open();
+                Assert.Equal(0, Convert.ToInt32(new SqlCommand("SELECT COUNT(EIM_LINHAS_CONCLUÍDAS) FROM tbEstadoImportacao", conexao).ExecuteScalar()));
+            }
+        }
+
         /// <summary>A department typed on its screen, opened from the menu, as the other registers need one.</summary>
         private static void CadastraDepartamento(Janelas janelas, Form principal)
         {
