@@ -122,8 +122,6 @@ namespace Tests
                         Campo<CheckBox>(form, "ckAICItemPrecoManual").Checked = false;
                         Campo<CheckBox>(form, "ckAICTaraArquivo").Checked = true;
                         Campo<CheckBox>(form, "ckAICTaraManual").Checked = false;
-                        // the expiry check interval, on its tab when the user holds the control panel's right (the main window's tests log one in)
-                        Campo<Control>(Campo<Control>(form, "ucCfgControleValidade1"), "txtTempoVerifValidade").Text = "60";
                         Campo<Button>(form, "btnSalvar").PerformClick();
                         Application.DoEvents();
                     }
