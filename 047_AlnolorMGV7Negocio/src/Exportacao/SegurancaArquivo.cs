@@ -53,9 +53,10 @@ namespace Alnolor.MGV7.Negocio.Exportacao
             Boolean criptografado = false;
             String diretorio;
             PoliticaSegurancaNegocio politicaNegocio = new PoliticaSegurancaNegocio(this.NumeroUnidadeNegocio);
-            // The directory is everything before the last separator; a path without one makes
-            // LastIndexOf return -1 and Substring throw before the try block.
-            diretorio = strArquivoTemp.Substring(0, strArquivoTemp.LastIndexOf(Path.DirectorySeparatorChar));
+            // The directory is everything before the last separator, the backslash the temporary path is joined with
+            // (ObtemPathArquivoTemporario) or the platform's; a path without one makes LastIndexOf return -1 and
+            // Substring throw before the try block.
+            diretorio = strArquivoTemp.Substring(0, strArquivoTemp.LastIndexOfAny(new[] { '\\', Path.DirectorySeparatorChar }));
 
             try
             {
