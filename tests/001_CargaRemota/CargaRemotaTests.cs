@@ -64,11 +64,10 @@ namespace Tests
         [Fact]
         public void LojaController_ImportaOsArquivosDaPastaDaLoja()
         {
-            string pasta = ImportaPelaPastaDaLoja(
-                "DEPTO.TXT", "31" + "LATICINIOS".PadRight(40) + "1\r\n",
-                "ITENSMGV.TXT", string.Concat(new[] { "000901", "000902", "000903" }.Select(codigo =>
-                "31" + "0" + codigo + (codigo == "000902" ? "0012X0" : "001250") + "010" + ("QUEIJO " + codigo).PadRight(25) + "".PadRight(25)
-                + "000000" + "000" + "0000" + "1" + "1" + "0000" + "000000000000" + "00000000000" + "0" + "\r\n")));
+            string pasta = PastaDaLoja();
+            File.WriteAllText(pasta + "DEPTO.TXT", "31" + "LATICINIOS".PadRight(40) + "1\r\n");
+            File.WriteAllText(pasta + "ITENSMGV.TXT", Itens("000901", "000902", "000903"));
+            ImportaDaPasta(bancos, pasta);
 
             var itens = new ItemNegocio(1);
             Assert.Equal("LATICINIOS", new DepartamentoNegocio(1).SelecionaPorCodigo(31).Descricao);
@@ -83,7 +82,9 @@ namespace Tests
         public void LojaController_ImportaAsMensagensDaPastaDaLoja()
         {
             MarcaCadastro(CadastrosSistemaEnum.MensagemPublicitaria);
-            ImportaPelaPastaDaLoja("TXMENS.TXT", "41" + "1" + "OFERTA".PadRight(100) + "QUEIJO EM OFERTA\r\n" + "42" + "1" + "AVISO".PadRight(100) + "PAO QUENTINHO\r\n");
+            string pasta = PastaDaLoja();
+            File.WriteAllText(pasta + "TXMENS.TXT", "41" + "1" + "OFERTA".PadRight(100) + "QUEIJO EM OFERTA\r\n" + "42" + "1" + "AVISO".PadRight(100) + "PAO QUENTINHO\r\n");
+            ImportaDaPasta(bancos, pasta);
 
             var mensagens = new MensagemPublicitariaNegocio(1).SelecionaTOs().Cast<MensagemPublicitariaTO>().ToDictionary(m => m.Codigo, m => m.Observacao);
             Assert.Equal("OFERTA", mensagens["41"]);
@@ -95,8 +96,10 @@ namespace Tests
         public void LojaController_ImportaAInformacaoNutricionalComOCadastroMarcado()
         {
             MarcaCadastro(CadastrosSistemaEnum.InformacaoNutricional);
-            ImportaPelaPastaDaLoja("INFNUTRI.TXT", string.Concat(new[] { "000051", "000052" }.Select(codigo =>
+            string pasta = PastaDaLoja();
+            File.WriteAllText(pasta + "INFNUTRI.TXT", string.Concat(new[] { "000051", "000052" }.Select(codigo =>
                 "N" + codigo + "0" + "100" + "0" + "01" + "0" + "00" + "0250" + "0125" + "010" + "020" + "005" + "000" + "010" + "00500" + "\r\n")));
+            ImportaDaPasta(bancos, pasta);
 
             Assert.Equal(250, new InformacaoNutricionalNegocio(1).SelecionaPorCodigo(51).ValorEnergetico);
             Assert.Equal(250, new InformacaoNutricionalNegocio(1).SelecionaPorCodigo(52).ValorEnergetico);
@@ -121,16 +124,12 @@ namespace Tests
         }
 
         /// <summary>
-        /// Drops the files (name, contents, …) in the store's import folder (set with the item file standard as the
-        /// settings screen saves them) with the signal file, and runs the store's loop until it has taken them.
+        /// A new import folder, set on the store's settings as the settings screen saves them (client name and
+        /// EAN-13 code length are required; item file ITENSMGV.TXT).
         /// </summary>
-        private string ImportaPelaPastaDaLoja(params string[] arquivos)
+        internal static string PastaDaLoja()
         {
-            Servicos.EscreveLojasLst(bancos);
-            InformacoesMGV.VerificaSeEModoCentral();
-            LojaNegocio.ObtemLojasConfiguradas();
             string pasta = Directory.CreateDirectory(Path.Combine(Path.GetTempPath(), "cr001_" + Guid.NewGuid().ToString("N"))).FullName + Path.DirectorySeparatorChar;
-            // the store's settings as the settings screen saves them (client name and EAN-13 code length are required)
             var configuracao = new ConfiguracaoAplicacaoNegocio(1);
             configuracao.CarregaConfiguracaoAtual();
             configuracao.FConfiguracaoAplicacaoTO.NomeCliente = "Loja 1";
@@ -139,16 +138,33 @@ namespace Tests
             configuracao.FConfiguracaoAplicacaoTO.PadraoItem = TipoArquivoItemEnum.ITENSMGV;
             configuracao.FConfiguracaoAplicacaoTO.UtilizaCadastroFornecedorLote = false;
             Assert.True(configuracao.Salva(), configuracao.MensagemErroCadastro);
-            for (int i = 0; i < arquivos.Length; i += 2)
-                File.WriteAllText(pasta + arquivos[i], arquivos[i + 1]);
-            File.WriteAllText(pasta + "ARQSOK.TXT", "");
+            return pasta;
+        }
 
+        /// <summary>ITENSMGV.TXT lines of department 31, one per code, priced 12,50 (the code 000902 with a broken price).</summary>
+        internal static string Itens(params string[] codigos)
+        {
+            return string.Concat(codigos.Select(codigo =>
+                "31" + "0" + codigo + (codigo == "000902" ? "0012X0" : "001250") + "010" + ("QUEIJO " + codigo).PadRight(25) + "".PadRight(25)
+                + "000000" + "000" + "0000" + "1" + "1" + "0000" + "000000000000" + "00000000000" + "0" + "\r\n"));
+        }
+
+        /// <summary>
+        /// Behind the licence, store 1's loop, as the service starts it, imports the files written in the folder once
+        /// their signal file (ARQSOK.TXT) is there, and renames the signal file when done.
+        /// </summary>
+        internal static void ImportaDaPasta(SchemaTests.Bancos bancos, string pasta)
+        {
+            Servicos.EscreveLojasLst(bancos);
+            InformacoesMGV.VerificaSeEModoCentral();
+            LojaNegocio.ObtemLojasConfiguradas();
+            File.WriteAllText(pasta + "ARQSOK.TXT", "");
             var loja = new CargaRemota.Controller.LojaController();
             loja.Inicializa(LojaNegocio.RetornaListaSomenteLojas("").Single(), 1);
             try
             {
                 var relogio = System.Diagnostics.Stopwatch.StartNew();
-                while (Enumerable.Range(0, arquivos.Length / 2).Any(i => File.Exists(pasta + arquivos[2 * i])) && relogio.Elapsed.TotalSeconds < 60)
+                while (File.Exists(pasta + "ARQSOK.TXT") && relogio.Elapsed.TotalSeconds < 60)
                     Thread.Sleep(200);
             }
             finally
@@ -158,7 +174,6 @@ namespace Tests
                 InformacoesMGV.ModoCentral = false;
                 File.Delete(Path.Combine(InfoProduto.AreaSalvacaoDadosComum(), "LOJAS.LST"));
             }
-            return pasta;
         }
 
         [Fact]

@@ -467,11 +467,11 @@ namespace Alnolor.MGV7.Negocio.Importacao
             }
 
 
-            // In ExcluirExistentes mode, any registered scale whose code is not a key of balancas
+            // In complete upkeep (TODOS), any registered scale whose code is not a key of balancas
             // is deleted. That includes codes present in the file but dropped as duplicates.
             // Scales that only failed validation are still keys, so they are kept. Deletion runs
             // before any save, so it happens even if every save below fails.
-            if (ConfiguracaoApp.FConfiguracaoAplicacaoTO.ListaManutencaoArquivo[TipoDadoEnum.BalancaMGV7x] == ManutencaoArquivoEnum.ExcluirExistentes)
+            if (ConfiguracaoApp.FConfiguracaoAplicacaoTO.ListaManutencaoArquivo[TipoDadoEnum.Balanca] == ManutencaoArquivoEnum.TODOS)
             {
                 foreach (var itemlista in this.ListaBalancasCadastrados.Values)
                 {

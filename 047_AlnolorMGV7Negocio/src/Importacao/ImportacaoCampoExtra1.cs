@@ -99,7 +99,7 @@ namespace Alnolor.MGV7.Negocio.Importacao
 
             // Only in maintenance mode are registered texts missing from the file detached from
             // items and excluded.
-            if (ConfiguracaoApp.FConfiguracaoAplicacaoTO.ListaManutencaoArquivo[TipoDadoEnum.CampoExtra1] == ManutencaoArquivoEnum.Sim)
+            if (ConfiguracaoApp.FConfiguracaoAplicacaoTO.ListaManutencaoArquivo[TipoDadoEnum.CampoExtra1] == ManutencaoArquivoEnum.TODOS)
             {
                 // Comparison uses only the non-duplicated codes, so a text that was only
                 // duplicated in the file also counts as absent.

@@ -112,7 +112,7 @@ namespace Alnolor.MGV7.Negocio.Importacao
 
       // In replace mode, stored codes that are missing from the file are first unlinked from items
       // and then removed.
-      if (ConfiguracaoApp.FConfiguracaoAplicacaoTO.ListaManutencaoArquivo[TipoDadoEnum.CampoExtra2] == ManutencaoArquivoEnum.Substituir)
+      if (ConfiguracaoApp.FConfiguracaoAplicacaoTO.ListaManutencaoArquivo[TipoDadoEnum.CampoExtra2] == ManutencaoArquivoEnum.TODOS)
       {
         ExclusaoEntidadesTO exclusaoEntidadesTO = new ExclusaoEntidadesTO();
         exclusaoEntidadesTO.ListaEntidadesCadastradas = new List<AbstractTO>(ListaCampoExtra2Cadastrados.Values);

@@ -130,7 +130,7 @@ namespace Alnolor.MGV7.Negocio.Importacao
 
             // Exclusion compares against ListaTOsValida, so a registered code that appears only as
             // a duplicate in the file counts as missing and is excluded.
-            if (ConfiguracaoApp.FConfiguracaoAplicacaoTO.ListaManutencaoArquivo[TipoDadoEnum.CampoExtra3] == ManutencaoArquivoEnum.Completa)
+            if (ConfiguracaoApp.FConfiguracaoAplicacaoTO.ListaManutencaoArquivo[TipoDadoEnum.CampoExtra3] == ManutencaoArquivoEnum.TODOS)
             {
                 ExclusaoEntidadesTO exclusaoEntidadesTO = new ExclusaoEntidadesTO();
                 exclusaoEntidadesTO.ListaEntidadesCadastradas = new List<AbstractTO>(ListaCampoExtra3Cadastrados.Values);

@@ -128,7 +128,7 @@ namespace Alnolor.MGV7.Negocio.Importacao
 
             // Exclusion compares against ListaTOsValida, so a registered code that appears only as
             // a duplicate in the file counts as missing and is excluded.
-            if (ConfiguracaoApp.FConfiguracaoAplicacaoTO.ListaManutencaoArquivo[TipoDadoEnum.CampoExtra4] == ManutencaoArquivoEnum.Completa)
+            if (ConfiguracaoApp.FConfiguracaoAplicacaoTO.ListaManutencaoArquivo[TipoDadoEnum.CampoExtra4] == ManutencaoArquivoEnum.TODOS)
             {
                 ExclusaoEntidadesTO exclusaoEntidadesTO = new ExclusaoEntidadesTO();
                 exclusaoEntidadesTO.ListaEntidadesCadastradas = new List<AbstractTO>(ListaCampoExtra4Cadastrados.Values);

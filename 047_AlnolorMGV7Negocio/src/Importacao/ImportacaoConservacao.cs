@@ -96,7 +96,7 @@ namespace Alnolor.MGV7.Negocio.Importacao
                 }
             }
             BarraProgresso.FinalizaProgresso();
-            if (ConfiguracaoApp.FConfiguracaoAplicacaoTO.ListaManutencaoArquivo[TipoDadoEnum.Conservacao] == ManutencaoArquivoEnum.Incluir)
+            if (ConfiguracaoApp.FConfiguracaoAplicacaoTO.ListaManutencaoArquivo[TipoDadoEnum.Conservacao] == ManutencaoArquivoEnum.TODOS)
             {
                 ExclusaoEntidadesTO exclusaoEntidadesTO = new ExclusaoEntidadesTO();
                 exclusaoEntidadesTO.ListaEntidadesCadastradas = new List<AbstractTO>(ListaConservacoesCadastradas.Values);

@@ -184,7 +184,7 @@ namespace Alnolor.MGV7.Negocio.Importacao
             List<DeptosBalancaTO> listaBalancasBanco = Negocio.SelecionaPorBalanca(oBalancaTo.CodigoBalanca);
 
             //Valida se deve excluir os itens da Balança
-            if (ConfiguracaoApp.FConfiguracaoAplicacaoTO.ListaManutencaoArquivo[TipoDadoEnum.DeletaBalancaDepto] == ManutencaoArquivoEnum.Exclui)
+            if (ConfiguracaoApp.FConfiguracaoAplicacaoTO.ListaManutencaoArquivo[TipoDadoEnum.Departamento] == ManutencaoArquivoEnum.TODOS)
             {
                 //Seleciona os itens da Balança
                 BalancaTO oBalanca = BalancaNegocio.SelecionaPorCodigo(oBalancaTo.CodigoBalanca, true);

@@ -223,7 +223,7 @@ namespace Alnolor.MGV7.Negocio.Importacao
 
             // In include/exclude mode, registered suppliers absent from the file are unlinked from
             // items and then removed.
-            if (ConfiguracaoApp.FConfiguracaoAplicacaoTO.ListaManutencaoArquivo[TipoDadoEnum.Fornecedor] == ManutencaoArquivoEnum.IncluirExcluir)
+            if (ConfiguracaoApp.FConfiguracaoAplicacaoTO.ListaManutencaoArquivo[TipoDadoEnum.Fornecedor] == ManutencaoArquivoEnum.TODOS)
             {
                 ExclusaoEntidadesTO exclusaoEntidadesTO = new ExclusaoEntidadesTO();
                 exclusaoEntidadesTO.ListaEntidadesCadastradas = new List<AbstractTO>(ListaFornecedorCadastrados.Values);
@@ -390,7 +390,7 @@ namespace Alnolor.MGV7.Negocio.Importacao
 
             
 
-            if (ConfiguracaoApp.FConfiguracaoAplicacaoTO.ListaManutencaoArquivo[TipoDadoEnum.Fornecedor] == ManutencaoArquivoEnum.IncluirExcluir)
+            if (ConfiguracaoApp.FConfiguracaoAplicacaoTO.ListaManutencaoArquivo[TipoDadoEnum.Fornecedor] == ManutencaoArquivoEnum.TODOS)
             {                
                 
                 ExclusaoEntidadesTO exclusaoEntidadesTO = new ExclusaoEntidadesTO();

@@ -119,7 +119,7 @@ namespace Alnolor.MGV7.Negocio.Importacao
 
             // In complete maintenance mode, stored fractioners absent from the file are deleted.
             // Items must be unlinked first, before the deletion.
-            if (ConfiguracaoApp.FConfiguracaoAplicacaoTO.ListaManutencaoArquivo[TipoDadoEnum.Fracionador] == ManutencaoArquivoEnum.Completa)
+            if (ConfiguracaoApp.FConfiguracaoAplicacaoTO.ListaManutencaoArquivo[TipoDadoEnum.Fracionador] == ManutencaoArquivoEnum.TODOS)
             {
                 ExclusaoEntidadesTO dadosExcluir = new ExclusaoEntidadesTO();
                 dadosExcluir.ListaEntidadesCadastradas = new List<AbstractTO>(ListaFracionadorCadastrados.Values);

@@ -85,9 +85,9 @@ namespace Alnolor.MGV7.Negocio.Importacao
       }
       BarraProgresso.FinalizaProgresso();
 
-      // In Substitui mode, registered percentages missing from the file are detached from items
+      // In complete upkeep (TODOS), registered percentages missing from the file are detached from items
       // and deleted before the imported ones are saved.
-      if (ConfiguracaoApp.FConfiguracaoAplicacaoTO.ListaManutencaoArquivo[TipoDadoEnum.Glaciamento] == ManutencaoArquivoEnum.Substitui)
+      if (ConfiguracaoApp.FConfiguracaoAplicacaoTO.ListaManutencaoArquivo[TipoDadoEnum.Glaciamento] == ManutencaoArquivoEnum.TODOS)
       {
         ExclusaoEntidadesTO exclusaoEntidadesTO = new ExclusaoEntidadesTO();
         exclusaoEntidadesTO.ListaEntidadesCadastradas = new List<AbstractTO>(this.ListaGlaciamentosCadastrados.Values);//Duplo valor do dicionário pois a coleção de dados dos cadastrados não é mudada no decorrer da importação.

@@ -107,9 +107,9 @@ namespace Alnolor.MGV7.Negocio.Importacao
 
             BarraProgresso.FinalizaProgresso(null);
 
-            // With APAGA_LISTA, stored records absent from the file are unlinked from items and
+            // In complete upkeep (TODOS), stored records absent from the file are unlinked from items and
             // then deleted.
-            if (ConfiguracaoApp.FConfiguracaoAplicacaoTO.ListaManutencaoArquivo[TipoDadoEnum.InformacaoExtra] == ManutencaoArquivoEnum.APAGA_LISTA)
+            if (ConfiguracaoApp.FConfiguracaoAplicacaoTO.ListaManutencaoArquivo[TipoDadoEnum.InformacaoExtra] == ManutencaoArquivoEnum.TODOS)
             {
                 ExclusaoEntidadesTO exclusaoEntidadesTO = new ExclusaoEntidadesTO();
 

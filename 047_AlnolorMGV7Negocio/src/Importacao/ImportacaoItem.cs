@@ -316,7 +316,7 @@ namespace Alnolor.MGV7.Negocio.Importacao
 
             EstadoImportNegocio.IniciaNovoArquivo(DescricaoEntidade(), lista.Count, "55000");
             // Remove itens da lista de inclusao e atualizacao
-            if (ConfiguracaoApp.FConfiguracaoAplicacaoTO.ListaManutencaoArquivo[TipoDadoEnum.Item] == ManutencaoArquivoEnum.Incluindo)
+            if (ConfiguracaoApp.FConfiguracaoAplicacaoTO.ListaManutencaoArquivo[TipoDadoEnum.Item] == ManutencaoArquivoEnum.TODOS)
             {
                 if (ListaItensExcluir == null)
                 {

@@ -122,7 +122,7 @@ namespace Alnolor.MGV7.Negocio.Importacao
                 {
                     // Importing standard items from a text file must be enabled in the
                     // configuration; otherwise the file is rejected before the header is read.
-                    if (!ConfiguracaoApp.FConfiguracaoAplicacaoTO.ListaCadArquivoTexto[TipoDadoEnum.ItemPadrao])
+                    if (!ConfiguracaoApp.FConfiguracaoAplicacaoTO.ListaCadArquivoTexto[TipoDadoEnum.AIC_ITEM])
                         throw new ImportarException("56500", string.Empty);
 
                     if (!((LayoutArquivoItemPadraoMGVIII)this.Layout).ValidaCabecalho(stream))
@@ -187,7 +187,7 @@ namespace Alnolor.MGV7.Negocio.Importacao
 
             //Se o gerenciamento estiver marcado como 'Exclusão + Incluindo' antes de importar os itens do arquivo
             //será feita exclusão dos itens cadastrados no MGV
-            if (ConfiguracaoApp.FConfiguracaoAplicacaoTO.ListaManutencaoArquivo[TipoDadoEnum.ItemPadrao] == ManutencaoArquivoEnum.ExclusaoIncluindo)
+            if (ConfiguracaoApp.FConfiguracaoAplicacaoTO.ListaManutencaoArquivo[TipoDadoEnum.Item] == ManutencaoArquivoEnum.TODOS)
             {
                 // In delete-then-insert mode, only items of the selected department are candidates
                 // for removal. Items imported from the file are passed as the ones to keep.
@@ -255,7 +255,7 @@ namespace Alnolor.MGV7.Negocio.Importacao
                         NovoItem.Descricao += "$#$";
 
                     //O funcionamento da centralização nos demais sistemas trabalha de forma diferente do MGV
-                    if (ConfiguracaoApp.FConfiguracaoAplicacaoTO.ListaCentralizacao[TipoDadoEnum.DescricaoAcessoRapido])
+                    if (ConfiguracaoApp.FConfiguracaoAplicacaoTO.ListaCentralizacao[TipoDadoEnum.ItemDescricao])
                         NovoItem.Descricao = Formatacao.AlinharTexto(NovoItem.Descricao, 25, TipoAlinhamentoEnum.Direita, "\r\n");
                 }
 
@@ -292,7 +292,7 @@ namespace Alnolor.MGV7.Negocio.Importacao
 
                 // If file import is disabled for standard items, existing items are never updated;
                 // only new ones are inserted.
-                if (!ConfiguracaoApp.FConfiguracaoAplicacaoTO.ListaCadArquivoTexto[TipoDadoEnum.ItemPadrao] && !itemNegocio.NovoRegistro)
+                if (!ConfiguracaoApp.FConfiguracaoAplicacaoTO.ListaCadArquivoTexto[TipoDadoEnum.AIC_ITEM] && !itemNegocio.NovoRegistro)
                     VerificaSeJaFoiAlterado = false;
 
                 if (verificaAlteracao && VerificaSeJaFoiAlterado)
@@ -354,13 +354,13 @@ namespace Alnolor.MGV7.Negocio.Importacao
             //Caso o cliente tenha escolhido para utilizar importação mista,
             //precisamos salvar os preços que vieram do cadastro caso essa opção esteja desmarcada
             //e quando marcada os preços serão salvos como vieram do arquivo.
-            if (!ConfiguracaoApp.FConfiguracaoAplicacaoTO.ListaCadArquivoTexto[TipoDadoEnum.DescricaoAcessoRapido])
+            if (!ConfiguracaoApp.FConfiguracaoAplicacaoTO.ListaCadArquivoTexto[TipoDadoEnum.AIC_ITEM_DESCRICAO])
                 itemTO.Descricao = itemCadastrado.Descricao;
 
-            if (!ConfiguracaoApp.FConfiguracaoAplicacaoTO.ListaCadArquivoTexto[TipoDadoEnum.ValidadeBalanca])
+            if (!ConfiguracaoApp.FConfiguracaoAplicacaoTO.ListaCadArquivoTexto[TipoDadoEnum.AIC_ITEM_VALIDADE])
                 itemTO.DiasValidade = itemCadastrado.DiasValidade;
 
-            if (!ConfiguracaoApp.FConfiguracaoAplicacaoTO.ListaCadArquivoTexto[TipoDadoEnum.Preco])
+            if (!ConfiguracaoApp.FConfiguracaoAplicacaoTO.ListaCadArquivoTexto[TipoDadoEnum.AIC_ITEM_PRECO])
                 itemTO.Preco = itemCadastrado.Preco;
 
             if ((itemCadastrado.Codigo != this.RetiraZeroEsquerda(itemTO.Codigo)) ||
@@ -376,7 +376,7 @@ namespace Alnolor.MGV7.Negocio.Importacao
                 if (ConfiguracaoApp.FConfiguracaoAplicacaoTO.TrabalharCentavos)
                     valorPreco = valorPreco / 100;
 
-                if (ConfiguracaoApp.FConfiguracaoAplicacaoTO.ListaCadArquivoTexto[TipoDadoEnum.Preco] && itemCadastrado.Preco != valorPreco)
+                if (ConfiguracaoApp.FConfiguracaoAplicacaoTO.ListaCadArquivoTexto[TipoDadoEnum.AIC_ITEM_PRECO] && itemCadastrado.Preco != valorPreco)
                     return true;
             }
 
@@ -443,7 +443,7 @@ namespace Alnolor.MGV7.Negocio.Importacao
         {
             //Caso o cliente tenha escolhido para utilizar importação mista,
             //precisamos verificar se os dados da Informação Extra foram alterados ou não pelo cadastro
-            if (!ConfiguracaoApp.FConfiguracaoAplicacaoTO.ListaCadArquivoTexto[TipoDadoEnum.InformacaoExtra])
+            if (!ConfiguracaoApp.FConfiguracaoAplicacaoTO.ListaCadArquivoTexto[TipoDadoEnum.AIC_INFO_EXTRA])
                 itemTO.InformacaoExtraDescricao = infoExtraCadastrada.InformacaoExtra;
 
             //Caso haja diferença de descrição em relação ao arquivo é devido atualizar o cadastrado.

@@ -120,7 +120,7 @@ namespace Alnolor.MGV7.Negocio.Importacao
 
             // In delete-and-insert mode, stored messages whose codes are not in the file are
             // removed before saving.
-            if (ConfiguracaoApp.FConfiguracaoAplicacaoTO.ListaManutencaoArquivo[TipoDadoEnum.Mensagem] == ManutencaoArquivoEnum.ExcluirEIncluir)
+            if (ConfiguracaoApp.FConfiguracaoAplicacaoTO.ListaManutencaoArquivo[TipoDadoEnum.Mensagem] == ManutencaoArquivoEnum.TODOS)
             {
                 ExclusaoEntidadesTO exclusao = new ExclusaoEntidadesTO();
                 exclusao.ListaEntidadesCadastradas = new List<AbstractTO>(ListaMensagensCadastradas.Values);

@@ -122,7 +122,7 @@ namespace Alnolor.MGV7.Negocio.Importacao
                     objNegocio.Conexao = ConexaoBD;
                     foreach (MidiaTO midiaTO in ListaMidiasCadastradas.Values)
                     {
-                        if (!ViaWebService && ConfiguracaoApp.FConfiguracaoAplicacaoTO.ListaManutencaoArquivo[TipoDadoEnum.Midias] == ManutencaoArquivoEnum.Sobrepor
+                        if (!ViaWebService && ConfiguracaoApp.FConfiguracaoAplicacaoTO.ListaManutencaoArquivo[TipoDadoEnum.Midias] == ManutencaoArquivoEnum.TODOS
                             && !listaRegistroSemDuplicidade.ContainsKey(midiaTO.Codigo))
                         {
                             Desassocia(midiaTO.Tipo, midiaTO.Codigo);

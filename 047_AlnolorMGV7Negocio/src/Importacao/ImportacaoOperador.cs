@@ -113,7 +113,7 @@ namespace Alnolor.MGV7.Negocio.Importacao
             #region [EXCLUSÃO DE OPERADOR]
             // Deletion runs only when the operator maintenance mode is delete-alter-include; in
             // other modes records absent from the file stay in the database.
-            if (ConfiguracaoApp.FConfiguracaoAplicacaoTO.ListaManutencaoArquivo[TipoDadoEnum.Operadores] == ManutencaoArquivoEnum.ExcluiAlteraInclui)
+            if (ConfiguracaoApp.FConfiguracaoAplicacaoTO.ListaManutencaoArquivo[TipoDadoEnum.Operadores] == ManutencaoArquivoEnum.TODOS)
             {
                 ExclusaoEntidadesTO exclusaoTO = new ExclusaoEntidadesTO();
                 // Compares the whole registered set against the codes that survived filtering;

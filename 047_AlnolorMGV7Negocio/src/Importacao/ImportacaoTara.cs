@@ -120,7 +120,7 @@ namespace Alnolor.MGV7.Negocio.Importacao
 
             // Deletion runs only when file maintenance is on for tares; stored tares missing from
             // the file are first unlinked from items, then deleted.
-            if (ConfiguracaoApp.FConfiguracaoAplicacaoTO.ListaManutencaoArquivo[TipoDadoEnum.Tara] == ManutencaoArquivoEnum.Sim)
+            if (ConfiguracaoApp.FConfiguracaoAplicacaoTO.ListaManutencaoArquivo[TipoDadoEnum.Tara] == ManutencaoArquivoEnum.TODOS)
             {
                 using (ItemNegocio itemNegocio = new ItemNegocio(NumeroUnidadeNegocio))
                 {

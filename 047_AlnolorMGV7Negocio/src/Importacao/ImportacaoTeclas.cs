@@ -307,8 +307,8 @@ namespace Alnolor.MGV7.Negocio.Importacao
 
                 BarraProgresso.FinalizaProgresso();
 
-                if (ConfiguracaoApp.FConfiguracaoAplicacaoTO.ListaManutencaoArquivo[TipoDadoEnum.tdCenario] ==
-                    ManutencaoArquivoEnum.meManutencaoTotal)
+                if (ConfiguracaoApp.FConfiguracaoAplicacaoTO.ListaManutencaoArquivo[TipoDadoEnum.Teclado] ==
+                    ManutencaoArquivoEnum.TODOS)
                 {
                     List<InfLayerTecladoTO> listaCenarioArquivo = new List<InfLayerTecladoTO>();
                     foreach (InfLayerTecladoTO objeto in lista)
@@ -430,7 +430,7 @@ namespace Alnolor.MGV7.Negocio.Importacao
             // Full maintenance removes stored keyboards that are missing from the file before any
             // keyboard is saved. Only the deduplicated keyboards count as imported, so a
             // duplicated code is treated as absent.
-            if (ConfiguracaoApp.FConfiguracaoAplicacaoTO.ListaManutencaoArquivo[TipoDadoEnum.tdCenario] == ManutencaoArquivoEnum.meManutencaoTotal)
+            if (ConfiguracaoApp.FConfiguracaoAplicacaoTO.ListaManutencaoArquivo[TipoDadoEnum.Teclado] == ManutencaoArquivoEnum.TODOS)
             {
                 var exclusaoEntiadesTO = new ExclusaoEntidadesTO();
                 exclusaoEntiadesTO.ListaEntidadesImportadas = Funcoes.CriaDicionarioAbstractTO(listaRegistroSemDuplicidade.Values);
@@ -619,8 +619,8 @@ namespace Alnolor.MGV7.Negocio.Importacao
 
             SalvaListaTeclas(listaRegistroSemDuplicidade);
 
-            if (ConfiguracaoApp.FConfiguracaoAplicacaoTO.ListaManutencaoArquivo[TipoDadoEnum.tdCenario] ==
-                ManutencaoArquivoEnum.meManutencaoTotal)
+            if (ConfiguracaoApp.FConfiguracaoAplicacaoTO.ListaManutencaoArquivo[TipoDadoEnum.Teclado] ==
+                ManutencaoArquivoEnum.TODOS)
             {
                 List<TeclaTecladoTO> listaCenarioArquivo = new List<TeclaTecladoTO>();
                 foreach (TeclaTecladoTO objeto in listaRegistroSemDuplicidade.Values)

@@ -12,7 +12,7 @@ namespace Alnolor.MGV7.Negocio.Importacao
 {
     /// <summary>
     /// Syncs generic label texts: duplicated codes are logged and skipped, unchanged texts are not
-    /// rewritten and, in Atualizar mode, stored texts missing from the file are deleted.
+    /// rewritten and, in complete upkeep (TODOS), stored texts missing from the file are deleted.
     /// </summary>
     public class ImportacaoTextoGenerico : ImportacaoTemplateAbstract
     {
@@ -97,9 +97,9 @@ namespace Alnolor.MGV7.Negocio.Importacao
                 }
             }
 
-            // In Atualizar mode the file becomes the full list: any stored text whose code is
+            // In complete upkeep (TODOS) the file becomes the full list: any stored text whose code is
             // absent or duplicated in the file is deleted before the save.
-            if (ConfiguracaoApp.FConfiguracaoAplicacaoTO.ListaManutencaoArquivo[TipoDadoEnum.TextoGenerico] == ManutencaoArquivoEnum.Atualizar)
+            if (ConfiguracaoApp.FConfiguracaoAplicacaoTO.ListaManutencaoArquivo[TipoDadoEnum.TextoGenerico] == ManutencaoArquivoEnum.TODOS)
             {
                 foreach (AbstractTO textoBanco in this.ListaTextosGenericosCadastrados.Values)
                 {

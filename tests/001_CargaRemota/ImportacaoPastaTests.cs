@@ -1,0 +1,144 @@
+using System.IO;
+using System.Linq;
+using System.Windows.Forms;
+using Alnolor.Componentes;
+using Alnolor.MGV7.Comuns.Enums;
+using Alnolor.MGV7.Comuns.TOs;
+using Alnolor.MGV7.Comuns.Utils;
+using Alnolor.MGV7.Formularios.Comuns.Configuracao;
+using Alnolor.MGV7.Negocio.Persistencia;
+using Xunit;
+
+namespace Tests
+{
+    /// <summary>
+    /// 001's folder import of a new store (made by the creation script) on the scale files and with the settings'
+    /// file upkeep choice.
+    /// </summary>
+    [Collection("047")]
+    public class ImportacaoPastaTests : IClassFixture<SchemaTests.Bancos>
+    {
+        private readonly SchemaTests.Bancos bancos;
+
+        public ImportacaoPastaTests(SchemaTests.Bancos bancos)
+        {
+            this.bancos = bancos;
+            ControleConexoesBancos.Objeto.StringConexaoMatriz = bancos.Central;
+            ControleConexoesBancos.Objeto.AdicionaConexaoUN(1, bancos.Loja);
+            InformacoesMGV.LojaLogada = new LojaTO { Codigo = "1", StringConexaoSenhaDesmascarada = bancos.Loja };
+            InformacoesMGV.CodigoLojaLogada = 1;
+        }
+
+        /// <summary>
+        /// The scales file takes two scales of the store's departments, with the store's scale settings and label, and
+        /// the scale-departments file gives them two departments each beside their own.
+        /// </summary>
+        [Fact]
+        public void Balancas_EDepartamentosDasBalancas()
+        {
+            // the store's scale settings and its label, as their registers save them
+            var parametros = new ParametroBalancaNegocio(1);
+            parametros.ValorPadrao();
+            parametros.Codigo = "1";
+            parametros.Descricao = "Frios";
+            parametros.NovoRegistro = true;
+            Assert.True(parametros.Salva());
+            using (var timer = new Timer { Interval = 200 })
+            using (var etiquetas = new frEtiquetasLoja(((int)TipoBalancaEnum.BALANCA_4N).ToString(), false))
+            {
+                timer.Tick += (s, e) => { foreach (Form aberto in Application.OpenForms.Cast<Form>().Where(f => f.Modal).ToList()) aberto.Close(); };
+                timer.Start();
+                etiquetas.Show();
+                Application.DoEvents();
+                var lista = (CheckedListBox)Janelas.Campo(etiquetas, "ckListaEtiquetas");
+                lista.SetItemChecked(0, true);
+                Janelas.Clica(etiquetas, "btnOK");
+            }
+
+            string pasta = CargaRemotaTests.PastaDaLoja();
+            File.WriteAllText(pasta + "DEPTO.TXT", string.Concat(new[] { "31FRIOS", "32PADARIA", "33ACOUGUE" }.Select(d => d.Substring(0, 2) + d.Substring(2).PadRight(40) + "1\r\n")));
+            // code, department, model, address, settings, memory, sound card, label, message, text, keyboard, header and footer images, note, medium, active
+            File.WriteAllText(pasta + "BALANCA.TXT", string.Concat(new[] { "01", "02" }.Select(codigo =>
+                codigo + "31" + ((int)TipoBalancaEnum.BALANCA_4N).ToString("00") + ("127.0.0." + codigo.TrimStart('0')).PadRight(15) + "01" + "00000" + "0" + "0001"
+                + "00" + "000000" + "00" + "0000" + "0000" + "".PadRight(100) + "03" + "1" + "||\r\n")));
+            File.WriteAllText(pasta + "DEPTBAL.TXT", "013233\r\n023233\r\n");
+            CargaRemotaTests.ImportaDaPasta(bancos, pasta);
+
+            var balancas = new BalancaNegocio(1);
+            Assert.Equal("127.0.0.1", balancas.SelecionaPorCodigo(1).EnderecoIP);
+            Assert.Equal("127.0.0.2", balancas.SelecionaPorCodigo(2).EnderecoIP);
+            foreach (int balanca in new[] { 1, 2 })
+                Assert.Equal(new[] { 31, 32, 33 }, new DeptosBalancaNegocio(1).SelecionaPorBalanca(balanca).Select(d => d.CodigoDepto).OrderBy(d => d));
+        }
+
+        /// <summary>
+        /// Items saved "Parcial" on the settings screen keep an item missing from the next file; saved "Completo", the
+        /// next file without an item removes it.
+        /// </summary>
+        [Fact]
+        public void ManutencaoDeArquivo_CompletoExcluiOItemQueFaltaEParcialMantem()
+        {
+            string pasta = CargaRemotaTests.PastaDaLoja();
+            SalvaManutencaoDosItens("rbMATItemParcial");
+            File.WriteAllText(pasta + "DEPTO.TXT", "31" + "LATICINIOS".PadRight(40) + "1\r\n");
+            File.WriteAllText(pasta + "ITENSMGV.TXT", CargaRemotaTests.Itens("000901", "000903"));
+            CargaRemotaTests.ImportaDaPasta(bancos, pasta);
+            File.WriteAllText(pasta + "ITENSMGV.TXT", CargaRemotaTests.Itens("000901"));
+            CargaRemotaTests.ImportaDaPasta(bancos, pasta);
+            Assert.StartsWith("QUEIJO 000903", new ItemNegocio(1).SelecionaPorCodigo(903).Descricao);
+
+            SalvaManutencaoDosItens("rbMATItemCompleto");
+            File.WriteAllText(pasta + "ITENSMGV.TXT", CargaRemotaTests.Itens("000901", "000904"));
+            CargaRemotaTests.ImportaDaPasta(bancos, pasta);
+            var itens = new ItemNegocio(1);
+            Assert.True(string.IsNullOrEmpty(itens.SelecionaPorCodigo(903).Codigo));
+            Assert.StartsWith("QUEIJO 000901", itens.SelecionaPorCodigo(901).Descricao);
+            Assert.StartsWith("QUEIJO 000904", itens.SelecionaPorCodigo(904).Descricao);
+        }
+
+        /// <summary>The items' file upkeep chosen on the settings screen and saved.</summary>
+        private void SalvaManutencaoDosItens(string botao)
+        {
+            // the save reads the store list on the program's configured database (the central), as ConfigurarAplicacaoTests sets it
+            string loja = bancos.Loja + ";Persist Security Info=True";
+            ControleConexoesBancos.Objeto.StringConexaoMatriz = bancos.Central;
+            ControleConexoesBancos.Objeto.AdicionaConexaoUN(1, loja);
+            InformacoesMGV.LojaLogada = new LojaTO { Codigo = "1", StringConexaoSenhaDesmascarada = loja };
+            InformacoesMGV.CodigoLojaLogada = 1;
+            ConfiguracaoAplicacaoTests.CadastraLojaNaCentral(bancos, loja);
+            var mensagens = new System.Collections.Generic.List<string>();
+            try
+            {
+                using (var timer = new Timer { Interval = 200 })
+                using (var form = new frCadConfigurarAplicacao())
+                {
+                    timer.Tick += (s, e) =>
+                    {
+                        foreach (Form aberto in Application.OpenForms.Cast<Form>().Where(f => f.Modal).ToList())
+                        {
+                            mensagens.Add(System.Convert.ToString(Janelas.Campo(aberto, "msgbox_text") ?? aberto.Text));
+                            aberto.Close();
+                        }
+                    };
+                    timer.Start();
+                    form.Show();
+                    Application.DoEvents();
+                    // the nutrition standard, which the configuration wizard asks for first
+                    ((ComboBox)Janelas.Campo(form, "cbInfoNutri")).SelectedValue = EnumPadraoInfoNutricional.ANVISA_RDC_359_360;
+                    ((RadioButton)Janelas.Campo(form, botao)).Checked = true;
+                    CheckBanco.STRING_CONEXAO_TESTE = bancos.Central;
+                    CheckBanco.DETERMINA_STRING_CONEXAO_TESTE = true;
+                    Janelas.Clica(form, "btnSalvar");
+                    Application.DoEvents();
+                }
+            }
+            finally
+            {
+                CheckBanco.DETERMINA_STRING_CONEXAO_TESTE = false;
+            }
+            var salvo = new ConfiguracaoAplicacaoNegocio(1);
+            salvo.CarregaConfiguracaoAtual();
+            Assert.True(salvo.FConfiguracaoAplicacaoTO.ListaManutencaoArquivo[TipoDadoEnum.Item] == (botao.EndsWith("Completo") ? ManutencaoArquivoEnum.TODOS : ManutencaoArquivoEnum.PARCIAL), string.Join(", ", mensagens));
+        }
+    }
+}
