@@ -29,6 +29,8 @@ namespace Tests
         {
             public readonly ServidorSqlSubstituto Servidor = new ServidorSqlSubstituto();
             public readonly string Porta;
+            /// <summary>The messages the new store's settings screen showed on its save.</summary>
+            public List<string> MensagensDaConfiguracao;
 
             public Central()
             {
@@ -75,13 +77,13 @@ namespace Tests
                         Executa(principal, "CadastrarNovaLoja");
                         principal.Close();
                     }
-                    // the new store's settings, typed on its settings screen: the client's name and the EAN-13 code length
+                    // the new store's settings, typed on its settings screen: the client's name alone
                     janelas.Ao("frCadConfigurarAplicacao", f =>
                     {
                         Texto(f, "txtNomeCliente", "Loja Centro");
-                        var digitos = (ComboBox)Campo(Campo(f, "ucCfgTpCodigoBarras"), "cbNumeroDigitosEAN13");
-                        if (digitos.SelectedIndex < 0) digitos.SelectedIndex = 0;
+                        int antes = janelas.Mensagens.Count;
                         Clica(f, "btnSalvar");
+                        MensagensDaConfiguracao = janelas.Mensagens.Skip(antes).ToList();
                     });
                     using (var principal = AbrePrincipal())
                     {
@@ -224,6 +226,21 @@ namespace Tests
                 conexao.Open();
                 Assert.Equal(0, Convert.ToInt32(new SqlCommand("SELECT COUNT(EIM_LINHAS_CONCLUÍDAS) FROM tbEstadoImportacao", conexao).ExecuteScalar()));
             }
+        }
+
+        /// <summary>
+        /// The new store's settings screen, opened by the new-store menu, saves the client's name typed alone: the store starts
+        /// on the system's nutrition standard, an entry of the screen's list.
+        /// </summary>
+        [Fact]
+        public void NovaLoja_ConfiguracaoSalvaSoComONomeDoCliente()
+        {
+            using (var conexao = new SqlConnection(LojaNegocio.RetornaLoja(1).StringConexaoSenhaDesmascarada))
+            {
+                conexao.Open();
+                Assert.True("Loja Centro".Equals(new SqlCommand("SELECT CFG_NOME_CLIENTE FROM tbConfiguracao", conexao).ExecuteScalar()), string.Join(", ", central.MensagensDaConfiguracao));
+            }
+            Assert.Single(central.MensagensDaConfiguracao);
         }
 
         /// <summary>A department typed on its screen, opened from the menu, as the other registers need one.</summary>

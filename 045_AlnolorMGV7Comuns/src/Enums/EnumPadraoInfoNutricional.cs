@@ -45,7 +45,9 @@ namespace Alnolor.MGV7.Comuns.Enums
         CHILE_PADRAO_20606 = 8,
         // Names the other versions give (047 ConfiguracaoSistemaNegocio and ItemNegocio, 046's screens): a name for
         // a standard above is that member, with its tag; the others have numbers no other member holds, and the four
-        // the settings screen lists carry tag 0, since the tree holds no text for them.
+        // the settings screen lists carry tag 0, since the tree holds no text for them. The system's Default, which a new
+        // store is given, is the settings screen's Mercosul, the entry it lists beside Anvisa.
+        [Alnolor.Componentes.Atributos.TraducaoTag(0)]
         Default = 9,
         Utilizada = 10,
         [Alnolor.Componentes.Atributos.TraducaoTag(0)]
@@ -66,7 +68,7 @@ namespace Alnolor.MGV7.Comuns.Enums
         SALVADOR = 28,
         SO_VALOR_ENERGETICO = 29,
         [Alnolor.Componentes.Atributos.TraducaoTag(0)]
-        Mercosul = 18,
+        Mercosul = Default,
         [Alnolor.Componentes.Atributos.TraducaoTag(5031)]
         AnvisaRdc359 = ANVISA_RDC_359_360,
         [Alnolor.Componentes.Atributos.TraducaoTag(122045)]
