@@ -816,8 +816,9 @@ CREATE TABLE [dbo].[tbConfiguracao] (
 )
 FIM
 -- a new store's settings row, which the registers, the imports and the load requests read; a load sends the changed data. Its expiry rule
--- is checked every 30 minutes, the store controller's interval when none is set, which the settings screen accepts (1 to 1440)
-INSERT INTO tbConfiguracao (CFG_CODIGO, CFG_CARGA_REMOTA_ALTERADOS, CFG_INTERVALO_APLICAR_VALIDADE) SELECT 1, 1, 30 WHERE NOT EXISTS (SELECT 1 FROM tbConfiguracao)
+-- is checked every 30 minutes, the store controller's interval when none is set, which the settings screen accepts (1 to 1440); its nutrition
+-- standard is a new central's (EnumPadraoInfoNutricional.Default, 9), which the settings screen lists
+INSERT INTO tbConfiguracao (CFG_CODIGO, CFG_CARGA_REMOTA_ALTERADOS, CFG_INTERVALO_APLICAR_VALIDADE, CFG_PADRAO_INF_NUTRI) SELECT 1, 1, 30, 9 WHERE NOT EXISTS (SELECT 1 FROM tbConfiguracao)
 FIM
 -- and the entries of the settings screen's centralization boxes, which the importers (and WM, for the item description) read (TipoDadoEnum: InformacaoExtra 4,
 -- Fornecedor 6, Fracionador 8, Conservacao 9, CampoExtra1 10, CampoExtra2 11, TextoGenerico 14, ItemDescricao 19, CampoExtra3 34, CampoExtra4 35): not centralized

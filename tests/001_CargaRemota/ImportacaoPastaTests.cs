@@ -123,8 +123,6 @@ namespace Tests
                     timer.Start();
                     form.Show();
                     Application.DoEvents();
-                    // the nutrition standard, which the configuration wizard asks for first
-                    ((ComboBox)Janelas.Campo(form, "cbInfoNutri")).SelectedValue = EnumPadraoInfoNutricional.ANVISA_RDC_359_360;
                     ((RadioButton)Janelas.Campo(form, botao)).Checked = true;
                     CheckBanco.STRING_CONEXAO_TESTE = bancos.Central;
                     CheckBanco.DETERMINA_STRING_CONEXAO_TESTE = true;

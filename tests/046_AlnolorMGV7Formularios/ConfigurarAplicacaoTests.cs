@@ -22,15 +22,14 @@ namespace Tests
             ControleConexoesBancos.Objeto.AdicionaConexaoUN(1, bancos.Loja);
             InformacoesMGV.LojaLogada = new LojaTO { Codigo = "1", StringConexaoSenhaDesmascarada = bancos.Loja };
             InformacoesMGV.CodigoLojaLogada = 1;
-            // the settings the wizard fills before this screen: client name, EAN-13 code length, the MIT and log folders and the nutrition standard
+            // the settings the wizard fills before this screen: client name, EAN-13 code length, the MIT and log folders
             string pasta = System.IO.Path.GetTempPath();
             using (var conexao = new System.Data.SqlClient.SqlConnection(bancos.Loja))
             {
                 conexao.Open();
-                var comando = new System.Data.SqlClient.SqlCommand("UPDATE tbConfiguracao SET CFG_NOME_CLIENTE = 'Mercado Central', CFG_DIGITOS_CODIGO_EAN_13 = 4, CFG_PASTA_COMUNICACAO_MIT_MANAGER = @pasta, CFG_PASTA_LOGTOLEDO = @log, CFG_PADRAO_INF_NUTRI = @padrao", conexao);
+                var comando = new System.Data.SqlClient.SqlCommand("UPDATE tbConfiguracao SET CFG_NOME_CLIENTE = 'Mercado Central', CFG_DIGITOS_CODIGO_EAN_13 = 4, CFG_PASTA_COMUNICACAO_MIT_MANAGER = @pasta, CFG_PASTA_LOGTOLEDO = @log", conexao);
                 comando.Parameters.AddWithValue("@pasta", pasta);
                 comando.Parameters.AddWithValue("@log", System.IO.Path.Combine(pasta, "LGMGV7.LOG"));
-                comando.Parameters.AddWithValue("@padrao", (int)Alnolor.MGV7.Comuns.Enums.EnumPadraoInfoNutricional.Colombia);
                 comando.ExecuteNonQuery();
             }
             this.bancos = bancos;

@@ -26,15 +26,14 @@ namespace Tests
             InformacoesMGV.LojaLogada = new LojaTO { Codigo = "1", StringConexaoSenhaDesmascarada = loja };
             InformacoesMGV.CodigoLojaLogada = 1;
             Alnolor.Componentes.Logger.Logger.StringConexao = loja;
-            // what the wizard writes before: EAN-13 code length, the MIT and log folders, the nutrition standard; and the store in the central's list
+            // what the wizard writes before: EAN-13 code length, the MIT and log folders; and the store in the central's list
             string pasta = System.IO.Path.GetTempPath();
             using (var conexao = new SqlConnection(bancos.Loja))
             {
                 conexao.Open();
-                var comando = new SqlCommand("UPDATE tbConfiguracao SET CFG_NOME_CLIENTE = 'Mercado Central', CFG_DIGITOS_CODIGO_EAN_13 = 4, CFG_PASTA_COMUNICACAO_MIT_MANAGER = @pasta, CFG_PASTA_LOGTOLEDO = @log, CFG_PADRAO_INF_NUTRI = @padrao, CFG_UTILIZA_CADASTRO_FORNECEDOR_LOTE = 0", conexao);
+                var comando = new SqlCommand("UPDATE tbConfiguracao SET CFG_NOME_CLIENTE = 'Mercado Central', CFG_DIGITOS_CODIGO_EAN_13 = 4, CFG_PASTA_COMUNICACAO_MIT_MANAGER = @pasta, CFG_PASTA_LOGTOLEDO = @log, CFG_UTILIZA_CADASTRO_FORNECEDOR_LOTE = 0", conexao);
                 comando.Parameters.AddWithValue("@pasta", pasta);
                 comando.Parameters.AddWithValue("@log", System.IO.Path.Combine(pasta, "LGMGV7.LOG"));
-                comando.Parameters.AddWithValue("@padrao", (int)EnumPadraoInfoNutricional.Colombia);
                 comando.ExecuteNonQuery();
             }
             CadastraLojaNaCentral(bancos, loja);
