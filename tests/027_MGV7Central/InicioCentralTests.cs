@@ -1,3 +1,4 @@
+using System;
 using System.Collections.Generic;
 using System.Data.SqlClient;
 using System.IO;
@@ -40,6 +41,7 @@ namespace Tests
             LacoDoPrograma.SemConexoes();
             var janelas = new List<string>();
             bool esgotado = false, configurou = false, salvou = false, saiu = false, passosHabilitados = false, carregou = false;
+            string central = null;
             using (var servidor = new ServidorSqlSubstituto())
             using (var relogio = new Timer { Interval = 200 })
             {
@@ -109,6 +111,7 @@ namespace Tests
                             break;
                         case "frPrincipal":
                             carregou = ((Timer)aberta.GetType().GetField("timerVerificaLicenca", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(aberta)).Enabled;
+                            central = InformacoesMGV.LojaCentral.StringConexaoSenhaDesmascarada;
                             aberta.Close();
                             break;
                         default:
@@ -133,6 +136,12 @@ namespace Tests
                     InformacoesMGV.ModoCentral = false;
                     ControleConexoesBancos.Objeto.GerarExcecaoSeFaltarBancoControlado = false;
                     File.Delete(lojas);
+                }
+                // the script's accented column names (EIM_LINHAS_CONCLUÍDAS) are kept in the central it made
+                using (var conexao = new SqlConnection(central))
+                {
+                    conexao.Open();
+                    Assert.Equal(0, Convert.ToInt32(new SqlCommand("SELECT COUNT(EIM_LINHAS_CONCLUÍDAS) FROM tbEstadoImportacao", conexao).ExecuteScalar()));
                 }
             }
 

@@ -124,6 +124,7 @@ namespace Alnolor.MGV7.Formularios.Base
                 checkBD.ScriptCriacao = Application.StartupPath + Path.DirectorySeparatorChar + "Scripts" + Path.DirectorySeparatorChar + "MGV6_Central.SQL";
                 checkBD.TrocaEnderecoLocalPorEnderecoServidorBD = true; // joga a explicação para o BD
                 checkBD.EnderecoServidorBDLocal = Environment.MachineName;
+                checkBD.UtilizaEncodingUTF8 = true;
                 string strconex = checkBD.ObtemStringConexaoDoFormulario(lojaCentral.StringConexaoSenhaDesmascarada, false, false, true, 
                     lojaCentral.TipoConexao);
                 if (strconex.Length > 0)
