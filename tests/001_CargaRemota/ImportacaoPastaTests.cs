@@ -43,11 +43,9 @@ namespace Tests
             parametros.Descricao = "Frios";
             parametros.NovoRegistro = true;
             Assert.True(parametros.Salva());
-            using (var timer = new Timer { Interval = 200 })
+            using (ConfigurarAplicacaoTests.FechaMensagens())
             using (var etiquetas = new frEtiquetasLoja(((int)TipoBalancaEnum.BALANCA_4N).ToString(), false))
             {
-                timer.Tick += (s, e) => { foreach (Form aberto in Application.OpenForms.Cast<Form>().Where(f => f.Modal).ToList()) aberto.Close(); };
-                timer.Start();
                 etiquetas.Show();
                 Application.DoEvents();
                 var lista = (CheckedListBox)Janelas.Campo(etiquetas, "ckListaEtiquetas");
@@ -109,18 +107,9 @@ namespace Tests
             var mensagens = new System.Collections.Generic.List<string>();
             try
             {
-                using (var timer = new Timer { Interval = 200 })
+                using (ConfigurarAplicacaoTests.FechaMensagens(aberto => mensagens.Add(System.Convert.ToString(Janelas.Campo(aberto, "msgbox_text") ?? aberto.Text))))
                 using (var form = new frCadConfigurarAplicacao())
                 {
-                    timer.Tick += (s, e) =>
-                    {
-                        foreach (Form aberto in Application.OpenForms.Cast<Form>().Where(f => f.Modal).ToList())
-                        {
-                            mensagens.Add(System.Convert.ToString(Janelas.Campo(aberto, "msgbox_text") ?? aberto.Text));
-                            aberto.Close();
-                        }
-                    };
-                    timer.Start();
                     form.Show();
                     Application.DoEvents();
                     ((RadioButton)Janelas.Campo(form, botao)).Checked = true;

@@ -41,7 +41,7 @@ namespace Tests
         }
 
         /// <summary>Closes any message or dialog the screen shows while it runs, telling each to the caller.</summary>
-        private static Timer FechaMensagens(Action<Form> aoFechar = null)
+        internal static Timer FechaMensagens(Action<Form> aoFechar = null)
         {
             var timer = new Timer { Interval = 200 };
             timer.Tick += (s, e) =>
