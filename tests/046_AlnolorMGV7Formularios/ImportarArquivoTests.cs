@@ -28,15 +28,6 @@ namespace Tests
             this.bancos = bancos;
         }
 
-        /// <summary>Closes the message the screen shows at the end of an import.</summary>
-        private static Timer FechaMensagens()
-        {
-            var timer = new Timer { Interval = 200 };
-            timer.Tick += (s, e) => { foreach (Form aberto in Application.OpenForms.Cast<Form>().Where(f => f.Modal).ToList()) aberto.Close(); };
-            timer.Start();
-            return timer;
-        }
-
         /// <summary>A DEPTO.TXT file chosen on the screen goes through its checks and import into the department register.</summary>
         [Fact]
         public void ImportarArquivo_GravaOsDepartamentosDoArquivo()
@@ -45,7 +36,7 @@ namespace Tests
             string arquivo = pasta.Substring(0, pasta.Length - 6) + "\\DEPTO/DEPTO.TXT";
             File.WriteAllText(arquivo, "31" + "PADARIA".PadRight(40) + "1\r\n");
 
-            using (FechaMensagens())
+            using (ConfigurarAplicacaoTests.FechaMensagens())
             using (var form = new frImportarArquivo())
             {
                 form.Show();
