@@ -117,7 +117,7 @@ internal sealed class ScaleImporter
         {
             using (BalancaNegocio balNegocio = new BalancaNegocio(codigoLoja))
             {
-                balNegocio.DesassociaDadosBalancas(configuracaoLoja.SalvarAssociacaoRealizacaManualmente, AssociacaoAutomaticaEnum.depende_da_configuracao);
+                balNegocio.DesassociaDadosBalancas(configuracaoLoja.SalvarAssociacaoRealizacaManualmente, AssociacaoAutomaticaEnum.MGV);
                 balNegocio.AssociaDadosBalancas(null, null, null);
             }
         }

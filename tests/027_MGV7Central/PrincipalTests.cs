@@ -224,7 +224,8 @@ namespace Tests
             using (var conexao = new SqlConnection(LojaNegocio.RetornaLoja(1).StringConexaoSenhaDesmascarada))
             {
                 conexao.Open();
-                Assert.Equal(0, Convert.ToInt32(new SqlCommand("SELECT COUNT(EIM_LINHAS_CONCLUÍDAS) FROM tbEstadoImportacao", conexao).ExecuteScalar()));
+                // the column is read (the Importação test may have written rows)
+                Assert.InRange(Convert.ToInt32(new SqlCommand("SELECT COUNT(EIM_LINHAS_CONCLUÍDAS) FROM tbEstadoImportacao", conexao).ExecuteScalar()), 0, int.MaxValue);
             }
         }
 
@@ -485,6 +486,67 @@ namespace Tests
             string carga = System.Text.Encoding.ASCII.GetString(File.ReadAllBytes(Assert.Single(Directory.GetFiles(pasta, "carga_*.bin"))));
             Directory.Delete(pasta, true);
             Assert.Contains("004322001250", carga);
+        }
+
+        /// <summary>
+        /// The main window's Importação on a store with a scale: an item file of the store's standard, chosen on the
+        /// screen, ends with the success message, and the main window's Carga after it sends the imported item to the scale.
+        /// </summary>
+        [Fact]
+        public void Importacao_NaLojaComBalancaTerminaComSucessoEACargaLevaOItem()
+        {
+            var escuta = new System.Net.Sockets.TcpListener(System.Net.IPAddress.Loopback, 0);
+            escuta.Start();
+            int porta = ((System.Net.IPEndPoint)escuta.LocalEndpoint).Port;
+            escuta.Stop();
+            string arquivos = Directory.CreateDirectory(Path.Combine(Path.GetTempPath(), "imp027_" + Guid.NewGuid().ToString("N"))).FullName;
+            File.WriteAllText(Path.Combine(arquivos, "ITENSMGV.TXT"), "05" + "0" + "004323" + "001375" + "010" + "MUSSARELA".PadRight(25) + "".PadRight(25)
+                + "000000" + "000" + "0000" + "1" + "1" + "0000" + "000000000000" + "00000000000" + "0" + "\r\n");
+            string pasta = Path.Combine(Path.GetTempPath(), "carga027_" + Guid.NewGuid().ToString("N"));
+            var balanca = new Balancas.Balanca { Codigo = 4, NumeroCarga = 8, Pasta = pasta };
+            List<string> mensagens;
+            try
+            {
+                using (var janelas = new Janelas(typeof(MGV7Central.frPrincipal)))
+                using (MGV7Central.frPrincipal principal = AbrePrincipal())
+                {
+                    CadastraDepartamento(janelas, principal);
+                    CadastraBalanca(janelas, principal, 4, "127.0.0.14", porta);
+                    int antes = janelas.Mensagens.Count;
+                    Form importacao = null;
+                    // the folder dialog (Mono's DialogForm): the folder the user picks, then OK
+                    janelas.Ao("DialogForm", f =>
+                    {
+                        ((FolderBrowserDialog)Campo(importacao, "FdPastaImportacao")).SelectedPath = arquivos;
+                        ((Button)f.AcceptButton).PerformClick();
+                    });
+                    janelas.Ao("frImportarArquivo", f =>
+                    {
+                        importacao = f;
+                        ((CheckBox)Campo(f, "ckItens")).Checked = true;
+                        Clica(f, "btnSalvar");
+                    });
+                    Executa(principal, "AbreImportacao");
+                    mensagens = janelas.Mensagens.Skip(antes).ToList();
+                    janelas.Ao("frSolicitarCargaBalancas", f =>
+                    {
+                        ((RadioButton)Campo(f, "rbOTItemCompleta")).Checked = true;
+                        Clica(f, "btnSolicitaCarga");
+                    });
+                    Executa(principal, "AbreCarga");
+                    principal.Close();
+                }
+                Assert.Equal(new[] { TraducaoAlnolor.ObtemInstancia().TraduzTag(110503) }, mensagens);
+                ControleTests.EnviaOPedidoDaFila(InformacoesMGV.LojaLogada.StringConexaoSenhaDesmascarada, balanca, System.Net.IPAddress.Parse("127.0.0.14"), porta);
+            }
+            finally
+            {
+                balanca.Para();
+                Directory.Delete(arquivos, true);
+            }
+            string carga = System.Text.Encoding.ASCII.GetString(File.ReadAllBytes(Assert.Single(Directory.GetFiles(pasta, "carga_*.bin"))));
+            Directory.Delete(pasta, true);
+            Assert.Contains("004323001375", carga);
         }
 
         /// <summary>

@@ -32,8 +32,4 @@ public enum AssociacaoAutomaticaEnum
         TIPOENTIDADES,
         Utilizada,
         NENHUMA,
-        Nenhum,
-        // The callers that redo every association after an import (WM, WCF, the store import):
-        // the automatic removal over the whole MGV, keeping manual links as the settings say.
-        depende_da_configuracao = MGV
     }

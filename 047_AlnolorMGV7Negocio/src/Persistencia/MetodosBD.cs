@@ -573,7 +573,7 @@ namespace Alnolor.MGV7.Negocio.Persistencia
                         cNegocio.CarregaConfiguracaoAtual();
                         // Existing associations are removed before new ones are made. Whether
                         // manual associations survive depends on the saved configuration.
-                        bNegocio.DesassociaDadosBalancas(cNegocio.FConfiguracaoAplicacaoTO.SalvarAssociacaoRealizacaManualmente, AssociacaoAutomaticaEnum.depende_da_configuracao);
+                        bNegocio.DesassociaDadosBalancas(cNegocio.FConfiguracaoAplicacaoTO.SalvarAssociacaoRealizacaManualmente, AssociacaoAutomaticaEnum.MGV);
                     }
                     estadoImportacaoNegocio.IncrementaProcesso();
                     estadoImportacaoNegocio.NovaAtividade("106514");

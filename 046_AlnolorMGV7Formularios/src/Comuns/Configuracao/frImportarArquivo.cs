@@ -1085,12 +1085,12 @@ namespace Alnolor.MGV7.Formularios.Comuns.Configuracao
                 if (balancaNegocio.ContaRegistros () > 0)
                 {
                     //Desassocia
-                    balancaNegocio.DesassociaDadosBalancas (configNegocio.FConfiguracaoAplicacaoTO.SalvarAssociacaoRealizacaManualmente, AssociacaoAutomaticaEnum.Nenhum, null, null, null, null);
+                    balancaNegocio.DesassociaDadosBalancas (configNegocio.FConfiguracaoAplicacaoTO.SalvarAssociacaoRealizacaManualmente, AssociacaoAutomaticaEnum.MGV, null, null, null, null);
 
                     estadoNegocio.IncrementaProcesso ();
 
                     //Associa
-                    balancaNegocio.AssociaDadosBalancas (null, null, null, null, AssociacaoAutomaticaEnum.Nenhum);
+                    balancaNegocio.AssociaDadosBalancas (null, null, null, null, AssociacaoAutomaticaEnum.MGV);
                 }
                 estadoNegocio.IncrementaProcesso ();
                 estadoNegocio.FimArquivo (false);

@@ -159,7 +159,7 @@ namespace Alnolor.MGV7.WM
                 {
                     // Data is unlinked first and then linked again, so each scale reflects the
                     // items just saved.
-                    balancaN.DesassociaDadosBalancas(configuracao.SalvarAssociacaoRealizacaManualmente, AssociacaoAutomaticaEnum.depende_da_configuracao);
+                    balancaN.DesassociaDadosBalancas(configuracao.SalvarAssociacaoRealizacaManualmente, AssociacaoAutomaticaEnum.MGV);
                     balancaN.AssociaDadosBalancas(null, tipoDado: null);
                 }
             }
