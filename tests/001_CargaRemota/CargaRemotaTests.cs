@@ -77,6 +77,30 @@ namespace Tests
             Assert.True(File.Exists(pasta + "ARQSOK.BAK"));
         }
 
+        /// <summary>
+        /// On a new store the settings screen shows the department upkeep its imports follow (the next file without a department
+        /// removes it), and Salvar with nothing changed leaves the store's upkeep as it was.
+        /// </summary>
+        [Fact]
+        public void LojaNova_ATelaMostraEMantemAManutencaoQueAImportacaoSegue()
+        {
+            string pasta = PastaDaLoja();
+            File.WriteAllText(pasta + "DEPTO.TXT", "32" + "PADARIA".PadRight(40) + "1\r\n" + "33" + "ACOUGUE".PadRight(40) + "1\r\n");
+            ImportaDaPasta(bancos, pasta);
+            File.WriteAllText(pasta + "DEPTO.TXT", "32" + "PADARIA".PadRight(40) + "1\r\n");
+            ImportaDaPasta(bancos, pasta);
+            bool manteve = !string.IsNullOrEmpty(new DepartamentoNegocio(1).SelecionaPorCodigo(33)?.Codigo);
+
+            var antes = new ConfiguracaoAplicacaoNegocio(1);
+            antes.CarregaConfiguracaoAtual();
+            bool parcial = false;
+            var mensagens = ImportacaoPastaTests.NaTela(bancos, form => parcial = ((RadioButton)Janelas.Campo(form, "rbMATDepartamentoParcial")).Checked);
+            var depois = new ConfiguracaoAplicacaoNegocio(1);
+            depois.CarregaConfiguracaoAtual();
+            Assert.Equal(manteve, parcial);
+            Assert.True(antes.FConfiguracaoAplicacaoTO.ListaManutencaoArquivo.OrderBy(p => p.Key).SequenceEqual(depois.FConfiguracaoAplicacaoTO.ListaManutencaoArquivo.OrderBy(p => p.Key)), string.Join(", ", mensagens));
+        }
+
         /// <summary>With the advertising-message register marked on the registers screen, the store's loop takes TXMENS.TXT from its folder.</summary>
         [Fact]
         public void LojaController_ImportaAsMensagensDaPastaDaLoja()

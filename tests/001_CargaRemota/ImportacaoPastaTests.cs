@@ -94,8 +94,37 @@ namespace Tests
             Assert.StartsWith("QUEIJO 000904", itens.SelecionaPorCodigo(904).Descricao);
         }
 
+        /// <summary>
+        /// An MGV5 settings file in the store's folder: the settings screen then opens with no message, on the file's item upkeep
+        /// (only changed) and manual load choices (extra field 1 changes only, extra information complete, tares not sent).
+        /// </summary>
+        [Fact]
+        public void ConfiguracaoMGV5_ATelaDeConfiguracaoAbreNoQueOArquivoDefiniu()
+        {
+            string pasta = CargaRemotaTests.PastaDaLoja();
+            File.WriteAllLines(pasta + "CONFMGV5.TXT", new[] { "[TConfArquivos]", "SomenteAlteraItens=1", "[TConfCargaAuto]", "TxCampoExtra1Alterado=1", "TxIETotal=1" }
+                .Select(new Criptografia().CriptografaDado));
+            CargaRemotaTests.ImportaDaPasta(bancos, pasta);
+
+            string[] botoes = { "rbMATItemCompleto", "rbMATItemParcial", "rbTipoTransCAManual", "rbCAMCampoExtra1Completo", "rbCAMCampoExtra1Alterado",
+                "rbCAMInfoExtraCompleto", "rbCAMInfoExtraAlterado", "rbCAMTaraNaoEnviar", "rbCAMTaraCompleto" };
+            var marcados = new System.Collections.Generic.List<string>();
+            var mensagens = NaTela(bancos, form => marcados.AddRange(botoes.Where(botao => ((RadioButton)Janelas.Campo(form, botao)).Checked)), false);
+            Assert.Empty(mensagens);
+            Assert.Equal(new[] { "rbMATItemParcial", "rbTipoTransCAManual", "rbCAMCampoExtra1Alterado", "rbCAMInfoExtraCompleto", "rbCAMTaraNaoEnviar" }, marcados);
+        }
+
         /// <summary>The items' file upkeep chosen on the settings screen and saved.</summary>
         private void SalvaManutencaoDosItens(string botao)
+        {
+            var mensagens = NaTela(bancos, form => ((RadioButton)Janelas.Campo(form, botao)).Checked = true);
+            var salvo = new ConfiguracaoAplicacaoNegocio(1);
+            salvo.CarregaConfiguracaoAtual();
+            Assert.True(salvo.FConfiguracaoAplicacaoTO.ListaManutencaoArquivo[TipoDadoEnum.Item] == (botao.EndsWith("Completo") ? ManutencaoArquivoEnum.TODOS : ManutencaoArquivoEnum.PARCIAL), string.Join(", ", mensagens));
+        }
+
+        /// <summary>The store's settings screen: what the user does or reads on it, then Salvar unless told not to; the messages it showed.</summary>
+        internal static System.Collections.Generic.List<string> NaTela(SchemaTests.Bancos bancos, System.Action<Form> naTela, bool salva = true)
         {
             // the save reads the store list on the program's configured database (the central), as ConfigurarAplicacaoTests sets it
             string loja = bancos.Loja + ";Persist Security Info=True";
@@ -112,10 +141,11 @@ namespace Tests
                 {
                     form.Show();
                     Application.DoEvents();
-                    ((RadioButton)Janelas.Campo(form, botao)).Checked = true;
+                    naTela(form);
                     CheckBanco.STRING_CONEXAO_TESTE = bancos.Central;
                     CheckBanco.DETERMINA_STRING_CONEXAO_TESTE = true;
-                    Janelas.Clica(form, "btnSalvar");
+                    if (salva)
+                        Janelas.Clica(form, "btnSalvar");
                     Application.DoEvents();
                 }
             }
@@ -123,9 +153,7 @@ namespace Tests
             {
                 CheckBanco.DETERMINA_STRING_CONEXAO_TESTE = false;
             }
-            var salvo = new ConfiguracaoAplicacaoNegocio(1);
-            salvo.CarregaConfiguracaoAtual();
-            Assert.True(salvo.FConfiguracaoAplicacaoTO.ListaManutencaoArquivo[TipoDadoEnum.Item] == (botao.EndsWith("Completo") ? ManutencaoArquivoEnum.TODOS : ManutencaoArquivoEnum.PARCIAL), string.Join(", ", mensagens));
+            return mensagens;
         }
     }
 }

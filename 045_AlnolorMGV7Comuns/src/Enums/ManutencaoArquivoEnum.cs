@@ -1,14 +1,15 @@
 namespace Alnolor.MGV7.Comuns.Enums
 {
     /// <summary>
-    /// Members are those its callers use.
+    /// Members are those its callers use. The two kinds of upkeep come first: the store's settings
+    /// (CMA_VALOR) and the settings file's CM lines hold 0 for partial (what a file leaves out is
+    /// kept) and 1 for complete (it is removed).
     /// </summary>
     public enum ManutencaoArquivoEnum
     {
-        substituiPontoEVirgulaComVirgula,
-        ManterArquivo,
-        TODOS,
         PARCIAL,
+        TODOS,
+        substituiPontoEVirgulaComVirgula,
         Incluindo,
         ExcluirEIncluir,
         IncluirExcluir,
@@ -21,7 +22,6 @@ namespace Alnolor.MGV7.Comuns.Enums
         SobreporExistentes,
         Atualizar,
         Substituir,
-        Adiciona,
         Sim,
         ArquivoEtipo,
         mainon,
@@ -35,7 +35,6 @@ namespace Alnolor.MGV7.Comuns.Enums
         Exclui,
         Substitui,
         ExcluiAlteraInclui,
-        Alterar,
         ExclusaoIncluindo,
         ExcluirExistentes,
         completa,

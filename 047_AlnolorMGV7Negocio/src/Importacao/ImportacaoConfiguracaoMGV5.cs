@@ -320,11 +320,11 @@ namespace Alnolor.MGV7.Negocio.Importacao
 			configuracaoNegocio.FConfiguracaoAplicacaoTO.NumTentativasSuperPc			= Convert.ToInt32(ini.ReadValue(CONSTANTES.SESSAO_CFG, CONSTANTES.TENTATIVAS_CS, configuracaoNegocio.FConfiguracaoAplicacaoTO.NumTentativasSuperPc.ToString()));
 			configuracaoNegocio.FConfiguracaoAplicacaoTO.TipoTxCargaAutomatica			= TipoCargaAutomaticaEnum.Manual;
 
-			// For items, only "0" or a missing key selects full transmission (Itens). Any other
+			// For items, only "0" or a missing key selects full transmission (Completo). Any other
 			// value selects Alterados.
 			if(ini.ReadValue(CONSTANTES.SESSAO_CARGA_AUTO, CONSTANTES.TX_ITEM_CA, "0") == "0")
 			{
-				configuracaoNegocio.FConfiguracaoAplicacaoTO.ListaCargaAutomaticaManual[TipoDadoEnum.Item]		= OpcoesComunicacaoEnum.Itens;
+				configuracaoNegocio.FConfiguracaoAplicacaoTO.ListaCargaAutomaticaManual[TipoDadoEnum.Item]		= OpcoesComunicacaoEnum.Completo;
 			}
 			else
 			{
@@ -332,16 +332,16 @@ namespace Alnolor.MGV7.Negocio.Importacao
 			}
 
 			// When both keys are the same constant, one flag decides: "1" gives Alterados,
-			// anything else gives Desabilitado.
+			// anything else gives NaoEnviar.
 			configuracaoNegocio.FConfiguracaoAplicacaoTO.ListaCargaAutomaticaManual[TipoDadoEnum.Configuracao]	= this.ObtemOpcaoTxCargaAutomatica(ini, CONSTANTES.TX_CONFIGURACAO, CONSTANTES.TX_CONFIGURACAO);
 			configuracaoNegocio.FConfiguracaoAplicacaoTO.ListaCargaAutomaticaManual[TipoDadoEnum.Fornecedor]	= this.ObtemOpcaoTxCargaAutomatica(ini, CONSTANTES.TX_TODOS_FORN, CONSTANTES.TX_ALTERADOS_FORN);
 			configuracaoNegocio.FConfiguracaoAplicacaoTO.ListaCargaAutomaticaManual[TipoDadoEnum.Tara]			= this.ObtemOpcaoTxCargaAutomatica(ini, CONSTANTES.TX_TARA, CONSTANTES.TX_TARA);
 			configuracaoNegocio.FConfiguracaoAplicacaoTO.ListaCargaAutomaticaManual[TipoDadoEnum.Fracionador]	= this.ObtemOpcaoTxCargaAutomatica(ini, CONSTANTES.TX_TODOS_FRAC, CONSTANTES.TX_ALTERADOS_FRAC);
 			configuracaoNegocio.FConfiguracaoAplicacaoTO.ListaCargaAutomaticaManual[TipoDadoEnum.TextoGenerico]= this.ObtemOpcaoTxCargaAutomatica(ini, CONSTANTES.TX_TEXTO_GENERICO, CONSTANTES.TX_TEXTO_GENERICO);
 			configuracaoNegocio.FConfiguracaoAplicacaoTO.ListaCargaAutomaticaManual[TipoDadoEnum.Mensagem]		= this.ObtemOpcaoTxCargaAutomatica(ini, CONSTANTES.TX_MENSAGEM, CONSTANTES.TX_MENSAGEM);
-			configuracaoNegocio.FConfiguracaoAplicacaoTO.ListaCargaAutomaticaManual[TipoDadoEnum.Tecla]		= this.ObtemOpcaoTxCargaAutomatica(ini, CONSTANTES.TX_TECLADO, CONSTANTES.TX_TECLADO);
-			configuracaoNegocio.FConfiguracaoAplicacaoTO.ListaCargaAutomaticaManual[TipoDadoEnum.InfExtra]		= this.ObtemOpcaoTxCargaAutomatica(ini, CONSTANTES.TX_TODOS_IE, CONSTANTES.TX_ALTERADOS_IE);
-			configuracaoNegocio.FConfiguracaoAplicacaoTO.ListaCargaAutomaticaManual[TipoDadoEnum.InfNutri]		= this.ObtemOpcaoTxCargaAutomatica(ini, CONSTANTES.TX_TODOS_IN, CONSTANTES.TX_ALTERADOS_IN);
+			configuracaoNegocio.FConfiguracaoAplicacaoTO.ListaCargaAutomaticaManual[TipoDadoEnum.Teclado]		= this.ObtemOpcaoTxCargaAutomatica(ini, CONSTANTES.TX_TECLADO, CONSTANTES.TX_TECLADO);
+			configuracaoNegocio.FConfiguracaoAplicacaoTO.ListaCargaAutomaticaManual[TipoDadoEnum.InformacaoExtra]		= this.ObtemOpcaoTxCargaAutomatica(ini, CONSTANTES.TX_TODOS_IE, CONSTANTES.TX_ALTERADOS_IE);
+			configuracaoNegocio.FConfiguracaoAplicacaoTO.ListaCargaAutomaticaManual[TipoDadoEnum.InformacaoNutricional]		= this.ObtemOpcaoTxCargaAutomatica(ini, CONSTANTES.TX_TODOS_IN, CONSTANTES.TX_ALTERADOS_IN);
 			configuracaoNegocio.FConfiguracaoAplicacaoTO.ListaCargaAutomaticaManual[TipoDadoEnum.Conservacao]	= this.ObtemOpcaoTxCargaAutomatica(ini, CONSTANTES.TX_TODOS_CONS, CONSTANTES.TX_ALTERADOS_CONS);
 			configuracaoNegocio.FConfiguracaoAplicacaoTO.ListaCargaAutomaticaManual[TipoDadoEnum.CampoExtra1]	= this.ObtemOpcaoTxCargaAutomatica(ini, CONSTANTES.TX_TODOS_CE1, CONSTANTES.TX_ALTERADOS_CE1);
 			configuracaoNegocio.FConfiguracaoAplicacaoTO.ListaCargaAutomaticaManual[TipoDadoEnum.CampoExtra2]	= this.ObtemOpcaoTxCargaAutomatica(ini, CONSTANTES.TX_TODOS_CE2, CONSTANTES.TX_ALTERADOS_CE2);
@@ -352,13 +352,13 @@ namespace Alnolor.MGV7.Negocio.Importacao
 		/// <summary>
 		/// Maps a pair of flags to a transmission option. "Changed only" wins over "complete":
 		/// keyAlterado = "1" gives Alterados whatever keyCompleto holds. keyCompleto = "1" alone
-		/// gives Itens, and neither gives Desabilitado. A missing key counts as "0".
+		/// gives Completo, and neither gives NaoEnviar. A missing key counts as "0".
 		/// </summary>
 		private OpcoesComunicacaoEnum ObtemOpcaoTxCargaAutomatica(IniFile ini, string keyCompleto, string keyAlterado)
 		{
 			string txCompleto = ini.ReadValue(CONSTANTES.SESSAO_CARGA_AUTO, keyCompleto, "0");
 			string txAlterado = ini.ReadValue(CONSTANTES.SESSAO_CARGA_AUTO, keyAlterado, "0");
-			OpcoesComunicacaoEnum opcaoTx = OpcoesComunicacaoEnum.Desabilitado;
+			OpcoesComunicacaoEnum opcaoTx = OpcoesComunicacaoEnum.NaoEnviar;
 
 			if(txAlterado == "1")
 			{
@@ -366,7 +366,7 @@ namespace Alnolor.MGV7.Negocio.Importacao
 			}
 			else if (txCompleto == "1")
 			{
-				opcaoTx = OpcoesComunicacaoEnum.Itens;
+				opcaoTx = OpcoesComunicacaoEnum.Completo;
 			}
 
 			return opcaoTx;
@@ -740,24 +740,23 @@ namespace Alnolor.MGV7.Negocio.Importacao
 		}
 
 		/// <summary>
-		/// "1" maps to Adiciona and anything else to Alterar. The default is turned into "1" only
-		/// when it is Adiciona, so with a missing key any other current value comes back as
-		/// Alterar.
+		/// "1" (the file only changes what it holds) maps to partial upkeep and anything else to
+		/// complete. A missing key keeps the current value.
 		/// </summary>
 		private ManutencaoArquivoEnum ObtemManutencaoArquivo(IniFile ini, string key, ManutencaoArquivoEnum valorDefault)
 		{
 			string txtDefault = "0";
 
-			if(valorDefault == ManutencaoArquivoEnum.Adiciona)
+			if(valorDefault == ManutencaoArquivoEnum.PARCIAL)
 			{
 				txtDefault = "1";
 			}
 
-			ManutencaoArquivoEnum retorno = ManutencaoArquivoEnum.Alterar;
+			ManutencaoArquivoEnum retorno = ManutencaoArquivoEnum.TODOS;
 
 			if(ini.ReadValue(CONSTANTES.SESSAO_CONF_ARQUIVOS, key, txtDefault) == "1")
 			{
-				retorno = ManutencaoArquivoEnum.Adiciona;
+				retorno = ManutencaoArquivoEnum.PARCIAL;
 			}
 
 			return retorno;

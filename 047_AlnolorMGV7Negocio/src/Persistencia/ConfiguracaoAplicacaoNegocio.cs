@@ -288,43 +288,43 @@ namespace Alnolor.MGV7.Negocio.Persistencia
         {
             return new Dictionary<TipoDadoEnum, ManutencaoArquivoEnum>
                        {
-                           {TipoDadoEnum.Temporaria, ManutencaoArquivoEnum.ManterArquivo},
-                           {TipoDadoEnum.Preco2, ManutencaoArquivoEnum.ManterArquivo},
-                           {TipoDadoEnum.Preco3, ManutencaoArquivoEnum.ManterArquivo},
-                           {TipoDadoEnum.Preco1Customizado, ManutencaoArquivoEnum.ManterArquivo},
-                           {TipoDadoEnum.Preco2Customizado, ManutencaoArquivoEnum.ManterArquivo},
-                           {TipoDadoEnum.Preco1, ManutencaoArquivoEnum.ManterArquivo},
-                           {TipoDadoEnum.Balanca, ManutencaoArquivoEnum.ManterArquivo},
-                           {TipoDadoEnum.CMC, ManutencaoArquivoEnum.ManterArquivo},
-                           {TipoDadoEnum.CMCMarkup, ManutencaoArquivoEnum.ManterArquivo},
-                           {TipoDadoEnum.Legenda, ManutencaoArquivoEnum.ManterArquivo},
-                           {TipoDadoEnum.DsItemComplementar, ManutencaoArquivoEnum.ManterArquivo},
-                           {TipoDadoEnum.Item, ManutencaoArquivoEnum.ManterArquivo},
-                           {TipoDadoEnum.CalculoPonto, ManutencaoArquivoEnum.ManterArquivo},
-                           {TipoDadoEnum.Grupo, ManutencaoArquivoEnum.ManterArquivo},
-                           {TipoDadoEnum.RegraCalculo, ManutencaoArquivoEnum.ManterArquivo},
-                           {TipoDadoEnum.Venda, ManutencaoArquivoEnum.ManterArquivo},
-                           {TipoDadoEnum.BalancaMGVIII, ManutencaoArquivoEnum.ManterArquivo},
-                           {TipoDadoEnum.Computador, ManutencaoArquivoEnum.ManterArquivo},
-                           {TipoDadoEnum.PLUCliente, ManutencaoArquivoEnum.ManterArquivo},
+                           {TipoDadoEnum.Temporaria, ManutencaoArquivoEnum.TODOS},
+                           {TipoDadoEnum.Preco2, ManutencaoArquivoEnum.TODOS},
+                           {TipoDadoEnum.Preco3, ManutencaoArquivoEnum.TODOS},
+                           {TipoDadoEnum.Preco1Customizado, ManutencaoArquivoEnum.TODOS},
+                           {TipoDadoEnum.Preco2Customizado, ManutencaoArquivoEnum.TODOS},
+                           {TipoDadoEnum.Preco1, ManutencaoArquivoEnum.TODOS},
+                           {TipoDadoEnum.Balanca, ManutencaoArquivoEnum.TODOS},
+                           {TipoDadoEnum.CMC, ManutencaoArquivoEnum.TODOS},
+                           {TipoDadoEnum.CMCMarkup, ManutencaoArquivoEnum.TODOS},
+                           {TipoDadoEnum.Legenda, ManutencaoArquivoEnum.TODOS},
+                           {TipoDadoEnum.DsItemComplementar, ManutencaoArquivoEnum.TODOS},
+                           {TipoDadoEnum.Item, ManutencaoArquivoEnum.TODOS},
+                           {TipoDadoEnum.CalculoPonto, ManutencaoArquivoEnum.TODOS},
+                           {TipoDadoEnum.Grupo, ManutencaoArquivoEnum.TODOS},
+                           {TipoDadoEnum.RegraCalculo, ManutencaoArquivoEnum.TODOS},
+                           {TipoDadoEnum.Venda, ManutencaoArquivoEnum.TODOS},
+                           {TipoDadoEnum.BalancaMGVIII, ManutencaoArquivoEnum.TODOS},
+                           {TipoDadoEnum.Computador, ManutencaoArquivoEnum.TODOS},
+                           {TipoDadoEnum.PLUCliente, ManutencaoArquivoEnum.TODOS},
                            // the settings screen's file upkeep buttons and the importers' keys
-                           {TipoDadoEnum.Departamento, ManutencaoArquivoEnum.ManterArquivo},
-                           {TipoDadoEnum.InformacaoExtra, ManutencaoArquivoEnum.ManterArquivo},
-                           {TipoDadoEnum.InformacaoNutricional, ManutencaoArquivoEnum.ManterArquivo},
-                           {TipoDadoEnum.Fornecedor, ManutencaoArquivoEnum.ManterArquivo},
-                           {TipoDadoEnum.Tara, ManutencaoArquivoEnum.ManterArquivo},
-                           {TipoDadoEnum.Fracionador, ManutencaoArquivoEnum.ManterArquivo},
-                           {TipoDadoEnum.Conservacao, ManutencaoArquivoEnum.ManterArquivo},
-                           {TipoDadoEnum.CampoExtra1, ManutencaoArquivoEnum.ManterArquivo},
-                           {TipoDadoEnum.CampoExtra2, ManutencaoArquivoEnum.ManterArquivo},
-                           {TipoDadoEnum.CampoExtra3, ManutencaoArquivoEnum.ManterArquivo},
-                           {TipoDadoEnum.CampoExtra4, ManutencaoArquivoEnum.ManterArquivo},
-                           {TipoDadoEnum.Teclado, ManutencaoArquivoEnum.ManterArquivo},
-                           {TipoDadoEnum.Mensagem, ManutencaoArquivoEnum.ManterArquivo},
-                           {TipoDadoEnum.TextoGenerico, ManutencaoArquivoEnum.ManterArquivo},
-                           {TipoDadoEnum.Glaciamento, ManutencaoArquivoEnum.ManterArquivo},
-                           {TipoDadoEnum.Operadores, ManutencaoArquivoEnum.ManterArquivo},
-                           {TipoDadoEnum.Midias, ManutencaoArquivoEnum.ManterArquivo}
+                           {TipoDadoEnum.Departamento, ManutencaoArquivoEnum.TODOS},
+                           {TipoDadoEnum.InformacaoExtra, ManutencaoArquivoEnum.TODOS},
+                           {TipoDadoEnum.InformacaoNutricional, ManutencaoArquivoEnum.TODOS},
+                           {TipoDadoEnum.Fornecedor, ManutencaoArquivoEnum.TODOS},
+                           {TipoDadoEnum.Tara, ManutencaoArquivoEnum.TODOS},
+                           {TipoDadoEnum.Fracionador, ManutencaoArquivoEnum.TODOS},
+                           {TipoDadoEnum.Conservacao, ManutencaoArquivoEnum.TODOS},
+                           {TipoDadoEnum.CampoExtra1, ManutencaoArquivoEnum.TODOS},
+                           {TipoDadoEnum.CampoExtra2, ManutencaoArquivoEnum.TODOS},
+                           {TipoDadoEnum.CampoExtra3, ManutencaoArquivoEnum.TODOS},
+                           {TipoDadoEnum.CampoExtra4, ManutencaoArquivoEnum.TODOS},
+                           {TipoDadoEnum.Teclado, ManutencaoArquivoEnum.TODOS},
+                           {TipoDadoEnum.Mensagem, ManutencaoArquivoEnum.TODOS},
+                           {TipoDadoEnum.TextoGenerico, ManutencaoArquivoEnum.TODOS},
+                           {TipoDadoEnum.Glaciamento, ManutencaoArquivoEnum.TODOS},
+                           {TipoDadoEnum.Operadores, ManutencaoArquivoEnum.TODOS},
+                           {TipoDadoEnum.Midias, ManutencaoArquivoEnum.TODOS}
                        };
         }
 
@@ -395,7 +395,7 @@ namespace Alnolor.MGV7.Negocio.Persistencia
             else
                 retorno = new Dictionary<TipoDadoEnum, ManutencaoArquivoEnum>();
 
-            SqlParameter[] parameters = ObtemParametrosManutencaoArquivo(TipoDadoEnum.Balanca, ManutencaoArquivoEnum.ManterArquivo);
+            SqlParameter[] parameters = ObtemParametrosManutencaoArquivo(TipoDadoEnum.Balanca, ManutencaoArquivoEnum.TODOS);
             DataSet ds = Seleciona("selecionarManutencaoArquivoPorConfiguracao", parameters);
 
             if (ds.Tables.Count > 0 && ds.Tables[0].Rows.Count > 0)
@@ -407,7 +407,7 @@ namespace Alnolor.MGV7.Negocio.Persistencia
 
         /// <summary>
         /// Starts from the defaults and overwrites them with stored values, so types never saved
-        /// still get ManterArquivo.
+        /// still get complete upkeep (TODOS).
         /// </summary>
         public Dictionary<TipoDadoEnum, ManutencaoArquivoEnum> RecuperaListaManutencaoArquivo(DataTable tabela)
         {
@@ -452,7 +452,25 @@ namespace Alnolor.MGV7.Negocio.Persistencia
                            {TipoDadoEnum.Computador, OpcoesComunicacaoEnum.Manual},
                            {TipoDadoEnum.Preco1Customizado, OpcoesComunicacaoEnum.Manual},
                            {TipoDadoEnum.Preco2Customizado, OpcoesComunicacaoEnum.Manual},
-                           {TipoDadoEnum.PLUCliente, OpcoesComunicacaoEnum.Manual}
+                           {TipoDadoEnum.PLUCliente, OpcoesComunicacaoEnum.Manual},
+                           // the settings screen's manual load buttons and the MGV5 settings import's keys
+                           {TipoDadoEnum.CampoExtra1, OpcoesComunicacaoEnum.Manual},
+                           {TipoDadoEnum.CampoExtra2, OpcoesComunicacaoEnum.Manual},
+                           {TipoDadoEnum.CampoExtra3, OpcoesComunicacaoEnum.Manual},
+                           {TipoDadoEnum.CampoExtra4, OpcoesComunicacaoEnum.Manual},
+                           {TipoDadoEnum.Configuracao, OpcoesComunicacaoEnum.Manual},
+                           {TipoDadoEnum.Conservacao, OpcoesComunicacaoEnum.Manual},
+                           {TipoDadoEnum.Fornecedor, OpcoesComunicacaoEnum.Manual},
+                           {TipoDadoEnum.Fracionador, OpcoesComunicacaoEnum.Manual},
+                           {TipoDadoEnum.Imagem, OpcoesComunicacaoEnum.Manual},
+                           {TipoDadoEnum.InformacaoExtra, OpcoesComunicacaoEnum.Manual},
+                           {TipoDadoEnum.InformacaoNutricional, OpcoesComunicacaoEnum.Manual},
+                           {TipoDadoEnum.LimparImagem, OpcoesComunicacaoEnum.Manual},
+                           {TipoDadoEnum.Mensagem, OpcoesComunicacaoEnum.Manual},
+                           {TipoDadoEnum.Tara, OpcoesComunicacaoEnum.Manual},
+                           {TipoDadoEnum.Teclado, OpcoesComunicacaoEnum.Manual},
+                           {TipoDadoEnum.TextoGenerico, OpcoesComunicacaoEnum.Manual},
+                           {TipoDadoEnum.Midias, OpcoesComunicacaoEnum.Manual}
                        };
         }
 
@@ -1014,7 +1032,7 @@ namespace Alnolor.MGV7.Negocio.Persistencia
                 // Per-type manual choices only matter when automatic load is set to manual choice.
                 // In any other mode they are all deleted, and the in-memory list is cleared as
                 // well.
-                if (FConfiguracaoAplicacaoTO.TipoTxCargaAutomatica == TipoCargaAutomaticaEnum.EscolhaManual)
+                if (FConfiguracaoAplicacaoTO.TipoTxCargaAutomatica == TipoCargaAutomaticaEnum.Manual)
                 {
                     SalvaCargaAutomaticaManual();
                 }

@@ -355,7 +355,7 @@ namespace Alnolor.MGV7.Formularios.Comuns.Configuracao
 
         private void DefineValorRadioButton(ManutencaoArquivoEnum tipoManutencaoArquivo, RadioButton completo, RadioButton parcial)
         {
-            // Values other than completa and parcial leave both buttons as they were.
+            // Values other than TODOS and PARCIAL leave both buttons as they were.
             switch (tipoManutencaoArquivo)
             {
                 case ManutencaoArquivoEnum.TODOS:
@@ -371,7 +371,7 @@ namespace Alnolor.MGV7.Formularios.Comuns.Configuracao
 
         /// <summary>
         /// Sets one radio button from the stored load option. Passing null for alterados is allowed
-        /// for groups with no "changed only" choice; a stored Alterado then leaves all of that
+        /// for groups with no "changed only" choice; a stored Alterados then leaves all of that
         /// group's buttons as they were. Values outside the three cases also change nothing.
         /// </summary>
         private void DefineValorRadioButton(OpcoesComunicacaoEnum tipoCarga, RadioButton naoEnviar, RadioButton completo, RadioButton alterados) {
@@ -382,7 +382,7 @@ namespace Alnolor.MGV7.Formularios.Comuns.Configuracao
                 case OpcoesComunicacaoEnum.Completo:
                     completo.Checked = true;
                     break;
-                case OpcoesComunicacaoEnum.Alterado:
+                case OpcoesComunicacaoEnum.Alterados:
                     if (alterados != null)
                         alterados.Checked = true;
                     break;
@@ -485,16 +485,16 @@ namespace Alnolor.MGV7.Formularios.Comuns.Configuracao
         /// </summary>
         private void DefineValorRadioButtonOpcoesCarga()
         {
-            DefineValorRadioButton(FConfiguracaoAplicacaoNegocio.FConfiguracaoAplicacaoTO.ListaCargaAutomaticaManual[TipoDadoEnum.CamposExtras1],
+            DefineValorRadioButton(FConfiguracaoAplicacaoNegocio.FConfiguracaoAplicacaoTO.ListaCargaAutomaticaManual[TipoDadoEnum.CampoExtra1],
                             rbCAMCampoExtra1NaoEnviar, rbCAMCampoExtra1Completo, rbCAMCampoExtra1Alterado);
 
-            DefineValorRadioButton(FConfiguracaoAplicacaoNegocio.FConfiguracaoAplicacaoTO.ListaCargaAutomaticaManual[TipoDadoEnum.CamposExtras2],
+            DefineValorRadioButton(FConfiguracaoAplicacaoNegocio.FConfiguracaoAplicacaoTO.ListaCargaAutomaticaManual[TipoDadoEnum.CampoExtra2],
                             rbCAMCampoExtra2NaoEnviar, rbCAMCampoExtra2Completo, rbCAMCampoExtra2Alterado);
 
-            DefineValorRadioButton(FConfiguracaoAplicacaoNegocio.FConfiguracaoAplicacaoTO.ListaCargaAutomaticaManual[TipoDadoEnum.CamposExtras3], 
+            DefineValorRadioButton(FConfiguracaoAplicacaoNegocio.FConfiguracaoAplicacaoTO.ListaCargaAutomaticaManual[TipoDadoEnum.CampoExtra3], 
                 rbCAMCampoExtra3NaoEnviar, rbCAMCampoExtra3Completo, rbCAMCampoExtra3Alterado);
 
-            DefineValorRadioButton(FConfiguracaoAplicacaoNegocio.FConfiguracaoAplicacaoTO.ListaCargaAutomaticaManual[TipoDadoEnum.CamposExtras4], 
+            DefineValorRadioButton(FConfiguracaoAplicacaoNegocio.FConfiguracaoAplicacaoTO.ListaCargaAutomaticaManual[TipoDadoEnum.CampoExtra4], 
                 rbCAMCampoExtra4NaoEnviar, rbCAMCampoExtra4Completo, rbCAMCampoExtra4Alterado);
 
             DefineValorRadioButton(FConfiguracaoAplicacaoNegocio.FConfiguracaoAplicacaoTO.ListaCargaAutomaticaManual[TipoDadoEnum.Configuracao], 
@@ -506,16 +506,16 @@ namespace Alnolor.MGV7.Formularios.Comuns.Configuracao
             DefineValorRadioButton(FConfiguracaoAplicacaoNegocio.FConfiguracaoAplicacaoTO.ListaCargaAutomaticaManual[TipoDadoEnum.Fornecedor], 
                 rbCAMFornecedorNaoEnviar, rbCAMFornecedorCompleto, rbCAMFornecedorAlterado);
 
-            DefineValorRadioButton(FConfiguracaoAplicacaoNegocio.FConfiguracaoAplicacaoTO.ListaCargaAutomaticaManual[TipoDadoEnum.OpcoesFracionador], 
+            DefineValorRadioButton(FConfiguracaoAplicacaoNegocio.FConfiguracaoAplicacaoTO.ListaCargaAutomaticaManual[TipoDadoEnum.Fracionador], 
                 rbCAMFracionadorNaoEnviar, rbCAMFracionadorCompleto, rbCAMFracionadorAlterado);
             
             DefineValorRadioButton(FConfiguracaoAplicacaoNegocio.FConfiguracaoAplicacaoTO.ListaCargaAutomaticaManual[TipoDadoEnum.Imagem], 
                 rbCAMImagemNaoEnviar, rbCAMImagemCompleto, null);
 
-            DefineValorRadioButton(FConfiguracaoAplicacaoNegocio.FConfiguracaoAplicacaoTO.ListaCargaAutomaticaManual[TipoDadoEnum.InformacoesExtra], 
+            DefineValorRadioButton(FConfiguracaoAplicacaoNegocio.FConfiguracaoAplicacaoTO.ListaCargaAutomaticaManual[TipoDadoEnum.InformacaoExtra], 
                 rbCAMInfoExtraNaoEnviar, rbCAMInfoExtraCompleto, rbCAMInfoExtraAlterado);
 
-            DefineValorRadioButton(FConfiguracaoAplicacaoNegocio.FConfiguracaoAplicacaoTO.ListaCargaAutomaticaManual[TipoDadoEnum.InfoNutricional], 
+            DefineValorRadioButton(FConfiguracaoAplicacaoNegocio.FConfiguracaoAplicacaoTO.ListaCargaAutomaticaManual[TipoDadoEnum.InformacaoNutricional], 
                 rbCAMInfoNutricionalNaoEnviar, rbCAMInfoNutricionalCompleto, rbCAMInfoNutricionalAlterado);
 
             DefineValorRadioButton(FConfiguracaoAplicacaoNegocio.FConfiguracaoAplicacaoTO.ListaCargaAutomaticaManual[TipoDadoEnum.Item], 
@@ -839,64 +839,64 @@ namespace Alnolor.MGV7.Formularios.Comuns.Configuracao
          // an existing key rather than throwing as Add would.
          FDicCargaAutoManual = new Dictionary<RadioButton, KeyValuePair<TipoDadoEnum, OpcoesComunicacaoEnum>>();
          // Não Enviar
-         FDicCargaAutoManual[rbCAMCampoExtra1NaoEnviar] = new KeyValuePair<TipoDadoEnum, OpcoesComunicacaoEnum>(TipoDadoEnum.CamposExtras1, OpcoesComunicacaoEnum.NaoEnviar);
-         FDicCargaAutoManual[rbCAMCampoExtra2NaoEnviar] = new KeyValuePair<TipoDadoEnum, OpcoesComunicacaoEnum>(TipoDadoEnum.CamposExtras2, OpcoesComunicacaoEnum.NaoEnviar);
-         FDicCargaAutoManual[rbCAMCampoExtra3NaoEnviar] = new KeyValuePair<TipoDadoEnum, OpcoesComunicacaoEnum>(TipoDadoEnum.CamposExtras3, OpcoesComunicacaoEnum.NaoEnviar);
-         FDicCargaAutoManual[rbCAMCampoExtra4NaoEnviar] = new KeyValuePair<TipoDadoEnum, OpcoesComunicacaoEnum>(TipoDadoEnum.CamposExtras4, OpcoesComunicacaoEnum.NaoEnviar);
+         FDicCargaAutoManual[rbCAMCampoExtra1NaoEnviar] = new KeyValuePair<TipoDadoEnum, OpcoesComunicacaoEnum>(TipoDadoEnum.CampoExtra1, OpcoesComunicacaoEnum.NaoEnviar);
+         FDicCargaAutoManual[rbCAMCampoExtra2NaoEnviar] = new KeyValuePair<TipoDadoEnum, OpcoesComunicacaoEnum>(TipoDadoEnum.CampoExtra2, OpcoesComunicacaoEnum.NaoEnviar);
+         FDicCargaAutoManual[rbCAMCampoExtra3NaoEnviar] = new KeyValuePair<TipoDadoEnum, OpcoesComunicacaoEnum>(TipoDadoEnum.CampoExtra3, OpcoesComunicacaoEnum.NaoEnviar);
+         FDicCargaAutoManual[rbCAMCampoExtra4NaoEnviar] = new KeyValuePair<TipoDadoEnum, OpcoesComunicacaoEnum>(TipoDadoEnum.CampoExtra4, OpcoesComunicacaoEnum.NaoEnviar);
          // General configuration is keyed as Configuracao. It has no "changes only" button below,
          // so this type can only resolve to NaoEnviar or Completo.
          FDicCargaAutoManual[rbCAMConfiguracaoNaoEnviar] = new KeyValuePair<TipoDadoEnum, OpcoesComunicacaoEnum>(TipoDadoEnum.Configuracao, OpcoesComunicacaoEnum.NaoEnviar);
          FDicCargaAutoManual[rbCAMConservacaoNaoEnviar] = new KeyValuePair<TipoDadoEnum, OpcoesComunicacaoEnum>(TipoDadoEnum.Conservacao, OpcoesComunicacaoEnum.NaoEnviar);
          FDicCargaAutoManual[rbCAMFornecedorNaoEnviar] = new KeyValuePair<TipoDadoEnum, OpcoesComunicacaoEnum>(TipoDadoEnum.Fornecedor, OpcoesComunicacaoEnum.NaoEnviar);
-         FDicCargaAutoManual[rbCAMFracionadorNaoEnviar] = new KeyValuePair<TipoDadoEnum, OpcoesComunicacaoEnum>(TipoDadoEnum.OpcoesFracionador, OpcoesComunicacaoEnum.NaoEnviar);
+         FDicCargaAutoManual[rbCAMFracionadorNaoEnviar] = new KeyValuePair<TipoDadoEnum, OpcoesComunicacaoEnum>(TipoDadoEnum.Fracionador, OpcoesComunicacaoEnum.NaoEnviar);
          // Imagem and LimparImagem are separate types with their own buttons. Neither has a
          // "changes only" option.
          FDicCargaAutoManual[rbCAMImagemNaoEnviar] = new KeyValuePair<TipoDadoEnum, OpcoesComunicacaoEnum>(TipoDadoEnum.Imagem, OpcoesComunicacaoEnum.NaoEnviar);
-         FDicCargaAutoManual[rbCAMInfoExtraNaoEnviar] = new KeyValuePair<TipoDadoEnum, OpcoesComunicacaoEnum>(TipoDadoEnum.InformacoesExtra, OpcoesComunicacaoEnum.NaoEnviar);
-         FDicCargaAutoManual[rbCAMInfoNutricionalNaoEnviar] = new KeyValuePair<TipoDadoEnum, OpcoesComunicacaoEnum>(TipoDadoEnum.InfoNutricional, OpcoesComunicacaoEnum.NaoEnviar);
+         FDicCargaAutoManual[rbCAMInfoExtraNaoEnviar] = new KeyValuePair<TipoDadoEnum, OpcoesComunicacaoEnum>(TipoDadoEnum.InformacaoExtra, OpcoesComunicacaoEnum.NaoEnviar);
+         FDicCargaAutoManual[rbCAMInfoNutricionalNaoEnviar] = new KeyValuePair<TipoDadoEnum, OpcoesComunicacaoEnum>(TipoDadoEnum.InformacaoNutricional, OpcoesComunicacaoEnum.NaoEnviar);
          FDicCargaAutoManual[rbCAMItemNaoEnviar] = new KeyValuePair<TipoDadoEnum, OpcoesComunicacaoEnum>(TipoDadoEnum.Item, OpcoesComunicacaoEnum.NaoEnviar);
          FDicCargaAutoManual[rbCAMLimparImagemNaoEnviar] = new KeyValuePair<TipoDadoEnum, OpcoesComunicacaoEnum>(TipoDadoEnum.LimparImagem, OpcoesComunicacaoEnum.NaoEnviar);
          FDicCargaAutoManual[rbCAMMensagemNaoEnviar] = new KeyValuePair<TipoDadoEnum, OpcoesComunicacaoEnum>(TipoDadoEnum.Mensagem, OpcoesComunicacaoEnum.NaoEnviar);
          FDicCargaAutoManual[rbCAMTaraNaoEnviar] = new KeyValuePair<TipoDadoEnum, OpcoesComunicacaoEnum>(TipoDadoEnum.Tara, OpcoesComunicacaoEnum.NaoEnviar);
          FDicCargaAutoManual[rbCAMTecladoNaoEnviar] = new KeyValuePair<TipoDadoEnum, OpcoesComunicacaoEnum>(TipoDadoEnum.Teclado, OpcoesComunicacaoEnum.NaoEnviar);
          FDicCargaAutoManual[rbCAMTextoGenericoNaoEnviar] = new KeyValuePair<TipoDadoEnum, OpcoesComunicacaoEnum>(TipoDadoEnum.TextoGenerico, OpcoesComunicacaoEnum.NaoEnviar);
-         FDicCargaAutoManual[rbCAMCampoExtra3NaoEnviar] = new KeyValuePair<TipoDadoEnum, OpcoesComunicacaoEnum>(TipoDadoEnum.CamposExtras3, OpcoesComunicacaoEnum.NaoEnviar);
-         FDicCargaAutoManual[rbCAMCampoExtra4NaoEnviar] = new KeyValuePair<TipoDadoEnum, OpcoesComunicacaoEnum>(TipoDadoEnum.CamposExtras4, OpcoesComunicacaoEnum.NaoEnviar);
+         FDicCargaAutoManual[rbCAMCampoExtra3NaoEnviar] = new KeyValuePair<TipoDadoEnum, OpcoesComunicacaoEnum>(TipoDadoEnum.CampoExtra3, OpcoesComunicacaoEnum.NaoEnviar);
+         FDicCargaAutoManual[rbCAMCampoExtra4NaoEnviar] = new KeyValuePair<TipoDadoEnum, OpcoesComunicacaoEnum>(TipoDadoEnum.CampoExtra4, OpcoesComunicacaoEnum.NaoEnviar);
          FDicCargaAutoManual[rbCAMMidiasNaoEnviar] = new KeyValuePair<TipoDadoEnum, OpcoesComunicacaoEnum>(TipoDadoEnum.Midias, OpcoesComunicacaoEnum.NaoEnviar);
          // Enviar Apenas Completo
-         FDicCargaAutoManual[rbCAMCampoExtra1Completo] = new KeyValuePair<TipoDadoEnum, OpcoesComunicacaoEnum>(TipoDadoEnum.CamposExtras1, OpcoesComunicacaoEnum.Completo);
-         FDicCargaAutoManual[rbCAMCampoExtra2Completo] = new KeyValuePair<TipoDadoEnum, OpcoesComunicacaoEnum>(TipoDadoEnum.CamposExtras2, OpcoesComunicacaoEnum.Completo);
-         FDicCargaAutoManual[rbCAMCampoExtra3Completo] = new KeyValuePair<TipoDadoEnum, OpcoesComunicacaoEnum>(TipoDadoEnum.CamposExtras3, OpcoesComunicacaoEnum.Completo);
-         FDicCargaAutoManual[rbCAMCampoExtra4Completo] = new KeyValuePair<TipoDadoEnum, OpcoesComunicacaoEnum>(TipoDadoEnum.CamposExtras4, OpcoesComunicacaoEnum.Completo);
+         FDicCargaAutoManual[rbCAMCampoExtra1Completo] = new KeyValuePair<TipoDadoEnum, OpcoesComunicacaoEnum>(TipoDadoEnum.CampoExtra1, OpcoesComunicacaoEnum.Completo);
+         FDicCargaAutoManual[rbCAMCampoExtra2Completo] = new KeyValuePair<TipoDadoEnum, OpcoesComunicacaoEnum>(TipoDadoEnum.CampoExtra2, OpcoesComunicacaoEnum.Completo);
+         FDicCargaAutoManual[rbCAMCampoExtra3Completo] = new KeyValuePair<TipoDadoEnum, OpcoesComunicacaoEnum>(TipoDadoEnum.CampoExtra3, OpcoesComunicacaoEnum.Completo);
+         FDicCargaAutoManual[rbCAMCampoExtra4Completo] = new KeyValuePair<TipoDadoEnum, OpcoesComunicacaoEnum>(TipoDadoEnum.CampoExtra4, OpcoesComunicacaoEnum.Completo);
          FDicCargaAutoManual[rbCAMConfiguracaoCompleto] = new KeyValuePair<TipoDadoEnum, OpcoesComunicacaoEnum>(TipoDadoEnum.Configuracao, OpcoesComunicacaoEnum.Completo);
          FDicCargaAutoManual[rbCAMConservacaoCompleto] = new KeyValuePair<TipoDadoEnum, OpcoesComunicacaoEnum>(TipoDadoEnum.Conservacao, OpcoesComunicacaoEnum.Completo);
          FDicCargaAutoManual[rbCAMFornecedorCompleto] = new KeyValuePair<TipoDadoEnum, OpcoesComunicacaoEnum>(TipoDadoEnum.Fornecedor, OpcoesComunicacaoEnum.Completo);
-         FDicCargaAutoManual[rbCAMFracionadorCompleto] = new KeyValuePair<TipoDadoEnum, OpcoesComunicacaoEnum>(TipoDadoEnum.OpcoesFracionador, OpcoesComunicacaoEnum.Completo);
+         FDicCargaAutoManual[rbCAMFracionadorCompleto] = new KeyValuePair<TipoDadoEnum, OpcoesComunicacaoEnum>(TipoDadoEnum.Fracionador, OpcoesComunicacaoEnum.Completo);
          FDicCargaAutoManual[rbCAMImagemCompleto] = new KeyValuePair<TipoDadoEnum, OpcoesComunicacaoEnum>(TipoDadoEnum.Imagem, OpcoesComunicacaoEnum.Completo);
-         FDicCargaAutoManual[rbCAMInfoExtraCompleto] = new KeyValuePair<TipoDadoEnum, OpcoesComunicacaoEnum>(TipoDadoEnum.InformacoesExtra, OpcoesComunicacaoEnum.Completo);
-         FDicCargaAutoManual[rbCAMInfoNutricionalCompleto] = new KeyValuePair<TipoDadoEnum, OpcoesComunicacaoEnum>(TipoDadoEnum.InfoNutricional, OpcoesComunicacaoEnum.Completo);
+         FDicCargaAutoManual[rbCAMInfoExtraCompleto] = new KeyValuePair<TipoDadoEnum, OpcoesComunicacaoEnum>(TipoDadoEnum.InformacaoExtra, OpcoesComunicacaoEnum.Completo);
+         FDicCargaAutoManual[rbCAMInfoNutricionalCompleto] = new KeyValuePair<TipoDadoEnum, OpcoesComunicacaoEnum>(TipoDadoEnum.InformacaoNutricional, OpcoesComunicacaoEnum.Completo);
          FDicCargaAutoManual[rbCAMItemCompleto] = new KeyValuePair<TipoDadoEnum, OpcoesComunicacaoEnum>(TipoDadoEnum.Item, OpcoesComunicacaoEnum.Completo);
          FDicCargaAutoManual[rbCAMLimparImagemCompleto] = new KeyValuePair<TipoDadoEnum, OpcoesComunicacaoEnum>(TipoDadoEnum.LimparImagem, OpcoesComunicacaoEnum.Completo);
          FDicCargaAutoManual[rbCAMMensagemCompleto] = new KeyValuePair<TipoDadoEnum, OpcoesComunicacaoEnum>(TipoDadoEnum.Mensagem, OpcoesComunicacaoEnum.Completo);
          FDicCargaAutoManual[rbCAMTaraCompleto] = new KeyValuePair<TipoDadoEnum, OpcoesComunicacaoEnum>(TipoDadoEnum.Tara, OpcoesComunicacaoEnum.Completo);
          FDicCargaAutoManual[rbCAMTecladoCompleto] = new KeyValuePair<TipoDadoEnum, OpcoesComunicacaoEnum>(TipoDadoEnum.Teclado, OpcoesComunicacaoEnum.Completo);
          FDicCargaAutoManual[rbCAMTextoGenericoCompleto] = new KeyValuePair<TipoDadoEnum, OpcoesComunicacaoEnum>(TipoDadoEnum.TextoGenerico, OpcoesComunicacaoEnum.Completo);
-         FDicCargaAutoManual[rbCAMCampoExtra3Completo] = new KeyValuePair<TipoDadoEnum, OpcoesComunicacaoEnum>(TipoDadoEnum.CamposExtras3, OpcoesComunicacaoEnum.Completo);
-         FDicCargaAutoManual[rbCAMCampoExtra4Completo] = new KeyValuePair<TipoDadoEnum, OpcoesComunicacaoEnum>(TipoDadoEnum.CamposExtras4, OpcoesComunicacaoEnum.Completo);
+         FDicCargaAutoManual[rbCAMCampoExtra3Completo] = new KeyValuePair<TipoDadoEnum, OpcoesComunicacaoEnum>(TipoDadoEnum.CampoExtra3, OpcoesComunicacaoEnum.Completo);
+         FDicCargaAutoManual[rbCAMCampoExtra4Completo] = new KeyValuePair<TipoDadoEnum, OpcoesComunicacaoEnum>(TipoDadoEnum.CampoExtra4, OpcoesComunicacaoEnum.Completo);
          FDicCargaAutoManual[rbCAMMidiasCompleto] = new KeyValuePair<TipoDadoEnum, OpcoesComunicacaoEnum>(TipoDadoEnum.Midias, OpcoesComunicacaoEnum.Completo);
          // Enviar Apenas Alterado
-         FDicCargaAutoManual[rbCAMCampoExtra1Alterado] = new KeyValuePair<TipoDadoEnum, OpcoesComunicacaoEnum>(TipoDadoEnum.CamposExtras1, OpcoesComunicacaoEnum.Alterado);
-         FDicCargaAutoManual[rbCAMCampoExtra2Alterado] = new KeyValuePair<TipoDadoEnum, OpcoesComunicacaoEnum>(TipoDadoEnum.CamposExtras2, OpcoesComunicacaoEnum.Alterado);
-         FDicCargaAutoManual[rbCAMCampoExtra3Alterado] = new KeyValuePair<TipoDadoEnum, OpcoesComunicacaoEnum>(TipoDadoEnum.CamposExtras3, OpcoesComunicacaoEnum.Alterado);
-         FDicCargaAutoManual[rbCAMCampoExtra4Alterado] = new KeyValuePair<TipoDadoEnum, OpcoesComunicacaoEnum>(TipoDadoEnum.CamposExtras4, OpcoesComunicacaoEnum.Alterado);
-         FDicCargaAutoManual[rbCAMConservacaoAlterado] = new KeyValuePair<TipoDadoEnum, OpcoesComunicacaoEnum>(TipoDadoEnum.Conservacao, OpcoesComunicacaoEnum.Alterado);
-         FDicCargaAutoManual[rbCAMFornecedorAlterado] = new KeyValuePair<TipoDadoEnum, OpcoesComunicacaoEnum>(TipoDadoEnum.Fornecedor, OpcoesComunicacaoEnum.Alterado);
-         FDicCargaAutoManual[rbCAMFracionadorAlterado] = new KeyValuePair<TipoDadoEnum, OpcoesComunicacaoEnum>(TipoDadoEnum.OpcoesFracionador, OpcoesComunicacaoEnum.Alterado);
-         FDicCargaAutoManual[rbCAMInfoExtraAlterado] = new KeyValuePair<TipoDadoEnum, OpcoesComunicacaoEnum>(TipoDadoEnum.InformacoesExtra, OpcoesComunicacaoEnum.Alterado);
-         FDicCargaAutoManual[rbCAMInfoNutricionalAlterado] = new KeyValuePair<TipoDadoEnum, OpcoesComunicacaoEnum>(TipoDadoEnum.InfoNutricional, OpcoesComunicacaoEnum.Alterado);
-         FDicCargaAutoManual[rbCAMItemAlterado] = new KeyValuePair<TipoDadoEnum, OpcoesComunicacaoEnum>(TipoDadoEnum.Item, OpcoesComunicacaoEnum.Alterado);
+         FDicCargaAutoManual[rbCAMCampoExtra1Alterado] = new KeyValuePair<TipoDadoEnum, OpcoesComunicacaoEnum>(TipoDadoEnum.CampoExtra1, OpcoesComunicacaoEnum.Alterados);
+         FDicCargaAutoManual[rbCAMCampoExtra2Alterado] = new KeyValuePair<TipoDadoEnum, OpcoesComunicacaoEnum>(TipoDadoEnum.CampoExtra2, OpcoesComunicacaoEnum.Alterados);
+         FDicCargaAutoManual[rbCAMCampoExtra3Alterado] = new KeyValuePair<TipoDadoEnum, OpcoesComunicacaoEnum>(TipoDadoEnum.CampoExtra3, OpcoesComunicacaoEnum.Alterados);
+         FDicCargaAutoManual[rbCAMCampoExtra4Alterado] = new KeyValuePair<TipoDadoEnum, OpcoesComunicacaoEnum>(TipoDadoEnum.CampoExtra4, OpcoesComunicacaoEnum.Alterados);
+         FDicCargaAutoManual[rbCAMConservacaoAlterado] = new KeyValuePair<TipoDadoEnum, OpcoesComunicacaoEnum>(TipoDadoEnum.Conservacao, OpcoesComunicacaoEnum.Alterados);
+         FDicCargaAutoManual[rbCAMFornecedorAlterado] = new KeyValuePair<TipoDadoEnum, OpcoesComunicacaoEnum>(TipoDadoEnum.Fornecedor, OpcoesComunicacaoEnum.Alterados);
+         FDicCargaAutoManual[rbCAMFracionadorAlterado] = new KeyValuePair<TipoDadoEnum, OpcoesComunicacaoEnum>(TipoDadoEnum.Fracionador, OpcoesComunicacaoEnum.Alterados);
+         FDicCargaAutoManual[rbCAMInfoExtraAlterado] = new KeyValuePair<TipoDadoEnum, OpcoesComunicacaoEnum>(TipoDadoEnum.InformacaoExtra, OpcoesComunicacaoEnum.Alterados);
+         FDicCargaAutoManual[rbCAMInfoNutricionalAlterado] = new KeyValuePair<TipoDadoEnum, OpcoesComunicacaoEnum>(TipoDadoEnum.InformacaoNutricional, OpcoesComunicacaoEnum.Alterados);
+         FDicCargaAutoManual[rbCAMItemAlterado] = new KeyValuePair<TipoDadoEnum, OpcoesComunicacaoEnum>(TipoDadoEnum.Item, OpcoesComunicacaoEnum.Alterados);
          // Midias appears in all three groups, so it supports every send mode.
-         FDicCargaAutoManual[rbCAMMidiasAlterado] = new KeyValuePair<TipoDadoEnum, OpcoesComunicacaoEnum>(TipoDadoEnum.Midias, OpcoesComunicacaoEnum.Alterado);
+         FDicCargaAutoManual[rbCAMMidiasAlterado] = new KeyValuePair<TipoDadoEnum, OpcoesComunicacaoEnum>(TipoDadoEnum.Midias, OpcoesComunicacaoEnum.Alterados);
       }
 
       /// <summary>
