@@ -79,7 +79,7 @@ namespace Tests
 
         /// <summary>
         /// On a new store the settings screen shows the department upkeep its imports follow (the next file without a department
-        /// removes it), and Salvar with nothing changed leaves the store's upkeep as it was.
+        /// removes it), and Salvar with nothing changed leaves the store's upkeep and automatic-load type as they were.
         /// </summary>
         [Fact]
         public void LojaNova_ATelaMostraEMantemAManutencaoQueAImportacaoSegue()
@@ -99,6 +99,7 @@ namespace Tests
             depois.CarregaConfiguracaoAtual();
             Assert.Equal(manteve, parcial);
             Assert.True(antes.FConfiguracaoAplicacaoTO.ListaManutencaoArquivo.OrderBy(p => p.Key).SequenceEqual(depois.FConfiguracaoAplicacaoTO.ListaManutencaoArquivo.OrderBy(p => p.Key)), string.Join(", ", mensagens));
+            Assert.Equal(antes.FConfiguracaoAplicacaoTO.TipoTxCargaAutomatica, depois.FConfiguracaoAplicacaoTO.TipoTxCargaAutomatica);
         }
 
         /// <summary>With the advertising-message register marked on the registers screen, the store's loop takes TXMENS.TXT from its folder.</summary>

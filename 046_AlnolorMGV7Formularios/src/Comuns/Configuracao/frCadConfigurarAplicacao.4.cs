@@ -100,7 +100,7 @@ namespace Alnolor.MGV7.Formularios.Comuns.Configuracao
             // If none of these four radio buttons is checked, the previous automatic-load type is
             // kept.
             if (rbTipoTransCACompleto.Checked)
-                FConfiguracaoAplicacaoNegocio.FConfiguracaoAplicacaoTO.TipoTxCargaAutomatica = TipoCargaAutomaticaEnum.Completa;
+                FConfiguracaoAplicacaoNegocio.FConfiguracaoAplicacaoTO.TipoTxCargaAutomatica = TipoCargaAutomaticaEnum.Completo;
             if (rbTipoTransCAAlterados.Checked)
                 FConfiguracaoAplicacaoNegocio.FConfiguracaoAplicacaoTO.TipoTxCargaAutomatica = TipoCargaAutomaticaEnum.Alterados;
             if (rbTipoTransCAManual.Checked)
