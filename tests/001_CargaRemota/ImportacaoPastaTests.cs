@@ -156,4 +156,50 @@ namespace Tests
             return mensagens;
         }
     }
+
+    /// <summary>001's folder import of a new store in the item standards chosen on the settings screen.</summary>
+    [Collection("047")]
+    public class PadraoDeItensTests : IClassFixture<SchemaTests.Bancos>
+    {
+        private readonly SchemaTests.Bancos bancos;
+
+        public PadraoDeItensTests(SchemaTests.Bancos bancos)
+        {
+            this.bancos = bancos;
+            ControleConexoesBancos.Objeto.StringConexaoMatriz = bancos.Central;
+            ControleConexoesBancos.Objeto.AdicionaConexaoUN(1, bancos.Loja);
+            InformacoesMGV.LojaLogada = new LojaTO { Codigo = "1", StringConexaoSenhaDesmascarada = bancos.Loja };
+            InformacoesMGV.CodigoLojaLogada = 1;
+        }
+
+        /// <summary>
+        /// The item standards TXITENS.TXT and CADASTRO.TXT, each chosen on the settings screen: the folder's file of that
+        /// standard gives its two items.
+        /// </summary>
+        [Fact]
+        public void TXITENSECADASTRO_ImportamOsItensDoArquivoDoPadrao()
+        {
+            string pasta = CargaRemotaTests.PastaDaLoja();
+            File.WriteAllText(pasta + "DEPTO.TXT", "31" + "LATICINIOS".PadRight(40) + "1\r\n");
+            ImportacaoPastaTests.NaTela(bancos, form => ((ComboBox)Janelas.Campo(form, "cbPadraoArquivoItens")).SelectedValue = TipoArquivoItemEnum.TXITENS);
+            // department, label, sale type, code, price, shelf life, two description lines
+            File.WriteAllText(pasta + "TXITENS.TXT", string.Concat(new[] { "000921", "000922" }.Select(codigo =>
+                "31" + "00" + "0" + codigo + "001250" + "010" + ("QUEIJO " + codigo).PadRight(25) + "MINAS".PadRight(25) + "\r\n")));
+            CargaRemotaTests.ImportaDaPasta(bancos, pasta);
+            Assert.Equal(new[] { "QUEIJO 000921$#$MINAS 12.50", "QUEIJO 000922$#$MINAS 12.50" }, DescricoesEPrecos(921, 922));
+
+            ImportacaoPastaTests.NaTela(bancos, form => ((ComboBox)Janelas.Campo(form, "cbPadraoArquivoItens")).SelectedValue = TipoArquivoItemEnum.CADASTRO);
+            // department, sale type, code, price, shelf life, two description lines, extra information, image, header and footer
+            File.WriteAllText(pasta + "CADASTRO.TXT", string.Concat(new[] { "000923", "000924" }.Select(codigo =>
+                "31" + "0" + codigo + "001250" + "010" + ("QUEIJO " + codigo).PadRight(25) + "PRATO".PadRight(25) + "000000" + "000" + "000" + "000" + "\r\n")));
+            CargaRemotaTests.ImportaDaPasta(bancos, pasta);
+            Assert.Equal(new[] { "QUEIJO 000923$#$PRATO 12.50", "QUEIJO 000924$#$PRATO 12.50" }, DescricoesEPrecos(923, 924));
+        }
+
+        /// <summary>Description and price of the store's items.</summary>
+        private static System.Collections.Generic.IEnumerable<string> DescricoesEPrecos(params int[] codigos)
+        {
+            return codigos.Select(codigo => new ItemNegocio(1).SelecionaPorCodigo(codigo)).Select(item => item.Descricao + " " + item.Preco.ToString("0.00", System.Globalization.CultureInfo.InvariantCulture));
+        }
+    }
 }

@@ -68,7 +68,8 @@ namespace Tests
                 Application.DoEvents();
                 Assert.DoesNotContain(mensagens, nome => nome.Contains("MessageBox"));
                 Assert.Equal("Mercado Central", Campo<Control>(form, "txtNomeCliente").Text);
-                Assert.NotEmpty(Campo<ComboBox>(form, "cbPadraoArquivoItens").Items.Cast<object>());
+                // the four item standards, each once
+                Assert.Equal(4, Campo<ComboBox>(form, "cbPadraoArquivoItens").Items.Count);
             }
         }
 

@@ -1485,7 +1485,7 @@ namespace Alnolor.MGV6.Negocio.Persistencia
         /// <returns></returns>
         public void ValorPadrao()
         {
-            FConfiguracaoAplicacaoTO.PadraoItem = TipoArquivoItemEnum.sgpWindows;
+            FConfiguracaoAplicacaoTO.PadraoItem = TipoArquivoItemEnum.ITENSMGV;
             FConfiguracaoAplicacaoTO.PadraoFornecedor = TipoArquivoFornecedorEnum.sgpWindowsVarejo;
             FConfiguracaoAplicacaoTO.ImportaArquivosNomeVariavel = false;
             FConfiguracaoAplicacaoTO.PastaImportacaoArquivos = string.Empty;

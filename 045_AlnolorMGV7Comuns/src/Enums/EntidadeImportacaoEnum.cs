@@ -218,19 +218,12 @@ namespace Alnolor.MGV7.Comuns.Enums
         TarifasParaExibicao,
         ConfiguracaoAplicacaoJson,
         ConfiguracaoAplicacaoXml,
-        LeiauteItem,
-        ITENSMGV,
-        ITENSCADASTRO,
-        TXITENS,
         QUANEREXARQITEM,
-        ItemMGVPlusCSV,
         PercentualGlaciamento,
         CargaBalanca,
         ItemMGVIII,
-        ItemMGVPlus,
         Fornecedor,
         FornecedorMGVPlus,
-        Item,
         ParametrosBalanca,
         Mensagens,
         Configuracao,
@@ -257,11 +250,6 @@ namespace Alnolor.MGV7.Comuns.Enums
         ExclusaoItem,
         Fornecedor1,
         PrecoPromocao,
-        Tecla,
-        txITENS,
-        txITENSMGV,
-        txITENSMGV_II,
-        txITENSPLUS,
-        txITENS_DIMENSAO
+        Tecla
     }
 }

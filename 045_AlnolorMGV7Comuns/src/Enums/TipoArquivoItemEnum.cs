@@ -18,22 +18,6 @@ namespace Alnolor.MGV7.Comuns.Enums
         /// ITENSMGVTXITENS means both files are used together.
         /// </summary>
         [Description("ITENSMGV.TXT + TXITENS.TXT")]
-        ITENSMGVTXITENS = 3,
-        ReferenciaCruzada,
-        ImportacaoRecocacao,
-        Nenhum,
-        MGVPlus,
-        MGV,
-        AmbosMGVeMGVplus,
-        txItensMGV,
-        APENAS_CAMPOS_BALANCA_E_3_INFORMACOES,
-        sgpWindows,
-        TxItens,
-        txITENS_DIMENSAO,
-        txITENSPLUS,
-        txItensMGV_II,
-        TOTAL,
-        TEXTO,
-        APENAS_CAMPOS_BALANCA,
+        ITENSMGVTXITENS = 3
     }
 }

@@ -147,7 +147,7 @@ namespace Alnolor.MGV7.Negocio.Importacao
 
             switch (entidadeImportacao)
             {
-                case EntidadeImportacaoEnum.ITENSMGV:
+                case EntidadeImportacaoEnum.ItemMGV:
                     if (linha != null)
                     {
                         // The layout is chosen by line length. 111 to 113 gives ITENSMGV, exactly
@@ -182,11 +182,11 @@ namespace Alnolor.MGV7.Negocio.Importacao
                     }
                     break;
 
-                case EntidadeImportacaoEnum.ITENSCADASTRO:
+                case EntidadeImportacaoEnum.ItemCadastro:
                     leiaute = new LayoutArquivoItemCADASTRO(numeroUnidadeNegocio);
                     break;
 
-                case EntidadeImportacaoEnum.TXITENS:
+                case EntidadeImportacaoEnum.ItemTX:
                     leiaute = new LayoutArquivoItemTXITENS(numeroUnidadeNegocio);
                     break;
                 // This entity returns null. SelecionaLeiaute would then fail when it calls GetType

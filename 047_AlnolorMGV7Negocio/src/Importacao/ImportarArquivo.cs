@@ -195,10 +195,10 @@ namespace Alnolor.MGV7.Negocio.Importacao
 
                 switch (entidadeImportacao)
                 {
-                    case EntidadeImportacaoEnum.Item:
+                    case EntidadeImportacaoEnum.ItemMgvTX:
                     case EntidadeImportacaoEnum.ItemMGV:
-                    case EntidadeImportacaoEnum.ItemMGVPlus:
-                    case EntidadeImportacaoEnum.ItemMGVPlusCSV:
+                    case EntidadeImportacaoEnum.ItemTX:
+                    case EntidadeImportacaoEnum.ItemCadastro:
 
                         ItemNegocio itemNegocio = new ItemNegocio(this.NumeroUnidadeNegocio);
 
@@ -507,10 +507,10 @@ namespace Alnolor.MGV7.Negocio.Importacao
                 case EntidadeImportacaoEnum.ItensPadraoMGVIII:
                     nomeArquivo = "ErroImportacaoItensMGVIII.log";
                     break;
-                case EntidadeImportacaoEnum.Item:
+                case EntidadeImportacaoEnum.ItemMgvTX:
                 case EntidadeImportacaoEnum.ItemMGV:
-                case EntidadeImportacaoEnum.ItemMGVPlus:
-                case EntidadeImportacaoEnum.ItemMGVPlusCSV:
+                case EntidadeImportacaoEnum.ItemTX:
+                case EntidadeImportacaoEnum.ItemCadastro:
                     nomeArquivo = "ErroImportacaoItens.log";
                     break;
                 case EntidadeImportacaoEnum.Teclas:
@@ -629,10 +629,10 @@ namespace Alnolor.MGV7.Negocio.Importacao
 
             switch (entidadeImportacao)
             {
-                case EntidadeImportacaoEnum.Item:
+                case EntidadeImportacaoEnum.ItemMgvTX:
                 case EntidadeImportacaoEnum.ItemMGV:
-                case EntidadeImportacaoEnum.ItemMGVPlus:
-                case EntidadeImportacaoEnum.ItemMGVPlusCSV:
+                case EntidadeImportacaoEnum.ItemTX:
+                case EntidadeImportacaoEnum.ItemCadastro:
                     vazio = EntidadeVazia<ItemNegocio>();
                     break;
                 case EntidadeImportacaoEnum.ParametroBalanca:
@@ -778,9 +778,9 @@ namespace Alnolor.MGV7.Negocio.Importacao
             this.AjustaListaImportacao(listaArquivos, TipoDadoEnum.AIC_INFO_EXTRA, EntidadeImportacaoEnum.InformacaoExtra);
             this.AjustaListaImportacao(listaArquivos, TipoDadoEnum.AIC_INFO_NUTRICIONAL, EntidadeImportacaoEnum.InformacaoNutricional);
             this.AjustaListaImportacao(listaArquivos, TipoDadoEnum.AIC_ITEM, EntidadeImportacaoEnum.ItemMGV);
-            this.AjustaListaImportacao(listaArquivos, TipoDadoEnum.AIC_ITEM, EntidadeImportacaoEnum.ItemMGVPlus);
-            this.AjustaListaImportacao(listaArquivos, TipoDadoEnum.AIC_ITEM, EntidadeImportacaoEnum.ItemMGVPlusCSV);
-            this.AjustaListaImportacao(listaArquivos, TipoDadoEnum.AIC_ITEM, EntidadeImportacaoEnum.Item);
+            this.AjustaListaImportacao(listaArquivos, TipoDadoEnum.AIC_ITEM, EntidadeImportacaoEnum.ItemTX);
+            this.AjustaListaImportacao(listaArquivos, TipoDadoEnum.AIC_ITEM, EntidadeImportacaoEnum.ItemCadastro);
+            this.AjustaListaImportacao(listaArquivos, TipoDadoEnum.AIC_ITEM, EntidadeImportacaoEnum.ItemMgvTX);
             this.AjustaListaImportacao(listaArquivos, TipoDadoEnum.AIC_ITEM, EntidadeImportacaoEnum.ItensPadraoMGVIII);
             this.AjustaListaImportacao(listaArquivos, TipoDadoEnum.AIC_FRACIONADOR, EntidadeImportacaoEnum.Fracionador);
             this.AjustaListaImportacao(listaArquivos, TipoDadoEnum.AIC_GLACIAMENTO, EntidadeImportacaoEnum.Glaciamento);
@@ -1238,18 +1238,18 @@ namespace Alnolor.MGV7.Negocio.Importacao
             //PRODUTO-DEPATAMENTO
             switch (configuracaoApp.FConfiguracaoAplicacaoTO.PadraoItem)
             {
-                case TipoArquivoItemEnum.Nenhum:
-                    VerificaArquivo(nomeArquivos, EntidadeImportacaoEnum.ItemMGVPlusCSV, pasta);
+                case TipoArquivoItemEnum.CADASTRO:
+                    VerificaArquivo(nomeArquivos, EntidadeImportacaoEnum.ItemCadastro, pasta);
                     break;
                 case TipoArquivoItemEnum.TXITENS:
-                    VerificaArquivo(nomeArquivos, EntidadeImportacaoEnum.ItemMGVPlus, pasta);
+                    VerificaArquivo(nomeArquivos, EntidadeImportacaoEnum.ItemTX, pasta);
                     break;
                 case TipoArquivoItemEnum.ITENSMGV:
                     VerificaArquivo(nomeArquivos, EntidadeImportacaoEnum.ItemMGV, pasta);
                     break;
                 case TipoArquivoItemEnum.ITENSMGVTXITENS:
                     VerificaArquivo(nomeArquivos, EntidadeImportacaoEnum.ItemMGV, pasta);
-                    VerificaArquivo(nomeArquivos, EntidadeImportacaoEnum.ItemMGVPlusCSV, pasta);
+                    VerificaArquivo(nomeArquivos, EntidadeImportacaoEnum.ItemTX, pasta);
                     break;
             }
 
@@ -1524,9 +1524,9 @@ namespace Alnolor.MGV7.Negocio.Importacao
             ordem.Add(EntidadeImportacaoEnum.Midias);
             ordem.Add(EntidadeImportacaoEnum.ItensPadraoMGVIII);
             ordem.Add(EntidadeImportacaoEnum.ItemMGV);
-            ordem.Add(EntidadeImportacaoEnum.ItemMGVPlus);
-            ordem.Add(EntidadeImportacaoEnum.ItemMGVPlusCSV);
-            ordem.Add(EntidadeImportacaoEnum.Item);
+            ordem.Add(EntidadeImportacaoEnum.ItemTX);
+            ordem.Add(EntidadeImportacaoEnum.ItemCadastro);
+            ordem.Add(EntidadeImportacaoEnum.ItemMgvTX);
             ordem.Add(EntidadeImportacaoEnum.FornecedorREC);
             ordem.Add(EntidadeImportacaoEnum.PrecoPromocional);
             ordem.Add(EntidadeImportacaoEnum.Teclas);

@@ -13,7 +13,7 @@ using Alnolor.MGV7.Negocio.Persistencia;
 namespace Alnolor.MGV7.Negocio.Importacao
 {
     /// <summary>
-    /// Item register file (ITENSCADASTRO), 83 columns: department(2), sale type(1), code(6),
+    /// Item register file (CADASTRO.TXT), 83 columns: department(2), sale type(1), code(6),
     /// price(6), shelf days(3), two description lines(25 each), extra info(6), image(3),
     /// header option(1), header image(2), footer option(1), footer image(2).
     /// </summary>
@@ -112,11 +112,8 @@ namespace Alnolor.MGV7.Negocio.Importacao
                 }
                 itemTO.TipoVenda = (TipoVendaEnum)tipoVenda;
 
+                // as the file gives it, like the other item layouts: the item import divides it by 100 when the store works with cents
                 itemTO.Preco = Convert.ToDecimal(Numero(itemTO, linha.PadRight(15, ' ').Substring(9, 6).Trim(), 6, "55506", "55507"));
-                if (ConfiguracaoApp.FConfiguracaoAplicacaoTO.TrabalharCentavos)
-                {
-                    itemTO.Preco /= 100;
-                }
 
                 itemTO.DiasValidade = Convert.ToInt32(Numero(itemTO, linha.PadRight(18, ' ').Substring(15, 3).Trim(), 3, "55509", "55510"));
 

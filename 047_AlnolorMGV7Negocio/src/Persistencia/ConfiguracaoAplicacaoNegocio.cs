@@ -1788,7 +1788,7 @@ namespace Alnolor.MGV7.Negocio.Persistencia
         /// </summary>
         public void ValorPadrao()
         {
-            FConfiguracaoAplicacaoTO.PadraoItem = TipoArquivoItemEnum.ReferenciaCruzada;
+            FConfiguracaoAplicacaoTO.PadraoItem = TipoArquivoItemEnum.ITENSMGV;
             FConfiguracaoAplicacaoTO.PadraoFornecedor = TipoArquivoFornecedorEnum.PadraoMGV;
             FConfiguracaoAplicacaoTO.ImportaArquivosNomeVariavel = false;
             FConfiguracaoAplicacaoTO.PastaImportacaoArquivos = String.Empty;

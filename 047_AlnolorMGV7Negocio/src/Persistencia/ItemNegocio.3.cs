@@ -211,11 +211,10 @@ namespace Alnolor.MGV7.Negocio.Persistencia
                 };
                 if (imp != null)
                 {
-                    if (entidadeImportacao == EntidadeImportacaoEnum.LeiauteItem)
+                    if (entidadeImportacao == EntidadeImportacaoEnum.ItemTX)
                     {
-                        // Only the item layout sets this flag; it follows the application's
-                        // configured item file standard.
-                        imp.ImportacaoTxItens = ConfiguracaoApp.FConfiguracaoAplicacaoTO.PadraoItem == TipoArquivoItemEnum.ImportacaoRecocacao;
+                        // Only TXITENS.TXT sets this flag, and only in the TXITENS standard.
+                        imp.ImportacaoTxItens = ConfiguracaoApp.FConfiguracaoAplicacaoTO.PadraoItem == TipoArquivoItemEnum.TXITENS;
                     }
                     imp.EstadoImportNegocio = estadoImportacaoNegocio;
                     try

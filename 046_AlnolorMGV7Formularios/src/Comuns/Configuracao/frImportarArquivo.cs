@@ -831,10 +831,10 @@ namespace Alnolor.MGV7.Formularios.Comuns.Configuracao
             {
                 if (FConfiguracaoAplicacao.FConfiguracaoAplicacaoTO.ImportaArquivosNomeVariavel)
                 {
-                    // With the txItensMGV item pattern, Itens needs two files. The first goes
-                    // under ItemMGV and the second under txITENS, so the two keys never
+                    // With the ITENSMGVTXITENS item pattern, Itens needs two files. The first goes
+                    // under ItemMGV and the second under ItemTX, so the two keys never
                     // collide.
-                    if (checkedBox.Equals (ckItens) && FConfiguracaoAplicacao.FConfiguracaoAplicacaoTO.PadraoItem == TipoArquivoItemEnum.txItensMGV)
+                    if (checkedBox.Equals (ckItens) && FConfiguracaoAplicacao.FConfiguracaoAplicacaoTO.PadraoItem == TipoArquivoItemEnum.ITENSMGVTXITENS)
                     {
                         FdArquivoImportacao.Title = checkedBox.Text + " ITENSMGV";
                     }
@@ -850,12 +850,12 @@ namespace Alnolor.MGV7.Formularios.Comuns.Configuracao
                     {
                         dcSelecionado.Add (entidadeArquivo, FdArquivoImportacao.FileName);
                     }
-                    if (checkedBox.Equals (ckItens) && FConfiguracaoAplicacao.FConfiguracaoAplicacaoTO.PadraoItem == TipoArquivoItemEnum.txItensMGV)
+                    if (checkedBox.Equals (ckItens) && FConfiguracaoAplicacao.FConfiguracaoAplicacaoTO.PadraoItem == TipoArquivoItemEnum.ITENSMGVTXITENS)
                     {
                         FdArquivoImportacao.FileName = string.Empty;
                         if (FdArquivoImportacao.ShowDialog (this) != DialogResult.Cancel)
                         {
-                            dcSelecionado.Add (EntidadeImportacaoEnum.txITENS, FdArquivoImportacao.FileName);
+                            dcSelecionado.Add (EntidadeImportacaoEnum.ItemTX, FdArquivoImportacao.FileName);
                         }
                     }
                 }
@@ -866,10 +866,10 @@ namespace Alnolor.MGV7.Formularios.Comuns.Configuracao
                                      System.IO.Path.DirectorySeparatorChar;
                     dcSelecionado.Add (entidadeArquivo, strPath + fileName);
 
-                    if (checkedBox.Equals (ckItens) && FConfiguracaoAplicacao.FConfiguracaoAplicacaoTO.PadraoItem == TipoArquivoItemEnum.txItensMGV)
+                    if (checkedBox.Equals (ckItens) && FConfiguracaoAplicacao.FConfiguracaoAplicacaoTO.PadraoItem == TipoArquivoItemEnum.ITENSMGVTXITENS)
                     {
-                        dcSelecionado.Add (EntidadeImportacaoEnum.txITENS,
-                                           strPath + Alnolor.MGV7.Comuns.Utils.Enumerador.RecuperaDescricao (EntidadeImportacaoEnum.txITENS));
+                        dcSelecionado.Add (EntidadeImportacaoEnum.ItemTX,
+                                           strPath + Alnolor.MGV7.Comuns.Utils.Enumerador.RecuperaDescricao (EntidadeImportacaoEnum.ItemTX));
                     }
                 }
             }
@@ -877,7 +877,7 @@ namespace Alnolor.MGV7.Formularios.Comuns.Configuracao
             {
                 if (FConfiguracaoAplicacao.FConfiguracaoAplicacaoTO.ImportaArquivosNomeVariavel)
                 {
-                    if (checkedBox.Equals (ckItens) && FConfiguracaoAplicacao.FConfiguracaoAplicacaoTO.PadraoItem == TipoArquivoItemEnum.txItensMGV)
+                    if (checkedBox.Equals (ckItens) && FConfiguracaoAplicacao.FConfiguracaoAplicacaoTO.PadraoItem == TipoArquivoItemEnum.ITENSMGVTXITENS)
                     {
                         FdArquivoImportacao.Title = checkedBox.Text + " ITENSMGV";
                     }
@@ -891,13 +891,13 @@ namespace Alnolor.MGV7.Formularios.Comuns.Configuracao
                     {
                         dcSelecionado.Add (entidadeArquivo, FdArquivoImportacao.FileName);
                     }
-                    if (checkedBox.Equals (ckItens) && FConfiguracaoAplicacao.FConfiguracaoAplicacaoTO.PadraoItem == TipoArquivoItemEnum.txItensMGV)
+                    if (checkedBox.Equals (ckItens) && FConfiguracaoAplicacao.FConfiguracaoAplicacaoTO.PadraoItem == TipoArquivoItemEnum.ITENSMGVTXITENS)
                     {
                         FdArquivoImportacao.FileName = string.Empty;
                         FdArquivoImportacao.Title = checkedBox.Text + " TXITENS";
                         if (FdArquivoImportacao.ShowDialog (this) != DialogResult.Cancel)
                         {
-                            dcSelecionado.Add (EntidadeImportacaoEnum.txITENS, FdArquivoImportacao.FileName);
+                            dcSelecionado.Add (EntidadeImportacaoEnum.ItemTX, FdArquivoImportacao.FileName);
                         }
                     }
                 }
@@ -907,10 +907,10 @@ namespace Alnolor.MGV7.Formularios.Comuns.Configuracao
                     String strPath = FdPastaImportacao.SelectedPath + System.IO.Path.DirectorySeparatorChar;
                     dcSelecionado.Add (entidadeArquivo, strPath + fileName);
 
-                    if (checkedBox.Equals (ckItens) && FConfiguracaoAplicacao.FConfiguracaoAplicacaoTO.PadraoItem == TipoArquivoItemEnum.txItensMGV)
+                    if (checkedBox.Equals (ckItens) && FConfiguracaoAplicacao.FConfiguracaoAplicacaoTO.PadraoItem == TipoArquivoItemEnum.ITENSMGVTXITENS)
                     {
-                        dcSelecionado.Add (EntidadeImportacaoEnum.txITENS,
-                                           strPath + Alnolor.MGV7.Comuns.Utils.Enumerador.RecuperaDescricao (EntidadeImportacaoEnum.txITENS));
+                        dcSelecionado.Add (EntidadeImportacaoEnum.ItemTX,
+                                           strPath + Alnolor.MGV7.Comuns.Utils.Enumerador.RecuperaDescricao (EntidadeImportacaoEnum.ItemTX));
                     }
 
                 }
@@ -1248,17 +1248,17 @@ namespace Alnolor.MGV7.Formularios.Comuns.Configuracao
             } else if (ckItens.Equals (ckArquivo)) {
                 switch (this.FConfiguracaoAplicacao.FConfiguracaoAplicacaoTO.PadraoItem)
                 {
-                    case TipoArquivoItemEnum.txITENS_DIMENSAO:
-                        entidadeArquivo = EntidadeImportacaoEnum.txITENS;
+                    case TipoArquivoItemEnum.TXITENS:
+                        entidadeArquivo = EntidadeImportacaoEnum.ItemTX;
                         break;
 
-                    case TipoArquivoItemEnum.txITENSPLUS:
-                        entidadeArquivo = EntidadeImportacaoEnum.txITENSPLUS;
+                    case TipoArquivoItemEnum.CADASTRO:
+                        entidadeArquivo = EntidadeImportacaoEnum.ItemCadastro;
                         break;
 
                     case TipoArquivoItemEnum.ITENSMGV:
                     // Both MGV item patterns import through the ItemMGV entity (ITENSMGV.TXT).
-                    case TipoArquivoItemEnum.txItensMGV:
+                    case TipoArquivoItemEnum.ITENSMGVTXITENS:
                         entidadeArquivo = EntidadeImportacaoEnum.ItemMGV;
                         break;
                 }
@@ -1326,13 +1326,13 @@ namespace Alnolor.MGV7.Formularios.Comuns.Configuracao
                     return ckBalancas;
                 case EntidadeImportacaoEnum.ItensPadraoMGVIII:
                     return ckItensPadraoMGVIII;
-                case EntidadeImportacaoEnum.txITENS:
+                case EntidadeImportacaoEnum.ItemTX:
                     return ckItens;
                 case EntidadeImportacaoEnum.ItemMGV:
                     return ckItens;
-                case EntidadeImportacaoEnum.txITENSPLUS:
+                case EntidadeImportacaoEnum.ItemCadastro:
                     return ckItens;
-                case EntidadeImportacaoEnum.txITENS_DIMENSAO:
+                case EntidadeImportacaoEnum.ItemMgvTX:
                     return ckItens;
                 case EntidadeImportacaoEnum.Teclas:
                     return ckTeclas;
