@@ -3145,7 +3145,7 @@ CREATE TABLE [dbo].[tbUsuario] (
 )
 FIM
 -- the built-in rows the code names: the access types (the numbers of TipoAcessoEnum: 1 to 236 less 13-19, 42-46 and 76),
--- one security policy (access control on) and one user policy, the administrator profile ADM01 (ConstantesComuns.STR_PERFIL_ADM)
+-- one security policy (access control on, the rest as PoliticaSegurancaNegocio.ValorPadrao sets it) and one user policy, the administrator profile ADM01 (ConstantesComuns.STR_PERFIL_ADM)
 -- with every access, and the user ADMING with the password ADMING, stored as UsuarioNegocio stores it (CriptografiaMGV7)
 SET IDENTITY_INSERT tbTipoAcesso ON
 INSERT INTO tbTipoAcesso (TAC_SEQUENCIAL)
@@ -3156,7 +3156,9 @@ WHERE N.V BETWEEN 1 AND 236 AND N.V NOT BETWEEN 13 AND 19 AND N.V NOT BETWEEN 42
 AND NOT EXISTS (SELECT 1 FROM tbTipoAcesso T WHERE T.TAC_SEQUENCIAL = N.V)
 SET IDENTITY_INSERT tbTipoAcesso OFF
 FIM
-INSERT INTO tbPoliticaSeguranca (PSG_UTILIZA_CONTROLE_ACESSO) SELECT 1 WHERE NOT EXISTS (SELECT 1 FROM tbPoliticaSeguranca)
+INSERT INTO tbPoliticaSeguranca (PSG_UTILIZA_CONTROLE_ACESSO, PSG_PERMITE_ACESSO_CADASTRO_P4_FLEX_P5, PSG_PERMITE_ACESSO_DATA_P4, PSG_UTILIZA_DATA_RETROATIVA,
+    PSG_SOLICITACAO_VALIDADE_P4_FLEX_P5, PSG_UTILIZA_DATA_HORA_SO, PSG_PERMITE_SOLICITAR_TARA_OPERACAO, PSG_TEMPO_ESPERA_ITENS_INDIVIDUAIS, PSG_CARGA_REMOTA_PORTA_TCP)
+SELECT 1, 1, 1, 1, 1, 1, 1, 3, 2305 WHERE NOT EXISTS (SELECT 1 FROM tbPoliticaSeguranca)
 FIM
 INSERT INTO tbPoliticaSegurancaUser (PSU_DESCRICAO, PSU_NUMERO_TENTATIVAS) SELECT 'ADMING', 3 WHERE NOT EXISTS (SELECT 1 FROM tbPoliticaSegurancaUser)
 FIM

@@ -749,6 +749,54 @@ namespace Tests
         }
 
         /// <summary>
+        /// The security policy screen, opened from the control panel of the central made by the script, shows the policy's
+        /// defaults (waiting time 3, port 2305); an encryption type chosen on it is saved with only the success message, and
+        /// is on the screen when it opens again.
+        /// </summary>
+        [Fact]
+        public void Politicas_AbremComOsPadroesESalvamOTipoDeCriptografia()
+        {
+            decimal espera = 0;
+            string porta = null;
+            object lido = null;
+            using (var janelas = new Janelas(typeof(MGV7Central.frPrincipal)))
+            using (MGV7Central.frPrincipal principal = AbrePrincipal())
+            {
+                janelas.Ao("frPoliticas", f =>
+                {
+                    espera = ((NumericUpDown)Campo(f, "edTempoEsperaItensIndividuais")).Value;
+                    porta = ((Control)Campo(f, "txtPortaTCP")).Text;
+                    ((ComboBox)Campo(f, "cbTipoIntegracao")).SelectedValue = Alnolor.MGV7.Comuns.Enums.TipoCriptografiaEnum.Brarito;
+                    Clica(f, "btnSalvar");
+                });
+                // the panel's policy icon, double-clicked twice: the second time the screen is only read
+                janelas.Ao("frPrincipal", painel =>
+                {
+                    var icones = (ListView)Campo(painel, "lvItensPainel");
+                    Action abre = () =>
+                    {
+                        icones.FocusedItem = icones.Items.Cast<ListViewItem>().Single(i => "115205".Equals(i.Tag));
+                        painel.GetType().GetMethod("listView1_DoubleClick", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(painel, new object[] { icones, EventArgs.Empty });
+                    };
+                    abre();
+                    janelas.Ao("frPoliticas", f => lido = ((ComboBox)Campo(f, "cbTipoIntegracao")).SelectedValue);
+                    abre();
+                });
+                // the chain's root in the tree, where the panel opens on the central
+                var arvore = (TreeView)Campo(principal, "trvLojas");
+                arvore.SelectedNode = arvore.Nodes[0];
+                Executa(principal, "btnPainelControle_Click");
+                principal.Close();
+                Assert.Equal(new[] { "frPrincipal", "frPoliticas", "frPoliticas" }, janelas.Abertas);
+                // the save's, and no error on opening or after the save
+                Assert.Single(janelas.Mensagens);
+            }
+            Assert.Equal(3, espera);
+            Assert.Equal("2305", porta);
+            Assert.Equal(Alnolor.MGV7.Comuns.Enums.TipoCriptografiaEnum.Brarito, lido);
+        }
+
+        /// <summary>
         /// A second store added from the window's new-store menu (the licence allowing two) ends
         /// with no error, its settings saved in its new database.
         /// </summary>
