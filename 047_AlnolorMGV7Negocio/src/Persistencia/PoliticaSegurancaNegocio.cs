@@ -155,7 +155,7 @@ namespace Alnolor.MGV7.Negocio.Persistencia
 
             this.FPoliticaSegurancaTO.UtilizaControleAcesso = false;
 
-            this.FPoliticaSegurancaTO.AlgoritimoCriptografia = TipoCriptografiaEnum.Desativada;
+            this.FPoliticaSegurancaTO.AlgoritimoCriptografia = TipoCriptografiaEnum.NaoUtiliza;
 
             // The default policy date is the moment the defaults are applied.
             this.FPoliticaSegurancaTO.Data = DateTime.Now;
@@ -335,7 +335,7 @@ namespace Alnolor.MGV7.Negocio.Persistencia
 
         public static TipoCriptografiaEnum ObtemTipoIntegracao()
         {
-            var tipoIntegracao = TipoCriptografiaEnum.Desativada;
+            var tipoIntegracao = TipoCriptografiaEnum.NaoUtiliza;
 
             // Reads the policy of the store returned by CodigoLojaTabelasGerenciamento, not the
             // current instance's business unit.
