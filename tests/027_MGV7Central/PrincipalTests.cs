@@ -791,6 +791,11 @@ namespace Tests
                 // the save's, and no error on opening or after the save
                 Assert.Single(janelas.Mensagens);
             }
+            // the fixture's other imports read plain files: the policy goes back to no encryption
+            var politica = new PoliticaSegurancaNegocio();
+            politica.CarregaPoliticaSegurancaAtual();
+            politica.FPoliticaSegurancaTO.AlgoritimoCriptografia = Alnolor.MGV7.Comuns.Enums.TipoCriptografiaEnum.NaoUtiliza;
+            Assert.True(politica.Salva());
             Assert.Equal(3, espera);
             Assert.Equal("2305", porta);
             Assert.Equal(Alnolor.MGV7.Comuns.Enums.TipoCriptografiaEnum.Brarito, lido);
