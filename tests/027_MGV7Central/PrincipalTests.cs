@@ -442,22 +442,14 @@ namespace Tests
         [Fact]
         public void Carga_DaBalancaCadastradaPelaTelaChegaComOPrecoDigitado()
         {
-            var escuta = new System.Net.Sockets.TcpListener(System.Net.IPAddress.Loopback, 0);
-            escuta.Start();
-            int porta = ((System.Net.IPEndPoint)escuta.LocalEndpoint).Port;
-            escuta.Stop();
-            string pasta = Path.Combine(Path.GetTempPath(), "carga027_" + Guid.NewGuid().ToString("N"));
-            var balanca = new Balancas.Balanca { Codigo = 3, NumeroCarga = 7, Pasta = pasta };
             // the screens read numbers in the current culture, as the README starts the program (pt_BR)
             var cultura = System.Threading.Thread.CurrentThread.CurrentCulture;
             System.Threading.Thread.CurrentThread.CurrentCulture = new System.Globalization.CultureInfo("pt-BR");
+            string carga;
             try
             {
-                using (var janelas = new Janelas(typeof(MGV7Central.frPrincipal)))
-                using (MGV7Central.frPrincipal principal = AbrePrincipal())
+                carga = CargaNaBalanca(3, 7, "127.0.0.13", (janelas, principal) =>
                 {
-                    CadastraDepartamento(janelas, principal);
-                    CadastraBalanca(janelas, principal, 3, "127.0.0.13", porta);
                     janelas.Ao("frCadItem", f =>
                     {
                         Navegador(f).FazNovo();
@@ -468,23 +460,12 @@ namespace Tests
                         Navegador(f).FazSalvar();
                     });
                     Executa(principal, "AbreCadastro");
-                    janelas.Ao("frSolicitarCargaBalancas", f =>
-                    {
-                        ((RadioButton)Campo(f, "rbOTItemCompleta")).Checked = true;
-                        Clica(f, "btnSolicitaCarga");
-                    });
-                    Executa(principal, "AbreCarga");
-                    principal.Close();
-                }
-                ControleTests.EnviaOPedidoDaFila(InformacoesMGV.LojaLogada.StringConexaoSenhaDesmascarada, balanca, System.Net.IPAddress.Parse("127.0.0.13"), porta);
+                });
             }
             finally
             {
                 System.Threading.Thread.CurrentThread.CurrentCulture = cultura;
-                balanca.Para();
             }
-            string carga = System.Text.Encoding.ASCII.GetString(File.ReadAllBytes(Assert.Single(Directory.GetFiles(pasta, "carga_*.bin"))));
-            Directory.Delete(pasta, true);
             Assert.Contains("004322001250", carga);
         }
 
@@ -495,23 +476,14 @@ namespace Tests
         [Fact]
         public void Importacao_NaLojaComBalancaTerminaComSucessoEACargaLevaOItem()
         {
-            var escuta = new System.Net.Sockets.TcpListener(System.Net.IPAddress.Loopback, 0);
-            escuta.Start();
-            int porta = ((System.Net.IPEndPoint)escuta.LocalEndpoint).Port;
-            escuta.Stop();
             string arquivos = Directory.CreateDirectory(Path.Combine(Path.GetTempPath(), "imp027_" + Guid.NewGuid().ToString("N"))).FullName;
             File.WriteAllText(Path.Combine(arquivos, "ITENSMGV.TXT"), "05" + "0" + "004323" + "001375" + "010" + "MUSSARELA".PadRight(25) + "".PadRight(25)
                 + "000000" + "000" + "0000" + "1" + "1" + "0000" + "000000000000" + "00000000000" + "0" + "\r\n");
-            string pasta = Path.Combine(Path.GetTempPath(), "carga027_" + Guid.NewGuid().ToString("N"));
-            var balanca = new Balancas.Balanca { Codigo = 4, NumeroCarga = 8, Pasta = pasta };
-            List<string> mensagens;
+            string carga;
             try
             {
-                using (var janelas = new Janelas(typeof(MGV7Central.frPrincipal)))
-                using (MGV7Central.frPrincipal principal = AbrePrincipal())
+                carga = CargaNaBalanca(4, 8, "127.0.0.14", (janelas, principal) =>
                 {
-                    CadastraDepartamento(janelas, principal);
-                    CadastraBalanca(janelas, principal, 4, "127.0.0.14", porta);
                     int antes = janelas.Mensagens.Count;
                     Form importacao = null;
                     // the folder dialog (Mono's DialogForm): the folder the user picks, then OK
@@ -527,7 +499,38 @@ namespace Tests
                         Clica(f, "btnSalvar");
                     });
                     Executa(principal, "AbreImportacao");
-                    mensagens = janelas.Mensagens.Skip(antes).ToList();
+                    Assert.Equal(new[] { TraducaoAlnolor.ObtemInstancia().TraduzTag(110503) }, janelas.Mensagens.Skip(antes));
+                });
+            }
+            finally
+            {
+                Directory.Delete(arquivos, true);
+            }
+            Assert.Contains("004323001375", carga);
+        }
+
+        /// <summary>
+        /// A load as a user asks it: the department and a scale registered on the main window's screens at the scale
+        /// stand-in's address and a free port, what <paramref name="antes"/> does in the window, then the main window's Carga
+        /// of the items' "Completa", which queues the request. Behind the licence 035's store controller sends it; the
+        /// scale's one load file is returned.
+        /// </summary>
+        private string CargaNaBalanca(int codigo, int numeroCarga, string ip, Action<Janelas, MGV7Central.frPrincipal> antes)
+        {
+            var escuta = new System.Net.Sockets.TcpListener(System.Net.IPAddress.Loopback, 0);
+            escuta.Start();
+            int porta = ((System.Net.IPEndPoint)escuta.LocalEndpoint).Port;
+            escuta.Stop();
+            string pasta = Path.Combine(Path.GetTempPath(), "carga027_" + Guid.NewGuid().ToString("N"));
+            var balanca = new Balancas.Balanca { Codigo = codigo, NumeroCarga = numeroCarga, Pasta = pasta };
+            try
+            {
+                using (var janelas = new Janelas(typeof(MGV7Central.frPrincipal)))
+                using (MGV7Central.frPrincipal principal = AbrePrincipal())
+                {
+                    CadastraDepartamento(janelas, principal);
+                    CadastraBalanca(janelas, principal, codigo, ip, porta);
+                    antes(janelas, principal);
                     janelas.Ao("frSolicitarCargaBalancas", f =>
                     {
                         ((RadioButton)Campo(f, "rbOTItemCompleta")).Checked = true;
@@ -536,17 +539,15 @@ namespace Tests
                     Executa(principal, "AbreCarga");
                     principal.Close();
                 }
-                Assert.Equal(new[] { TraducaoAlnolor.ObtemInstancia().TraduzTag(110503) }, mensagens);
-                ControleTests.EnviaOPedidoDaFila(InformacoesMGV.LojaLogada.StringConexaoSenhaDesmascarada, balanca, System.Net.IPAddress.Parse("127.0.0.14"), porta);
+                ControleTests.EnviaOPedidoDaFila(InformacoesMGV.LojaLogada.StringConexaoSenhaDesmascarada, balanca, System.Net.IPAddress.Parse(ip), porta);
             }
             finally
             {
                 balanca.Para();
-                Directory.Delete(arquivos, true);
             }
             string carga = System.Text.Encoding.ASCII.GetString(File.ReadAllBytes(Assert.Single(Directory.GetFiles(pasta, "carga_*.bin"))));
             Directory.Delete(pasta, true);
-            Assert.Contains("004323001375", carga);
+            return carga;
         }
 
         /// <summary>
