@@ -438,8 +438,8 @@ namespace SqlServerStub
         }
 
         /// <summary>
-        /// A linked server is added, given a login, or dropped; it is kept by name (sys.servers), and no query
-        /// goes through it here.
+        /// A linked server is added, given a login, or dropped; it is kept by name (sys.servers), and a 4-part name
+        /// through it names one of this server's own databases (see Tradutor.Nomes).
         /// </summary>
         int ServidorVinculado(string nome, List<Arg> args)
         {

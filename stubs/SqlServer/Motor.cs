@@ -34,6 +34,12 @@ namespace SqlServerStub
         public bool ColunaTexto(string nome) => con.ColunaTexto(nome);
         public bool VariavelTexto(string nome) => escopo.TryGetValue(nome, out Var v) && v.Tipo != null && v.Tipo.ToLowerInvariant().Contains("char");
         public string Anexa(string banco) => con.Anexa(banco);
+        public void Servidor(string nome)
+        {
+            lock (dados.Vinculados)
+                if (!nome.Equals(Environment.MachineName, StringComparison.OrdinalIgnoreCase) && !dados.Vinculados.Exists(s => s.Equals(nome, StringComparison.OrdinalIgnoreCase)))
+                    throw new ErroSql(7202, "Could not find server '" + nome + "' in sys.servers. Verify that the correct server name was specified. If necessary, execute the stored procedure sp_addlinkedserver to add the server to sys.servers.");
+        }
         public object Global(string nome)
         {
             switch (nome)
@@ -295,12 +301,13 @@ namespace SqlServerStub
             }
         }
 
-        static List<Tk> SemDbo(List<Tk> t)
+        /// <summary>Drops dbo.; with soPrefixo, only where it begins a name (db.dbo.tabela stays for Tradutor.Nomes).</summary>
+        static List<Tk> SemDbo(List<Tk> t, bool soPrefixo = false)
         {
             var r = new List<Tk>();
             for (int i = 0; i < t.Count; i++)
             {
-                if (t[i].EhNome && t[i].S.Equals("dbo", StringComparison.OrdinalIgnoreCase) && i + 1 < t.Count && t[i + 1].EhSimb(".")) { i++; continue; }
+                if (t[i].EhNome && t[i].S.Equals("dbo", StringComparison.OrdinalIgnoreCase) && i + 1 < t.Count && t[i + 1].EhSimb(".") && (!soPrefixo || i == 0 || !t[i - 1].EhSimb("."))) { i++; continue; }
                 r.Add(t[i]);
             }
             return r;
@@ -395,7 +402,7 @@ namespace SqlServerStub
                 t.Add(new Tk(TT.Palavra, "RETURNING"));
                 t.AddRange(cols);
             }
-            if (k == "UPDATE" || k == "DELETE") t = ComFrom(SemDbo(t), k);
+            if (k == "UPDATE" || k == "DELETE") t = ComFrom(SemDbo(t, true), k);
             byte cmd = k == "INSERT" ? CmdInsert : k == "UPDATE" ? CmdUpdate : CmdDelete;
             foreach (var r in Roda(t))
             {
@@ -405,7 +412,7 @@ namespace SqlServerStub
         }
 
         /// <summary>A table reference of a FROM clause: how it is joined, its tokens, name, alias and ON condition.</summary>
-        class ItemFrom { public List<Tk> Juncao = new List<Tk>(), Tabela = new List<Tk>(), On; public string Nome, Alias; }
+        class ItemFrom { public List<Tk> Juncao = new List<Tk>(), Tabela = new List<Tk>(), Qualificado, On; public string Nome, Alias; }
 
         static int Nivel0(List<Tk> t, int ini, Func<Tk, bool> f)
         {
@@ -427,8 +434,9 @@ namespace SqlServerStub
                 var it = new ItemFrom();
                 while (i < f.Count && (f[i].EhSimb(",") || f[i].E("INNER") || f[i].E("LEFT") || f[i].E("RIGHT") || f[i].E("OUTER") || f[i].E("CROSS") || f[i].E("JOIN"))) it.Juncao.Add(f[i++]);
                 int fim = f[i].EhSimb("(") ? Tradutor.Fecha(f, i) + 1 : i + 1;
-                while (fim + 1 < f.Count && f[fim].EhSimb(".")) fim += 2;
+                while (fim + 1 < f.Count && f[fim].EhSimb(".")) fim += f[fim + 1].EhSimb(".") ? 1 : 2;
                 it.Nome = f[fim - 1].S;
+                it.Qualificado = f.GetRange(i, fim - i);
                 if (fim < f.Count && f[fim].E("AS")) fim++;
                 if (fim < f.Count && f[fim].EhNome && !f[fim].E("ON") && !f[fim].E("INNER") && !f[fim].E("LEFT") && !f[fim].E("RIGHT") && !f[fim].E("CROSS") && !f[fim].E("JOIN")) it.Alias = f[fim++].S;
                 it.Tabela = f.GetRange(i, fim - i);
@@ -483,12 +491,13 @@ namespace SqlServerStub
             var tab = itensFrom.FirstOrDefault(x => string.Equals(x.Alias, x0, StringComparison.OrdinalIgnoreCase))
                 ?? itensFrom.FirstOrDefault(x => x.Nome.Equals(x0, StringComparison.OrdinalIgnoreCase));
             string nomeReal = tab?.Nome ?? x0, alias = tab?.Alias;
+            var alvoTk = tab?.Qualificado ?? new List<Tk> { new Tk(TT.Nome, x0) };
             var cond = onde > 0 ? t.GetRange(onde + 1, fimOnde - onde - 1) : new List<Tk>();
             var fim = t.Skip(fimOnde).ToList();
             if (k == "DELETE")
             {
                 var r = Tradutor.Tokens("DELETE FROM");
-                r.Add(new Tk(TT.Nome, nomeReal));
+                r.AddRange(alvoTk);
                 r.AddRange(Tradutor.Tokens("WHERE rowid IN ( SELECT"));
                 r.Add(new Tk(TT.Nome, alias ?? nomeReal));
                 r.AddRange(Tradutor.Tokens(". rowid"));
@@ -510,7 +519,8 @@ namespace SqlServerStub
                     if (resto[0].On != null) { extra.Add(resto[0].On); resto[0].On = null; }
                 }
             }
-            var u = new List<Tk> { t[0], new Tk(TT.Nome, nomeReal) };
+            var u = new List<Tk> { t[0] };
+            u.AddRange(alvoTk);
             if (alias != null) { u.Add(new Tk(TT.Palavra, "AS")); u.Add(new Tk(TT.Nome, alias)); }
             u.AddRange(t.GetRange(set, de - set));
             if (resto.Count > 0)

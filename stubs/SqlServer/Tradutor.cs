@@ -29,6 +29,7 @@ namespace SqlServerStub
         bool ColunaTexto(string nome);
         bool VariavelTexto(string nome);
         string Anexa(string banco);
+        void Servidor(string nome);
         object Global(string nome);
         Tuple<List<string>, List<Tk>> Funcao(string nome);
     }
@@ -403,12 +404,19 @@ namespace SqlServerStub
             t.InsertRange(j, lim);
         }
 
-        /// <summary>Drops dbo., points 3-part names at attached databases and the system views at their stand-ins.</summary>
+        /// <summary>Drops dbo., points 3- and 4-part names at attached databases and the system views at their stand-ins.</summary>
         static void Nomes(List<Tk> t, IContexto ctx)
         {
             for (int i = 0; i < t.Count; i++)
             {
                 if (!t[i].EhNome) continue;
+                // servidor.db.dbo.tabela, servidor.db..tabela: a linked server (or this one) is this server, the rest a 3-part name
+                if (i + 5 < t.Count && t[i + 1].EhSimb(".") && t[i + 2].EhNome && t[i + 3].EhSimb(".") && (i == 0 || !t[i - 1].EhSimb("."))
+                    && (t[i + 4].EhSimb(".") || t[i + 4].EhNome && t[i + 5].EhSimb(".")))
+                {
+                    ctx.Servidor(t[i].S);
+                    t.RemoveRange(i, 2);
+                }
                 // db.dbo.tabela, db..tabela
                 int ate = -1;
                 if (i + 3 < t.Count && t[i + 1].EhSimb(".") && (i == 0 || !t[i - 1].EhSimb(".")))

@@ -303,5 +303,49 @@ namespace Tests
                 Assert.Equal(14.90m, Escalar(c, "SELECT SUM(ITE_PRECO) FROM tbItem"));
             }
         }
+        /// <summary>
+        /// The central copies one store's rows to another (047's ColarDadosLoja): on its own connection, in a transaction,
+        /// it names each store's table as [server].[database].dbo.table, the server a linked server it added.
+        /// </summary>
+        [Fact]
+        public void NomesDeQuatroPartesPeloServidorVinculadoCopiamEntreBancos()
+        {
+            CriaLoja();
+            string srv = "[127.0.0.1," + servidor.Porta + "]";
+            using (var c = Abre())
+            {
+                Executa(c, "CREATE DATABASE MGV7_0002; EXEC sp_addlinkedserver @server = N'127.0.0.1," + servidor.Porta + "'");
+                c.ChangeDatabase("MGV7_0001");
+                Executa(c, "INSERT INTO tbItem (ITE_CODIGO, ITE_NOME, ITE_PRECO) VALUES (1, 'a', 1.50), (2, 'b', 2.50)");
+                c.ChangeDatabase("MGV7_0002");
+                Executa(c, "CREATE TABLE tbItem (ITE_CODIGO int NOT NULL PRIMARY KEY, ITE_NOME varchar(50) NOT NULL, ITE_PRECO decimal(18, 2) NULL);" +
+                    "INSERT INTO tbItem VALUES (1, 'velho', 9), (3, 'c', 3)");
+            }
+            using (var c = Abre())
+            {
+                var t = c.BeginTransaction();
+                Executa(c, "DELETE d FROM " + srv + ".[MGV7_0002]..tbItem d WHERE NOT EXISTS (SELECT 1 FROM " + srv + ".[MGV7_0001].dbo.tbItem o WHERE o.ITE_CODIGO = d.ITE_CODIGO)", t);
+                Executa(c, "UPDATE d SET d.ITE_NOME = o.ITE_NOME, d.ITE_PRECO = o.ITE_PRECO FROM " + srv + ".[MGV7_0002].[dbo].[tbItem] d INNER JOIN " + srv + ".[MGV7_0001].[dbo].[tbItem] o ON o.ITE_CODIGO = d.ITE_CODIGO", t);
+                Assert.Equal(1, Executa(c, "INSERT INTO " + srv + ".[MGV7_0002].dbo.tbItem (ITE_CODIGO, ITE_NOME, ITE_PRECO) SELECT ITE_CODIGO, ITE_NOME, ITE_PRECO FROM " + srv +
+                    ".[MGV7_0001].dbo.tbItem o WHERE NOT EXISTS (SELECT 1 FROM " + srv + ".[MGV7_0002].dbo.tbItem d WHERE d.ITE_CODIGO = o.ITE_CODIGO)", t));
+                t.Commit();
+            }
+            using (var c = Abre("MGV7_0002"))
+            using (var r = new SqlCommand("SELECT ITE_CODIGO, ITE_NOME, ITE_PRECO FROM tbItem ORDER BY ITE_CODIGO", c).ExecuteReader())
+            {
+                var linhas = new List<string>();
+                while (r.Read()) linhas.Add(string.Format(System.Globalization.CultureInfo.InvariantCulture, "{0} {1} {2}", r[0], r[1], r[2]));
+                Assert.Equal(new[] { "1 a 1.50", "2 b 2.50" }, linhas);
+            }
+        }
+
+        /// <summary>A server that is neither a linked server nor this one is not found, as SQL Server says.</summary>
+        [Fact]
+        public void ServidorDesconhecidoNoNomeDeQuatroPartesDaErro7202()
+        {
+            CriaLoja();
+            using (var c = Abre())
+                Assert.Equal(7202, Assert.Throws<SqlException>(() => Escalar(c, "SELECT COUNT(*) FROM [outro].[MGV7_0001].dbo.tbItem")).Number);
+        }
     }
 }
