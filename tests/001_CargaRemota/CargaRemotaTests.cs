@@ -106,7 +106,7 @@ namespace Tests
         [Fact]
         public void LojaController_ImportaAsMensagensDaPastaDaLoja()
         {
-            MarcaCadastro(CadastrosSistemaEnum.MensagemPublicitaria);
+            MarcaCadastro(bancos, CadastrosSistemaEnum.MensagemPublicitaria);
             string pasta = PastaDaLoja();
             File.WriteAllText(pasta + "TXMENS.TXT", "41" + "1" + "OFERTA".PadRight(100) + "QUEIJO EM OFERTA\r\n" + "42" + "1" + "AVISO".PadRight(100) + "PAO QUENTINHO\r\n");
             ImportaDaPasta(bancos, pasta);
@@ -120,7 +120,7 @@ namespace Tests
         [Fact]
         public void LojaController_ImportaAInformacaoNutricionalComOCadastroMarcado()
         {
-            MarcaCadastro(CadastrosSistemaEnum.InformacaoNutricional);
+            MarcaCadastro(bancos, CadastrosSistemaEnum.InformacaoNutricional);
             string pasta = PastaDaLoja();
             File.WriteAllText(pasta + "INFNUTRI.TXT", string.Concat(new[] { "000051", "000052" }.Select(codigo =>
                 "N" + codigo + "0" + "100" + "0" + "01" + "0" + "00" + "0250" + "0125" + "010" + "020" + "005" + "000" + "010" + "00500" + "\r\n")));
@@ -131,7 +131,7 @@ namespace Tests
         }
 
         /// <summary>Ticks a register on the registers screen (frFuncionalidadesECadastros) of the central, which the service reads, and saves it.</summary>
-        private void MarcaCadastro(CadastrosSistemaEnum cadastro)
+        internal static void MarcaCadastro(SchemaTests.Bancos bancos, CadastrosSistemaEnum cadastro)
         {
             Servicos.EscreveLojasLst(bancos);
             InformacoesMGV.VerificaSeEModoCentral();

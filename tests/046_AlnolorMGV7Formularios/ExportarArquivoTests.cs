@@ -1,5 +1,6 @@
 using System;
 using System.IO;
+using System.Linq;
 using System.Windows.Forms;
 using Alnolor.Componentes;
 using Alnolor.MGV7.Comuns.Enums;
@@ -15,8 +16,11 @@ namespace Tests
     [Collection("047")]
     public class ExportarArquivoTests : IClassFixture<SchemaTests.Bancos>
     {
+        private readonly SchemaTests.Bancos bancos;
+
         public ExportarArquivoTests(SchemaTests.Bancos bancos)
         {
+            this.bancos = bancos;
             ControleConexoesBancos.Objeto.StringConexaoMatriz = bancos.Central;
             ControleConexoesBancos.Objeto.AdicionaConexaoUN(1, bancos.Loja);
             InformacoesMGV.LojaLogada = new LojaTO { Codigo = "1", StringConexaoSenhaDesmascarada = bancos.Loja };
@@ -38,8 +42,8 @@ namespace Tests
             Assert.True(item.Salva(), item.MensagemErroCadastro);
         }
 
-        /// <summary>Items and departments checked, Exportar, the folder chosen in the folder dialog; returns the folder.</summary>
-        private static string ExportaPelaTela()
+        /// <summary>The given boxes checked, Exportar, the folder chosen in the folder dialog; returns the folder, the screen's messages in mensagens.</summary>
+        private static string ExportaPelaTela(System.Collections.Generic.List<string> mensagens, params string[] caixas)
         {
             string pasta = Directory.CreateDirectory(Path.Combine(Path.GetTempPath(), "exp046_" + Guid.NewGuid().ToString("N"))).FullName;
             using (var janelas = new Janelas(typeof(frExportarArquivo)))
@@ -53,9 +57,10 @@ namespace Tests
                 });
                 form.Show();
                 Application.DoEvents();
-                ((CheckBox)Janelas.Campo(form, "ckArquivoItens")).Checked = true;
-                ((CheckBox)Janelas.Campo(form, "ckArquivoDepartamentos")).Checked = true;
+                foreach (string caixa in caixas)
+                    ((CheckBox)Janelas.Campo(form, caixa)).Checked = true;
                 Janelas.Clica(form, "btnSalvar");
+                mensagens?.AddRange(janelas.Mensagens);
             }
             return pasta;
         }
@@ -65,11 +70,116 @@ namespace Tests
         public void ExportarArquivo_EscreveOsArquivosDeItensEDepartamentos()
         {
             CadastraItemEDepartamento();
-            string pasta = ExportaPelaTela();
+            string pasta = ExportaPelaTela(null, "ckArquivoItens", "ckArquivoDepartamentos");
 
             // the price 12 in cents, as a new store works
             Assert.StartsWith("05" + "0" + "000777" + "001200" + "000" + "QUEIJO PRATO", File.ReadAllLines(Path.Combine(pasta, "ITENSMGV.TXT"))[0]);
             Assert.StartsWith("05" + "Frios".PadRight(40), File.ReadAllLines(Path.Combine(pasta, "DEPTO.TXT"))[0]);
+        }
+
+        /// <summary>
+        /// Two tares taken by 001's folder import, with the tare register marked: the Taras box shows and, ticked alone,
+        /// writes TARA.TXT with the success message only; that file in a new store's folder gives the same tares.
+        /// </summary>
+        [Fact]
+        public void ExportarArquivo_TarasImportadasVoltamNumaLojaNova()
+        {
+            ImportaNaLoja(bancos, CadastrosSistemaEnum.Tara, "TARA.TXT", "N00111001500002000" + "POTE".PadRight(20) + "\r\n" + "N00121002500003000" + "BANDEJA".PadRight(20) + "\r\n");
+            using (new Janelas(typeof(frExportarArquivo)))
+            using (var form = new frExportarArquivo())
+            {
+                form.Show();
+                Application.DoEvents();
+                Assert.True(((CheckBox)Janelas.Campo(form, "ckArquivoTaras")).Visible);
+            }
+            var mensagens = new System.Collections.Generic.List<string>();
+            string pasta = ExportaPelaTela(mensagens, "ckArquivoTaras");
+            Assert.Equal(new[] { "TARA.TXT" }, Directory.GetFiles(pasta).Select(Path.GetFileName));
+            Assert.Contains("110505", Assert.Single(mensagens));
+
+            using (var nova = new SchemaTests.Bancos())
+            {
+                ImportaNaLoja(nova, CadastrosSistemaEnum.Tara, "TARA.TXT", File.ReadAllText(Path.Combine(pasta, "TARA.TXT")));
+                Assert.Equal(2, Linhas(nova.Loja, "tbTara").Count);
+                Assert.Equal(Linhas(bancos.Loja, "tbTara"), Linhas(nova.Loja, "tbTara"));
+            }
+            Conecta(bancos);
+        }
+
+        /// <summary>
+        /// Two items with promotional prices taken by 001's folder import into a new store: the Preços Promocionais box,
+        /// ticked with the items and departments, writes PRECOPRO.TXT beside their files with the success message only; the
+        /// three files in another new store's folder give the same promotional prices.
+        /// </summary>
+        [Fact]
+        public void ExportarArquivo_PrecosPromocionaisVoltamNumaLojaNova()
+        {
+            using (var nova = new SchemaTests.Bancos())
+            using (var outra = new SchemaTests.Bancos())
+            {
+                ImportaNaLoja(nova, null, "DEPTO.TXT", "31" + "LATICINIOS".PadRight(40) + "1\r\n", "ITENSMGV.TXT", CargaRemotaTests.Itens("000901", "000903"),
+                    "PRECOPRO.TXT", "000901001000\r\n000903001100\r\n");
+                var mensagens = new System.Collections.Generic.List<string>();
+                string pasta = ExportaPelaTela(mensagens, "ckArquivoItens", "ckArquivoDepartamentos", "ckArquivoPrecosPromocionais");
+                Assert.Equal(new[] { "DEPTO.TXT", "ITENSMGV.TXT", "PRECOPRO.TXT" }, Directory.GetFiles(pasta).Select(Path.GetFileName).OrderBy(nome => nome));
+                Assert.Contains("110505", Assert.Single(mensagens));
+                var promocoes = Promocoes();
+                Assert.Equal(new[] { "901 10.00", "903 11.00" }, promocoes);
+
+                ImportaNaLoja(outra, null, Directory.GetFiles(pasta).SelectMany(arquivo => new[] { Path.GetFileName(arquivo), File.ReadAllText(arquivo) }).ToArray());
+                Assert.Equal(promocoes, Promocoes());
+            }
+            Conecta(bancos);
+        }
+
+        /// <summary>Code and promotional price of the logged store's items that have one.</summary>
+        private static System.Collections.Generic.IEnumerable<string> Promocoes()
+        {
+            return new ItemNegocio(1).SelecionaTOs().Cast<ItemTO>().Where(item => item.PrecoPromocional > 0).OrderBy(item => item.Codigo)
+                .Select(item => item.Codigo + " " + item.PrecoPromocional.ToString("0.00", System.Globalization.CultureInfo.InvariantCulture)).ToList();
+        }
+
+        /// <summary>The register marked (if any) on the store's registers screen, the files (name, content…) written in the store's folder and taken by 001's folder import; the store is left logged.</summary>
+        private static void ImportaNaLoja(SchemaTests.Bancos loja, CadastrosSistemaEnum? cadastro, params string[] arquivos)
+        {
+            try
+            {
+                if (cadastro.HasValue)
+                    CargaRemotaTests.MarcaCadastro(loja, cadastro.Value);
+                Conecta(loja);
+                string pasta = CargaRemotaTests.PastaDaLoja();
+                for (int i = 0; i < arquivos.Length; i += 2)
+                    File.WriteAllText(pasta + arquivos[i], arquivos[i + 1]);
+                CargaRemotaTests.ImportaDaPasta(loja, pasta);
+            }
+            finally
+            {
+                Conecta(loja);
+            }
+        }
+
+        /// <summary>Store 1 of the program is the given store.</summary>
+        private static void Conecta(SchemaTests.Bancos loja)
+        {
+            ControleConexoesBancos.Objeto.StringConexaoMatriz = loja.Central;
+            ControleConexoesBancos.Objeto.AdicionaConexaoUN(1, loja.Loja);
+            InformacoesMGV.LojaLogada = new LojaTO { Codigo = "1", StringConexaoSenhaDesmascarada = loja.Loja };
+            InformacoesMGV.CodigoLojaLogada = 1;
+        }
+
+        /// <summary>The table's rows, each its values but dates, in order.</summary>
+        private static System.Collections.Generic.List<string> Linhas(string conexao, string tabela)
+        {
+            var linhas = new System.Collections.Generic.List<string>();
+            using (var banco = new System.Data.SqlClient.SqlConnection(conexao))
+            {
+                banco.Open();
+                using (var leitor = new System.Data.SqlClient.SqlCommand("SELECT * FROM " + tabela, banco).ExecuteReader())
+                    while (leitor.Read())
+                        linhas.Add(string.Join("|", Enumerable.Range(0, leitor.FieldCount).Select(leitor.GetValue).Where(valor => !(valor is DateTime))));
+            }
+            linhas.Sort(StringComparer.Ordinal);
+            return linhas;
         }
 
         /// <summary>
@@ -92,7 +202,7 @@ namespace Tests
             string pasta;
             try
             {
-                pasta = ExportaPelaTela();
+                pasta = ExportaPelaTela(null, "ckArquivoItens", "ckArquivoDepartamentos");
             }
             finally
             {

@@ -5,17 +5,9 @@ namespace Alnolor.MGV7.Comuns.Enums
     /// </summary>
     public enum EnumTipoExportacao
     {
-        Txt_DataSet,
         TXT,
-        Normal,
         DadosEmArquivo,
-        ArquivoTexto,
-        Texto,
-        Csv,
-        Layout,
-        Importacao,
         Requisitado,
-        Arquivo,
         XLSX
     }
 }

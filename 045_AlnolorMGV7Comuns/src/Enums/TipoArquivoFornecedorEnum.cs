@@ -24,6 +24,5 @@ namespace Alnolor.MGV7.Comuns.Enums
         sgpWindowsVarejo,
         Arvore,
         mgv6,
-        LOTE,
     }
 }

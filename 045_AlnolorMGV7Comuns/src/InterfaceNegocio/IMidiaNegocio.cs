@@ -52,7 +52,7 @@ namespace Alnolor.MGV7.Comuns.InterfaceNegocio
         /// The overload without ResolucaoMaxImgConsumidor sets no maximum size for consumer images;
         /// by default it writes a text file and neither converts images to BMP nor zips them.
         /// </summary>
-        void ExportaMidias(ExportaArquivoTO exportaArquivoTO, List<AbstractTO> listaMidias, string pastaMidias, bool exportacaoParaBalancaFTP = false, bool convertImagemConsumidorParaBmp = false, bool zipImagensBmp = false, Enums.EnumTipoExportacao tipoExportacao = EnumTipoExportacao.ArquivoTexto);
+        void ExportaMidias(ExportaArquivoTO exportaArquivoTO, List<AbstractTO> listaMidias, string pastaMidias, bool exportacaoParaBalancaFTP = false, bool convertImagemConsumidorParaBmp = false, bool zipImagensBmp = false, Enums.EnumTipoExportacao tipoExportacao = EnumTipoExportacao.TXT);
         /// <summary>
         /// ResolucaoMaxImgConsumidor is the largest size allowed for consumer images.
         /// </summary>

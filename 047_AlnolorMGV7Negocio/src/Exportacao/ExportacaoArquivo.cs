@@ -513,7 +513,7 @@ namespace Alnolor.MGV7.Negocio.Exportacao
 			ConfiguracaoAplicacaoNegocio configuracaoAplicacaoNegocio = new ConfiguracaoAplicacaoNegocio(NumeroUnidadeNegocio);
 			// An item export needs a department, and only a null department or an empty code is
 			// rejected. A code made of spaces passes.
-			if (exportaArquivoTO.EntidadeExportacao == EntidadeExportacaoEnum.ITEM && (exportaArquivoTO.DepartamentoItensMGV3 == null || exportaArquivoTO.DepartamentoItensMGV3.Codigo == string.Empty))
+			if (exportaArquivoTO.EntidadeExportacao == EntidadeExportacaoEnum.ItensPadraoMGVIII && (exportaArquivoTO.DepartamentoItensMGV3 == null || exportaArquivoTO.DepartamentoItensMGV3.Codigo == string.Empty))
 			{
 				throw new CampoObrigatorioException("110502");
 			}
@@ -541,10 +541,10 @@ namespace Alnolor.MGV7.Negocio.Exportacao
 			// The file name is compared in upper case, so "itens.txt" and "ITENS.TXT" are treated
 			// as the same name.
 			text = Path.GetFileName(exportaArquivoTO.CaminhoArquivo).ToUpper();
-			// For a GERAL export of a single item, the expected name is the user's own file name,
+			// For a Geral export of a single item, the expected name is the user's own file name,
 			// so the name check further down always passes for that case. Every other export must
 			// use the entity's description as its file name.
-			if (exportaArquivoTO.EntidadeExportacao == EntidadeExportacaoEnum.GERAL && exportaArquivoTO.Geral != null && !exportaArquivoTO.Geral.TodosItens)
+			if (exportaArquivoTO.EntidadeExportacao == EntidadeExportacaoEnum.Geral && exportaArquivoTO.Geral != null && !exportaArquivoTO.Geral.TodosItens)
 			{
 				text2 = text;
 			}
@@ -610,12 +610,12 @@ namespace Alnolor.MGV7.Negocio.Exportacao
 		}
 
 		/// <summary>
-		/// A GERAL export needs either the "all items" option or a selected item with a non-empty
+		/// A Geral export needs either the "all items" option or a selected item with a non-empty
 		/// code.
 		/// </summary>
 		private void ValidaExportacaoGeral(ExportaArquivoTO exportaArquivoTO)
 		{
-			if (exportaArquivoTO.EntidadeExportacao == EntidadeExportacaoEnum.GERAL && (exportaArquivoTO.Geral == null || (!exportaArquivoTO.Geral.TodosItens && (exportaArquivoTO.Geral.Item == null || exportaArquivoTO.Geral.Item.Codigo == string.Empty))))
+			if (exportaArquivoTO.EntidadeExportacao == EntidadeExportacaoEnum.Geral && (exportaArquivoTO.Geral == null || (!exportaArquivoTO.Geral.TodosItens && (exportaArquivoTO.Geral.Item == null || exportaArquivoTO.Geral.Item.Codigo == string.Empty))))
 			{
 				throw new CampoObrigatorioException("110504");
 			}
@@ -627,7 +627,7 @@ namespace Alnolor.MGV7.Negocio.Exportacao
 		/// </summary>
 		private void ValidaExportacaoAcumulado(ExportaArquivoTO exportaArquivoTO)
 		{
-			if (exportaArquivoTO.EntidadeExportacao == EntidadeExportacaoEnum.ACUMULADOS)
+			if (exportaArquivoTO.EntidadeExportacao == EntidadeExportacaoEnum.Acumulados)
 			{
 				if (exportaArquivoTO.Acumulados == null || (exportaArquivoTO.Acumulados.TipoAcumulado == TipoAcumuladoEnum.Item && (exportaArquivoTO.Acumulados.Item == null || exportaArquivoTO.Acumulados.Item.Codigo == string.Empty)))
 				{
@@ -690,25 +690,25 @@ namespace Alnolor.MGV7.Negocio.Exportacao
 			funcionalidadesSistemaNegocio.ListaTraduzida(TipoFuncionalidadeEnum.IntegracaoPriX);
 			switch (exportaArquivoTO.EntidadeExportacao)
 			{
-			case EntidadeExportacaoEnum.CAMPO_EXTRA_1:
+			case EntidadeExportacaoEnum.CampoExtra1:
 				CampoExtra1.ExportaCampoExtra1(exportaArquivoTO, tipoExportacao);
 				break;
-			case EntidadeExportacaoEnum.CAMPO_EXTRA_2:
+			case EntidadeExportacaoEnum.CampoExtra2:
 				CampoExtra2.ExportaCampoExtra2(exportaArquivoTO, tipoExportacao);
 				break;
-			case EntidadeExportacaoEnum.CAMPO_EXTRA_3:
+			case EntidadeExportacaoEnum.CampoExtra3:
 				CampoExtra3.ExportaCampoExtra3(exportaArquivoTO, tipoExportacao);
 				break;
-			case EntidadeExportacaoEnum.CAMPO_EXTRA_4:
+			case EntidadeExportacaoEnum.CampoExtra4:
 				CampoExtra4.ExportaCampoExtra4(exportaArquivoTO, tipoExportacao);
 				break;
-			case EntidadeExportacaoEnum.CONSERVACAO:
+			case EntidadeExportacaoEnum.Conservacao:
 				Conservacao.ExportaConservacao(exportaArquivoTO, tipoExportacao);
 				break;
-			case EntidadeExportacaoEnum.FRACIONADOR:
+			case EntidadeExportacaoEnum.Fracionador:
 				Fracionador.ExportaFracionador(exportaArquivoTO, tipoExportacao);
 				break;
-			case EntidadeExportacaoEnum.TARA:
+			case EntidadeExportacaoEnum.Tara:
 				Tara.ExportaTara(exportaArquivoTO, tipoExportacao);
 				break;
 			// Barcode exports share the supplier export and its record count.
@@ -716,32 +716,32 @@ namespace Alnolor.MGV7.Negocio.Exportacao
 			case EntidadeExportacaoEnum.FORNECEDOR:
 				Fornecedor.ExportaFornecedor(exportaArquivoTO, tipoExportacao);
 				break;
-			case EntidadeExportacaoEnum.INFORMACAO_NUTRICIONAL:
+			case EntidadeExportacaoEnum.InformacaoNutricional:
 				InformacaoNutricional.ExportaInformacaoNutricional(exportaArquivoTO, tipoExportacao);
 				break;
-			case EntidadeExportacaoEnum.INFORMACAO_NUTRICIONAL_CHILE:
+			case EntidadeExportacaoEnum.InformacaoNutricionalChile:
 				InformacaoNutricional.ExportaInformacaoNutricionalChile(exportaArquivoTO, tipoExportacao);
 				break;
-			case EntidadeExportacaoEnum.INFORMACAO_EXTRA:
+			case EntidadeExportacaoEnum.InformacaoExtra:
 				InformacaoExtra.ExportaInformacaoExtra(exportaArquivoTO, tipoExportacao);
 				break;
-			case EntidadeExportacaoEnum.MENSAGEM_PUBLICITARIA:
+			case EntidadeExportacaoEnum.Mensagem:
 				MensagemPublicitaria.ExportaMensagemPublicitaria(exportaArquivoTO, tipoExportacao);
 				break;
 			case EntidadeExportacaoEnum.Departamento:
 				Departamento.ExportaDepartamento(exportaArquivoTO, tipoExportacao);
 				break;
-			case EntidadeExportacaoEnum.PARAMETRO_BALANCA:
+			case EntidadeExportacaoEnum.ParametroBalanca:
 				ParametroBalanca.ExportaParametroBalanca(exportaArquivoTO, tipoExportacao);
 				break;
-			case EntidadeExportacaoEnum.BALANCA:
+			case EntidadeExportacaoEnum.Balanca:
 				Balanca.ExportaBalanca(exportaArquivoTO, tipoExportacao);
 				break;
-			case EntidadeExportacaoEnum.BALAN_DEPARTAMENTO:
+			case EntidadeExportacaoEnum.DeptosBalanca:
 				Balanca.ExportaDeptosBalanca(exportaArquivoTO, tipoExportacao);
 				break;
-			case EntidadeExportacaoEnum.ITEM:
-				// The ITEM entity takes no tipoExportacao, so it never produces XLSX output here.
+			case EntidadeExportacaoEnum.ItensPadraoMGVIII:
+				// The ItensPadraoMGVIII entity takes no tipoExportacao, so it never produces XLSX output here.
 				Item.ExportaItensMGVIII(exportaArquivoTO);
 				break;
 			case EntidadeExportacaoEnum.ItemMGV:
@@ -750,10 +750,10 @@ namespace Alnolor.MGV7.Negocio.Exportacao
 			case EntidadeExportacaoEnum.ItemMgvTX:
 				Item.ExportaItem(exportaArquivoTO, tipoExportacao);
 				break;
-			case EntidadeExportacaoEnum.TECLAS_TECLADO:
+			case EntidadeExportacaoEnum.Teclas:
 				TeclasTeclado.ExportaTeclasTeclado(exportaArquivoTO, tipoExportacao);
 				break;
-			case EntidadeExportacaoEnum.PRECO_PROMOCIONAL:
+			case EntidadeExportacaoEnum.PrecoPromocional:
 			{
 				// A separate ItemNegocio is used here, not the linked Item property.
 				ItemNegocio itemNegocio = new ItemNegocio(NumeroUnidadeNegocio);
@@ -763,35 +763,35 @@ namespace Alnolor.MGV7.Negocio.Exportacao
 			case EntidadeExportacaoEnum.CONFIGURACAO_JSON:
 				ConfiguracaoAplicacao.ExportaConfiguracaoJSON(exportaArquivoTO);
 				break;
-			case EntidadeExportacaoEnum.ACUMULADOS:
+			case EntidadeExportacaoEnum.Acumulados:
 				Acumulados.ExportaAcumulado(exportaArquivoTO, tipoExportacao);
 				break;
-			case EntidadeExportacaoEnum.GERAL:
+			case EntidadeExportacaoEnum.Geral:
 				Item.ExportaGeral(exportaArquivoTO, tipoExportacao);
 				break;
-			case EntidadeExportacaoEnum.OPERADORES:
+			case EntidadeExportacaoEnum.Operador:
 				Operadores.ExportaOperadores(exportaArquivoTO, tipoExportacao);
 				break;
-			case EntidadeExportacaoEnum.PERCENTUAL_GLACIAMENTO:
+			case EntidadeExportacaoEnum.Glaciamento:
 				PercentualGlaciamento.ExportaGlaciamento(exportaArquivoTO, tipoExportacao);
 				break;
-			case EntidadeExportacaoEnum.TRANSACOES:
+			case EntidadeExportacaoEnum.OperadorTransacao:
 				// The transaction exports take the separator chosen by the caller, which is empty
 				// unless SeparadorEscolhido was set.
 				TransacoesBalancaNegocio.ExportaTransacao(exportaArquivoTO, SeparadorEscolhido, tipoExportacao);
 				break;
-			case EntidadeExportacaoEnum.TRANSACOES_XLS:
+			case EntidadeExportacaoEnum.OperadorTransacaoTotal:
 				TransacoesBalancaNegocio.ExportaTransacaoTotal(exportaArquivoTO, SeparadorEscolhido, tipoExportacao);
 				break;
-			case EntidadeExportacaoEnum.VALIDADES_PENDENTES_TXT:
+			case EntidadeExportacaoEnum.TransacoesPendentes:
 				TransacoesBalancaNegocio.ExportaValidadePendente(exportaArquivoTO, SeparadorEscolhido, tipoExportacao);
 				break;
-			case EntidadeExportacaoEnum.VALIDADES_PENDENTES_PDV:
+			case EntidadeExportacaoEnum.TransacoesPendentesParaECF_PDV:
 				// The point-of-sale file has no tipoExportacao, so its format does not change with
 				// TXT or XLSX.
 				TransacoesBalancaNegocio.ExportaValidadePendenteParaPDV(exportaArquivoTO, SeparadorEscolhido);
 				break;
-			case EntidadeExportacaoEnum.MIDIAS:
+			case EntidadeExportacaoEnum.Midias:
 			{
 				List<AbstractTO> list = new List<AbstractTO>();
 				foreach (MidiaTO item in Midia.SelecionaTOs())
@@ -809,13 +809,13 @@ namespace Alnolor.MGV7.Negocio.Exportacao
 				break;
 			}
 			case EntidadeExportacaoEnum.BALAN_EXTRA:
-				// BALAN_EXTRA uses the same scale export as BALANCA.
+				// BALAN_EXTRA uses the same scale export as Balanca.
 				Balanca.ExportaBalanca(exportaArquivoTO, tipoExportacao);
 				break;
-			case EntidadeExportacaoEnum.IMAGEM:
+			case EntidadeExportacaoEnum.Imagens:
 				ImagemNegocio.ExportaImagens(exportaArquivoTO, tipoExportacao);
 				break;
-			case EntidadeExportacaoEnum.PRECO_FUTURO:
+			case EntidadeExportacaoEnum.PrecoFuturo:
 				PrecoFuturo.ExportaPrecoFuturo(exportaArquivoTO, tipoExportacao);
 				break;
 			}
@@ -831,67 +831,67 @@ namespace Alnolor.MGV7.Negocio.Exportacao
 			{
 			default:
 				return false;
-			case EntidadeExportacaoEnum.CAMPO_EXTRA_1:
+			case EntidadeExportacaoEnum.CampoExtra1:
 				return CampoExtra1.QuantidadeRegistros() > 0;
-			case EntidadeExportacaoEnum.CAMPO_EXTRA_2:
+			case EntidadeExportacaoEnum.CampoExtra2:
 				return CampoExtra2.QuantidadeRegistros() > 0;
-			case EntidadeExportacaoEnum.CONSERVACAO:
+			case EntidadeExportacaoEnum.Conservacao:
 				return Conservacao.QuantidadeRegistros() > 0;
-			case EntidadeExportacaoEnum.FRACIONADOR:
+			case EntidadeExportacaoEnum.Fracionador:
 				return Fracionador.QuantidadeRegistros() > 0;
-			case EntidadeExportacaoEnum.TARA:
+			case EntidadeExportacaoEnum.Tara:
 				return Tara.QuantidadeRegistros() > 0;
-			case EntidadeExportacaoEnum.MIDIAS:
+			case EntidadeExportacaoEnum.Midias:
 				return Midia.QuantidadeRegistros() > 0;
 			case EntidadeExportacaoEnum.CODIGO_BARRAS:
 			case EntidadeExportacaoEnum.FORNECEDOR:
 				return Fornecedor.QuantidadeRegistros() > 0;
-			case EntidadeExportacaoEnum.INFORMACAO_NUTRICIONAL:
+			case EntidadeExportacaoEnum.InformacaoNutricional:
 				return InformacaoNutricional.QuantidadeRegistros() > 0;
-			case EntidadeExportacaoEnum.INFORMACAO_EXTRA:
+			case EntidadeExportacaoEnum.InformacaoExtra:
 				return InformacaoExtra.QuantidadeRegistros() > 0;
-			case EntidadeExportacaoEnum.MENSAGEM_PUBLICITARIA:
+			case EntidadeExportacaoEnum.Mensagem:
 				return MensagemPublicitaria.QuantidadeRegistros() > 0;
 			case EntidadeExportacaoEnum.Departamento:
 				return Departamento.QuantidadeRegistros() > 0;
-			case EntidadeExportacaoEnum.PARAMETRO_BALANCA:
+			case EntidadeExportacaoEnum.ParametroBalanca:
 				return ParametroBalanca.QuantidadeRegistros() > 0;
-			case EntidadeExportacaoEnum.BALANCA:
+			case EntidadeExportacaoEnum.Balanca:
 				return Balanca.QuantidadeRegistros() > 0;
-			case EntidadeExportacaoEnum.ITEM:
+			case EntidadeExportacaoEnum.ItensPadraoMGVIII:
 				return Item.QuantidadeRegistros() > 0;
 			case EntidadeExportacaoEnum.ItemMGV:
 			case EntidadeExportacaoEnum.ItemCadastro:
 			case EntidadeExportacaoEnum.ItemTX:
 			case EntidadeExportacaoEnum.ItemMgvTX:
 				return Item.QuantidadeRegistros() > 0;
-			case EntidadeExportacaoEnum.TECLAS_TECLADO:
+			case EntidadeExportacaoEnum.Teclas:
 				// The keyboard counts as filled when either the keyboards or their keys have
 				// records.
 				return Teclado.QuantidadeRegistros() > 0 || TeclasTeclado.QuantidadeRegistros() > 0;
-			case EntidadeExportacaoEnum.PRECO_PROMOCIONAL:
+			case EntidadeExportacaoEnum.PrecoPromocional:
 				return Item.QuantidadeRegistros() > 0;
 			case EntidadeExportacaoEnum.CONFIGURACAO:
 				return ConfiguracaoAplicacao.QuantidadeRegistros() > 0;
-			case EntidadeExportacaoEnum.ACUMULADOS:
+			case EntidadeExportacaoEnum.Acumulados:
 				return Acumulados.QuantidadeRegistros() > 0;
-			case EntidadeExportacaoEnum.GERAL:
+			case EntidadeExportacaoEnum.Geral:
 				return Item.QuantidadeRegistros() > 0;
-			case EntidadeExportacaoEnum.OPERADORES:
+			case EntidadeExportacaoEnum.Operador:
 				return Operadores.QuantidadeRegistros() > 0;
-			case EntidadeExportacaoEnum.PERCENTUAL_GLACIAMENTO:
+			case EntidadeExportacaoEnum.Glaciamento:
 				return PercentualGlaciamento.QuantidadeRegistros() > 0;
-			case EntidadeExportacaoEnum.TRANSACOES:
+			case EntidadeExportacaoEnum.OperadorTransacao:
 				return TransacoesBalancaNegocio.QuantidadeRegistros() > 0;
-			case EntidadeExportacaoEnum.TRANSACOES_XLS:
+			case EntidadeExportacaoEnum.OperadorTransacaoTotal:
 				return TransacoesBalancaNegocio.QuantidadeRegistros() > 0;
-			case EntidadeExportacaoEnum.VALIDADES_PENDENTES_TXT:
+			case EntidadeExportacaoEnum.TransacoesPendentes:
 				// Pending expirations are counted through the pending list, not through the
 				// transaction count.
 				return TransacoesBalancaNegocio.ListaTransacoesPendentes().Count > 0;
-			case EntidadeExportacaoEnum.CAMPO_EXTRA_3:
+			case EntidadeExportacaoEnum.CampoExtra3:
 				return CampoExtra3.QuantidadeRegistros() > 0;
-			case EntidadeExportacaoEnum.CAMPO_EXTRA_4:
+			case EntidadeExportacaoEnum.CampoExtra4:
 				return CampoExtra4.QuantidadeRegistros() > 0;
 			}
 		}

@@ -528,8 +528,8 @@ namespace Alnolor.MGV7.Negocio.Persistencia
             List<AbstractTO> listaExportacao = new List<AbstractTO>(1);
             listaExportacao.Add(exportaArquivoTO.Acumulados);
 
-            // Any export type other than Texto goes to the spreadsheet path.
-            if (tipoExportacao == EnumTipoExportacao.Texto)
+            // Any export type other than TXT goes to the spreadsheet path.
+            if (tipoExportacao == EnumTipoExportacao.TXT)
             {
                 exportacaoAcumulado.Exporta(listaExportacao);
             }

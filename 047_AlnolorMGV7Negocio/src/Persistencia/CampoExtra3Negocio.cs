@@ -420,7 +420,7 @@ namespace Alnolor.MGV7.Negocio.Persistencia
             ExportacaoCampoExtra3 campoExtra3 = new ExportacaoCampoExtra3(exportaArquivoTO, new LayoutArquivoCampoExtra3(), NumeroUnidadeNegocio);
             List<AbstractTO> ListaCampoExit3TO = SelecionaTOs();
             
-            if (tipoExportacao == EnumTipoExportacao.Layout)
+            if (tipoExportacao == EnumTipoExportacao.TXT)
             {
                 campoExtra3.Exporta(ListaCampoExit3TO);
             }

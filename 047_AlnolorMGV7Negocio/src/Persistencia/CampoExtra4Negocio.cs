@@ -499,7 +499,7 @@ public class CampoExtra4Negocio : AbstractNegocio, ICampoExtra4Negocio
         ExportacaoCampoExtra4 exporta =
             new ExportacaoCampoExtra4(exportaArquivoTO, new LayoutArquivoCampoExtra4(), NumeroUnidadeNegocio);
         List<AbstractTO> lista = SelecionaTOs();
-        if (tipoExportacao == EnumTipoExportacao.Arquivo)
+        if (tipoExportacao == EnumTipoExportacao.TXT)
             exporta.Exporta(lista);
         else
         {

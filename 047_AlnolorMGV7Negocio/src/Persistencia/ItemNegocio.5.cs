@@ -648,7 +648,7 @@ namespace Alnolor.MGV7.Negocio.Persistencia
 
             // The import layout is written as a file, and the method stops there. Every other
             // export type produces a spreadsheet built from the columns below.
-            if (tipoExportacao == EnumTipoExportacao.Importacao)
+            if (tipoExportacao == EnumTipoExportacao.TXT)
             {
                 exportacaoGeral.Exporta(itensGeral);
                 return;

@@ -816,7 +816,7 @@ namespace Alnolor.MGV7.Negocio.Persistencia
         /// <param name="convertImagemConsumidorParaBmp">Indica se deve converter a imagem do tipo ImagemConsumidor para BMP</param>
         /// <param name="zipImagensBmp">Indica se deve compactar as imagens do tipo ImagemConsumidor bmp.</param>
         /// <param name="tipoExportacao">Indica o tipo de exportação das midias(EnumTipoExportacao).</param>
-        public void ExportaMidias(ExportaArquivoTO exportaArquivoTO, List<AbstractTO> listaMidias, string pastaMidias, bool exportacaoParaBalancaFTP = false, bool convertImagemConsumidorParaBmp = false, bool zipImagensBmp = false, EnumTipoExportacao tipoExportacao = EnumTipoExportacao.Normal)
+        public void ExportaMidias(ExportaArquivoTO exportaArquivoTO, List<AbstractTO> listaMidias, string pastaMidias, bool exportacaoParaBalancaFTP = false, bool convertImagemConsumidorParaBmp = false, bool zipImagensBmp = false, EnumTipoExportacao tipoExportacao = EnumTipoExportacao.TXT)
         {
             // The default maximum consumer resolution for BMP conversion is 800 x 480.
             Size resolucao = new Size(800, 480);
@@ -881,7 +881,7 @@ namespace Alnolor.MGV7.Negocio.Persistencia
             layout.ExportandoParaBalancaFTP = exportacaoParaBalancaFTP;
             ExportacaoMidia ExportaMidia = new ExportacaoMidia(exportaArquivoTO, layout, NumeroUnidadeNegocio);
             
-            if (tipoExportacao == EnumTipoExportacao.Normal)
+            if (tipoExportacao == EnumTipoExportacao.TXT)
             {
                 ExportaMidia.Exporta(listaMidias);
             }
@@ -1050,7 +1050,7 @@ namespace Alnolor.MGV7.Negocio.Persistencia
                 Size resolucao = (exportaArquivoTO.Balanca as BalancaPrixRedeFast).DadosFast.ResolucaoMaxImgConsumidor;
                 // Scales that take BMP get conversion, zipping of small BMPs, and their own
                 // maximum resolution.
-                ExportaMidias(exportaArquivoTO, lista, pastaMidias, true, true, true, resolucao, EnumTipoExportacao.Normal);
+                ExportaMidias(exportaArquivoTO, lista, pastaMidias, true, true, true, resolucao, EnumTipoExportacao.TXT);
             }
             else
             {

@@ -855,7 +855,7 @@ namespace Alnolor.MGV7.Negocio.Persistencia
                 lstTeclados.AddRange(this.SelecionaTOs());
             }
 
-            if (tipoExportacao == EnumTipoExportacao.Csv)
+            if (tipoExportacao == EnumTipoExportacao.TXT)
             {
                 exportacaoTeclas.Exporta(lstTeclados);
             }

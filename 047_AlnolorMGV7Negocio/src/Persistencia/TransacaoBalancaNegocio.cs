@@ -515,7 +515,7 @@ namespace Alnolor.MGV7.Negocio.Persistencia
             ExportacaoTransacoes exportaTransacoes = new ExportacaoTransacoes(exportaArquivoTO, new LayoutArquivoTransacoesTotais(SeparadorEscolhido), NumeroUnidadeNegocio);
             List<AbstractTO> listaTransacaoTotales = ListaTransacoesTotais();
 
-           if (tipoExportacao == EnumTipoExportacao.Txt_DataSet)
+           if (tipoExportacao == EnumTipoExportacao.TXT)
             {
                 exportaTransacoes.Exporta(listaTransacaoTotales);
             }
@@ -551,7 +551,7 @@ namespace Alnolor.MGV7.Negocio.Persistencia
 
             List<AbstractTO> listaTransacoes = ListaTransacoes(sql);
 
-            if (tipoExportacao == EnumTipoExportacao.Txt_DataSet)
+            if (tipoExportacao == EnumTipoExportacao.TXT)
             {
                 exportaTransacoes.Exporta(listaTransacoes);
             }
@@ -584,7 +584,7 @@ namespace Alnolor.MGV7.Negocio.Persistencia
             ExportacaoTransacoes exportaTransacoes = new ExportacaoTransacoes(exportaArquivoTO, new LayoutArquivoTransacoesPendentes(SeparadorEscolhido), NumeroUnidadeNegocio);
             List<AbstractTO> listaTransacoesPendentes = ListaTransacoesPendentes();
 
-            if (tipoExportacao == EnumTipoExportacao.Txt_DataSet)
+            if (tipoExportacao == EnumTipoExportacao.TXT)
             {
                 exportaTransacoes.Exporta(listaTransacoesPendentes);
             }

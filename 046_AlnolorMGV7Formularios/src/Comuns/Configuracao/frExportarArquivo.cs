@@ -225,41 +225,41 @@ namespace Alnolor.MGV7.Formularios.Comuns.Configuracao
         {
             try
             {
-                ckArquivoCampoExtra1.Visible = FuncionalidadesSistemaNegocio.FuncionalidadeAtiva(CadastrosSistemaEnum.EXTRA1);
+                ckArquivoCampoExtra1.Visible = FuncionalidadesSistemaNegocio.FuncionalidadeAtiva(CadastrosSistemaEnum.CampoExtra1);
 
-                ckArquivoCampoExtra2.Visible = FuncionalidadesSistemaNegocio.FuncionalidadeAtiva(CadastrosSistemaEnum.EXTRA2);
+                ckArquivoCampoExtra2.Visible = FuncionalidadesSistemaNegocio.FuncionalidadeAtiva(CadastrosSistemaEnum.CampoExtra2);
 
-                ckArquivoCampoExtra3.Visible = FuncionalidadesSistemaNegocio.FuncionalidadeAtiva(CadastrosSistemaEnum.EXTRA3);
+                ckArquivoCampoExtra3.Visible = FuncionalidadesSistemaNegocio.FuncionalidadeAtiva(CadastrosSistemaEnum.CampoExtra3);
 
-                ckArquivoCampoExtra4.Visible = FuncionalidadesSistemaNegocio.FuncionalidadeAtiva(CadastrosSistemaEnum.EXTRA4);
+                ckArquivoCampoExtra4.Visible = FuncionalidadesSistemaNegocio.FuncionalidadeAtiva(CadastrosSistemaEnum.CampoExtra4);
 
-                ckArquivoConservacoes.Visible = FuncionalidadesSistemaNegocio.FuncionalidadeAtiva(CadastrosSistemaEnum.CONSERVACAO);
+                ckArquivoConservacoes.Visible = FuncionalidadesSistemaNegocio.FuncionalidadeAtiva(CadastrosSistemaEnum.Conservacao);
 
-                ckArquivoFracionadores.Visible = FuncionalidadesSistemaNegocio.FuncionalidadeAtiva(CadastrosSistemaEnum.FRACIONADOR);
+                ckArquivoFracionadores.Visible = FuncionalidadesSistemaNegocio.FuncionalidadeAtiva(CadastrosSistemaEnum.Fracionador);
 
-                ckArquivoTaras.Visible = FuncionalidadesSistemaNegocio.FuncionalidadeAtiva(CadastrosSistemaEnum.TARA);
+                ckArquivoTaras.Visible = FuncionalidadesSistemaNegocio.FuncionalidadeAtiva(CadastrosSistemaEnum.Tara);
 
-                ckArquivoFornecedores.Visible = FuncionalidadesSistemaNegocio.FuncionalidadeAtiva(CadastrosSistemaEnum.FORNECEDOR);
+                ckArquivoFornecedores.Visible = FuncionalidadesSistemaNegocio.FuncionalidadeAtiva(CadastrosSistemaEnum.Fornecedor);
 
-                ckArquivoInformacoesNutricionais.Visible = FuncionalidadesSistemaNegocio.FuncionalidadeAtiva(CadastrosSistemaEnum.INFORMACAONUTRICIONAL);
+                ckArquivoInformacoesNutricionais.Visible = FuncionalidadesSistemaNegocio.FuncionalidadeAtiva(CadastrosSistemaEnum.InformacaoNutricional);
 
-                ckArquivoInformacoesExtra.Visible = FuncionalidadesSistemaNegocio.FuncionalidadeAtiva(CadastrosSistemaEnum.TIPOINFORMACAOEXTRA);
+                ckArquivoInformacoesExtra.Visible = FuncionalidadesSistemaNegocio.FuncionalidadeAtiva(CadastrosSistemaEnum.InformacaoExtra);
 
-                ckArquivoMensagens.Visible = FuncionalidadesSistemaNegocio.FuncionalidadeAtiva(CadastrosSistemaEnum.MENSAGEM);
+                ckArquivoMensagens.Visible = FuncionalidadesSistemaNegocio.FuncionalidadeAtiva(CadastrosSistemaEnum.MensagemPublicitaria);
 
-                ckArquivoTeclas.Visible = FuncionalidadesSistemaNegocio.FuncionalidadeAtiva(CadastrosSistemaEnum.TECLA);
+                ckArquivoTeclas.Visible = FuncionalidadesSistemaNegocio.FuncionalidadeAtiva(CadastrosSistemaEnum.Teclado);
 
-                ckArquivoOperadores.Visible = FuncionalidadesSistemaNegocio.FuncionalidadeAtiva(CadastrosSistemaEnum.OPERADOR);
+                ckArquivoOperadores.Visible = FuncionalidadesSistemaNegocio.FuncionalidadeAtiva(CadastrosSistemaEnum.Operadores);
 
-                ckOperadoresTransacoes.Visible = FuncionalidadesSistemaNegocio.FuncionalidadeAtiva(CadastrosSistemaEnum.OPERADOR);
+                ckOperadoresTransacoes.Visible = FuncionalidadesSistemaNegocio.FuncionalidadeAtiva(CadastrosSistemaEnum.Operadores);
 
-                ckOperadoresTransacoesTotal.Visible = FuncionalidadesSistemaNegocio.FuncionalidadeAtiva(CadastrosSistemaEnum.OPERADOR);
+                ckOperadoresTransacoesTotal.Visible = FuncionalidadesSistemaNegocio.FuncionalidadeAtiva(CadastrosSistemaEnum.Operadores);
 
-                ckArquivoGlaciamento.Visible = FuncionalidadesSistemaNegocio.FuncionalidadeAtiva(CadastrosSistemaEnum.GLACIAMENTO);
+                ckArquivoGlaciamento.Visible = FuncionalidadesSistemaNegocio.FuncionalidadeAtiva(CadastrosSistemaEnum.Glaciamento);
 
-                ckArquivoMidias.Visible = FuncionalidadesSistemaNegocio.FuncionalidadeAtiva(CadastrosSistemaEnum.MIDIA);
+                ckArquivoMidias.Visible = FuncionalidadesSistemaNegocio.FuncionalidadeAtiva(CadastrosSistemaEnum.Midias);
 
-                // Runs after the FORNECEDOR check above and can only hide the box, never show it.
+                // Runs after the Fornecedor check above and can only hide the box, never show it.
                 if (!FConfiguracaoAplicacao.FConfiguracaoAplicacaoTO.UtilizaCadastroFornecedorLote)
                 {
                     ckArquivoFornecedores.Visible = false;
@@ -414,23 +414,23 @@ namespace Alnolor.MGV7.Formularios.Comuns.Configuracao
         {
             //Guarda a configuração padrão de exportação
             dicSelecaoPadrao = new Dictionary<CadastrosSistemaEnum, Boolean>();
-            dicSelecaoPadrao[CadastrosSistemaEnum.EXTRA1] = ckArquivoCampoExtra1.Checked;
-            dicSelecaoPadrao[CadastrosSistemaEnum.EXTRA2] = ckArquivoCampoExtra2.Checked;
-            dicSelecaoPadrao[CadastrosSistemaEnum.EXTRA3] = ckArquivoCampoExtra3.Checked;
-            dicSelecaoPadrao[CadastrosSistemaEnum.EXTRA4] = ckArquivoCampoExtra4.Checked;
-            dicSelecaoPadrao[CadastrosSistemaEnum.CONSERVACAO] = ckArquivoConservacoes.Checked;
-            dicSelecaoPadrao[CadastrosSistemaEnum.FRACIONADOR] = ckArquivoFracionadores.Checked;
-            dicSelecaoPadrao[CadastrosSistemaEnum.TARA] = ckArquivoTaras.Checked;
-            dicSelecaoPadrao[CadastrosSistemaEnum.FORNECEDOR] = ckArquivoFornecedores.Checked;
-            dicSelecaoPadrao[CadastrosSistemaEnum.INFORMACAONUTRICIONAL] = ckArquivoInformacoesNutricionais.Checked;
-            dicSelecaoPadrao[CadastrosSistemaEnum.TIPOINFORMACAOEXTRA] = ckArquivoInformacoesExtra.Checked;
-            dicSelecaoPadrao[CadastrosSistemaEnum.MENSAGEM] = ckArquivoMensagens.Checked;
-            dicSelecaoPadrao[CadastrosSistemaEnum.TECLA] = ckArquivoTeclas.Checked;
-            dicSelecaoPadrao[CadastrosSistemaEnum.GLACIAMENTO] = ckArquivoGlaciamento.Checked;
-            dicSelecaoPadrao[CadastrosSistemaEnum.MIDIA] = ckArquivoMidias.Checked;
-            // Any of the three operator boxes marks OPERADOR as chosen, so all three are gated
+            dicSelecaoPadrao[CadastrosSistemaEnum.CampoExtra1] = ckArquivoCampoExtra1.Checked;
+            dicSelecaoPadrao[CadastrosSistemaEnum.CampoExtra2] = ckArquivoCampoExtra2.Checked;
+            dicSelecaoPadrao[CadastrosSistemaEnum.CampoExtra3] = ckArquivoCampoExtra3.Checked;
+            dicSelecaoPadrao[CadastrosSistemaEnum.CampoExtra4] = ckArquivoCampoExtra4.Checked;
+            dicSelecaoPadrao[CadastrosSistemaEnum.Conservacao] = ckArquivoConservacoes.Checked;
+            dicSelecaoPadrao[CadastrosSistemaEnum.Fracionador] = ckArquivoFracionadores.Checked;
+            dicSelecaoPadrao[CadastrosSistemaEnum.Tara] = ckArquivoTaras.Checked;
+            dicSelecaoPadrao[CadastrosSistemaEnum.Fornecedor] = ckArquivoFornecedores.Checked;
+            dicSelecaoPadrao[CadastrosSistemaEnum.InformacaoNutricional] = ckArquivoInformacoesNutricionais.Checked;
+            dicSelecaoPadrao[CadastrosSistemaEnum.InformacaoExtra] = ckArquivoInformacoesExtra.Checked;
+            dicSelecaoPadrao[CadastrosSistemaEnum.MensagemPublicitaria] = ckArquivoMensagens.Checked;
+            dicSelecaoPadrao[CadastrosSistemaEnum.Teclado] = ckArquivoTeclas.Checked;
+            dicSelecaoPadrao[CadastrosSistemaEnum.Glaciamento] = ckArquivoGlaciamento.Checked;
+            dicSelecaoPadrao[CadastrosSistemaEnum.Midias] = ckArquivoMidias.Checked;
+            // Any of the three operator boxes marks Operadores as chosen, so all three are gated
             // together in ValidaSelecaoParaLoja.
-            dicSelecaoPadrao[CadastrosSistemaEnum.OPERADOR] = (ckArquivoOperadores.Checked || ckOperadoresTransacoes.Checked || ckOperadoresTransacoesTotal.Checked);
+            dicSelecaoPadrao[CadastrosSistemaEnum.Operadores] = (ckArquivoOperadores.Checked || ckOperadoresTransacoes.Checked || ckOperadoresTransacoesTotal.Checked);
             //serializar fornecedor por lote 
             FUtilizaCadastroFornecedorLote = ckArquivoFornecedores.Checked;
         }
@@ -564,7 +564,7 @@ namespace Alnolor.MGV7.Formularios.Comuns.Configuracao
         }
 
         /// <summary>
-        /// GERAL and ACUMULADO are added only when their dialog produced a TO. Unchecked boxes and
+        /// Geral and Acumulados are added only when their dialog produced a TO. Unchecked boxes and
         /// non-checkbox controls are skipped.
         /// </summary>
         private void AtribuiControleSelecionado(Control controle, IList<ExportaArquivoTO> lstSelecionado,ExportarGeralTO geralTO, ExportarAcumuladosTO acumuladoTO)
@@ -582,11 +582,11 @@ namespace Alnolor.MGV7.Formularios.Comuns.Configuracao
 
                     switch (entExportacao)
                     {
-                        case EntidadeExportacaoEnum.GERAL:
+                        case EntidadeExportacaoEnum.Geral:
                             isValido = geralTO != null;
                             exportarTo.Geral = geralTO;
                             break;
-                        case EntidadeExportacaoEnum.ACUMULADO:
+                        case EntidadeExportacaoEnum.Acumulados:
                             isValido = acumuladoTO != null;
                             exportarTo.Acumulados = acumuladoTO;
                             break;
@@ -627,7 +627,7 @@ namespace Alnolor.MGV7.Formularios.Comuns.Configuracao
                     // A single-item general file with a fixed name: the item code is zero-padded
                     // to six digits, so code "42" gives "GERAL000042.txt". Codes longer than six
                     // are kept whole. Geral is never null here, because AtribuiControleSelecionado
-                    // drops GERAL when its dialog returned no TO.
+                    // drops Geral when its dialog returned no TO.
                     nomeArquivoExportacao = "GERAL" + (((AbstractTO)exportarTo.Geral.Item).Codigo).PadLeft(6, '0') + ".txt";
                 }
                 else
@@ -665,62 +665,62 @@ namespace Alnolor.MGV7.Formularios.Comuns.Configuracao
         private EntidadeExportacaoEnum SelecionaEntidadeExportacao(CheckBox ckArquivo)
         {
             // Starting value: a checkbox not matched below, or an item layout that the switch does
-            // not handle, yields EXTRA1.
-            EntidadeExportacaoEnum entidade = EntidadeExportacaoEnum.EXTRA1;
+            // not handle, yields CampoExtra1.
+            EntidadeExportacaoEnum entidade = EntidadeExportacaoEnum.CampoExtra1;
 
             if (ckArquivoCampoExtra1.Equals(ckArquivo))
             {
-                entidade = EntidadeExportacaoEnum.EXTRA1;
+                entidade = EntidadeExportacaoEnum.CampoExtra1;
             }
             else if (ckArquivoCampoExtra2.Equals(ckArquivo))
             {
-                entidade = EntidadeExportacaoEnum.EXTRA2;
+                entidade = EntidadeExportacaoEnum.CampoExtra2;
             }
             else if (ckArquivoCampoExtra3.Equals(ckArquivo))
             {
-                entidade = EntidadeExportacaoEnum.EXTRA3;
+                entidade = EntidadeExportacaoEnum.CampoExtra3;
             }
             else if (ckArquivoCampoExtra4.Equals(ckArquivo))
             {
-                entidade = EntidadeExportacaoEnum.EXTRA4;
+                entidade = EntidadeExportacaoEnum.CampoExtra4;
             }
             else if (ckArquivoConservacoes.Equals(ckArquivo))
             {
-                entidade = EntidadeExportacaoEnum.CONSERVACAO;
+                entidade = EntidadeExportacaoEnum.Conservacao;
             }
             else if (ckArquivoFracionadores.Equals(ckArquivo))
             {
-                entidade = EntidadeExportacaoEnum.FRACIONADOR;
+                entidade = EntidadeExportacaoEnum.Fracionador;
             }
             else if (ckArquivoTaras.Equals(ckArquivo))
             {
-                entidade = EntidadeExportacaoEnum.TARA;
+                entidade = EntidadeExportacaoEnum.Tara;
             }
             else if (ckArquivoFornecedores.Equals(ckArquivo))
             {
                 // The single supplier box maps to the lot file or the plain supplier file,
                 // depending on the configured layout. SelecionaCheckbox maps both back to this
                 // box.
-                if (FConfiguracaoAplicacao.FConfiguracaoAplicacaoTO.PadraoFornecedor == TipoArquivoFornecedorEnum.LOTE)
+                if (FConfiguracaoAplicacao.FConfiguracaoAplicacaoTO.PadraoFornecedor == TipoArquivoFornecedorEnum.RECFOR)
                 {
-                    entidade = EntidadeExportacaoEnum.FORNECEDORLOTE;
+                    entidade = EntidadeExportacaoEnum.FornecedorREC;
                 }
                 else
                 {
-                    entidade = EntidadeExportacaoEnum.FORNECEDOR;
+                    entidade = EntidadeExportacaoEnum.FornecedorTX;
                 }
             }
             else if (ckArquivoInformacoesNutricionais.Equals(ckArquivo))
             {
-                entidade = EntidadeExportacaoEnum.INFORMACAONUTRICIONAL;
+                entidade = EntidadeExportacaoEnum.InformacaoNutricional;
             }
             else if (ckArquivoInformacoesExtra.Equals(ckArquivo))
             {
-                entidade = EntidadeExportacaoEnum.INFORMACAOEXTRA;
+                entidade = EntidadeExportacaoEnum.InformacaoExtra;
             }
             else if (ckArquivoMensagens.Equals(ckArquivo))
             {
-                entidade = EntidadeExportacaoEnum.MENSAGEM;
+                entidade = EntidadeExportacaoEnum.Mensagem;
             }
             else if (ckArquivoDepartamentos.Equals(ckArquivo))
             {
@@ -728,15 +728,15 @@ namespace Alnolor.MGV7.Formularios.Comuns.Configuracao
             }
             else if (ckArquivoParametrosBalanca.Equals(ckArquivo))
             {
-                entidade = EntidadeExportacaoEnum.PARAMETROBALANCA;
+                entidade = EntidadeExportacaoEnum.ParametroBalanca;
             }
             else if (ckArquivoBalancas.Equals(ckArquivo))
             {
-                entidade = EntidadeExportacaoEnum.BALANCA;
+                entidade = EntidadeExportacaoEnum.Balanca;
             }
             else if (ckArquivoItensPadraoMGV3.Equals(ckArquivo))
             {
-                entidade = EntidadeExportacaoEnum.ITEMPADRAOMGV3;
+                entidade = EntidadeExportacaoEnum.ItensPadraoMGVIII;
             }
             else if (ckArquivoItens.Equals(ckArquivo))
             {
@@ -756,51 +756,51 @@ namespace Alnolor.MGV7.Formularios.Comuns.Configuracao
             }
             else if (ckArquivoTeclas.Equals(ckArquivo))
             {
-                entidade = EntidadeExportacaoEnum.TECLA;
+                entidade = EntidadeExportacaoEnum.Teclas;
             }
             else if (ckArquivoPrecosPromocionais.Equals(ckArquivo))
             {
-                entidade = EntidadeExportacaoEnum.PRECOPROMOCIONAL;
+                entidade = EntidadeExportacaoEnum.PrecoPromocional;
             }
             else if (ckArquivoConfiguracao.Equals(ckArquivo))
             {
-                entidade = EntidadeExportacaoEnum.CONFIGURACAO;
+                entidade = EntidadeExportacaoEnum.ConfiguracaoAplicacao;
             }
             else if (ckArquivoAcumulados.Equals(ckArquivo))
             {
-                entidade = EntidadeExportacaoEnum.ACUMULADO;
+                entidade = EntidadeExportacaoEnum.Acumulados;
             }
             else if (ckArquivoGeral.Equals(ckArquivo))
             {
-                entidade = EntidadeExportacaoEnum.GERAL;
+                entidade = EntidadeExportacaoEnum.Geral;
             }
             else if (ckArquivoGlaciamento.Equals(ckArquivo))
             {
-                entidade = EntidadeExportacaoEnum.GLACIAMENTO;
+                entidade = EntidadeExportacaoEnum.Glaciamento;
             }
             else if (ckArquivoOperadores.Equals(ckArquivo))
             {
-                entidade = EntidadeExportacaoEnum.OPERADOR;
+                entidade = EntidadeExportacaoEnum.Operador;
             }
             else if (ckOperadoresTransacoes.Equals(ckArquivo))
             {
-                entidade = EntidadeExportacaoEnum.OPERADOR_TRANSACAO_DIVERGENCIA;
+                entidade = EntidadeExportacaoEnum.OperadorTransacao;
             }
             else if (ckOperadoresTransacoesTotal.Equals(ckArquivo))
             {
-                entidade = EntidadeExportacaoEnum.OPERADOR_TRANSACAO_DIVERGENCIA_TOTAL;
+                entidade = EntidadeExportacaoEnum.OperadorTransacaoTotal;
             }
             else if (ckDeptosBal.Equals(ckArquivo))
             {
-                entidade = EntidadeExportacaoEnum.BALANCADEPARTAMENTO;
+                entidade = EntidadeExportacaoEnum.DeptosBalanca;
             }
             else if (ckArquivoTransacoes.Equals(ckArquivo))
             {
-                entidade = EntidadeExportacaoEnum.TRANSACOES_IMPORTADAS;
+                entidade = EntidadeExportacaoEnum.TransacoesPendentes;
             }
             else if (ckArquivoMidias.Equals(ckArquivo))
             {
-                entidade = EntidadeExportacaoEnum.MIDIA;
+                entidade = EntidadeExportacaoEnum.Midias;
             }
             return entidade;
         }
@@ -1022,37 +1022,37 @@ namespace Alnolor.MGV7.Formularios.Comuns.Configuracao
         {
             switch (entidadeArquivo)
             {
-                case EntidadeExportacaoEnum.EXTRA1:
+                case EntidadeExportacaoEnum.CampoExtra1:
                     return this.ckArquivoCampoExtra1;
-                case EntidadeExportacaoEnum.EXTRA2:
+                case EntidadeExportacaoEnum.CampoExtra2:
                     return this.ckArquivoCampoExtra2;
-                case EntidadeExportacaoEnum.EXTRA3:
+                case EntidadeExportacaoEnum.CampoExtra3:
                     return this.ckArquivoCampoExtra3;
-                case EntidadeExportacaoEnum.EXTRA4:
+                case EntidadeExportacaoEnum.CampoExtra4:
                     return this.ckArquivoCampoExtra4;
-                case EntidadeExportacaoEnum.CONSERVACAO:
+                case EntidadeExportacaoEnum.Conservacao:
                     return this.ckArquivoConservacoes;
-                case EntidadeExportacaoEnum.FRACIONADOR:
+                case EntidadeExportacaoEnum.Fracionador:
                     return this.ckArquivoFracionadores;
-                case EntidadeExportacaoEnum.TARA:
+                case EntidadeExportacaoEnum.Tara:
                     return this.ckArquivoTaras;
-                case EntidadeExportacaoEnum.FORNECEDOR:
+                case EntidadeExportacaoEnum.FornecedorTX:
                     return this.ckArquivoFornecedores;
-                case EntidadeExportacaoEnum.FORNECEDORLOTE:
+                case EntidadeExportacaoEnum.FornecedorREC:
                     return this.ckArquivoFornecedores;
-                case EntidadeExportacaoEnum.INFORMACAONUTRICIONAL:
+                case EntidadeExportacaoEnum.InformacaoNutricional:
                     return this.ckArquivoInformacoesNutricionais;
-                case EntidadeExportacaoEnum.INFORMACAOEXTRA:
+                case EntidadeExportacaoEnum.InformacaoExtra:
                     return this.ckArquivoInformacoesExtra;
-                case EntidadeExportacaoEnum.MENSAGEM:
+                case EntidadeExportacaoEnum.Mensagem:
                     return this.ckArquivoMensagens;
                 case EntidadeExportacaoEnum.Departamento:
                     return this.ckArquivoDepartamentos;
-                case EntidadeExportacaoEnum.PARAMETROBALANCA:
+                case EntidadeExportacaoEnum.ParametroBalanca:
                     return this.ckArquivoParametrosBalanca;
-                case EntidadeExportacaoEnum.BALANCA:
+                case EntidadeExportacaoEnum.Balanca:
                     return this.ckArquivoBalancas;
-                case EntidadeExportacaoEnum.ITEMPADRAOMGV3:
+                case EntidadeExportacaoEnum.ItensPadraoMGVIII:
                     return this.ckArquivoItensPadraoMGV3;
                 case EntidadeExportacaoEnum.ItemMGV:
                     return this.ckArquivoItens;
@@ -1060,29 +1060,29 @@ namespace Alnolor.MGV7.Formularios.Comuns.Configuracao
                     return this.ckArquivoItens;
                 case EntidadeExportacaoEnum.ItemTX:
                     return this.ckArquivoItens;
-                case EntidadeExportacaoEnum.ITEM_TEXR:
+                case EntidadeExportacaoEnum.ItemMgvTX:
                     return this.ckArquivoItens;
-                case EntidadeExportacaoEnum.TECLA:
+                case EntidadeExportacaoEnum.Teclas:
                     return this.ckArquivoTeclas;
-                case EntidadeExportacaoEnum.PRECOPROMOCIONAL:
+                case EntidadeExportacaoEnum.PrecoPromocional:
                     return this.ckArquivoPrecosPromocionais;
-                case EntidadeExportacaoEnum.CONFIGURACAO:
+                case EntidadeExportacaoEnum.ConfiguracaoAplicacao:
                     return this.ckArquivoConfiguracao;
-                case EntidadeExportacaoEnum.ACUMULADO:
+                case EntidadeExportacaoEnum.Acumulados:
                     return this.ckArquivoAcumulados;
-                case EntidadeExportacaoEnum.GERAL:
+                case EntidadeExportacaoEnum.Geral:
                     return this.ckArquivoGeral;
-                case EntidadeExportacaoEnum.OPERADOR:
+                case EntidadeExportacaoEnum.Operador:
                     return this.ckArquivoOperadores;
-                case EntidadeExportacaoEnum.GLACIAMENTO:
+                case EntidadeExportacaoEnum.Glaciamento:
                     return this.ckArquivoGlaciamento;
-                case EntidadeExportacaoEnum.OPERADOR_TRANSACAO_DIVERGENCIA:
+                case EntidadeExportacaoEnum.OperadorTransacao:
                     return this.ckOperadoresTransacoes;
-                case EntidadeExportacaoEnum.OPERADOR_TRANSACAO_DIVERGENCIA_TOTAL:
+                case EntidadeExportacaoEnum.OperadorTransacaoTotal:
                     return this.ckOperadoresTransacoesTotal;
-                case EntidadeExportacaoEnum.TRANSACOES_IMPORTADAS:
+                case EntidadeExportacaoEnum.TransacoesPendentes:
                     return ckArquivoTransacoes;
-                case EntidadeExportacaoEnum.MIDIA:
+                case EntidadeExportacaoEnum.Midias:
                     return ckArquivoMidias;
                 default:
                     return this.ckArquivoCampoExtra1;
@@ -1101,47 +1101,47 @@ namespace Alnolor.MGV7.Formularios.Comuns.Configuracao
             }
             // A box stays enabled only when it was checked in the snapshot and the registry is
             // active for this store. The dic indexer throws if the store's dictionary lacks a key.
-            // The three operator boxes share the OPERADOR entry.
-            ckArquivoCampoExtra1.Enabled = dicSelecaoPadrao[CadastrosSistemaEnum.EXTRA1] & dic[CadastrosSistemaEnum.EXTRA1];
-            ckArquivoCampoExtra2.Enabled = dicSelecaoPadrao[CadastrosSistemaEnum.EXTRA2] & dic[CadastrosSistemaEnum.EXTRA2];
-            ckArquivoCampoExtra3.Enabled = dicSelecaoPadrao[CadastrosSistemaEnum.EXTRA3] & dic[CadastrosSistemaEnum.EXTRA3];
-            ckArquivoCampoExtra4.Enabled = dicSelecaoPadrao[CadastrosSistemaEnum.EXTRA4] & dic[CadastrosSistemaEnum.EXTRA4];
-            ckArquivoConservacoes.Enabled = dicSelecaoPadrao[CadastrosSistemaEnum.CONSERVACAO] & dic[CadastrosSistemaEnum.CONSERVACAO];
-            ckArquivoFracionadores.Enabled = dicSelecaoPadrao[CadastrosSistemaEnum.FRACIONADOR] & dic[CadastrosSistemaEnum.FRACIONADOR];
-            ckArquivoTaras.Enabled = dicSelecaoPadrao[CadastrosSistemaEnum.TARA] & dic[CadastrosSistemaEnum.TARA];
-            ckArquivoFornecedores.Enabled = dicSelecaoPadrao[CadastrosSistemaEnum.FORNECEDOR] & dic[CadastrosSistemaEnum.FORNECEDOR];
-            ckArquivoInformacoesNutricionais.Enabled = dicSelecaoPadrao[CadastrosSistemaEnum.INFORMACAONUTRICIONAL] & dic[CadastrosSistemaEnum.INFORMACAONUTRICIONAL];
-            ckArquivoInformacoesExtra.Enabled = dicSelecaoPadrao[CadastrosSistemaEnum.TIPOINFORMACAOEXTRA] & dic[CadastrosSistemaEnum.TIPOINFORMACAOEXTRA];
-            ckArquivoMensagens.Enabled = dicSelecaoPadrao[CadastrosSistemaEnum.MENSAGEM] & dic[CadastrosSistemaEnum.MENSAGEM];
-            ckArquivoTeclas.Enabled = dicSelecaoPadrao[CadastrosSistemaEnum.TECLA] & dic[CadastrosSistemaEnum.TECLA];
-            ckArquivoGlaciamento.Enabled = dicSelecaoPadrao[CadastrosSistemaEnum.GLACIAMENTO] & dic[CadastrosSistemaEnum.GLACIAMENTO];
-            ckArquivoMidias.Enabled = dicSelecaoPadrao[CadastrosSistemaEnum.MIDIA] & dic[CadastrosSistemaEnum.MIDIA];
-            ckArquivoOperadores.Enabled = dicSelecaoPadrao[CadastrosSistemaEnum.OPERADOR] & dic[CadastrosSistemaEnum.OPERADOR];
-            ckOperadoresTransacoes.Enabled = dicSelecaoPadrao[CadastrosSistemaEnum.OPERADOR] & dic[CadastrosSistemaEnum.OPERADOR];
-            ckOperadoresTransacoesTotal.Enabled = dicSelecaoPadrao[CadastrosSistemaEnum.OPERADOR] & dic[CadastrosSistemaEnum.OPERADOR];
+            // The three operator boxes share the Operadores entry.
+            ckArquivoCampoExtra1.Enabled = dicSelecaoPadrao[CadastrosSistemaEnum.CampoExtra1] & dic[CadastrosSistemaEnum.CampoExtra1];
+            ckArquivoCampoExtra2.Enabled = dicSelecaoPadrao[CadastrosSistemaEnum.CampoExtra2] & dic[CadastrosSistemaEnum.CampoExtra2];
+            ckArquivoCampoExtra3.Enabled = dicSelecaoPadrao[CadastrosSistemaEnum.CampoExtra3] & dic[CadastrosSistemaEnum.CampoExtra3];
+            ckArquivoCampoExtra4.Enabled = dicSelecaoPadrao[CadastrosSistemaEnum.CampoExtra4] & dic[CadastrosSistemaEnum.CampoExtra4];
+            ckArquivoConservacoes.Enabled = dicSelecaoPadrao[CadastrosSistemaEnum.Conservacao] & dic[CadastrosSistemaEnum.Conservacao];
+            ckArquivoFracionadores.Enabled = dicSelecaoPadrao[CadastrosSistemaEnum.Fracionador] & dic[CadastrosSistemaEnum.Fracionador];
+            ckArquivoTaras.Enabled = dicSelecaoPadrao[CadastrosSistemaEnum.Tara] & dic[CadastrosSistemaEnum.Tara];
+            ckArquivoFornecedores.Enabled = dicSelecaoPadrao[CadastrosSistemaEnum.Fornecedor] & dic[CadastrosSistemaEnum.Fornecedor];
+            ckArquivoInformacoesNutricionais.Enabled = dicSelecaoPadrao[CadastrosSistemaEnum.InformacaoNutricional] & dic[CadastrosSistemaEnum.InformacaoNutricional];
+            ckArquivoInformacoesExtra.Enabled = dicSelecaoPadrao[CadastrosSistemaEnum.InformacaoExtra] & dic[CadastrosSistemaEnum.InformacaoExtra];
+            ckArquivoMensagens.Enabled = dicSelecaoPadrao[CadastrosSistemaEnum.MensagemPublicitaria] & dic[CadastrosSistemaEnum.MensagemPublicitaria];
+            ckArquivoTeclas.Enabled = dicSelecaoPadrao[CadastrosSistemaEnum.Teclado] & dic[CadastrosSistemaEnum.Teclado];
+            ckArquivoGlaciamento.Enabled = dicSelecaoPadrao[CadastrosSistemaEnum.Glaciamento] & dic[CadastrosSistemaEnum.Glaciamento];
+            ckArquivoMidias.Enabled = dicSelecaoPadrao[CadastrosSistemaEnum.Midias] & dic[CadastrosSistemaEnum.Midias];
+            ckArquivoOperadores.Enabled = dicSelecaoPadrao[CadastrosSistemaEnum.Operadores] & dic[CadastrosSistemaEnum.Operadores];
+            ckOperadoresTransacoes.Enabled = dicSelecaoPadrao[CadastrosSistemaEnum.Operadores] & dic[CadastrosSistemaEnum.Operadores];
+            ckOperadoresTransacoesTotal.Enabled = dicSelecaoPadrao[CadastrosSistemaEnum.Operadores] & dic[CadastrosSistemaEnum.Operadores];
             FConfiguracaoAplicacao.CarregaConfiguracaoAtual();
             // Replaces the supplier rule set above: for suppliers, the store's lot-registry
             // setting decides, not the registry dictionary.
             ckArquivoFornecedores.Enabled = FUtilizaCadastroFornecedorLote & FConfiguracaoAplicacao.FConfiguracaoAplicacaoTO.UtilizaCadastroFornecedorLote;
             // Rebuilt on each call, so entries from an earlier store never meet VerificaLog's Add.
             lstLogTodasLojas = new Dictionary<EntidadeExportacaoEnum, String>();
-            VerificaLog(CadastrosSistemaEnum.EXTRA1, "ErroExportacaoCampoExtra1.log", EntidadeExportacaoEnum.EXTRA1, dic);
-            VerificaLog(CadastrosSistemaEnum.EXTRA2, "ErroExportacaoCampoExtra2.log", EntidadeExportacaoEnum.EXTRA2, dic);
-            VerificaLog(CadastrosSistemaEnum.EXTRA3, "ErroExportacaoCampoExtra3.log", EntidadeExportacaoEnum.EXTRA3, dic);
-            VerificaLog(CadastrosSistemaEnum.EXTRA4, "ErroExportacaoCampoExtra4.log", EntidadeExportacaoEnum.EXTRA4, dic);
-            VerificaLog(CadastrosSistemaEnum.CONSERVACAO, "ErroExportacaoConservacao.log", EntidadeExportacaoEnum.CONSERVACAO, dic);
-            VerificaLog(CadastrosSistemaEnum.FRACIONADOR, "ErroExportacaoFracionador.log", EntidadeExportacaoEnum.FRACIONADOR, dic);
-            VerificaLog(CadastrosSistemaEnum.TARA, "ErroExportacaoTara.log", EntidadeExportacaoEnum.TARA, dic);
-            VerificaLog(CadastrosSistemaEnum.FORNECEDOR, "ErroExportacaoFornecedor.log", EntidadeExportacaoEnum.FORNECEDORLOTE, dic);
-            VerificaLog(CadastrosSistemaEnum.INFORMACAONUTRICIONAL, "ErroExportacaoInformacaoNutricional.log", EntidadeExportacaoEnum.INFORMACAONUTRICIONAL, dic);
-            VerificaLog(CadastrosSistemaEnum.TIPOINFORMACAOEXTRA, "ErroExportacaoInformacaoExtra.log", EntidadeExportacaoEnum.INFORMACAOEXTRA, dic);
-            VerificaLog(CadastrosSistemaEnum.MENSAGEM, "ErroExportacaoMensagem.log", EntidadeExportacaoEnum.MENSAGEM, dic);
-            VerificaLog(CadastrosSistemaEnum.TECLA, "ErroExportacaoTeclas.log", EntidadeExportacaoEnum.TECLA, dic);
-            VerificaLog(CadastrosSistemaEnum.MIDIA, "ErroExportacaoMidias.log", EntidadeExportacaoEnum.MIDIA, dic);
+            VerificaLog(CadastrosSistemaEnum.CampoExtra1, "ErroExportacaoCampoExtra1.log", EntidadeExportacaoEnum.CampoExtra1, dic);
+            VerificaLog(CadastrosSistemaEnum.CampoExtra2, "ErroExportacaoCampoExtra2.log", EntidadeExportacaoEnum.CampoExtra2, dic);
+            VerificaLog(CadastrosSistemaEnum.CampoExtra3, "ErroExportacaoCampoExtra3.log", EntidadeExportacaoEnum.CampoExtra3, dic);
+            VerificaLog(CadastrosSistemaEnum.CampoExtra4, "ErroExportacaoCampoExtra4.log", EntidadeExportacaoEnum.CampoExtra4, dic);
+            VerificaLog(CadastrosSistemaEnum.Conservacao, "ErroExportacaoConservacao.log", EntidadeExportacaoEnum.Conservacao, dic);
+            VerificaLog(CadastrosSistemaEnum.Fracionador, "ErroExportacaoFracionador.log", EntidadeExportacaoEnum.Fracionador, dic);
+            VerificaLog(CadastrosSistemaEnum.Tara, "ErroExportacaoTara.log", EntidadeExportacaoEnum.Tara, dic);
+            VerificaLog(CadastrosSistemaEnum.Fornecedor, "ErroExportacaoFornecedor.log", EntidadeExportacaoEnum.FornecedorREC, dic);
+            VerificaLog(CadastrosSistemaEnum.InformacaoNutricional, "ErroExportacaoInformacaoNutricional.log", EntidadeExportacaoEnum.InformacaoNutricional, dic);
+            VerificaLog(CadastrosSistemaEnum.InformacaoExtra, "ErroExportacaoInformacaoExtra.log", EntidadeExportacaoEnum.InformacaoExtra, dic);
+            VerificaLog(CadastrosSistemaEnum.MensagemPublicitaria, "ErroExportacaoMensagem.log", EntidadeExportacaoEnum.Mensagem, dic);
+            VerificaLog(CadastrosSistemaEnum.Teclado, "ErroExportacaoTeclas.log", EntidadeExportacaoEnum.Teclas, dic);
+            VerificaLog(CadastrosSistemaEnum.Midias, "ErroExportacaoMidias.log", EntidadeExportacaoEnum.Midias, dic);
             if (FUtilizaCadastroFornecedorLote && FUtilizaCadastroFornecedorLote != FConfiguracaoAplicacao.FConfiguracaoAplicacaoTO.UtilizaCadastroFornecedorLote)
-                VerificaLog(CadastrosSistemaEnum.FORNECEDOR, "ErroExportacaoFornecedor.log", EntidadeExportacaoEnum.FORNECEDORLOTE, dic);
-            VerificaLog(CadastrosSistemaEnum.GLACIAMENTO, "ErroExportacaoGlaciamento.log", EntidadeExportacaoEnum.GLACIAMENTO, dic);
-            VerificaLog(CadastrosSistemaEnum.OPERADOR, "ErroExportacaoOperador.log", EntidadeExportacaoEnum.OPERADOR, dic);  
+                VerificaLog(CadastrosSistemaEnum.Fornecedor, "ErroExportacaoFornecedor.log", EntidadeExportacaoEnum.FornecedorREC, dic);
+            VerificaLog(CadastrosSistemaEnum.Glaciamento, "ErroExportacaoGlaciamento.log", EntidadeExportacaoEnum.Glaciamento, dic);
+            VerificaLog(CadastrosSistemaEnum.Operadores, "ErroExportacaoOperador.log", EntidadeExportacaoEnum.Operador, dic);  
         }
 
         /// <summary>
