@@ -466,7 +466,7 @@ namespace MGV7Central
                             using (ConfiguracaoAplicacaoNegocio configuracaoAplicacaoNegocio = new ConfiguracaoAplicacaoNegocio(InformacoesMGV.LojaLogada.CodigoInt))
                             {
                                 configuracaoAplicacaoNegocio.CarregaConfiguracaoAtual();
-                                balancaNegocio.DesassociaDadosBalancas(configuracaoAplicacaoNegocio.FConfiguracaoAplicacaoTO.SalvarAssociacaoRealizacaManualmente, AssociacaoAutomaticaEnum.NaoAutomatico);
+                                balancaNegocio.DesassociaDadosBalancas(configuracaoAplicacaoNegocio.FConfiguracaoAplicacaoTO.SalvarAssociacaoRealizacaManualmente, AssociacaoAutomaticaEnum.MGV);
                                 balancaNegocio.AssociaDadosBalancas();
                             }
                         }

@@ -187,15 +187,20 @@ namespace Tests
         }
 
         /// <summary>Opens the main window and selects the store in its tree, as a click does.</summary>
-        private static MGV7Central.frPrincipal AbrePrincipal()
+        private static MGV7Central.frPrincipal AbrePrincipal(int loja = 1)
         {
             var principal = new MGV7Central.frPrincipal();
             principal.Show();
             Application.DoEvents();
-            var arvore = (TreeView)Campo(principal, "trvLojas");
-            arvore.SelectedNode = arvore.Nodes[0].Nodes["1"];
-            Application.DoEvents();
+            Seleciona(principal, loja);
             return principal;
+        }
+
+        private static void Seleciona(Form principal, int loja)
+        {
+            var arvore = (TreeView)Campo(principal, "trvLojas");
+            arvore.SelectedNode = arvore.Nodes[0].Nodes[loja.ToString()];
+            Application.DoEvents();
         }
 
         /// <summary>The window's Load runs to its end (the licence timer started) with the store in the tree.</summary>
@@ -245,15 +250,15 @@ namespace Tests
         }
 
         /// <summary>A department typed on its screen, opened from the menu, as the other registers need one.</summary>
-        private static void CadastraDepartamento(Janelas janelas, Form principal)
+        private static void CadastraDepartamento(Janelas janelas, Form principal, int loja = 1, int codigo = 5, string nome = "FRIOS")
         {
-            if (!string.IsNullOrEmpty(new DepartamentoNegocio(1).SelecionaPorCodigo(5)?.Codigo))
+            if (!string.IsNullOrEmpty(new DepartamentoNegocio(loja).SelecionaPorCodigo(codigo)?.Codigo))
                 return;
             janelas.Ao("frCadDepartamento", f =>
             {
                 Navegador(f).FazNovo();
-                Texto(f, "txtCodigo", "5");
-                Texto(f, "txtDescricao", "FRIOS");
+                Texto(f, "txtCodigo", codigo.ToString());
+                Texto(f, "txtDescricao", nome);
                 Navegador(f).FazSalvar();
             });
             Executa(principal, "miDepartamento_Click");
@@ -366,9 +371,9 @@ namespace Tests
         /// Configuração button opens, the store's labels taken from the catalogue on the screen its
         /// Etiqueta button opens; a port of 0 keeps the register's default port.
         /// </summary>
-        private static void CadastraBalanca(Janelas janelas, Form principal, int codigo, string ip, int porta)
+        private static void CadastraBalanca(Janelas janelas, Form principal, int codigo, string ip, int porta, int loja = 1)
         {
-            bool comConfiguracao = new ParametroBalancaNegocio(1).SelecionaPorCodigo(1) != null;
+            bool comConfiguracao = new ParametroBalancaNegocio(loja).SelecionaPorCodigo(1) != null;
             janelas.Ao("frCadConfParametroBalanca", f =>
             {
                 if (comConfiguracao)
@@ -515,7 +520,7 @@ namespace Tests
         /// of the items' "Completa", which queues the request. Behind the licence 035's store controller sends it; the
         /// scale's one load file is returned.
         /// </summary>
-        private string CargaNaBalanca(int codigo, int numeroCarga, string ip, Action<Janelas, MGV7Central.frPrincipal> antes)
+        private string CargaNaBalanca(int codigo, int numeroCarga, string ip, Action<Janelas, MGV7Central.frPrincipal> antes, int loja = 1)
         {
             var escuta = new System.Net.Sockets.TcpListener(System.Net.IPAddress.Loopback, 0);
             escuta.Start();
@@ -526,10 +531,10 @@ namespace Tests
             try
             {
                 using (var janelas = new Janelas(typeof(MGV7Central.frPrincipal)))
-                using (MGV7Central.frPrincipal principal = AbrePrincipal())
+                using (MGV7Central.frPrincipal principal = AbrePrincipal(loja))
                 {
-                    CadastraDepartamento(janelas, principal);
-                    CadastraBalanca(janelas, principal, codigo, ip, porta);
+                    CadastraDepartamento(janelas, principal, loja);
+                    CadastraBalanca(janelas, principal, codigo, ip, porta, loja);
                     antes(janelas, principal);
                     janelas.Ao("frSolicitarCargaBalancas", f =>
                     {
@@ -539,7 +544,7 @@ namespace Tests
                     Executa(principal, "AbreCarga");
                     principal.Close();
                 }
-                ControleTests.EnviaOPedidoDaFila(InformacoesMGV.LojaLogada.StringConexaoSenhaDesmascarada, balanca, System.Net.IPAddress.Parse(ip), porta);
+                ControleTests.EnviaOPedidoDaFila(InformacoesMGV.LojaLogada.StringConexaoSenhaDesmascarada, balanca, System.Net.IPAddress.Parse(ip), porta, loja);
             }
             finally
             {
@@ -803,13 +808,110 @@ namespace Tests
         }
 
         /// <summary>
-        /// A second store added from the window's new-store menu (the licence allowing two) ends
+        /// A store added from the window's new-store menu (the licence allowing one more), and in the fixture's store a
+        /// department and an item in it typed on their screens.
+        /// </summary>
+        private void LojaComItem(int loja, string nome, int item, string descricao)
+        {
+            InformacoesMGV.MaxLojasLMP = LojaNegocio.RetornaListaSomenteLojas("").Count + 1;
+            using (var janelas = new Janelas(typeof(MGV7Central.frPrincipal)))
+            using (MGV7Central.frPrincipal principal = AbrePrincipal())
+            {
+                CadastraDepartamento(janelas, principal, 1, 10, "PADARIA");
+                janelas.Ao("frCadItem", f =>
+                {
+                    Navegador(f).FazNovo();
+                    Texto(f, "txtCodigoItem", item.ToString());
+                    Texto(f, "txtLinhaDescritivo1", descricao);
+                    Texto(f, "txtPreco", "10");
+                    ((ComboBox)Campo(f, "cbDepartamento")).SelectedValue = "10";
+                    Navegador(f).FazSalvar();
+                });
+                Executa(principal, "AbreCadastro");
+                NoBancoDeDados(janelas, central.Porta);
+                NaNovaLoja(janelas, loja, nome);
+                Executa(principal, "CadastrarNovaLoja");
+                principal.Close();
+            }
+        }
+
+        /// <summary>
+        /// The tree's "Copiar dados da loja" on the fixture's store, the given box ticked on the copy screen, then "Colar dados
+        /// para loja" on the given store, answered Yes and OK: the paste shows only its confirmation and its question, and
+        /// the list of what was copied is returned.
+        /// </summary>
+        private static string CopiaEColaNaLoja(Janelas janelas, MGV7Central.frPrincipal principal, string caixa, int loja)
+        {
+            string copiados = null;
+            janelas.Ao("frCopiarLoja", f =>
+            {
+                ((CheckBox)Campo(f, caixa)).Checked = true;
+                Clica(f, "btnSalvar");
+            });
+            janelas.Ao("frDetalhesArquivoLog", f => copiados = ((Control)Campo(f, "txtDetalhes")).Text);
+            janelas.RespondeOK = true;
+            int antes = janelas.Mensagens.Count;
+            Seleciona(principal, 1);
+            Executa(principal, "CopiarLoja");
+            Seleciona(principal, loja);
+            Executa(principal, "colarToolStripMenuItem_Click");
+            Seleciona(principal, loja);
+            Assert.Equal(new[] { TraducaoAlnolor.ObtemInstancia().TraduzTag(3), TraducaoAlnolor.ObtemInstancia().TraduzTag(118022) }, janelas.Mensagens.Skip(antes));
+            return copiados;
+        }
+
+        /// <summary>
+        /// The tree's "Copiar dados da loja" of the fixture's store with all its data (a department and an item typed on
+        /// their screens there), pasted with "Colar dados para loja" onto a store added from the window with its own
+        /// department and scale: only the paste's confirmation and its question show, and on OK the list of what was
+        /// copied; the store then holds the department and the item, and the window's Carga brings the item to its scale.
+        /// </summary>
+        [Fact]
+        public void ColarDadosDaLoja_TodosOsDadosChegamNaLojaENaSuaBalanca()
+        {
+            LojaComItem(3, "Loja Oeste", 4330, "PAO DE QUEIJO");
+            string copiados = null;
+            string carga = CargaNaBalanca(6, 9, "127.0.0.16", (janelas, principal) =>
+                copiados = CopiaEColaNaLoja(janelas, principal, "ckbCopiarTodosDadosLoja", 3), 3);
+            Assert.Contains(TraducaoAlnolor.ObtemInstancia().TraduzTag(118006), copiados);
+            Assert.Equal("PADARIA", new DepartamentoNegocio(3).SelecionaPorCodigo(10).Descricao);
+            Assert.Contains("004330001000", carga);
+        }
+
+        /// <summary>
+        /// A copy of the fixture's store with only "Itens" ticked (which ticks what items use) pasted onto a new store: the
+        /// list names those entities alone, the item reaches the store, and the store's settings stay its own.
+        /// </summary>
+        [Fact]
+        public void ColarDadosDaLoja_SoItensLevaOQueOsItensUsam()
+        {
+            LojaComItem(4, "Loja Leste", 4331, "BROA");
+            string copiados;
+            using (var janelas = new Janelas(typeof(MGV7Central.frPrincipal)))
+            using (MGV7Central.frPrincipal principal = AbrePrincipal())
+            {
+                copiados = CopiaEColaNaLoja(janelas, principal, "ckItens", 4);
+                principal.Close();
+            }
+            var esperados = new[] { 118003, 118010, 118011, 118012, 118013, 118014, 118015, 118016, 118017, 118018, 118067, 118068, 118069, 118019, 117104, 118006 };
+            Assert.Equal(esperados.Select(t => TraducaoAlnolor.ObtemInstancia().TraduzTag(t)).OrderBy(t => t),
+                copiados.Split(new[] { "\r\n", "\n" }, StringSplitOptions.RemoveEmptyEntries).Skip(1).OrderBy(t => t));
+            Assert.StartsWith("BROA", new ItemNegocio(4).SelecionaPorCodigo(4331).Descricao);
+            using (var conexao = new SqlConnection(LojaNegocio.RetornaLoja(4).StringConexaoSenhaDesmascarada))
+            {
+                conexao.Open();
+                Assert.Equal(new ConfiguracaoAplicacaoTO().NomeCliente, new SqlCommand("SELECT CFG_NOME_CLIENTE FROM tbConfiguracao", conexao).ExecuteScalar());
+            }
+        }
+
+        /// <summary>
+        /// A second store added from the window's new-store menu (the licence allowing one more) ends
         /// with no error, its settings saved in its new database.
         /// </summary>
         [Fact]
         public void NovaLoja_TerminaComAsConfiguracoesSalvas()
         {
-            InformacoesMGV.MaxLojasLMP = 2;
+            InformacoesMGV.MaxLojasLMP = LojaNegocio.RetornaListaSomenteLojas("").Count + 1;
             using (var janelas = new Janelas(typeof(MGV7Central.frPrincipal)))
             using (MGV7Central.frPrincipal principal = AbrePrincipal())
             {

@@ -155,24 +155,24 @@ namespace Tests
         }
 
         /// <summary>
-        /// Store 1's controller as the service starts it, without its thread, behind the licence: it
+        /// The store's controller (store 1's unless another is given) as the service starts it, without its thread, behind the licence: it
         /// reads the one request the queue holds, the scale stand-in given is started at its address
         /// with the key of the control panel's settings, and the controller runs the request's job.
         /// </summary>
-        internal static ConfiguracaoComunicacaoTO EnviaOPedidoDaFila(string conexaoLoja, Balancas.Balanca ligada, IPAddress ip, int porta)
+        internal static ConfiguracaoComunicacaoTO EnviaOPedidoDaFila(string conexaoLoja, Balancas.Balanca ligada, IPAddress ip, int porta, int codigoLoja = 1)
         {
             Type tipo = typeof(Controle.srvControle).Assembly.GetType("Controle.Controller.LojaController");
             object loja = Activator.CreateInstance(tipo, true);
-            tipo.GetField("_CodigoLoja", BindingFlags.NonPublic | BindingFlags.Instance).SetValue(loja, "1");
+            tipo.GetField("_CodigoLoja", BindingFlags.NonPublic | BindingFlags.Instance).SetValue(loja, codigoLoja.ToString());
             tipo.GetField("_StringConexao", BindingFlags.NonPublic | BindingFlags.Instance).SetValue(loja, conexaoLoja);
             tipo.GetField("threadAtiva", BindingFlags.NonPublic | BindingFlags.Instance).SetValue(loja, true);
             Assert.True((bool)tipo.GetMethod("CarregaDadosCFG", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(loja, null));
-            var pendente = (FilaComunicacaoTO)Assert.Single(new FilaComunicacaoNegocio(1).SelecionaPendencias());
+            var pendente = (FilaComunicacaoTO)Assert.Single(new FilaComunicacaoNegocio(codigoLoja).SelecionaPendencias());
 
             ligada.Chave = ((dynamic)tipo.GetMethod("ObtemConfiguracaoPainelControle", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(loja, null)).ChaveObrigBalEth;
             ligada.Inicia(ip, porta);
 
-            var configuracao = new ConfiguracaoComunicacaoNegocio(1).SelecionaPorCodigo(pendente.CodigoConfComunicacao);
+            var configuracao = new ConfiguracaoComunicacaoNegocio(codigoLoja).SelecionaPorCodigo(pendente.CodigoConfComunicacao);
             tipo.GetMethod("ExecutaComunicacao", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(loja, new object[] { configuracao, pendente });
             return configuracao;
         }

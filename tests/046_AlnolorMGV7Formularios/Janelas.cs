@@ -22,6 +22,8 @@ namespace Tests
         private readonly System.Diagnostics.Stopwatch tempo = System.Diagnostics.Stopwatch.StartNew();
         public readonly List<string> Abertas = new List<string>();
         public readonly List<string> Mensagens = new List<string>();
+        /// <summary>Questions with OK and Cancel are answered OK (they are closed otherwise).</summary>
+        public bool RespondeOK;
         private const string Esgotado = "tempo esgotado";
 
         /// <param name="principal">The program's main window, left open for the test to act on.</param>
@@ -76,7 +78,7 @@ namespace Tests
                 caixa = true;
                 if (vistas.Add(caixaMensagem))
                     Mensagens.Add(Convert.ToString(Campo(caixaMensagem, "msgbox_text")));
-                Button sim = caixaMensagem.Controls.OfType<Button>().FirstOrDefault(b => b.DialogResult == DialogResult.Yes || b.Text.Contains("Yes") || b.Text.Contains("Sim"));
+                Button sim = caixaMensagem.Controls.OfType<Button>().FirstOrDefault(b => b.DialogResult == DialogResult.Yes || b.Text.Contains("Yes") || b.Text.Contains("Sim") || (RespondeOK && (b.DialogResult == DialogResult.OK || b.Text == "OK")));
                 if (sim != null) sim.PerformClick(); else caixaMensagem.Close();
             }
             // a window still loading may be showing a message; it is acted on once it is idle

@@ -25,7 +25,6 @@ public enum AssociacaoAutomaticaEnum
         BALANCAMGV3,
         MGV,
         Nao,
-        NaoAutomatico,
         TodosItensComDescricoesPersonalizadas,
         Ativada,
         desassociarTodas,

@@ -108,21 +108,6 @@ namespace Alnolor.MGV7.Comuns.Enums
 
         [TraducaoTag(118004)]
         [Description("Balanca")]
-        Balancas = 24,
-        Agendamento,
-        EtiquetaLoja,
-        Agendamentos,
-        CamposExtras1,
-        CamposExtras2,
-        CamposExtras3,
-        CamposExtras4,
-        ConfigBalancas,
-        ConfigLoja,
-        Conservacoes,
-        Fracionadores,
-        Glaciamentos,
-        InfoExtras,
-        Taras,
-        Teclas
+        Balancas = 24
     }
 }

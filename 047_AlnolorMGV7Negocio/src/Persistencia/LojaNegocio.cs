@@ -970,9 +970,10 @@ namespace Alnolor.MGV7.Negocio.Persistencia
 
                 // Schedules are copied row by row through the business classes instead of by a
                 // linked-server query, and the method returns early.
-                if (lojaEnum == EntidadeLojaEnum.Agendamento)
+                if (lojaEnum == EntidadeLojaEnum.AgendamentosEAlertas)
                 {
                     CopiaAgendamentosEAlertas(cxOrigem, cxDestino, lojaCopiada.CodigoInt, lojaSelecionada.CodigoInt);
+                    lstLog.Add(lojaEnum, string.Empty);
                     return;
                 }
 
@@ -988,8 +989,8 @@ namespace Alnolor.MGV7.Negocio.Persistencia
                 if (servidorOrigem.StartsWith(".") && !servidorOrigem.Equals(".\\"))
                     servidorOrigem = cxOrigem.WorkstationId + servidorOrigem.Remove(0, 1);
 
-                // Builds [server].[database] paths. The copy query reached through the enum
-                // description uses them as linked-server prefixes, and it runs on the central
+                // Builds [server].[database] paths. The copy query, named in the query file by the
+                // enum description, uses them as linked-server prefixes, and it runs on the central
                 // connection.
                 string caminhoCompletoDestino = "[" + servidorDestino + "].[" + cxDestino.Database + "]";
                 string caminhoCompletoOrigem = "[" + servidorOrigem + "].[" + cxOrigem.Database + "]";
@@ -999,7 +1000,7 @@ namespace Alnolor.MGV7.Negocio.Persistencia
                     new SqlParameter("@caminhoOrigem", caminhoCompletoOrigem)
                 };
 
-                string query = lojaEnum.RecuperaDescricao();
+                string query = LeitorQuery.ObtemInstancia().ObtemQuery(lojaEnum.RecuperaDescricao(), this.GetType());
 
                 using (SqlConnection cnn = new SqlConnection(InformacoesMGV.LojaCentral.StringConexaoSenhaDesmascarada))
                 {
@@ -1013,7 +1014,7 @@ namespace Alnolor.MGV7.Negocio.Persistencia
                     CopiaTeclasDoTeclado(cxOrigem, cxDestino, lojaCopiada.CodigoInt, lojaSelecionada.CodigoInt);
                 }
 
-                if (lojaEnum == EntidadeLojaEnum.EtiquetaLoja)
+                if (lojaEnum == EntidadeLojaEnum.Balancas)
                 {
                     try
                     {
@@ -1025,7 +1026,7 @@ namespace Alnolor.MGV7.Negocio.Persistencia
                         EtiquetaLojaNegocio etiquetaLojaNegocio = new EtiquetaLojaNegocio(lojaSelecionada.CodigoInt);
 
                         String queryUltilizaEtiqueta = LeitorQuery.ObtemInstancia().ObtemQuery("EtiquetasLoja", this.GetType());
-                        DataSet dsEtiquetas = balancaNegocioCopiada.Seleciona(queryUltilizaEtiqueta, null);
+                        DataSet dsEtiquetas = balancaNegocioCopiada.Seleciona(queryUltilizaEtiqueta, null, true);
 
                         // For each scale in the source store that uses a label, a store-label row
                         // for that label is created in the destination if missing. The destination
@@ -1077,6 +1078,10 @@ namespace Alnolor.MGV7.Negocio.Persistencia
                         cxDestino.Close();
                     }
                 }
+
+                // Each entity pasted is listed once in the summary; a scale's 110026 above already lists it.
+                if (!lstLog.ContainsKey(lojaEnum))
+                    lstLog.Add(lojaEnum, string.Empty);
             }
             catch (Exception ex)
             {
@@ -1177,7 +1182,7 @@ namespace Alnolor.MGV7.Negocio.Persistencia
                 using (AgendamentoNegocio agnNegocio = new AgendamentoNegocio(numeroUNOrigem))
                 {
                     agnNegocio.Conexao = cxOrigem;
-                    DataSet dsAgn = agnNegocio.Seleciona("select * from tbAgendamento");
+                    DataSet dsAgn = agnNegocio.Seleciona("select * from tbAgendamento", null, true);
 
                     using (AgendamentoNegocio agnNegocioDest = new AgendamentoNegocio(numeroUNOrigem))
                     {
@@ -1203,7 +1208,7 @@ namespace Alnolor.MGV7.Negocio.Persistencia
                                 {
                                     cfgNegocioOri.Conexao = cxOrigem;
                                     var cfgOri = cfgNegocioOri.Seleciona("select * from tbCfgComunicacao where cco_codigo = @cco_codigo",
-                                        new SqlParameter[] { new SqlParameter("@cco_codigo", row["cco_codigo"]) });
+                                        new SqlParameter[] { new SqlParameter("@cco_codigo", row["cco_codigo"]) }, true);
 
                                     using (ConfiguracaoComunicacaoNegocio cfgNegocio = new ConfiguracaoComunicacaoNegocio(numeroUNDestino))
                                     {
@@ -1222,7 +1227,7 @@ namespace Alnolor.MGV7.Negocio.Persistencia
                                     opcoesComNegocioOrigem.Conexao = cxOrigem;
                                     opcoesComNegocioOrigem.TrabalharDesconectado = false;
                                     var opcoesCom = opcoesComNegocioOrigem.Seleciona("select * from tbOpcoesComunicacao where cco_codigo = @cco_codigo",
-                                        new SqlParameter[] { new SqlParameter("@cco_codigo", row["cco_codigo"]) });
+                                        new SqlParameter[] { new SqlParameter("@cco_codigo", row["cco_codigo"]) }, true);
 
                                     using (OpcoesComunicacaoNegocio opcoesComNegocio = new OpcoesComunicacaoNegocio(numeroUNDestino))
                                     {

@@ -101,13 +101,13 @@ namespace Alnolor.MGV7.Formularios.Comuns.Global
             EntidadeLojaEnum entidade = 0;
 
             if (ck.Equals(ckConfiguracaoLoja))
-                entidade = EntidadeLojaEnum.ConfigLoja;
+                entidade = EntidadeLojaEnum.ConfiguracaoLoja;
             else if (ck.Equals(ckDepartamentos))
                 entidade = EntidadeLojaEnum.Departamentos;
             else if (ck.Equals(ckBalancas))
                 entidade = EntidadeLojaEnum.Balancas;
             else if (ck.Equals(ckConfiguracaoBalanca))
-                entidade = EntidadeLojaEnum.ConfigBalancas;
+                entidade = EntidadeLojaEnum.ConfiguracaoBalancas;
             else if (ck.Equals(ckItens))
                 entidade = EntidadeLojaEnum.Itens;
             else if (ck.Equals(ckTextoGenerico))
@@ -115,29 +115,29 @@ namespace Alnolor.MGV7.Formularios.Comuns.Global
             else if (ck.Equals(ckMensagens))
                 entidade = EntidadeLojaEnum.Mensagens;
             else if (ck.Equals(ckTeclas))
-                entidade = EntidadeLojaEnum.Teclas;
+                entidade = EntidadeLojaEnum.Teclado;
             else if (ck.Equals(ckInformacoesExtras))
-                entidade = EntidadeLojaEnum.InfoExtras;
+                entidade = EntidadeLojaEnum.InformacoesExtras;
             else if (ck.Equals(ckInformacoesNutricionais))
                 entidade = EntidadeLojaEnum.InformacoesNutricionais;
             else if (ck.Equals(ckTaras))
-                entidade = EntidadeLojaEnum.Taras;
+                entidade = EntidadeLojaEnum.Tara;
             else if (ck.Equals(ckImagens))
                 entidade = EntidadeLojaEnum.Imagens;
             else if (ck.Equals(ckFornecedores))
                 entidade = EntidadeLojaEnum.Fornecedores;
             else if (ck.Equals(ckFracionadores))
-                entidade = EntidadeLojaEnum.Fracionadores;
+                entidade = EntidadeLojaEnum.Fracionador;
             else if (ck.Equals(ckConservacoes))
-                entidade = EntidadeLojaEnum.Conservacoes;
+                entidade = EntidadeLojaEnum.Conservacao;
             else if (ck.Equals(ckCamposExtras1))
-                entidade = EntidadeLojaEnum.CamposExtras1;
+                entidade = EntidadeLojaEnum.CampoExtra1;
             else if (ck.Equals(ckCamposExtras2))
-                entidade = EntidadeLojaEnum.CamposExtras2;
+                entidade = EntidadeLojaEnum.CampoExtra2;
             else if (ck.Equals(ckCamposExtras3))
-                entidade = EntidadeLojaEnum.CamposExtras3;
+                entidade = EntidadeLojaEnum.CampoExtra3;
             else if (ck.Equals(ckCamposExtras4))
-                entidade = EntidadeLojaEnum.CamposExtras4;
+                entidade = EntidadeLojaEnum.CampoExtra4;
             else if (ck.Equals(ckMidias))
                 entidade = EntidadeLojaEnum.Midias;
             else if (ck.Equals(ckSons))
@@ -145,9 +145,9 @@ namespace Alnolor.MGV7.Formularios.Comuns.Global
             else if (ck.Equals(ckEmails))
                 entidade = EntidadeLojaEnum.ContasEmail;
             else if (ck.Equals(ckAgendamentos))
-                entidade = EntidadeLojaEnum.Agendamentos;
+                entidade = EntidadeLojaEnum.AgendamentosEAlertas;
             else if (ck.Equals(ckGlaciamento))
-                entidade = EntidadeLojaEnum.Glaciamentos;
+                entidade = EntidadeLojaEnum.Glaciamento;
 
             return entidade;
         }
