@@ -36,7 +36,26 @@ namespace Tests
         [Fact]
         public void Balancas_EDepartamentosDasBalancas()
         {
-            // the store's scale settings and its label, as their registers save them
+            ParametrosEEtiqueta();
+            string pasta = CargaRemotaTests.PastaDaLoja();
+            File.WriteAllText(pasta + "DEPTO.TXT", Departamentos);
+            File.WriteAllText(pasta + "BALANCA.TXT", Balancas("01", "02"));
+            File.WriteAllText(pasta + "DEPTBAL.TXT", "013233\r\n023233\r\n");
+            CargaRemotaTests.ImportaDaPasta(bancos, pasta);
+
+            var balancas = new BalancaNegocio(1);
+            Assert.Equal("127.0.0.1", balancas.SelecionaPorCodigo(1).EnderecoIP);
+            Assert.Equal("127.0.0.2", balancas.SelecionaPorCodigo(2).EnderecoIP);
+            foreach (int balanca in new[] { 1, 2 })
+                Assert.Equal(new[] { 31, 32, 33 }, new DeptosBalancaNegocio(1).SelecionaPorBalanca(balanca).Select(d => d.CodigoDepto).OrderBy(d => d));
+        }
+
+        /// <summary>DEPTO.TXT of departments 31, 32 and 33.</summary>
+        internal static readonly string Departamentos = string.Concat(new[] { "31FRIOS", "32PADARIA", "33ACOUGUE" }.Select(d => d.Substring(0, 2) + d.Substring(2).PadRight(40) + "1\r\n"));
+
+        /// <summary>The logged store's scale settings and its label, as their registers save them.</summary>
+        internal static void ParametrosEEtiqueta()
+        {
             var parametros = new ParametroBalancaNegocio(1);
             parametros.ValorPadrao();
             parametros.Codigo = "1";
@@ -52,21 +71,15 @@ namespace Tests
                 lista.SetItemChecked(0, true);
                 Janelas.Clica(etiquetas, "btnOK");
             }
+        }
 
-            string pasta = CargaRemotaTests.PastaDaLoja();
-            File.WriteAllText(pasta + "DEPTO.TXT", string.Concat(new[] { "31FRIOS", "32PADARIA", "33ACOUGUE" }.Select(d => d.Substring(0, 2) + d.Substring(2).PadRight(40) + "1\r\n")));
+        /// <summary>BALANCA.TXT lines of department 31, one per code, at 127.0.0.code, with settings 1 and label 1.</summary>
+        internal static string Balancas(params string[] codigos)
+        {
             // code, department, model, address, settings, memory, sound card, label, message, text, keyboard, header and footer images, note, medium, active
-            File.WriteAllText(pasta + "BALANCA.TXT", string.Concat(new[] { "01", "02" }.Select(codigo =>
+            return string.Concat(codigos.Select(codigo =>
                 codigo + "31" + ((int)TipoBalancaEnum.BALANCA_4N).ToString("00") + ("127.0.0." + codigo.TrimStart('0')).PadRight(15) + "01" + "00000" + "0" + "0001"
-                + "00" + "000000" + "00" + "0000" + "0000" + "".PadRight(100) + "03" + "1" + "||\r\n")));
-            File.WriteAllText(pasta + "DEPTBAL.TXT", "013233\r\n023233\r\n");
-            CargaRemotaTests.ImportaDaPasta(bancos, pasta);
-
-            var balancas = new BalancaNegocio(1);
-            Assert.Equal("127.0.0.1", balancas.SelecionaPorCodigo(1).EnderecoIP);
-            Assert.Equal("127.0.0.2", balancas.SelecionaPorCodigo(2).EnderecoIP);
-            foreach (int balanca in new[] { 1, 2 })
-                Assert.Equal(new[] { 31, 32, 33 }, new DeptosBalancaNegocio(1).SelecionaPorBalanca(balanca).Select(d => d.CodigoDepto).OrderBy(d => d));
+                + "00" + "000000" + "00" + "0000" + "0000" + "".PadRight(100) + "03" + "1" + "||\r\n"));
         }
 
         /// <summary>

@@ -107,6 +107,36 @@ namespace Tests
         }
 
         /// <summary>
+        /// Two scales and their departments taken by 001's folder import: the Balanças and Balanças-Deptos boxes, ticked with
+        /// the departments, write BALANCA.TXT and DEPTBAL.TXT with the success message only; the files in a new store's folder
+        /// (its scale settings and label saved) give the same scales and scale departments.
+        /// </summary>
+        [Fact]
+        public void ExportarArquivo_BalancasImportadasVoltamNumaLojaNova()
+        {
+            using (var nova = new SchemaTests.Bancos())
+            using (var outra = new SchemaTests.Bancos())
+            {
+                Conecta(nova);
+                ImportacaoPastaTests.ParametrosEEtiqueta();
+                ImportaNaLoja(nova, null, "DEPTO.TXT", ImportacaoPastaTests.Departamentos, "BALANCA.TXT", ImportacaoPastaTests.Balancas("01", "02"), "DEPTBAL.TXT", "013233\r\n023233\r\n");
+                var mensagens = new System.Collections.Generic.List<string>();
+                string pasta = ExportaPelaTela(mensagens, "ckArquivoDepartamentos", "ckArquivoBalancas", "ckDeptosBal");
+                Assert.Equal(new[] { "BALANCA.TXT", "DEPTBAL.TXT", "DEPTO.TXT" }, Directory.GetFiles(pasta).Select(Path.GetFileName).OrderBy(nome => nome));
+                Assert.Contains("110505", Assert.Single(mensagens));
+
+                Conecta(outra);
+                ImportacaoPastaTests.ParametrosEEtiqueta();
+                ImportaNaLoja(outra, null, Directory.GetFiles(pasta).SelectMany(arquivo => new[] { Path.GetFileName(arquivo), File.ReadAllText(arquivo) }).ToArray());
+                Assert.Equal(2, Linhas(outra.Loja, "tbBalanca").Count);
+                Assert.Equal(Linhas(nova.Loja, "tbBalanca"), Linhas(outra.Loja, "tbBalanca"));
+                Assert.Equal(6, Linhas(outra.Loja, "tbDeptosBalanca").Count);
+                Assert.Equal(Linhas(nova.Loja, "tbDeptosBalanca"), Linhas(outra.Loja, "tbDeptosBalanca"));
+            }
+            Conecta(bancos);
+        }
+
+        /// <summary>
         /// Two items with promotional prices taken by 001's folder import into a new store: the Preços Promocionais box,
         /// ticked with the items and departments, writes PRECOPRO.TXT beside their files with the success message only; the
         /// three files in another new store's folder give the same promotional prices.

@@ -301,7 +301,7 @@ namespace Alnolor.MGV7.Negocio.Importacao
             enderecoIP = (balancaTo.EnderecoIP.PadRight(15, ' ') != null ? balancaTo.EnderecoIP.ToString().PadRight(15, ' ') : string.Empty.PadRight(15, ' '));
             parametro = balancaTo.CodParametro.ToString("00");
 
-            if (balancaTo.CodQtdMemoriaRAM != null)
+            if (balancaTo.CodQtdMemoriaRAM > 0)
             {
                 RAMNegocio nRAM = new RAMNegocio(FNumeroUnidaNegocio);
                 // Converts the stored RAM code back to its amount, the reverse of
