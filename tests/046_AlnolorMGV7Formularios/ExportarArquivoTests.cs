@@ -248,5 +248,119 @@ namespace Tests
             string decifrado = new TALNEVAN.MGV.Integracao.Arquivos.Services.SegurancaIntegracao(79, 1).DescriptografaArquivo(arquivo, info, decifrados);
             Assert.StartsWith("05" + "0" + "000777" + "001200" + "000" + "QUEIJO PRATO", File.ReadAllLines(decifrado)[0]);
         }
+
+        /// <summary>
+        /// The store's settings saved on the settings screen, the Configuração box exported alone: CONFMGV7.TXT with the success
+        /// message only; in a new store's folder, 001's folder import gives the new store the same settings.
+        /// </summary>
+        [Fact]
+        public void Configuracao_ExportadaVoltaNumaLojaNovaPelaImportacaoDaPasta()
+        {
+            ImportacaoPastaTests.NaTela(bancos, form =>
+            {
+                ((RadioButton)Janelas.Campo(form, "rbMATItemParcial")).Checked = true;
+                ((RadioButton)Janelas.Campo(form, "rbCAMTaraNaoEnviar")).Checked = true;
+            });
+            var mensagens = new System.Collections.Generic.List<string>();
+            string arquivo = Path.Combine(ExportaPelaTela(mensagens, "ckArquivoConfiguracao"), "CONFMGV7.TXT");
+            Assert.Equal(new[] { TraducaoAlnolor.ObtemInstancia().TraduzTag(110505) }, mensagens);
+            string esperado = Configuracao();
+            Assert.Contains("\"PARCIAL\"", esperado);
+
+            NaLojaNova(nova =>
+            {
+                string pasta = CargaRemotaTests.PastaDaLoja();
+                Assert.NotEqual(esperado, Configuracao());
+                File.Copy(arquivo, pasta + "CONFMGV7.TXT");
+                CargaRemotaTests.ImportaDaPasta(nova, pasta);
+                Assert.Equal(esperado, Configuracao());
+            });
+        }
+
+        /// <summary>
+        /// Two suppliers taken in by 001's folder import (supplier register on, TXFORN standard), exported under the entity the
+        /// supplier file's name stands on: TXFORN.TXT, which 001's folder import of a new store takes back to the same two suppliers.
+        /// </summary>
+        [Fact]
+        public void Fornecedores_ExportadosVoltamNumaLojaNovaPelaImportacaoDaPasta()
+        {
+            string pasta = PastaComFornecedores(bancos);
+            File.WriteAllText(pasta + "TXFORN.TXT", "0001" + "Ovos".PadRight(100) + "GRANJA BOA VISTA".PadRight(280) + "\r\n"
+                + "0002" + "Leite".PadRight(100) + "LATICINIOS DO VALE".PadRight(280) + "\r\n");
+            CargaRemotaTests.ImportaDaPasta(bancos, pasta);
+            string esperado = Fornecedores();
+            Assert.Contains("GRANJA BOA VISTA", esperado);
+            Assert.Contains("LATICINIOS DO VALE", esperado);
+
+            // what the screen's Fornecedores box runs, for the store's TXFORN standard
+            var exportacao = new Alnolor.MGV7.Negocio.Exportacao.ExportacaoArquivo { NumeroUnidadeNegocio = 1 };
+            var arquivo = new ExportaArquivoTO { CaminhoArquivo = Path.Combine(Directory.CreateDirectory(Path.Combine(Path.GetTempPath(), "exp046_" + Guid.NewGuid().ToString("N"))).FullName, "TXFORN.TXT"), EntidadeExportacao = EntidadeExportacaoEnum.FornecedorTX };
+            exportacao.ValidaExportacao(arquivo);
+            exportacao.RealizaExportacao(arquivo, 1);
+
+            NaLojaNova(nova =>
+            {
+                string pastaNova = PastaComFornecedores(nova);
+                File.Copy(arquivo.CaminhoArquivo, pastaNova + "TXFORN.TXT");
+                CargaRemotaTests.ImportaDaPasta(nova, pastaNova);
+                Assert.Equal(esperado, Fornecedores());
+            });
+        }
+
+        /// <summary>The supplier register ticked on the registers screen; a new folder typed on the settings screen and saved (suppliers by lot).</summary>
+        private static string PastaComFornecedores(SchemaTests.Bancos loja)
+        {
+            CargaRemotaTests.MarcaCadastro(loja, CadastrosSistemaEnum.Fornecedor);
+            string pasta = Directory.CreateDirectory(Path.Combine(Path.GetTempPath(), "forn046_" + Guid.NewGuid().ToString("N"))).FullName + Path.DirectorySeparatorChar;
+            ImportacaoPastaTests.NaTela(loja, form => Janelas.Texto(form, "txtPastaImportacaoArquivo", pasta));
+            return pasta;
+        }
+
+        private static string Configuracao()
+        {
+            var configuracao = new ConfiguracaoAplicacaoNegocio(1);
+            configuracao.CarregaConfiguracaoAtual();
+            // the time of each store's own save
+            configuracao.FConfiguracaoAplicacaoTO.Data = default(DateTime);
+            var todos = new Newtonsoft.Json.JsonSerializerSettings { ContractResolver = new TodosOsCampos(), Formatting = Newtonsoft.Json.Formatting.Indented };
+            todos.Converters.Add(new Newtonsoft.Json.Converters.StringEnumConverter());
+            return Newtonsoft.Json.JsonConvert.SerializeObject(configuracao.FConfiguracaoAplicacaoTO, todos);
+        }
+
+        /// <summary>Every public member of the settings, not only those their data contract names.</summary>
+        private class TodosOsCampos : Newtonsoft.Json.Serialization.DefaultContractResolver
+        {
+            protected override System.Collections.Generic.IList<Newtonsoft.Json.Serialization.JsonProperty> CreateProperties(Type tipo, Newtonsoft.Json.MemberSerialization membros)
+            {
+                return base.CreateProperties(tipo, Newtonsoft.Json.MemberSerialization.OptOut);
+            }
+        }
+
+        private static string Fornecedores()
+        {
+            return string.Join("\n", new FornecedorNegocio(1).SelecionaTOs().Cast<FornecedorTO>().OrderBy(f => f.Codigo)
+                .Select(f => f.Codigo + "|" + f.CodigoArqTxt + "|" + f.Observacao + "|" + f.Dados));
+        }
+
+        /// <summary>A second new store, made by the creation scripts, as the program's store 1 while naLoja runs.</summary>
+        private void NaLojaNova(Action<SchemaTests.Bancos> naLoja)
+        {
+            using (var nova = new SchemaTests.Bancos())
+            {
+                try
+                {
+                    ControleConexoesBancos.Objeto.StringConexaoMatriz = nova.Central;
+                    ControleConexoesBancos.Objeto.AdicionaConexaoUN(1, nova.Loja);
+                    InformacoesMGV.LojaLogada = new LojaTO { Codigo = "1", StringConexaoSenhaDesmascarada = nova.Loja };
+                    naLoja(nova);
+                }
+                finally
+                {
+                    ControleConexoesBancos.Objeto.StringConexaoMatriz = bancos.Central;
+                    ControleConexoesBancos.Objeto.AdicionaConexaoUN(1, bancos.Loja);
+                    InformacoesMGV.LojaLogada = new LojaTO { Codigo = "1", StringConexaoSenhaDesmascarada = bancos.Loja };
+                }
+            }
+        }
     }
 }

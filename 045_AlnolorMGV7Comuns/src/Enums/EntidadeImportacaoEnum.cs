@@ -206,7 +206,6 @@ namespace Alnolor.MGV7.Comuns.Enums
         [Description("PRECO_FUTURO.TXT")]
         PrecoFuturo = 47,
         ImportTarifasGarveDex,
-        ConfiguracaoIntegracaoJson,
         ImportItensGarveDex,
         ImportTarifasVigenciaGarveDex,
         ItemQuaneRex,
@@ -216,8 +215,6 @@ namespace Alnolor.MGV7.Comuns.Enums
         Preco,
         TarifasParaCalculo,
         TarifasParaExibicao,
-        ConfiguracaoAplicacaoJson,
-        ConfiguracaoAplicacaoXml,
         QUANEREXARQITEM,
         PercentualGlaciamento,
         CargaBalanca,

@@ -578,7 +578,7 @@ namespace Alnolor.MGV7.Negocio.Exportacao
 			// Configuration exports keep their own extension. Every other XLSX export is forced to
 			// .xlsx, and this happens before the existence check, so that check tests the .xlsx
 			// file.
-			if (tipoExportacao == EnumTipoExportacao.XLSX && exportaArquivoTO.EntidadeExportacao != EntidadeExportacaoEnum.CONFIGURACAO)
+			if (tipoExportacao == EnumTipoExportacao.XLSX && exportaArquivoTO.EntidadeExportacao != EntidadeExportacaoEnum.ConfiguracaoAplicacao)
 			{
 				exportaArquivoTO.CaminhoArquivo = Path.GetDirectoryName(exportaArquivoTO.CaminhoArquivo) + "\\" + Path.GetFileNameWithoutExtension(exportaArquivoTO.CaminhoArquivo) + ".xlsx";
 			}
@@ -713,7 +713,8 @@ namespace Alnolor.MGV7.Negocio.Exportacao
 				break;
 			// Barcode exports share the supplier export and its record count.
 			case EntidadeExportacaoEnum.CODIGO_BARRAS:
-			case EntidadeExportacaoEnum.FORNECEDOR:
+			case EntidadeExportacaoEnum.FornecedorTX:
+			case EntidadeExportacaoEnum.FornecedorREC:
 				Fornecedor.ExportaFornecedor(exportaArquivoTO, tipoExportacao);
 				break;
 			case EntidadeExportacaoEnum.InformacaoNutricional:
@@ -760,7 +761,10 @@ namespace Alnolor.MGV7.Negocio.Exportacao
 				itemNegocio.ExportaPrecoPromocional(exportaArquivoTO, tipoExportacao);
 				break;
 			}
-			case EntidadeExportacaoEnum.CONFIGURACAO_JSON:
+			case EntidadeExportacaoEnum.ConfiguracaoAplicacao:
+				ConfiguracaoAplicacao.ExportaConfiguracao(exportaArquivoTO);
+				break;
+			case EntidadeExportacaoEnum.ConfiguracaoAplicacaoJSON:
 				ConfiguracaoAplicacao.ExportaConfiguracaoJSON(exportaArquivoTO);
 				break;
 			case EntidadeExportacaoEnum.Acumulados:
@@ -844,7 +848,8 @@ namespace Alnolor.MGV7.Negocio.Exportacao
 			case EntidadeExportacaoEnum.Midias:
 				return Midia.QuantidadeRegistros() > 0;
 			case EntidadeExportacaoEnum.CODIGO_BARRAS:
-			case EntidadeExportacaoEnum.FORNECEDOR:
+			case EntidadeExportacaoEnum.FornecedorTX:
+			case EntidadeExportacaoEnum.FornecedorREC:
 				return Fornecedor.QuantidadeRegistros() > 0;
 			case EntidadeExportacaoEnum.InformacaoNutricional:
 				return InformacaoNutricional.QuantidadeRegistros() > 0;
@@ -871,7 +876,7 @@ namespace Alnolor.MGV7.Negocio.Exportacao
 				return Teclado.QuantidadeRegistros() > 0 || TeclasTeclado.QuantidadeRegistros() > 0;
 			case EntidadeExportacaoEnum.PrecoPromocional:
 				return Item.QuantidadeRegistros() > 0;
-			case EntidadeExportacaoEnum.CONFIGURACAO:
+			case EntidadeExportacaoEnum.ConfiguracaoAplicacao:
 				return ConfiguracaoAplicacao.QuantidadeRegistros() > 0;
 			case EntidadeExportacaoEnum.Acumulados:
 				return Acumulados.QuantidadeRegistros() > 0;

@@ -1153,7 +1153,7 @@ namespace Alnolor.MGV7.Negocio.Persistencia
             DataSet ds = new DataSet();
             ds.Tables.Add().Merge(dados);
 
-            base.AtualizaDados(ds);
+            AtualizaDados(ds);
         }
 
         /// <summary>
@@ -2574,15 +2574,15 @@ namespace Alnolor.MGV7.Negocio.Persistencia
                 AbreConexao();
                 TrabalharDesconectado = false;
 
-                // The JSON and XML layouts use the generic importer. The integration JSON has its
-                // own entry point, and every other entity goes to the MGV5 importer.
-                if (entidade == EntidadeImportacaoEnum.ConfiguracaoAplicacaoJson || entidade == EntidadeImportacaoEnum.ConfiguracaoAplicacaoXml || entidade == EntidadeImportacaoEnum.ConfiguracaoIntegracaoJson)
+                // CONFMGV7.TXT (the settings' XML dataset) and CONFMGV7.JSON (the integration
+                // JSON) use the generic importer; every other entity goes to the MGV5 importer.
+                if (entidade == EntidadeImportacaoEnum.ConfiguracaoAplicacao || entidade == EntidadeImportacaoEnum.ConfiguracaoAplicacaoJSON)
                 {
                     ImportacaoConfiguracao importaConfiguracao = new ImportacaoConfiguracao(new LayoutArquivoConfiguracao(NumeroUnidadeNegocio), NumeroUnidadeNegocio);
                     importaConfiguracao.EstadoImportNegocio = estadoImportacaoNegocio;
                     importaConfiguracao.ConexaoBD = Conexao;
 
-                    if (entidade == EntidadeImportacaoEnum.ConfiguracaoIntegracaoJson)
+                    if (entidade == EntidadeImportacaoEnum.ConfiguracaoAplicacaoJSON)
                     {
                         importaConfiguracao.ImportaJSON(stream);
                     }
@@ -2604,6 +2604,11 @@ namespace Alnolor.MGV7.Negocio.Persistencia
                 TrabalharDesconectado = true;
                 FinalizaConexao();
             }
+        }
+
+        public void ExportaConfiguracao(ExportaArquivoTO exportaArquivoTO)
+        {
+            new ExportacaoConfiguracao(exportaArquivoTO, new LayoutArquivoConfiguracao(NumeroUnidadeNegocio), NumeroUnidadeNegocio).Exporta(SelecionaTOs());
         }
 
         public void ExportaConfiguracaoJSON(ExportaArquivoTO exportaArquivoTO)

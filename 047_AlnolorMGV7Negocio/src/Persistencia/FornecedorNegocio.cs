@@ -264,7 +264,7 @@ namespace Alnolor.MGV7.Negocio.Persistencia
 
         public bool VerificaArquivoTextoRecFor()
         {
-            if (ConfiguracaoAplicacao.FConfiguracaoAplicacaoTO.PadraoFornecedor == TipoArquivoFornecedorEnum.Recepcao)
+            if (ConfiguracaoAplicacao.FConfiguracaoAplicacaoTO.PadraoFornecedor == TipoArquivoFornecedorEnum.RECFOR)
             {
                 return true;
             }
@@ -620,7 +620,7 @@ namespace Alnolor.MGV7.Negocio.Persistencia
                
                     // The file layout follows the configured supplier pattern: reception layout,
                     // or the transmission layout otherwise.
-                    if (configuracao.FConfiguracaoAplicacaoTO.PadraoFornecedor == TipoArquivoFornecedorEnum.Recepcao)
+                    if (configuracao.FConfiguracaoAplicacaoTO.PadraoFornecedor == TipoArquivoFornecedorEnum.RECFOR)
                 {
                     importacao = new ImportacaoFornecedor(new LayoutArquivoRecFornecedor(), this.NumeroUnidadeNegocio);
                 }
@@ -706,10 +706,10 @@ namespace Alnolor.MGV7.Negocio.Persistencia
             ExportacaoFornecedor exportacao = null;
             switch (exportaArquivo.EntidadeExportacao)
             {
-                case EntidadeExportacaoEnum.FornecedorTxFim:
+                case EntidadeExportacaoEnum.FornecedorTX:
                     exportacao = new ExportacaoFornecedor(exportaArquivo, new LayoutArquivoTxFornecedor(), NumeroUnidadeNegocio);
                     break;
-                case EntidadeExportacaoEnum.FornecedorRecFim:
+                case EntidadeExportacaoEnum.FornecedorREC:
                     exportacao = new ExportacaoFornecedor(exportaArquivo, new LayoutArquivoRecFornecedor(), NumeroUnidadeNegocio);
                     break;
             }
