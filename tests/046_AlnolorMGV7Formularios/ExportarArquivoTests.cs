@@ -213,6 +213,30 @@ namespace Tests
         }
 
         /// <summary>
+        /// Two nutrition tables taken by 001's folder import, with the register marked: the Inf. Nutricionais box, ticked
+        /// alone, writes INFNUTRI.TXT with the success message only; that file in a new store's folder gives the same tables.
+        /// </summary>
+        [Fact]
+        public void ExportarArquivo_InformacoesNutricionaisVoltamNumaLojaNova()
+        {
+            ImportaNaLoja(bancos, CadastrosSistemaEnum.InformacaoNutricional, "INFNUTRI.TXT",
+                "N000061" + "0" + "100" + "0" + "01" + "0" + "00" + "0250" + "0125" + "030" + "102" + "005" + "003" + "015" + "00500\r\n" +
+                "N000062" + "0" + "050" + "1" + "01" + "1" + "00" + "0180" + "0090" + "050" + "040" + "020" + "011" + "016" + "00123\r\n");
+            var mensagens = new System.Collections.Generic.List<string>();
+            string pasta = ExportaPelaTela(mensagens, "ckArquivoInformacoesNutricionais");
+            Assert.Equal(new[] { "INFNUTRI.TXT" }, Directory.GetFiles(pasta).Select(Path.GetFileName));
+            Assert.Contains("110505", Assert.Single(mensagens));
+
+            using (var nova = new SchemaTests.Bancos())
+            {
+                ImportaNaLoja(nova, CadastrosSistemaEnum.InformacaoNutricional, "INFNUTRI.TXT", File.ReadAllText(Path.Combine(pasta, "INFNUTRI.TXT")));
+                Assert.Equal(2, Linhas(nova.Loja, "tbInfoNutri").Count);
+                Assert.Equal(Linhas(bancos.Loja, "tbInfoNutri"), Linhas(nova.Loja, "tbInfoNutri"));
+            }
+            Conecta(bancos);
+        }
+
+        /// <summary>
         /// With the store's security policy on SYVITIX, its key folder holding pacsox.ini, the item file exported from the
         /// screen is the encrypted one, which the import side decrypts back to the items.
         /// </summary>

@@ -836,9 +836,9 @@ namespace Alnolor.MGV7.Negocio.Importacao
                 campo_17 = "0000";
 
             //Campo 21
-            string campo_21 = informacaoNutricional.Carboidrato.ToString();
-            // Decimals read by LeLinha carry one decimal place, so removing the separator gives
-            // tenths again: 12.5 becomes "125", padded to "0125".
+            string campo_21 = (informacaoNutricional.Carboidrato * 10)?.ToString("0");
+            // The nutrients are written in tenths, as LeLinha reads them: 12.5 becomes "125",
+            // padded to "0125"; a stored 12 (or 12.0000) becomes "0120".
             if (!string.IsNullOrEmpty(campo_21))
             {
                 campo_21 = campo_21.Replace(decimalSeparator, string.Empty); //quando as variaveis são string, o metodo ToString usa o Environment.CurrentCulture, e comma é --> .
@@ -848,7 +848,7 @@ namespace Alnolor.MGV7.Negocio.Importacao
                 campo_21 = "0000";
 
             //Campo 25
-            string campo_25 = informacaoNutricional.Proteina.ToString();
+            string campo_25 = (informacaoNutricional.Proteina * 10)?.ToString("0");
             if (!string.IsNullOrEmpty(campo_25))
             {
                 campo_25 = campo_25.Replace(decimalSeparator, string.Empty); //quando as variaveis são string, o metodo ToString usa o Environment.CurrentCulture, e comma é --> .
@@ -858,7 +858,7 @@ namespace Alnolor.MGV7.Negocio.Importacao
                 campo_25 = "000";
 
             //Campo 28
-            string campo_28 = informacaoNutricional.GorduraTotal.ToString();
+            string campo_28 = (informacaoNutricional.GorduraTotal * 10)?.ToString("0");
             if (!string.IsNullOrEmpty(campo_28))
             {
                 campo_28 = campo_28.Replace(decimalSeparator, string.Empty); //quando as variaveis são string, o metodo ToString usa o Environment.CurrentCulture, e comma é --> .
@@ -868,7 +868,7 @@ namespace Alnolor.MGV7.Negocio.Importacao
                 campo_28 = "000";
 
             //Campo 31
-            string campo_31 = informacaoNutricional.GorduraSaturada.ToString();
+            string campo_31 = (informacaoNutricional.GorduraSaturada * 10)?.ToString("0");
             if (!string.IsNullOrEmpty(campo_31))
             {
                 campo_31 = campo_31.Replace(decimalSeparator, string.Empty); //quando as variaveis são string, o metodo ToString usa o Environment.CurrentCulture, e comma é --> .
@@ -878,7 +878,7 @@ namespace Alnolor.MGV7.Negocio.Importacao
                 campo_31 = "000";
 
             //Campo 34
-            string campo_34 = informacaoNutricional.GorduraTrans.ToString();
+            string campo_34 = (informacaoNutricional.GorduraTrans * 10)?.ToString("0");
             if (!string.IsNullOrEmpty(campo_34))
             {
                 campo_34 = campo_34.Replace(decimalSeparator, string.Empty); //quando as variaveis são string, o metodo ToString usa o Environment.CurrentCulture, e comma é --> .
@@ -888,7 +888,7 @@ namespace Alnolor.MGV7.Negocio.Importacao
                 campo_34 = "000";
 
             //Campo 37
-            string campo_37 = informacaoNutricional.FibraAlimentar.ToString();
+            string campo_37 = (informacaoNutricional.FibraAlimentar * 10)?.ToString("0");
             if (!string.IsNullOrEmpty(campo_37))
             {
                 campo_37 = campo_37.Replace(decimalSeparator, string.Empty); //quando as variaveis são string, o metodo ToString usa o Environment.CurrentCulture, e comma é --> .
@@ -898,7 +898,7 @@ namespace Alnolor.MGV7.Negocio.Importacao
                 campo_37 = "000";
 
             //Campo 40
-            string campo_40 = informacaoNutricional.Sodio.ToString();
+            string campo_40 = (informacaoNutricional.Sodio * 10)?.ToString("0");
             if (!string.IsNullOrEmpty(campo_40))
             {
                 campo_40 = campo_40.Replace(decimalSeparator, string.Empty); //quando as variaveis são string, o metodo ToString usa o Environment.CurrentCulture, e comma é --> .
