@@ -162,6 +162,57 @@ namespace Tests
             Conecta(bancos);
         }
 
+        /// <summary>
+        /// Two scale parameters taken by 001's folder import into a new store, one with one line of item text and one with
+        /// two: the Balanças-Parâmetros box, ticked alone, writes CONFBAL.TXT with the success message only; that file in
+        /// another new store's folder gives the same rows.
+        /// </summary>
+        [Fact]
+        public void ExportarArquivo_ParametrosBalancaVoltamNumaLojaNova()
+        {
+            using (var nova = new SchemaTests.Bancos())
+            using (var outra = new SchemaTests.Bancos())
+            {
+                ImportaNaLoja(nova, null, "CONFBAL.TXT", "014321111001100011000111010000000010000010\r\n"
+                    + "025678101001100001000011011000010020000000\r\n");
+                Assert.Equal(2, Linhas(nova.Loja, "tbParametrosBalanca").Count);
+                var mensagens = new System.Collections.Generic.List<string>();
+                string pasta = ExportaPelaTela(mensagens, "ckArquivoParametrosBalanca");
+                Assert.Equal(new[] { "CONFBAL.TXT" }, Directory.GetFiles(pasta).Select(Path.GetFileName));
+                Assert.Contains("110505", Assert.Single(mensagens));
+
+                ImportaNaLoja(outra, null, "CONFBAL.TXT", File.ReadAllText(Path.Combine(pasta, "CONFBAL.TXT")));
+                Assert.Equal(Linhas(nova.Loja, "tbParametrosBalanca"), Linhas(outra.Loja, "tbParametrosBalanca"));
+            }
+            Conecta(bancos);
+        }
+
+        /// <summary>A scale parameter made on its screen with "2 linhas" ticked is written in CONFBAL.TXT with the 2 the import reads.</summary>
+        [Fact]
+        public void ExportarArquivo_ParametroBalancaDaTelaSaiComoAImportacaoLe()
+        {
+            using (var nova = new SchemaTests.Bancos())
+            {
+                Conecta(nova);
+                using (new Janelas(typeof(frCadConfParametroBalanca)))
+                using (var form = new frCadConfParametroBalanca())
+                {
+                    form.Show();
+                    Application.DoEvents();
+                    var navegacao = (Navegacao)Janelas.Campo(form, "navGeral");
+                    navegacao.FazNovo();
+                    Janelas.Texto(form, "txtCodigo", "3");
+                    Janelas.Texto(form, "txtDescricao", "BALCAO");
+                    Janelas.Texto(form, "txtSenha", "1234");
+                    ((RadioButton)Janelas.Campo(form, "rbTipoDescritivoDuasLinhas")).Checked = true;
+                    navegacao.FazSalvar();
+                }
+                string linha = File.ReadAllLines(Path.Combine(ExportaPelaTela(null, "ckArquivoParametrosBalanca"), "CONFBAL.TXT")).Single();
+                Assert.Equal("03" + "2", linha.Substring(0, 2) + linha.Substring(34, 1));
+            }
+            Conecta(bancos);
+        }
+
         /// <summary>Code and promotional price of the logged store's items that have one.</summary>
         private static System.Collections.Generic.IEnumerable<string> Promocoes()
         {

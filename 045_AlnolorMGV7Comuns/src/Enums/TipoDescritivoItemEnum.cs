@@ -16,15 +16,10 @@ namespace Alnolor.MGV7.Comuns.Enums
         [TraducaoTag(3073)]
         [Description("2 linhas (50 caracteres)XX")]
         DuasLinhas = 2,
-        Capa,
         PLUSemEANComFimLinha_TecladoReduzido,
         PLUSemEANSemFimLinha_TecladoReduzido,
-        Proprio,
-        Padrao,
         DescritivoCompleto,
         DescritivoAdicional,
         Etiqueta,
-        UMA_LINHA,
-        DUAS_LINHAS,
     }
 }

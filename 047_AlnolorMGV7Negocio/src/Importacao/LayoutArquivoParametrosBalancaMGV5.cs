@@ -236,13 +236,13 @@ namespace Alnolor.MGV7.Negocio.Importacao
         {
             if (string.IsNullOrEmpty(campoArquivo))
             {
-                return TipoDescritivoItemEnum.Proprio;
+                return TipoDescritivoItemEnum.UmaLinha;
             }
             else
             {
-                // Only the numeric values of Proprio and Padrao are accepted, and a blank field
-                // means Proprio.
-                if (campoArquivo != ((int)TipoDescritivoItemEnum.Proprio).ToString() && campoArquivo != ((int)TipoDescritivoItemEnum.Padrao).ToString())
+                // Only the numeric values of UmaLinha and DuasLinhas are accepted, and a blank field
+                // means UmaLinha.
+                if (campoArquivo != ((int)TipoDescritivoItemEnum.UmaLinha).ToString() && campoArquivo != ((int)TipoDescritivoItemEnum.DuasLinhas).ToString())
                 {
                     throw new ImportarException("61511", codigoParametro);
                 }

@@ -330,14 +330,14 @@ namespace Alnolor.MGV7.Negocio.Persistencia
             set { FTipoLote = value; }
         }
 
-        TipoDescritivoItemEnum FTipoDescritivo = TipoDescritivoItemEnum.Capa;
+        TipoDescritivoItemEnum FTipoDescritivo = TipoDescritivoItemEnum.UmaLinha;
         public TipoDescritivoItemEnum TipoDescritivo
         {
             get { return FTipoDescritivo; }
             set { FTipoDescritivo = value; }
         }
 
-        TipoDescritivoItemEnum FTipoDescritivoAtual = TipoDescritivoItemEnum.Capa;
+        TipoDescritivoItemEnum FTipoDescritivoAtual = TipoDescritivoItemEnum.UmaLinha;
         public TipoDescritivoItemEnum TipoDescritivoAtual
         {
             get { return FTipoDescritivoAtual; }
@@ -1199,7 +1199,7 @@ namespace Alnolor.MGV7.Negocio.Persistencia
             TipoLote = TipoLoteEnum.DataCompleta;
             TempoVisualizacaoPreco = TempoVisualizacaoDisplayEnum.UM_SEGUNDO;
             TempoVisualizacaoDescritivo = TempoVisualizacaoDisplayEnum.UM_SEGUNDO;
-            TipoDescritivo = TipoDescritivoItemEnum.Capa;
+            TipoDescritivo = TipoDescritivoItemEnum.UmaLinha;
             ControleSupervisao = TipoControleSupervisaoEnum.Supervisao_Cliente;
             ToleranciaMinutosFalhaConexaoMGV = 10;
             SolicitacaoFornecedor = SolicitacaoFornecedorEnum.NaoSolicita;

@@ -59,8 +59,8 @@ namespace Alnolor.MGV7.Formularios.Comuns.Configuracao
             this.rbTipoLoteSolicitado.Checked                   = FParametrosBalancaNegocio.TipoLote == TipoLoteEnum.SOLICITADO;
             this.rbLoteEstendido.Checked                        = FParametrosBalancaNegocio.TipoLote == TipoLoteEnum.ESTENDIDO;
 
-            this.rbTipoDescritivoUmaLinha.Checked               = FParametrosBalancaNegocio.TipoDescritivo       == TipoDescritivoItemEnum.UMA_LINHA;
-            this.rbTipoDescritivoDuasLinhas.Checked             = FParametrosBalancaNegocio.TipoDescritivo       == TipoDescritivoItemEnum.DUAS_LINHAS;
+            this.rbTipoDescritivoUmaLinha.Checked               = FParametrosBalancaNegocio.TipoDescritivo       == TipoDescritivoItemEnum.UmaLinha;
+            this.rbTipoDescritivoDuasLinhas.Checked             = FParametrosBalancaNegocio.TipoDescritivo       == TipoDescritivoItemEnum.DuasLinhas;
             this.rbControleSupervisaoGeral.Checked              = FParametrosBalancaNegocio.ControleSupervisao   == TipoControleSupervisaoEnum.GERAL;
             this.rbControleSupervisaoSenha.Checked              = FParametrosBalancaNegocio.ControleSupervisao   == TipoControleSupervisaoEnum.SENHA;
             this.cbTempoVisualizacaoPreco.SelectedValue         = FParametrosBalancaNegocio.TempoVisualizacaoPreco;
@@ -355,8 +355,8 @@ namespace Alnolor.MGV7.Formularios.Comuns.Configuracao
                         FParametrosBalancaNegocio.TipoDescritivo = FParametrosBalancaNegocio.TipoDescritivoAtual;
                         // Resetting the radios raises their CheckedChanged handlers, which write
                         // the same restored value back into TipoDescritivo.
-                        rbTipoDescritivoUmaLinha.Checked             = FParametrosBalancaNegocio.TipoDescritivo == TipoDescritivoItemEnum.UMA_LINHA;
-                        rbTipoDescritivoDuasLinhas.Checked           = FParametrosBalancaNegocio.TipoDescritivo == TipoDescritivoItemEnum.DUAS_LINHAS;
+                        rbTipoDescritivoUmaLinha.Checked             = FParametrosBalancaNegocio.TipoDescritivo == TipoDescritivoItemEnum.UmaLinha;
+                        rbTipoDescritivoDuasLinhas.Checked           = FParametrosBalancaNegocio.TipoDescritivo == TipoDescritivoItemEnum.DuasLinhas;
                         // Returning false makes the caller cancel the save with nothing written to
                         // the business object.
                         return false;
@@ -405,13 +405,13 @@ namespace Alnolor.MGV7.Formularios.Comuns.Configuracao
         private void rbTipoDescritivoUmaLinha_CheckedChanged(object sender, EventArgs e)
         {
             if (rbTipoDescritivoUmaLinha.Checked)
-                FParametrosBalancaNegocio.TipoDescritivo = TipoDescritivoItemEnum.UMA_LINHA;
+                FParametrosBalancaNegocio.TipoDescritivo = TipoDescritivoItemEnum.UmaLinha;
         }
 
         private void rbTipoDescritivoDuasLinhas_CheckedChanged(object sender, EventArgs e)
         {
             if (rbTipoDescritivoDuasLinhas.Checked)
-                FParametrosBalancaNegocio.TipoDescritivo = TipoDescritivoItemEnum.DUAS_LINHAS;
+                FParametrosBalancaNegocio.TipoDescritivo = TipoDescritivoItemEnum.DuasLinhas;
         }
 
         private void rbTipoLoteFixo_CheckedChanged(object sender, EventArgs e)

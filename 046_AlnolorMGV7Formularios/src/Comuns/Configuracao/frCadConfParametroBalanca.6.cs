@@ -74,6 +74,8 @@ namespace Alnolor.MGV7.Formularios.Comuns.Configuracao
             this.pDescritivoItem.Controls.Add(this.lbDescritivoItem);
             this.pDescritivoItem.Controls.Add(this.rbTipoDescritivoUmaLinha);
             this.pDescritivoItem.Controls.Add(this.rbTipoDescritivoDuasLinhas);
+            this.rbTipoDescritivoUmaLinha.CheckedChanged += new System.EventHandler(this.rbTipoDescritivoUmaLinha_CheckedChanged);
+            this.rbTipoDescritivoDuasLinhas.CheckedChanged += new System.EventHandler(this.rbTipoDescritivoDuasLinhas_CheckedChanged);
             this.pPreEmpacotamento.Controls.Add(this.lbPreEmpacotamento);
             this.pPreEmpacotamento.Controls.Add(this.ckAtivaComandoImpr);
             this.pTara.Controls.Add(this.tbLayoutPanelTipoSolicitacaoTara);
