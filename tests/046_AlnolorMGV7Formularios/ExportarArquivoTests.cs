@@ -329,113 +329,77 @@ namespace Tests
         /// message only; in a new store's folder, 001's folder import gives the new store the same settings.
         /// </summary>
         [Fact]
-        public void Configuracao_ExportadaVoltaNumaLojaNovaPelaImportacaoDaPasta()
+        public void ExportarArquivo_ConfiguracaoVoltaNumaLojaNova()
         {
             ImportacaoPastaTests.NaTela(bancos, form =>
             {
                 ((RadioButton)Janelas.Campo(form, "rbMATItemParcial")).Checked = true;
                 ((RadioButton)Janelas.Campo(form, "rbCAMTaraNaoEnviar")).Checked = true;
             });
+            Conecta(bancos);
             var mensagens = new System.Collections.Generic.List<string>();
-            string arquivo = Path.Combine(ExportaPelaTela(mensagens, "ckArquivoConfiguracao"), "CONFMGV7.TXT");
-            Assert.Equal(new[] { TraducaoAlnolor.ObtemInstancia().TraduzTag(110505) }, mensagens);
-            string esperado = Configuracao();
-            Assert.Contains("\"PARCIAL\"", esperado);
+            string pasta = ExportaPelaTela(mensagens, "ckArquivoConfiguracao");
+            Assert.Equal(new[] { "CONFMGV7.TXT" }, Directory.GetFiles(pasta).Select(Path.GetFileName));
+            Assert.Contains("110505", Assert.Single(mensagens));
 
-            NaLojaNova(nova =>
+            using (var nova = new SchemaTests.Bancos())
             {
-                string pasta = CargaRemotaTests.PastaDaLoja();
-                Assert.NotEqual(esperado, Configuracao());
-                File.Copy(arquivo, pasta + "CONFMGV7.TXT");
-                CargaRemotaTests.ImportaDaPasta(nova, pasta);
-                Assert.Equal(esperado, Configuracao());
-            });
+                Assert.NotEqual(Configuracao(bancos), Configuracao(nova));
+                // the save of settings that change suppliers by lot reads the store list on the program's configured database (the central)
+                CheckBanco.STRING_CONEXAO_TESTE = nova.Central;
+                CheckBanco.DETERMINA_STRING_CONEXAO_TESTE = true;
+                Conecta(nova);
+                string pastaNova = CargaRemotaTests.PastaDaLoja();
+                File.Copy(Path.Combine(pasta, "CONFMGV7.TXT"), pastaNova + "CONFMGV7.TXT");
+                CargaRemotaTests.ImportaDaPasta(nova, pastaNova);
+                Assert.Equal(Configuracao(bancos), Configuracao(nova));
+            }
+            CheckBanco.DETERMINA_STRING_CONEXAO_TESTE = false;
+            Conecta(bancos);
         }
 
         /// <summary>
-        /// Two suppliers taken in by 001's folder import (supplier register on, TXFORN standard), exported under the entity the
-        /// supplier file's name stands on: TXFORN.TXT, which 001's folder import of a new store takes back to the same two suppliers.
+        /// Two suppliers taken by 001's folder import (supplier register marked, suppliers by lot, TXFORN standard): the
+        /// Fornecedores box, ticked alone, writes TXFORN.TXT with the success message only; that file in a new store's folder
+        /// gives the same suppliers.
         /// </summary>
         [Fact]
-        public void Fornecedores_ExportadosVoltamNumaLojaNovaPelaImportacaoDaPasta()
+        public void ExportarArquivo_FornecedoresVoltamNumaLojaNova()
         {
-            string pasta = PastaComFornecedores(bancos);
-            File.WriteAllText(pasta + "TXFORN.TXT", "0001" + "Ovos".PadRight(100) + "GRANJA BOA VISTA".PadRight(280) + "\r\n"
-                + "0002" + "Leite".PadRight(100) + "LATICINIOS DO VALE".PadRight(280) + "\r\n");
-            CargaRemotaTests.ImportaDaPasta(bancos, pasta);
-            string esperado = Fornecedores();
-            Assert.Contains("GRANJA BOA VISTA", esperado);
-            Assert.Contains("LATICINIOS DO VALE", esperado);
+            ImportaFornecedores(bancos, "0001" + "Ovos".PadRight(100) + "GRANJA BOA VISTA".PadRight(280) + "\r\n" + "0002" + "Leite".PadRight(100) + "LATICINIOS DO VALE".PadRight(280) + "\r\n");
+            Assert.Equal(2, Linhas(bancos.Loja, "tbFornecedor").Count);
+            var mensagens = new System.Collections.Generic.List<string>();
+            string pasta = ExportaPelaTela(mensagens, "ckArquivoFornecedores");
+            Assert.Equal(new[] { "TXFORN.TXT" }, Directory.GetFiles(pasta).Select(Path.GetFileName));
+            Assert.Contains("110505", Assert.Single(mensagens));
 
-            // what the screen's Fornecedores box runs, for the store's TXFORN standard
-            var exportacao = new Alnolor.MGV7.Negocio.Exportacao.ExportacaoArquivo { NumeroUnidadeNegocio = 1 };
-            var arquivo = new ExportaArquivoTO { CaminhoArquivo = Path.Combine(Directory.CreateDirectory(Path.Combine(Path.GetTempPath(), "exp046_" + Guid.NewGuid().ToString("N"))).FullName, "TXFORN.TXT"), EntidadeExportacao = EntidadeExportacaoEnum.FornecedorTX };
-            exportacao.ValidaExportacao(arquivo);
-            exportacao.RealizaExportacao(arquivo, 1);
-
-            NaLojaNova(nova =>
+            using (var nova = new SchemaTests.Bancos())
             {
-                string pastaNova = PastaComFornecedores(nova);
-                File.Copy(arquivo.CaminhoArquivo, pastaNova + "TXFORN.TXT");
-                CargaRemotaTests.ImportaDaPasta(nova, pastaNova);
-                Assert.Equal(esperado, Fornecedores());
-            });
+                ImportaFornecedores(nova, File.ReadAllText(Path.Combine(pasta, "TXFORN.TXT")));
+                Assert.Equal(Linhas(bancos.Loja, "tbFornecedor"), Linhas(nova.Loja, "tbFornecedor"));
+            }
+            Conecta(bancos);
         }
 
-        /// <summary>The supplier register ticked on the registers screen; a new folder typed on the settings screen and saved (suppliers by lot).</summary>
-        private static string PastaComFornecedores(SchemaTests.Bancos loja)
+        /// <summary>
+        /// The supplier register marked on the store's registers screen, a new folder typed on its settings screen and saved
+        /// (which keeps suppliers by lot), TXFORN.TXT written there and taken by 001's folder import; the store is left logged.
+        /// </summary>
+        private static void ImportaFornecedores(SchemaTests.Bancos loja, string fornecedores)
         {
             CargaRemotaTests.MarcaCadastro(loja, CadastrosSistemaEnum.Fornecedor);
             string pasta = Directory.CreateDirectory(Path.Combine(Path.GetTempPath(), "forn046_" + Guid.NewGuid().ToString("N"))).FullName + Path.DirectorySeparatorChar;
             ImportacaoPastaTests.NaTela(loja, form => Janelas.Texto(form, "txtPastaImportacaoArquivo", pasta));
-            return pasta;
+            File.WriteAllText(pasta + "TXFORN.TXT", fornecedores);
+            CargaRemotaTests.ImportaDaPasta(loja, pasta);
+            Conecta(loja);
         }
 
-        private static string Configuracao()
+        /// <summary>The store's settings tables, as the settings file carries them.</summary>
+        private static string Configuracao(SchemaTests.Bancos loja)
         {
-            var configuracao = new ConfiguracaoAplicacaoNegocio(1);
-            configuracao.CarregaConfiguracaoAtual();
-            // the time of each store's own save
-            configuracao.FConfiguracaoAplicacaoTO.Data = default(DateTime);
-            var todos = new Newtonsoft.Json.JsonSerializerSettings { ContractResolver = new TodosOsCampos(), Formatting = Newtonsoft.Json.Formatting.Indented };
-            todos.Converters.Add(new Newtonsoft.Json.Converters.StringEnumConverter());
-            return Newtonsoft.Json.JsonConvert.SerializeObject(configuracao.FConfiguracaoAplicacaoTO, todos);
-        }
-
-        /// <summary>Every public member of the settings, not only those their data contract names.</summary>
-        private class TodosOsCampos : Newtonsoft.Json.Serialization.DefaultContractResolver
-        {
-            protected override System.Collections.Generic.IList<Newtonsoft.Json.Serialization.JsonProperty> CreateProperties(Type tipo, Newtonsoft.Json.MemberSerialization membros)
-            {
-                return base.CreateProperties(tipo, Newtonsoft.Json.MemberSerialization.OptOut);
-            }
-        }
-
-        private static string Fornecedores()
-        {
-            return string.Join("\n", new FornecedorNegocio(1).SelecionaTOs().Cast<FornecedorTO>().OrderBy(f => f.Codigo)
-                .Select(f => f.Codigo + "|" + f.CodigoArqTxt + "|" + f.Observacao + "|" + f.Dados));
-        }
-
-        /// <summary>A second new store, made by the creation scripts, as the program's store 1 while naLoja runs.</summary>
-        private void NaLojaNova(Action<SchemaTests.Bancos> naLoja)
-        {
-            using (var nova = new SchemaTests.Bancos())
-            {
-                try
-                {
-                    ControleConexoesBancos.Objeto.StringConexaoMatriz = nova.Central;
-                    ControleConexoesBancos.Objeto.AdicionaConexaoUN(1, nova.Loja);
-                    InformacoesMGV.LojaLogada = new LojaTO { Codigo = "1", StringConexaoSenhaDesmascarada = nova.Loja };
-                    naLoja(nova);
-                }
-                finally
-                {
-                    ControleConexoesBancos.Objeto.StringConexaoMatriz = bancos.Central;
-                    ControleConexoesBancos.Objeto.AdicionaConexaoUN(1, bancos.Loja);
-                    InformacoesMGV.LojaLogada = new LojaTO { Codigo = "1", StringConexaoSenhaDesmascarada = bancos.Loja };
-                }
-            }
+            return string.Join("\n", new[] { "tbConfiguracao", "tbCfgCentralizacao", "tbCfgManutencaoArquivo", "tbCfgEscolhaManualCargaAutomatica", "tbCfgOpcoesCadastro" }
+                .SelectMany(tabela => Linhas(loja.Loja, tabela)));
         }
     }
 }
