@@ -50,7 +50,7 @@ namespace Alnolor.MGV7.Comuns.TOs
     /// </summary>
     public class ExportarAcumuladosTO : AbstractTO
     {
-        public List<AbstractTO> ListaAcumulados { get; set; }
+        public List<AbstractTO> ListaAcumulados { get; set; } = new List<AbstractTO>();
 
         public ExportarBalancaDadosEnum ExportarBalancaDados { get; set; }
 

@@ -509,18 +509,16 @@ namespace Alnolor.MGV7.Negocio.Persistencia
             // and the export calls below throw NullReferenceException.
             switch (exportaArquivoTO.Acumulados.PadraoArquivoTexto)
             {
-                case PadraoArquivoTextoEnum.Prix03:
-                    // Prix03 uses the layout class named Prix4_5, and Prix06 uses the Prix II/III
-                    // layout; the enum names and class names do not line up one to one.
+                case PadraoArquivoTextoEnum.Prix4Prix5:
                     exportacaoAcumulado = new Alnolor.MGV7.Negocio.Exportacao.ExportacaoAcumulado(exportaArquivoTO, new Negocio.Importacao.LayoutArquivoAcumuladoPrix4_5(this.NumeroUnidadeNegocio), this.NumeroUnidadeNegocio);
                     break;
-                case PadraoArquivoTextoEnum.Prix04:
+                case PadraoArquivoTextoEnum.Prix4Autonoma:
                     exportacaoAcumulado = new Alnolor.MGV7.Negocio.Exportacao.ExportacaoAcumulado(exportaArquivoTO, new Negocio.Importacao.LayoutArquivoAcumuladoPrix4(this.NumeroUnidadeNegocio), this.NumeroUnidadeNegocio);
                     break;
-                case PadraoArquivoTextoEnum.Prix06:
+                case PadraoArquivoTextoEnum.Prix2Prix3:
                     exportacaoAcumulado = new Alnolor.MGV7.Negocio.Exportacao.ExportacaoAcumulado(exportaArquivoTO, new Negocio.Importacao.LayoutArquivoAcumuladoPrixII_III(this.NumeroUnidadeNegocio), this.NumeroUnidadeNegocio);
                     break;
-                case PadraoArquivoTextoEnum.Padrao_LMG:
+                case PadraoArquivoTextoEnum.Prix2090Prix2124:
                     exportacaoAcumulado = new Alnolor.MGV7.Negocio.Exportacao.ExportacaoAcumulado(exportaArquivoTO, new Negocio.Importacao.LayoutArquivoAcumulado2090_2124_2180(this.NumeroUnidadeNegocio), this.NumeroUnidadeNegocio);
                     break;
             }
@@ -574,25 +572,25 @@ namespace Alnolor.MGV7.Negocio.Persistencia
                     break;
             }
 
-            // Each scale family accepts only its own text layouts: Prix takes Prix03 or Prix04,
-            // Prix II/III takes Prix06 and LMG takes Padrao_LMG.
+            // Each scale family accepts only its own text layouts: Prix 4/5 takes Prix 4/5 or
+            // Prix 4 Autonoma, Prix II/III takes Prix II/III and 2090 takes 2090/2124.
             switch (exportaAcumuladosTO.ExportarBalancaDados)
             {
-                 case ExportarBalancaDadosEnum.Prix:
-                     if (exportaAcumuladosTO.PadraoArquivoTexto != PadraoArquivoTextoEnum.Prix03 &&
-                         exportaAcumuladosTO.PadraoArquivoTexto != PadraoArquivoTextoEnum.Prix04)
+                 case ExportarBalancaDadosEnum.BalancasPrix4Prix5:
+                     if (exportaAcumuladosTO.PadraoArquivoTexto != PadraoArquivoTextoEnum.Prix4Prix5 &&
+                         exportaAcumuladosTO.PadraoArquivoTexto != PadraoArquivoTextoEnum.Prix4Autonoma)
                      {
                          this.LancaErroExportacaoAcumulados("78503");
                      }
                      break;
-                 case ExportarBalancaDadosEnum.PrixII_III:
-                     if (exportaAcumuladosTO.PadraoArquivoTexto != PadraoArquivoTextoEnum.Prix06)
+                 case ExportarBalancaDadosEnum.BalancasPrix2Prix3:
+                     if (exportaAcumuladosTO.PadraoArquivoTexto != PadraoArquivoTextoEnum.Prix2Prix3)
                      {
                          this.LancaErroExportacaoAcumulados("78503");
                      }                     
                      break;
-                 case ExportarBalancaDadosEnum.Lmg:
-                     if (exportaAcumuladosTO.PadraoArquivoTexto != PadraoArquivoTextoEnum.Padrao_LMG)
+                 case ExportarBalancaDadosEnum.Balancas2090:
+                     if (exportaAcumuladosTO.PadraoArquivoTexto != PadraoArquivoTextoEnum.Prix2090Prix2124)
                      {
                          this.LancaErroExportacaoAcumulados("78503");
                      }
@@ -745,7 +743,7 @@ namespace Alnolor.MGV7.Negocio.Persistencia
         {
             string tipoBalanca = string.Empty;
             
-            if (exportaArquivoTO.Acumulados.ExportarBalancaDados == ExportarBalancaDadosEnum.Prix)
+            if (exportaArquivoTO.Acumulados.ExportarBalancaDados == ExportarBalancaDadosEnum.BalancasPrix4Prix5)
             {
                 // Only the Prix choice fills the scale type list, as comma-separated codes; for
                 // every other choice an empty string is passed as @TPB_CODIGO.
