@@ -55,6 +55,8 @@ namespace Tests
                     ((FolderBrowserDialog)Janelas.Campo(form, "FdPastaExportacao")).SelectedPath = pasta;
                     ((Button)f.AcceptButton).PerformClick();
                 });
+                // the accumulated dialog's defaults (all of the store, Prix 4/5 scales and layout), then OK
+                janelas.Ao("frExportarArquivoAcumulados", f => Janelas.Clica(f, "btnSalvar"));
                 form.Show();
                 Application.DoEvents();
                 foreach (string caixa in caixas)
@@ -75,6 +77,16 @@ namespace Tests
             // the price 12 in cents, as a new store works
             Assert.StartsWith("05" + "0" + "000777" + "001200" + "000" + "QUEIJO PRATO", File.ReadAllLines(Path.Combine(pasta, "ITENSMGV.TXT"))[0]);
             Assert.StartsWith("05" + "Frios".PadRight(40), File.ReadAllLines(Path.Combine(pasta, "DEPTO.TXT"))[0]);
+        }
+
+        /// <summary>Transações Acumuladas ticked alone on a store whose scales sent no totals: no file, the program's own message only.</summary>
+        [Fact]
+        public void ExportarArquivo_AcumuladosSemDadosDaoAMensagemDoPrograma()
+        {
+            var mensagens = new System.Collections.Generic.List<string>();
+            string pasta = ExportaPelaTela(mensagens, "ckArquivoAcumulados");
+            Assert.Empty(Directory.GetFiles(pasta));
+            Assert.Contains("110528", Assert.Single(mensagens));
         }
 
         /// <summary>
