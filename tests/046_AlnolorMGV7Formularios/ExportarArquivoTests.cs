@@ -242,7 +242,10 @@ namespace Tests
                 Conecta(loja);
                 string pasta = CargaRemotaTests.PastaDaLoja();
                 for (int i = 0; i < arquivos.Length; i += 2)
+                {
+                    Directory.CreateDirectory(Path.GetDirectoryName(pasta + arquivos[i]));
                     File.WriteAllText(pasta + arquivos[i], arquivos[i + 1]);
+                }
                 CargaRemotaTests.ImportaDaPasta(loja, pasta);
             }
             finally
@@ -478,6 +481,34 @@ namespace Tests
                 mensagens.AddRange(janelas.Mensagens);
             }
             return pasta;
+        }
+
+        /// <summary>
+        /// Two media taken by 001's folder import (MIDIAS.TXT and its MIDIAS folder): the Mídias box, ticked alone, writes
+        /// MIDIAS.TXT and the media files beside it with the success message only; those in a new store's folder give the same media.
+        /// </summary>
+        [Fact]
+        public void ExportarArquivo_MidiasImportadasVoltamNumaLojaNova()
+        {
+            using (var nova = new SchemaTests.Bancos())
+            using (var outra = new SchemaTests.Bancos())
+            {
+                ImportaNaLoja(nova, CadastrosSistemaEnum.Midias, "MIDIAS.TXT",
+                    "001001" + "09" + "PROMO VERAO".PadRight(100) + "01012026" + "31122026" + "0000135" + "1" + "PROMO1|\r\n"
+                    + "001002" + "09" + "PROMO INVERNO".PadRight(100) + "".PadRight(16) + "1234567" + "0" + "PROMO2|\r\n",
+                    "MIDIAS/PROMO1", "imagem 1", "MIDIAS/PROMO2", "imagem 2");
+                Assert.Equal(2, Linhas(nova.Loja, "tbMidias").Count);
+                var mensagens = new System.Collections.Generic.List<string>();
+                string pasta = ExportaPelaTela(mensagens, "ckArquivoMidias");
+                var arquivos = Directory.GetFiles(pasta, "*", SearchOption.AllDirectories).Select(arquivo => arquivo.Substring(pasta.Length + 1)).OrderBy(nome => nome).ToArray();
+                Assert.Equal(new[] { "MIDIAS.TXT", "MIDIAS/001001_1_09", "MIDIAS/001002_1_09" }, arquivos);
+                Assert.Contains("110505", Assert.Single(mensagens));
+                Assert.Contains("01012026" + "31122026" + "0000135" + "1", File.ReadAllText(Path.Combine(pasta, "MIDIAS.TXT")));
+
+                ImportaNaLoja(outra, CadastrosSistemaEnum.Midias, arquivos.SelectMany(nome => new[] { nome, File.ReadAllText(Path.Combine(pasta, nome)) }).ToArray());
+                Assert.Equal(Linhas(nova.Loja, "tbMidias"), Linhas(outra.Loja, "tbMidias"));
+            }
+            Conecta(bancos);
         }
     }
 }
