@@ -231,7 +231,6 @@ namespace Alnolor.MGV7.Comuns.Enums
         VendaSuspensa,
         NovoPeso,
         ArquivoRegistros,
-        TransacoesBal,
         TransacaoBalanca,
         CargaBalancaRemota,
         TransacaoBalancaRemota,

@@ -403,7 +403,7 @@ namespace Alnolor.MGV7.Negocio.Importacao
                     case EntidadeImportacaoEnum.ArquivoRegistros:
                         new OrgaoInspecaoEstadualNegocio(this.NumeroUnidadeNegocio).ImportarOrgaoInspecaoEstadual(streamReader, quantidadeLinhas);
                         break;
-                    case EntidadeImportacaoEnum.TransacoesBal:
+                    case EntidadeImportacaoEnum.TransacoesGW:
                         TransacoesBalRawNegocio negocio = new TransacoesBalRawNegocio(NumeroUnidadeNegocio);
                         negocio.Importa(streamReader, quantidadeLinhas, estadoImportacaoNegocio);
                         break;
@@ -1269,7 +1269,7 @@ namespace Alnolor.MGV7.Negocio.Importacao
             VerificaArquivo(nomeArquivos, EntidadeImportacaoEnum.Midias, pasta);
             VerificaArquivo(nomeArquivos, EntidadeImportacaoEnum.ExclusaoItens, pasta);
             VerificaArquivo(nomeArquivos, EntidadeImportacaoEnum.PrecoAlterado, pasta);
-            VerificaArquivo(nomeArquivos, EntidadeImportacaoEnum.TransacoesBal, pasta);
+            VerificaArquivo(nomeArquivos, EntidadeImportacaoEnum.TransacoesGW, pasta);
             // The extra remote or sales files depend on the global integration type, and the sales
             // files also depend on which scale folder is being read.
             switch (PoliticaSegurancaNegocio.ObtemTipoIntegracao())
@@ -1538,7 +1538,7 @@ namespace Alnolor.MGV7.Negocio.Importacao
             ordem.Add(EntidadeImportacaoEnum.ExclusaoItens);
             ordem.Add(EntidadeImportacaoEnum.ArquivoRegistros);
             ordem.Add(EntidadeImportacaoEnum.PrecoAlterado);
-            ordem.Add(EntidadeImportacaoEnum.TransacoesBal);
+            ordem.Add(EntidadeImportacaoEnum.TransacoesGW);
             ordem.Add(EntidadeImportacaoEnum.CargaBalancaRemota);
             ordem.Add(EntidadeImportacaoEnum.TransacaoBalancaRemota); //ComercializadosR
             ordem.Add(EntidadeImportacaoEnum.DepartamentoComercializados);
