@@ -168,6 +168,34 @@ namespace Tests
             }
             return mensagens;
         }
+
+        /// <summary>
+        /// TRANSCBAL.TXT, in the layout of the scale server's raw transactions, beside the files of the items, their
+        /// department and the scale they name: its two sales come in as two rows of the store's transactions.
+        /// </summary>
+        [Fact]
+        public void TransacoesDaBalanca_DuasLinhasDoArquivoViramDuasTransacoes()
+        {
+            if (!new ParametroBalancaNegocio(1).Localiza(1)) // the class's store may have them from the scales test
+                ParametrosEEtiqueta();
+            string pasta = CargaRemotaTests.PastaDaLoja();
+            File.WriteAllText(pasta + "DEPTO.TXT", Departamentos);
+            File.WriteAllText(pasta + "BALANCA.TXT", Balancas("05"));
+            File.WriteAllText(pasta + "ITENSMGV.TXT", CargaRemotaTests.Itens("000941", "000942"));
+            // opcode, operator, scale, date, time, item, text, sale type, weight, price, total, settings, use-by date and time, sequence
+            File.WriteAllText(pasta + "TRANSCBAL.TXT", string.Concat(new[] { "000941", "000942" }.Select(codigo =>
+                ((int)Alnolor.MGV7.Negocio.GerenciadorWeb.OpcodeGerenciadorWebEnum.msgTransacaoRAWBallisto_BaseOficial).ToString("00")
+                + "".PadRight(12) + "05" + System.DateTime.Now.ToString("dd/MM/yy") + "10:15:30" + codigo + ("QUEIJO " + codigo).PadRight(25)
+                + "0" + "  1,000" + "  12,50" + "  12,50" + "0" + "".PadRight(16) + "1".PadLeft(10) + "\r\n")));
+            CargaRemotaTests.ImportaDaPasta(bancos, pasta);
+
+            using (var conexao = new System.Data.SqlClient.SqlConnection(bancos.Loja))
+            {
+                conexao.Open();
+                Assert.Equal(2, System.Convert.ToInt32(new System.Data.SqlClient.SqlCommand(
+                    "SELECT COUNT(*) FROM tbTransacoesBalanca WHERE BAL_CODIGO = 5 AND ITN_CODIGO IN (941, 942) AND TRB_PESO = 1", conexao).ExecuteScalar()));
+            }
+        }
     }
 
     /// <summary>001's folder import of a new store in the item standards chosen on the settings screen.</summary>

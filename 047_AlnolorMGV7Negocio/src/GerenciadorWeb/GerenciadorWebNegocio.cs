@@ -761,11 +761,12 @@ namespace Alnolor.MGV7.Negocio.GerenciadorWeb
                 transacaoBalanca.Quantidade = 0;
 
                 // TipoItem here is an ASCII digit, for example '3' maps to type 3, unlike the
-                // nibble encoding in the binary layout. No cancel flag is read in this format.
+                // nibble encoding in the binary layout. No cancel flag is read in this format, so
+                // the transaction is complete, as the binary builder sets it without the flag.
                 TipoVendaEnum tipoVenda = (TipoVendaEnum)Convert.ToInt32(Convert.ToChar(dados.TipoItem).ToString());
+                transacaoBalanca.Situacao = SituacaoTransacaoBalancaEnum.TransacaoCompleta;
 
-                // One digit cannot carry the break modes (14, 15), so they are not listed here;
-                // Situacao is never set.
+                // One digit cannot carry the break modes (14, 15), so they are not listed here.
                 switch (tipoVenda)
                 {
                     case TipoVendaEnum.Peso:
