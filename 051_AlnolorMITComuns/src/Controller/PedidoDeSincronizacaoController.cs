@@ -115,14 +115,15 @@ namespace Alnolor.MIT.Comuns.Controller
         public void Inicializa()
         {
             // Prevents a second monitoring thread from starting. The same flag is the loop
-            // condition in MonitoraServico and is cleared by Encerra.
+            // condition in MonitoraServico, so it is set before the thread starts, and is cleared
+            // by Encerra.
             if (!_threadMonitoramentoAtiva)
             {
                 _threadMonitoramento = new Thread(MonitoraServico);
                 _threadMonitoramento.IsBackground = true;
                 _threadMonitoramento.Name = CONSTANTES.THREAD_MONITORAMMENTO;
-                _threadMonitoramento.Start();
                 _threadMonitoramentoAtiva = true;
+                _threadMonitoramento.Start();
             }
         }
 
