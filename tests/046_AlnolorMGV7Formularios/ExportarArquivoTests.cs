@@ -418,6 +418,82 @@ namespace Tests
         }
 
         /// <summary>
+        /// Two operators taken by 001's folder import (operator register marked) with the items: with no sale yet, each
+        /// operator transaction box gives the program's 110528 and no file; after a sale of each, reported by a scale to the
+        /// scale server's transaction job (opcode 02, as 019 hands it on), each box ticked alone (';' chosen) writes its
+        /// file with the success message only.
+        /// </summary>
+        [Fact]
+        public void ExportarArquivo_TransacoesDosOperadoresSaemNosSeusArquivos()
+        {
+            // the weights and prices are written in the current culture, as the README starts the program (pt_BR)
+            var cultura = System.Threading.Thread.CurrentThread.CurrentCulture;
+            System.Threading.Thread.CurrentThread.CurrentCulture = new System.Globalization.CultureInfo("pt-BR");
+            try
+            {
+                using (var nova = new SchemaTests.Bancos())
+                {
+                    ImportaNaLoja(nova, CadastrosSistemaEnum.Operadores, "DEPTO.TXT", "31" + "LATICINIOS".PadRight(40) + "1\r\n", "ITENSMGV.TXT", CargaRemotaTests.Itens("000901", "000903"),
+                        "OPECAD.TXT", "001ANA         0012340000" + "Ana Souza".PadRight(80) + "\r\n" + "002BETO        0012340000" + "Beto Lima".PadRight(80) + "\r\n");
+                    var caixas = new[] { "ckOperadoresTransacoes", "OPETRA.TXT", "ckOperadoresTransacoesTotal", "OPETOT.TXT" };
+                    // name, date, time, item, text, sale type, weight, price, operator code / date, operator, sale type, item, text, sales, weight, total
+                    var linhas = new[] { "Ana Souza   ;020524;1015;000901;QUEIJO 000901            ;0;01,250;0012,50;001;", "Beto Lima   ;020524;1100;000903;QUEIJO 000903            ;0;02,000;0012,50;002;",
+                        "020524;001;ANA         ;0;000901;QUEIJO 000901            ;000001;01,250;0015,63;", "020524;002;BETO        ;0;000903;QUEIJO 000903            ;000001;02,000;0025,00;" };
+                    for (int i = 0; i < caixas.Length; i += 2)
+                    {
+                        var mensagens = new System.Collections.Generic.List<string>();
+                        Assert.Empty(Directory.GetFiles(ExportaComSeparador(mensagens, caixas[i])));
+                        Assert.Contains("110528", Assert.Single(mensagens));
+                    }
+                    foreach (string venda in new[] { "ANA".PadRight(12) + "00" + "02/05/24" + "10:15:30" + "000901" + "QUEIJO 000901".PadRight(25) + "0" + "001,250" + "0012,50" + "0015,63",
+                        "BETO".PadRight(12) + "00" + "02/05/24" + "11:00:00" + "000903" + "QUEIJO 000903".PadRight(25) + "0" + "002,000" + "0012,50" + "0025,00" })
+                        Assert.Equal((int)RetornosOperadores.ViaRecepcaoSucesso, new Alnolor.MGV7.Negocio.GerenciadorWeb.GerenciadorWebNegocio(1).Trata_Transacao(Alnolor.MGV7.Comuns.Criptografia.CriptografiaMGV7.ColocaCriptografiaOperador(venda), false));
+                    for (int i = 0; i < caixas.Length; i += 2)
+                    {
+                        var mensagens = new System.Collections.Generic.List<string>();
+                        string pasta = ExportaComSeparador(mensagens, caixas[i]);
+                        Assert.Equal(new[] { caixas[i + 1] }, Directory.GetFiles(pasta).Select(Path.GetFileName));
+                        Assert.Contains("110505", Assert.Single(mensagens));
+                        Assert.Equal(linhas.Skip(i).Take(2), File.ReadAllLines(Path.Combine(pasta, caixas[i + 1])));
+                    }
+                }
+            }
+            finally
+            {
+                System.Threading.Thread.CurrentThread.CurrentCulture = cultura;
+            }
+            Conecta(bancos);
+        }
+
+        /// <summary>ExportaPelaTela with one box and the separator dialog the operator transaction boxes open answered with ';'.</summary>
+        private static string ExportaComSeparador(System.Collections.Generic.List<string> mensagens, string caixa)
+        {
+            string pasta = Directory.CreateDirectory(Path.Combine(Path.GetTempPath(), "exp046_" + Guid.NewGuid().ToString("N"))).FullName;
+            using (var janelas = new Janelas(typeof(frExportarArquivo)))
+            using (var form = new frExportarArquivo())
+            {
+                janelas.Ao("DialogForm", f =>
+                {
+                    ((FolderBrowserDialog)Janelas.Campo(form, "FdPastaExportacao")).SelectedPath = pasta;
+                    ((Button)f.AcceptButton).PerformClick();
+                });
+                janelas.Ao("frExportarArquivoSeparador", f =>
+                {
+                    ((RadioButton)Janelas.Campo(f, "rbPontoEVirgula")).Checked = true;
+                    Janelas.Clica(f, "btnSalvar");
+                });
+                form.Show();
+                Application.DoEvents();
+                var caixaMarcada = (CheckBox)Janelas.Campo(form, caixa);
+                Assert.True(caixaMarcada.Visible && caixaMarcada.Enabled);
+                caixaMarcada.Checked = true;
+                Janelas.Clica(form, "btnSalvar");
+                mensagens.AddRange(janelas.Mensagens);
+            }
+            return pasta;
+        }
+
+        /// <summary>
         /// Two media taken by 001's folder import (MIDIAS.TXT and its MIDIAS folder): the Mídias box, ticked alone, writes
         /// MIDIAS.TXT and the media files beside it with the success message only; those in a new store's folder give the same media.
         /// </summary>
