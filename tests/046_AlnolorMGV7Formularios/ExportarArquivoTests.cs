@@ -42,7 +42,7 @@ namespace Tests
             Assert.True(item.Salva(), item.MensagemErroCadastro);
         }
 
-        /// <summary>The given boxes checked, Exportar, the folder chosen in the folder dialog; returns the folder, the screen's messages in mensagens.</summary>
+        /// <summary>The given boxes, shown and enabled, checked, Exportar, the folder chosen in the folder dialog; returns the folder, the screen's messages in mensagens.</summary>
         private static string ExportaPelaTela(System.Collections.Generic.List<string> mensagens, params string[] caixas)
         {
             string pasta = Directory.CreateDirectory(Path.Combine(Path.GetTempPath(), "exp046_" + Guid.NewGuid().ToString("N"))).FullName;
@@ -57,10 +57,20 @@ namespace Tests
                 });
                 // the accumulated dialog's defaults (all of the store, Prix 4/5 scales and layout), then OK
                 janelas.Ao("frExportarArquivoAcumulados", f => Janelas.Clica(f, "btnSalvar"));
+                // the separator dialog the operator transaction boxes open: ';', then OK
+                janelas.Ao("frExportarArquivoSeparador", f =>
+                {
+                    ((RadioButton)Janelas.Campo(f, "rbPontoEVirgula")).Checked = true;
+                    Janelas.Clica(f, "btnSalvar");
+                });
                 form.Show();
                 Application.DoEvents();
                 foreach (string caixa in caixas)
-                    ((CheckBox)Janelas.Campo(form, caixa)).Checked = true;
+                {
+                    var caixaMarcada = (CheckBox)Janelas.Campo(form, caixa);
+                    Assert.True(caixaMarcada.Visible && caixaMarcada.Enabled);
+                    caixaMarcada.Checked = true;
+                }
                 Janelas.Clica(form, "btnSalvar");
                 mensagens?.AddRange(janelas.Mensagens);
             }
@@ -442,7 +452,7 @@ namespace Tests
                     for (int i = 0; i < caixas.Length; i += 2)
                     {
                         var mensagens = new System.Collections.Generic.List<string>();
-                        Assert.Empty(Directory.GetFiles(ExportaComSeparador(mensagens, caixas[i])));
+                        Assert.Empty(Directory.GetFiles(ExportaPelaTela(mensagens, caixas[i])));
                         Assert.Contains("110528", Assert.Single(mensagens));
                     }
                     foreach (string venda in new[] { "ANA".PadRight(12) + "00" + "02/05/24" + "10:15:30" + "000901" + "QUEIJO 000901".PadRight(25) + "0" + "001,250" + "0012,50" + "0015,63",
@@ -451,7 +461,7 @@ namespace Tests
                     for (int i = 0; i < caixas.Length; i += 2)
                     {
                         var mensagens = new System.Collections.Generic.List<string>();
-                        string pasta = ExportaComSeparador(mensagens, caixas[i]);
+                        string pasta = ExportaPelaTela(mensagens, caixas[i]);
                         Assert.Equal(new[] { caixas[i + 1] }, Directory.GetFiles(pasta).Select(Path.GetFileName));
                         Assert.Contains("110505", Assert.Single(mensagens));
                         Assert.Equal(linhas.Skip(i).Take(2), File.ReadAllLines(Path.Combine(pasta, caixas[i + 1])));
@@ -463,34 +473,6 @@ namespace Tests
                 System.Threading.Thread.CurrentThread.CurrentCulture = cultura;
             }
             Conecta(bancos);
-        }
-
-        /// <summary>ExportaPelaTela with one box and the separator dialog the operator transaction boxes open answered with ';'.</summary>
-        private static string ExportaComSeparador(System.Collections.Generic.List<string> mensagens, string caixa)
-        {
-            string pasta = Directory.CreateDirectory(Path.Combine(Path.GetTempPath(), "exp046_" + Guid.NewGuid().ToString("N"))).FullName;
-            using (var janelas = new Janelas(typeof(frExportarArquivo)))
-            using (var form = new frExportarArquivo())
-            {
-                janelas.Ao("DialogForm", f =>
-                {
-                    ((FolderBrowserDialog)Janelas.Campo(form, "FdPastaExportacao")).SelectedPath = pasta;
-                    ((Button)f.AcceptButton).PerformClick();
-                });
-                janelas.Ao("frExportarArquivoSeparador", f =>
-                {
-                    ((RadioButton)Janelas.Campo(f, "rbPontoEVirgula")).Checked = true;
-                    Janelas.Clica(f, "btnSalvar");
-                });
-                form.Show();
-                Application.DoEvents();
-                var caixaMarcada = (CheckBox)Janelas.Campo(form, caixa);
-                Assert.True(caixaMarcada.Visible && caixaMarcada.Enabled);
-                caixaMarcada.Checked = true;
-                Janelas.Clica(form, "btnSalvar");
-                mensagens.AddRange(janelas.Mensagens);
-            }
-            return pasta;
         }
 
         /// <summary>
