@@ -489,7 +489,7 @@ namespace MGV7Central
                 {
                     miFornecedor.Visible = false;
                 }
-                if (!FuncionalidadesSistemaNegocio.FuncionalidadeAtiva(CadastrosSistemaEnum.InfoExtra))
+                if (!FuncionalidadesSistemaNegocio.FuncionalidadeAtiva(CadastrosSistemaEnum.InformacaoExtra))
                 {
                     miInfExtra.Visible = false;
                 }
@@ -513,7 +513,7 @@ namespace MGV7Central
                 {
                     miGlaciamento.Visible = false;
                 }
-                if (!FuncionalidadesSistemaNegocio.FuncionalidadeAtiva(CadastrosSistemaEnum.Mídia))
+                if (!FuncionalidadesSistemaNegocio.FuncionalidadeAtiva(CadastrosSistemaEnum.Midias))
                 {
                     miMidias.Visible = false;
                 }

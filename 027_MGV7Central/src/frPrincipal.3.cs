@@ -72,7 +72,7 @@ namespace MGV7Central
             // ones still allow it, so the policy and configuration are loaded only when needed.
             if (nivelArvore == 1)
             {
-                btnOperadores.Visible = FuncoesAcesso.TemPermisao(TipoAcessoEnum.TE_SISTEMA_ATUALIZAR_PRECOS_1) && FuncionalidadesSistemaNegocio.FuncionalidadeAtiva(CadastrosSistemaEnum.GATEWAY);
+                btnOperadores.Visible = FuncoesAcesso.TemPermisao(TipoAcessoEnum.CadastroDeOperadores) && FuncionalidadesSistemaNegocio.FuncionalidadeAtiva(CadastrosSistemaEnum.Operadores);
 
                 if (btnOperadores.Visible)
                 {

@@ -127,6 +127,23 @@ namespace Tests
             Assert.Equal(new[] { "rbMATItemParcial", "rbTipoTransCAManual", "rbCAMCampoExtra1Alterado", "rbCAMInfoExtraCompleto", "rbCAMTaraNaoEnviar" }, marcados);
         }
 
+        /// <summary>
+        /// With the nutritional-information register marked on the registers screen, an item whose ITENSMGV.TXT line names a
+        /// nutrition table of the same folder's INFNUTRI.TXT keeps that table's code.
+        /// </summary>
+        [Fact]
+        public void Itens_ComOCadastroMarcadoGuardamOCodigoDaInformacaoNutricional()
+        {
+            CargaRemotaTests.MarcaCadastro(bancos, CadastrosSistemaEnum.InformacaoNutricional);
+            string pasta = CargaRemotaTests.PastaDaLoja();
+            File.WriteAllText(pasta + "DEPTO.TXT", Departamentos);
+            File.WriteAllText(pasta + "INFNUTRI.TXT", "N000051" + "0" + "100" + "0" + "01" + "0" + "00" + "0250" + "0125" + "010" + "020" + "005" + "000" + "010" + "00500" + "\r\n");
+            // the nutrition code is the line's columns 77-80
+            File.WriteAllText(pasta + "ITENSMGV.TXT", CargaRemotaTests.Itens("000951").Remove(77, 4).Insert(77, "0051"));
+            CargaRemotaTests.ImportaDaPasta(bancos, pasta);
+            Assert.Equal(51, new ItemNegocio(1).SelecionaPorCodigo(951).CodInfoNutricional);
+        }
+
         /// <summary>The items' file upkeep chosen on the settings screen and saved.</summary>
         private void SalvaManutencaoDosItens(string botao)
         {

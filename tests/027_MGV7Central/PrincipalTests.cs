@@ -755,6 +755,45 @@ namespace Tests
         }
 
         /// <summary>
+        /// The extra-information and operator registers ticked on the registers screen, opened from the control panel's
+        /// icon: at the store the window shows the extra-information menu item and the operators button, and the menu
+        /// item opens its screen.
+        /// </summary>
+        [Fact]
+        public void CadastrosMarcados_MostramOMenuDeInformacaoExtraEOBotaoDeOperadores()
+        {
+            using (var janelas = new Janelas(typeof(MGV7Central.frPrincipal)))
+            using (MGV7Central.frPrincipal principal = AbrePrincipal())
+            {
+                janelas.Ao("frFuncionalidadesECadastros", f =>
+                {
+                    var lista = (CheckedListBox)Campo(f, "cklCadastros");
+                    for (int i = 0; i < lista.Items.Count; i++)
+                        if (new[] { "11", "27" }.Contains(((FuncionalidadesMGVTO)lista.Items[i]).Codigo))
+                            lista.SetItemChecked(i, true);
+                    Clica(f, "btnSalvar");
+                });
+                janelas.Ao("frPrincipal", painel =>
+                {
+                    var icones = (ListView)Campo(painel, "lvItensPainel");
+                    icones.FocusedItem = icones.Items.Cast<ListViewItem>().Single(i => "115610".Equals(i.Tag));
+                    painel.GetType().GetMethod("listView1_DoubleClick", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(painel, new object[] { icones, EventArgs.Empty });
+                });
+                var arvore = (TreeView)Campo(principal, "trvLojas");
+                arvore.SelectedNode = arvore.Nodes[0];
+                Executa(principal, "btnPainelControle_Click");
+                Seleciona(principal, 1);
+                var informacaoExtra = (ToolStripItem)Campo(principal, "miInfExtra");
+                Assert.True(informacaoExtra.Available);
+                Assert.True(((ToolStripItem)Campo(principal, "btnOperadores")).Available);
+                informacaoExtra.PerformClick();
+                Application.DoEvents();
+                principal.Close();
+                Assert.Equal(new[] { "frPrincipal", "frFuncionalidadesECadastros", "frCadInformacaoExtra" }, janelas.Abertas);
+            }
+        }
+
+        /// <summary>
         /// The security policy screen, opened from the control panel of the central made by the script, shows the policy's
         /// defaults (waiting time 3, port 2305); an encryption type chosen on it is saved with only the success message, and
         /// is on the screen when it opens again.

@@ -1428,7 +1428,7 @@ namespace Alnolor.MGV7.Negocio.Importacao
 
         private void VerificaUtilizacaoMidia(ItemTO itemTO, ItemTO itemCadastrado, bool itemAlterado)
         {
-            if (!ListaCadastros[CadastrosSistemaEnum.Midia])
+            if (!ListaCadastros[CadastrosSistemaEnum.Midias])
             {
                 if (itemAlterado)
                 {
@@ -1473,7 +1473,7 @@ namespace Alnolor.MGV7.Negocio.Importacao
 
         private void VerificaUtilizacaoInfoNutricional(ItemTO itemTO, ItemTO itemCadastrado, bool itemAlterado)
         {
-            if (!ListaCadastros[CadastrosSistemaEnum.InfoNutricional])
+            if (!ListaCadastros[CadastrosSistemaEnum.InformacaoNutricional])
             {
                 if (itemAlterado)
                 {
@@ -1488,7 +1488,7 @@ namespace Alnolor.MGV7.Negocio.Importacao
 
         private void VerificaUtilizacaoInfoExtra(ItemTO itemTO, ItemTO itemCadastrado, bool itemAlterado)
         {
-            if (!ListaCadastros[CadastrosSistemaEnum.InfoExtra])
+            if (!ListaCadastros[CadastrosSistemaEnum.InformacaoExtra])
             {
                 if (itemAlterado)
                 {
@@ -1593,13 +1593,13 @@ namespace Alnolor.MGV7.Negocio.Importacao
             }
 
             // Verifica se info extra esta cadastrado
-            if (ListaCadastros[CadastrosSistemaEnum.InfoExtra])
+            if (ListaCadastros[CadastrosSistemaEnum.InformacaoExtra])
             {
                 itemTO.CodInfoExtra = TestaEntidade(itemTO.CodInfoExtra, iesExistentes, itemTO, _InformacaoExtraTraduzida, GeraLogTesteEntidade(TipoDadoEnum.InfoExtra, alteracaoRegistro));
             }
 
             // Verifica se info nutricional estao cadastrado
-            if (ListaCadastros[CadastrosSistemaEnum.InfoNutricional])
+            if (ListaCadastros[CadastrosSistemaEnum.InformacaoNutricional])
             {
                 itemTO.CodInfoNutricional = TestaEntidade(itemTO.CodInfoNutricional, insExistentes, itemTO, _InformacaoNutricionalTraduzida, GeraLogTesteEntidade(TipoDadoEnum.InfoNutricional, alteracaoRegistro));
             }            
@@ -1623,7 +1623,7 @@ namespace Alnolor.MGV7.Negocio.Importacao
             }
 
             // Verifica se Midia esta cadastrado
-            if (ListaCadastros[CadastrosSistemaEnum.Midia])
+            if (ListaCadastros[CadastrosSistemaEnum.Midias])
             {
                 itemTO.CodMidia = TestaEntidade(itemTO.CodMidia, midiasExistentes, itemTO, _MidiaTraduzido, GeraLogTesteEntidade(TipoDadoEnum.Midia, alteracaoRegistro));
             }

@@ -41,7 +41,7 @@ namespace Alnolor.MGV7.Formularios.Comuns.Configuracao
                 {
                     this.tcEntidades.TabPages.Remove(this.pCamposExtra4);
                 }
-                if (!FuncionalidadesSistemaNegocio.FuncionalidadeAtiva(CadastrosSistemaEnum.Midia))
+                if (!FuncionalidadesSistemaNegocio.FuncionalidadeAtiva(CadastrosSistemaEnum.Midias))
                 {
                     this.tcEntidades.TabPages.Remove(this.pMidias);
                 }

@@ -159,7 +159,7 @@ namespace Alnolor.MGV7.Formularios.Comuns.OrgaoInspecaoEstadual.UserControls
             // The feature is checked once per call, so a change to it shows only on the next
             // Inicializar.
             pnlCadImage.Visible = FuncionalidadesSistemaNegocio
-                .FuncionalidadeAtiva(CadastrosSistemaEnum.ConfiguracaoImagem);
+                .FuncionalidadeAtiva(CadastrosSistemaEnum.Imagem);
         }
         /// <summary>
         /// Atualiza Combo e Preenche Valor Anterior Passado.
