@@ -846,11 +846,11 @@ namespace CargaRemota.Controller
             {
                 ExportacaoArquivo exportacaoArquivo = new ExportacaoArquivo();
                 ExportaArquivoTO exportarTransacaoTO = new ExportaArquivoTO();
-                exportarTransacaoTO.EntidadeExportacao = EntidadeExportacaoEnum.TransacoesValidadePreco;
+                exportarTransacaoTO.EntidadeExportacao = EntidadeExportacaoEnum.TransacoesPendentesParaECF_PDV;
                 // The enum description is used as a composite format string with DateTime.Now as
                 // argument {0}. That makes each export file name carry the time it was written.
                 exportarTransacaoTO.CaminhoArquivo = CfgAtual.PastaIntegracaoValidade.IncluiBarra()
-                                + String.Format(Enumerador.RecuperaDescricao(EntidadeExportacaoEnum.TransacoesValidadePreco),
+                                + String.Format(Enumerador.RecuperaDescricao(EntidadeExportacaoEnum.TransacoesPendentesParaECF_PDV),
                                                 DateTime.Now);
                 exportacaoArquivo.SeparadorEscolhido = string.Empty;
                 exportacaoArquivo.NumeroUnidadeNegocio = this.Loja.CodigoInt;
@@ -928,7 +928,7 @@ namespace CargaRemota.Controller
             {
                 try
                 {
-                    importacaoArquivo.RealizaImportacao(EntidadeImportacaoEnum.TransacoesValidadePreco, arq, 0, estado, true);
+                    importacaoArquivo.RealizaImportacao(EntidadeImportacaoEnum.TransacoesComercializadasPeloECF_PDV, arq, 0, estado, true);
                     // A file that imports successfully is deleted. A failed file is moved to
                     // ARQUIVOS_COM_ERROS, so it is not picked up again.
                     if (File.Exists(arq))

@@ -167,7 +167,6 @@ namespace Alnolor.MGV7.Comuns.Enums
         ConservacaoRedeFast,
         Itens,
         InformacoesExtras,
-        TransacoesValidadePreco,
         MIDIA,
         INFORMACAO_NUTRICIONAL_CHILE,
         TECLA,

@@ -368,7 +368,7 @@ namespace Alnolor.MGV7.Negocio.Importacao
                         deptosBalanca.Importa(streamReader, quantidadeLinhas, estadoImportacaoNegocio);
                         break;
 
-                    case EntidadeImportacaoEnum.TransacaoBalanca:
+                    case EntidadeImportacaoEnum.TransacoesComercializadasPeloECF_PDV:
                         TransacaoBalancaNegocio transacaoBalancaNegocio = new TransacaoBalancaNegocio(this.NumeroUnidadeNegocio);
                         transacaoBalancaNegocio.ImportaComercializados(streamReader, quantidadeLinhas, estadoImportacaoNegocio, strArquivo);
                         break;
@@ -704,7 +704,7 @@ namespace Alnolor.MGV7.Negocio.Importacao
                     vazio = EntidadeVazia<DeptosBalancaNegocio>();
                     break;
 
-                case EntidadeImportacaoEnum.TransacaoBalanca:
+                case EntidadeImportacaoEnum.TransacoesComercializadasPeloECF_PDV:
                     vazio = EntidadeVazia<TransacaoBalancaNegocio>();
                     break;
 
