@@ -176,9 +176,9 @@ namespace Tests
 
         /// <summary>
         /// Behind the licence, store 1's loop, as the service starts it, imports the files written in the folder once
-        /// their signal file (ARQSOK.TXT) is there, and renames the signal file when done.
+        /// their signal file (ARQSOK.TXT) is there, and renames the signal file when done; the store's stopped controller.
         /// </summary>
-        internal static void ImportaDaPasta(SchemaTests.Bancos bancos, string pasta)
+        internal static CargaRemota.Controller.LojaController ImportaDaPasta(SchemaTests.Bancos bancos, string pasta)
         {
             Servicos.EscreveLojasLst(bancos);
             InformacoesMGV.VerificaSeEModoCentral();
@@ -199,6 +199,7 @@ namespace Tests
                 InformacoesMGV.ModoCentral = false;
                 File.Delete(Path.Combine(InfoProduto.AreaSalvacaoDadosComum(), "LOJAS.LST"));
             }
+            return loja;
         }
 
         [Fact]

@@ -53,9 +53,11 @@ namespace Tests
         /// <summary>DEPTO.TXT of departments 31, 32 and 33.</summary>
         internal static readonly string Departamentos = string.Concat(new[] { "31FRIOS", "32PADARIA", "33ACOUGUE" }.Select(d => d.Substring(0, 2) + d.Substring(2).PadRight(40) + "1\r\n"));
 
-        /// <summary>The logged store's scale settings and its label, as their registers save them.</summary>
+        /// <summary>The logged store's scale settings and its label, as their registers save them (once per store).</summary>
         internal static void ParametrosEEtiqueta()
         {
+            if (new ParametroBalancaNegocio(1).Localiza(1)) // the class's store may have them from another test
+                return;
             var parametros = new ParametroBalancaNegocio(1);
             parametros.ValorPadrao();
             parametros.Codigo = "1";
@@ -176,8 +178,7 @@ namespace Tests
         [Fact]
         public void TransacoesDaBalanca_DuasLinhasDoArquivoViramDuasTransacoes()
         {
-            if (!new ParametroBalancaNegocio(1).Localiza(1)) // the class's store may have them from the scales test
-                ParametrosEEtiqueta();
+            ParametrosEEtiqueta();
             string pasta = CargaRemotaTests.PastaDaLoja();
             File.WriteAllText(pasta + "DEPTO.TXT", Departamentos);
             File.WriteAllText(pasta + "BALANCA.TXT", Balancas("05"));
@@ -195,6 +196,83 @@ namespace Tests
                 Assert.Equal(2, System.Convert.ToInt32(new System.Data.SqlClient.SqlCommand(
                     "SELECT COUNT(*) FROM tbTransacoesBalanca WHERE BAL_CODIGO = 5 AND ITN_CODIGO IN (941, 942) AND TRB_PESO = 1", conexao).ExecuteScalar()));
             }
+        }
+
+        /// <summary>
+        /// Past the traceability feature check, on a store with a scale and items taken by the folder import and the validity
+        /// folder in its settings: three weighings with use-by dates, reported through the scale server's weighing job, leave
+        /// the export pass one MGV_VALIDADE_&lt;time&gt;.TXT with the three; a PDV_VALIDADE file naming two of them sells those
+        /// two and goes; a file with a line of an unknown scale ends in the error folder with its log.
+        /// </summary>
+        [Fact]
+        public void TransacoesDeValidade_SaemNoArquivoDoPDVEVoltamComABaixa()
+        {
+            var cultura = System.Threading.Thread.CurrentThread.CurrentCulture;
+            System.Threading.Thread.CurrentThread.CurrentCulture = new System.Globalization.CultureInfo("pt-BR");
+            try
+            {
+                ParametrosEEtiqueta();
+                string pasta = CargaRemotaTests.PastaDaLoja();
+                string validade = Directory.CreateDirectory(pasta + "VALIDADE").FullName + Path.DirectorySeparatorChar;
+                var configuracao = new ConfiguracaoAplicacaoNegocio(1);
+                configuracao.CarregaConfiguracaoAtual();
+                configuracao.FConfiguracaoAplicacaoTO.ExportarValidades = true;
+                configuracao.FConfiguracaoAplicacaoTO.PastaIntegracaoValidade = validade;
+                Assert.True(configuracao.Salva(), configuracao.MensagemErroCadastro);
+                File.WriteAllText(pasta + "DEPTO.TXT", Departamentos);
+                File.WriteAllText(pasta + "BALANCA.TXT", Balancas("06"));
+                File.WriteAllText(pasta + "ITENSMGV.TXT", CargaRemotaTests.Itens("000951", "000952", "000953"));
+                var loja = CargaRemotaTests.ImportaDaPasta(bancos, pasta);
+
+                var hoje = System.DateTime.Today;
+                // operator, scale, date, time, item, text, sale type, weight, price, total, settings, use-by date and time, sequence (binary)
+                foreach (int sequencia in new[] { 7001, 7002, 7003 })
+                {
+                    string item = (sequencia - 7001 + 951).ToString("000000");
+                    string pesagem = "".PadRight(12) + "06" + hoje.ToString("dd/MM/yy") + "10:15:30" + item + ("QUEIJO " + item).PadRight(25) + "0" + "001,000" + "0012,50" + "0012,50"
+                        + "0" + hoje.AddDays(10).ToString("dd/MM/yy") + "23:59:00" + new string(System.BitConverter.GetBytes(sequencia).Select(b => (char)b).ToArray());
+                    Assert.StartsWith(((int)RetornosOperadores.ViaRecepcaoSucesso).ToString(), new Alnolor.MGV7.Negocio.GerenciadorWeb.GerenciadorWebNegocio(1).Trata_PesagemRealizada(Alnolor.MGV7.Comuns.Criptografia.CriptografiaMGV7.ColocaCriptografiaOperador(pesagem)));
+                }
+
+                Passo(loja, "VerificaExportacaoTransacao");
+                string exportado = Assert.Single(Directory.GetFiles(validade));
+                Assert.Matches(@"^MGV_VALIDADE_\d{14}\.TXT$", Path.GetFileName(exportado));
+                // scale, sequence, item, date and time of the weighing, then the situation's letter
+                Assert.Equal(new[] { "06" + "0007001" + "000951", "06" + "0007002" + "000952", "06" + "0007003" + "000953" }.Select(linha => linha + hoje.ToString("ddMMyy") + "1015"),
+                    File.ReadAllLines(exportado).Select(linha => linha.Substring(0, linha.Length - 1)));
+                File.Delete(exportado);
+
+                // scale, sequence, item, write-off date and time, situation (sold)
+                string pdv = validade + "PDV_VALIDADE_" + System.DateTime.Now.ToString("yyyyMMddHHmmss") + ".TXT";
+                File.WriteAllText(pdv, "06" + "0007001" + "000951" + hoje.ToString("ddMMyy") + "1130" + "B\r\n" + "06" + "0007003" + "000953" + hoje.ToString("ddMMyy") + "1145" + "B\r\n");
+                Passo(loja, "VerificaImportacaoTransacao");
+                Assert.False(File.Exists(pdv));
+                using (var conexao = new System.Data.SqlClient.SqlConnection(bancos.Loja))
+                {
+                    conexao.Open();
+                    var baixas = new System.Collections.Generic.List<string>();
+                    using (var leitor = new System.Data.SqlClient.SqlCommand("SELECT TRB_SEQUENCIA_BAL, TRB_TAG_SITUACAO, TRB_DATA_BAIXA_TRANSACAO FROM tbTransacoesBalanca WHERE BAL_CODIGO = 6 ORDER BY TRB_SEQUENCIA_BAL", conexao).ExecuteReader())
+                        while (leitor.Read())
+                            baixas.Add(leitor.GetValue(0) + " " + leitor.GetValue(1) + " " + (leitor.IsDBNull(2) ? "" : leitor.GetDateTime(2).ToString("HH:mm")));
+                    Assert.Equal(new[] { "7001 1219 11:30", "7002 1218 ", "7003 1219 11:45" }, baixas);
+                }
+
+                string errado = validade + "PDV_VALIDADE_" + System.DateTime.Now.AddSeconds(1).ToString("yyyyMMddHHmmss") + ".TXT";
+                File.WriteAllText(errado, "99" + "0007002" + "000952" + hoje.ToString("ddMMyy") + "1200" + "B\r\n");
+                Passo(loja, "VerificaImportacaoTransacao");
+                Assert.True(File.Exists(validade + "ARQUIVOS_COM_ERROS" + Path.DirectorySeparatorChar + Path.GetFileName(errado)));
+                Assert.True(File.Exists(Path.Combine(Funcoes.GetLogPath(), "0001", "ErroImportacaoComercializados_" + Path.GetFileNameWithoutExtension(errado) + ".log")));
+            }
+            finally
+            {
+                System.Threading.Thread.CurrentThread.CurrentCulture = cultura;
+            }
+        }
+
+        /// <summary>A step of the store's controller past its feature check, as its loop calls it.</summary>
+        private static void Passo(CargaRemota.Controller.LojaController loja, string metodo)
+        {
+            typeof(CargaRemota.Controller.LojaController).GetMethod(metodo, System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).Invoke(loja, null);
         }
     }
 
