@@ -209,30 +209,105 @@ namespace Tests
             Conecta(bancos);
         }
 
-        /// <summary>A scale parameter made on its screen with "2 linhas" ticked is written in CONFBAL.TXT with the 2 the import reads.</summary>
+        /// <summary>
+        /// On a store whose two scales, taken by 001's folder import, use settings 1: on the settings screen, lot typing
+        /// ticked, lot "Solicitado", 2 lines of item text, supervision by password and command mode with barcode chosen
+        /// (each drawn in its group with its text), Salvar shows only the program's confirmation of the text change, and the
+        /// screen opens again on those choices; the Balanças-Parâmetros box writes them in CONFBAL.TXT as the numbers its
+        /// reader takes, and another new store taking that file through the folder import opens its screen on them.
+        /// </summary>
         [Fact]
-        public void ExportarArquivo_ParametroBalancaDaTelaSaiComoAImportacaoLe()
+        public void ExportarArquivo_EscolhasDaTelaDeParametrosVoltamNumaLojaNova()
         {
             using (var nova = new SchemaTests.Bancos())
+            using (var outra = new SchemaTests.Bancos())
             {
                 Conecta(nova);
-                using (new Janelas(typeof(frCadConfParametroBalanca)))
-                using (var form = new frCadConfParametroBalanca())
+                ImportacaoPastaTests.ParametrosEEtiqueta();
+                ImportaNaLoja(nova, null, "DEPTO.TXT", ImportacaoPastaTests.Departamentos, "BALANCA.TXT", ImportacaoPastaTests.Balancas("01", "02"));
+                Assert.Equal(2, Linhas(nova.Loja, "tbBalanca").Count);
+                var escolhas = new[] { "rbTipoLoteSolicitado", "rbTipoDescritivoDuasLinhas", "rbControleSupervisaoSenha", "rbMCLigadoComBarcode" };
+                var mensagens = new System.Collections.Generic.List<string>();
+                NaTelaDeParametros(form =>
                 {
-                    form.Show();
-                    Application.DoEvents();
+                    Marca(form, "ckDigitacaoLote");
+                    foreach (string escolha in escolhas)
+                        Marca(form, escolha);
+                    ((Navegacao)Janelas.Campo(form, "navGeral")).btnSalvar.PerformClick();
+                }, mensagens);
+                // its text is a tag
+                Assert.Contains("3066", Assert.Single(mensagens));
+                Assert.Equal(escolhas, NaTelaDeParametros(null));
+
+                string arquivo = File.ReadAllText(Path.Combine(ExportaPelaTela(null, "ckArquivoParametrosBalanca"), "CONFBAL.TXT"));
+                // lot type, item text, supervision and command mode, in the reader's columns
+                Assert.Equal("2" + "2" + "2" + "3", "" + arquivo[31] + arquivo[34] + arquivo[44] + arquivo[47]);
+                ImportaNaLoja(outra, null, "CONFBAL.TXT", arquivo);
+                Assert.Equal(escolhas, NaTelaDeParametros(null));
+            }
+            Conecta(bancos);
+        }
+
+        /// <summary>
+        /// A scale parameter made on its screen with only its code, description and password typed opens on its defaults (1
+        /// line of item text, supervision "Liberação geral", command mode off), is written in CONFBAL.TXT with the 1, 1 and 0
+        /// the import reads, and another new store taking that file opens its screen on the same choices.
+        /// </summary>
+        [Fact]
+        public void ExportarArquivo_ParametroBalancaNovoVoltaComOsPadroes()
+        {
+            using (var nova = new SchemaTests.Bancos())
+            using (var outra = new SchemaTests.Bancos())
+            {
+                Conecta(nova);
+                string[] padroes = NaTelaDeParametros(form =>
+                {
                     var navegacao = (Navegacao)Janelas.Campo(form, "navGeral");
                     navegacao.FazNovo();
                     Janelas.Texto(form, "txtCodigo", "3");
                     Janelas.Texto(form, "txtDescricao", "BALCAO");
                     Janelas.Texto(form, "txtSenha", "1234");
-                    ((RadioButton)Janelas.Campo(form, "rbTipoDescritivoDuasLinhas")).Checked = true;
                     navegacao.FazSalvar();
-                }
-                string linha = File.ReadAllLines(Path.Combine(ExportaPelaTela(null, "ckArquivoParametrosBalanca"), "CONFBAL.TXT")).Single();
-                Assert.Equal("03" + "2", linha.Substring(0, 2) + linha.Substring(34, 1));
+                });
+                Assert.Equal(new[] { "rbTipoDescritivoUmaLinha", "rbControleSupervisaoGeral", "rbMCDesligado" }, padroes);
+
+                string arquivo = File.ReadAllText(Path.Combine(ExportaPelaTela(null, "ckArquivoParametrosBalanca"), "CONFBAL.TXT"));
+                Assert.Equal("03" + "1" + "1" + "0", arquivo.Substring(0, 2) + arquivo[34] + arquivo[44] + arquivo[47]);
+                ImportaNaLoja(outra, null, "CONFBAL.TXT", arquivo);
+                Assert.Equal(padroes, NaTelaDeParametros(null));
             }
             Conecta(bancos);
+        }
+
+        /// <summary>The radio buttons of the scale settings screen's choices (lot type, item text, supervision, command mode).</summary>
+        private static readonly string[] EscolhasDosParametros = { "rbTipoLoteFixo", "rbTipoLoteTemporario", "rbTipoLoteSolicitado", "rbLoteEstendido",
+            "rbTipoDescritivoUmaLinha", "rbTipoDescritivoDuasLinhas", "rbControleSupervisaoGeral", "rbControleSupervisaoSenha",
+            "rbMCDesligado", "rbMCLigadoSemBarcode", "rbMCLigadoComBarcode", "rbMCLigadoComQrcode" };
+
+        /// <summary>The scale settings screen, opened on the logged store's first settings: what the user does on it (message boxes answered OK); the choices then checked, the messages shown in mensagens.</summary>
+        private static string[] NaTelaDeParametros(Action<Form> naTela, System.Collections.Generic.List<string> mensagens = null)
+        {
+            using (var janelas = new Janelas(typeof(frCadConfParametroBalanca)) { RespondeOK = true })
+            using (var form = new frCadConfParametroBalanca())
+            {
+                form.Show();
+                Application.DoEvents();
+                naTela?.Invoke(form);
+                Application.DoEvents();
+                mensagens?.AddRange(janelas.Mensagens);
+                return EscolhasDosParametros.Where(nome => ((RadioButton)Janelas.Campo(form, nome)).Checked).ToArray();
+            }
+        }
+
+        /// <summary>A box or radio button of the screen, drawn in its group with its text and enabled, ticked as a click does.</summary>
+        private static void Marca(Form form, string nome)
+        {
+            var botao = (ButtonBase)Janelas.Campo(form, nome);
+            Assert.True(botao.Visible && botao.Enabled && botao.Text.Length > 0 && botao.Parent.ClientRectangle.Contains(botao.Bounds), nome);
+            if (botao is CheckBox)
+                ((CheckBox)botao).Checked = true;
+            else
+                ((RadioButton)botao).Checked = true;
         }
 
         /// <summary>Code and promotional price of the logged store's items that have one.</summary>

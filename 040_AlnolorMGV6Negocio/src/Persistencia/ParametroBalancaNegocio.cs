@@ -85,7 +85,7 @@ namespace Alnolor.MGV6.Negocio.Persistencia
         /// Runs only when the description type differs from the value last loaded or saved. For
         /// each scale that uses this profile, it detaches the individually associated extra
         /// information and items, but only where the capacity limits for that scale report the
-        /// Normal key as true. It uses the facade's open transaction, so the detachments roll back
+        /// ItensBalanca key as true. It uses the facade's open transaction, so the detachments roll back
         /// along with a failed save.
         /// </summary>
         private void TipoDescritivoAlterado(BalancaNegocio balancaNegocio)
@@ -113,14 +113,14 @@ namespace Alnolor.MGV6.Negocio.Persistencia
                     parametroCapacidadesInformacoesExtras = limiteDadosNegocio.ConsultaParametrosCapacidade(TipoDadoEnum.InformacaoExtra, balanca);
 
                     // Extra information defaults to no detach when the capacity map lacks the
-                    // Normal key. Items get no such guard: the item map is indexed directly at
+                    // ItensBalanca key. Items get no such guard: the item map is indexed directly at
                     // line 135, so a missing key throws KeyNotFoundException and rolls back the
                     // save.
                     Boolean informacoesExtrasNormal = false, itensNormal = true;
 
-                    if (parametroCapacidadesInformacoesExtras.ContainsKey(ParametroCapacidadeEnum.Normal))
+                    if (parametroCapacidadesInformacoesExtras.ContainsKey(ParametroCapacidadeEnum.ItensBalanca))
                     {
-                        informacoesExtrasNormal = parametroCapacidadesInformacoesExtras[ParametroCapacidadeEnum.Normal];
+                        informacoesExtrasNormal = parametroCapacidadesInformacoesExtras[ParametroCapacidadeEnum.ItensBalanca];
                     }
 
                     // Semi-satellite scale types map to a shared index rather than their own code,
@@ -142,7 +142,7 @@ namespace Alnolor.MGV6.Negocio.Persistencia
                         }
                     }
 
-                    itensNormal = parametroCapacidades[ParametroCapacidadeEnum.Normal];
+                    itensNormal = parametroCapacidades[ParametroCapacidadeEnum.ItensBalanca];
 
                     if (itensNormal)
                     {
@@ -164,7 +164,7 @@ namespace Alnolor.MGV6.Negocio.Persistencia
         /// <summary>
         /// Runs only when the accumulated-totals flag differs from the value last loaded or saved.
         /// For each scale using this profile, it detaches individually associated items where the
-        /// capacity key NormalItensParametroAcumulado is true. Indexing that key directly throws if
+        /// capacity key UsaInformacaoDadosAcumulados is true. Indexing that key directly throws if
         /// the limits omit it.
         /// </summary>
         private void DadoAcumuladoAlterado(BalancaNegocio balancaNegocio)
@@ -190,7 +190,7 @@ namespace Alnolor.MGV6.Negocio.Persistencia
                     balancaIndices = MontaListaCodBalanca(balanca);
 
                     Boolean itensParmAcum;
-                    itensParmAcum = parametroCapacidades[ParametroCapacidadeEnum.NormalItensParametroAcumulado];
+                    itensParmAcum = parametroCapacidades[ParametroCapacidadeEnum.UsaInformacaoDadosAcumulados];
                     
                     if (itensParmAcum)
                     {

@@ -23,8 +23,6 @@ namespace Alnolor.MGV7.Comuns.Enums
         Dois_e_Meio = 5,
         [Description("3s")]
         Tres = 6,
-        UM_SEGUNDO,
-        ZERO_SEGUNDO,
         Invalido,
         UmaHora,
         Normal,

@@ -17,12 +17,9 @@ namespace Alnolor.MGV7.Comuns.Enums
         [Description("Liberação por senhaXX")]
         LiberacaoPorSenha = 2,
         ConferenciaVolume,
-        Supervisao_Cliente,
         Check,
         PreTara,
         CONTROLADO_SUPERVISAO_TECLADO_1_3,
-        GERAL,
-        SENHA,
         CONTROLADO_SUPERVISAO_TECLADO_2_3,
     }
 }

@@ -31,9 +31,5 @@ namespace Alnolor.MGV7.Comuns.Enums
         DataCompleta,
         NaoUtiliza,
         Continuo,
-        FIXO,
-        TEMPORÁRIO,
-        SOLICITADO,
-        ESTENDIDO,
     }
 }

@@ -25,9 +25,5 @@ namespace Alnolor.MGV7.Comuns.Enums
         [Description("Ligado, com impressão do código de QrCodeXX")]
         [TraducaoTag(3514)]
         LigadoComQrcode,
-        Desativado,
-        DESLIGADO,
-        LIGADO_COM_BARCODE,
-        LIGADO_SEM_BARCODE
     }
 }

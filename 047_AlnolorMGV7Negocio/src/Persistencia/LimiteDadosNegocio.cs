@@ -1104,26 +1104,26 @@ namespace Alnolor.MGV7.Negocio.Persistencia
 
             LimiteDadoTO limiteDadosTO = (LimiteDadoTO)limiteDados.ToArray()[0];
 
-            parametroCapacidade.Add(ParametroCapacidadeEnum.FuncaoExtraDataValidade, false);
-            parametroCapacidade.Add(ParametroCapacidadeEnum.ControleEstoquePersonalizado, false);
+            parametroCapacidade.Add(ParametroCapacidadeEnum.ItensBalanca, false);
+            parametroCapacidade.Add(ParametroCapacidadeEnum.UsaInformacaoDadosAcumulados, false);
             parametroCapacidade.Add(ParametroCapacidadeEnum.UtilizaCadastroFornecedorLote, false);
-            parametroCapacidade.Add(ParametroCapacidadeEnum.APartirDaLoja, false);
+            parametroCapacidade.Add(ParametroCapacidadeEnum.ParamFoto1, false);
             parametroCapacidade.Add(ParametroCapacidadeEnum.PorQuantidadeMemoriaRAM, false);
             parametroCapacidade.Add(ParametroCapacidadeEnum.UtilizaGerenciadorDeSons, false);
 
             // A LinhasDescritivo of null or 0 means the rule does not depend on descriptive lines.
             if (limiteDadosTO.LinhasDescritivo != null && limiteDadosTO.LinhasDescritivo != 0)
-                parametroCapacidade[ParametroCapacidadeEnum.FuncaoExtraDataValidade] = true;
+                parametroCapacidade[ParametroCapacidadeEnum.ItensBalanca] = true;
 
             if (limiteDadosTO.Acumulados != PossuiInformacaoEnum.DesconsiderarOpcao && limiteDadosTO.Acumulados == PossuiInformacaoEnum.Sim)
-                parametroCapacidade[ParametroCapacidadeEnum.ControleEstoquePersonalizado] = true;
+                parametroCapacidade[ParametroCapacidadeEnum.UsaInformacaoDadosAcumulados] = true;
 
             // Any Sim or Nao value sets this flag. Only DesconsiderarOpcao leaves it false.
             if (limiteDadosTO.Fornecedor != PossuiInformacaoEnum.DesconsiderarOpcao)
                 parametroCapacidade[ParametroCapacidadeEnum.UtilizaCadastroFornecedorLote] = true;
 
             if (limiteDadosTO.CodEtiqueta != null)
-                parametroCapacidade[ParametroCapacidadeEnum.APartirDaLoja] = true;
+                parametroCapacidade[ParametroCapacidadeEnum.ParamFoto1] = true;
 
             if (limiteDadosTO.CodRam != null)
                 parametroCapacidade[ParametroCapacidadeEnum.PorQuantidadeMemoriaRAM] = true;

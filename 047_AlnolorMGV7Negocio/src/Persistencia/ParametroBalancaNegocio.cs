@@ -300,14 +300,14 @@ namespace Alnolor.MGV7.Negocio.Persistencia
             set { FAtivaSupressao = value; }
         }
 
-        TempoVisualizacaoDisplayEnum FTempoVisualizacaoPreco = TempoVisualizacaoDisplayEnum.UM_SEGUNDO;
+        TempoVisualizacaoDisplayEnum FTempoVisualizacaoPreco = TempoVisualizacaoDisplayEnum.Um;
         public TempoVisualizacaoDisplayEnum TempoVisualizacaoPreco
         {
             get { return FTempoVisualizacaoPreco; }
             set { FTempoVisualizacaoPreco = value; }
         }
 
-        TempoVisualizacaoDisplayEnum FTempoVisualizacaoDescritivo = TempoVisualizacaoDisplayEnum.UM_SEGUNDO;
+        TempoVisualizacaoDisplayEnum FTempoVisualizacaoDescritivo = TempoVisualizacaoDisplayEnum.Um;
         public TempoVisualizacaoDisplayEnum TempoVisualizacaoDescritivo
         {
             get { return FTempoVisualizacaoDescritivo; }
@@ -344,7 +344,7 @@ namespace Alnolor.MGV7.Negocio.Persistencia
             set { FTipoDescritivoAtual = value; }
         }
 
-        TipoControleSupervisaoEnum FControleSupervisao = TipoControleSupervisaoEnum.Supervisao_Cliente;
+        TipoControleSupervisaoEnum FControleSupervisao = TipoControleSupervisaoEnum.LiberacaoGeral;
         public TipoControleSupervisaoEnum ControleSupervisao
         {
             get { return FControleSupervisao; }
@@ -631,15 +631,15 @@ namespace Alnolor.MGV7.Negocio.Persistencia
             // This runs only when the description type differs from the value last loaded or
             // saved. For every scale using this parameter set, it removes extra information and
             // item data from that scale when its capacity flags say the data depends on the
-            // description type. The item flag is read with the indexer, so the capacity dictionary
-            // must contain UsaInformacaoDataEmbalagem.
+            // description type. A flag missing from the capacity dictionary (no limit rule for
+            // the scale type) reads as false.
             if (TipoDescritivo != TipoDescritivoAtual)
             {
                 foreach (BalancaTO balancaTO1 in balancaNegocio.ConsultaPorCodParametro(Codigo))
                 {
                     parametrosDadoEmbalagemRelacionados = limiteDadosNegocio.ConsultaParametrosCapacidade(TipoDadoEnum.DadoEmbalagem, balancaTO1);
                     parametrosInformacoesExtrasRelacionados = limiteDadosNegocio.ConsultaParametrosCapacidade(TipoDadoEnum.InformacaoExtra, balancaTO1);
-                    bool usaDataEmbalagemDefault = parametrosInformacoesExtrasRelacionados.ContainsKey(ParametroCapacidadeEnum.UsaInformacaoExtraDataEmbalagem) ? parametrosInformacoesExtrasRelacionados[ParametroCapacidadeEnum.UsaInformacaoExtraDataEmbalagem] : false;
+                    bool usaDataEmbalagemDefault = parametrosInformacoesExtrasRelacionados.ContainsKey(ParametroCapacidadeEnum.ItensBalanca) ? parametrosInformacoesExtrasRelacionados[ParametroCapacidadeEnum.ItensBalanca] : false;
                     codigosBalanca = MontaListaCodBalanca(balancaTO1);
 
                     if (usaDataEmbalagemDefault)
@@ -653,7 +653,7 @@ namespace Alnolor.MGV7.Negocio.Persistencia
 
                     }
 
-                    bool usaDataEmbalagemFuturoDefault = parametrosDadoEmbalagemRelacionados[ParametroCapacidadeEnum.UsaInformacaoDataEmbalagem];
+                    bool usaDataEmbalagemFuturoDefault = parametrosDadoEmbalagemRelacionados.ContainsKey(ParametroCapacidadeEnum.ItensBalanca) ? parametrosDadoEmbalagemRelacionados[ParametroCapacidadeEnum.ItensBalanca] : false;
 
                     if (usaDataEmbalagemFuturoDefault)
                     {
@@ -684,7 +684,7 @@ namespace Alnolor.MGV7.Negocio.Persistencia
 
             // Same pattern as TipoDescritivoAlterado. When the accumulation setting changes, item
             // data is removed from every scale linked to this parameter set whose capacity marks
-            // UsaInformacaoDadosAcumulados. The dictionary must contain that key.
+            // UsaInformacaoDadosAcumulados; a missing flag reads as false.
             if (AtivaAcumulados != AtivaAcumuladosAtual)
             {
                 foreach (BalancaTO balancaTO1 in balancaNegocio.ConsultaPorCodParametro(Codigo))
@@ -693,7 +693,7 @@ namespace Alnolor.MGV7.Negocio.Persistencia
 
                     codigosBalanca = MontaListaCodBalanca(balancaTO1);
 
-                    bool usaAcumuladosFuturoDefault = parametrosDadoEmbalagemRelacionados[ParametroCapacidadeEnum.UsaInformacaoDadosAcumulados];
+                    bool usaAcumuladosFuturoDefault = parametrosDadoEmbalagemRelacionados.ContainsKey(ParametroCapacidadeEnum.UsaInformacaoDadosAcumulados) ? parametrosDadoEmbalagemRelacionados[ParametroCapacidadeEnum.UsaInformacaoDadosAcumulados] : false;
 
                     if (usaAcumuladosFuturoDefault)
                     {
@@ -1056,8 +1056,8 @@ namespace Alnolor.MGV7.Negocio.Persistencia
                 AtivaTeclaTara = false;
                 AtivaReimpressao = parametroBalancaTO.AtivaReimpressao;
                 TipoLote = parametroBalancaTO.TipoLote;
-                TempoVisualizacaoPreco = TempoVisualizacaoDisplayEnum.ZERO_SEGUNDO;
-                TempoVisualizacaoDescritivo = TempoVisualizacaoDisplayEnum.ZERO_SEGUNDO;
+                TempoVisualizacaoPreco = TempoVisualizacaoDisplayEnum.Zero;
+                TempoVisualizacaoDescritivo = TempoVisualizacaoDisplayEnum.Zero;
                 TipoDescritivo = parametroBalancaTO.TipoDescritivo;
                 ControleSupervisao = parametroBalancaTO.ControleSupervisao;
                 ToleranciaMinutosFalhaConexaoMGV = parametroBalancaTO.ToleranciaMinutosFalhaConexaoMGV;
@@ -1071,7 +1071,7 @@ namespace Alnolor.MGV7.Negocio.Persistencia
                 SolicitaDataValidadeInvesDias = parametroBalancaTO.SolicitaDataValidadeInvesDias;
                 ImprimeApenasPrimeiraParteEtq = false;
                 BloqueiaAtivaTaraPredeterminada = parametroBalancaTO.PreTaraPermanentementeAtiva;
-                // Several settings here are forced to fixed values (false, or ZERO_SEGUNDO for the
+                // Several settings here are forced to fixed values (false, or Zero for the
                 // display times) instead of being copied from the TO. Whatever the TO holds for
                 // them is discarded, so an import can never switch them on.
                 AtivaModoQuebra = parametroBalancaTO.AtivaModoQuebra;        
@@ -1197,10 +1197,10 @@ namespace Alnolor.MGV7.Negocio.Persistencia
             AtivaTeclaTara = false;
             AtivaReimpressao = true;
             TipoLote = TipoLoteEnum.DataCompleta;
-            TempoVisualizacaoPreco = TempoVisualizacaoDisplayEnum.UM_SEGUNDO;
-            TempoVisualizacaoDescritivo = TempoVisualizacaoDisplayEnum.UM_SEGUNDO;
+            TempoVisualizacaoPreco = TempoVisualizacaoDisplayEnum.Um;
+            TempoVisualizacaoDescritivo = TempoVisualizacaoDisplayEnum.Um;
             TipoDescritivo = TipoDescritivoItemEnum.UmaLinha;
-            ControleSupervisao = TipoControleSupervisaoEnum.Supervisao_Cliente;
+            ControleSupervisao = TipoControleSupervisaoEnum.LiberacaoGeral;
             ToleranciaMinutosFalhaConexaoMGV = 10;
             SolicitacaoFornecedor = SolicitacaoFornecedorEnum.NaoSolicita;
             ContarDia = true;
@@ -1208,7 +1208,7 @@ namespace Alnolor.MGV7.Negocio.Persistencia
             AtivaTeclaFixaPreco = false;
             InverteImprEtiqueta = false;
             AtivaTeclaImprimir = false;
-            ModoComanda = TipoModoComandaEnum.Desativado;
+            ModoComanda = TipoModoComandaEnum.Desligado;
             AtivaGerenciamentoOperadores = true;
             SolicitaDataValidadeInvesDias = false;
             ImprimeApenasPrimeiraParteEtq = false;
@@ -1631,8 +1631,8 @@ namespace Alnolor.MGV7.Negocio.Persistencia
             parametroBalanca.AtivaTeclaTara = false;
             parametroBalanca.AtivaReimpressao = Convert.ToBoolean(drAtual["PBL_ATIVA_REIMP_ETQ_PESO_ESTAVEL"]);
             parametroBalanca.TipoLote = (TipoLoteEnum)Convert.ToInt32(drAtual["PBL_TIPO_LOTE"]);
-            parametroBalanca.TempoVisualizacaoPreco = TempoVisualizacaoDisplayEnum.ZERO_SEGUNDO;
-            parametroBalanca.TempoVisualizacaoDescritivo = TempoVisualizacaoDisplayEnum.ZERO_SEGUNDO;
+            parametroBalanca.TempoVisualizacaoPreco = TempoVisualizacaoDisplayEnum.Zero;
+            parametroBalanca.TempoVisualizacaoDescritivo = TempoVisualizacaoDisplayEnum.Zero;
             parametroBalanca.TipoDescritivo = (TipoDescritivoItemEnum)Convert.ToInt32(drAtual["PBL_TIPO_DESCRITIVO"]);
             parametroBalanca.ControleSupervisao = (TipoControleSupervisaoEnum)Convert.ToInt32(drAtual["PBL_CONTROLE_SUPERVISAO"]);
             parametroBalanca.ContarDia = Convert.ToBoolean(drAtual["PBL_CONTAR_DIA_ATUAL_VALIDADE"]);

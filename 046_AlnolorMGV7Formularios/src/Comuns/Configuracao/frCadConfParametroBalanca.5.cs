@@ -54,15 +54,15 @@ namespace Alnolor.MGV7.Formularios.Comuns.Configuracao
             this.ckAtivaDataRetroativa.Checked                  = FParametrosBalancaNegocio.AtivaDataRetroativa;
             this.ckModoComunicaOpera.Checked                    = FParametrosBalancaNegocio.AtivaModoComunicaOpera;
             this.ckAtivaReimpressao.Checked                     = FParametrosBalancaNegocio.AtivaReimpressao;
-            this.rbTipoLoteFixo.Checked                         = FParametrosBalancaNegocio.TipoLote == TipoLoteEnum.FIXO;
-            this.rbTipoLoteTemporario.Checked                   = FParametrosBalancaNegocio.TipoLote == TipoLoteEnum.TEMPORÁRIO;
-            this.rbTipoLoteSolicitado.Checked                   = FParametrosBalancaNegocio.TipoLote == TipoLoteEnum.SOLICITADO;
-            this.rbLoteEstendido.Checked                        = FParametrosBalancaNegocio.TipoLote == TipoLoteEnum.ESTENDIDO;
+            this.rbTipoLoteFixo.Checked                         = FParametrosBalancaNegocio.TipoLote == TipoLoteEnum.Fixo;
+            this.rbTipoLoteTemporario.Checked                   = FParametrosBalancaNegocio.TipoLote == TipoLoteEnum.Temporario;
+            this.rbTipoLoteSolicitado.Checked                   = FParametrosBalancaNegocio.TipoLote == TipoLoteEnum.Solicitado;
+            this.rbLoteEstendido.Checked                        = FParametrosBalancaNegocio.TipoLote == TipoLoteEnum.Estendido;
 
             this.rbTipoDescritivoUmaLinha.Checked               = FParametrosBalancaNegocio.TipoDescritivo       == TipoDescritivoItemEnum.UmaLinha;
             this.rbTipoDescritivoDuasLinhas.Checked             = FParametrosBalancaNegocio.TipoDescritivo       == TipoDescritivoItemEnum.DuasLinhas;
-            this.rbControleSupervisaoGeral.Checked              = FParametrosBalancaNegocio.ControleSupervisao   == TipoControleSupervisaoEnum.GERAL;
-            this.rbControleSupervisaoSenha.Checked              = FParametrosBalancaNegocio.ControleSupervisao   == TipoControleSupervisaoEnum.SENHA;
+            this.rbControleSupervisaoGeral.Checked              = FParametrosBalancaNegocio.ControleSupervisao   == TipoControleSupervisaoEnum.LiberacaoGeral;
+            this.rbControleSupervisaoSenha.Checked              = FParametrosBalancaNegocio.ControleSupervisao   == TipoControleSupervisaoEnum.LiberacaoPorSenha;
             this.cbTempoVisualizacaoPreco.SelectedValue         = FParametrosBalancaNegocio.TempoVisualizacaoPreco;
             this.cbTempoVisualizacaoDescritivo.SelectedValue    = FParametrosBalancaNegocio.TempoVisualizacaoDescritivo;
             this.ckContarDia.Checked                            = FParametrosBalancaNegocio.ContarDia;
@@ -71,9 +71,10 @@ namespace Alnolor.MGV7.Formularios.Comuns.Configuracao
             this.ckInverteImprEtiqueta.Checked                  = FParametrosBalancaNegocio.InverteImprEtiqueta;
             this.ckDataSacrificio.Checked                       = FParametrosBalancaNegocio.AtivaDataSacrificio;
             this.ckConsideraImgItemParte2aEtq.Checked           = FParametrosBalancaNegocio.ConsideraImgItemParte2aEtq;
-            this.rbMCDesligado.Checked                          = FParametrosBalancaNegocio.ModoComanda == TipoModoComandaEnum.DESLIGADO;
-            this.rbMCLigadoSemBarcode.Checked                   = FParametrosBalancaNegocio.ModoComanda == TipoModoComandaEnum.LIGADO_SEM_BARCODE;
-            this.rbMCLigadoComBarcode.Checked                   = FParametrosBalancaNegocio.ModoComanda == TipoModoComandaEnum.LIGADO_COM_BARCODE;
+            this.rbMCDesligado.Checked                          = FParametrosBalancaNegocio.ModoComanda == TipoModoComandaEnum.Desligado;
+            this.rbMCLigadoSemBarcode.Checked                   = FParametrosBalancaNegocio.ModoComanda == TipoModoComandaEnum.LigadoSemBarcode;
+            this.rbMCLigadoComBarcode.Checked                   = FParametrosBalancaNegocio.ModoComanda == TipoModoComandaEnum.LigadoComBarcode;
+            this.rbMCLigadoComQrcode.Checked                    = FParametrosBalancaNegocio.ModoComanda == TipoModoComandaEnum.LigadoComQrcode;
             // Reset first, so a record loaded while operators are unavailable never shows the
             // previous record's value.
             this.ckOperadores.Checked                           = false;
@@ -247,9 +248,9 @@ namespace Alnolor.MGV7.Formularios.Comuns.Configuracao
                         FParametrosBalancaNegocio.AtivaImprDataValidade              = Convert.ToBoolean(ckAtivaImprDataValidade.Checked);
                         FParametrosBalancaNegocio.AtivaImprInformacaoExtra           = Convert.ToBoolean(this.ckAtivaImprInformacaoExtra.Checked);
                         FParametrosBalancaNegocio.AtivaImprInformacaoNutricional     = Convert.ToBoolean(this.ckAtivaImprInformacaoNutricional.Checked);
-                        // Generic text is stored as true only while the label-printing restriction
-                        // feature is active. A box checked while hidden is saved as false.
-                        FParametrosBalancaNegocio.AtivaImprTextoGenerico             = Convert.ToBoolean(this.ckAtivaImprTextoGenerico.Checked) && FuncionalidadesSistemaNegocio.FuncionalidadeAtiva(CadastrosSistemaEnum.RESRICAO_IMPRESS);
+                        // Generic text is stored as true only while the generic text register is
+                        // active, as the box is shown. A box checked while hidden is saved as false.
+                        FParametrosBalancaNegocio.AtivaImprTextoGenerico             = Convert.ToBoolean(this.ckAtivaImprTextoGenerico.Checked) && FuncionalidadesSistemaNegocio.FuncionalidadeAtiva(CadastrosSistemaEnum.TextoGenerico);
                         FParametrosBalancaNegocio.AvancaEtiqueta                     = Convert.ToBoolean(this.ckAvancaEtiqueta.Checked);
                         FParametrosBalancaNegocio.AtivaImprImagemCabecalho           = Convert.ToBoolean(ckAtivaImprImagemCabecalho.Checked);
                         FParametrosBalancaNegocio.AtivaImprImagemRodape              = Convert.ToBoolean(ckAtivaImprImagemRodape.Checked);
@@ -388,7 +389,7 @@ namespace Alnolor.MGV7.Formularios.Comuns.Configuracao
             // Radio handlers write to the business object only for the button being checked. The
             // button being unchecked raises the event too, but is ignored.
             if (rbControleSupervisaoGeral.Checked)
-                FParametrosBalancaNegocio.ControleSupervisao = TipoControleSupervisaoEnum.GERAL;
+                FParametrosBalancaNegocio.ControleSupervisao = TipoControleSupervisaoEnum.LiberacaoGeral;
         }
 
         /// <summary>
@@ -399,7 +400,7 @@ namespace Alnolor.MGV7.Formularios.Comuns.Configuracao
         private void rbControleSupervisaoSenha_CheckedChanged(object sender, EventArgs e)
         {
             if (rbControleSupervisaoSenha.Checked)
-                FParametrosBalancaNegocio.ControleSupervisao = TipoControleSupervisaoEnum.SENHA;
+                FParametrosBalancaNegocio.ControleSupervisao = TipoControleSupervisaoEnum.LiberacaoPorSenha;
         }
 
         private void rbTipoDescritivoUmaLinha_CheckedChanged(object sender, EventArgs e)
@@ -419,19 +420,19 @@ namespace Alnolor.MGV7.Formularios.Comuns.Configuracao
             // The chosen lot type goes straight into the business object, not at save time. It is
             // read back from there when saving.
             if (rbTipoLoteFixo.Checked)
-                FParametrosBalancaNegocio.TipoLote = TipoLoteEnum.FIXO;
+                FParametrosBalancaNegocio.TipoLote = TipoLoteEnum.Fixo;
         }
 
         private void rbTipoLoteTemporario_CheckedChanged(object sender, EventArgs e)
         {
             if (rbTipoLoteTemporario.Checked)
-                FParametrosBalancaNegocio.TipoLote = TipoLoteEnum.TEMPORÁRIO;
+                FParametrosBalancaNegocio.TipoLote = TipoLoteEnum.Temporario;
         }
 
         private void rbTipoLoteSolicitado_CheckedChanged(object sender, EventArgs e)
         {
             if (rbTipoLoteSolicitado.Checked)
-                FParametrosBalancaNegocio.TipoLote = TipoLoteEnum.SOLICITADO;
+                FParametrosBalancaNegocio.TipoLote = TipoLoteEnum.Solicitado;
         }
 
         /// <summary>
@@ -655,19 +656,25 @@ namespace Alnolor.MGV7.Formularios.Comuns.Configuracao
         private void rbMCDesligado_CheckedChanged(object sender, EventArgs e)
         {
             if (rbMCDesligado.Checked)
-                FParametrosBalancaNegocio.ModoComanda = TipoModoComandaEnum.DESLIGADO;
+                FParametrosBalancaNegocio.ModoComanda = TipoModoComandaEnum.Desligado;
         }
 
         private void rbMCLigadoSemBarcode_CheckedChanged(object sender, EventArgs e)
         {
             if (rbMCLigadoSemBarcode.Checked)
-                FParametrosBalancaNegocio.ModoComanda = TipoModoComandaEnum.LIGADO_SEM_BARCODE;
+                FParametrosBalancaNegocio.ModoComanda = TipoModoComandaEnum.LigadoSemBarcode;
         }
 
         private void rbMCLigadoComBarcode_CheckedChanged(object sender, EventArgs e)
         {
             if (rbMCLigadoComBarcode.Checked)
-                FParametrosBalancaNegocio.ModoComanda = TipoModoComandaEnum.LIGADO_COM_BARCODE;
+                FParametrosBalancaNegocio.ModoComanda = TipoModoComandaEnum.LigadoComBarcode;
+        }
+
+        private void rbMCLigadoComQrcode_CheckedChanged(object sender, EventArgs e)
+        {
+            if (rbMCLigadoComQrcode.Checked)
+                FParametrosBalancaNegocio.ModoComanda = TipoModoComandaEnum.LigadoComQrcode;
         }
 
         private void FParametrosBalancaNegocio_onAposAlterar(object sender, EventArgs e)
@@ -700,7 +707,7 @@ namespace Alnolor.MGV7.Formularios.Comuns.Configuracao
         private void rbLoteEstendido_CheckedChanged(object sender, EventArgs e)
         {
             if (rbLoteEstendido.Checked)
-                FParametrosBalancaNegocio.TipoLote = TipoLoteEnum.ESTENDIDO;
+                FParametrosBalancaNegocio.TipoLote = TipoLoteEnum.Estendido;
         }
 
         private void ckConsideraImgItemParte_CheckedChanged(object sender, EventArgs e)

@@ -311,7 +311,7 @@ namespace Alnolor.MGV7.Formularios.Comuns.Configuracao
                     // The second-label item image and slaughter date options are hidden by
                     // default. They appear only when the security policy reports AES256 as the
                     // licensed encryption algorithm.
-                    ckAtivaImprTextoGenerico.Visible = FuncionalidadesSistemaNegocio.FuncionalidadeAtiva(CadastrosSistemaEnum.TEXTOS);
+                    ckAtivaImprTextoGenerico.Visible = FuncionalidadesSistemaNegocio.FuncionalidadeAtiva(CadastrosSistemaEnum.TextoGenerico);
                     ckConsideraImgItemParte2aEtq.Visible = false;
                     ckDataSacrificio.Visible = false;
 
