@@ -255,8 +255,8 @@ namespace Tests
                 string exportado = Assert.Single(Directory.GetFiles(validade));
                 Assert.Matches(@"^MGV_VALIDADE_\d{14}\.TXT$", Path.GetFileName(exportado));
                 // scale, sequence, item, date and time of the weighing, then the situation's letter
-                Assert.Equal(new[] { "06" + "0007001" + "000951", "06" + "0007002" + "000952", "06" + "0007003" + "000953" }.Select(linha => linha + hoje.ToString("ddMMyy") + "1015"),
-                    File.ReadAllLines(exportado).Select(linha => linha.Substring(0, linha.Length - 1)));
+                Assert.Equal(new[] { "06" + "0007001" + "000951", "06" + "0007002" + "000952", "06" + "0007003" + "000953" }.Select(linha => linha + hoje.ToString("ddMMyy") + "1015" + "E"),
+                    File.ReadAllLines(exportado));
                 File.Delete(exportado);
 
                 // scale, sequence, item, write-off date and time, situation (sold)

@@ -22,16 +22,17 @@ namespace Alnolor.MGV7.Comuns.Enums
         DescarteVencido = 'D',
         [TraducaoTag(114604)]
         Cancelada = 'C',
-        Valida,
+        // The members below have no letter of their own; they start past the letters so that none takes one of theirs.
+        Valida = 128,
         ReprovadoPorPeso,
         ReprovadoPorGramatura,
         PerdaPorVencimentoOuOutroMotivo,
         EmbaladoParaVenda,
         [TraducaoTag(1218)] // the expiry screen's packed state is Embalada's
-        EMBALADO,
+        EMBALADO = Embalada,
         [TraducaoTag(1218)] // a complete (not cancelled) scale transaction is stored as Embalada
-        TransacaoCompleta,
-        Validada,
+        TransacaoCompleta = Embalada,
+        Validada = EmbaladoParaVenda + 1,
         EtiquetaValidadaDescartada,
         EtiquetaDescartada,
         ProdutoVencido,
