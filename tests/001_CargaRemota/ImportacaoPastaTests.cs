@@ -226,6 +226,7 @@ namespace Tests
         {
             var cultura = System.Threading.Thread.CurrentThread.CurrentCulture;
             System.Threading.Thread.CurrentThread.CurrentCulture = new System.Globalization.CultureInfo("pt-BR");
+            string pastaAntes = null;
             try
             {
                 ParametrosEEtiqueta();
@@ -233,6 +234,7 @@ namespace Tests
                 string validade = Directory.CreateDirectory(pasta + "VALIDADE").FullName + Path.DirectorySeparatorChar;
                 var configuracao = new ConfiguracaoAplicacaoNegocio(1);
                 configuracao.CarregaConfiguracaoAtual();
+                pastaAntes = configuracao.FConfiguracaoAplicacaoTO.PastaIntegracaoValidade;
                 configuracao.FConfiguracaoAplicacaoTO.ExportarValidades = true;
                 configuracao.FConfiguracaoAplicacaoTO.PastaIntegracaoValidade = validade;
                 Assert.True(configuracao.Salva(), configuracao.MensagemErroCadastro);
@@ -283,6 +285,13 @@ namespace Tests
             finally
             {
                 System.Threading.Thread.CurrentThread.CurrentCulture = cultura;
+                // the store's later tests save the settings screen, whose validity tab (shown to a logged user with the
+                // feature) would then ask for the export interval this test leaves unset
+                var configuracao = new ConfiguracaoAplicacaoNegocio(1);
+                configuracao.CarregaConfiguracaoAtual();
+                configuracao.FConfiguracaoAplicacaoTO.ExportarValidades = false;
+                configuracao.FConfiguracaoAplicacaoTO.PastaIntegracaoValidade = pastaAntes;
+                configuracao.Salva();
             }
         }
 
