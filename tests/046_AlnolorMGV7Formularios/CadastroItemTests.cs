@@ -1,8 +1,10 @@
 using System;
+using System.IO;
 using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
 using Alnolor.Componentes;
+using Alnolor.MGV7.Comuns.Enums;
 using Alnolor.MGV7.Comuns.TOs;
 using Alnolor.MGV7.Comuns.Utils;
 using Alnolor.MGV7.Formularios.Comuns.Configuracao;
@@ -19,11 +21,17 @@ namespace Tests
 
         public CadastroItemTests(SchemaTests.Bancos bancos)
         {
-            ControleConexoesBancos.Objeto.StringConexaoMatriz = bancos.Central;
-            ControleConexoesBancos.Objeto.AdicionaConexaoUN(1, bancos.Loja);
-            InformacoesMGV.LojaLogada = new LojaTO { Codigo = "1", StringConexaoSenhaDesmascarada = bancos.Loja };
-            InformacoesMGV.CodigoLojaLogada = 1;
+            Conecta(bancos);
             this.bancos = bancos;
+        }
+
+        /// <summary>Store 1 of the program is the given store.</summary>
+        private static void Conecta(SchemaTests.Bancos loja)
+        {
+            ControleConexoesBancos.Objeto.StringConexaoMatriz = loja.Central;
+            ControleConexoesBancos.Objeto.AdicionaConexaoUN(1, loja.Loja);
+            InformacoesMGV.LojaLogada = new LojaTO { Codigo = "1", StringConexaoSenhaDesmascarada = loja.Loja };
+            InformacoesMGV.CodigoLojaLogada = 1;
         }
 
         private static T Campo<T>(object form, string nome) where T : class
@@ -65,6 +73,109 @@ namespace Tests
 
             ItemTO item = new ItemNegocio(1).SelecionaPorCodigo(4321);
             Assert.StartsWith("PRESUNTO", item.Descricao);
+        }
+
+        /// <summary>
+        /// A store made by the program with the nutrition and keyboard registers marked, and its departments, a scale and two
+        /// nutrition tables taken by 001's folder import: the scale register shows the keyboard panel (not the sound one, whose
+        /// register is off); the item register shows its nutrition field, and an item typed there with table 61 chosen is saved
+        /// with it. The Carga screen shows the nutrition choice, and the load it asks carries it as chosen, "Completa" or "Não
+        /// enviar", to the store's controller, as does the screen when it opens again.
+        /// </summary>
+        [Fact]
+        public void CargaPelaTela_LevaAInformacaoNutricionalEscolhida()
+        {
+            using (var nova = new SchemaTests.Bancos())
+            {
+                CargaRemotaTests.MarcaCadastro(nova, CadastrosSistemaEnum.InformacaoNutricional);
+                CargaRemotaTests.MarcaCadastro(nova, CadastrosSistemaEnum.Teclado);
+                Conecta(nova);
+                ImportacaoPastaTests.ParametrosEEtiqueta();
+                string pasta = CargaRemotaTests.PastaDaLoja();
+                File.WriteAllText(pasta + "DEPTO.TXT", ImportacaoPastaTests.Departamentos);
+                File.WriteAllText(pasta + "BALANCA.TXT", ImportacaoPastaTests.Balancas("57"));
+                File.WriteAllText(pasta + "INFNUTRI.TXT",
+                    "N000061" + "0" + "100" + "0" + "01" + "0" + "00" + "0250" + "0125" + "030" + "102" + "005" + "003" + "015" + "00500\r\n" +
+                    "N000062" + "0" + "050" + "1" + "01" + "1" + "00" + "0180" + "0090" + "050" + "040" + "020" + "011" + "016" + "00123\r\n");
+                CargaRemotaTests.ImportaDaPasta(nova, pasta);
+                Conecta(nova);
+
+                // the scale register's tab of the advanced options
+                using (new Janelas(typeof(frCadBalanca)))
+                using (var form = new frCadBalanca("57"))
+                {
+                    form.Show();
+                    Application.DoEvents();
+                    var avancado = Campo<TabPage>(form, "tabPage3");
+                    ((TabControl)avancado.Parent).SelectedTab = avancado;
+                    Application.DoEvents();
+                    Assert.True(Campo<Control>(form, "pnlTeclado").Visible);
+                    Assert.False(Campo<Control>(form, "pnlSomAmbiente").Visible);
+                }
+
+                using (var janelas = new Janelas(typeof(frCadItem)))
+                using (var form = new frCadItem())
+                {
+                    form.Show();
+                    Application.DoEvents();
+                    Assert.True(Campo<Control>(form, "pnlInfNutri").Visible);
+                    var navegacao = Campo<Navegacao>(form, "navGeral");
+                    navegacao.FazNovo();
+                    Janelas.Texto(form, "txtCodigoItem", "4357");
+                    Janelas.Texto(form, "txtLinhaDescritivo1", "QUEIJO MINAS");
+                    Janelas.Texto(form, "txtPreco", "12,50");
+                    Campo<ComboBox>(form, "cbDepartamento").SelectedValue = "31";
+                    Campo<ComboBox>(form, "cbInfNutricional").SelectedValue = "61";
+                    navegacao.FazSalvar();
+                    Assert.Empty(janelas.Mensagens);
+                }
+                Assert.Equal(61, new ItemNegocio(1).SelecionaPorCodigo(4357).CodInfoNutricional);
+
+                Assert.Equal(OpcoesComunicacaoEnum.NaoEnviar, PedidoDeCarga(nova, "rbOTInfoNutricionalNaoEnviar")[TipoDadoEnum.InformacaoNutricional]);
+                Assert.Equal(OpcoesComunicacaoEnum.Completo, PedidoDeCarga(nova, "rbOTInfoNutricionalCompleta")[TipoDadoEnum.InformacaoNutricional]);
+                // opened again, the screen shows the last load's choice
+                using (new Janelas(typeof(frSolicitarCargaBalancas)))
+                using (var form = new frSolicitarCargaBalancas())
+                {
+                    form.Show();
+                    Application.DoEvents();
+                    Assert.True(Campo<RadioButton>(form, "rbOTInfoNutricionalCompleta").Checked);
+                }
+            }
+            Conecta(bancos);
+        }
+
+        /// <summary>
+        /// Behind the licence, the Carga screen with the items "Completa" and the given choice checked, and the load asked; the
+        /// options of the newest request in the queue, as the store's controller reads it.
+        /// </summary>
+        private static System.Collections.Generic.Dictionary<TipoDadoEnum, OpcoesComunicacaoEnum> PedidoDeCarga(SchemaTests.Bancos loja, string escolha)
+        {
+            InformacoesMGV.MaxLojasLMP = 1;
+            // the program's store list, where the Carga screen reads the store
+            Servicos.EscreveLojasLst(loja);
+            Conecta(loja);
+            try
+            {
+                using (new Janelas(typeof(frSolicitarCargaBalancas)))
+                using (var form = new frSolicitarCargaBalancas())
+                {
+                    form.Show();
+                    Application.DoEvents();
+                    var opcao = Campo<RadioButton>(form, escolha);
+                    Assert.True(opcao.Parent.Visible);
+                    Campo<RadioButton>(form, "rbOTItemCompleta").Checked = true;
+                    opcao.Checked = true;
+                    Janelas.Clica(form, "btnSolicitaCarga");
+                }
+            }
+            finally
+            {
+                InformacoesMGV.MaxLojasLMP = 0;
+                File.Delete(Path.Combine(InfoProduto.AreaSalvacaoDadosComum(), "LOJAS.LST"));
+            }
+            var pedido = new FilaComunicacaoNegocio(1).SelecionaPendencias().Cast<FilaComunicacaoTO>().OrderBy(fila => fila.CodigoConfComunicacao).Last();
+            return new ConfiguracaoComunicacaoNegocio(1).SelecionaPorCodigo(pedido.CodigoConfComunicacao).ListaOpcoesComunicacao;
         }
     }
 }

@@ -47,15 +47,15 @@ namespace Alnolor.MGV7.Formularios.Comuns.Configuracao
             pSom.Visible = FuncionalidadesSistemaNegocio.
                 FuncionalidadeAtiva(CadastrosSistemaEnum.Som);
             pInformacaoExtra.Visible = FuncionalidadesSistemaNegocio.
-                FuncionalidadeAtiva(CadastrosSistemaEnum.InformacoesExtras);
+                FuncionalidadeAtiva(CadastrosSistemaEnum.InformacaoExtra);
             pInformacaoNutricional.Visible = FuncionalidadesSistemaNegocio.
                 FuncionalidadeAtiva(CadastrosSistemaEnum.InformacaoNutricional);
             pTeclado.Visible = FuncionalidadesSistemaNegocio.
                 FuncionalidadeAtiva(CadastrosSistemaEnum.Teclado);
             pMensagem.Visible = FuncionalidadesSistemaNegocio.
-                FuncionalidadeAtiva(CadastrosSistemaEnum.Mensagem);
+                FuncionalidadeAtiva(CadastrosSistemaEnum.MensagemPublicitaria);
             pMidia.Visible = FuncionalidadesSistemaNegocio.
-                FuncionalidadeAtiva(CadastrosSistemaEnum.Midia);
+                FuncionalidadeAtiva(CadastrosSistemaEnum.Midias);
             navGeral.btnSair.Top = navGeral.btnSair.Top - 35;
         }
 

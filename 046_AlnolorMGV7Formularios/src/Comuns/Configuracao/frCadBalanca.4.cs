@@ -1211,12 +1211,12 @@ namespace Alnolor.MGV7.Formularios.Comuns.Configuracao
 
             try
             {
-                this.pnlTextoGenerico.Visible = FuncionalidadesSistemaNegocio.FuncionalidadeAtiva(CadastrosSistemaEnum.TEXTO_GENERICO);
-                this.pnlTeclado.Visible = FuncionalidadesSistemaNegocio.FuncionalidadeAtiva(CadastrosSistemaEnum.TECLADO);
-                this.pnlSomAmbiente.Visible = FuncionalidadesSistemaNegocio.FuncionalidadeAtiva(CadastrosSistemaEnum.SOM);
-                this.pnlMsgPublicitaria.Visible = FuncionalidadesSistemaNegocio.FuncionalidadeAtiva(CadastrosSistemaEnum.MSG_PUBLICITARIA);
-                this.pnlImagem.Visible = FuncionalidadesSistemaNegocio.FuncionalidadeAtiva(CadastrosSistemaEnum.IMAGEM);
-                this.pnlMidia.Visible = FuncionalidadesSistemaNegocio.FuncionalidadeAtiva(CadastrosSistemaEnum.MIDIA_MATERIAL);
+                this.pnlTextoGenerico.Visible = FuncionalidadesSistemaNegocio.FuncionalidadeAtiva(CadastrosSistemaEnum.TextoGenerico);
+                this.pnlTeclado.Visible = FuncionalidadesSistemaNegocio.FuncionalidadeAtiva(CadastrosSistemaEnum.Teclado);
+                this.pnlSomAmbiente.Visible = FuncionalidadesSistemaNegocio.FuncionalidadeAtiva(CadastrosSistemaEnum.Som);
+                this.pnlMsgPublicitaria.Visible = FuncionalidadesSistemaNegocio.FuncionalidadeAtiva(CadastrosSistemaEnum.MensagemPublicitaria);
+                this.pnlImagem.Visible = FuncionalidadesSistemaNegocio.FuncionalidadeAtiva(CadastrosSistemaEnum.Imagem);
+                this.pnlMidia.Visible = FuncionalidadesSistemaNegocio.FuncionalidadeAtiva(CadastrosSistemaEnum.Midias);
 
                 this.btnAssociarImagem.Visible = FuncionalidadesSistemaNegocio.FuncionalidadeAtiva(FuncionalidadesSistemaEnum.FNC_BALANCA_2);
                 this.btnAssociarSom.Visible = this.btnAssociarImagem.Visible;

@@ -196,14 +196,14 @@ namespace Alnolor.MGV7.Formularios.Comuns.Configuracao
         {
             Dictionary<TipoDadoEnum, OpcoesComunicacaoEnum> listaOpcoesComunicacao = new Dictionary<TipoDadoEnum, OpcoesComunicacaoEnum>();
 
-            listaOpcoesComunicacao.Add(TipoDadoEnum.AberturaConfiguracao, RetornaOpcaoSelecionada(rbOTConfiguracaoNaoEnviar, rbOTConfiguracaoCompleta));
+            listaOpcoesComunicacao.Add(TipoDadoEnum.Configuracao, RetornaOpcaoSelecionada(rbOTConfiguracaoNaoEnviar, rbOTConfiguracaoCompleta));
             listaOpcoesComunicacao.Add(TipoDadoEnum.Item, RetornaOpcaoSelecionada(rbOTItemNaoEnviar, rbOTItemCompleta, rbOTItemAlterados));
             listaOpcoesComunicacao.Add(TipoDadoEnum.TextoGenerico, RetornaOpcaoSelecionada(CadastrosSistemaEnum.TextoGenerico, rbOTTextoGenericoNaoEnviar, rbOTTextoGenericoCompleta));
-            listaOpcoesComunicacao.Add(TipoDadoEnum.Mensagem, RetornaOpcaoSelecionada(CadastrosSistemaEnum.Mensagem, rbOTMensagemNaoEnviar, rbOTMensagemCompleta));
-            listaOpcoesComunicacao.Add(TipoDadoEnum.Teclado, RetornaOpcaoSelecionada(CadastrosSistemaEnum.Teclas, rbOTTecladoNaoEnviar, rbOTTecladoCompleta));
-            listaOpcoesComunicacao.Add(TipoDadoEnum.InformacaoExtra, RetornaOpcaoSelecionada(CadastrosSistemaEnum.Rodapes, rbOTInfoExtraNaoEnviar, rbOTInfoExtraCompleta, rbOTInfoExtraAlterados));
-            listaOpcoesComunicacao.Add(TipoDadoEnum.InformacaoNutricional, RetornaOpcaoSelecionada(CadastrosSistemaEnum.RodapeNutricional, rbOTInfoNutricionalNaoEnviar, rbOTInfoNutricionalCompleta, rbOTInfoNutricionalAlterados));
-            listaOpcoesComunicacao.Add(TipoDadoEnum.Fornecedor, RetornaOpcaoSelecionada(CadastrosSistemaEnum.Fornecedores, rbOTFornecedorNaoEnviar, rbOTFornecedorCompleta, rbOTFornecedorAlterados));
+            listaOpcoesComunicacao.Add(TipoDadoEnum.Mensagem, RetornaOpcaoSelecionada(CadastrosSistemaEnum.MensagemPublicitaria, rbOTMensagemNaoEnviar, rbOTMensagemCompleta));
+            listaOpcoesComunicacao.Add(TipoDadoEnum.Teclado, RetornaOpcaoSelecionada(CadastrosSistemaEnum.Teclado, rbOTTecladoNaoEnviar, rbOTTecladoCompleta));
+            listaOpcoesComunicacao.Add(TipoDadoEnum.InformacaoExtra, RetornaOpcaoSelecionada(CadastrosSistemaEnum.InformacaoExtra, rbOTInfoExtraNaoEnviar, rbOTInfoExtraCompleta, rbOTInfoExtraAlterados));
+            listaOpcoesComunicacao.Add(TipoDadoEnum.InformacaoNutricional, RetornaOpcaoSelecionada(CadastrosSistemaEnum.InformacaoNutricional, rbOTInfoNutricionalNaoEnviar, rbOTInfoNutricionalCompleta, rbOTInfoNutricionalAlterados));
+            listaOpcoesComunicacao.Add(TipoDadoEnum.Fornecedor, RetornaOpcaoSelecionada(CadastrosSistemaEnum.Fornecedor, rbOTFornecedorNaoEnviar, rbOTFornecedorCompleta, rbOTFornecedorAlterados));
             listaOpcoesComunicacao.Add(TipoDadoEnum.Tara, RetornaOpcaoSelecionada(CadastrosSistemaEnum.Tara, rbOTTaraNaoEnviar, rbOTTaraCompleta));
             listaOpcoesComunicacao.Add(TipoDadoEnum.Fracionador, RetornaOpcaoSelecionada(CadastrosSistemaEnum.Fracionador, rbOTFracionadorNaoEnviar, rbOTFracionadorCompleta, rbOTFracionadorAlterados));
             listaOpcoesComunicacao.Add(TipoDadoEnum.Conservacao, RetornaOpcaoSelecionada(CadastrosSistemaEnum.Conservacao, rbOTConservacaoNaoEnviar, rbOTConservacaoCompleta, rbOTConservacaoAlterados));
@@ -211,9 +211,9 @@ namespace Alnolor.MGV7.Formularios.Comuns.Configuracao
             listaOpcoesComunicacao.Add(TipoDadoEnum.CampoExtra2, RetornaOpcaoSelecionada(CadastrosSistemaEnum.CampoExtra2, rbOTCampoExtra2NaoEnviar, rbOTCampoExtra2Completa, rbOTCampoExtra2Alterados));
             listaOpcoesComunicacao.Add(TipoDadoEnum.CampoExtra3, RetornaOpcaoSelecionada(CadastrosSistemaEnum.CampoExtra3, rbOTCampoExtra3NaoEnviar, rbOTCampoExtra3Completa, rbOTCampoExtra3Alterados));
             listaOpcoesComunicacao.Add(TipoDadoEnum.CampoExtra4, RetornaOpcaoSelecionada(CadastrosSistemaEnum.CampoExtra4, rbOTCampoExtra4NaoEnviar, rbOTCampoExtra4Completa, rbOTCampoExtra4Alterados));
-            listaOpcoesComunicacao.Add(TipoDadoEnum.Imagem, RetornaOpcaoSelecionada(CadastrosSistemaEnum.Imagens, rbOTImagemNaoEnviar, rbOTImagemCompleta));
+            listaOpcoesComunicacao.Add(TipoDadoEnum.Imagem, RetornaOpcaoSelecionada(CadastrosSistemaEnum.Imagem, rbOTImagemNaoEnviar, rbOTImagemCompleta));
             listaOpcoesComunicacao.Add(TipoDadoEnum.LimparImagem, RetornaOpcaoSelecionada(rbOTLimparImagemNaoEnviar, rbOTLimparImagemCompleta));
-            listaOpcoesComunicacao.Add(TipoDadoEnum.Som, RetornaOpcaoSelecionada(CadastrosSistemaEnum.Sons, rbOTSomNaoEnviar, rbOTSomCompleta, rbOTSomAlterado));
+            listaOpcoesComunicacao.Add(TipoDadoEnum.Som, RetornaOpcaoSelecionada(CadastrosSistemaEnum.Som, rbOTSomNaoEnviar, rbOTSomCompleta, rbOTSomAlterado));
             listaOpcoesComunicacao.Add(TipoDadoEnum.Midia, RetornaOpcaoSelecionada(CadastrosSistemaEnum.Midias, rbOTMidiaNaoEnviar, rbOTMidiaCompleta, rbOMidiaAlterados));
 
             return listaOpcoesComunicacao;

@@ -19,9 +19,9 @@ namespace Alnolor.MGV7.Formularios.Comuns.Configuracao
             else
             {
                 if (rbCompleta.Checked)
-                    return Comuns.Enums.OpcoesComunicacaoEnum.TodosItens;
+                    return Comuns.Enums.OpcoesComunicacaoEnum.Completo;
                 else
-                    return Comuns.Enums.OpcoesComunicacaoEnum.ApenasItensAlterados;
+                    return Comuns.Enums.OpcoesComunicacaoEnum.Alterados;
             }
         }
 
@@ -229,23 +229,23 @@ namespace Alnolor.MGV7.Formularios.Comuns.Configuracao
         private void frSolicitarCargaBalancas_Load(object sender, EventArgs e)
         {
             Negocio.Persistencia.FuncionalidadesSistemaNegocio.CarregaListas();
-            pCampoExtra1.Visible = Negocio.Persistencia.FuncionalidadesSistemaNegocio.FuncionalidadeAtiva(Comuns.Enums.CadastrosSistemaEnum.eCampoExtra1);
-            pCampoExtra2.Visible = Negocio.Persistencia.FuncionalidadesSistemaNegocio.FuncionalidadeAtiva(Comuns.Enums.CadastrosSistemaEnum.eCampoExtra2);
-            pCampoExtra3.Visible = Negocio.Persistencia.FuncionalidadesSistemaNegocio.FuncionalidadeAtiva(Comuns.Enums.CadastrosSistemaEnum.eCampoExtra3);
-            pCampoExtra4.Visible = Negocio.Persistencia.FuncionalidadesSistemaNegocio.FuncionalidadeAtiva(Comuns.Enums.CadastrosSistemaEnum.eCampoExtra4);            
-            pFornecedor.Visible = Negocio.Persistencia.FuncionalidadesSistemaNegocio.FuncionalidadeAtiva(Comuns.Enums.CadastrosSistemaEnum.eFornecedor);
-            pFracionador.Visible = Negocio.Persistencia.FuncionalidadesSistemaNegocio.FuncionalidadeAtiva(Comuns.Enums.CadastrosSistemaEnum.eFracionador);
-            pConservacao.Visible = Negocio.Persistencia.FuncionalidadesSistemaNegocio.FuncionalidadeAtiva(Comuns.Enums.CadastrosSistemaEnum.eConservacao);
-            pImagem.Visible = Negocio.Persistencia.FuncionalidadesSistemaNegocio.FuncionalidadeAtiva(Comuns.Enums.CadastrosSistemaEnum.eImagensItem);
+            pCampoExtra1.Visible = Negocio.Persistencia.FuncionalidadesSistemaNegocio.FuncionalidadeAtiva(Comuns.Enums.CadastrosSistemaEnum.CampoExtra1);
+            pCampoExtra2.Visible = Negocio.Persistencia.FuncionalidadesSistemaNegocio.FuncionalidadeAtiva(Comuns.Enums.CadastrosSistemaEnum.CampoExtra2);
+            pCampoExtra3.Visible = Negocio.Persistencia.FuncionalidadesSistemaNegocio.FuncionalidadeAtiva(Comuns.Enums.CadastrosSistemaEnum.CampoExtra3);
+            pCampoExtra4.Visible = Negocio.Persistencia.FuncionalidadesSistemaNegocio.FuncionalidadeAtiva(Comuns.Enums.CadastrosSistemaEnum.CampoExtra4);            
+            pFornecedor.Visible = Negocio.Persistencia.FuncionalidadesSistemaNegocio.FuncionalidadeAtiva(Comuns.Enums.CadastrosSistemaEnum.Fornecedor);
+            pFracionador.Visible = Negocio.Persistencia.FuncionalidadesSistemaNegocio.FuncionalidadeAtiva(Comuns.Enums.CadastrosSistemaEnum.Fracionador);
+            pConservacao.Visible = Negocio.Persistencia.FuncionalidadesSistemaNegocio.FuncionalidadeAtiva(Comuns.Enums.CadastrosSistemaEnum.Conservacao);
+            pImagem.Visible = Negocio.Persistencia.FuncionalidadesSistemaNegocio.FuncionalidadeAtiva(Comuns.Enums.CadastrosSistemaEnum.Imagem);
             pLimparImagem.Visible = pImagem.Visible;
-            pTextoGenerico.Visible = Negocio.Persistencia.FuncionalidadesSistemaNegocio.FuncionalidadeAtiva(Comuns.Enums.CadastrosSistemaEnum.eTextosGenericos);
-            pTara.Visible = Negocio.Persistencia.FuncionalidadesSistemaNegocio.FuncionalidadeAtiva(Comuns.Enums.CadastrosSistemaEnum.eTara);
-            pSom.Visible = Negocio.Persistencia.FuncionalidadesSistemaNegocio.FuncionalidadeAtiva(Comuns.Enums.CadastrosSistemaEnum.eSom);
-            pInformacaoExtra.Visible = Negocio.Persistencia.FuncionalidadesSistemaNegocio.FuncionalidadeAtiva(Comuns.Enums.CadastrosSistemaEnum.eInformacaoAdicionalItem);
-            pInformacaoNutricional.Visible = Negocio.Persistencia.FuncionalidadesSistemaNegocio.FuncionalidadeAtiva(Comuns.Enums.CadastrosSistemaEnum.eInformacaoNutricionalItem);
-            pTeclado.Visible = Negocio.Persistencia.FuncionalidadesSistemaNegocio.FuncionalidadeAtiva(Comuns.Enums.CadastrosSistemaEnum.eTeclado);
-            pMensagem.Visible = Negocio.Persistencia.FuncionalidadesSistemaNegocio.FuncionalidadeAtiva(Comuns.Enums.CadastrosSistemaEnum.eMensagens);
-            pMidia.Visible = Negocio.Persistencia.FuncionalidadesSistemaNegocio.FuncionalidadeAtiva(Comuns.Enums.CadastrosSistemaEnum.eMidiaStore);
+            pTextoGenerico.Visible = Negocio.Persistencia.FuncionalidadesSistemaNegocio.FuncionalidadeAtiva(Comuns.Enums.CadastrosSistemaEnum.TextoGenerico);
+            pTara.Visible = Negocio.Persistencia.FuncionalidadesSistemaNegocio.FuncionalidadeAtiva(Comuns.Enums.CadastrosSistemaEnum.Tara);
+            pSom.Visible = Negocio.Persistencia.FuncionalidadesSistemaNegocio.FuncionalidadeAtiva(Comuns.Enums.CadastrosSistemaEnum.Som);
+            pInformacaoExtra.Visible = Negocio.Persistencia.FuncionalidadesSistemaNegocio.FuncionalidadeAtiva(Comuns.Enums.CadastrosSistemaEnum.InformacaoExtra);
+            pInformacaoNutricional.Visible = Negocio.Persistencia.FuncionalidadesSistemaNegocio.FuncionalidadeAtiva(Comuns.Enums.CadastrosSistemaEnum.InformacaoNutricional);
+            pTeclado.Visible = Negocio.Persistencia.FuncionalidadesSistemaNegocio.FuncionalidadeAtiva(Comuns.Enums.CadastrosSistemaEnum.Teclado);
+            pMensagem.Visible = Negocio.Persistencia.FuncionalidadesSistemaNegocio.FuncionalidadeAtiva(Comuns.Enums.CadastrosSistemaEnum.MensagemPublicitaria);
+            pMidia.Visible = Negocio.Persistencia.FuncionalidadesSistemaNegocio.FuncionalidadeAtiva(Comuns.Enums.CadastrosSistemaEnum.Midias);
 
             if (this.FListaLojaBalancas == null)
             {

@@ -544,7 +544,7 @@ namespace Alnolor.MGV7.Formularios.Comuns.Configuracao
     /// <param name="rbCompleta"></param>
     private void PopulaConfiguracao(OpcoesComunicacaoEnum opcaoComunicacao, RadioButton rbNaoEnviar, RadioButton rbCompleta)
     {
-       // Passing null for the "changed only" button means a stored APENAS_ALTERADOS value is shown
+       // Passing null for the "changed only" button means a stored Alterados value is shown
        // as "do not send".
        PopulaConfiguracao(opcaoComunicacao, rbNaoEnviar, rbCompleta, null);
     }
@@ -559,19 +559,19 @@ namespace Alnolor.MGV7.Formularios.Comuns.Configuracao
     {
         switch (opcaoComunicacao)
         {
-            // NAO_ENVIAR, COMPLETA and APENAS_ALTERADOS are handled here. Any other enum value
+            // NaoEnviar, Completo and Alterados are handled here. Any other enum value
             // leaves every radio button of the group as it was, so the screen keeps the state set
             // by the designer.
-            case OpcoesComunicacaoEnum.NAO_ENVIAR:
+            case OpcoesComunicacaoEnum.NaoEnviar:
             rbNaoEnviar.Checked = true;
             break;        
-            case OpcoesComunicacaoEnum.COMPLETA:
+            case OpcoesComunicacaoEnum.Completo:
             rbCompleta.Checked = true;
             break;
             // Data types whose group has no "changed only" button (image, tare, keyboard, message
-            // and the like) fall back to "do not send" when the stored option is APENAS_ALTERADOS.
+            // and the like) fall back to "do not send" when the stored option is Alterados.
             // A full load is never chosen in that case.
-            case OpcoesComunicacaoEnum.APENAS_ALTERADOS:
+            case OpcoesComunicacaoEnum.Alterados:
             if (rbAlterados != null)
             {
                 rbAlterados.Checked = true;
