@@ -60,15 +60,10 @@ namespace Alnolor.MGV7.Comuns.Enums
         IrrelevanteControlado,
         NENHUM,
         Arquivo,
-        NAO_ENVIAR,
-        COMPLETA,
-        APENAS_ALTERADOS,
         Receber,
         Desligado,
         Desabilitado,
         Alteradas,
-        TodosItens,
-        ApenasItensAlterados,
         // One option under the names of the request (047), the store's controller (035) and the
         // scale driver (038): not sent, full, changes only.
         NaoEnvia = NaoEnviar,

@@ -789,7 +789,6 @@ namespace Alnolor.MGV7.Comuns.Enums
         CodigoFracionador,
         CodigoInfoNutricional,
         CodigoMidia,
-        AberturaConfiguracao,
         ImagemProdutoPrincipal,
         lPLU,
         lItemImpData,
