@@ -279,6 +279,38 @@ namespace Tests
             Conecta(bancos);
         }
 
+        /// <summary>
+        /// The scale settings screen, opened on a store's settings: each group of choices is drawn in its own place, clear of
+        /// the code, date, password and description fields and of the other groups (a seam of a pixel or two aside), and each box
+        /// and radio button in it shows its text within its group; the predetermined tare box, ticked, enables the box that
+        /// locks it and Salvar.
+        /// </summary>
+        [Fact]
+        public void ExportarArquivo_TelaDeParametrosDesenhaCadaGrupoComSeuTexto()
+        {
+            ImportacaoPastaTests.ParametrosEEtiqueta();
+            NaTelaDeParametros(form =>
+            {
+                var campos = ((Control)Janelas.Campo(form, "pTraducao")).Controls.Cast<Control>().Where(campo => campo.Visible && (campo is TableLayoutPanel || campo is TextBoxBase)).ToList();
+                foreach (var grupo in campos.Where(campo => campo is TableLayoutPanel))
+                {
+                    foreach (var outro in campos.Where(outro => outro != grupo))
+                        Assert.False(System.Drawing.Rectangle.Inflate(grupo.Bounds, -2, -2).IntersectsWith(outro.Bounds), grupo.Name + " " + outro.Name);
+                    foreach (var botao in Descendentes(grupo).Where(botao => (botao is CheckBox || botao is RadioButton) && botao.Visible))
+                        Assert.True(botao.Text.Length > 0 && botao.Parent.ClientRectangle.Contains(botao.Bounds), botao.Name);
+                }
+                Marca(form, "ckAtivaTaraProgramada");
+                Assert.True(((Control)Janelas.Campo(form, "ckBloqueiaAtivaTaraPredeterminada")).Enabled);
+                Assert.True(((Navegacao)Janelas.Campo(form, "navGeral")).btnSalvar.Enabled);
+            });
+        }
+
+        /// <summary>The controls in the control, at any depth.</summary>
+        private static System.Collections.Generic.IEnumerable<Control> Descendentes(Control controle)
+        {
+            return controle.Controls.Cast<Control>().SelectMany(filho => new[] { filho }.Concat(Descendentes(filho)));
+        }
+
         /// <summary>The radio buttons of the scale settings screen's choices (lot type, item text, supervision, command mode).</summary>
         private static readonly string[] EscolhasDosParametros = { "rbTipoLoteFixo", "rbTipoLoteTemporario", "rbTipoLoteSolicitado", "rbLoteEstendido",
             "rbTipoDescritivoUmaLinha", "rbTipoDescritivoDuasLinhas", "rbControleSupervisaoGeral", "rbControleSupervisaoSenha",
