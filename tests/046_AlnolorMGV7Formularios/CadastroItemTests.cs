@@ -146,6 +146,53 @@ namespace Tests
         }
 
         /// <summary>
+        /// A store made by the program with the nutrition register marked and a scale taken by 001's folder import: the load
+        /// schedule screen shows the nutrition choice, and a schedule typed there with it "Completa" and media "Alterados" is
+        /// on the screen, with its choices, when the screen opens again.
+        /// </summary>
+        [Fact]
+        public void AgendamentoDeCarga_SalvaAsEscolhasDaTela()
+        {
+            using (var nova = new SchemaTests.Bancos())
+            {
+                CargaRemotaTests.MarcaCadastro(nova, CadastrosSistemaEnum.InformacaoNutricional);
+                Conecta(nova);
+                ImportacaoPastaTests.ParametrosEEtiqueta();
+                string pasta = CargaRemotaTests.PastaDaLoja();
+                File.WriteAllText(pasta + "DEPTO.TXT", ImportacaoPastaTests.Departamentos);
+                File.WriteAllText(pasta + "BALANCA.TXT", ImportacaoPastaTests.Balancas("58"));
+                CargaRemotaTests.ImportaDaPasta(nova, pasta);
+                Conecta(nova);
+
+                using (var janelas = new Janelas(typeof(frCadAgendamentoCargas)))
+                using (var form = new frCadAgendamentoCargas())
+                {
+                    form.Show();
+                    Application.DoEvents();
+                    Assert.True(Campo<Control>(form, "pInformacaoNutricional").Visible);
+                    var navegacao = Campo<Navegacao>(form, "navGeral");
+                    navegacao.FazNovo();
+                    Janelas.Texto(form, "txtDescricao", "NOITE");
+                    Campo<RadioButton>(form, "rbOTInfoNutricionalCompleta").Checked = true;
+                    Campo<RadioButton>(form, "rbOTMidiaAlterados").Checked = true;
+                    navegacao.FazSalvar();
+                    Assert.Empty(janelas.Mensagens);
+                }
+                using (new Janelas(typeof(frCadAgendamentoCargas)))
+                using (var form = new frCadAgendamentoCargas())
+                {
+                    form.Show();
+                    Application.DoEvents();
+                    Campo<Navegacao>(form, "navGeral").FazPrimeiro();
+                    Assert.Equal("NOITE", Campo<Control>(form, "txtDescricao").Text);
+                    Assert.True(Campo<RadioButton>(form, "rbOTInfoNutricionalCompleta").Checked);
+                    Assert.True(Campo<RadioButton>(form, "rbOTMidiaAlterados").Checked);
+                }
+            }
+            Conecta(bancos);
+        }
+
+        /// <summary>
         /// Behind the licence, the Carga screen with the items "Completa" and the given choice checked, and the load asked; the
         /// options of the newest request in the queue, as the store's controller reads it.
         /// </summary>
