@@ -74,7 +74,7 @@ namespace Alnolor.MGV7.Comunicacao.Balancas
                         _dadosFast.MontaBufferItens(OpcoesServico);
                         break;
                     }
-                case TipoDadoEnum.Mensagens:
+                case TipoDadoEnum.Mensagem:
                     {
                         _dadosFast.MontaBufferMensagem();
                         break;

@@ -435,7 +435,7 @@ namespace Alnolor.MGV7.Negocio.Persistencia
                        {
                            {TipoDadoEnum.Preco2, OpcoesComunicacaoEnum.Manual},
                            {TipoDadoEnum.Preco3, OpcoesComunicacaoEnum.Manual},
-                           {TipoDadoEnum.Mensagens, OpcoesComunicacaoEnum.Manual},
+                           {TipoDadoEnum.Mensagem, OpcoesComunicacaoEnum.Manual},
                            {TipoDadoEnum.Preco1, OpcoesComunicacaoEnum.Manual},
                            {TipoDadoEnum.CMC, OpcoesComunicacaoEnum.Manual},
                            {TipoDadoEnum.CMCMarkup, OpcoesComunicacaoEnum.Manual},
@@ -466,11 +466,10 @@ namespace Alnolor.MGV7.Negocio.Persistencia
                            {TipoDadoEnum.InformacaoExtra, OpcoesComunicacaoEnum.Manual},
                            {TipoDadoEnum.InformacaoNutricional, OpcoesComunicacaoEnum.Manual},
                            {TipoDadoEnum.LimparImagem, OpcoesComunicacaoEnum.Manual},
-                           {TipoDadoEnum.Mensagem, OpcoesComunicacaoEnum.Manual},
                            {TipoDadoEnum.Tara, OpcoesComunicacaoEnum.Manual},
                            {TipoDadoEnum.Teclado, OpcoesComunicacaoEnum.Manual},
                            {TipoDadoEnum.TextoGenerico, OpcoesComunicacaoEnum.Manual},
-                           {TipoDadoEnum.Midias, OpcoesComunicacaoEnum.Manual}
+                           {TipoDadoEnum.Midia, OpcoesComunicacaoEnum.Manual}
                        };
         }
 

@@ -536,7 +536,7 @@ namespace Alnolor.MGV7.Formularios.Comuns.Configuracao
             DefineValorRadioButton(FConfiguracaoAplicacaoNegocio.FConfiguracaoAplicacaoTO.ListaCargaAutomaticaManual[TipoDadoEnum.TextoGenerico], 
                 rbCAMTextoGenericoNaoEnviar, rbCAMTextoGenericoCompleto, null);
 
-            DefineValorRadioButton(FConfiguracaoAplicacaoNegocio.FConfiguracaoAplicacaoTO.ListaCargaAutomaticaManual[TipoDadoEnum.Midias], 
+            DefineValorRadioButton(FConfiguracaoAplicacaoNegocio.FConfiguracaoAplicacaoTO.ListaCargaAutomaticaManual[TipoDadoEnum.Midia], 
                 rbCAMMidiasNaoEnviar, rbCAMMidiasCompleto, rbCAMMidiasAlterado);
         }
 
@@ -862,7 +862,7 @@ namespace Alnolor.MGV7.Formularios.Comuns.Configuracao
          FDicCargaAutoManual[rbCAMTextoGenericoNaoEnviar] = new KeyValuePair<TipoDadoEnum, OpcoesComunicacaoEnum>(TipoDadoEnum.TextoGenerico, OpcoesComunicacaoEnum.NaoEnviar);
          FDicCargaAutoManual[rbCAMCampoExtra3NaoEnviar] = new KeyValuePair<TipoDadoEnum, OpcoesComunicacaoEnum>(TipoDadoEnum.CampoExtra3, OpcoesComunicacaoEnum.NaoEnviar);
          FDicCargaAutoManual[rbCAMCampoExtra4NaoEnviar] = new KeyValuePair<TipoDadoEnum, OpcoesComunicacaoEnum>(TipoDadoEnum.CampoExtra4, OpcoesComunicacaoEnum.NaoEnviar);
-         FDicCargaAutoManual[rbCAMMidiasNaoEnviar] = new KeyValuePair<TipoDadoEnum, OpcoesComunicacaoEnum>(TipoDadoEnum.Midias, OpcoesComunicacaoEnum.NaoEnviar);
+         FDicCargaAutoManual[rbCAMMidiasNaoEnviar] = new KeyValuePair<TipoDadoEnum, OpcoesComunicacaoEnum>(TipoDadoEnum.Midia, OpcoesComunicacaoEnum.NaoEnviar);
          // Enviar Apenas Completo
          FDicCargaAutoManual[rbCAMCampoExtra1Completo] = new KeyValuePair<TipoDadoEnum, OpcoesComunicacaoEnum>(TipoDadoEnum.CampoExtra1, OpcoesComunicacaoEnum.Completo);
          FDicCargaAutoManual[rbCAMCampoExtra2Completo] = new KeyValuePair<TipoDadoEnum, OpcoesComunicacaoEnum>(TipoDadoEnum.CampoExtra2, OpcoesComunicacaoEnum.Completo);
@@ -883,7 +883,7 @@ namespace Alnolor.MGV7.Formularios.Comuns.Configuracao
          FDicCargaAutoManual[rbCAMTextoGenericoCompleto] = new KeyValuePair<TipoDadoEnum, OpcoesComunicacaoEnum>(TipoDadoEnum.TextoGenerico, OpcoesComunicacaoEnum.Completo);
          FDicCargaAutoManual[rbCAMCampoExtra3Completo] = new KeyValuePair<TipoDadoEnum, OpcoesComunicacaoEnum>(TipoDadoEnum.CampoExtra3, OpcoesComunicacaoEnum.Completo);
          FDicCargaAutoManual[rbCAMCampoExtra4Completo] = new KeyValuePair<TipoDadoEnum, OpcoesComunicacaoEnum>(TipoDadoEnum.CampoExtra4, OpcoesComunicacaoEnum.Completo);
-         FDicCargaAutoManual[rbCAMMidiasCompleto] = new KeyValuePair<TipoDadoEnum, OpcoesComunicacaoEnum>(TipoDadoEnum.Midias, OpcoesComunicacaoEnum.Completo);
+         FDicCargaAutoManual[rbCAMMidiasCompleto] = new KeyValuePair<TipoDadoEnum, OpcoesComunicacaoEnum>(TipoDadoEnum.Midia, OpcoesComunicacaoEnum.Completo);
          // Enviar Apenas Alterado
          FDicCargaAutoManual[rbCAMCampoExtra1Alterado] = new KeyValuePair<TipoDadoEnum, OpcoesComunicacaoEnum>(TipoDadoEnum.CampoExtra1, OpcoesComunicacaoEnum.Alterados);
          FDicCargaAutoManual[rbCAMCampoExtra2Alterado] = new KeyValuePair<TipoDadoEnum, OpcoesComunicacaoEnum>(TipoDadoEnum.CampoExtra2, OpcoesComunicacaoEnum.Alterados);
@@ -896,7 +896,7 @@ namespace Alnolor.MGV7.Formularios.Comuns.Configuracao
          FDicCargaAutoManual[rbCAMInfoNutricionalAlterado] = new KeyValuePair<TipoDadoEnum, OpcoesComunicacaoEnum>(TipoDadoEnum.InformacaoNutricional, OpcoesComunicacaoEnum.Alterados);
          FDicCargaAutoManual[rbCAMItemAlterado] = new KeyValuePair<TipoDadoEnum, OpcoesComunicacaoEnum>(TipoDadoEnum.Item, OpcoesComunicacaoEnum.Alterados);
          // Midias appears in all three groups, so it supports every send mode.
-         FDicCargaAutoManual[rbCAMMidiasAlterado] = new KeyValuePair<TipoDadoEnum, OpcoesComunicacaoEnum>(TipoDadoEnum.Midias, OpcoesComunicacaoEnum.Alterados);
+         FDicCargaAutoManual[rbCAMMidiasAlterado] = new KeyValuePair<TipoDadoEnum, OpcoesComunicacaoEnum>(TipoDadoEnum.Midia, OpcoesComunicacaoEnum.Alterados);
       }
 
       /// <summary>
