@@ -80,7 +80,8 @@ namespace Tests
         /// nutrition tables taken by 001's folder import: the scale register shows the keyboard panel (not the sound one, whose
         /// register is off); the item register shows its nutrition field, and an item typed there with table 61 chosen is saved
         /// with it. The Carga screen shows the nutrition choice, and the load it asks carries it as chosen, "Completa" or "Não
-        /// enviar", to the store's controller, as does the screen when it opens again.
+        /// enviar", to the store's controller, as does the screen when it opens again; sent to the scale stand-in, table 61
+        /// goes with "Completa" and not with "Não enviar".
         /// </summary>
         [Fact]
         public void CargaPelaTela_LevaAInformacaoNutricionalEscolhida()
@@ -99,6 +100,8 @@ namespace Tests
                     "N000062" + "0" + "050" + "1" + "01" + "1" + "00" + "0180" + "0090" + "050" + "040" + "020" + "011" + "016" + "00123\r\n");
                 CargaRemotaTests.ImportaDaPasta(nova, pasta);
                 Conecta(nova);
+                // the load the import queued
+                EnviaABalanca57(nova, 4);
 
                 // the scale register's tab of the advanced options
                 using (new Janelas(typeof(frCadBalanca)))
@@ -132,7 +135,9 @@ namespace Tests
                 Assert.Equal(61, new ItemNegocio(1).SelecionaPorCodigo(4357).CodInfoNutricional);
 
                 Assert.Equal(OpcoesComunicacaoEnum.NaoEnviar, PedidoDeCarga(nova, "rbOTInfoNutricionalNaoEnviar")[TipoDadoEnum.InformacaoNutricional]);
+                Assert.DoesNotContain("000061", EnviaABalanca57(nova, 5));
                 Assert.Equal(OpcoesComunicacaoEnum.Completo, PedidoDeCarga(nova, "rbOTInfoNutricionalCompleta")[TipoDadoEnum.InformacaoNutricional]);
+                Assert.Contains("000061", EnviaABalanca57(nova, 6));
                 // opened again, the screen shows the last load's choice
                 using (new Janelas(typeof(frSolicitarCargaBalancas)))
                 using (var form = new frSolicitarCargaBalancas())
@@ -190,6 +195,33 @@ namespace Tests
                 }
             }
             Conecta(bancos);
+        }
+
+        /// <summary>
+        /// Behind the licence, the store's controller, with the program's store list as the service has it, sends the one queued
+        /// load to the scale stand-in at scale 57's address and the default port; what the scale received.
+        /// </summary>
+        private static string EnviaABalanca57(SchemaTests.Bancos loja, int numeroCarga)
+        {
+            string pasta = Path.Combine(Path.GetTempPath(), "carga046_" + Guid.NewGuid().ToString("N"));
+            var balanca = new Balancas.Balanca { Codigo = 57, NumeroCarga = numeroCarga, Pasta = pasta };
+            Servicos.EscreveLojasLst(loja);
+            InformacoesMGV.VerificaSeEModoCentral();
+            LojaNegocio.ObtemLojasConfiguradas();
+            try
+            {
+                ControleTests.EnviaOPedidoDaFila(loja.Loja, balanca, System.Net.IPAddress.Parse("127.0.0.57"), Periferico.PORTA_ETHERNET_PADRAO);
+            }
+            finally
+            {
+                balanca.Para();
+                InformacoesMGV.ModoCentral = false;
+                File.Delete(Path.Combine(InfoProduto.AreaSalvacaoDadosComum(), "LOJAS.LST"));
+            }
+            string carga = string.Concat(Directory.GetFiles(pasta, "carga_*.bin").Select(arquivo => System.Text.Encoding.ASCII.GetString(File.ReadAllBytes(arquivo))));
+            Directory.Delete(pasta, true);
+            Conecta(loja);
+            return carga;
         }
 
         /// <summary>

@@ -22,7 +22,7 @@ namespace Controle.Controller
 				{
 					// This logs the retrieval as finished and sent before any query runs, so the
 					// log entry is written even if the load below fails.
-					LogAlnolorMessageNegocio.ObtemInstancia(CodigoLojaInt).GeraLogProcesso11(((e.OpcaoComunicacao == OpcoesComunicacaoEnum.ViaArquivo) ? EventosLogEnumP11.ResgataCamposExtraArquivo4 : EventosLogEnumP11.ResgataCamposExtra4), RetornoMsgLogEnum.Finalizado, LogAlnolorMessageSituacaoEnum.SucessoAoEnviar, e.Balanca);
+					LogAlnolorMessageNegocio.ObtemInstancia(CodigoLojaInt).GeraLogProcesso11(((e.OpcaoComunicacao == OpcoesComunicacaoEnum.Completo) ? EventosLogEnumP11.ResgataCamposExtraArquivo4 : EventosLogEnumP11.ResgataCamposExtra4), RetornoMsgLogEnum.Finalizado, LogAlnolorMessageSituacaoEnum.SucessoAoEnviar, e.Balanca);
 					using (LimiteDadosNegocio limiteDadosNegocio = new LimiteDadosNegocio(CodigoLojaInt))
 					{
 						int codigoTipoBalanca = e.ObjBalanca.CodigoTipoBalanca;
@@ -35,7 +35,7 @@ namespace Controle.Controller
 							(sender as DadosRedeFast).LimiteLinhasCampoExtra4 = limiteDadoTO.NumMaxLinhas;
 						}
 					}
-					if (e.OpcaoComunicacao == OpcoesComunicacaoEnum.ViaArquivo)
+					if (e.OpcaoComunicacao == OpcoesComunicacaoEnum.Completo)
 					{
 						(sender as DadosRedeFast).CamposExtra4Balanca = campoExtra4Negocio.ConsultaCamposExtras4AssociadosBalanca(e.Balanca, true, false);
 					}
@@ -57,11 +57,11 @@ namespace Controle.Controller
 						if (!mantemCargaDeAlterados && num > 0 && source.Count / 2d <= num && !(sender as DadosRedeFast).ComunicacaoViaArquivo)
 						{
 							GeraLogMudancaAlterados(TipoDadoEnum.CamposExtras4, num, e.Balanca);
-							e.OpcaoComunicacao = OpcoesComunicacaoEnum.ViaArquivo;
+							e.OpcaoComunicacao = OpcoesComunicacaoEnum.Completo;
 							// The scale's stored option is changed as well as the request's, so
-							// the rest of this exchange treats this data type as a file load for
+							// the rest of this exchange treats this data type as a full load for
 							// this scale.
-							e.ObjBalanca.ConfiguracaoComunicacao.ListaOpcoesComunicacao[TipoDadoEnum.CamposExtras4] = OpcoesComunicacaoEnum.ViaArquivo;
+							e.ObjBalanca.ConfiguracaoComunicacao.ListaOpcoesComunicacao[TipoDadoEnum.CamposExtras4] = OpcoesComunicacaoEnum.Completo;
 							(sender as DadosRedeFast).CamposExtra4Balanca = source;
 							(sender as DadosRedeFast).CamposExtra4ExcluidosBalanca.Clear();
 						}
@@ -83,9 +83,9 @@ namespace Controle.Controller
 				using (TaraNegocio taraNegocio = new TaraNegocio(CodigoLojaInt))
 				{
 					LogAlnolorMessageNegocio.ObtemInstancia(CodigoLojaInt).GeraLogProcesso11(EventosLogEnumP11.ResgataTaras, RetornoMsgLogEnum.Finalizado, LogAlnolorMessageSituacaoEnum.SucessoAoEnviar, e.Balanca);
-					// Tares are loaded only for file requests. Any other option leaves
+					// Tares are loaded only for full requests. Any other option leaves
 					// TarasBalanca unchanged.
-					if (e.OpcaoComunicacao == OpcoesComunicacaoEnum.ViaArquivo)
+					if (e.OpcaoComunicacao == OpcoesComunicacaoEnum.Completo)
 					{
 						(sender as DadosRedeFast).TarasBalanca = taraNegocio.ConsultaTarasAssociadasBalanca(e.Balanca);
 					}
@@ -104,7 +104,7 @@ namespace Controle.Controller
 			{
 				using (FracionadorNegocio fracionadorNegocio = new FracionadorNegocio(CodigoLojaInt))
 				{
-					LogAlnolorMessageNegocio.ObtemInstancia(CodigoLojaInt).GeraLogProcesso11((e.OpcaoComunicacao == OpcoesComunicacaoEnum.ViaArquivo) ? EventosLogEnumP11.ResgataFracionadoresArquivo : EventosLogEnumP11.ResgataFracionadores, RetornoMsgLogEnum.Finalizado, LogAlnolorMessageSituacaoEnum.SucessoAoEnviar, e.Balanca);
+					LogAlnolorMessageNegocio.ObtemInstancia(CodigoLojaInt).GeraLogProcesso11((e.OpcaoComunicacao == OpcoesComunicacaoEnum.Completo) ? EventosLogEnumP11.ResgataFracionadoresArquivo : EventosLogEnumP11.ResgataFracionadores, RetornoMsgLogEnum.Finalizado, LogAlnolorMessageSituacaoEnum.SucessoAoEnviar, e.Balanca);
 					using (LimiteDadosNegocio limiteDadosNegocio = new LimiteDadosNegocio(CodigoLojaInt))
 					{
 						int codigoTipoBalanca = e.ObjBalanca.CodigoTipoBalanca;
@@ -115,7 +115,7 @@ namespace Controle.Controller
 							(sender as DadosRedeFast).LimiteLinhasFracionador = limiteDadoTO.NumMaxLinhas;
 						}
 					}
-					if (e.OpcaoComunicacao == OpcoesComunicacaoEnum.ViaArquivo)
+					if (e.OpcaoComunicacao == OpcoesComunicacaoEnum.Completo)
 					{
 						(sender as DadosRedeFast).FracionadoresBalanca = fracionadorNegocio.ConsultaFracionadoresAssociadasBalanca(e.Balanca, "selecionarFracionadoresAssociadosTX");
 					}
@@ -128,8 +128,8 @@ namespace Controle.Controller
 						if (!mantemCargaDeAlterados && num > 0 && source.Count / 2d <= num && !(sender as DadosRedeFast).ComunicacaoViaArquivo)
 						{
 							GeraLogMudancaAlterados(TipoDadoEnum.Fracionadores, num, e.Balanca);
-							e.OpcaoComunicacao = OpcoesComunicacaoEnum.ViaArquivo;
-							e.ObjBalanca.ConfiguracaoComunicacao.ListaOpcoesComunicacao[TipoDadoEnum.Fracionadores] = OpcoesComunicacaoEnum.ViaArquivo;
+							e.OpcaoComunicacao = OpcoesComunicacaoEnum.Completo;
+							e.ObjBalanca.ConfiguracaoComunicacao.ListaOpcoesComunicacao[TipoDadoEnum.Fracionadores] = OpcoesComunicacaoEnum.Completo;
 							(sender as DadosRedeFast).FracionadoresBalanca = source;
 							(sender as DadosRedeFast).FracionadoresExcluidosBalanca.Clear();
 						}
@@ -150,7 +150,7 @@ namespace Controle.Controller
 			{
 				using (ConservacaoNegocio conservacaoNegocio = new ConservacaoNegocio(CodigoLojaInt))
 				{
-					LogAlnolorMessageNegocio.ObtemInstancia(CodigoLojaInt).GeraLogProcesso11((e.OpcaoComunicacao == OpcoesComunicacaoEnum.ViaArquivo) ? EventosLogEnumP11.ResgataConservacacoesArquivo : EventosLogEnumP11.ResgataConservacacoes, RetornoMsgLogEnum.Finalizado, LogAlnolorMessageSituacaoEnum.SucessoAoEnviar, e.Balanca);
+					LogAlnolorMessageNegocio.ObtemInstancia(CodigoLojaInt).GeraLogProcesso11((e.OpcaoComunicacao == OpcoesComunicacaoEnum.Completo) ? EventosLogEnumP11.ResgataConservacacoesArquivo : EventosLogEnumP11.ResgataConservacacoes, RetornoMsgLogEnum.Finalizado, LogAlnolorMessageSituacaoEnum.SucessoAoEnviar, e.Balanca);
 					using (LimiteDadosNegocio limiteDadosNegocio = new LimiteDadosNegocio(CodigoLojaInt))
 					{
 						int codigoTipoBalanca = e.ObjBalanca.CodigoTipoBalanca;
@@ -161,7 +161,7 @@ namespace Controle.Controller
 							(sender as DadosRedeFast).LimiteLinhasConservacao = limiteDadoTO.NumMaxLinhas;
 						}
 					}
-					if (e.OpcaoComunicacao == OpcoesComunicacaoEnum.ViaArquivo)
+					if (e.OpcaoComunicacao == OpcoesComunicacaoEnum.Completo)
 					{
 						(sender as DadosRedeFast).ConservacoesBalanca = conservacaoNegocio.ConsultaConservacoesAssociadasBalanca(e.Balanca, "selecionarConservacoesAssociadasTX");
 					}
@@ -174,8 +174,8 @@ namespace Controle.Controller
 						if (!mantemCargaDeAlterados && num > 0 && source.Count / 2d <= num && !(sender as DadosRedeFast).ComunicacaoViaArquivo)
 						{
 							GeraLogMudancaAlterados(TipoDadoEnum.Conservacao, num, e.Balanca);
-							e.OpcaoComunicacao = OpcoesComunicacaoEnum.ViaArquivo;
-							e.ObjBalanca.ConfiguracaoComunicacao.ListaOpcoesComunicacao[TipoDadoEnum.Conservacao] = OpcoesComunicacaoEnum.ViaArquivo;
+							e.OpcaoComunicacao = OpcoesComunicacaoEnum.Completo;
+							e.ObjBalanca.ConfiguracaoComunicacao.ListaOpcoesComunicacao[TipoDadoEnum.Conservacao] = OpcoesComunicacaoEnum.Completo;
 							(sender as DadosRedeFast).ConservacoesBalanca = source;
 							(sender as DadosRedeFast).ConservacoesExcluidasBalanca.Clear();
 						}
@@ -196,7 +196,7 @@ namespace Controle.Controller
 			{
 				using (FornecedorNegocio fornecedorNegocio = new FornecedorNegocio(CodigoLojaInt))
 				{
-					LogAlnolorMessageNegocio.ObtemInstancia(CodigoLojaInt).GeraLogProcesso11((e.OpcaoComunicacao == OpcoesComunicacaoEnum.ViaArquivo) ? EventosLogEnumP11.ResgataFornecedoresArquivo : EventosLogEnumP11.ResgataFornecedores, RetornoMsgLogEnum.Finalizado, LogAlnolorMessageSituacaoEnum.SucessoAoEnviar, e.Balanca);
+					LogAlnolorMessageNegocio.ObtemInstancia(CodigoLojaInt).GeraLogProcesso11((e.OpcaoComunicacao == OpcoesComunicacaoEnum.Completo) ? EventosLogEnumP11.ResgataFornecedoresArquivo : EventosLogEnumP11.ResgataFornecedores, RetornoMsgLogEnum.Finalizado, LogAlnolorMessageSituacaoEnum.SucessoAoEnviar, e.Balanca);
 					using (LimiteDadosNegocio limiteDadosNegocio = new LimiteDadosNegocio(CodigoLojaInt))
 					{
 						int codigoTipoBalanca = e.ObjBalanca.CodigoTipoBalanca;
@@ -207,7 +207,7 @@ namespace Controle.Controller
 							(sender as DadosRedeFast).LimiteLinhasFornecedor = limiteDadoTO.NumMaxLinhas;
 						}
 					}
-					if (e.OpcaoComunicacao == OpcoesComunicacaoEnum.ViaArquivo)
+					if (e.OpcaoComunicacao == OpcoesComunicacaoEnum.Completo)
 					{
 						(sender as DadosRedeFast).FornecedoresBalanca = fornecedorNegocio.ConsultaFornecedoresAssociadosBalanca(e.Balanca, "selecionarFornecedoresAssociadosTX");
 					}
@@ -233,10 +233,10 @@ namespace Controle.Controller
 						}
 						if (flag)
 						{
-							e.OpcaoComunicacao = OpcoesComunicacaoEnum.ViaArquivo;
+							e.OpcaoComunicacao = OpcoesComunicacaoEnum.Completo;
 							// The switch is recorded on the scale before the full supplier list is
 							// loaded, so it stays in effect if that query throws.
-							e.ObjBalanca.ConfiguracaoComunicacao.ListaOpcoesComunicacao[TipoDadoEnum.Fornecedor] = OpcoesComunicacaoEnum.ViaArquivo;
+							e.ObjBalanca.ConfiguracaoComunicacao.ListaOpcoesComunicacao[TipoDadoEnum.Fornecedor] = OpcoesComunicacaoEnum.Completo;
 							(sender as DadosRedeFast).FornecedoresBalanca = fornecedorNegocio.ConsultaFornecedoresAssociadosBalanca(e.Balanca, "selecionarFornecedoresAssociadosTX");
 						}
 						else
@@ -282,9 +282,9 @@ namespace Controle.Controller
 		{
 			using (InformacaoNutricional_333_2011Negocio informacaoNutricional_333_2011Negocio = new InformacaoNutricional_333_2011Negocio(CodigoLojaInt))
 			{
-				LogAlnolorMessageNegocio.ObtemInstancia(CodigoLojaInt).GeraLogProcesso11((e.OpcaoComunicacao == OpcoesComunicacaoEnum.ViaArquivo) ? EventosLogEnumP11.ResgataInformacoesNutricionaisArquivo : EventosLogEnumP11.ResgataInformacoesNutricionais, RetornoMsgLogEnum.Finalizado, LogAlnolorMessageSituacaoEnum.SucessoAoEnviar, e.Balanca);
+				LogAlnolorMessageNegocio.ObtemInstancia(CodigoLojaInt).GeraLogProcesso11((e.OpcaoComunicacao == OpcoesComunicacaoEnum.Completo) ? EventosLogEnumP11.ResgataInformacoesNutricionaisArquivo : EventosLogEnumP11.ResgataInformacoesNutricionais, RetornoMsgLogEnum.Finalizado, LogAlnolorMessageSituacaoEnum.SucessoAoEnviar, e.Balanca);
 				List<AbstractTO> list = null;
-				if (e.OpcaoComunicacao == OpcoesComunicacaoEnum.ViaArquivo)
+				if (e.OpcaoComunicacao == OpcoesComunicacaoEnum.Completo)
 				{
 					// Records are ordered by IN_CODIGO on the full, changed and deleted queries
 					// alike.
@@ -310,8 +310,8 @@ namespace Controle.Controller
 					}
 					if (flag)
 					{
-						e.OpcaoComunicacao = OpcoesComunicacaoEnum.ViaArquivo;
-						e.ObjBalanca.ConfiguracaoComunicacao.ListaOpcoesComunicacao[TipoDadoEnum.InformacoesNutricionais] = OpcoesComunicacaoEnum.ViaArquivo;
+						e.OpcaoComunicacao = OpcoesComunicacaoEnum.Completo;
+						e.ObjBalanca.ConfiguracaoComunicacao.ListaOpcoesComunicacao[TipoDadoEnum.InformacoesNutricionais] = OpcoesComunicacaoEnum.Completo;
 						list = informacaoNutricional_333_2011Negocio.ConsultaInformacoesAssociadasBalanca(e.Balanca, "SELECT * FROM TBSUPERVISAOINFONUTRI INF JOIN TBSUPERVISAOBALIN BALIN ON INF.IN_CODIGO = BALIN.IN_CODIGO WHERE BALIN.BAL_CODIGO = @BAL_CODIGO ORDER BY BALIN.IN_CODIGO");
 					}
 					else
@@ -334,9 +334,9 @@ namespace Controle.Controller
 		{
 			using (InformacaoNutricionalNegocio informacaoNutricionalNegocio = new InformacaoNutricionalNegocio(CodigoLojaInt))
 			{
-				LogAlnolorMessageNegocio.ObtemInstancia(CodigoLojaInt).GeraLogProcesso11((e.OpcaoComunicacao == OpcoesComunicacaoEnum.ViaArquivo) ? EventosLogEnumP11.ResgataInformacoesNutricionaisArquivo : EventosLogEnumP11.ResgataInformacoesNutricionais, RetornoMsgLogEnum.Finalizado, LogAlnolorMessageSituacaoEnum.SucessoAoEnviar, e.Balanca);
+				LogAlnolorMessageNegocio.ObtemInstancia(CodigoLojaInt).GeraLogProcesso11((e.OpcaoComunicacao == OpcoesComunicacaoEnum.Completo) ? EventosLogEnumP11.ResgataInformacoesNutricionaisArquivo : EventosLogEnumP11.ResgataInformacoesNutricionais, RetornoMsgLogEnum.Finalizado, LogAlnolorMessageSituacaoEnum.SucessoAoEnviar, e.Balanca);
 				List<AbstractTO> list = null;
-				if (e.OpcaoComunicacao == OpcoesComunicacaoEnum.ViaArquivo)
+				if (e.OpcaoComunicacao == OpcoesComunicacaoEnum.Completo)
 				{
 					list = informacaoNutricionalNegocio.ConsultaInformacoesAssociadasBalanca(e.Balanca, "selecionarInfoNutriAssociadasTX");
 				}
@@ -358,8 +358,8 @@ namespace Controle.Controller
 					}
 					if (flag)
 					{
-						e.OpcaoComunicacao = OpcoesComunicacaoEnum.ViaArquivo;
-						e.ObjBalanca.ConfiguracaoComunicacao.ListaOpcoesComunicacao[TipoDadoEnum.InformacoesNutricionais] = OpcoesComunicacaoEnum.ViaArquivo;
+						e.OpcaoComunicacao = OpcoesComunicacaoEnum.Completo;
+						e.ObjBalanca.ConfiguracaoComunicacao.ListaOpcoesComunicacao[TipoDadoEnum.InformacoesNutricionais] = OpcoesComunicacaoEnum.Completo;
 						list = informacaoNutricionalNegocio.ConsultaInformacoesAssociadasBalanca(e.Balanca, "selecionarInfoNutriAssociadasTX");
 					}
 					else

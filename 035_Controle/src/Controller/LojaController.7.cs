@@ -35,7 +35,7 @@ namespace Controle.Controller
                 {
                     // The ACK log entry is written before any data is queried, so it is recorded
                     // even when a later query throws.
-                    LogAlnolorMessageNegocio.ObtemInstancia(CodigoLojaInt).GeraLogProcesso11(e.OpcaoComunicacao == OpcoesComunicacaoEnum.Rede ? EventosLogEnumP11.EnviadoPedidoInformacoesExtrasRede : EventosLogEnumP11.EnviadoPedidoInformacoesExtrasArquivo, RetornoMsgLogEnum.ACK, LogAlnolorMessageSituacaoEnum.Sucesso, e.Balanca);
+                    LogAlnolorMessageNegocio.ObtemInstancia(CodigoLojaInt).GeraLogProcesso11(e.OpcaoComunicacao == OpcoesComunicacaoEnum.Completo ? EventosLogEnumP11.EnviadoPedidoInformacoesExtrasRede : EventosLogEnumP11.EnviadoPedidoInformacoesExtrasArquivo, RetornoMsgLogEnum.ACK, LogAlnolorMessageSituacaoEnum.Sucesso, e.Balanca);
                     using (LimiteDadosNegocio limiteDadosNegocio = new LimiteDadosNegocio(CodigoLojaInt))
                     {
                         using (new BalancaNegocio(CodigoLojaInt))
@@ -51,7 +51,7 @@ namespace Controle.Controller
                             }
                         }
                     }
-                    if (e.OpcaoComunicacao == OpcoesComunicacaoEnum.Rede)
+                    if (e.OpcaoComunicacao == OpcoesComunicacaoEnum.Completo)
                     {
                         // Aclas scales are fed from the item query instead of the
                         // extra-information query.
@@ -95,11 +95,11 @@ namespace Controle.Controller
                         }
                         if (cargaCompleta)
                         {
-                            // Switching the scale's option for extra information to network, and
+                            // Switching the scale's option for extra information to full, and
                             // the request's option as well, makes the rest of this exchange treat
-                            // the full load as a network send.
-                            e.ObjBalanca.ConfiguracaoComunicacao.ListaOpcoesComunicacao[TipoDadoEnum.InformacaoExtra] = OpcoesComunicacaoEnum.Rede;
-                            e.OpcaoComunicacao = OpcoesComunicacaoEnum.Rede;
+                            // it as a full load.
+                            e.ObjBalanca.ConfiguracaoComunicacao.ListaOpcoesComunicacao[TipoDadoEnum.InformacaoExtra] = OpcoesComunicacaoEnum.Completo;
+                            e.OpcaoComunicacao = OpcoesComunicacaoEnum.Completo;
                             (sender as DadosRedeFast).InformacoesExtrasBalanca = infoExtraNegocio.ConsultaInformacoesExtrasBalanca(e.Balanca, "selecionarInfoExtraAssociadasTx");
                         }
                         else

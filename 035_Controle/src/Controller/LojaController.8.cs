@@ -50,12 +50,12 @@ namespace Controle.Controller
                                 itemNegocio.MarcaItensParaAtualizados(((BalancaPrix)sender).Codigo, dataPreparacao);
                             }
 
-                            // Any value other than Envia is logged as the increment event, so a
+                            // Any value other than Completo is logged as the increment event, so a
                             // new option value would fall into the increment branch. This cast
                             // needs sender to be BalancaPrixRedeFast, unlike the BalancaPrix casts
                             // around it. Any other sender throws here and falls to the catch,
                             // before the load counter, firmware, rate and state steps run.
-                            LogAlnolorMessageNegocio.ObtemInstancia(CodigoLojaInt).GeraLogProcesso11(opcoesComunicacao == OpcoesComunicacaoEnum.Envia ? EventosLogEnumP11.BalancaItemEnviado : EventosLogEnumP11.BalancaItemAcrescimoEnviado, RetornoMsgLogEnum.Normal, LogAlnolorMessageSituacaoEnum.OperacaoEfetuadaComSucesso, ((BalancaPrixRedeFast)(sender)).Codigo);
+                            LogAlnolorMessageNegocio.ObtemInstancia(CodigoLojaInt).GeraLogProcesso11(opcoesComunicacao == OpcoesComunicacaoEnum.Completo ? EventosLogEnumP11.BalancaItemEnviado : EventosLogEnumP11.BalancaItemAcrescimoEnviado, RetornoMsgLogEnum.Normal, LogAlnolorMessageSituacaoEnum.OperacaoEfetuadaComSucesso, ((BalancaPrixRedeFast)(sender)).Codigo);
                         }
 
                         // The load counter and the integrity state exist only for the RedeFast
@@ -110,7 +110,7 @@ namespace Controle.Controller
                                 // The log is written after the records are marked. If marking
                                 // throws, the kind is not logged, and the catch also skips every
                                 // kind after it.
-                                LogAlnolorMessageNegocio.ObtemInstancia(CodigoLojaInt).GeraLogProcesso11(opcoesComunicacao == OpcoesComunicacaoEnum.Envia ? EventosLogEnumP11.BalancaInformacaoExtraEnviada : EventosLogEnumP11.BalancaInformacaoExtraAcrescimoEnviada, RetornoMsgLogEnum.Normal, LogAlnolorMessageSituacaoEnum.OperacaoEfetuadaComSucesso, ((BalancaPrixRedeFast)(sender)).Codigo);
+                                LogAlnolorMessageNegocio.ObtemInstancia(CodigoLojaInt).GeraLogProcesso11(opcoesComunicacao == OpcoesComunicacaoEnum.Completo ? EventosLogEnumP11.BalancaInformacaoExtraEnviada : EventosLogEnumP11.BalancaInformacaoExtraAcrescimoEnviada, RetornoMsgLogEnum.Normal, LogAlnolorMessageSituacaoEnum.OperacaoEfetuadaComSucesso, ((BalancaPrixRedeFast)(sender)).Codigo);
                             }
                         }
                     }
@@ -123,7 +123,7 @@ namespace Controle.Controller
                             using (InformacaoNutricionalNegocio informacaoNutricionalNegocio = new InformacaoNutricionalNegocio(CodigoLojaInt))
                             {
                                 informacaoNutricionalNegocio.MarcaINsParaAtualizadas(((BalancaPrix)sender).Codigo, dataPreparacao);
-                                LogAlnolorMessageNegocio.ObtemInstancia(CodigoLojaInt).GeraLogProcesso11(opcoesComunicacao == OpcoesComunicacaoEnum.Envia ? EventosLogEnumP11.BalancaInformacaoNutricionalEnviada : EventosLogEnumP11.BalancaInformacaoNutricionalAcrescimoEnviada, RetornoMsgLogEnum.Normal, LogAlnolorMessageSituacaoEnum.OperacaoEfetuadaComSucesso, ((BalancaPrixRedeFast)(sender)).Codigo);
+                                LogAlnolorMessageNegocio.ObtemInstancia(CodigoLojaInt).GeraLogProcesso11(opcoesComunicacao == OpcoesComunicacaoEnum.Completo ? EventosLogEnumP11.BalancaInformacaoNutricionalEnviada : EventosLogEnumP11.BalancaInformacaoNutricionalAcrescimoEnviada, RetornoMsgLogEnum.Normal, LogAlnolorMessageSituacaoEnum.OperacaoEfetuadaComSucesso, ((BalancaPrixRedeFast)(sender)).Codigo);
                             }
                         }
                     }
@@ -136,7 +136,7 @@ namespace Controle.Controller
                             using (FornecedorNegocio fornecedorNegocio = new FornecedorNegocio(CodigoLojaInt))
                             {
                                 fornecedorNegocio.MarcaFornsParaAtualizados(((BalancaPrix)sender).Codigo, dataPreparacao);
-                                LogAlnolorMessageNegocio.ObtemInstancia(CodigoLojaInt).GeraLogProcesso11(opcoesComunicacao == OpcoesComunicacaoEnum.Envia ? EventosLogEnumP11.BalancaFornecedorEnviado : EventosLogEnumP11.BalancaFornecedorAcrescimoEnviado, RetornoMsgLogEnum.Normal, LogAlnolorMessageSituacaoEnum.OperacaoEfetuadaComSucesso, ((BalancaPrixRedeFast)(sender)).Codigo);
+                                LogAlnolorMessageNegocio.ObtemInstancia(CodigoLojaInt).GeraLogProcesso11(opcoesComunicacao == OpcoesComunicacaoEnum.Completo ? EventosLogEnumP11.BalancaFornecedorEnviado : EventosLogEnumP11.BalancaFornecedorAcrescimoEnviado, RetornoMsgLogEnum.Normal, LogAlnolorMessageSituacaoEnum.OperacaoEfetuadaComSucesso, ((BalancaPrixRedeFast)(sender)).Codigo);
                             }
                         }
                     }
@@ -150,7 +150,7 @@ namespace Controle.Controller
                             using (ConservacaoNegocio conservacaoNegocio = new ConservacaoNegocio(CodigoLojaInt))
                             {
                                 conservacaoNegocio.MarcaConservacoesParaAtualizadas(((BalancaPrix)sender).Codigo, dataPreparacao);
-                                LogAlnolorMessageNegocio.ObtemInstancia(CodigoLojaInt).GeraLogProcesso11(opcoesComunicacao == OpcoesComunicacaoEnum.Envia ? EventosLogEnumP11.BalancaConservacaoEnviada : EventosLogEnumP11.BalancaConservacaoAcrescimoEnviada, RetornoMsgLogEnum.Normal, LogAlnolorMessageSituacaoEnum.OperacaoEfetuadaComSucesso, ((BalancaPrixRedeFast)(sender)).Codigo);
+                                LogAlnolorMessageNegocio.ObtemInstancia(CodigoLojaInt).GeraLogProcesso11(opcoesComunicacao == OpcoesComunicacaoEnum.Completo ? EventosLogEnumP11.BalancaConservacaoEnviada : EventosLogEnumP11.BalancaConservacaoAcrescimoEnviada, RetornoMsgLogEnum.Normal, LogAlnolorMessageSituacaoEnum.OperacaoEfetuadaComSucesso, ((BalancaPrixRedeFast)(sender)).Codigo);
                             }
                         }
                     }
@@ -163,7 +163,7 @@ namespace Controle.Controller
                             using (FracionadorNegocio fracionadorNegocio = new FracionadorNegocio(CodigoLojaInt))
                             {
                                 fracionadorNegocio.MarcaFracionadoresParaAtualizados(((BalancaPrix)sender).Codigo, dataPreparacao);
-                                LogAlnolorMessageNegocio.ObtemInstancia(CodigoLojaInt).GeraLogProcesso11(opcoesComunicacao == OpcoesComunicacaoEnum.Envia ? EventosLogEnumP11.BalancaFracionadorEnviado : EventosLogEnumP11.BalancaFracionadorAcrescimoEnviado, RetornoMsgLogEnum.Normal, LogAlnolorMessageSituacaoEnum.OperacaoEfetuadaComSucesso, ((BalancaPrixRedeFast)(sender)).Codigo);
+                                LogAlnolorMessageNegocio.ObtemInstancia(CodigoLojaInt).GeraLogProcesso11(opcoesComunicacao == OpcoesComunicacaoEnum.Completo ? EventosLogEnumP11.BalancaFracionadorEnviado : EventosLogEnumP11.BalancaFracionadorAcrescimoEnviado, RetornoMsgLogEnum.Normal, LogAlnolorMessageSituacaoEnum.OperacaoEfetuadaComSucesso, ((BalancaPrixRedeFast)(sender)).Codigo);
                             }
                         }
                     }
@@ -176,7 +176,7 @@ namespace Controle.Controller
                             using (CampoExtra1Negocio campoExtra1Negocio = new CampoExtra1Negocio(CodigoLojaInt))
                             {
                                 campoExtra1Negocio.MarcaCamposExtra1ParaAtualizados(((BalancaPrix)sender).Codigo, dataPreparacao);
-                                LogAlnolorMessageNegocio.ObtemInstancia(CodigoLojaInt).GeraLogProcesso11(opcoesComunicacao == OpcoesComunicacaoEnum.Envia ? EventosLogEnumP11.BalancaCampoExtra1Enviado : EventosLogEnumP11.BalancaCampoExtra1AcrescimoEnviado, RetornoMsgLogEnum.Normal, LogAlnolorMessageSituacaoEnum.OperacaoEfetuadaComSucesso, ((BalancaPrixRedeFast)(sender)).Codigo);
+                                LogAlnolorMessageNegocio.ObtemInstancia(CodigoLojaInt).GeraLogProcesso11(opcoesComunicacao == OpcoesComunicacaoEnum.Completo ? EventosLogEnumP11.BalancaCampoExtra1Enviado : EventosLogEnumP11.BalancaCampoExtra1AcrescimoEnviado, RetornoMsgLogEnum.Normal, LogAlnolorMessageSituacaoEnum.OperacaoEfetuadaComSucesso, ((BalancaPrixRedeFast)(sender)).Codigo);
                             }
                         }
                     }
@@ -189,7 +189,7 @@ namespace Controle.Controller
                             using (CampoExtra2Negocio campoExtra2Negocio = new CampoExtra2Negocio(CodigoLojaInt))
                             {
                                 campoExtra2Negocio.MarcaCamposExtra2ParaAtualizados(((BalancaPrix)sender).Codigo, dataPreparacao);
-                                LogAlnolorMessageNegocio.ObtemInstancia(CodigoLojaInt).GeraLogProcesso11(opcoesComunicacao == OpcoesComunicacaoEnum.Envia ? EventosLogEnumP11.BalancaCampoExtra2Enviado : EventosLogEnumP11.BalancaCampoExtra2AcrescimoEnviado, RetornoMsgLogEnum.Normal, LogAlnolorMessageSituacaoEnum.OperacaoEfetuadaComSucesso, ((BalancaPrixRedeFast)(sender)).Codigo);
+                                LogAlnolorMessageNegocio.ObtemInstancia(CodigoLojaInt).GeraLogProcesso11(opcoesComunicacao == OpcoesComunicacaoEnum.Completo ? EventosLogEnumP11.BalancaCampoExtra2Enviado : EventosLogEnumP11.BalancaCampoExtra2AcrescimoEnviado, RetornoMsgLogEnum.Normal, LogAlnolorMessageSituacaoEnum.OperacaoEfetuadaComSucesso, ((BalancaPrixRedeFast)(sender)).Codigo);
                             }
                         }
                     }
@@ -202,7 +202,7 @@ namespace Controle.Controller
                             using (CampoExtra3Negocio campoExtra3Negocio = new CampoExtra3Negocio(CodigoLojaInt))
                             {
                                 campoExtra3Negocio.MarcaCamposExtra3ParaAtualizados(((BalancaPrix)sender).Codigo, dataPreparacao);
-                                LogAlnolorMessageNegocio.ObtemInstancia(CodigoLojaInt).GeraLogProcesso11(opcoesComunicacao == OpcoesComunicacaoEnum.Envia ? EventosLogEnumP11.BalancaCampoExtra3Enviado : EventosLogEnumP11.BalancaCampoExtra3AcrescimoEnviado, RetornoMsgLogEnum.Normal, LogAlnolorMessageSituacaoEnum.OperacaoEfetuadaComSucesso, ((BalancaPrixRedeFast)(sender)).Codigo);
+                                LogAlnolorMessageNegocio.ObtemInstancia(CodigoLojaInt).GeraLogProcesso11(opcoesComunicacao == OpcoesComunicacaoEnum.Completo ? EventosLogEnumP11.BalancaCampoExtra3Enviado : EventosLogEnumP11.BalancaCampoExtra3AcrescimoEnviado, RetornoMsgLogEnum.Normal, LogAlnolorMessageSituacaoEnum.OperacaoEfetuadaComSucesso, ((BalancaPrixRedeFast)(sender)).Codigo);
                             }
                         }
                     }
@@ -215,7 +215,7 @@ namespace Controle.Controller
                             using (CampoExtra4Negocio campoExtra4Negocio = new CampoExtra4Negocio(CodigoLojaInt))
                             {
                                 campoExtra4Negocio.MarcaCamposExtra4ParaAtualizados(((BalancaPrix)sender).Codigo, dataPreparacao);
-                                LogAlnolorMessageNegocio.ObtemInstancia(CodigoLojaInt).GeraLogProcesso11(opcoesComunicacao == OpcoesComunicacaoEnum.Envia ? EventosLogEnumP11.BalancaCampoExtra4Enviado : EventosLogEnumP11.BalancaCampoExtra4AcrescimoEnviado, RetornoMsgLogEnum.Normal, LogAlnolorMessageSituacaoEnum.OperacaoEfetuadaComSucesso, ((BalancaPrixRedeFast)(sender)).Codigo);
+                                LogAlnolorMessageNegocio.ObtemInstancia(CodigoLojaInt).GeraLogProcesso11(opcoesComunicacao == OpcoesComunicacaoEnum.Completo ? EventosLogEnumP11.BalancaCampoExtra4Enviado : EventosLogEnumP11.BalancaCampoExtra4AcrescimoEnviado, RetornoMsgLogEnum.Normal, LogAlnolorMessageSituacaoEnum.OperacaoEfetuadaComSucesso, ((BalancaPrixRedeFast)(sender)).Codigo);
                             }
                         }
                     }
@@ -272,7 +272,7 @@ namespace Controle.Controller
                                 midiaNegocio.MarcaMidiasParaAtualizados(((BalancaPrix)sender).Codigo, dataPreparacao);
                             }
 
-                            LogAlnolorMessageNegocio.ObtemInstancia(CodigoLojaInt).GeraLogProcesso11(opcoesComunicacao == OpcoesComunicacaoEnum.Envia ? EventosLogEnumP11.BalancaMidiaEnviada : EventosLogEnumP11.BalancaMidiaAcrescimoEnviada, RetornoMsgLogEnum.Normal, LogAlnolorMessageSituacaoEnum.OperacaoEfetuadaComSucesso, ((BalancaPrixRedeFast)(sender)).Codigo);
+                            LogAlnolorMessageNegocio.ObtemInstancia(CodigoLojaInt).GeraLogProcesso11(opcoesComunicacao == OpcoesComunicacaoEnum.Completo ? EventosLogEnumP11.BalancaMidiaEnviada : EventosLogEnumP11.BalancaMidiaAcrescimoEnviada, RetornoMsgLogEnum.Normal, LogAlnolorMessageSituacaoEnum.OperacaoEfetuadaComSucesso, ((BalancaPrixRedeFast)(sender)).Codigo);
                         }
                     }
 

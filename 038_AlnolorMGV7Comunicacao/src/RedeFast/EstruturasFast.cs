@@ -196,12 +196,13 @@ internal static class EstruturasFast
     public struct RegistroExclusaoCampoExtra4Dados20000 { public Alnolor.MGV7.Comunicacao.RedeFast.Campo6 ID; }
 }
 
-// Stand-in for the missing hidden-string table (TextosProtegidos / Strings.ep / OpcoesCOM.ahy): returns the number as text and holds no hidden text.
+// Stand-in for the missing hidden-string table (TextosProtegidos / Strings.ep / OpcoesCOM.ahy): holds no hidden text. Its
+// callers use the text as the format of a fixed-width frame field, so it gives an empty format: the field keeps its fill.
 internal static class TextosProtegidos
 {
     internal static string Obter(int numero)
     {
-        return numero.ToString();
+        return string.Empty;
     }
 }
 
