@@ -129,9 +129,7 @@ namespace Tests
                 new LojaTO { Codigo = "1", Nome = "Loja 1", StringConexaoSenhaDesmascarada = bancos.Loja } }, DateTime.Now, true);
             LojaNegocio.ObtemLojasConfiguradas();
             InformacoesMGV.LojaLogada = LojaNegocio.RetornaListaSomenteLojas()[0];
-            // a new process: the licence's check asks this central, not one an earlier start kept
-            typeof(Alnolor.MGV7.Negocio.Lmp.Licenciamento).GetField("infoLMP", BindingFlags.NonPublic | BindingFlags.Static).SetValue(null, null);
-            typeof(Alnolor.MGV7.Negocio.Lmp.Licenciamento).GetField("_conexao", BindingFlags.NonPublic | BindingFlags.Static).SetValue(null, null);
+            LicencaDeUmNovoProcesso();
             var departamento = new DepartamentoNegocio(1);
             departamento.AtualizaDados(new DepartamentoTO { Codigo = "1", Descricao = "Frios", Data = DateTime.Now });
             departamento.NovoRegistro = true;
@@ -142,6 +140,13 @@ namespace Tests
             parametros.Descricao = "Frios";
             parametros.NovoRegistro = true;
             Assert.True(parametros.Salva());
+        }
+
+        /// <summary>A new process: the licence's check asks the current central, not one an earlier start kept.</summary>
+        internal static void LicencaDeUmNovoProcesso()
+        {
+            typeof(Alnolor.MGV7.Negocio.Lmp.Licenciamento).GetField("infoLMP", BindingFlags.NonPublic | BindingFlags.Static).SetValue(null, null);
+            typeof(Alnolor.MGV7.Negocio.Lmp.Licenciamento).GetField("_conexao", BindingFlags.NonPublic | BindingFlags.Static).SetValue(null, null);
         }
 
         /// <summary>A scale of department 1 in the scale register, on the network at the address given.</summary>

@@ -208,9 +208,7 @@ namespace Tests
             Servicos.EscreveLojasLst(loja);
             InformacoesMGV.VerificaSeEModoCentral();
             LojaNegocio.ObtemLojasConfiguradas();
-            // a new process: the licence's check asks this central, not one an earlier start kept
-            typeof(Alnolor.MGV7.Negocio.Lmp.Licenciamento).GetField("infoLMP", BindingFlags.NonPublic | BindingFlags.Static).SetValue(null, null);
-            typeof(Alnolor.MGV7.Negocio.Lmp.Licenciamento).GetField("_conexao", BindingFlags.NonPublic | BindingFlags.Static).SetValue(null, null);
+            ControleTests.LicencaDeUmNovoProcesso();
             try
             {
                 ControleTests.EnviaOPedidoDaFila(loja.Loja, balanca, System.Net.IPAddress.Parse("127.0.0.57"), Periferico.PORTA_ETHERNET_PADRAO);
