@@ -198,6 +198,82 @@ namespace Tests
         }
 
         /// <summary>
+        /// A store made by the program with scale 58 in department 31 and scale 59 in department 32, taken by 001's folder
+        /// import: on the load schedule screen, a schedule saved for the scale list with scale 59 and one saved for department
+        /// 31 open again with their choice and no message; read back as the store's controller reads them when their time
+        /// comes, they go to scale 59 and to scale 58; Excluir deletes one.
+        /// </summary>
+        [Fact]
+        public void AgendamentoDeCarga_LevaAsBalancasEscolhidas()
+        {
+            using (var nova = new SchemaTests.Bancos())
+            {
+                Conecta(nova);
+                ImportacaoPastaTests.ParametrosEEtiqueta();
+                string pasta = CargaRemotaTests.PastaDaLoja();
+                File.WriteAllText(pasta + "DEPTO.TXT", ImportacaoPastaTests.Departamentos);
+                // scale 59's line with department 32
+                File.WriteAllText(pasta + "BALANCA.TXT", ImportacaoPastaTests.Balancas("58") + "5932" + ImportacaoPastaTests.Balancas("59").Substring(4));
+                CargaRemotaTests.ImportaDaPasta(nova, pasta);
+                Conecta(nova);
+
+                using (var janelas = new Janelas(typeof(frCadAgendamentoCargas)))
+                using (var form = new frCadAgendamentoCargas())
+                {
+                    form.Show();
+                    Application.DoEvents();
+                    Agenda(form, janelas, "BALANCA", "rbListaBalancas", "frSelecionarBalancas", 59);
+                    Agenda(form, janelas, "DEPARTAMENTO", "rbListaDepartamentos", "frSelecionarDepartamentos", 31);
+                    Assert.Empty(janelas.Mensagens);
+                }
+                var envios = new AgendamentoNegocio(1).SelecionaTOs().Cast<AgendamentoTO>().ToDictionary(a => a.Descricao, a => a.ConfiguracaoComunicao);
+                Assert.Equal(new[] { 59 }, envios["BALANCA"].ListaCodigosBalancas);
+                Assert.Equal(new[] { 31 }, envios["DEPARTAMENTO"].ListaCodigosDepartamentos);
+                Assert.Equal(new[] { 58 }, envios["DEPARTAMENTO"].ListaCodigosBalancas);
+
+                using (var janelas = new Janelas(typeof(frCadAgendamentoCargas)))
+                using (var form = new frCadAgendamentoCargas())
+                {
+                    form.Show();
+                    Application.DoEvents();
+                    var navegacao = Campo<Navegacao>(form, "navGeral");
+                    var lista = Campo<ListBox>(form, "lbxItensSelecionados");
+                    navegacao.FazPrimeiro();
+                    Assert.Equal("BALANCA", Campo<Control>(form, "txtDescricao").Text);
+                    Assert.True(Campo<RadioButton>(form, "rbListaBalancas").Checked);
+                    Assert.EndsWith("59", lista.GetItemText(Assert.Single(lista.Items.Cast<object>())));
+                    navegacao.FazProximo();
+                    Assert.Equal("DEPARTAMENTO", Campo<Control>(form, "txtDescricao").Text);
+                    Assert.True(Campo<RadioButton>(form, "rbListaDepartamentos").Checked);
+                    Assert.EndsWith("31", lista.GetItemText(Assert.Single(lista.Items.Cast<object>())));
+                    Assert.Empty(janelas.Mensagens);
+                    navegacao.btnExcluir.PerformClick();
+                }
+                Assert.Equal("BALANCA", Assert.Single(new AgendamentoNegocio(1).SelecionaTOs().Cast<AgendamentoTO>()).Descricao);
+            }
+            Conecta(bancos);
+        }
+
+        /// <summary>A new schedule of the given send type, with the one scale or department ticked in its selection, saved.</summary>
+        private static void Agenda(Form form, Janelas janelas, string descricao, string envio, string selecao, int codigo)
+        {
+            var navegacao = Campo<Navegacao>(form, "navGeral");
+            navegacao.FazNovo();
+            Janelas.Texto(form, "txtDescricao", descricao);
+            Campo<RadioButton>(form, envio).Checked = true;
+            janelas.Ao(selecao, dialogo =>
+            {
+                var caixa = ((System.Collections.Generic.Dictionary<int, CheckBox>)Janelas.Campo(dialogo, "FListaCheckBox"))[codigo];
+                // a user ticks only a box that is enabled
+                if (caixa.Enabled)
+                    caixa.Checked = true;
+                Janelas.Clica(dialogo, "btnOk");
+            });
+            Janelas.Clica(form, "btnSelecionar");
+            navegacao.FazSalvar();
+        }
+
+        /// <summary>
         /// Behind the licence, the store's controller, with the program's store list as the service has it, sends the one queued
         /// load to the scale stand-in at scale 57's address and the default port; what the scale received.
         /// </summary>

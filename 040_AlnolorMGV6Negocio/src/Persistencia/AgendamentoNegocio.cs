@@ -342,7 +342,7 @@ namespace Alnolor.MGV6.Negocio.Persistencia
 
                     switch (FConfComunicacaoTO.TipoEnvio)
                     {
-                        case TipoEnvioEnum.BalancasPorDepartamento:
+                        case TipoEnvioEnum.ListaDepartamentos:
                             this.Departamentos = neg.ConsultaCodigosDepartamentos(Convert.ToInt32(FConfComunicacaoTO.Codigo), dsDadosCfg);
 
                             // This lookup is built with the logged-in store's code, not with this
@@ -365,7 +365,7 @@ namespace Alnolor.MGV6.Negocio.Persistencia
                             }
 
                             break;
-                        case TipoEnvioEnum.BalancasSelecionadas:
+                        case TipoEnvioEnum.ListaBalancas:
                             using (ConfComunicacaoBalancaNegocio neg2 = new ConfComunicacaoBalancaNegocio(this.NumeroUnidadeNegocio))
                             {
                                 neg2.Link(this);
@@ -497,7 +497,7 @@ namespace Alnolor.MGV6.Negocio.Persistencia
                     FConfComunicacaoTO.Agendamento = true;
                 }
 
-                if (TipoEnvio == TipoEnvioEnum.BalancasPorDepartamento)
+                if (TipoEnvio == TipoEnvioEnum.ListaDepartamentos)
                 {
                     FConfComunicacaoTO.ListaCodigosDepartamentos = this.Departamentos;
                     FConfComunicacaoTO.ListaCodigosBalancas = this.Balancas;
@@ -640,7 +640,7 @@ namespace Alnolor.MGV6.Negocio.Persistencia
 
             // Selected-scale and all-scale schedules skip this check, so only department-based
             // sends require a non-empty scale list here.
-            if (TipoEnvio != TipoEnvioEnum.BalancasSelecionadas && TipoEnvio != TipoEnvioEnum.TodasBalancas)
+            if (TipoEnvio != TipoEnvioEnum.ListaBalancas && TipoEnvio != TipoEnvioEnum.TodasBalancas)
             {
                 if (Balancas == null ||
                     Balancas.Count == 0)
@@ -649,7 +649,7 @@ namespace Alnolor.MGV6.Negocio.Persistencia
 
             // A department-based schedule also needs at least one department; the scale list alone
             // is not enough.
-            if (TipoEnvio == TipoEnvioEnum.BalancasPorDepartamento)
+            if (TipoEnvio == TipoEnvioEnum.ListaDepartamentos)
             {
                 if (Departamentos == null ||
                     Departamentos.Count == 0)
@@ -694,7 +694,7 @@ namespace Alnolor.MGV6.Negocio.Persistencia
 
                 // Department-based requests resolve their scales now, so the queued request
                 // carries the actual scale codes.
-                if (TipoEnvio == TipoEnvioEnum.BalancasPorDepartamento)
+                if (TipoEnvio == TipoEnvioEnum.ListaDepartamentos)
                 {
                     BalancaNegocio balNeg = new BalancaNegocio(NumeroUnidadeNegocio);
                     Balancas = balNeg.ConsultaCodigosPorDepartamentos(Departamentos);

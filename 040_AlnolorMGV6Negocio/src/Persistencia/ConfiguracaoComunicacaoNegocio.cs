@@ -241,7 +241,7 @@ namespace Alnolor.MGV6.Negocio.Persistencia
         {
             Codigo = string.Empty;
             Tipo = TipoConfiguracaoComunicacaoEnum.Modo1;
-            TipoEnvio = TipoEnvioEnum.Todos;
+            TipoEnvio = TipoEnvioEnum.TodasBalancas;
             Programa = string.Empty;
             Data = DateTime.Now;
             Simultaneidade = false;
@@ -468,7 +468,7 @@ namespace Alnolor.MGV6.Negocio.Persistencia
             /*Parte de Carga*/
             switch (confComunicacaoTO.TipoEnvio)
             {
-                case TipoEnvioEnum.Departamentos:
+                case TipoEnvioEnum.ListaDepartamentos:
                     confComunicacaoTO.ListaCodigosDepartamentos = confComunicacaoDeptoNegocio.ConsultaCodigosDepartamentos(codConfComunicacao, dsTotal);
                     using (BalancaNegocio balancaNegocio = new BalancaNegocio(NumeroUnidadeNegocio))
                     {
@@ -476,14 +476,14 @@ namespace Alnolor.MGV6.Negocio.Persistencia
                         confComunicacaoTO.ListaCodigosBalancas = balancaNegocio.ConsultaCodigosPorDepartamentos(confComunicacaoTO.ListaCodigosDepartamentos);
                     }
                     break;
-                case TipoEnvioEnum.Todos:
+                case TipoEnvioEnum.TodasBalancas:
                     using (BalancaNegocio balancaNegocio = new BalancaNegocio(NumeroUnidadeNegocio))
                     {
                         balancaNegocio.Link(this);
                         confComunicacaoTO.ListaCodigosBalancas = balancaNegocio.ConsultaCodigosBalancas(true);
                     }
                     break;
-                case TipoEnvioEnum.BalancasSelecionadas:
+                case TipoEnvioEnum.ListaBalancas:
                     using (ConfComunicacaoBalancaNegocio confComunicacaoBalancaNegocio = new ConfComunicacaoBalancaNegocio(NumeroUnidadeNegocio))
                     {
                         confComunicacaoBalancaNegocio.Link(this);
@@ -599,7 +599,7 @@ namespace Alnolor.MGV6.Negocio.Persistencia
 
                     // Department rows are stored only for scheduled requests sent by department.
                     // For any other request, ListaCodigosDepartamentos is ignored here.
-                    if (configuracaoComunicacao.Agendamento && configuracaoComunicacao.TipoEnvio == TipoEnvioEnum.Departamentos)
+                    if (configuracaoComunicacao.Agendamento && configuracaoComunicacao.TipoEnvio == TipoEnvioEnum.ListaDepartamentos)
                     {
                         foreach (Int32 codigoDepartamento in configuracaoComunicacao.ListaCodigosDepartamentos)
                         {
@@ -1165,7 +1165,7 @@ namespace Alnolor.MGV6.Negocio.Persistencia
             ConfiguracaoComunicacaoTO cfgComunicacao = CarregaCargaPadrao();
             cfgComunicacao.Programa = programa;
             cfgComunicacao.Tipo = TipoConfiguracaoComunicacaoEnum.Modo1;
-            cfgComunicacao.TipoEnvio = TipoEnvioEnum.Todos;
+            cfgComunicacao.TipoEnvio = TipoEnvioEnum.TodasBalancas;
 
             //Carrega todas as Balancas
             cfgComunicacao.ListaCodigosBalancas = Balanca.ConsultaCodigosBalancas(true);
@@ -1304,7 +1304,7 @@ namespace Alnolor.MGV6.Negocio.Persistencia
                         ConfiguracaoComunicacaoTO confCargaLoja = CarregaCargaPadrao();
                         confCargaLoja.Programa = "CARGA AUTOMATICA";
                         confCargaLoja.Tipo = TipoConfiguracaoComunicacaoEnum.CargaAutomatica;
-                        confCargaLoja.TipoEnvio = TipoEnvioEnum.BalancasSelecionadas;
+                        confCargaLoja.TipoEnvio = TipoEnvioEnum.ListaBalancas;
 
                         confCargaLoja.ListaCodigosBalancas = listaDeBalancas;
 
@@ -1372,7 +1372,7 @@ namespace Alnolor.MGV6.Negocio.Persistencia
             ConfiguracaoComunicacaoTO confCargaLoja = CarregaCargaPadrao();
             confCargaLoja.Programa = programa;
             confCargaLoja.Tipo = TipoConfiguracaoComunicacaoEnum.Modo2;
-            confCargaLoja.TipoEnvio = TipoEnvioEnum.Todos;
+            confCargaLoja.TipoEnvio = TipoEnvioEnum.TodasBalancas;
 
             //Carrega todas as Balancas
             confCargaLoja.ListaCodigosBalancas = balancaNeg.ConsultaCodigosBalancas(true);

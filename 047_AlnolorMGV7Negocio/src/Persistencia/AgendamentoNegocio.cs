@@ -27,7 +27,7 @@ namespace Alnolor.MGV7.Negocio.Persistencia
         private DateTime FDataExecucao = DateTime.Now;
         private bool FPeriodoExecucao;
         private bool FAtivado;
-        private Alnolor.MGV7.Comuns.Enums.TipoEnvioEnum FTipoEnvio = Alnolor.MGV7.Comuns.Enums.TipoEnvioEnum.Todos;
+        private Alnolor.MGV7.Comuns.Enums.TipoEnvioEnum FTipoEnvio = Alnolor.MGV7.Comuns.Enums.TipoEnvioEnum.TodasBalancas;
         private Alnolor.MGV7.Comuns.TOs.ConfiguracaoComunicacaoTO FConfComunicacaoTO = new ConfiguracaoComunicacaoTO();
         private List<int> FBalancas = new List<int>();
         private List<int> FDepartamentos = new List<int>();
@@ -231,7 +231,7 @@ namespace Alnolor.MGV7.Negocio.Persistencia
                 DataExecucao = data.Value;
                 Simultaneo = false;
                 NumeroTentativas = 5;
-                TipoEnvio = Alnolor.MGV7.Comuns.Enums.TipoEnvioEnum.BalancasSelecionadas;
+                TipoEnvio = Alnolor.MGV7.Comuns.Enums.TipoEnvioEnum.ListaBalancas;
                 Balancas = balancas;
 
                 VersaoAtualizacaoAutomatica = infoAtt.VersaoLocal;
@@ -339,7 +339,7 @@ namespace Alnolor.MGV7.Negocio.Persistencia
                     }
 
                     switch (this.FConfComunicacaoTO.TipoEnvio) {
-                        case TipoEnvioEnum.PorRedesDepartamentos:
+                        case TipoEnvioEnum.ListaDepartamentos:
                             Departamentos = negocioDeptoCfg.ConsultaCodigosDepartamentos(Convert.ToInt32(FConfComunicacaoTO.Codigo), dsDadosCfg);
 
                             // This lookup uses the logged-in store's unit rather than
@@ -350,14 +350,14 @@ namespace Alnolor.MGV7.Negocio.Persistencia
                             }
                             break;
 
-                        case TipoEnvioEnum.Todos:
+                        case TipoEnvioEnum.TodasBalancas:
                             using (var negocioBalanca = new BalancaNegocio(this.NumeroUnidadeNegocio)) {
                                 negocioBalanca.Link(this);
                                 Balancas = negocioBalanca.ConsultaCodigosBalancas(true);
                             }
                             break;
 
-                        case TipoEnvioEnum.BalancasSelecionadas:
+                        case TipoEnvioEnum.ListaBalancas:
                             using (var negocio = new ConfComunicacaoBalancaNegocio(this.NumeroUnidadeNegocio)) {
                                 negocio.Link(this);
 
@@ -388,7 +388,7 @@ namespace Alnolor.MGV7.Negocio.Persistencia
             this.DataExecucao = DateTime.Now;
             this.PeriodoExecucao = false;
             this.Ativado = false;
-            this.TipoEnvio = Alnolor.MGV7.Comuns.Enums.TipoEnvioEnum.Todos;
+            this.TipoEnvio = Alnolor.MGV7.Comuns.Enums.TipoEnvioEnum.TodasBalancas;
             // A null configuration makes CodigoConfComunicacao return an empty string. Salva then
             // creates a new configuration.
             this.FConfComunicacaoTO = null;
@@ -468,11 +468,11 @@ namespace Alnolor.MGV7.Negocio.Persistencia
                     this.FConfComunicacaoTO.Agendamento = true;
                 }
 
-                if (this.TipoEnvio == TipoEnvioEnum.PorRedesDepartamentos) {
+                if (this.TipoEnvio == TipoEnvioEnum.ListaDepartamentos) {
                     this.FConfComunicacaoTO.ListaCodigosDepartamentos = this.Departamentos;
                     this.FConfComunicacaoTO.ListaCodigosBalancas = this.Balancas;
                 }
-                else if (this.TipoEnvio == TipoEnvioEnum.Todos) {
+                else if (this.TipoEnvio == TipoEnvioEnum.TodasBalancas) {
                     this.FConfComunicacaoTO.ListaCodigosBalancas = new List<int>();
                 }
                 else {
@@ -591,13 +591,13 @@ namespace Alnolor.MGV7.Negocio.Persistencia
 
         private bool CamposObrigatoriosPreenchidos() {
             bool retorno = true;
-            if (this.TipoEnvio != TipoEnvioEnum.BalancasSelecionadas
-                && this.TipoEnvio != TipoEnvioEnum.Todos) {
+            if (this.TipoEnvio != TipoEnvioEnum.ListaBalancas
+                && this.TipoEnvio != TipoEnvioEnum.TodasBalancas) {
                 if (this.Balancas == null || this.Balancas.Count == 0) {
                     retorno = false;
                 }
             }
-            if (TipoEnvio == TipoEnvioEnum.PorRedesDepartamentos) {
+            if (TipoEnvio == TipoEnvioEnum.ListaDepartamentos) {
                 if (Departamentos == null || Departamentos.Count == 0) {
                     retorno = false;
                 }
@@ -622,7 +622,7 @@ namespace Alnolor.MGV7.Negocio.Persistencia
                 this.FConfComunicacaoTO.Data = DateTime.Now;
                 this.FConfComunicacaoTO.Tipo = FTipo;
                 this.FConfComunicacaoTO.Agendamento = false;
-                if (this.TipoEnvio == TipoEnvioEnum.PorRedesDepartamentos) {
+                if (this.TipoEnvio == TipoEnvioEnum.ListaDepartamentos) {
                     // For department targets, the scale list is rebuilt from Departamentos before
                     // it is sent.
                     var negocioBalanca = new BalancaNegocio(this.NumeroUnidadeNegocio);

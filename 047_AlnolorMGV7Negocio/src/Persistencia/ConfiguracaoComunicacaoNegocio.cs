@@ -587,7 +587,7 @@ namespace Alnolor.MGV7.Negocio.Persistencia
             switch (confiCom.TipoEnvio)
             {
                 //Carregar Departamentos
-                case TipoEnvioEnum.Departamentos:                   
+                case TipoEnvioEnum.ListaDepartamentos:                   
                     confiCom.ListaCodigosDepartamentos = ccBalDptoNegocio.ConsultaCodigosDepartamentos(codigoConfincfg, dsTotal);
                     using (var cc_negocio = new BalancaNegocio(NumeroUnidadeNegocio))
                     {
@@ -606,7 +606,7 @@ namespace Alnolor.MGV7.Negocio.Persistencia
                     break;
 
                 //Carregar Balanças
-                case TipoEnvioEnum.BalancasSelecionadas:
+                case TipoEnvioEnum.ListaBalancas:
                     using (var cc_negocio = new ConfComunicacaoBalancaNegocio(NumeroUnidadeNegocio))
                     {
                         cc_negocio.Link(this);
@@ -717,7 +717,7 @@ namespace Alnolor.MGV7.Negocio.Persistencia
                     ccDpto_negocio.ExcluirPorCodigoConfComunicacao(configuracaoComunicacao);
 
                     //Salva os dados de agendamento em departamentos
-                    if ((configuracaoComunicacao.Agendamento) && (configuracaoComunicacao.TipoEnvio == TipoEnvioEnum.Departamentos))
+                    if ((configuracaoComunicacao.Agendamento) && (configuracaoComunicacao.TipoEnvio == TipoEnvioEnum.ListaDepartamentos))
                     {
                         foreach (int codDepto in configuracaoComunicacao.ListaCodigosDepartamentos)
                         {
@@ -1551,7 +1551,7 @@ namespace Alnolor.MGV7.Negocio.Persistencia
 
                         cfgComunic.Programa = "CARGA AUTOMATICA";
                         cfgComunic.Tipo = TipoConfiguracaoComunicacaoEnum.CargaAutomaticaBalanca;
-                        cfgComunic.TipoEnvio = TipoEnvioEnum.BalancasSelecionadas;
+                        cfgComunic.TipoEnvio = TipoEnvioEnum.ListaBalancas;
                         cfgComunic.ListaCodigosBalancas = listaDeBalancas;
                         cfgComunic.ListaOpcoesComunicacao = OpcoesComunicacao.CarregaOpcoesComunicacaoCargaAutomatica(forcarCargaCompleta, tipoCargaAutomatica);
 

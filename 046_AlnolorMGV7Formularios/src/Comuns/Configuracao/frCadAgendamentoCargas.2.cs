@@ -163,8 +163,11 @@ namespace Alnolor.MGV7.Formularios.Comuns.Configuracao
                     FListaItensSelecionados.Clear();
                     // DataSource is set to null before Items.Clear. A ListBox that still has a
                     // data source does not allow its Items collection to be changed directly.
+                    // Unbinding clears the selection, which Mono refuses in SelectionMode.None.
+                    lbxItensSelecionados.SelectionMode = SelectionMode.One;
                     lbxItensSelecionados.DataSource = null;
                     lbxItensSelecionados.Items.Clear();
+                    lbxItensSelecionados.SelectionMode = SelectionMode.None;
                 }
             }
 
@@ -250,7 +253,7 @@ namespace Alnolor.MGV7.Formularios.Comuns.Configuracao
 
                 if(rbListaDepartamentos.Checked)
                 {
-                    frSelecionarDepartamentos lFrDepartamentos = new frSelecionarDepartamentos(TipoDadoEnum.Departamento);
+                    frSelecionarDepartamentos lFrDepartamentos = new frSelecionarDepartamentos(TipoDadoEnum.Balanca);
                     // The current keys are passed in so the dialog opens with the existing
                     // selection already marked.
                     lFrDepartamentos.ListaSelecao = new List<int>(FListaItensSelecionados.Keys);

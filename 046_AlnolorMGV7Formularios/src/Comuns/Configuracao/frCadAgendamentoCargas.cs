@@ -253,18 +253,18 @@ namespace Alnolor.MGV7.Formularios.Comuns.Configuracao
 
             CarregaOpcoesComunicacao(FAgendamentoNegocio.ListaOpcoesComunicacao);
 
-            // Only the TODAS_BALANCAS case sets FTipoEnvioTodasBalancas, and the other cases never
+            // Only the TodasBalancas case sets FTipoEnvioTodasBalancas, and the other cases never
             // reset it. The default branch selects all scales without touching the flag.
             switch (FAgendamentoNegocio.TipoEnvio)
             {
-                case TipoEnvioEnum.TODAS_BALANCAS:
+                case TipoEnvioEnum.TodasBalancas:
                     rbTodasBalancas.Checked = true;
                     FTipoEnvioTodasBalancas = true;
                     break;
-                case TipoEnvioEnum.DEPARTAMENTOS:
+                case TipoEnvioEnum.ListaDepartamentos:
                     rbListaDepartamentos.Checked = true;
                     break;
-                case TipoEnvioEnum.BALANCAS:
+                case TipoEnvioEnum.ListaBalancas:
                     rbListaBalancas.Checked = true;
                     break;
                 default:
@@ -275,7 +275,7 @@ namespace Alnolor.MGV7.Formularios.Comuns.Configuracao
 
             // Department codes are shown with department labels. Every other send type, including
             // an unknown value, loads the scale codes.
-            if (FAgendamentoNegocio.TipoEnvio == TipoEnvioEnum.DEPARTAMENTOS)
+            if (FAgendamentoNegocio.TipoEnvio == TipoEnvioEnum.ListaDepartamentos)
             {
                 FListaItensSelecionados = RetornaListaDepartamentos(FAgendamentoNegocio.Departamentos);
             }
@@ -467,15 +467,15 @@ namespace Alnolor.MGV7.Formularios.Comuns.Configuracao
                     // If none of the three radio buttons is checked, TipoEnvio keeps its previous
                     // value. The list assignment below then follows that old value.
                     if (rbTodasBalancas.Checked)
-                        FAgendamentoNegocio.TipoEnvio = TipoEnvioEnum.TODAS_BALANCAS;
+                        FAgendamentoNegocio.TipoEnvio = TipoEnvioEnum.TodasBalancas;
                     else if (rbListaBalancas.Checked)
-                        FAgendamentoNegocio.TipoEnvio = TipoEnvioEnum.BALANCAS;
+                        FAgendamentoNegocio.TipoEnvio = TipoEnvioEnum.ListaBalancas;
                     else if (rbListaDepartamentos.Checked)
-                        FAgendamentoNegocio.TipoEnvio = TipoEnvioEnum.DEPARTAMENTOS;
+                        FAgendamentoNegocio.TipoEnvio = TipoEnvioEnum.ListaDepartamentos;
 
                     //Se tipo for por departamentos, a lista do banco deve ser atualizade com códigos
                     // de departamentos e códigos de balança na lista selecionada na tela.
-                    if (FAgendamentoNegocio.TipoEnvio == TipoEnvioEnum.DEPARTAMENTOS)
+                    if (FAgendamentoNegocio.TipoEnvio == TipoEnvioEnum.ListaDepartamentos)
                     {
                         // For departments, the keys of FListaItensSelecionados are department
                         // codes. The scale list is derived from those departments, so both lists

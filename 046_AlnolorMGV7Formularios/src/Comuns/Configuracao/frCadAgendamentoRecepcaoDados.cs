@@ -636,7 +636,7 @@ namespace Alnolor.MGV7.Formularios.Comuns.Configuracao
                 Dictionary<Int32, string> lLstSelecoes = new Dictionary<Int32, string>();
                 if (rbListaDepartamentos.Checked)
                 {
-                    frSelecionarDepartamentos lSelecionarDepartamentos = new frSelecionarDepartamentos(TipoDadoEnum.Departamento);
+                    frSelecionarDepartamentos lSelecionarDepartamentos = new frSelecionarDepartamentos(TipoDadoEnum.Balanca);
                     lSelecionarDepartamentos.ListaSelecao = new List<int>(FListaItensSelecionados.Keys);
                     if (lSelecionarDepartamentos.ShowDialog() == DialogResult.OK)
                     {

@@ -153,13 +153,13 @@ namespace Alnolor.MGV7.Formularios.Comuns.Configuracao
             {
                 switch (TOConfComunicacao.TipoEnvio)
                 {
-                    case TipoEnvioEnum.Todos:
+                    case TipoEnvioEnum.TodasBalancas:
                         rbTodasBalancas.Checked = true;
                         break;
-                    case TipoEnvioEnum.DepVenda:
+                    case TipoEnvioEnum.ListaDepartamentos:
                         rbListaDepartamentos.Checked = true;
                         break;
-                    case TipoEnvioEnum.ListaBalanca:
+                    case TipoEnvioEnum.ListaBalancas:
                         rbListaBalancas.Checked = true;
                         break;
                 }
@@ -611,15 +611,15 @@ namespace Alnolor.MGV7.Formularios.Comuns.Configuracao
 
                 if (rbTodasBalancas.Checked)
                 {
-                    novaConfig.TipoEnvio = TipoEnvioEnum.Todos;
+                    novaConfig.TipoEnvio = TipoEnvioEnum.TodasBalancas;
                 }
                 else if (rbListaBalancas.Checked)
                 {
-                    novaConfig.TipoEnvio = TipoEnvioEnum.ListaBalanca;
+                    novaConfig.TipoEnvio = TipoEnvioEnum.ListaBalancas;
                 }
                 else if (rbListaDepartamentos.Checked)
                 {
-                    novaConfig.TipoEnvio = TipoEnvioEnum.DepVenda;
+                    novaConfig.TipoEnvio = TipoEnvioEnum.ListaDepartamentos;
                 }
 
                 LojaNegocio LojaNegocio = new LojaNegocio();

@@ -87,7 +87,7 @@ namespace Alnolor.MGV7.Formularios.Comuns.Configuracao
 			{
 				if (rbListaDepartamentos.Checked)
 				{
-					frSelecionarDepartamentos frmSelecao = new frSelecionarDepartamentos(TipoDadoEnum.Departamento);
+					frSelecionarDepartamentos frmSelecao = new frSelecionarDepartamentos(TipoDadoEnum.Balanca);
 					// Passes the current keys as a copy so the dialog starts with the existing
 					// selection. The selection is replaced only when the user confirms with OK.
 					frmSelecao.ListaSelecao = new List<int>(FListaItensSelecionados.Keys);
@@ -95,7 +95,7 @@ namespace Alnolor.MGV7.Formularios.Comuns.Configuracao
 					if (frmSelecao.ShowDialog() == DialogResult.OK)
 					{
 						FListaItensSelecionados = frmSelecao.DepartamentosSelecionados;
-						PopulaComboItensSelecionados(TipoEnvioEnum.Lista);
+						PopulaComboItensSelecionados(TipoEnvioEnum.ListaDepartamentos);
 					}
 				}
 				else
@@ -106,7 +106,7 @@ namespace Alnolor.MGV7.Formularios.Comuns.Configuracao
 					if (frmSelecao.ShowDialog() == DialogResult.OK)
 					{
 						FListaItensSelecionados = frmSelecao.BalancasSelecionadas;
-						PopulaComboItensSelecionados(TipoEnvioEnum.Individual);
+						PopulaComboItensSelecionados(TipoEnvioEnum.ListaBalancas);
 					}
 				}
 			}
@@ -147,7 +147,7 @@ namespace Alnolor.MGV7.Formularios.Comuns.Configuracao
 					FListaItensSelecionados.Add(balanca, balancaTraduzida + " " + balanca.ToString().PadLeft(2, '0'));
 			}
 
-			PopulaComboItensSelecionados(TipoEnvioEnum.Todos);
+			PopulaComboItensSelecionados(TipoEnvioEnum.TodasBalancas);
 		}
 
 		/// <summary>
@@ -180,7 +180,7 @@ namespace Alnolor.MGV7.Formularios.Comuns.Configuracao
 				else
 					FListaItensSelecionados.Add(codBalanca, balancaTraduzida + " " + codBalanca.ToString().PadLeft(2, '0'));
 
-			PopulaComboItensSelecionados(TipoEnvioEnum.Individual);
+			PopulaComboItensSelecionados(TipoEnvioEnum.ListaBalancas);
 		}
 
 		/// <summary>
@@ -200,7 +200,7 @@ namespace Alnolor.MGV7.Formularios.Comuns.Configuracao
 			foreach (int depConf in listaDeptosConfComunicacao)
 				FListaItensSelecionados.Add(depConf, depTraduzido + " " + depConf.ToString().PadLeft(2, '0'));
 
-			PopulaComboItensSelecionados(TipoEnvioEnum.Lista);
+			PopulaComboItensSelecionados(TipoEnvioEnum.ListaDepartamentos);
 		}
 
 		/// <summary>
@@ -214,7 +214,7 @@ namespace Alnolor.MGV7.Formularios.Comuns.Configuracao
 			{
 				// Department lists skip the inactive-scale purge, because their keys are
 				// department codes, not scale codes.
-				if (tipo != TipoEnvioEnum.Lista)
+				if (tipo != TipoEnvioEnum.ListaDepartamentos)
 					LimpaListaItensSelecionados();
 
 				lbxItensSelecionados.Items.Clear();
@@ -222,8 +222,8 @@ namespace Alnolor.MGV7.Formularios.Comuns.Configuracao
 					lbxItensSelecionados.Items.Add(itemCodigoDescricao);
 
 				Boolean desabilitarOpcoesDeTransmissao = false;
-				// Department selections never lock the options, so the flag stays false for Lista.
-				if (tipo != TipoEnvioEnum.Lista)
+				// Department selections never lock the options, so the flag stays false for ListaDepartamentos.
+				if (tipo != TipoEnvioEnum.ListaDepartamentos)
 				{
 					// Iterates over a copy of the keys. Negative codes are the grouped scale
 					// families (-1 and -2); positive codes are individual scales.

@@ -131,9 +131,9 @@ namespace Alnolor.MGV7.Formularios.Comuns.Configuracao
                 if (rbTodasBalancas.Checked)
                     configComunicacao.TipoEnvio = TipoEnvioEnum.TodasBalancas;
                 else if (rbListaBalancas.Checked)
-                    configComunicacao.TipoEnvio = TipoEnvioEnum.Balanca;
+                    configComunicacao.TipoEnvio = TipoEnvioEnum.ListaBalancas;
                 else if (rbListaDepartamentos.Checked)
-                    configComunicacao.TipoEnvio = TipoEnvioEnum.Departamento;
+                    configComunicacao.TipoEnvio = TipoEnvioEnum.ListaDepartamentos;
 
                 LojaNegocio lojaNegocio = new LojaNegocio();
                 LojaTO lojaTO = new LojaTO();

@@ -368,7 +368,7 @@ namespace Alnolor.MGV7.Formularios.Comuns.Configuracao
         {
             if (((RadioButton)sender).Checked)
             {
-                int? idUltimaConfiguracao = CarregaIdUltimaConfComunicacao(Comuns.Enums.TipoEnvioEnum.Departamentos);
+                int? idUltimaConfiguracao = CarregaIdUltimaConfComunicacao(Comuns.Enums.TipoEnvioEnum.ListaDepartamentos);
                 if (idUltimaConfiguracao != null)
                 {
                     CarregaListaDepartamentos((int)idUltimaConfiguracao);
@@ -394,7 +394,7 @@ namespace Alnolor.MGV7.Formularios.Comuns.Configuracao
         {
             if (((RadioButton)sender).Checked)
             {
-                int? idUltimaConfiguracao = CarregaIdUltimaConfComunicacao(Comuns.Enums.TipoEnvioEnum.Balancas);
+                int? idUltimaConfiguracao = CarregaIdUltimaConfComunicacao(Comuns.Enums.TipoEnvioEnum.ListaBalancas);
                 if (idUltimaConfiguracao != null)
                 {
                     CarregaListaBalancas((int)idUltimaConfiguracao);

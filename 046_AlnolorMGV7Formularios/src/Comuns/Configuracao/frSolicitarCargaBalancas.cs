@@ -489,17 +489,17 @@ namespace Alnolor.MGV7.Formularios.Comuns.Configuracao
       {
         switch (confComunicacaoTO.TipoEnvio)
         {
-          case TipoEnvioEnum.TODAS_AS_BALANCAS:
+          case TipoEnvioEnum.TodasBalancas:
             // With all scales selected there is nothing to pick, so the Select button is turned
             // off. Both list modes turn it on.
             rbTodasBalancas.Checked = true;
             this.btnSelecionar.Enabled = false;
             break;
-          case TipoEnvioEnum.LISTA_DEPARTAMENTOS:
+          case TipoEnvioEnum.ListaDepartamentos:
             this.rbListaDepartamentos.Checked = true;
             this.btnSelecionar.Enabled = true;
             break;
-          case TipoEnvioEnum.LISTA_BALANCAS:
+          case TipoEnvioEnum.ListaBalancas:
             this.rbListaBalancas.Checked = true;
             this.btnSelecionar.Enabled = true;
             break;

@@ -246,16 +246,16 @@ namespace Alnolor.MGV6.Formularios.Comuns.Configuracao
             // FTipoEnvioTodasBalancas.
             switch (FAgendamentoNegocio.TipoEnvio)
             {
-                case TipoEnvioEnum.TODAS:
+                case TipoEnvioEnum.TodasBalancas:
                     rbTodasBalancas.Checked = true;
                     FTipoEnvioTodasBalancas = true;
                     break;
 
-                case TipoEnvioEnum.POR_DEPARTAMENTO:
+                case TipoEnvioEnum.ListaDepartamentos:
                     rbListaDepartamentos.Checked = true;
                     break;
 
-                case TipoEnvioEnum.SELECIONADAS:
+                case TipoEnvioEnum.ListaBalancas:
                     rbListaBalancas.Checked = true;
                     break;
 
@@ -266,7 +266,7 @@ namespace Alnolor.MGV6.Formularios.Comuns.Configuracao
 
             // Both "all scales" and "selected scales" rebuild the list from the stored scale
             // codes. Only the department type reads department codes.
-            if (FAgendamentoNegocio.TipoEnvio == TipoEnvioEnum.POR_DEPARTAMENTO)
+            if (FAgendamentoNegocio.TipoEnvio == TipoEnvioEnum.ListaDepartamentos)
             {
                 FListaItensSelecionados = RetornaListaDepartamentos(FAgendamentoNegocio.Departamentos);
             }
@@ -457,16 +457,16 @@ namespace Alnolor.MGV6.Formularios.Comuns.Configuracao
                 FAgendamentoNegocio.ListaOpcoesComunicacao = OpcoesComunicacoesSelecionados();
 
                 if (rbTodasBalancas.Checked)
-                    FAgendamentoNegocio.TipoEnvio = TipoEnvioEnum.TODAS;
+                    FAgendamentoNegocio.TipoEnvio = TipoEnvioEnum.TodasBalancas;
                 else if (rbListaBalancas.Checked)
-                    FAgendamentoNegocio.TipoEnvio = TipoEnvioEnum.SELECIONADAS;
+                    FAgendamentoNegocio.TipoEnvio = TipoEnvioEnum.ListaBalancas;
                 else if (rbListaDepartamentos.Checked)
-                    FAgendamentoNegocio.TipoEnvio = TipoEnvioEnum.POR_DEPARTAMENTO;
+                    FAgendamentoNegocio.TipoEnvio = TipoEnvioEnum.ListaDepartamentos;
 
                 // For departments, the scale codes are worked out again from the chosen
                 // departments, using only their active scales, and are saved along with the
                 // department codes.
-                if (FAgendamentoNegocio.TipoEnvio == TipoEnvioEnum.POR_DEPARTAMENTO)
+                if (FAgendamentoNegocio.TipoEnvio == TipoEnvioEnum.ListaDepartamentos)
                 {
                     // Preenche a lista de departamentos
                     FAgendamentoNegocio.Departamentos = new List<int>(FListaItensSelecionados.Keys);

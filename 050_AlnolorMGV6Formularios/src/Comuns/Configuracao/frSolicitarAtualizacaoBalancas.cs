@@ -140,7 +140,7 @@ namespace Alnolor.MGV6.Formularios.Comuns.Configuracao
             {
                 switch (confComunicacaoTO.TipoEnvio)
                 {
-                    case TipoEnvioEnum.Todos:
+                    case TipoEnvioEnum.TodasBalancas:
                         rbTodasBalancas.Checked = true;  
                         break;
 
@@ -610,7 +610,7 @@ namespace Alnolor.MGV6.Formularios.Comuns.Configuracao
 
                 ConfiguracaoComunicacaoTO confComunicacaoTO = new ConfiguracaoComunicacaoTO();  
 
-                if (rbTodasBalancas.Checked) confComunicacaoTO.TipoEnvio = TipoEnvioEnum.Todos;
+                if (rbTodasBalancas.Checked) confComunicacaoTO.TipoEnvio = TipoEnvioEnum.TodasBalancas;
                 else if (rbListaBalancas.Checked) confComunicacaoTO.TipoEnvio = TipoEnvioEnum.ListaBalancas;
                 else if (rbListaDepartamentos.Checked) confComunicacaoTO.TipoEnvio = TipoEnvioEnum.ListaDepartamentos;
 

@@ -290,15 +290,15 @@ namespace Alnolor.MGV6.Formularios.Comuns.Configuracao
             {
                 switch (confComunicacao.TipoEnvio)
                 {
-                    case TipoEnvioEnum.Todas:
+                    case TipoEnvioEnum.TodasBalancas:
                         rbTodasBalancas.Checked = true;
                         btnSelecionar.Enabled = false;
                         break;
-                    case TipoEnvioEnum.Departamento:
+                    case TipoEnvioEnum.ListaDepartamentos:
                         rbListaDepartamentos.Checked = true;
                         btnSelecionar.Enabled = true;
                         break;
-                    case TipoEnvioEnum.Selecionadas:
+                    case TipoEnvioEnum.ListaBalancas:
                         rbListaBalancas.Checked = true;
                         btnSelecionar.Enabled = true;
                         break;
