@@ -151,6 +151,56 @@ namespace Tests
         }
 
         /// <summary>
+        /// A store made by the program with scale 57, of a model with operators, taken by 001's folder import: on the scale
+        /// settings screen lot "Solicitado", 2 lines of item text, supervision by password, command mode with barcode and a
+        /// password are saved. A Carga with "Configuração: Completa" brings the scale stand-in the settings block, whose bytes
+        /// at the whole record's offsets carry those choices (the block's parameters, its flex part and its command mode);
+        /// with "Configuração: Não enviar" no settings block goes, and the items still do.
+        /// </summary>
+        [Fact]
+        public void CargaPelaTela_LevaAConfiguracaoDaBalanca()
+        {
+            using (var nova = new SchemaTests.Bancos())
+            {
+                Conecta(nova);
+                ImportacaoPastaTests.ParametrosEEtiqueta();
+                string pasta = CargaRemotaTests.PastaDaLoja();
+                string balanca = ImportacaoPastaTests.Balancas("57");
+                File.WriteAllText(pasta + "DEPTO.TXT", ImportacaoPastaTests.Departamentos);
+                File.WriteAllText(pasta + "BALANCA.TXT", balanca.Substring(0, 4) + ((int)TipoBalancaEnum.BALANCA_4UNO).ToString("00") + balanca.Substring(6));
+                File.WriteAllText(pasta + "ITENSMGV.TXT", CargaRemotaTests.Itens("000957"));
+                CargaRemotaTests.ImportaDaPasta(nova, pasta);
+                Conecta(nova);
+                // the load the import queued
+                EnviaABalanca57(nova, 4);
+
+                ExportarArquivoTests.NaTelaDeParametros(form =>
+                {
+                    Janelas.Texto(form, "txtSenha", "8642");
+                    ExportarArquivoTests.Marca(form, "ckDigitacaoLote");
+                    foreach (string escolha in new[] { "rbTipoLoteSolicitado", "rbTipoDescritivoDuasLinhas", "rbControleSupervisaoSenha", "rbMCLigadoComBarcode" })
+                        ExportarArquivoTests.Marca(form, escolha);
+                    Campo<Navegacao>(form, "navGeral").btnSalvar.PerformClick();
+                });
+
+                PedidoDeCarga(nova, "rbOTConfiguracaoCompleta");
+                string carga = EnviaABalanca57(nova, 5);
+                Assert.Contains("QUEIJO 000957", carga);
+                // the password stands at offset 5 of the block
+                int inicio = carga.IndexOf("8642") - 5;
+                Assert.True(inicio >= 0);
+                // item text (2 lines, sent less one), supervision, lot type and command mode, at the record's offsets
+                Assert.Equal("1" + "2" + "2" + "3", "" + carga[inicio + 2] + carga[inicio + 38] + carga[inicio + 66] + carga[inicio + 75]);
+
+                PedidoDeCarga(nova, "rbOTConfiguracaoNaoEnviar");
+                carga = EnviaABalanca57(nova, 6);
+                Assert.Contains("QUEIJO 000957", carga);
+                Assert.DoesNotContain("8642", carga);
+            }
+            Conecta(bancos);
+        }
+
+        /// <summary>
         /// A store made by the program with the nutrition register marked and a scale taken by 001's folder import: the load
         /// schedule screen shows the nutrition choice, and a schedule typed there with it "Completa" and media "Alterados" is
         /// on the screen, with its choices, when the screen opens again.

@@ -317,7 +317,7 @@ namespace Tests
             "rbMCDesligado", "rbMCLigadoSemBarcode", "rbMCLigadoComBarcode", "rbMCLigadoComQrcode" };
 
         /// <summary>The scale settings screen, opened on the logged store's first settings: what the user does on it (message boxes answered OK); the choices then checked, the messages shown in mensagens.</summary>
-        private static string[] NaTelaDeParametros(Action<Form> naTela, System.Collections.Generic.List<string> mensagens = null)
+        internal static string[] NaTelaDeParametros(Action<Form> naTela, System.Collections.Generic.List<string> mensagens = null)
         {
             using (var janelas = new Janelas(typeof(frCadConfParametroBalanca)) { RespondeOK = true })
             using (var form = new frCadConfParametroBalanca())
@@ -332,7 +332,7 @@ namespace Tests
         }
 
         /// <summary>A box or radio button of the screen, drawn in its group with its text and enabled, ticked as a click does.</summary>
-        private static void Marca(Form form, string nome)
+        internal static void Marca(Form form, string nome)
         {
             var botao = (ButtonBase)Janelas.Campo(form, nome);
             Assert.True(botao.Visible && botao.Enabled && botao.Text.Length > 0 && botao.Parent.ClientRectangle.Contains(botao.Bounds), nome);

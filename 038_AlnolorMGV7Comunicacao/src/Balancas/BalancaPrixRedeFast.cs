@@ -63,7 +63,7 @@ namespace Alnolor.MGV7.Comunicacao.Balancas
             _dadosFast.ObjetoBalanca = this;
             switch (TipoCmd)
             {
-                case TipoDadoEnum.TreinamentoModelo:
+                case TipoDadoEnum.Configuracao:
                     {
                         _dadosFast.MontaBufferConfiguracaoEtiqueta();
                         _dadosFast.PreparaInformacoesModeloTreinamento();

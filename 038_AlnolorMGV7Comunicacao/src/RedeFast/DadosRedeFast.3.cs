@@ -6,6 +6,7 @@ using Alnolor.Componentes;
 using Alnolor.MGV7.Comuns.Enums;
 using Alnolor.MGV7.Comuns.TOs;
 using Alnolor.MGV7.Comuns.Utils;
+using PRIRALIX.MGV.Comunicacao.DesktopService;
 
 namespace Alnolor.MGV7.Comunicacao.RedeFast
 {
@@ -18,7 +19,7 @@ namespace Alnolor.MGV7.Comunicacao.RedeFast
         /// </summary>
         private byte[] BytesDadosRedeFast()
         {
-            EstruturasRedeFast.ConfiguracaoBalanca dadosRedeFast = new EstruturasRedeFast.ConfiguracaoBalanca();
+            Estruturas.ConfiguracaoComOperador dadosRedeFast = new Estruturas.ConfiguracaoComOperador();
 
             //Dados 1 - Parâmetros de Balança
             byte[] BytesDados = null;
@@ -32,16 +33,16 @@ namespace Alnolor.MGV7.Comunicacao.RedeFast
             // Loading the structure from the filled buffer gives it arrays of the right length,
             // which the Buffer.BlockCopy calls further down rely on.
             Metodos.ByteArrayToStructure(bufferSaida, ref estruturaDados);
-            dadosRedeFast = (EstruturasRedeFast.ConfiguracaoBalanca)estruturaDados;
-            dadosRedeFast.ConfiguracaoBasica.Parametros.AtivaBeeper = ConversorAscii.ParaByte(ParametrosBalanca.AtivaBeeper);
-            dadosRedeFast.ConfiguracaoBasica.Parametros.AtivaComandoImpr = ConversorAscii.ParaByte(ParametrosBalanca.AtivaComandoImpr);
+            dadosRedeFast = (Estruturas.ConfiguracaoComOperador)estruturaDados;
+            dadosRedeFast.CfgFlex.CfgGeral.Beeper = ScaleUtilities.ToDigitByte(ParametrosBalanca.AtivaBeeper);
+            dadosRedeFast.CfgFlex.CfgGeral.ImpressaoAutomatica = ScaleUtilities.ToDigitByte(ParametrosBalanca.AtivaComandoImpr);
             // The enum is shifted down by one before it is sent, so its first member goes out as
             // 0.
-            dadosRedeFast.ConfiguracaoBasica.Parametros.TipoDescritivo = ConversorAscii.ParaByte((int)ParametrosBalanca.TipoDescritivo - 1);
-            dadosRedeFast.ConfiguracaoBasica.Parametros.AtivaSupressao = ConversorAscii.ParaByte(ParametrosBalanca.AtivaSupressao);
+            dadosRedeFast.CfgFlex.CfgGeral.TipoDescritivo = ScaleUtilities.ToDigitByte((int)ParametrosBalanca.TipoDescritivo - 1);
+            dadosRedeFast.CfgFlex.CfgGeral.SupressaoDeZeros = ScaleUtilities.ToDigitByte(ParametrosBalanca.AtivaSupressao);
             // The scale field is the negation of the setting: when code mode is active, '0' is
             // sent.
-            dadosRedeFast.ConfiguracaoBasica.Parametros.ModoCodigoDesativado = ConversorAscii.ParaByte(!ParametrosBalanca.AtivaModoCodigo);
+            dadosRedeFast.CfgFlex.CfgGeral.ModoCodigo = ScaleUtilities.ToDigitByte(!ParametrosBalanca.AtivaModoCodigo);
 
             //A senha no MGV é diferente do limite da senha apresentada para o operador, e hoje pode chegar até 7 dígitos no MGV na tela,
             //na balança aceita apenos 4 digitos,
@@ -50,11 +51,11 @@ namespace Alnolor.MGV7.Comunicacao.RedeFast
 
             // The password has already been left-padded with '0' to at least 4 characters, so "12"
             // is sent as "0012"; a longer password is not cut here.
-            dadosRedeFast.ConfiguracaoBasica.Parametros.Senha = Metodos.ConvertStringToByteList(senha);
-            dadosRedeFast.ConfiguracaoBasica.Parametros.Barramento = Metodos.ConvertStringToByteList("Barramento");
-            dadosRedeFast.ConfiguracaoBasica.Parametros.AtivaImprTextoGenerico = ConversorAscii.ParaByte(ParametrosBalanca.AtivaImprTextoGenerico);
-            dadosRedeFast.ConfiguracaoBasica.Parametros.FlagReservada = ConversorAscii.ParaByte(false);
-            dadosRedeFast.ConfiguracaoBasica.Parametros.AtivaApresentacaoRelogio = ConversorAscii.ParaByte(ParametrosBalanca.AtivaApresentacaoRelogio);
+            dadosRedeFast.CfgFlex.CfgGeral.Senha = Metodos.ConvertStringToByteList(senha);
+            dadosRedeFast.CfgFlex.CfgGeral.CodigoDaEtiqueta = Metodos.ConvertStringToByteList("Barramento");
+            dadosRedeFast.CfgFlex.CfgGeral.ImpressaoTextoGenerico = ScaleUtilities.ToDigitByte(ParametrosBalanca.AtivaImprTextoGenerico);
+            dadosRedeFast.CfgFlex.CfgGeral.EtiquetaPersonalizada = ScaleUtilities.ToDigitByte(false);
+            dadosRedeFast.CfgFlex.CfgGeral.MostraRelogio = ScaleUtilities.ToDigitByte(ParametrosBalanca.AtivaApresentacaoRelogio);
 
 
 
@@ -69,15 +70,15 @@ namespace Alnolor.MGV7.Comunicacao.RedeFast
                 ParametrosBalanca.TempoVisualizacaoPreco = TempoVisualizacaoDisplayEnum.UmaHora;
             }
 
-            dadosRedeFast.ConfiguracaoBasica.Parametros.TempoVisualizacaoDescritivo = ConversorAscii.ParaByte((int)ParametrosBalanca.TempoVisualizacaoDescritivo);
-            dadosRedeFast.ConfiguracaoBasica.Parametros.TempoVisualizacaoPreco = ConversorAscii.ParaByte((int)ParametrosBalanca.TempoVisualizacaoPreco);
+            dadosRedeFast.CfgFlex.CfgGeral.TempoVisualizacaoDescritivo = ScaleUtilities.ToDigitByte((int)ParametrosBalanca.TempoVisualizacaoDescritivo);
+            dadosRedeFast.CfgFlex.CfgGeral.TempoVisualizacaoPreco = ScaleUtilities.ToDigitByte((int)ParametrosBalanca.TempoVisualizacaoPreco);
             // The check digit flag is on when either application setting asks for it.
-            dadosRedeFast.ConfiguracaoBasica.Parametros.UtilizaDv = ConversorAscii.ParaByte(ConfiguracaoAplicacao.UtilizaDv || ConfiguracaoAplicacao.CalculaDvNaImportacao);
+            dadosRedeFast.CfgFlex.CfgGeral.DigitoVerificador = ScaleUtilities.ToDigitByte(ConfiguracaoAplicacao.UtilizaDv || ConfiguracaoAplicacao.CalculaDvNaImportacao);
 
 
             // The currency unit is right-aligned in 4 characters, so "R$" becomes "  R$".
             string UN = UnidadeMonetaria.Trim().PadLeft(4, ' ');
-            dadosRedeFast.ConfiguracaoBasica.Parametros.UnidadeMonetaria = Metodos.ConvertStringToByteList(UN);
+            dadosRedeFast.CfgFlex.CfgGeral.UnidadeMonetaria = Metodos.ConvertStringToByteList(UN);
             DateTime dataHora = DateTime.Now;
 
             // The clock sent to the scale is local time shifted by the configured hour offset; an
@@ -86,23 +87,23 @@ namespace Alnolor.MGV7.Comunicacao.RedeFast
             {
                 dataHora = dataHora.AddHours(ConfiguracaoAplicacao.DiferencadeHoraParaServidorGlobal);
             }
-            dadosRedeFast.ConfiguracaoBasica.Parametros.DataHora = Metodos.ConvertStringToByteList(this.FormataDataHora(dataHora));
+            dadosRedeFast.CfgFlex.CfgGeral.DataHora = Metodos.ConvertStringToByteList(this.FormataDataHora(dataHora));
 
             int strSelecaoArquivosMensagens = SelecaoArquivosMensagens;
-            dadosRedeFast.ConfiguracaoBasica.Parametros.ArquivoMensagens = Metodos.ConvertStringToByteList(string.Format("Mensagens{0}.msg", strSelecaoArquivosMensagens));
+            dadosRedeFast.CfgFlex.CfgGeral.CodigoDoDepartamento = Metodos.ConvertStringToByteList(string.Format("Mensagens{0}.msg", strSelecaoArquivosMensagens));
 
-            dadosRedeFast.ConfiguracaoBasica.Parametros.AtivaImprTara = ConversorAscii.ParaByte(ParametrosBalanca.AtivaImprTara);
+            dadosRedeFast.CfgFlex.CfgGeral.Tara = ScaleUtilities.ToDigitByte(ParametrosBalanca.AtivaImprTara);
 
 
             // Volume checking goes to the scale as supervision code 1, whatever the enum value
             // behind it. The separate ConferenciaVolume flag further down also records it.
             if (ParametrosBalanca.ControleSupervisao == TipoControleSupervisaoEnum.ConferenciaVolume)
             {
-                dadosRedeFast.ConfiguracaoBasica.Parametros.ControleSupervisao = ConversorAscii.ParaByte(1);
+                dadosRedeFast.CfgFlex.CfgGeral.ControleDeSupervisao = ScaleUtilities.ToDigitByte(1);
             }
             else
             {
-                dadosRedeFast.ConfiguracaoBasica.Parametros.ControleSupervisao = ConversorAscii.ParaByte((int)ParametrosBalanca.ControleSupervisao);
+                dadosRedeFast.CfgFlex.CfgGeral.ControleDeSupervisao = ScaleUtilities.ToDigitByte((int)ParametrosBalanca.ControleSupervisao);
             }
 
 
@@ -111,29 +112,29 @@ namespace Alnolor.MGV7.Comunicacao.RedeFast
             // are used. The two branches fill the same fields and must be kept in step.
             if (PoliticaSeguranca.HabilitaConfiguracaoCodigoBarrasEmParamBal && ParametrosBalanca.PermiteConfiguracaoCodigoBarras)
             {
-                dadosRedeFast.ConfiguracaoBasica.Parametros.ApresentacaoEAN13 = ConversorAscii.ParaByte(ParametrosBalanca.ApresentacaoEAN13);
-                dadosRedeFast.ConfiguracaoBasica.Parametros.ImprimeUltimoDigitoEAN13 = ConversorAscii.ParaByte(ParametrosBalanca.ImprimeUltimoDigitoEAN13);
-                dadosRedeFast.ConfiguracaoBasica.Parametros.ConfiguracaoEAN13 = ConversorAscii.ParaByte((int)ParametrosBalanca.ConfiguracaoEAN13);
-                dadosRedeFast.ConfiguracaoBasica.UtilizaIndicadorUso = ConversorAscii.ParaByte(ParametrosBalanca.UtilizaIndicadorUso);
-                dadosRedeFast.ConfiguracaoBasica.Parametros.NumeroDigitosEAN13 = ConversorAscii.ParaByte(ParametrosBalanca.NumeroDigitosCodigoEAN13);
-                dadosRedeFast.ConfiguracaoGS1 = ConversorAscii.ParaByte(ParametrosBalanca.ConfiguracaoGS1);
-                dadosRedeFast.ImprimeFundoReverso = ConversorAscii.ParaByte(ParametrosBalanca.ImprimeFundoReverso);
-                dadosRedeFast.DigitoDestaque = (byte)ParametrosBalanca.DigitoDestaque;
+                dadosRedeFast.CfgFlex.CfgGeral.TipoPesoOuPreco = ScaleUtilities.ToDigitByte(ParametrosBalanca.ApresentacaoEAN13);
+                dadosRedeFast.CfgFlex.CfgGeral.ImpressaoUltimoCodigoBarras = ScaleUtilities.ToDigitByte(ParametrosBalanca.ImprimeUltimoDigitoEAN13);
+                dadosRedeFast.CfgFlex.CfgGeral.TipoCodigoDeBarras = ScaleUtilities.ToDigitByte((int)ParametrosBalanca.ConfiguracaoEAN13);
+                dadosRedeFast.CfgFlex.UtilizaIU = ScaleUtilities.ToDigitByte(ParametrosBalanca.UtilizaIndicadorUso);
+                dadosRedeFast.CfgFlex.CfgGeral.NumeroDeCaracteresCodigo = ScaleUtilities.ToDigitByte(ParametrosBalanca.NumeroDigitosCodigoEAN13);
+                dadosRedeFast.TipoGS1 = ScaleUtilities.ToDigitByte(ParametrosBalanca.ConfiguracaoGS1);
+                dadosRedeFast.DestaqueFundoReverso = ScaleUtilities.ToDigitByte(ParametrosBalanca.ImprimeFundoReverso);
+                dadosRedeFast.DigitoDestacado = (byte)ParametrosBalanca.DigitoDestaque;
                 // Legends are trimmed at the end and padded with NUL to 6 characters; a longer
                 // legend is not cut here.
-                dadosRedeFast.LegendaPreco1 = Metodos.ConvertStringToByteList(Metodos.NullAsString(ParametrosBalanca.LegendaPreco1).TrimEnd().PadRight(6, '\x0000'));
-                dadosRedeFast.LegendaPreco2 = Metodos.ConvertStringToByteList(Metodos.NullAsString(ParametrosBalanca.LegendaPreco2).TrimEnd().PadRight(6, '\x0000'));
-                dadosRedeFast.LegendaPreco3 = Metodos.ConvertStringToByteList(Metodos.NullAsString(ParametrosBalanca.LegendaPreco3).TrimEnd().PadRight(6, '\x0000'));
-                dadosRedeFast.PrecoSolicitado = ConversorAscii.ParaByte(ParametrosBalanca.PrecoSolicitado);
-                dadosRedeFast.TipoQRCode = (byte)ParametrosBalanca.TipoQRCode;
+                dadosRedeFast.LegPreco1 = Metodos.ConvertStringToByteList(Metodos.NullAsString(ParametrosBalanca.LegendaPreco1).TrimEnd().PadRight(6, '\x0000'));
+                dadosRedeFast.LegPreco2 = Metodos.ConvertStringToByteList(Metodos.NullAsString(ParametrosBalanca.LegendaPreco2).TrimEnd().PadRight(6, '\x0000'));
+                dadosRedeFast.LegPreco3 = Metodos.ConvertStringToByteList(Metodos.NullAsString(ParametrosBalanca.LegendaPreco3).TrimEnd().PadRight(6, '\x0000'));
+                dadosRedeFast.SolicitaPrecoNaOperacao = ScaleUtilities.ToDigitByte(ParametrosBalanca.PrecoSolicitado);
+                dadosRedeFast.TipoCodigo2D = (byte)ParametrosBalanca.TipoQRCode;
                 dadosRedeFast.ImprimeLegendaQRCode = Convert.ToByte(ParametrosBalanca.ImprimeLegendaQRCode);
-                dadosRedeFast.ImprimeIdentificacaoAIQRCode = Convert.ToByte(ParametrosBalanca.ImprimeIdentificacaoAIQRCode);
-                dadosRedeFast.MontaDigitalLinkQRCode = Convert.ToByte(ParametrosBalanca.MontaDigitalLinkQRCode);
-                dadosRedeFast.UrlDigitalLink = Metodos.ConvertStringToByteList(Metodos.NullAsString(ParametrosBalanca.UrlDigitalLink).TrimEnd().PadRight(70, '\x0000'));
+                dadosRedeFast.ImprimeIADataMatrix = Convert.ToByte(ParametrosBalanca.ImprimeIdentificacaoAIQRCode);
+                dadosRedeFast.MontaLinkQrCode = Convert.ToByte(ParametrosBalanca.MontaDigitalLinkQRCode);
+                dadosRedeFast.LinkQrCode = Metodos.ConvertStringToByteList(Metodos.NullAsString(ParametrosBalanca.UrlDigitalLink).TrimEnd().PadRight(70, '\x0000'));
                 this.PreencheCamposQRCode(ref dadosRedeFast, ParametrosBalanca.CamposQRCode);
                 this.PreencheCamposQRCodeLegenda(ref dadosRedeFast, ParametrosBalanca.CamposQRCodeLegenda);
-                dadosRedeFast.PrecoPromocionalPorPeso = ConversorAscii.ParaByte(ParametrosBalanca.PrecoPromocional == PrecoPromocionalEnum.Peso);
-                dadosRedeFast.ConfiguracaoBasica.TipoCode128 = ConversorAscii.ParaByte((int)ParametrosBalanca.TipoCODE128);
+                dadosRedeFast.ImprimePrecoPromoCodBarrasEtq = ScaleUtilities.ToDigitByte(ParametrosBalanca.PrecoPromocional == PrecoPromocionalEnum.Peso);
+                dadosRedeFast.CfgFlex.TipoCode128 = ScaleUtilities.ToDigitByte((int)ParametrosBalanca.TipoCODE128);
 
                 // A custom Code128 type is replaced with type 0 when the scale's details are
                 // unknown or the scale does not support it.
@@ -141,7 +142,7 @@ namespace Alnolor.MGV7.Comunicacao.RedeFast
                 {
                     if (ObjetoBalanca.InformacoesBalanca == null || !ObjetoBalanca.BalancaCompativelCom_Code128Personalizado())
                     {
-                        dadosRedeFast.ConfiguracaoBasica.TipoCode128 = ConversorAscii.ParaByte(0);
+                        dadosRedeFast.CfgFlex.TipoCode128 = ScaleUtilities.ToDigitByte(0);
                     }
                 }
 
@@ -154,39 +155,39 @@ namespace Alnolor.MGV7.Comunicacao.RedeFast
                 dadosRedeFast.CamposCode128 = CamposCode128.ConvertAll(Convert.ToByte).Take(20).ToArray();
                 dadosRedeFast.ValorDigito128Personalizavel = (byte)ParametrosBalanca.ValorDigito128Personalizavel;
 
-                dadosRedeFast.ConfiguracaoBasica.Imprime13DigitosCode128 = ConversorAscii.ParaByte(ParametrosBalanca.Imprime13Digitos);
+                dadosRedeFast.CfgFlex.Imprime13DigitosCode128 = ScaleUtilities.ToDigitByte(ParametrosBalanca.Imprime13Digitos);
                 dadosRedeFast.EspacamentoLegenda = Convert.ToByte(ParametrosBalanca.EspacamentoLegenda);
                 dadosRedeFast.TamanhoLegenda = Convert.ToByte(ParametrosBalanca.TamanhoLegenda);
             }
             else
             {
-                dadosRedeFast.ConfiguracaoBasica.Parametros.ApresentacaoEAN13 = ConversorAscii.ParaByte((int)ConfiguracaoAplicacao.ApresentacaoEan13);
-                dadosRedeFast.ConfiguracaoBasica.Parametros.ImprimeUltimoDigitoEAN13 = ConversorAscii.ParaByte(ConfiguracaoAplicacao.ImprimeUltimoDigitoEan13);
-                dadosRedeFast.ConfiguracaoBasica.Parametros.ConfiguracaoEAN13 = ConversorAscii.ParaByte((int)ConfiguracaoAplicacao.ConfiguracaoEan13);
-                dadosRedeFast.ConfiguracaoBasica.UtilizaIndicadorUso = ConversorAscii.ParaByte(ConfiguracaoAplicacao.UtilizaIndicadorUso);
-                dadosRedeFast.ConfiguracaoBasica.Parametros.NumeroDigitosEAN13 = ConversorAscii.ParaByte(ConfiguracaoAplicacao.DigitosCodigoEan13);
-                dadosRedeFast.ConfiguracaoGS1 = ConversorAscii.ParaByte((int)ConfiguracaoAplicacao.TipoGS1);
-                dadosRedeFast.ImprimeFundoReverso = ConversorAscii.ParaByte(ConfiguracaoAplicacao.UtilizaFundoReverso);
-                dadosRedeFast.DigitoDestaque = (byte)ConfiguracaoAplicacao.DigitoDestaqueCodeBar;
-                dadosRedeFast.LegendaPreco1 = Metodos.ConvertStringToByteList(Metodos.NullAsString(ConfiguracaoAplicacao.LegendaPreco1).TrimEnd().PadRight(6, '\x0000'));
-                dadosRedeFast.LegendaPreco2 = Metodos.ConvertStringToByteList(Metodos.NullAsString(ConfiguracaoAplicacao.LegendaPreco2).TrimEnd().PadRight(6, '\x0000'));
-                dadosRedeFast.LegendaPreco3 = Metodos.ConvertStringToByteList(Metodos.NullAsString(ConfiguracaoAplicacao.LegendaPreco3).TrimEnd().PadRight(6, '\x0000'));
-                dadosRedeFast.PrecoSolicitado = ConversorAscii.ParaByte(ConfiguracaoAplicacao.PrecoSolicitado);
-                dadosRedeFast.TipoQRCode = (byte)ConfiguracaoAplicacao.TipoQRCode;
+                dadosRedeFast.CfgFlex.CfgGeral.TipoPesoOuPreco = ScaleUtilities.ToDigitByte((int)ConfiguracaoAplicacao.ApresentacaoEan13);
+                dadosRedeFast.CfgFlex.CfgGeral.ImpressaoUltimoCodigoBarras = ScaleUtilities.ToDigitByte(ConfiguracaoAplicacao.ImprimeUltimoDigitoEan13);
+                dadosRedeFast.CfgFlex.CfgGeral.TipoCodigoDeBarras = ScaleUtilities.ToDigitByte((int)ConfiguracaoAplicacao.ConfiguracaoEan13);
+                dadosRedeFast.CfgFlex.UtilizaIU = ScaleUtilities.ToDigitByte(ConfiguracaoAplicacao.UtilizaIndicadorUso);
+                dadosRedeFast.CfgFlex.CfgGeral.NumeroDeCaracteresCodigo = ScaleUtilities.ToDigitByte(ConfiguracaoAplicacao.DigitosCodigoEan13);
+                dadosRedeFast.TipoGS1 = ScaleUtilities.ToDigitByte((int)ConfiguracaoAplicacao.TipoGS1);
+                dadosRedeFast.DestaqueFundoReverso = ScaleUtilities.ToDigitByte(ConfiguracaoAplicacao.UtilizaFundoReverso);
+                dadosRedeFast.DigitoDestacado = (byte)ConfiguracaoAplicacao.DigitoDestaqueCodeBar;
+                dadosRedeFast.LegPreco1 = Metodos.ConvertStringToByteList(Metodos.NullAsString(ConfiguracaoAplicacao.LegendaPreco1).TrimEnd().PadRight(6, '\x0000'));
+                dadosRedeFast.LegPreco2 = Metodos.ConvertStringToByteList(Metodos.NullAsString(ConfiguracaoAplicacao.LegendaPreco2).TrimEnd().PadRight(6, '\x0000'));
+                dadosRedeFast.LegPreco3 = Metodos.ConvertStringToByteList(Metodos.NullAsString(ConfiguracaoAplicacao.LegendaPreco3).TrimEnd().PadRight(6, '\x0000'));
+                dadosRedeFast.SolicitaPrecoNaOperacao = ScaleUtilities.ToDigitByte(ConfiguracaoAplicacao.PrecoSolicitado);
+                dadosRedeFast.TipoCodigo2D = (byte)ConfiguracaoAplicacao.TipoQRCode;
                 dadosRedeFast.ImprimeLegendaQRCode = Convert.ToByte(ConfiguracaoAplicacao.ImprimeLegendaQRCode);
-                dadosRedeFast.ImprimeIdentificacaoAIQRCode = Convert.ToByte(ConfiguracaoAplicacao.ImprimeIdentificacaoAIQRCode);
-                dadosRedeFast.MontaDigitalLinkQRCode = Convert.ToByte(ConfiguracaoAplicacao.MontaDigitalLinkQRCode);
-                dadosRedeFast.UrlDigitalLink = Metodos.ConvertStringToByteList(Metodos.NullAsString(ConfiguracaoAplicacao.UrlDigitalLink).TrimEnd().PadRight(70, '\x0000'));
+                dadosRedeFast.ImprimeIADataMatrix = Convert.ToByte(ConfiguracaoAplicacao.ImprimeIdentificacaoAIQRCode);
+                dadosRedeFast.MontaLinkQrCode = Convert.ToByte(ConfiguracaoAplicacao.MontaDigitalLinkQRCode);
+                dadosRedeFast.LinkQrCode = Metodos.ConvertStringToByteList(Metodos.NullAsString(ConfiguracaoAplicacao.UrlDigitalLink).TrimEnd().PadRight(70, '\x0000'));
                 this.PreencheCamposQRCode(ref dadosRedeFast, ConfiguracaoAplicacao.CamposQRCode);
                 this.PreencheCamposQRCodeLegenda(ref dadosRedeFast, ConfiguracaoAplicacao.CamposQRCodeLegenda);
-                dadosRedeFast.PrecoPromocionalPorPeso = ConversorAscii.ParaByte(ConfiguracaoAplicacao.PrecoPromocional == PrecoPromocionalEnum.Peso);
-                dadosRedeFast.ConfiguracaoBasica.TipoCode128 = ConversorAscii.ParaByte((int)ConfiguracaoAplicacao.TipoCode128);
+                dadosRedeFast.ImprimePrecoPromoCodBarrasEtq = ScaleUtilities.ToDigitByte(ConfiguracaoAplicacao.PrecoPromocional == PrecoPromocionalEnum.Peso);
+                dadosRedeFast.CfgFlex.TipoCode128 = ScaleUtilities.ToDigitByte((int)ConfiguracaoAplicacao.TipoCode128);
 
                 if (ConfiguracaoAplicacao.TipoCode128 == TipoCode128Enum.P)
                 {
                     if (ObjetoBalanca.InformacoesBalanca == null || !ObjetoBalanca.BalancaCompativelCom_Code128Personalizado())
                     {
-                        dadosRedeFast.ConfiguracaoBasica.TipoCode128 = ConversorAscii.ParaByte(0);
+                        dadosRedeFast.CfgFlex.TipoCode128 = ScaleUtilities.ToDigitByte(0);
                     }
                 }
 
@@ -196,74 +197,74 @@ namespace Alnolor.MGV7.Comunicacao.RedeFast
                 }
                 dadosRedeFast.CamposCode128 = CamposCode128.ConvertAll(Convert.ToByte).Take(20).ToArray();
                 dadosRedeFast.ValorDigito128Personalizavel = (byte)ConfiguracaoAplicacao.ValorDigito128Personalizavel;
-                dadosRedeFast.ConfiguracaoBasica.Imprime13DigitosCode128 = ConversorAscii.ParaByte(ConfiguracaoAplicacao.Imprime13DigitosCode128);
+                dadosRedeFast.CfgFlex.Imprime13DigitosCode128 = ScaleUtilities.ToDigitByte(ConfiguracaoAplicacao.Imprime13DigitosCode128);
                 dadosRedeFast.EspacamentoLegenda = Convert.ToByte(ConfiguracaoAplicacao.EspacamentoLegenda);
                 dadosRedeFast.TamanhoLegenda = Convert.ToByte(ConfiguracaoAplicacao.TamanhoLegenda);
             }
-            dadosRedeFast.ConfiguracaoBasica.Parametros.AtivaImprImagemCabecalho = ConversorAscii.ParaByte(ParametrosBalanca.AtivaImprImagemCabecalho);
-            dadosRedeFast.ConfiguracaoBasica.Parametros.AtivaImprImagemRodape = ConversorAscii.ParaByte(ParametrosBalanca.AtivaImprImagemRodape);
-            dadosRedeFast.ConfiguracaoBasica.Parametros.InverteImprEtiqueta = ConversorAscii.ParaByte(ParametrosBalanca.InverteImprEtiqueta);
-            dadosRedeFast.ConfiguracaoBasica.Parametros.SemCentavos = ConversorAscii.ParaByte(!ConfiguracaoAplicacao.TrabalharCentavos);
-            dadosRedeFast.ConfiguracaoBasica.Parametros.AtivaImprPLU = ConversorAscii.ParaByte(ParametrosBalanca.AtivaImprPLU);
+            dadosRedeFast.CfgFlex.CfgGeral.ImpressaoCabecalho = ScaleUtilities.ToDigitByte(ParametrosBalanca.AtivaImprImagemCabecalho);
+            dadosRedeFast.CfgFlex.CfgGeral.ImpressaoRodape = ScaleUtilities.ToDigitByte(ParametrosBalanca.AtivaImprImagemRodape);
+            dadosRedeFast.CfgFlex.CfgGeral.ImpressaoInvertida = ScaleUtilities.ToDigitByte(ParametrosBalanca.InverteImprEtiqueta);
+            dadosRedeFast.CfgFlex.CfgGeral.CasasDecimais = ScaleUtilities.ToDigitByte(!ConfiguracaoAplicacao.TrabalharCentavos);
+            dadosRedeFast.CfgFlex.CfgGeral.ImpressaoAuto = ScaleUtilities.ToDigitByte(ParametrosBalanca.AtivaImprPLU);
 
 
 
 
-            dadosRedeFast.ConfiguracaoBasica.Parametros.AtivaAcumulados = ConversorAscii.ParaByte(ParametrosBalanca.AtivaAcumulados);
-            dadosRedeFast.ConfiguracaoBasica.Parametros.AtivaImprDataEmbalagem = ConversorAscii.ParaByte(ParametrosBalanca.AtivaImprDataEmbalagem);
-            dadosRedeFast.ConfiguracaoBasica.Parametros.AtivaImprDataValidade = ConversorAscii.ParaByte(ParametrosBalanca.AtivaImprDataValidade);
-            dadosRedeFast.ConfiguracaoBasica.Parametros.AtivaImprInformacaoExtra = ConversorAscii.ParaByte(ParametrosBalanca.AtivaImprInformacaoExtra);
-            dadosRedeFast.ConfiguracaoBasica.Parametros.AtivaImprInformacaoNutricional = ConversorAscii.ParaByte(ParametrosBalanca.AtivaImprInformacaoNutricional);
+            dadosRedeFast.CfgFlex.CfgGeral.HabilitaAcumulados = ScaleUtilities.ToDigitByte(ParametrosBalanca.AtivaAcumulados);
+            dadosRedeFast.CfgFlex.CfgGeral.ImpressaoDataEmbalagem = ScaleUtilities.ToDigitByte(ParametrosBalanca.AtivaImprDataEmbalagem);
+            dadosRedeFast.CfgFlex.CfgGeral.ImpressaoDataValidade = ScaleUtilities.ToDigitByte(ParametrosBalanca.AtivaImprDataValidade);
+            dadosRedeFast.CfgFlex.CfgGeral.ImpressaoInformacaoExtra = ScaleUtilities.ToDigitByte(ParametrosBalanca.AtivaImprInformacaoExtra);
+            dadosRedeFast.CfgFlex.CfgGeral.ImpressaoInformacaoNutricional = ScaleUtilities.ToDigitByte(ParametrosBalanca.AtivaImprInformacaoNutricional);
 
-            dadosRedeFast.ConfiguracaoBasica.Parametros.AdiantaDataEmbalagem = ConversorAscii.ParaByte(ParametrosBalanca.AdiantaDataEmbalagem);
-            dadosRedeFast.ConfiguracaoBasica.Parametros.UtilizaFornecedorLote = ConversorAscii.ParaByte(ConfiguracaoAplicacao.UtilizaCadastroFornecedorLote);
-            dadosRedeFast.ConfiguracaoBasica.Parametros.AtivaImprHora = ConversorAscii.ParaByte(ParametrosBalanca.AtivaImprHora);
-            dadosRedeFast.ConfiguracaoBasica.Parametros.DigitacaoLote = ConversorAscii.ParaByte(ParametrosBalanca.DigitacaoLote);
-            dadosRedeFast.ConfiguracaoBasica.Parametros.ContarDia = ConversorAscii.ParaByte(ParametrosBalanca.ContarDia);
+            dadosRedeFast.CfgFlex.CfgGeral.DiaSeguinte = ScaleUtilities.ToDigitByte(ParametrosBalanca.AdiantaDataEmbalagem);
+            dadosRedeFast.CfgFlex.CfgGeral.UtilizaCadastroFornecedor = ScaleUtilities.ToDigitByte(ConfiguracaoAplicacao.UtilizaCadastroFornecedorLote);
+            dadosRedeFast.CfgFlex.CfgGeral.ImprimeHora = ScaleUtilities.ToDigitByte(ParametrosBalanca.AtivaImprHora);
+            dadosRedeFast.CfgFlex.CfgGeral.DigitaLote = ScaleUtilities.ToDigitByte(ParametrosBalanca.DigitacaoLote);
+            dadosRedeFast.CfgFlex.CfgGeral.ContaDiaAtual = ScaleUtilities.ToDigitByte(ParametrosBalanca.ContarDia);
 
 
             // With automatic lot increment, lot printing depends on whether the scale supports
             // lots from the barcode reader, not on the printing setting.
             if (ParametrosBalanca.TipoLote == TipoLoteEnum.IncrementarAuto)
             {
-                dadosRedeFast.ConfiguracaoBasica.Parametros.AtivaImprLote = ConversorAscii.ParaByte(ObjetoBalanca.BalancaCompativelComLoteLeitorCodigoBarras());
+                dadosRedeFast.CfgFlex.CfgGeral.ImpressaoDataLote = ScaleUtilities.ToDigitByte(ObjetoBalanca.BalancaCompativelComLoteLeitorCodigoBarras());
             }
             else
             {
-                dadosRedeFast.ConfiguracaoBasica.Parametros.AtivaImprLote = ConversorAscii.ParaByte(ParametrosBalanca.AtivaImprLote);
+                dadosRedeFast.CfgFlex.CfgGeral.ImpressaoDataLote = ScaleUtilities.ToDigitByte(ParametrosBalanca.AtivaImprLote);
             }
 
-            dadosRedeFast.ConfiguracaoBasica.AtivaTaraProgramada = ConversorAscii.ParaByte(ParametrosBalanca.AtivaTaraProgramada);
-            dadosRedeFast.ConfiguracaoBasica.AtivaModoComunicaOpera = ConversorAscii.ParaByte(ParametrosBalanca.AtivaModoComunicaOpera);
-            dadosRedeFast.ConfiguracaoBasica.AtivaDataRetroativa = ConversorAscii.ParaByte(ParametrosBalanca.AtivaDataRetroativa);
-            dadosRedeFast.ConfiguracaoBasica.AtivaDigitacaoData = ConversorAscii.ParaByte(false);
-            dadosRedeFast.ConfiguracaoBasica.SolicitaDataValidade = ConversorAscii.ParaByte(ParametrosBalanca.SolicitaDataValidadeInvesDias);
-            dadosRedeFast.ConfiguracaoBasica.FlagReservada = ConversorAscii.ParaByte(false);
-            dadosRedeFast.ConfiguracaoBasica.UtilizaCalendarioZebra = ConversorAscii.ParaByte(false);
-            dadosRedeFast.ConfiguracaoBasica.TipoLote = ConversorAscii.ParaByte((int)ParametrosBalanca.TipoLote);
-            dadosRedeFast.ConfiguracaoBasica.AtivaTeclado = ConversorAscii.ParaByte(ParametrosBalanca.AtivaTeclado);
-            dadosRedeFast.ConfiguracaoBasica.AtivaTecla123 = ConversorAscii.ParaByte(ParametrosBalanca.AtivaTecla123);
-            dadosRedeFast.ConfiguracaoBasica.AtivaTeclaLiga = ConversorAscii.ParaByte(ParametrosBalanca.AtivaTeclaLiga);
-            dadosRedeFast.ConfiguracaoBasica.AtivaTeclaFixaPreco = ConversorAscii.ParaByte(ParametrosBalanca.AtivaTeclaFixaPreco);
-            dadosRedeFast.ConfiguracaoBasica.AtivaTeclaTara = ConversorAscii.ParaByte(ParametrosBalanca.AtivaTeclaTara);
-            dadosRedeFast.ConfiguracaoBasica.AtivaReimpressao = ConversorAscii.ParaByte(ParametrosBalanca.AtivaReimpressao);
-            dadosRedeFast.ConfiguracaoBasica.AtivaTeclaImprimir = ConversorAscii.ParaByte(ParametrosBalanca.AtivaTeclaImprimir);
-            dadosRedeFast.ModoComanda = ConversorAscii.ParaByte((int)ParametrosBalanca.ModoComanda);
+            dadosRedeFast.CfgFlex.HABPRETARA = ScaleUtilities.ToDigitByte(ParametrosBalanca.AtivaTaraProgramada);
+            dadosRedeFast.CfgFlex.COMUNICA_OPERA = ScaleUtilities.ToDigitByte(ParametrosBalanca.AtivaModoComunicaOpera);
+            dadosRedeFast.CfgFlex.HABDATARETROATIVA = ScaleUtilities.ToDigitByte(ParametrosBalanca.AtivaDataRetroativa);
+            dadosRedeFast.CfgFlex.HABMP3 = ScaleUtilities.ToDigitByte(false);
+            dadosRedeFast.CfgFlex.SOLICITA_DATA_INVES_DIAS = ScaleUtilities.ToDigitByte(ParametrosBalanca.SolicitaDataValidadeInvesDias);
+            dadosRedeFast.CfgFlex.ATVENDA = ScaleUtilities.ToDigitByte(false);
+            dadosRedeFast.CfgFlex.MODOOPERADOR = ScaleUtilities.ToDigitByte(false);
+            dadosRedeFast.CfgFlex.TipoLote = ScaleUtilities.ToDigitByte((int)ParametrosBalanca.TipoLote);
+            dadosRedeFast.CfgFlex.UtilizaTeclado30teclas = ScaleUtilities.ToDigitByte(ParametrosBalanca.AtivaTeclado);
+            dadosRedeFast.CfgFlex.UtilizaTeclado123 = ScaleUtilities.ToDigitByte(ParametrosBalanca.AtivaTecla123);
+            dadosRedeFast.CfgFlex.UtilizaTeclaLiga = ScaleUtilities.ToDigitByte(ParametrosBalanca.AtivaTeclaLiga);
+            dadosRedeFast.CfgFlex.UtilizaTeclaFxPreco = ScaleUtilities.ToDigitByte(ParametrosBalanca.AtivaTeclaFixaPreco);
+            dadosRedeFast.CfgFlex.UtilizaTeclaTara = ScaleUtilities.ToDigitByte(ParametrosBalanca.AtivaTeclaTara);
+            dadosRedeFast.CfgFlex.AtivaReimpressaoEtq = ScaleUtilities.ToDigitByte(ParametrosBalanca.AtivaReimpressao);
+            dadosRedeFast.CfgFlex.UtilizaTeclaImprimir = ScaleUtilities.ToDigitByte(ParametrosBalanca.AtivaTeclaImprimir);
+            dadosRedeFast.ModoComanda = ScaleUtilities.ToDigitByte((int)ParametrosBalanca.ModoComanda);
 
             // Without access control, audit mode is off and the operator management level is 0.
             if (!PoliticaSeguranca.UtilizaControleAcesso)
             {
-                dadosRedeFast.ModoAuditoria = ConversorAscii.ParaByte(false);
-                dadosRedeFast.NivelGerenciamentoOperadores = ConversorAscii.ParaByte(0);
+                dadosRedeFast.Contingencia = ScaleUtilities.ToDigitByte(false);
+                dadosRedeFast.NivelGerenciamentoOperador = ScaleUtilities.ToDigitByte(0);
             }
             else
             {
-                dadosRedeFast.ModoAuditoria = ConversorAscii.ParaByte((ConfiguracaoAplicacao.NivelGerenciamentoOperadores == NivelGerencOperadoresEnum.AuditoriaLiberaTotal
+                dadosRedeFast.Contingencia = ScaleUtilities.ToDigitByte((ConfiguracaoAplicacao.NivelGerenciamentoOperadores == NivelGerencOperadoresEnum.AuditoriaLiberaTotal
                                         || ConfiguracaoAplicacao.NivelGerenciamentoOperadores == NivelGerencOperadoresEnum.AuditoriaLiberaParcial)
                                         && ModoAuditoriaLigadoDeptPrincipal);
 
                 NivelGerencOperadoresEnum retorno = getNivelGerenciamentoOperadorBalanca();
-                dadosRedeFast.NivelGerenciamentoOperadores = ConversorAscii.ParaByte((int)retorno);
+                dadosRedeFast.NivelGerenciamentoOperador = ScaleUtilities.ToDigitByte((int)retorno);
             }
 
 
@@ -274,14 +275,14 @@ namespace Alnolor.MGV7.Comunicacao.RedeFast
             {
                 dadosRedeFast.Operadores[p].Nome = Metodos.ConvertStringToByteList(string.Empty.PadLeft(12, '\0'));
             }
-            for (int p = 0; p < dadosRedeFast.OperadoresAdicionais.Length; p++)
+            for (int p = 0; p < dadosRedeFast.OperadoresExtra.Length; p++)
             {
-                dadosRedeFast.OperadoresAdicionais[p].Nome = Metodos.ConvertStringToByteList(string.Empty.PadLeft(12, '\0'));
+                dadosRedeFast.OperadoresExtra[p].Nome = Metodos.ConvertStringToByteList(string.Empty.PadLeft(12, '\0'));
             }
-            for (int p = 0; p < (dadosRedeFast.SenhasOperadores).Length; p++)
+            for (int p = 0; p < (dadosRedeFast.OperadoresCompleto).Length; p++)
             {
-                dadosRedeFast.SenhasOperadores[p].Nome = Metodos.ConvertStringToByteList(string.Empty.PadLeft(12, '\0'));
-                dadosRedeFast.SenhasOperadores[p].Senha = Metodos.ConvertStringToByteList(string.Empty.PadLeft(4, '$'));
+                dadosRedeFast.OperadoresCompleto[p].Nome = Metodos.ConvertStringToByteList(string.Empty.PadLeft(12, '\0'));
+                dadosRedeFast.OperadoresCompleto[p].Senha = Metodos.ConvertStringToByteList(string.Empty.PadLeft(4, '$'));
             }
             if (OperadoresBalanca != null)
             {
@@ -322,19 +323,19 @@ namespace Alnolor.MGV7.Comunicacao.RedeFast
                                     }
                                     else
                                     {
-                                        dadosRedeFast.OperadoresAdicionais[indiCom - dadosRedeFast.Operadores.Length].Nome = Metodos.ConvertStringToByteList(sOperador);
+                                        dadosRedeFast.OperadoresExtra[indiCom - dadosRedeFast.Operadores.Length].Nome = Metodos.ConvertStringToByteList(sOperador);
                                     }
 
-                                    dadosRedeFast.SenhasOperadores[indiCom].Nome = Metodos.ConvertStringToByteList(sOperador);
-                                    dadosRedeFast.SenhasOperadores[indiCom].Senha = Metodos.ConvertStringToByteList(sSenhaOperador);
-                                    dadosRedeFast.SenhasOperadores[indiCom].TempoLogoff = Metodos.ConvertStringToByteList(sTempoLogoff);
+                                    dadosRedeFast.OperadoresCompleto[indiCom].Nome = Metodos.ConvertStringToByteList(sOperador);
+                                    dadosRedeFast.OperadoresCompleto[indiCom].Senha = Metodos.ConvertStringToByteList(sSenhaOperador);
+                                    dadosRedeFast.OperadoresCompleto[indiCom].TempoTimeOut = Metodos.ConvertStringToByteList(sTempoLogoff);
                                 }
                                 break;
                             case TipoOperador.Master:
                                 {
-                                    dadosRedeFast.SenhaOperadorMaster = Metodos.ConvertStringToByteList(sSenhaOperador);
-                                    dadosRedeFast.NomeOperadorMaster = Metodos.ConvertStringToByteList(sOperador);
-                                    dadosRedeFast.TempoLogoffMaster = Metodos.ConvertStringToByteList(sTempoLogoff);
+                                    dadosRedeFast.SenhaContingencia = Metodos.ConvertStringToByteList(sSenhaOperador);
+                                    dadosRedeFast.Logincontingencia = Metodos.ConvertStringToByteList(sOperador);
+                                    dadosRedeFast.TempoLoginContingencia = Metodos.ConvertStringToByteList(sTempoLogoff);
                                 }
                                 break;
                         }
@@ -343,36 +344,36 @@ namespace Alnolor.MGV7.Comunicacao.RedeFast
 
             }
 
-            dadosRedeFast.Loja = Metodos.ConvertStringToByteList(string.Format("Loja{0}", Loja));
+            dadosRedeFast.NumeroLoja = Metodos.ConvertStringToByteList(string.Format("Loja{0}", Loja));
 
-            dadosRedeFast.AvancaEtiqueta = ConversorAscii.ParaByte(ParametrosBalanca.AvancaEtiqueta);
-            dadosRedeFast.RegraArredondamentoPrecoTotal = ConversorAscii.ParaByte((int)ConfiguracaoAplicacao.RegraArredondamentoPrecoTotal);
+            dadosRedeFast.AvancarEtiquetaIniciar = ScaleUtilities.ToDigitByte(ParametrosBalanca.AvancaEtiqueta);
+            dadosRedeFast.RegraArredondamentoPrecoTotal = ScaleUtilities.ToDigitByte((int)ConfiguracaoAplicacao.RegraArredondamentoPrecoTotal);
 
-            dadosRedeFast.TipoArredondamento = ConversorAscii.ParaByte(getTipoArredondamentoBalanca());
-            dadosRedeFast.PreTaraPermanente = ConversorAscii.ParaByte(ParametrosBalanca.PreTaraPermanentementeAtiva);
-            dadosRedeFast.PermiteSolicitacaoTara = ConversorAscii.ParaByte(PoliticaSeguranca.PermiteSolicitacaoTara);
-            dadosRedeFast.AtivaModoQuebra = ConversorAscii.ParaByte(ParametrosBalanca.AtivaModoQuebra);
-            dadosRedeFast.ImprimeDadosFlexiveis = ConversorAscii.ParaByte(ParametrosBalanca.ImprimeDadosFlexiveis);
-            dadosRedeFast.ImprimeEmPapelContinuo = ConversorAscii.ParaByte(ParametrosBalanca.ImprimeEmPapelContinuo);
-            dadosRedeFast.AtivaDataSacrificio = ConversorAscii.ParaByte(ParametrosBalanca.AtivaDataSacrificio);
+            dadosRedeFast.TipoArredondamento = ScaleUtilities.ToDigitByte(getTipoArredondamentoBalanca());
+            dadosRedeFast.PreTaraPermanentementeAtiva = ScaleUtilities.ToDigitByte(ParametrosBalanca.PreTaraPermanentementeAtiva);
+            dadosRedeFast.SolicitarTaraNaOperacao = ScaleUtilities.ToDigitByte(PoliticaSeguranca.PermiteSolicitacaoTara);
+            dadosRedeFast.AtivaModoQuebra = ScaleUtilities.ToDigitByte(ParametrosBalanca.AtivaModoQuebra);
+            dadosRedeFast.AtivaImpressaoDadosFlexiveis = ScaleUtilities.ToDigitByte(ParametrosBalanca.ImprimeDadosFlexiveis);
+            dadosRedeFast.AtivaImpressaoEmPapelContinuo = ScaleUtilities.ToDigitByte(ParametrosBalanca.ImprimeEmPapelContinuo);
+            dadosRedeFast.AtivaDataSacrificio = ScaleUtilities.ToDigitByte(ParametrosBalanca.AtivaDataSacrificio);
             PadraoInformacaoNutricional = getPadraoInfoNutricionalBalanca();
-            dadosRedeFast.PadraoInformacaoNutricional = ConversorAscii.ParaByte((int)PadraoInformacaoNutricional);
-            dadosRedeFast.ConsideraImgItemParte2aEtq = ConversorAscii.ParaByte(ParametrosBalanca.ConsideraImgItemParte2aEtq);
-            dadosRedeFast.UtilizaLegendaPesoLiquido = ConversorAscii.ParaByte(DadosParaRedeFast.UtilizaLegendaPersonalisadaPesoLiquido);
-            dadosRedeFast.TextoLegendaPesoLiquido = Metodos.ConvertStringToByteList(DadosParaRedeFast.TextoLegendaPersonalizadaPesoLiquido.TrimEnd().PadRight(15, '\x0000'));
-            dadosRedeFast.AtivaModoProducao = ConversorAscii.ParaByte(ParametrosBalanca.AtivaModoProducao);
-            dadosRedeFast.PermiteImpressaoPrecoZerado = ConversorAscii.ParaByte(ParametrosBalanca.PermiteImpressaoPrecoUnitarioZerado);
-            dadosRedeFast.ModoAutoServico = ConversorAscii.ParaByte(ParametrosBalanca.ModoAutoServico);
-            dadosRedeFast.ExibePrecoTecladoAcessoRapido = ConversorAscii.ParaByte(ParametrosBalanca.ExibePrecoTecladoAcessoRapido);
-            dadosRedeFast.TempoRetornoTelaPrincipal = (byte)ParametrosBalanca.TempoEmSegundosParaRetornarTelaPrincipal;
-            dadosRedeFast.ExibeCodigoItemTecladoAcessoRapido = ConversorAscii.ParaByte(ParametrosBalanca.ExibeCodigoItemTecladoAcessoRapido);
-            dadosRedeFast.AplicaC13 = ConversorAscii.ParaByte(ObjetoBalanca.AplicaC13);
-            dadosRedeFast.BloqueiaImpressaoAtePesoZero = ConversorAscii.ParaByte(ParametrosBalanca.BloqueiaImpressaoAtePesoRetornarZero);
-            dadosRedeFast.BloqueiaTecladoParaLogin = ConversorAscii.ParaByte(ParametrosBalanca.BloqueiaTecladoParaLogin);
+            dadosRedeFast.PadraoInformacaoNutricional = ScaleUtilities.ToDigitByte((int)PadraoInformacaoNutricional);
+            dadosRedeFast.ConsideraImgItemParte2aEtq = ScaleUtilities.ToDigitByte(ParametrosBalanca.ConsideraImgItemParte2aEtq);
+            dadosRedeFast.UtilizaLegendaPersonalisadaPesoLiquido = ScaleUtilities.ToDigitByte(DadosParaRedeFast.UtilizaLegendaPersonalisadaPesoLiquido);
+            dadosRedeFast.TextoLegendaPersonalizadaPesoLiquido = Metodos.ConvertStringToByteList(DadosParaRedeFast.TextoLegendaPersonalizadaPesoLiquido.TrimEnd().PadRight(15, '\x0000'));
+            dadosRedeFast.AtivaModoProducao = ScaleUtilities.ToDigitByte(ParametrosBalanca.AtivaModoProducao);
+            dadosRedeFast.PermiteImpressaoPrecoUnitarioZerado = ScaleUtilities.ToDigitByte(ParametrosBalanca.PermiteImpressaoPrecoUnitarioZerado);
+            dadosRedeFast.AtivaModoAutoServico = ScaleUtilities.ToDigitByte(ParametrosBalanca.ModoAutoServico);
+            dadosRedeFast.ExibePrecoNoTeclado = ScaleUtilities.ToDigitByte(ParametrosBalanca.ExibePrecoTecladoAcessoRapido);
+            dadosRedeFast.TempoParaRetornoNoModoAutoServico = (byte)ParametrosBalanca.TempoEmSegundosParaRetornarTelaPrincipal;
+            dadosRedeFast.ExibeCodigoItemoNoTeclado = ScaleUtilities.ToDigitByte(ParametrosBalanca.ExibeCodigoItemTecladoAcessoRapido);
+            dadosRedeFast.AplicaC13 = ScaleUtilities.ToDigitByte(ObjetoBalanca.AplicaC13);
+            dadosRedeFast.BloqueiaImpressaoAteRetornarZero = ScaleUtilities.ToDigitByte(ParametrosBalanca.BloqueiaImpressaoAtePesoRetornarZero);
+            dadosRedeFast.BloqueiaUsoTecladoLoginOperador = ScaleUtilities.ToDigitByte(ParametrosBalanca.BloqueiaTecladoParaLogin);
             // Blocking the keyboard for login is forced off unless operators log in with the
             // barcode reader.
-            if (!ConfiguracaoAplicacao.UtilizaLeitorCodigoBarrasParaOperador) { dadosRedeFast.BloqueiaTecladoParaLogin = ConversorAscii.ParaByte(false); }
-            dadosRedeFast.PermiteImpressaoSemTampa = ConversorAscii.ParaByte(PoliticaSeguranca.PermiteImpressaoSemTampaImpressor);
+            if (!ConfiguracaoAplicacao.UtilizaLeitorCodigoBarrasParaOperador) { dadosRedeFast.BloqueiaUsoTecladoLoginOperador = ScaleUtilities.ToDigitByte(false); }
+            dadosRedeFast.PermiteImpressaoSemTampaImpressor = ScaleUtilities.ToDigitByte(PoliticaSeguranca.PermiteImpressaoSemTampaImpressor);
 
 
 
@@ -390,7 +391,7 @@ namespace Alnolor.MGV7.Comunicacao.RedeFast
             Buffer.BlockCopy(this.TextoParaBytes(DadosParaRedeFast.ChaveDispositivoIOT, dadosRedeFast.ChaveDispositivoIOT.Length), 0, dadosRedeFast.ChaveDispositivoIOT, 0, dadosRedeFast.ChaveDispositivoIOT.Length);
             Buffer.BlockCopy(this.TextoParaBytes(DadosParaRedeFast.NumeroSerie, dadosRedeFast.NumeroSerie.Length), 0, dadosRedeFast.NumeroSerie, 0, dadosRedeFast.NumeroSerie.Length);
             Buffer.BlockCopy(this.TextoParaBytes(DadosParaRedeFast.LoteFabricacao, dadosRedeFast.LoteFabricacao.Length), 0, dadosRedeFast.LoteFabricacao, 0, dadosRedeFast.LoteFabricacao.Length);
-            Buffer.BlockCopy(this.TextoParaBytes(ConfiguracaoAplicacao.NomeCliente, dadosRedeFast.NomeCliente.Length), 0, dadosRedeFast.NomeCliente, 0, dadosRedeFast.NomeCliente.Length);
+            Buffer.BlockCopy(this.TextoParaBytes(ConfiguracaoAplicacao.NomeCliente, dadosRedeFast.DescricaoCliente.Length), 0, dadosRedeFast.DescricaoCliente, 0, dadosRedeFast.DescricaoCliente.Length);
 
             this.AjustaDadosComplementares(ref dadosRedeFast);
 
@@ -410,26 +411,26 @@ namespace Alnolor.MGV7.Comunicacao.RedeFast
             {
                 num += 16;
             }
-            dadosRedeFast.FlagsEnvioDados = (byte)num;
+            dadosRedeFast.TipoAtualizacaoInformacoes = (byte)num;
             // Address and port fields are filled first, so services that are turned off still go
             // out with a defined content.
-            this.PreencheBytes(dadosRedeFast.EnderecoReservado1, 32);
-            this.PreencheBytes(dadosRedeFast.IPGerWeb, 32);
-            this.PreencheBytes(dadosRedeFast.EnderecoReservado2, 32);
-            this.PreencheBytes(dadosRedeFast.IpMITManager, 32);
-            this.PreencheBytes(dadosRedeFast.PortaMITManager, 32);
-            this.PreencheBytes(dadosRedeFast.PortaTCPPrix5, 32);
+            Metodos.MemSet(dadosRedeFast.ChaveCripto, 32);
+            Metodos.MemSet(dadosRedeFast.IPGerenciadorWEB, 32);
+            Metodos.MemSet(dadosRedeFast.PortaGerenciadorWEB, 32);
+            Metodos.MemSet(dadosRedeFast.IPMitManager, 32);
+            Metodos.MemSet(dadosRedeFast.PortaMitManager, 32);
+            Metodos.MemSet(dadosRedeFast.PortaTCPPrix5, 32);
             if (DadosParaRedeFast.EnviaDadosGerWeb)
             {
-                Buffer.BlockCopy(this.EnderecoParaBytes(DadosParaRedeFast.IPGerWeb, dadosRedeFast.IPGerWeb.Length), 0, dadosRedeFast.IPGerWeb, 0, dadosRedeFast.IPGerWeb.Length);
+                Buffer.BlockCopy(this.EnderecoParaBytes(DadosParaRedeFast.IPGerWeb, dadosRedeFast.IPGerenciadorWEB.Length), 0, dadosRedeFast.IPGerenciadorWEB, 0, dadosRedeFast.IPGerenciadorWEB.Length);
             }
             if (DadosParaRedeFast.EnviadadosMIT)
             {
-                Buffer.BlockCopy(this.EnderecoParaBytes(DadosParaRedeFast.IpMITManager, dadosRedeFast.IpMITManager.Length), 0, dadosRedeFast.IpMITManager, 0, dadosRedeFast.IpMITManager.Length);
+                Buffer.BlockCopy(this.EnderecoParaBytes(DadosParaRedeFast.IpMITManager, dadosRedeFast.IPMitManager.Length), 0, dadosRedeFast.IPMitManager, 0, dadosRedeFast.IPMitManager.Length);
                 int num2 = DadosParaRedeFast.PortaMitManager;
                 // The custom format "{0:D8}" on an int is taken literally by .NET, apart from the
                 // 0 placeholder; the result is that text, not an 8-digit number.
-                Buffer.BlockCopy(this.EnderecoParaBytes(num2.ToString("{0:D8}"), dadosRedeFast.PortaMITManager.Length), 0, dadosRedeFast.PortaMITManager, 0, dadosRedeFast.PortaMITManager.Length);
+                Buffer.BlockCopy(this.EnderecoParaBytes(num2.ToString("{0:D8}"), dadosRedeFast.PortaMitManager.Length), 0, dadosRedeFast.PortaMitManager, 0, dadosRedeFast.PortaMitManager.Length);
             }
             if (DadosParaRedeFast.EnviaDadoTCPPrix5)
             {
@@ -438,72 +439,72 @@ namespace Alnolor.MGV7.Comunicacao.RedeFast
             }
 
             // The scale number is cut to one byte; a number above 255 wraps around.
-            dadosRedeFast.NumeroBalanca = (byte)this.Balanca;
+            dadosRedeFast.EnderecoBalanca = (byte)this.Balanca;
 
             // Promotional prices defined inside the XML go to the scale as code 3.
             if (ConfiguracaoAplicacao.PrecoPromocional == PrecoPromocionalEnum.DentroDoXML)
             {
-                dadosRedeFast.PrecoPromocional = ConversorAscii.ParaByte(3);
+                dadosRedeFast.OpcaoDeUsoDoPreco = ScaleUtilities.ToDigitByte(3);
             }
             else
             {
-                dadosRedeFast.PrecoPromocional = ConversorAscii.ParaByte((int)ConfiguracaoAplicacao.PrecoPromocional);
+                dadosRedeFast.OpcaoDeUsoDoPreco = ScaleUtilities.ToDigitByte((int)ConfiguracaoAplicacao.PrecoPromocional);
             }
 
-            dadosRedeFast.OpcaoSelecaoEtiqueta = ConversorAscii.ParaByte((int)ConfiguracaoAplicacao.OpcaoSelecaoEtiqueta);
-            dadosRedeFast.LegendaEtq1 = Metodos.ConvertStringToByteList(Metodos.NullAsString(ConfiguracaoAplicacao.LegendaEtq1).TrimEnd().PadRight(6, '\x0000'));
-            dadosRedeFast.LegendaEtq2 = Metodos.ConvertStringToByteList(Metodos.NullAsString(ConfiguracaoAplicacao.LegendaEtq2).TrimEnd().PadRight(6, '\x0000'));
-            dadosRedeFast.LegendaEtq3 = Metodos.ConvertStringToByteList(Metodos.NullAsString(ConfiguracaoAplicacao.LegendaEtq3).TrimEnd().PadRight(6, '\x0000'));
+            dadosRedeFast.SelecionaEtiquetaNaPesagem = ScaleUtilities.ToDigitByte((int)ConfiguracaoAplicacao.OpcaoSelecaoEtiqueta);
+            dadosRedeFast.LegEtq1 = Metodos.ConvertStringToByteList(Metodos.NullAsString(ConfiguracaoAplicacao.LegendaEtq1).TrimEnd().PadRight(6, '\x0000'));
+            dadosRedeFast.LegEtq2 = Metodos.ConvertStringToByteList(Metodos.NullAsString(ConfiguracaoAplicacao.LegendaEtq2).TrimEnd().PadRight(6, '\x0000'));
+            dadosRedeFast.LegEtq3 = Metodos.ConvertStringToByteList(Metodos.NullAsString(ConfiguracaoAplicacao.LegendaEtq3).TrimEnd().PadRight(6, '\x0000'));
             dadosRedeFast.GlaciadosDescricaoEmbalagem = Metodos.ConvertStringToByteList(Metodos.NullAsString(ConfiguracaoAplicacao.GlaciadosDescricaoEmbalagem).TrimEnd().PadRight(11, '\x0000'));
             dadosRedeFast.GlaciadosDescricaoTeorAgua = Metodos.ConvertStringToByteList(Metodos.NullAsString(ConfiguracaoAplicacao.GlaciadosDescricaoTeorAgua).TrimEnd().PadRight(11, '\x0000'));
-            dadosRedeFast.PermiteEtiquetaGrande = Convert.ToByte(ConfiguracaoAplicacao.PermiteImprimirEmEtiquetaGrande);
+            dadosRedeFast.PermiteImprimirEmEtiquetaGrande = Convert.ToByte(ConfiguracaoAplicacao.PermiteImprimirEmEtiquetaGrande);
             // These two values are fixed constants in the block.
-            dadosRedeFast.ParametroFixo1 = 4;
-            dadosRedeFast.ParametroFixo2 = 76;
+            dadosRedeFast.VersaoQrcode = 4;
+            dadosRedeFast.RedundanciaQrcode = 76;
             dadosRedeFast.TipoReconhecimentoItem = Convert.ToByte(ParametrosBalanca.TipoReconhecimentoItem);
             dadosRedeFast.MetodoReconhecimentoItem = Convert.ToByte(ParametrosBalanca.MetodoReconhecimentoItem);
             dadosRedeFast.HabilitaFalaBalanca = Convert.ToByte(ParametrosBalanca.HabilitaFalaBalanca);
-            dadosRedeFast.ColetaAutomaticaFotos = Convert.ToByte(ParametrosBalanca.ColetaAutomaticaFotosTreinamento);
+            dadosRedeFast.ColetaAutomaticaFotosTreinamento = Convert.ToByte(ParametrosBalanca.ColetaAutomaticaFotosTreinamento);
             dadosRedeFast.HabilitaReconhecimentoOperador = Convert.ToByte(ParametrosBalanca.HabilitaReconhecimentoOperador);
             dadosRedeFast.DesativarImpressao = Convert.ToByte(ParametrosBalanca.DesativarImpressao);
-            dadosRedeFast.SuprimirPorcaoEmbalagem = Convert.ToByte(ParametrosBalanca.SuprimirRDC429_PorcaoEmbalagem);
-            dadosRedeFast.SuprimirLinhaPorcao = Convert.ToByte(ParametrosBalanca.SuprimirRDC429_LinhaPorcao);
-            dadosRedeFast.SuprimirColVD = Convert.ToByte(ParametrosBalanca.SuprimirRDC429_ColVD);
-            dadosRedeFast.SuprimirColPorcao100g = Convert.ToByte(ParametrosBalanca.SuprimirRDC429_ColPorcao100g);
-            dadosRedeFast.BloqueioAbaixoPesoMinimo = Convert.ToByte(ParametrosBalanca.BloqueioImpressaoAbaixoPesoMinimo);
+            dadosRedeFast.SuprimirRDC429_PorcaoEmbalagem = Convert.ToByte(ParametrosBalanca.SuprimirRDC429_PorcaoEmbalagem);
+            dadosRedeFast.SuprimirRDC429_LinhaPorcao = Convert.ToByte(ParametrosBalanca.SuprimirRDC429_LinhaPorcao);
+            dadosRedeFast.SuprimirRDC429_ColVD = Convert.ToByte(ParametrosBalanca.SuprimirRDC429_ColVD);
+            dadosRedeFast.SuprimirRDC429_ColPorcao100g = Convert.ToByte(ParametrosBalanca.SuprimirRDC429_ColPorcao100g);
+            dadosRedeFast.BloqueioImpressaoAbaixoPesoMinimo = Convert.ToByte(ParametrosBalanca.BloqueioImpressaoAbaixoPesoMinimo);
             // The minimum weight uses three decimals and the current culture's decimal separator.
-            dadosRedeFast.PesoMinimoImpressao = Metodos.ConvertStringToByteList(string.Format("{0:0.000}", ParametrosBalanca.PesoMinimoParaImpressao));
-            dadosRedeFast.ConfiguracoesExtras = this.MontaConfiguracoesExtras(ParametrosBalanca);
+            dadosRedeFast.PesoMinimoParaImpressao = Metodos.ConvertStringToByteList(string.Format("{0:0.000}", ParametrosBalanca.PesoMinimoParaImpressao));
+            dadosRedeFast.RGBFitaLed = this.MontaConfiguracoesExtras(ParametrosBalanca);
 
             // The Chile standard uses its own nutrition configuration; every other standard uses
             // the RDC429 one, with the household measure fraction option for scales that support
             // it.
-            if (PadraoInformacaoNutricional == EnumPadraoInfoNutricional.RDC359Chile)
+            if (PadraoInformacaoNutricional == EnumPadraoInfoNutricional.Chile)
             {
-                dadosRedeFast.ConfiguracaoInformacaoNutricional = ConfiguracoesDeInformacaoNutricionalService.RecuperaConfiguracaoInformacoesNutricionaisChile();
+                dadosRedeFast.ConfiguracoesDeInformacaoNutricional = ConfiguracoesDeInformacaoNutricionalService.RecuperaConfiguracaoInformacoesNutricionaisChile();
             }
             else
             {
-                dadosRedeFast.ConfiguracaoInformacaoNutricional = ConfiguracoesDeInformacaoNutricionalService.RecuperaConfiguracoesDeInformacoesNutricionaisRDC429(ObjetoBalanca.BalancaCompativelComFracaoMedidaCaseiraPersonalizada());
+                dadosRedeFast.ConfiguracoesDeInformacaoNutricional = ConfiguracoesDeInformacaoNutricionalService.RecuperaConfiguracoesDeInformacoesNutricionaisRDC429(ObjetoBalanca.BalancaCompativelComFracaoMedidaCaseiraPersonalizada());
             }
 
-            dadosRedeFast.SuprimirAltoEm = Convert.ToByte(ParametrosBalanca.SuprimirRDC429_AltoEm);
+            dadosRedeFast.SuprimirRDC429_AltoEm = Convert.ToByte(ParametrosBalanca.SuprimirRDC429_AltoEm);
             dadosRedeFast.FlexibilizacaoGeralDados = Convert.ToByte(ParametrosBalanca.FlexibilizacaoGeralDados);
-            dadosRedeFast.ConfiguracaoComplementar = this.MontaConfiguracaoComplementar();
-            dadosRedeFast.SupressaoSimboloPorcentagem = ConfiguracoesDeInformacaoNutricionalService.RecuperaConfiguracaoDeSupressaoSimboloDePorcentagem();
-            dadosRedeFast.DeclaracaoSimplificada = Convert.ToByte(ParametrosBalanca.DeclaracaoSimplificadaQtdsNaoSignificativasRDC429);
-            dadosRedeFast.SolicitaNumeroEtiquetasEan13 = Convert.ToByte(ParametrosBalanca.SolicitaNumeroEtiquetasAoImprimirItemEan13);
-            dadosRedeFast.HabilitaFrisoLED = Convert.ToByte(ParametrosBalanca.HabilitaFrisoLED);
-            dadosRedeFast.SupressaoSimboloPorcentagem = ConfiguracoesDeInformacaoNutricionalService.RecuperaConfiguracaoDeSupressaoSimboloDePorcentagem();
-            dadosRedeFast.ConferenciaVolume = Convert.ToByte(ParametrosBalanca.ControleSupervisao == TipoControleSupervisaoEnum.ConferenciaVolume);
-            dadosRedeFast.BloqueiaCadastroOperador = Convert.ToByte(!PoliticaSeguranca.PermiteCadastroOperadorBalanca);
-            dadosRedeFast.ToleranciaFalhaConexao = Convert.ToByte(ParametrosBalanca.ToleranciaMinutosFalhaConexaoMGV);
-            dadosRedeFast.IdentificadorMGV = Metodos.ConvertStringToByteList(ConfiguracaoAplicacao.IdentificadorMGV.PadRight(15, '\0'));
+            dadosRedeFast.OrdemFlexibilizacaoTotal = this.MontaConfiguracaoComplementar();
+            dadosRedeFast.ConfiguracaoSupressaoSimboloPorcentagem = ConfiguracoesDeInformacaoNutricionalService.RecuperaConfiguracaoDeSupressaoSimboloDePorcentagem();
+            dadosRedeFast.DeclaracaoSimplificadaDeQtdsNaoSignificativasRDC429 = Convert.ToByte(ParametrosBalanca.DeclaracaoSimplificadaQtdsNaoSignificativasRDC429);
+            dadosRedeFast.SolicitaNumeroEtiquetasAoImprimirItemEan13 = Convert.ToByte(ParametrosBalanca.SolicitaNumeroEtiquetasAoImprimirItemEan13);
+            dadosRedeFast.HabilitarLed = Convert.ToByte(ParametrosBalanca.HabilitaFrisoLED);
+            dadosRedeFast.ConfiguracaoSupressaoSimboloPorcentagem = ConfiguracoesDeInformacaoNutricionalService.RecuperaConfiguracaoDeSupressaoSimboloDePorcentagem();
+            dadosRedeFast.HabilitaSupervisaoAutomatica = Convert.ToByte(ParametrosBalanca.ControleSupervisao == TipoControleSupervisaoEnum.ConferenciaVolume);
+            dadosRedeFast.BloqueiaCadastroDeOperadorBalanca = Convert.ToByte(!PoliticaSeguranca.PermiteCadastroOperadorBalanca);
+            dadosRedeFast.TempoParaSupervisaoAutomaticaEmMinutos = Convert.ToByte(ParametrosBalanca.ToleranciaMinutosFalhaConexaoMGV);
+            dadosRedeFast.IdentificacaoMGVEnviouCarga = Metodos.ConvertStringToByteList(ConfiguracaoAplicacao.IdentificadorMGV.PadRight(15, '\0'));
 
-            dadosRedeFast.HabilitaIntegracaoMIT = Convert.ToByte(ParametrosBalanca.HabilitaIntegracaoMIT);
-            dadosRedeFast.ConfiguracaoIntegracao = this.MontaConfiguracaoIntegracao(ParametrosBalanca);
-            dadosRedeFast.UrlFabricante = Metodos.ConvertStringToByteList("www.fabricante.example".PadRight(70, '\x0000'));
-            dadosRedeFast.InfoNutricionalQRCode = Convert.ToByte(ParametrosBalanca.ImprimeInformacaoNutricionalComoQRCode);
+            dadosRedeFast.IntegracaoMIT = Convert.ToByte(ParametrosBalanca.HabilitaIntegracaoMIT);
+            dadosRedeFast.FormatoData = this.MontaConfiguracaoIntegracao(ParametrosBalanca);
+            dadosRedeFast.URLConsultaEtiqueta = Metodos.ConvertStringToByteList("www.fabricante.example".PadRight(70, '\x0000'));
+            dadosRedeFast.HabilitaImpressaoQRCodeNaInfNutricional = Convert.ToByte(ParametrosBalanca.ImprimeInformacaoNutricionalComoQRCode);
 
             // Price bands are sent only when promotional prices are inside the XML and bands are
             // enabled on the scale.
@@ -514,14 +515,14 @@ namespace Alnolor.MGV7.Comunicacao.RedeFast
             // A custom format like "{0:d3}" on a double is mostly literal text, not 3 digits; the
             // ASCII result is packed into 3 BCD bytes.
             Metodos.AsciiToBcd(Encoding.ASCII.GetBytes((ParametrosBalanca.Faixa1 * 1000d).ToString("{0:d3}")), 3, Faixa1);
-            dadosRedeFast.Faixa1 = Faixa1;
+            dadosRedeFast.ValorMaximoFaixaPreco1 = Faixa1;
 
             byte[] Faixa2 = new byte[3];
             Metodos.AsciiToBcd(Encoding.ASCII.GetBytes((ParametrosBalanca.Faixa2 * 1000d).ToString("{0:d3}")), 3, Faixa2);
-            dadosRedeFast.Faixa2 = Faixa2;
+            dadosRedeFast.ValorMaximoFaixaPreco2 = Faixa2;
 
-            dadosRedeFast.PrecoPorFaixa = Convert.ToByte(PrecoPromoPorFaixa);
-            dadosRedeFast.EspacoEntrePesoEUnidade = Convert.ToByte(ConfiguracaoAplicacao.UtilizaEspacoEntrePesoEUnidade);
+            dadosRedeFast.HabilitaSelecaoFaixaDePreco = Convert.ToByte(PrecoPromoPorFaixa);
+            dadosRedeFast.UtilizaEspacoEntrePesoEUnidade = Convert.ToByte(ConfiguracaoAplicacao.UtilizaEspacoEntrePesoEUnidade);
             dadosRedeFast.ReimpressaoViaLeitor = Convert.ToByte(ConfiguracaoAplicacao.HabilitaReimpressaoEtiquetaViaLeitorCodigoBarras);
             dadosRedeFast.TiposSolicitacaoTara = Convert.ToByte(ParametrosBalanca.TiposDeSolicitacaoTara);
             dadosRedeFast.PermissaoCriarAtualizarOperador = this.getConfigPermissaoCriarAtualizarOperador();
@@ -548,18 +549,18 @@ namespace Alnolor.MGV7.Comunicacao.RedeFast
                 }
                 else
                 {
-                    BytesDados = Metodos.StructureToByteArray(dadosRedeFast.ConfiguracaoBasica);
+                    BytesDados = Metodos.StructureToByteArray(dadosRedeFast.CfgFlex);
                 }
             }
             else
             {
-                BytesDados = Metodos.StructureToByteArray(dadosRedeFast.ConfiguracaoBasica.Parametros);
+                BytesDados = Metodos.StructureToByteArray(dadosRedeFast.CfgFlex.CfgGeral);
             }
             if (BytesDados != null)
             {
                 // The transmit length is recorded only when preparation succeeds, but the bytes
                 // are returned either way.
-                if (PreparaTransmissao(BytesDados, false, 0))
+                if (AdicionaDados(BytesDados, false, 0))
                 {
                     HeaderFast.ConfiguracaoTransmitir = BytesDados.Length;
                 }
@@ -567,5 +568,119 @@ namespace Alnolor.MGV7.Comunicacao.RedeFast
             return BytesDados;
         }
 
+        /// <summary>Selects the messages file named in the settings block (Mensagens0.msg unless set).</summary>
+        public int SelecaoArquivosMensagens { get; set; }
+
+        /// <summary>Clock of the settings block: day, month, year, hour, minute, second (ddMMyyHHmmss).</summary>
+        private string FormataDataHora(DateTime dataHora)
+        {
+            return dataHora.ToString(CONSTANTES.FORMATO_DATA + CONSTANTES.FORMATO_HORA);
+        }
+
+        /// <summary>
+        /// The QR code fields chosen (EnumMGVCamposQRCode numbers separated by commas, as the
+        /// barcode settings save them) as a bit mask: field n sets bit n % 8 of byte n / 8.
+        /// </summary>
+        private static byte[] CamposComoMascara(string campos, int tamanho)
+        {
+            byte[] mascara = new byte[tamanho];
+            foreach (string campo in Metodos.NullAsString(campos).Split(','))
+            {
+                int numero;
+                if (int.TryParse(campo.Trim(), out numero) && numero >= 0 && numero < tamanho * 8)
+                    mascara[numero / 8] |= (byte)(1 << (numero % 8));
+            }
+            return mascara;
+        }
+
+        private void PreencheCamposQRCode(ref Estruturas.ConfiguracaoComOperador dados, string campos)
+        {
+            dados.ConfiguracoesQrCode = CamposComoMascara(campos, dados.ConfiguracoesQrCode.Length);
+        }
+
+        private void PreencheCamposQRCodeLegenda(ref Estruturas.ConfiguracaoComOperador dados, string campos)
+        {
+            dados.FlexibilizacaoLegenda2D = CamposComoMascara(campos, dados.FlexibilizacaoLegenda2D.Length);
+        }
+
+        /// <summary>A text in exactly <paramref name="tamanho"/> bytes: cut, or NUL-padded.</summary>
+        private byte[] TextoParaBytes(string texto, int tamanho)
+        {
+            texto = Metodos.NullAsString(texto);
+            return Metodos.ConvertStringToByteList((texto.Length > tamanho ? texto.Substring(0, tamanho) : texto).PadRight(tamanho, '\0'));
+        }
+
+        /// <summary>An address or port in exactly <paramref name="tamanho"/> bytes: cut, or padded with spaces as the field's fill.</summary>
+        private byte[] EnderecoParaBytes(string endereco, int tamanho)
+        {
+            endereco = Metodos.NullAsString(endereco).Trim();
+            return Metodos.ConvertStringToByteList((endereco.Length > tamanho ? endereco.Substring(0, tamanho) : endereco).PadRight(tamanho, ' '));
+        }
+
+        /// <summary>
+        /// The IoT fields the store's monitor holds: the monitor's device is the scale's parent
+        /// device when none is given, and the first IoT byte says whether its IoT is on.
+        /// </summary>
+        private void AjustaDadosComplementares(ref Estruturas.ConfiguracaoComOperador dados)
+        {
+            ConfiguracaoMonitorTO monitor = DadosParaRedeFast.ConfiguracaoMonitor;
+            if (monitor == null)
+                return;
+            if (string.IsNullOrEmpty(DadosParaRedeFast.IdDispositivoPaiIOT))
+                Buffer.BlockCopy(TextoParaBytes(monitor.DeviceId, dados.IdDispositivoPaiIOT.Length), 0, dados.IdDispositivoPaiIOT, 0, dados.IdDispositivoPaiIOT.Length);
+            dados.ConfiguracoesIoT[0] = ScaleUtilities.ToDigitByte(monitor.CfgIoTAtiva);
+        }
+
+        /// <summary>The LED strip colour (CorFrisoLED, RRGGBB in hexadecimal) as its red, green and blue bytes.</summary>
+        private byte[] MontaConfiguracoesExtras(ParametroBalancaTO parametros)
+        {
+            byte[] rgb = new byte[3];
+            string cor = Metodos.NullAsString(parametros.CorFrisoLED);
+            for (int i = 0; i < rgb.Length && cor.Length == 6; i++)
+                byte.TryParse(cor.Substring(i * 2, 2), System.Globalization.NumberStyles.HexNumber, null, out rgb[i]);
+            return rgb;
+        }
+
+        /// <summary>
+        /// The total flexibility order (OrdemFlexibilizacaoTotal) of the first of the scale's labels
+        /// that has one, NUL-padded to the 100 bytes of its field.
+        /// </summary>
+        private byte[] MontaConfiguracaoComplementar()
+        {
+            string ordem = string.Empty;
+            if (EtiquetasBalanca != null)
+                ordem = EtiquetasBalanca.OfType<EtiquetaTO>().Select(e => e.OrdemFlexibilizacaoTotal).FirstOrDefault(o => !string.IsNullOrEmpty(o)) ?? string.Empty;
+            return TextoParaBytes(ordem, 100);
+        }
+
+        /// <summary>The three date formats of the scale's parameter (date, expiry date, slaughter date), one digit each.</summary>
+        private byte[] MontaConfiguracaoIntegracao(ParametroBalancaTO parametros)
+        {
+            return new[] { ScaleUtilities.ToDigitByte(parametros.ConfiguracaoFormatoData), ScaleUtilities.ToDigitByte(parametros.ConfiguracaoFormatoDataValidade), ScaleUtilities.ToDigitByte(parametros.ConfiguracaoFormatoDataSacrificio) };
+        }
+
+        /// <summary>Whether operators may be created or changed on the scale, as the security policy allows.</summary>
+        private byte getConfigPermissaoCriarAtualizarOperador()
+        {
+            return ScaleUtilities.ToDigitByte(PoliticaSeguranca.PermiteCadastroOperadorBalanca);
+        }
+
+        /// <summary>The operator management level of the application, when access control is on.</summary>
+        private NivelGerencOperadoresEnum getNivelGerenciamentoOperadorBalanca()
+        {
+            return ConfiguracaoAplicacao.NivelGerenciamentoOperadores;
+        }
+
+        /// <summary>The total price rounding rule of the application.</summary>
+        private int getTipoArredondamentoBalanca()
+        {
+            return (int)ConfiguracaoAplicacao.RegraArredondamentoPrecoTotal;
+        }
+
+        /// <summary>The nutrition standard of the store, as the store's controller gives it.</summary>
+        private EnumPadraoInfoNutricional getPadraoInfoNutricionalBalanca()
+        {
+            return PadraoInformacaoNutricional;
+        }
     }
 }

@@ -317,19 +317,20 @@ namespace Alnolor.MGV7.Comunicacao.RedeFast
         }
 
         /// <summary>
-        /// Training model (TipoDadoEnum.TreinamentoModelo): asks the host for the configuration
-        /// and labels. The configuration and label frame layouts are in no copy of this class (the
-        /// settings block of DadosRedeFast.3 is left out of the build), so no frame is queued.
+        /// Settings block (TipoDadoEnum.Configuracao): asks the host for the scale's parameter,
+        /// the store's settings and operators, then queues the block BytesDadosRedeFast builds.
         /// </summary>
         public void MontaBufferConfiguracaoEtiqueta()
         {
             PreparaControleTransmissao();
+            ParametrosBalanca = null;
             if (_onPedidoConfiguracao != null)
             {
                 OpcoesComunicacaoEnum opcao = OpcoesComunicacaoEnum.Completa;
                 _onPedidoConfiguracao(this, new PedidoMessage(Balanca, ref opcao, ObjetoBalanca));
             }
-            GeraDebugComunicao("Configuracao/etiquetas: layout de quadro indisponivel, nada enviado");
+            if (ParametrosBalanca != null)
+                BytesDadosRedeFast();
         }
 
         /// <summary>Asks the host for the training-model data (no frame layout is known).</summary>

@@ -889,12 +889,29 @@ namespace Alnolor.MGV7.Comunicacao.RedeFast
             public byte[] ValorMaximoFaixaPreco2;
 
             #region MAG-7847 Segunda Remessa Reconhecimento De Produtos
-            /// <summary>
-            /// This is currently the last field. New fields must go after it to keep every earlier
-            /// offset unchanged.
-            /// </summary>
             public byte UtilizaEspacoEntrePesoEUnidade;
             #endregion
+
+            // Set by DadosRedeFast.BytesDadosRedeFast; appended after the fields above so that every
+            // earlier offset stays. New fields go after the last of these.
+            public byte EspacamentoLegenda;
+
+            public byte TamanhoLegenda;
+
+            public byte TipoArredondamento;
+
+            public byte ReimpressaoViaLeitor;
+
+            public byte TiposSolicitacaoTara;
+
+            public byte PermissaoCriarAtualizarOperador;
+
+            [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.ByValArray, SizeConst = 10)]
+            public byte[] SequencialCode128;
+
+            public byte SobrescreveSequencial128;
+
+            public byte ComportamentoArmazenamentoCheio;
         }
         
         /// <summary>

@@ -16,4 +16,11 @@ namespace Alnolor.MGV7.Comunicacao.RedeFast {
             return (obrigatorioAtrib.Length > 0);
         }
     }
+
+    /// <summary>Whether a row of the RDC 429 nutrition table is marked Obrigatorio.</summary>
+    static class ObrigatorioExtensoes {
+        public static bool ehInformacaoObrigatoria(this Enum valor) {
+            return ObrigatorioAttribute.RecuperaAtributo(valor);
+        }
+    }
 }

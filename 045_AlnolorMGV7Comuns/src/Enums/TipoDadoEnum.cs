@@ -203,7 +203,6 @@ namespace Alnolor.MGV7.Comuns.Enums
         /// and Wizard.
         /// </summary>
         [Description("Configuração")]
-        [OpcaoTransmissao(true)]
         [TraducaoTag(116852)]
         [SincGlobal(true)]
         [EnvioNaConfiguracao(true)]
@@ -353,6 +352,7 @@ namespace Alnolor.MGV7.Comuns.Enums
         NovPlusZalvenex = 45,
         Midia,
         Preco,
+        [OpcaoTransmissao(true)]
         Configuracao,
         InfoExtra,
         PrecoPromocional,
