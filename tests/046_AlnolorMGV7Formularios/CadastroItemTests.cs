@@ -151,6 +151,62 @@ namespace Tests
         }
 
         /// <summary>
+        /// A store made by the program with the extra-information, media and keyboard registers marked, and a 4N scale, two
+        /// extra informations and two media taken by 001's folder import: the scale register enables the keyboard choice for the
+        /// scale's model. Sent to the scale stand-in, a Carga with "Informações Extras" and "Mídias" "Não enviar" brings neither;
+        /// with both "Completa" it brings each extra information's text up to the model's five lines, and one media record (code,
+        /// type, size of its file, not disabled, no update) per media.
+        /// </summary>
+        [Fact]
+        public void CargaPelaTela_LevaInformacoesExtrasEMidias()
+        {
+            using (var nova = new SchemaTests.Bancos())
+            {
+                CargaRemotaTests.MarcaCadastro(nova, CadastrosSistemaEnum.InformacaoExtra);
+                CargaRemotaTests.MarcaCadastro(nova, CadastrosSistemaEnum.Midias);
+                CargaRemotaTests.MarcaCadastro(nova, CadastrosSistemaEnum.Teclado);
+                Conecta(nova);
+                ImportacaoPastaTests.ParametrosEEtiqueta();
+                string pasta = CargaRemotaTests.PastaDaLoja();
+                File.WriteAllText(pasta + "DEPTO.TXT", ImportacaoPastaTests.Departamentos);
+                File.WriteAllText(pasta + "BALANCA.TXT", ImportacaoPastaTests.Balancas("57"));
+                File.WriteAllText(pasta + "TXINFO.TXT", "000071" + "CONSERVACAO".PadRight(100) + "MANTER REFRIGERADO\r\n"
+                    + "000072" + "ALERGICOS".PadRight(100) + "CONTEM LACTOSE".PadRight(5 * 56) + "SEXTA LINHA\r\n");
+                Directory.CreateDirectory(pasta + "MIDIAS");
+                File.WriteAllText(pasta + "MIDIAS.TXT", "001025" + "09" + "PROMO VERAO".PadRight(100) + "".PadRight(16) + "1234567" + "1" + "PROMO1|\r\n"
+                    + "001026" + "09" + "PROMO INVERNO".PadRight(100) + "".PadRight(16) + "1234567" + "1" + "PROMO2|\r\n");
+                File.WriteAllText(pasta + "MIDIAS/PROMO1", "imagem 1");
+                File.WriteAllText(pasta + "MIDIAS/PROMO2", "imagem dois");
+                CargaRemotaTests.ImportaDaPasta(nova, pasta);
+                Conecta(nova);
+                // the load the import queued
+                EnviaABalanca57(nova, 4);
+
+                using (new Janelas(typeof(frCadBalanca)))
+                using (var form = new frCadBalanca("57"))
+                {
+                    form.Show();
+                    Application.DoEvents();
+                    Assert.True(Campo<Control>(form, "cbTeclado").Enabled);
+                }
+
+                Func<int, int, string> midia = (codigo, tamanho) => System.Text.Encoding.ASCII.GetString(new[] { codigo, 9, tamanho, 0, 0 }.SelectMany(BitConverter.GetBytes).ToArray());
+                PedidoDeCarga(nova, "rbOTInfoExtraNaoEnviar", "rbOTMidiaNaoEnviar");
+                string carga = EnviaABalanca57(nova, 5);
+                Assert.DoesNotContain("MANTER REFRIGERADO", carga);
+                Assert.DoesNotContain(midia(1025, 8), carga);
+                PedidoDeCarga(nova, "rbOTInfoExtraCompleta", "rbOTMidiaCompleta");
+                carga = EnviaABalanca57(nova, 6);
+                Assert.Contains("MANTER REFRIGERADO", carga);
+                Assert.Contains("CONTEM LACTOSE", carga);
+                Assert.DoesNotContain("SEXTA LINHA", carga);
+                Assert.Contains(midia(1025, 8), carga);
+                Assert.Contains(midia(1026, 11), carga);
+            }
+            Conecta(bancos);
+        }
+
+        /// <summary>
         /// A store made by the program with the nutrition register marked and a scale taken by 001's folder import: the load
         /// schedule screen shows the nutrition choice, and a schedule typed there with it "Completa" and media "Alterados" is
         /// on the screen, with its choices, when the screen opens again.
@@ -226,10 +282,10 @@ namespace Tests
         }
 
         /// <summary>
-        /// Behind the licence, the Carga screen with the items "Completa" and the given choice checked, and the load asked; the
+        /// Behind the licence, the Carga screen with the items "Completa" and the given choices checked, and the load asked; the
         /// options of the newest request in the queue, as the store's controller reads it.
         /// </summary>
-        private static System.Collections.Generic.Dictionary<TipoDadoEnum, OpcoesComunicacaoEnum> PedidoDeCarga(SchemaTests.Bancos loja, string escolha)
+        private static System.Collections.Generic.Dictionary<TipoDadoEnum, OpcoesComunicacaoEnum> PedidoDeCarga(SchemaTests.Bancos loja, params string[] escolhas)
         {
             InformacoesMGV.MaxLojasLMP = 1;
             // the program's store list, where the Carga screen reads the store
@@ -242,10 +298,13 @@ namespace Tests
                 {
                     form.Show();
                     Application.DoEvents();
-                    var opcao = Campo<RadioButton>(form, escolha);
-                    Assert.True(opcao.Parent.Visible);
                     Campo<RadioButton>(form, "rbOTItemCompleta").Checked = true;
-                    opcao.Checked = true;
+                    foreach (string escolha in escolhas)
+                    {
+                        var opcao = Campo<RadioButton>(form, escolha);
+                        Assert.True(opcao.Parent.Visible);
+                        opcao.Checked = true;
+                    }
                     Janelas.Clica(form, "btnSolicitaCarga");
                 }
             }

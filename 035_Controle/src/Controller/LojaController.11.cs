@@ -116,6 +116,7 @@ namespace Controle.Controller
                         dados.OnPedidoCamposExtra4 += DadosFast_OnPedidoCamposExtra4;
                         dados.OnPedidoTeclado += DadosFast_OnPedidoTeclado;
                         dados.OnPedidoImagem += DadosFast_OnPedidoImagem;
+                        dados.OnPedidoMidias += DadosFast_OnPedidoMidias;
                         dados.OnSolicitaModeloTreinamento += LojaController_OnSolicitaModeloTreinamento;
                         dados.OnPedidoExportacao += DadosFast_onPedidoExportacao;
                         dados.OnPedidoExportacaoNCarga += DadosFast_OnPedidoExportacaoNCarga;

@@ -1016,12 +1016,12 @@ namespace Alnolor.MGV7.Comunicacao.Balancas
 
     private List<TipoDadoEnum> BalancaPrix_EpelhosDependencia()
     {
-      return new List<TipoDadoEnum> { TipoDadoEnum.Item, TipoDadoEnum.InformacaoExtra, TipoDadoEnum.Tara, TipoDadoEnum.Fornecedor, TipoDadoEnum.InformacaoNutricional, TipoDadoEnum.Conservacao, TipoDadoEnum.CampoExtra, TipoDadoEnum.Receita, TipoDadoEnum.Alergenicos, TipoDadoEnum.Etiqueta, TipoDadoEnum.Logotipo };
+      return new List<TipoDadoEnum> { TipoDadoEnum.Item, TipoDadoEnum.InformacaoExtra, TipoDadoEnum.Tara, TipoDadoEnum.Fornecedor, TipoDadoEnum.InformacaoNutricional, TipoDadoEnum.Conservacao, TipoDadoEnum.CampoExtra, TipoDadoEnum.Receita, TipoDadoEnum.Alergenicos, TipoDadoEnum.Etiqueta, TipoDadoEnum.Logotipo, TipoDadoEnum.Midia };
     }
 
     private List<TipoDadoEnum> BalancaPrix_TabelasCarregadas_Preco()
     {
-      return new List<TipoDadoEnum> { TipoDadoEnum.Configuracao, TipoDadoEnum.Item, TipoDadoEnum.Departamento, TipoDadoEnum.Setor, TipoDadoEnum.Teclado, TipoDadoEnum.TabelaFavoritosDepartamento, TipoDadoEnum.Som, TipoDadoEnum.InformacaoExtra, TipoDadoEnum.Tara, TipoDadoEnum.Fornecedor, TipoDadoEnum.Fracionador, TipoDadoEnum.InformacaoNutricional, TipoDadoEnum.Conservacao, TipoDadoEnum.CampoExtra, TipoDadoEnum.Receita, TipoDadoEnum.Alergenicos, TipoDadoEnum.Etiqueta, TipoDadoEnum.Logotipo };
+      return new List<TipoDadoEnum> { TipoDadoEnum.Configuracao, TipoDadoEnum.Item, TipoDadoEnum.Departamento, TipoDadoEnum.Setor, TipoDadoEnum.Teclado, TipoDadoEnum.TabelaFavoritosDepartamento, TipoDadoEnum.Som, TipoDadoEnum.InformacaoExtra, TipoDadoEnum.Tara, TipoDadoEnum.Fornecedor, TipoDadoEnum.Fracionador, TipoDadoEnum.InformacaoNutricional, TipoDadoEnum.Conservacao, TipoDadoEnum.CampoExtra, TipoDadoEnum.Receita, TipoDadoEnum.Alergenicos, TipoDadoEnum.Etiqueta, TipoDadoEnum.Logotipo, TipoDadoEnum.Midia };
     }
 
     protected virtual bool VerificaNecessidadeAtualizarFirmwareDuranteCarga()
@@ -1052,8 +1052,8 @@ namespace Alnolor.MGV7.Comunicacao.Balancas
 
         if (TabelasAModificarNsoccp.Count + TabelaCarregadaVendas.Count > 0)
         {
-          // With 18 price tables and 11 dependency tables the step is 100 / 29 = 3. The two loops
-          // together reach 87, and the finally block later marks 100.
+          // With 19 price tables and 12 dependency tables the step is 100 / 31 = 3. The two loops
+          // together reach 93, and the finally block later marks 100.
           tick = tick / (TabelasAModificarNsoccp.Count + TabelaCarregadaVendas.Count);
         }
 

@@ -155,7 +155,7 @@ namespace Alnolor.MGV7.Comunicacao.Balancas
                         _dadosFast.MontaBufferTeclado();
                         break;
                     }
-                case TipoDadoEnum.DisponibilizarMidias:
+                case TipoDadoEnum.Midia:
                     {
                         _dadosFast.MontaBufferMidias(OpcoesServico);
                         break;
@@ -351,7 +351,7 @@ namespace Alnolor.MGV7.Comunicacao.Balancas
                         _dadosFast.MontaBufferExclusaoCampoExtra4();
                         break;
                     }
-                case TipoDadoEnum.DisponibilizarMidias:
+                case TipoDadoEnum.Midia:
                     {
                         _dadosFast.MontaBufferExclusMidia();
                         break;

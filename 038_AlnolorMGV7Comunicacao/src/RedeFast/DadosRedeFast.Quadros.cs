@@ -1,5 +1,7 @@
 using System;
 using System.Collections.Generic;
+using System.IO;
+using System.Linq;
 using System.Runtime.InteropServices;
 using Alnolor.Componentes;
 using Alnolor.MGV7.Comuns.Enums;
@@ -347,16 +349,82 @@ namespace Alnolor.MGV7.Comunicacao.RedeFast
 
         public List<AbstractTO> MidiasExcluidasBalanca { get; set; }
 
-        /// <summary>Media load: no media frame layout is in any copy of this class; nothing is queued.</summary>
-        public void MontaBufferMidias(OpcoesComunicacaoEnum opcaoComunicacao)
+        public event PedidoHandler OnPedidoMidias;
+
+        /// <summary>
+        /// Media load: asks the host for the scale's media, as the keyboard builder asks for its keys, and queues one
+        /// Estruturas.BUFFER_MIDIA per media of the answer (code, type, size of its file, disabled when it is not to be
+        /// played, update on a load of changes); a complete load clears the scale's media first. A scale loaded by file
+        /// gets the media files in the folder its upload sends.
+        /// </summary>
+        public List<byte[]> MontaBufferMidias(OpcoesComunicacaoEnum opcaoComunicacao)
         {
-            GeraDebugComunicao("Midias: layout de quadro indisponivel, nada enviado");
+            PedeMidias(opcaoComunicacao);
+            if (ComunicacaoViaArquivo)
+            {
+                if (MidiasBalanca != null)
+                    foreach (MidiaTO midia in MidiasBalanca.OfType<MidiaTO>().Where(m => File.Exists(m.MidiaPath)))
+                    {
+                        string pasta = PastaParaSalvarArquivosFTP + Alnolor.MGV7.Comuns.ConstantesComuns.PastaMidias;
+                        Directory.CreateDirectory(pasta);
+                        File.Copy(midia.MidiaPath, Path.Combine(pasta, Path.GetFileName(midia.MidiaPath)), true);
+                    }
+                return null;
+            }
+
+            var frames = new List<byte[]>();
+            if (MidiasBalanca == null)
+                return frames;
+            bool completa = opcaoComunicacao == OpcoesComunicacaoEnum.Completa;
+            if (completa)
+                HeaderFast.LimparMidia = true;
+            foreach (MidiaTO midia in MidiasBalanca.OfType<MidiaTO>())
+            {
+                long tamanho = File.Exists(midia.MidiaPath) ? new FileInfo(midia.MidiaPath).Length : 0;
+                frames.Add(MontaFrameMidia(Convert.ToInt32(midia.Codigo), (int)midia.Tipo, (int)tamanho, !midia.Reproduzir, !completa));
+            }
+            return frames;
         }
 
-        /// <summary>Media deletion: as MontaBufferMidias, nothing is queued.</summary>
-        public void MontaBufferExclusMidia()
+        /// <summary>Media deletion: one Estruturas.BUFFER_MIDIA, marked disabled, per media code the host deleted from the scale.</summary>
+        public List<byte[]> MontaBufferExclusMidia()
         {
-            GeraDebugComunicao("Exclusao de midias: layout de quadro indisponivel, nada enviado");
+            PedeMidias(OpcoesComunicacaoEnum.Excluir);
+            var frames = new List<byte[]>();
+            if (ComunicacaoViaArquivo || MidiasExcluidasBalanca == null)
+                return frames;
+            foreach (AbstractTO excluida in MidiasExcluidasBalanca)
+                frames.Add(MontaFrameMidia(Convert.ToInt32(excluida.Codigo), 0, 0, true, true));
+            return frames;
+        }
+
+        private void PedeMidias(OpcoesComunicacaoEnum opcaoComunicacao)
+        {
+            PreparaControleTransmissao();
+            MidiasBalanca = null;
+            MidiasExcluidasBalanca = null;
+            if (OnPedidoMidias != null)
+                OnPedidoMidias(this, new PedidoMessage(Balanca, ref opcaoComunicacao, ObjetoBalanca));
+        }
+
+        private byte[] MontaFrameMidia(int codigo, int tipo, int tamanho, bool desativada, bool atualizacao)
+        {
+            var registro = new Estruturas.BUFFER_MIDIA
+            {
+                CodigoMidia = codigo,
+                TipoMidia = tipo,
+                TamanhoMidia = tamanho,
+                MidiaDesativada = desativada ? 1 : 0,
+                AtualizacaoMidia = atualizacao ? 1 : 0
+            };
+            byte[] frame = Metodos.StructureToByteArray(registro);
+            if (AdicionaDados(frame, false, TamanhoFrameTXParaMidias))
+            {
+                HeaderFast.QtdMidiasEnviadas++;
+                if (atualizacao)
+                    _controleTransmissao.QTD_DADOS_ALTERADOS++;
+            }
+            return frame;
         }
 
         /// <summary>

@@ -285,7 +285,6 @@ namespace Alnolor.MGV7.Comuns.Enums
         /// </summary>
         [Description("Mídias")]
         [TraducaoTag(1225)]
-        [OpcaoTransmissao(true)]
         [SincGlobal(true)]
         Midias = 36,
         /// <summary>
@@ -351,6 +350,7 @@ namespace Alnolor.MGV7.Comuns.Enums
         [SincGlobal(false)]
         [EnvioNaConfiguracao(false)]
         NovPlusZalvenex = 45,
+        [OpcaoTransmissao(true)]
         Midia,
         Preco,
         Configuracao,
