@@ -3513,7 +3513,7 @@ END
 FIM
 IF OBJECT_ID('spAssociaDadosBalancas') IS NOT NULL DROP PROCEDURE spAssociaDadosBalancas
 FIM
--- with no data type (0) every type is associated: the association redone after an import
+-- with no data type (0) every type is associated: the association redone after an import; media come as TipoDadoEnum.Midia (46), as the manual association screen sends them
 CREATE PROCEDURE spAssociaDadosBalancas @tipoAssociacaoAutomatica SMALLINT, @tipoDado SMALLINT, @dados VARCHAR(MAX), @balancas VARCHAR(MAX), @balancasMGV3 VARCHAR(MAX) = NULL
 AS
 BEGIN
@@ -3582,7 +3582,7 @@ BEGIN
         SELECT B.BAL_CODIGO, E.CE4_CODIGO, 0, 0 FROM tbBalanca B CROSS JOIN tbCE4 E
         WHERE (@balancas IS NULL OR @balancas = '' OR CHARINDEX(',' + CAST(B.BAL_CODIGO AS VARCHAR(20)) + ',', ',' + @balancas + ',') > 0) AND (@dados IS NULL OR @dados = '' OR CHARINDEX(',' + CAST(E.CE4_CODIGO AS VARCHAR(20)) + ',', ',' + @dados + ',') > 0)
           AND NOT EXISTS (SELECT A.BC4_CODIGO FROM tbBalCE4 A WHERE A.BAL_CODIGO = B.BAL_CODIGO AND A.CE4_CODIGO = E.CE4_CODIGO)
-    IF @tipoDado IN (0, 36)
+    IF @tipoDado IN (0, 46)
         INSERT INTO tbBalMidia (BAL_CODIGO, MID_CODIGO, BMD_ESTADO, BMD_MANUAL)
         SELECT B.BAL_CODIGO, E.MID_CODIGO, 0, 0 FROM tbBalanca B CROSS JOIN tbMidias E
         WHERE (@balancas IS NULL OR @balancas = '' OR CHARINDEX(',' + CAST(B.BAL_CODIGO AS VARCHAR(20)) + ',', ',' + @balancas + ',') > 0) AND (@dados IS NULL OR @dados = '' OR CHARINDEX(',' + CAST(E.MID_CODIGO AS VARCHAR(20)) + ',', ',' + @dados + ',') > 0)
@@ -3642,7 +3642,7 @@ BEGIN
     IF @codTipoDado = 35
         DELETE FROM tbBalCE4 WHERE (@balancas IS NULL OR @balancas = '' OR CHARINDEX(',' + CAST(BAL_CODIGO AS VARCHAR(20)) + ',', ',' + @balancas + ',') > 0) AND (@dados IS NULL OR @dados = '' OR CHARINDEX(',' + CAST(CE4_CODIGO AS VARCHAR(20)) + ',', ',' + @dados + ',') > 0)
           AND (@manterAssociacaoManual = 0 OR ISNULL(BC4_MANUAL, 0) = 0)
-    IF @codTipoDado = 36
+    IF @codTipoDado = 46
         DELETE FROM tbBalMidia WHERE (@balancas IS NULL OR @balancas = '' OR CHARINDEX(',' + CAST(BAL_CODIGO AS VARCHAR(20)) + ',', ',' + @balancas + ',') > 0) AND (@dados IS NULL OR @dados = '' OR CHARINDEX(',' + CAST(MID_CODIGO AS VARCHAR(20)) + ',', ',' + @dados + ',') > 0)
           AND (@manterAssociacaoManual = 0 OR ISNULL(BMD_MANUAL, 0) = 0)
 END

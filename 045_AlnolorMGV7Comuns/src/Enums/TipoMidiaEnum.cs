@@ -103,7 +103,6 @@ namespace Alnolor.MGV7.Comuns.Enums
         MidiaAnTouchBalancaLaterais,
         Cross,
         Item,
-        Tecla,
-        imagem
+        Tecla
     }
 }

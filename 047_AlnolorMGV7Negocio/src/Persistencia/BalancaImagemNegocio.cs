@@ -363,7 +363,7 @@ namespace Alnolor.MGV7.Negocio.Persistencia
         }
 
         public TipoDadoEnum TipoDado() {
-            return TipoDadoEnum.ImagemBalanca;
+            return TipoDadoEnum.Imagem;
         }
 
         public void AtualizaTipoAssociacao(bool Manual, int codRelacionamento) {
@@ -440,7 +440,7 @@ namespace Alnolor.MGV7.Negocio.Persistencia
             List<BalancaTO> balancas = balancaNegocio.ConsultaBalancasNaoMGVIIIPorCodDepartamento(codDepartamento);
 
             // Passes a single image, an empty family list and automatic association turned on.
-            balancaNegocio.AssociaDadosBalancas(abstractImagens, TipoDadoEnum.ImagemBalanca, balancas, new List<FamiliaBalancaMGV3Enum>(), AssociacaoAutomaticaEnum.Ativada);
+            balancaNegocio.AssociaDadosBalancas(abstractImagens, TipoDadoEnum.Imagem, balancas, new List<FamiliaBalancaMGV3Enum>(), AssociacaoAutomaticaEnum.Ativada);
         }
 
         public int? ConsultaCodImagemExportacaoItem(int codDepartamento, PosicionamentoImagemEnum posicionamentoImagemEnum) {

@@ -1413,7 +1413,7 @@ namespace Alnolor.MGV7.Negocio.Persistencia
                 this.ImagensParaManter(listaCodigosImagem, listaEtiquetas, listaImagens);
 
                 // ############## VERIFICA SE NÃO EXISTE NENHUMA ETIQUETA ASSOCIADA COM A IMAGEM
-                var tipoGrupo = TipoDadoEnum.ImagemBalanca;
+                var tipoGrupo = TipoDadoEnum.Imagem;
                 var listaTipo = new List<FamiliaBalancaMGV3Enum>();
 
                 // listaCodigosEntidade always holds this scale's code, so in practice only an

@@ -542,7 +542,7 @@ namespace Alnolor.MGV7.Formularios.Comuns.Configuracao
                     }
                     else if (this.tcEntidades.SelectedTab == this.pMidias)
                     {
-                        capacidadeTO = limiteDadosNegocio.ConsultaCapacidade(TipoDadoEnum.MIDIA, this.FBalancaTO);
+                        capacidadeTO = limiteDadosNegocio.ConsultaCapacidade(TipoDadoEnum.Midia, this.FBalancaTO);
                         MontaLabelPorCapacidadeTO(capacidadeTO, this.tcEntidades);
                     }
                 }

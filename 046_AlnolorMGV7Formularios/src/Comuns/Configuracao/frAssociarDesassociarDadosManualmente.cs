@@ -451,10 +451,10 @@ namespace Alnolor.MGV7.Formularios.Comuns.Configuracao
             // only once. A new entity tab needs an entry in all three maps, or a lookup by that
             // tab will fail.
             FAbaEntidade = new Dictionary<TabPage, TipoDadoEnum>();
-            FAbaEntidade.Add(pCamposExtra1, TipoDadoEnum.CamposExtra1);
-            FAbaEntidade.Add(pCamposExtra2, TipoDadoEnum.CamposExtra2);
-            FAbaEntidade.Add(pCamposExtra3, TipoDadoEnum.CamposExtra3);
-            FAbaEntidade.Add(pCamposExtra4, TipoDadoEnum.CamposExtra4);
+            FAbaEntidade.Add(pCamposExtra1, TipoDadoEnum.CampoExtra1);
+            FAbaEntidade.Add(pCamposExtra2, TipoDadoEnum.CampoExtra2);
+            FAbaEntidade.Add(pCamposExtra3, TipoDadoEnum.CampoExtra3);
+            FAbaEntidade.Add(pCamposExtra4, TipoDadoEnum.CampoExtra4);
             FAbaEntidade.Add(pMidias, TipoDadoEnum.Midia);
             FAbaEntidade.Add(pConservacoes, TipoDadoEnum.Conservacao);
             FAbaEntidade.Add(pFornecedores, TipoDadoEnum.Fornecedor);

@@ -598,7 +598,7 @@ namespace Alnolor.MGV7.Formularios.Comuns.Configuracao
             try
             {
                 using (frAssociarDesassociarDadosManualmente frAssociarDadosManualmente =
-                        new frAssociarDesassociarDadosManualmente(TipoDadoEnum.ImagemBalanca, false))
+                        new frAssociarDesassociarDadosManualmente(TipoDadoEnum.Imagem, false))
                 {
                     frAssociarDadosManualmente.ShowDialog();
                 }

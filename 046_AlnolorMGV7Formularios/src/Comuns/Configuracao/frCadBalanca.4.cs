@@ -1434,7 +1434,7 @@ namespace Alnolor.MGV7.Formularios.Comuns.Configuracao
         {
             try
             {
-                using (frAssociarDesassociarDadosManualmente frAssoMidia = new frAssociarDesassociarDadosManualmente(TipoDadoEnum.MIDIA, false))
+                using (frAssociarDesassociarDadosManualmente frAssoMidia = new frAssociarDesassociarDadosManualmente(TipoDadoEnum.Midia, false))
                 {
                     frAssoMidia.ShowDialog();
                 }

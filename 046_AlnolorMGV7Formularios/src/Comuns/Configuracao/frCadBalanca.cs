@@ -230,7 +230,8 @@ namespace Alnolor.MGV7.Formularios.Comuns.Configuracao
 					}
 				}
 				list.AddRange(textoGenericoNegocio.SelecionaTOs());
-				cbTextoGenerico.DataSource = list;
+				// bound as an array of AbstractTO: Mono reads the display member off the type of a list's first entry, the blank VazioTO
+				cbTextoGenerico.DataSource = list.ToArray();
 				cbTextoGenerico.DisplayMember = "DescricaoTO";
 				cbTextoGenerico.ValueMember = "Codigo";
 				// A text that was already selected keeps its selection after rebinding. If none
@@ -278,7 +279,8 @@ namespace Alnolor.MGV7.Formularios.Comuns.Configuracao
 					list.Add(item);
 				}
 				list.AddRange(negocio.SelecionaTOs());
-				comboBox.DataSource = list;
+				// bound as an array of AbstractTO: Mono reads the display member off the type of a list's first entry, the blank VazioTO
+				comboBox.DataSource = list.ToArray();
 			}
 			catch (Exception exception)
 			{

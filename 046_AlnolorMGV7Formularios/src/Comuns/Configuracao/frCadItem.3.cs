@@ -43,7 +43,7 @@ namespace Alnolor.MGV7.Formularios.Comuns.Configuracao
                 else if (t is MidiaNegocio)
                 {
                     // Only media records of the image type are listed here.
-                    abstractos = (t as MidiaNegocio).SelecionaTOs(TipoMidiaEnum.imagem);
+                    abstractos = (t as MidiaNegocio).SelecionaTOs(TipoMidiaEnum.imagemItemColorida);
                 }
                 else if (t is SomNegocio)
                 {
