@@ -288,15 +288,19 @@ namespace SqlServerStub
             });
         }
 
-        /// <summary>A scalar function whose body is BEGIN RETURN expr END is kept as its parameters and that expression.</summary>
+        /// <summary>A scalar function whose body is BEGIN RETURN expr END is kept as its parameters and that expression;
+        /// an inline table-valued function (RETURNS TABLE AS RETURN (SELECT ...)) as its parameters and that SELECT.</summary>
         void GuardaFuncao(List<Tk> t, int i)
         {
             string nome = t[i].S;
             int fecha = Tradutor.Fecha(t, i + 1), ret = t.FindIndex(fecha, x => x.E("RETURN"));
-            if (ret < 0 || !t[t.Count - 1].E("END")) throw new ErroSql(50000, "CREATE FUNCTION " + nome + ": only a scalar function that returns one expression is supported by the stand-in server.");
+            bool tabela = fecha + 2 < t.Count && t[fecha + 2].E("TABLE");
+            if (ret < 0 || !tabela && !t[t.Count - 1].E("END")) throw new ErroSql(50000, "CREATE FUNCTION " + nome + ": only a scalar function that returns one expression or an inline table-valued function is supported by the stand-in server.");
+            var corpo = tabela ? t.GetRange(ret, t.Count - ret) : t.GetRange(ret, t.Count - 1 - ret);
+            if (tabela && corpo.Count > 2 && corpo[1].EhSimb("(") && Tradutor.Fecha(corpo, 1) == corpo.Count - 1) corpo = corpo.Take(1).Concat(corpo.GetRange(2, corpo.Count - 3)).ToList();
             con.Roda("INSERT OR REPLACE INTO main.__procedimentos (nome, parametros, corpo) VALUES (@n, @p, @c)", new Dictionary<string, object>
             {
-                { "@n", nome }, { "@p", Tradutor.Texto(t.GetRange(i + 2, fecha - i - 2)) }, { "@c", Tradutor.Texto(t.GetRange(ret, t.Count - 1 - ret)) }
+                { "@n", nome }, { "@p", Tradutor.Texto(t.GetRange(i + 2, fecha - i - 2)) }, { "@c", Tradutor.Texto(corpo) }
             });
         }
 

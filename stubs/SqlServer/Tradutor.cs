@@ -440,7 +440,7 @@ namespace SqlServerStub
                 else if (t[i].S.Equals("dbo", StringComparison.OrdinalIgnoreCase) && i + 1 < t.Count && t[i + 1].EhSimb(".") && (i == 0 || !t[i - 1].EhSimb(".")))
                 {
                     t.RemoveRange(i, 2);
-                    // dbo.funcao(args): a scalar function becomes its RETURN expression, each parameter replaced by its argument
+                    // dbo.funcao(args): a scalar function becomes its RETURN expression, an inline table-valued one its SELECT as a subquery, each parameter replaced by its argument
                     var f = i + 1 < t.Count && t[i + 1].EhSimb("(") ? ctx.Funcao(t[i].S) : null;
                     if (f != null)
                     {

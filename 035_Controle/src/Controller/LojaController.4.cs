@@ -455,7 +455,7 @@ namespace Controle.Controller
         {
             foreach (EtiquetaTO etq in etiquetas)
             {
-                if (etq.OpcImpImgItem != OpcaoImpressaoImagemEnum.NaoImprime &&
+                if (etq.OpcImpImgItem != OpcaoImpressaoImagemEnum.nao_utilizar &&
                     etq.AlturaImgItem > 0 && etq.LarguraImgItem > 0)
                 {
                     return etq;

@@ -6,15 +6,11 @@ namespace Alnolor.MGV7.Comuns.Enums
     public enum OpcaoImpressaoImagemEnum
     {
         nao_utilizar,
-        NaoImprimir,
-        Sem_Impressao,
-        ImagensPadrao,
+        ImagensPadrao = 3,
         ImagensAlnolor,
         ImagensParticulares,
-        NaoImprime,
-        ApenasSeUsadaNaPLU,
+        ApenasSeUsadaNaPLU = 7,
         Sempre,
-        SomenteNoPrimeiro,
-        NAO
+        SomenteNoPrimeiro
     }
 }

@@ -966,12 +966,12 @@ namespace Alnolor.MGV7.Negocio.Importacao
                 // prints an image is enough to allow it.
                 if (!permiteRodape)
                 {
-                    permiteRodape = etiqueta.OpcImpImgRodape != OpcaoImpressaoImagemEnum.NaoImprimir;
+                    permiteRodape = etiqueta.OpcImpImgRodape != OpcaoImpressaoImagemEnum.nao_utilizar;
                 }
 
                 if (!permiteCabecalho)
                 {
-                    permiteCabecalho = etiqueta.OpcImpImgCabecalho != OpcaoImpressaoImagemEnum.NaoImprimir;
+                    permiteCabecalho = etiqueta.OpcImpImgCabecalho != OpcaoImpressaoImagemEnum.nao_utilizar;
                 }
 
                 // A label with no store label is still counted for the image flags above, but the

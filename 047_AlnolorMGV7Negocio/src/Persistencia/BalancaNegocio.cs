@@ -1759,11 +1759,11 @@ namespace Alnolor.MGV7.Negocio.Persistencia
 
         /// <summary>
         /// An image counts as used only when at least one of height or width is nonzero and the
-        /// print option is not NAO. A 0x0 area means it is unused even when printing is enabled.
+        /// print option is not nao_utilizar. A 0x0 area means it is unused even when printing is enabled.
         /// </summary>
         private bool VerificaSeImagemEUtilizada(OpcaoImpressaoImagemEnum opcaoImpressao, int altura, int largura)
         {
-            return (altura != 0 || largura != 0) && opcaoImpressao != OpcaoImpressaoImagemEnum.NAO;
+            return (altura != 0 || largura != 0) && opcaoImpressao != OpcaoImpressaoImagemEnum.nao_utilizar;
         }
         
         #region Verifica Afetação

@@ -180,18 +180,18 @@ namespace Alnolor.MGV7.Negocio.Persistencia
                     bool verifica = false;
 
                     // A label is processed only when the image's position is printed on that
-                    // label. Labels set to Sem_Impressao for that position are skipped, with no
+                    // label. Labels set to nao_utilizar for that position are skipped, with no
                     // record saved.
                     if (imagem.Posicionamento == (PosicionamentoImagemEnum)Convert.ToInt32(PosicionamentoImagemEnum.Cabecalho)
-                        && etiqueta.OpcImpImgCabecalho != OpcaoImpressaoImagemEnum.Sem_Impressao)
+                        && etiqueta.OpcImpImgCabecalho != OpcaoImpressaoImagemEnum.nao_utilizar)
                     {
                         verifica = true;
                     }
-                    if (imagem.Posicionamento == PosicionamentoImagemEnum.Item && etiqueta.OpcImpImgItem != OpcaoImpressaoImagemEnum.Sem_Impressao)
+                    if (imagem.Posicionamento == PosicionamentoImagemEnum.Item && etiqueta.OpcImpImgItem != OpcaoImpressaoImagemEnum.nao_utilizar)
                     {
                         verifica = true;
                     }
-                    if (imagem.Posicionamento == PosicionamentoImagemEnum.Rodape && etiqueta.OpcImpImgRodape != OpcaoImpressaoImagemEnum.Sem_Impressao)
+                    if (imagem.Posicionamento == PosicionamentoImagemEnum.Rodape && etiqueta.OpcImpImgRodape != OpcaoImpressaoImagemEnum.nao_utilizar)
                     {
                         verifica = true;
                     }

@@ -498,7 +498,7 @@ namespace Alnolor.MGV7.Formularios.Comuns.Configuracao
                 EtiquetaTO lEtiquetaTO = FEtiquetaNegocio.SelecionaPorCodigo(FCodigoEtiqueta, true);
 
                 if (lEtiquetaTO != null && lEtiquetaTO.OpcImpImgCabecalho !=
-                    OpcaoImpressaoImagemEnum.NaoImprimir && FImagemModificadaBytes.Length != 0)
+                    OpcaoImpressaoImagemEnum.nao_utilizar && FImagemModificadaBytes.Length != 0)
                 {
                     EditaImagemParaEtiqueta(FCodigoEtiqueta);
                 }
@@ -518,7 +518,7 @@ namespace Alnolor.MGV7.Formularios.Comuns.Configuracao
                 EtiquetaTO lEtiquetaTO = FEtiquetaNegocio.SelecionaPorCodigo(FCodigoEtiqueta, true);
 
                 if (lEtiquetaTO != null && lEtiquetaTO.OpcImpImgItem !=
-                    OpcaoImpressaoImagemEnum.NaoImprimir && FImagemModificadaBytes.Length != 0)
+                    OpcaoImpressaoImagemEnum.nao_utilizar && FImagemModificadaBytes.Length != 0)
                 {
                     EditaImagemParaEtiqueta(FCodigoEtiqueta);
                 }
@@ -538,7 +538,7 @@ namespace Alnolor.MGV7.Formularios.Comuns.Configuracao
                 EtiquetaTO lEtiquetaTO = FEtiquetaNegocio.SelecionaPorCodigo(FCodigoEtiqueta, true);
 
                 if (lEtiquetaTO != null && lEtiquetaTO.OpcImpImgRodape !=
-                   OpcaoImpressaoImagemEnum.NaoImprimir && FImagemModificadaBytes.Length != 0)
+                   OpcaoImpressaoImagemEnum.nao_utilizar && FImagemModificadaBytes.Length != 0)
                 {
                     EditaImagemParaEtiqueta(FCodigoEtiqueta);
                 }
@@ -601,19 +601,19 @@ namespace Alnolor.MGV7.Formularios.Comuns.Configuracao
 
                 bool valido = false;
                 // The image is fitted only if the label prints images in the selected area; an
-                // area set to NaoImprimir leaves the preview blank.
+                // area set to nao_utilizar leaves the preview blank.
                 if (FPosicionamentoEnum == PosicionamentoImagemEnum.Cabecalho &&
-                   lEtiquetaTO.OpcImpImgCabecalho != OpcaoImpressaoImagemEnum.NaoImprimir)
+                   lEtiquetaTO.OpcImpImgCabecalho != OpcaoImpressaoImagemEnum.nao_utilizar)
                 {
                     valido = true;
                 }
                 if (FPosicionamentoEnum == PosicionamentoImagemEnum.Item &&
-                   lEtiquetaTO.OpcImpImgItem != OpcaoImpressaoImagemEnum.NaoImprimir)
+                   lEtiquetaTO.OpcImpImgItem != OpcaoImpressaoImagemEnum.nao_utilizar)
                 {
                     valido = true;
                 }
                 if (FPosicionamentoEnum == PosicionamentoImagemEnum.Rodape &&
-                   lEtiquetaTO.OpcImpImgRodape != OpcaoImpressaoImagemEnum.NaoImprimir)
+                   lEtiquetaTO.OpcImpImgRodape != OpcaoImpressaoImagemEnum.nao_utilizar)
                 {
                     valido = true;
                 }
