@@ -257,6 +257,80 @@ namespace Tests
         }
 
         /// <summary>
+        /// A store made by the program with the image register marked, scale 57 taken by 001's folder import and an image saved
+        /// by its register: the scale register's "Associar" of the image panel opens the manual association screen on its image
+        /// tab alone; the image chosen there for scale 57 and confirmed is listed as associated, and kept for the scale.
+        /// </summary>
+        [Fact]
+        public void CadastroBalanca_AssociaUmaImagemPelaAbaDeImagens()
+        {
+            using (var nova = new SchemaTests.Bancos())
+            {
+                CargaRemotaTests.MarcaCadastro(nova, CadastrosSistemaEnum.Imagem);
+                Conecta(nova);
+                ImportacaoPastaTests.ParametrosEEtiqueta();
+                string pasta = CargaRemotaTests.PastaDaLoja();
+                File.WriteAllText(pasta + "DEPTO.TXT", ImportacaoPastaTests.Departamentos);
+                File.WriteAllText(pasta + "BALANCA.TXT", ImportacaoPastaTests.Balancas("57"));
+                CargaRemotaTests.ImportaDaPasta(nova, pasta);
+                Conecta(nova);
+                var imagem = new ImagemNegocio(1) { Codigo = "30", Nome = "LOGO", Posicionamento = PosicionamentoImagemEnum.Item, NovoRegistro = true };
+                using (var bitmap = new System.Drawing.Bitmap(8, 8))
+                using (var arquivo = new MemoryStream())
+                {
+                    bitmap.Save(arquivo, System.Drawing.Imaging.ImageFormat.Bmp);
+                    imagem.Imagem = arquivo.ToArray();
+                }
+                Assert.True(imagem.Salva(), imagem.MensagemErroCadastro);
+
+                string[] abas = null;
+                int associadas = -1;
+                // the program's store list, as the service and the central read it
+                Servicos.EscreveLojasLst(nova);
+                InformacoesMGV.VerificaSeEModoCentral();
+                LojaNegocio.ObtemLojasConfiguradas();
+                Conecta(nova);
+                try
+                {
+                    using (var janelas = new Janelas(typeof(frCadBalanca)))
+                    using (var form = new frCadBalanca("57"))
+                    {
+                        janelas.Ao("frAssociaDesassociaBalanca", f => Janelas.Clica(f, "btnConfirmar"));
+                        janelas.Ao("frAssociarDesassociarDadosManualmente", f =>
+                        {
+                            abas = Campo<TabControl>(f, "tcEntidades").TabPages.Cast<TabPage>().Select(p => p.Name).ToArray();
+                            var balancas = Campo<ComboBox>(f, "cbBalanca");
+                            balancas.SelectedIndex = balancas.Items.Cast<object>().ToList().FindIndex(b => b.ToString().EndsWith("57"));
+                            Application.DoEvents();
+                            var disponiveis = Campo<DataGridView>(f, "gvImagensDisponiveis");
+                            disponiveis.ClearSelection();
+                            disponiveis.Rows.Cast<DataGridViewRow>().Single(r => ((ImagemTO)r.DataBoundItem).Codigo == "30").Selected = true;
+                            Janelas.Clica(f, "btnSalvar");
+                            associadas = Campo<DataGridView>(f, "gvImagensAssociadas").Rows.Count;
+                        });
+                        form.Show();
+                        Application.DoEvents();
+                        var botao = Campo<Button>(form, "btnAssociarImagem");
+                        for (Control pai = botao; pai != null; pai = pai.Parent)
+                            if (pai is TabPage) ((TabControl)pai.Parent).SelectedTab = (TabPage)pai;
+                        Application.DoEvents();
+                        botao.PerformClick();
+                        Assert.Empty(janelas.Mensagens);
+                    }
+                }
+                finally
+                {
+                    InformacoesMGV.ModoCentral = false;
+                    File.Delete(Path.Combine(InfoProduto.AreaSalvacaoDadosComum(), "LOJAS.LST"));
+                }
+                Assert.Equal(new[] { "pImagens" }, abas);
+                Assert.Equal(1, associadas);
+                Assert.Equal(new[] { "30" }, new ImagemNegocio(1).ConsultaImagensAssociadasBalanca(57, "selecionarImagensAssociadas").Select(i => i.Codigo));
+            }
+            Conecta(bancos);
+        }
+
+        /// <summary>
         /// A store made by the program with the nutrition register marked and a scale taken by 001's folder import: the load
         /// schedule screen shows the nutrition choice, and a schedule typed there with it "Completa" and media "Alterados" is
         /// on the screen, with its choices, when the screen opens again.
