@@ -8,6 +8,7 @@ using Alnolor.MGV7.Comuns.Enums;
 using Alnolor.MGV7.Comuns.TOs;
 using Alnolor.MGV7.Comuns.Utils;
 using Alnolor.MGV7.Formularios.Comuns.Configuracao;
+using Alnolor.MGV7.Formularios.Comuns.SelecionaIdioma;
 using Alnolor.MGV7.Negocio.Persistencia;
 using Xunit;
 
@@ -153,9 +154,11 @@ namespace Tests
         /// <summary>
         /// A store made by the program with scale 57, of a model with operators, taken by 001's folder import: on the scale
         /// settings screen lot "Solicitado", 2 lines of item text, supervision by password, command mode with barcode and a
-        /// password are saved. A Carga with "Configuração: Completa" brings the scale stand-in the settings block, whose bytes
-        /// at the whole record's offsets carry those choices (the block's parameters, its flex part and its command mode);
-        /// with "Configuração: Não enviar" no settings block goes, and the items still do.
+        /// password are saved. A Carga with "Configuração: Completa" brings the scale stand-in the settings block, of the whole
+        /// record's size, whose bytes at the record's offsets carry those choices, the beeper and the currency unit (the block's
+        /// parameters, its flex part and its command mode); beeper and password changed on that screen and the currency unit on
+        /// the language screen, the next one carries the new values; with "Configuração: Não enviar" no settings block goes,
+        /// and the items still do.
         /// </summary>
         [Fact]
         public void CargaPelaTela_LevaAConfiguracaoDaBalanca()
@@ -189,13 +192,47 @@ namespace Tests
                 // the password stands at offset 5 of the block
                 int inicio = carga.IndexOf("8642") - 5;
                 Assert.True(inicio >= 0);
-                // item text (2 lines, sent less one), supervision, lot type and command mode, at the record's offsets
-                Assert.Equal("1" + "2" + "2" + "3", "" + carga[inicio + 2] + carga[inicio + 38] + carga[inicio + 66] + carga[inicio + 75]);
+                // beeper (on, as the screen starts), item text (2 lines, sent less one), currency unit (a new store's),
+                // supervision, lot type and command mode, at the record's offsets
+                Assert.Equal("1" + "1" + "  R$" + "2" + "2" + "3", carga[inicio] + "" + carga[inicio + 2] + carga.Substring(inicio + 19, 4) + carga[inicio + 38] + carga[inicio + 66] + carga[inicio + 75]);
+                // the items follow the whole record (Estruturas.ConfiguracaoComOperador, 16422 bytes)
+                Assert.Equal("000957", carga.Substring(inicio + 16422, 6));
+
+                // changed once on the screens (beeper and password on the scale settings, the currency unit on the
+                // language screen of the main window, which works in central mode) and sent again: the bytes follow
+                ExportarArquivoTests.NaTelaDeParametros(form =>
+                {
+                    Janelas.Texto(form, "txtSenha", "1357");
+                    Campo<CheckBox>(form, "ckAtivaBeeper").Checked = false;
+                    Campo<Navegacao>(form, "navGeral").btnSalvar.PerformClick();
+                });
+                InformacoesMGV.ModoCentral = true;
+                try
+                {
+                    using (new Janelas(typeof(frSelecionaIdioma)) { RespondeOK = true })
+                    using (var form = new frSelecionaIdioma())
+                    {
+                        form.Show();
+                        Application.DoEvents();
+                        Janelas.Texto(form, "txtUnidadeMonetaria", "US$");
+                        Janelas.Clica(form, "btnSalvar");
+                        Application.DoEvents();
+                    }
+                }
+                finally
+                {
+                    InformacoesMGV.ModoCentral = false;
+                }
+                PedidoDeCarga(nova, "rbOTConfiguracaoCompleta");
+                carga = EnviaABalanca57(nova, 6);
+                inicio = carga.IndexOf("1357") - 5;
+                Assert.True(inicio >= 0);
+                Assert.Equal("0" + " US$", carga[inicio] + carga.Substring(inicio + 19, 4));
 
                 PedidoDeCarga(nova, "rbOTConfiguracaoNaoEnviar");
-                carga = EnviaABalanca57(nova, 6);
+                carga = EnviaABalanca57(nova, 7);
                 Assert.Contains("QUEIJO 000957", carga);
-                Assert.DoesNotContain("8642", carga);
+                Assert.DoesNotContain("1357", carga);
             }
             Conecta(bancos);
         }
@@ -205,7 +242,8 @@ namespace Tests
         /// extra informations and two media taken by 001's folder import: the scale register enables the keyboard choice for the
         /// scale's model. Sent to the scale stand-in, a Carga with "Informações Extras" and "Mídias" "Não enviar" brings neither;
         /// with both "Completa" it brings each extra information's text up to the model's five lines, and one media record (code,
-        /// type, size of its file, not disabled, no update) per media.
+        /// type, size of its file, not disabled, no update) per media; with "Configuração: Completa" beside them, the settings
+        /// block of this model without operators nor Flex data is its 57 parameter bytes.
         /// </summary>
         [Fact]
         public void CargaPelaTela_LevaInformacoesExtrasEMidias()
@@ -245,8 +283,11 @@ namespace Tests
                 string carga = EnviaABalanca57(nova, 5);
                 Assert.DoesNotContain("MANTER REFRIGERADO", carga);
                 Assert.DoesNotContain(midia(1025, 8), carga);
-                PedidoDeCarga(nova, "rbOTInfoExtraCompleta", "rbOTMidiaCompleta");
+                PedidoDeCarga(nova, "rbOTInfoExtraCompleta", "rbOTMidiaCompleta", "rbOTConfiguracaoCompleta");
                 carga = EnviaABalanca57(nova, 6);
+                // the 4N (no Flex data, no operators) gets only the 57 parameter bytes of the settings block (its password
+                // 1234 at offset 5), which the extra information follows
+                Assert.Equal("000071", carga.Substring(carga.IndexOf("1234") - 5 + 57, 6));
                 Assert.Contains("MANTER REFRIGERADO", carga);
                 Assert.Contains("CONTEM LACTOSE", carga);
                 Assert.DoesNotContain("SEXTA LINHA", carga);
