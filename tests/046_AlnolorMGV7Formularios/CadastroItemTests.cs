@@ -257,40 +257,33 @@ namespace Tests
         }
 
         /// <summary>
-        /// A store made by the program with the image register marked, scale 57 taken by 001's folder import and an image saved
-        /// by its register: the scale register's "Associar" of the image panel opens the manual association screen on its image
-        /// tab alone; the image chosen there for scale 57 and confirmed is listed as associated, and kept for the scale.
+        /// A store made by the program with the image and media registers marked, scale 57 and two media taken by 001's folder
+        /// import and an image saved by its register: the scale register's "Associar" of the image panel, or of the media panel,
+        /// opens the manual association screen on its image tab, or media tab, alone; the image or media not associated with
+        /// scale 57, chosen there for it and confirmed, is listed as associated, and listed again when the screen opens again.
         /// </summary>
-        [Fact]
-        public void CadastroBalanca_AssociaUmaImagemPelaAbaDeImagens()
+        [Theory]
+        [InlineData("btnAssociarImagem", "Imagens", "30")]
+        [InlineData("btnAssociarMidias", "Midias", "1026")]
+        public void CadastroBalanca_AssociaPelaAbaDoPainel(string botao, string entidade, string codigo)
         {
-            using (var nova = new SchemaTests.Bancos())
+            using (var nova = LojaComABalanca57(CadastrosSistemaEnum.Imagem, CadastrosSistemaEnum.Midias))
             {
-                CargaRemotaTests.MarcaCadastro(nova, CadastrosSistemaEnum.Imagem);
-                Conecta(nova);
-                ImportacaoPastaTests.ParametrosEEtiqueta();
-                string pasta = CargaRemotaTests.PastaDaLoja();
-                File.WriteAllText(pasta + "DEPTO.TXT", ImportacaoPastaTests.Departamentos);
-                File.WriteAllText(pasta + "BALANCA.TXT", ImportacaoPastaTests.Balancas("57"));
-                CargaRemotaTests.ImportaDaPasta(nova, pasta);
-                Conecta(nova);
                 var imagem = new ImagemNegocio(1) { Codigo = "30", Nome = "LOGO", Posicionamento = PosicionamentoImagemEnum.Item, NovoRegistro = true };
-                using (var bitmap = new System.Drawing.Bitmap(8, 8))
-                using (var arquivo = new MemoryStream())
-                {
-                    bitmap.Save(arquivo, System.Drawing.Imaging.ImageFormat.Bmp);
-                    imagem.Imagem = arquivo.ToArray();
-                }
+                imagem.Imagem = Png();
                 Assert.True(imagem.Salva(), imagem.MensagemErroCadastro);
+                // the import associated the media with every scale: 1026 is left for the screen
+                new BalancaMidiaNegocio(1).ExcluiTodasAssociacoes("1026");
 
                 string[] abas = null;
-                int associadas = -1;
-                // the program's store list, as the service and the central read it
-                Servicos.EscreveLojasLst(nova);
-                InformacoesMGV.VerificaSeEModoCentral();
-                LojaNegocio.ObtemLojasConfiguradas();
-                Conecta(nova);
-                try
+                var associadas = new System.Collections.Generic.List<string[]>();
+                Action<Form> escolheABalanca = f =>
+                {
+                    abas = Campo<TabControl>(f, "tcEntidades").TabPages.Cast<TabPage>().Select(p => p.Name).ToArray();
+                    EscolheBalanca57(f);
+                };
+                Func<Form, string[]> listadas = f => Codigos(Campo<DataGridView>(f, "gv" + entidade + "Associadas"));
+                NaListaDeLojas(nova, () =>
                 {
                     using (var janelas = new Janelas(typeof(frCadBalanca)))
                     using (var form = new frCadBalanca("57"))
@@ -298,36 +291,208 @@ namespace Tests
                         janelas.Ao("frAssociaDesassociaBalanca", f => Janelas.Clica(f, "btnConfirmar"));
                         janelas.Ao("frAssociarDesassociarDadosManualmente", f =>
                         {
-                            abas = Campo<TabControl>(f, "tcEntidades").TabPages.Cast<TabPage>().Select(p => p.Name).ToArray();
-                            var balancas = Campo<ComboBox>(f, "cbBalanca");
-                            balancas.SelectedIndex = balancas.Items.Cast<object>().ToList().FindIndex(b => b.ToString().EndsWith("57"));
-                            Application.DoEvents();
-                            var disponiveis = Campo<DataGridView>(f, "gvImagensDisponiveis");
-                            disponiveis.ClearSelection();
-                            disponiveis.Rows.Cast<DataGridViewRow>().Single(r => ((ImagemTO)r.DataBoundItem).Codigo == "30").Selected = true;
+                            escolheABalanca(f);
+                            associadas.Add(listadas(f));
+                            Seleciona(Campo<DataGridView>(f, "gv" + entidade + "Disponiveis"), codigo);
                             Janelas.Clica(f, "btnSalvar");
-                            associadas = Campo<DataGridView>(f, "gvImagensAssociadas").Rows.Count;
+                            associadas.Add(listadas(f));
                         });
                         form.Show();
                         Application.DoEvents();
-                        var botao = Campo<Button>(form, "btnAssociarImagem");
-                        for (Control pai = botao; pai != null; pai = pai.Parent)
+                        var associar = Campo<Button>(form, botao);
+                        for (Control pai = associar; pai != null; pai = pai.Parent)
                             if (pai is TabPage) ((TabControl)pai.Parent).SelectedTab = (TabPage)pai;
                         Application.DoEvents();
-                        botao.PerformClick();
-                        Assert.Empty(janelas.Mensagens);
+                        associar.PerformClick();
+                        // opened again
+                        janelas.Ao("frAssociarDesassociarDadosManualmente", f => { escolheABalanca(f); associadas.Add(listadas(f)); });
+                        associar.PerformClick();
+                        Assert.True(janelas.Mensagens.Count == 0, string.Join("\n", janelas.Mensagens));
                     }
-                }
-                finally
-                {
-                    InformacoesMGV.ModoCentral = false;
-                    File.Delete(Path.Combine(InfoProduto.AreaSalvacaoDadosComum(), "LOJAS.LST"));
-                }
-                Assert.Equal(new[] { "pImagens" }, abas);
-                Assert.Equal(1, associadas);
-                Assert.Equal(new[] { "30" }, new ImagemNegocio(1).ConsultaImagensAssociadasBalanca(57, "selecionarImagensAssociadas").Select(i => i.Codigo));
+                });
+                Assert.Equal(new[] { "p" + entidade }, abas);
+                Assert.DoesNotContain(codigo, associadas[0]);
+                Assert.Contains(codigo, associadas[1]);
+                Assert.Equal(associadas[1], associadas[2]);
             }
             Conecta(bancos);
+        }
+
+        /// <summary>
+        /// A store made by the program with the generic-text and message registers marked, scale 57 and messages 41 and 42
+        /// taken by 001's folder import, and generic text 7 saved by its register: text 7 and message 42 chosen on the scale
+        /// register are saved with the scale, and the register opened again shows them, each item of both combos showing its
+        /// description, with no message.
+        /// </summary>
+        [Fact]
+        public void CadastroBalanca_MostraTextoGenericoEMensagemEscolhidos()
+        {
+            using (var nova = LojaComABalanca57(CadastrosSistemaEnum.TextoGenerico, CadastrosSistemaEnum.MensagemPublicitaria))
+            {
+                var texto = new TextoGenericoNegocio(1) { Codigo = "7", Observacao = "AVISO", TextoGenerico = "CONSUMIR EM 3 DIAS", NovoRegistro = true };
+                Assert.True(texto.Salva(), texto.MensagemErroCadastro);
+                foreach (bool primeira in new[] { true, false })
+                    NaListaDeLojas(nova, () =>
+                    {
+                    using (var janelas = new Janelas(typeof(frCadBalanca)))
+                    using (var form = new frCadBalanca("57"))
+                    {
+                        form.Show();
+                        Application.DoEvents();
+                        var textos = Campo<ComboBox>(form, "cbTextoGenerico");
+                        var mensagens = Campo<ComboBox>(form, "cbMsgPublicitaria");
+                        if (primeira)
+                        {
+                            textos.SelectedValue = "7";
+                            mensagens.SelectedValue = "42";
+                            Campo<Navegacao>(form, "navGeral").FazSalvar();
+                        }
+                        else
+                        {
+                            Assert.Equal("7", textos.Text);
+                            Assert.Equal("42", mensagens.Text);
+                            foreach (ComboBox combo in new[] { textos, mensagens })
+                                Assert.Equal(combo.Items.Cast<AbstractTO>().Select(to => to.DescricaoTO), combo.Items.Cast<object>().Select(combo.GetItemText));
+                            Assert.Equal(3, mensagens.Items.Count);
+                        }
+                        Application.DoEvents();
+                        Assert.True(janelas.Mensagens.Count == 0, string.Join("\n", janelas.Mensagens));
+                    }
+                    });
+                BalancaTO balanca = new BalancaNegocio(1).SelecionaPorCodigo(57);
+                Assert.Equal(7, balanca.CodTexto);
+                Assert.Equal(42, balanca.CodMsgPublicitaria);
+            }
+            Conecta(bancos);
+        }
+
+        /// <summary>
+        /// A store made by the program with the media and extra-field-1 registers marked, and scale 57, item 901, media 1025
+        /// and 1026 taken by 001's folder import, extra field 81 saved by its register and manual association on: the item register lists both media, and media 1026 chosen
+        /// for item 901 is saved with it. Its "Associar" opens the manual association screen with the extra-field-1 tab and not
+        /// the tabs of registers that are off; extra field 81 chosen there for scale 57 and confirmed is associated with it.
+        /// </summary>
+        [Fact]
+        public void CadastroItem_EscolheAMidiaEAssociaUmCampoExtra()
+        {
+            using (var nova = LojaComABalanca57(CadastrosSistemaEnum.Midias, CadastrosSistemaEnum.CampoExtra1))
+            {
+                var campo = new CampoExtra1Negocio(1) { Codigo = "81", Observacao = "ORIGEM", Dados = "PRODUTO NACIONAL", NovoRegistro = true };
+                Assert.True(campo.Salva(), campo.MensagemErroCadastro);
+                // the settings screen's manual association
+                var configuracao = new ConfiguracaoAplicacaoNegocio(1);
+                configuracao.CarregaConfiguracaoAtual();
+                configuracao.FConfiguracaoAplicacaoTO.SalvarAssociacaoRealizacaManualmente = true;
+                Assert.True(configuracao.Salva(), configuracao.MensagemErroCadastro);
+                string[] abas = null;
+                NaListaDeLojas(nova, () =>
+                {
+                    using (var janelas = new Janelas(typeof(frCadItem)))
+                    using (var form = new frCadItem())
+                    {
+                        janelas.Ao("frAssociaDesassociaBalanca", f => Janelas.Clica(f, "btnConfirmar"));
+                        janelas.Ao("frAssociarDesassociarDadosManualmente", f =>
+                        {
+                            var entidades = Campo<TabControl>(f, "tcEntidades");
+                            abas = entidades.TabPages.Cast<TabPage>().Select(p => p.Name).ToArray();
+                            entidades.SelectedTab = Campo<TabPage>(f, "pCamposExtra1");
+                            Application.DoEvents();
+                            EscolheBalanca57(f);
+                            Seleciona(Campo<DataGridView>(f, "gvCamposExtra1Disponiveis"), "81");
+                            Janelas.Clica(f, "btnSalvar");
+                        });
+                        form.Show();
+                        Application.DoEvents();
+                        var navegacao = Campo<Navegacao>(form, "navGeral");
+                        Assert.True(navegacao.Cadastro.Localiza("901"));
+                        var midias = Campo<ComboBox>(form, "cbMidia");
+                        Assert.Equal(new[] { "1025", "1026" }, midias.Items.Cast<AbstractTO>().Skip(1).Select(m => m.Codigo));
+                        midias.SelectedValue = "1026";
+                        navegacao.FazSalvar();
+                        Janelas.Clica(form, "btnAssociar");
+                        Assert.True(janelas.Mensagens.Count == 0, string.Join("\n", janelas.Mensagens));
+                    }
+                });
+                Assert.Equal(1026, new ItemNegocio(1).SelecionaPorCodigo(901).CodMidia);
+                Assert.Contains("pCamposExtra1", abas);
+                Assert.DoesNotContain("pCamposExtra2", abas);
+                Assert.DoesNotContain("pImagens", abas);
+                Assert.Equal(new[] { "81" }, new CampoExtra1Negocio(1).ConsultaCamposExtras1AssociadosBalanca(57, "selecionarCamposExtra1Associados").Select(c => c.Codigo));
+            }
+            Conecta(bancos);
+        }
+
+        /// <summary>
+        /// A new store made by the program, logged, with the given registers marked and, by 001's folder import, departments,
+        /// scale 57, item 901, media 1025 and 1026 (item images), messages 41 and 42.
+        /// </summary>
+        private static SchemaTests.Bancos LojaComABalanca57(params CadastrosSistemaEnum[] cadastros)
+        {
+            var nova = new SchemaTests.Bancos();
+            foreach (CadastrosSistemaEnum cadastro in cadastros)
+                CargaRemotaTests.MarcaCadastro(nova, cadastro);
+            Conecta(nova);
+            ImportacaoPastaTests.ParametrosEEtiqueta();
+            string pasta = CargaRemotaTests.PastaDaLoja();
+            File.WriteAllText(pasta + "DEPTO.TXT", ImportacaoPastaTests.Departamentos);
+            File.WriteAllText(pasta + "BALANCA.TXT", ImportacaoPastaTests.Balancas("57"));
+            File.WriteAllText(pasta + "ITENSMGV.TXT", CargaRemotaTests.Itens("000901"));
+            File.WriteAllText(pasta + "TXMENS.TXT", "41" + "1" + "OFERTA".PadRight(100) + "QUEIJO EM OFERTA\r\n" + "42" + "1" + "AVISO".PadRight(100) + "PAO QUENTINHO\r\n");
+            Directory.CreateDirectory(pasta + "MIDIAS");
+            File.WriteAllText(pasta + "MIDIAS.TXT", "001025" + "00" + "QUEIJO".PadRight(100) + "".PadRight(16) + "1234567" + "1" + "QUEIJO|\r\n"
+                + "001026" + "00" + "PRESUNTO".PadRight(100) + "".PadRight(16) + "1234567" + "1" + "PRESUNTO|\r\n");
+            File.WriteAllBytes(pasta + "MIDIAS/QUEIJO", Png());
+            File.WriteAllBytes(pasta + "MIDIAS/PRESUNTO", Png());
+            CargaRemotaTests.ImportaDaPasta(nova, pasta);
+            Conecta(nova);
+            return nova;
+        }
+
+        private static byte[] Png()
+        {
+            using (var bitmap = new System.Drawing.Bitmap(8, 8))
+            using (var arquivo = new MemoryStream())
+            {
+                bitmap.Save(arquivo, System.Drawing.Imaging.ImageFormat.Png);
+                return arquivo.ToArray();
+            }
+        }
+
+        /// <summary>Runs the action with the program's store list, as the service and the central read it.</summary>
+        private static void NaListaDeLojas(SchemaTests.Bancos loja, Action acao)
+        {
+            Servicos.EscreveLojasLst(loja);
+            InformacoesMGV.VerificaSeEModoCentral();
+            LojaNegocio.ObtemLojasConfiguradas();
+            Conecta(loja);
+            try
+            {
+                acao();
+            }
+            finally
+            {
+                InformacoesMGV.ModoCentral = false;
+                File.Delete(Path.Combine(InfoProduto.AreaSalvacaoDadosComum(), "LOJAS.LST"));
+            }
+        }
+
+        /// <summary>Scale 57 chosen in the manual association screen's scale list.</summary>
+        private static void EscolheBalanca57(Form form)
+        {
+            var balancas = Campo<ComboBox>(form, "cbBalanca");
+            balancas.SelectedIndex = balancas.Items.Cast<object>().ToList().FindIndex(b => b.ToString().EndsWith("57"));
+            Application.DoEvents();
+        }
+
+        private static void Seleciona(DataGridView grade, string codigo)
+        {
+            grade.ClearSelection();
+            grade.Rows.Cast<DataGridViewRow>().Single(r => ((AbstractTO)r.DataBoundItem).Codigo == codigo).Selected = true;
+        }
+
+        private static string[] Codigos(DataGridView grade)
+        {
+            return grade.Rows.Cast<DataGridViewRow>().Select(r => ((AbstractTO)r.DataBoundItem).Codigo).ToArray();
         }
 
         /// <summary>
