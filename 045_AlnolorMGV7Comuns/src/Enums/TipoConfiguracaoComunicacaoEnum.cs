@@ -84,7 +84,6 @@ namespace Alnolor.MGV7.Comuns.Enums
         EnviarBackup,
         CargaAutomatica,
         CargaAutomaticaPorNumeroBalanca,
-        IZIX,
         ServidorToAll,
         RECUPERA_DETALHES_GERENCIADOR_REDE,
         SOLICITA_RECEPCAO_BACKUP_BALANCA,

@@ -173,7 +173,7 @@ namespace Alnolor.MGV7.Formularios.Comuns.Configuracao
                     FrbTipoEnvioAtual = null;
                     // FAgendamentoNegocio is created in InitializeComponent, so the component must
                     // be initialized before Tipo is set.
-                    FAgendamentoNegocio.Tipo = TipoConfiguracaoComunicacaoEnum.IZIX;
+                    FAgendamentoNegocio.Tipo = TipoConfiguracaoComunicacaoEnum.Balanca;
 
 
                     FListaItensSelecionados = new Dictionary<Int32, String>();
