@@ -434,12 +434,69 @@ namespace Tests
             Conecta(bancos);
         }
 
-        /// <summary>A new schedule of the given send type, with the one scale or department ticked in its selection, saved.</summary>
+        /// <summary>
+        /// A store made by the program with scale 57 in department 31, which has the imported item, and scale 58 in department 32,
+        /// both on the scale stand-in: a schedule typed on the load schedule screen, active every day at the minute it is typed,
+        /// for the scale list with scale 57; when the store's controller checks its schedules, the load it queues reaches scale 57
+        /// with the item, and nothing reaches scale 58.
+        /// </summary>
+        [Fact]
+        public void AgendamentoDeCarga_NaHoraChegaSoNaBalancaEscolhida()
+        {
+            using (var nova = new SchemaTests.Bancos())
+            {
+                Conecta(nova);
+                ImportacaoPastaTests.ParametrosEEtiqueta();
+                string pasta = CargaRemotaTests.PastaDaLoja();
+                File.WriteAllText(pasta + "DEPTO.TXT", ImportacaoPastaTests.Departamentos);
+                File.WriteAllText(pasta + "BALANCA.TXT", ImportacaoPastaTests.Balancas("57") + "5832" + ImportacaoPastaTests.Balancas("58").Substring(4));
+                File.WriteAllText(pasta + "ITENSMGV.TXT", CargaRemotaTests.Itens("000941"));
+                CargaRemotaTests.ImportaDaPasta(nova, pasta);
+                Conecta(nova);
+                // the load the import queued
+                EnviaABalanca57(nova, 4);
+
+                // typed early in a minute, so that the controller checks within it
+                while (DateTime.Now.Second > 15)
+                    System.Threading.Thread.Sleep(1000);
+                using (var janelas = new Janelas(typeof(frCadAgendamentoCargas)))
+                using (var form = new frCadAgendamentoCargas())
+                {
+                    form.Show();
+                    Application.DoEvents();
+                    Agenda(form, janelas, "AGORA", "rbListaBalancas", "frSelecionarBalancas", 57);
+                    Assert.Empty(janelas.Mensagens);
+                }
+                var outra = new Balancas.Balanca { Codigo = 58, NumeroCarga = 4, Pasta = Path.Combine(Path.GetTempPath(), "carga046_" + Guid.NewGuid().ToString("N")) };
+                outra.Inicia(System.Net.IPAddress.Parse("127.0.0.58"), Periferico.PORTA_ETHERNET_PADRAO);
+                try
+                {
+                    // the load the save queued
+                    EnviaABalanca57(nova, 5);
+                    Type tipo = typeof(Controle.srvControle).Assembly.GetType("Controle.Controller.LojaController");
+                    object controlador = Activator.CreateInstance(tipo, true);
+                    tipo.GetField("_CodigoLoja", BindingFlags.NonPublic | BindingFlags.Instance).SetValue(controlador, "1");
+                    tipo.GetMethod("VerificaAgendamentos", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(controlador, null);
+                    Assert.Contains("QUEIJO 000941", EnviaABalanca57(nova, 6));
+                    Assert.Empty(Directory.GetFiles(outra.Pasta));
+                }
+                finally
+                {
+                    outra.Para();
+                    Directory.Delete(outra.Pasta, true);
+                }
+            }
+            Conecta(bancos);
+        }
+
+        /// <summary>A new active schedule of the given send type with the items "Completa", at the hour it starts with, with the one scale or department ticked in its selection, saved.</summary>
         private static void Agenda(Form form, Janelas janelas, string descricao, string envio, string selecao, int codigo)
         {
             var navegacao = Campo<Navegacao>(form, "navGeral");
             navegacao.FazNovo();
             Janelas.Texto(form, "txtDescricao", descricao);
+            Campo<CheckBox>(form, "ckAtivado").Checked = true;
+            Campo<RadioButton>(form, "rbOTItemCompleta").Checked = true;
             Campo<RadioButton>(form, envio).Checked = true;
             janelas.Ao(selecao, dialogo =>
             {
