@@ -128,8 +128,8 @@ namespace Tests
             dados.PossuiTeclado60 = true;
             dados.OnPedidoTeclado += (s, e) => dados.TeclasBalanca = new List<AbstractTO>
             {
-                new TeclaTO { Codigo = "2", CodItem = 42, CodTeclado = 1 },
-                new TeclaTO { Codigo = "1", CodItem = 7, CodTeclado = 3 }
+                new TeclaTO { Indice = 2, CodItem = 42, CodTeclado = 5, LayerTeclado = 1 },
+                new TeclaTO { Indice = 1, CodItem = 7, CodTeclado = 5, LayerTeclado = 3 }
             };
 
             var quadros = dados.MontaBufferTeclado();

@@ -487,9 +487,9 @@ namespace Controle.Controller
                         using (ImagemNegocio imagemNegocio = new ImagemNegocio(CodigoLojaInt))
                         {
                             
-                            // Images are prepared only for the AvulsoMensagensBalanca option. Any
-                            // other option leaves ImagensBalanca as it was.
-                            if (e.OpcaoComunicacao == OpcoesComunicacaoEnum.AvulsoMensagensBalanca)
+                            // Images are prepared only for the driver's image request (COM_MGV_IMG).
+                            // Any other option leaves ImagensBalanca as it was.
+                            if (e.OpcaoComunicacao == OpcoesComunicacaoEnum.COM_MGV_IMG)
                             {
                                 List<AbstractTO> listaImg = imagemNegocio.ConsultaImagensAssociadasBalanca(e.Balanca, "selecionarImagensAssociadasTX");
                                 // Labels are restricted unless the store is configured to select

@@ -27,7 +27,8 @@ namespace Controle.Controller
 
         /// <summary>
         /// Fills the sender's TeclasBalanca with the keyboard keys for the requesting scale. Keys
-        /// are only gathered on a full request and only when the scale has a keyboard. On any
+        /// are only gathered on the driver's keyboard request (COM_MGV_TECLAS, always a full one)
+        /// and only when the scale has a keyboard. On any
         /// exception the list is set to null, so the sender can tell a failure apart from an empty
         /// key set.
         /// </summary>
@@ -38,7 +39,7 @@ namespace Controle.Controller
                     if (balancaNegocio.Localiza(e.Balanca)) {
                         if (balancaNegocio.CodTeclado != null) {
                             using (TeclaTecladoNegocio teclaTecladoNegocio = new TeclaTecladoNegocio(CodigoLojaInt)) {
-                                if (e.OpcaoComunicacao == OpcoesComunicacaoEnum.Completo) {
+                                if (e.OpcaoComunicacao == OpcoesComunicacaoEnum.COM_MGV_TECLAS) {
                                     ((DadosRedeFast)sender).TeclasBalanca = new List<AbstractTO>();
                                     // Keys are collected for modes 1 to 20 in ascending order, and
                                     // each mode's keys are appended after the previous mode's.

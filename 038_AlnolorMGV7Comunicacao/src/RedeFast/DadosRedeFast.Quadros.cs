@@ -125,8 +125,8 @@ namespace Alnolor.MGV7.Comunicacao.RedeFast
         }
 
         /// <summary>
-        /// One frame per keyboard (1 to 3) that has keys: each key (Estruturas.BUFFER_TECLA) holds
-        /// the item code, the key number and the keyboard, at the position of its key number.
+        /// One frame per keyboard layer (1 to 3) that has keys: each key (Estruturas.BUFFER_TECLA)
+        /// holds the item code, the key number (Indice) and the layer, at the position of its key number.
         /// </summary>
         private List<byte[]> MontaBufferTeclas(int teclasPorTeclado)
         {
@@ -141,8 +141,8 @@ namespace Alnolor.MGV7.Comunicacao.RedeFast
 
                 foreach (TeclaTO tecla in TeclasBalanca)
                 {
-                    int numeroTecla = Convert.ToInt32(((AbstractTO)tecla).Codigo);
-                    if (tecla.CodTeclado != teclado || numeroTecla < 1 || numeroTecla > teclasPorTeclado)
+                    int numeroTecla = tecla.Indice;
+                    if (tecla.LayerTeclado != teclado || numeroTecla < 1 || numeroTecla > teclasPorTeclado)
                         continue;
 
                     byte[] registro = Metodos.ConvertStringToByteList(string.Format(CONSTANTES.FORMATO_6B, tecla.CodItem) + string.Format("{0:00}", numeroTecla));

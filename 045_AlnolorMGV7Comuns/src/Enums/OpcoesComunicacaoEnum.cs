@@ -53,7 +53,6 @@ namespace Alnolor.MGV7.Comuns.Enums
         Sempre,
         Sim,
         Apaga,
-        AvulsoMensagensBalanca,
         Fisica,
         COM_MGV_TECLAS,
         COM_MGV_IMG,
