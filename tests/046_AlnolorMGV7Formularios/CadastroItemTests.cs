@@ -239,11 +239,13 @@ namespace Tests
 
         /// <summary>
         /// A store made by the program with the extra-information, media and keyboard registers marked, and a 4N scale, two
-        /// extra informations and two media taken by 001's folder import: the scale register enables the keyboard choice for the
-        /// scale's model. Sent to the scale stand-in, a Carga with "Informações Extras" and "Mídias" "Não enviar" brings neither;
-        /// with both "Completa" it brings each extra information's text up to the model's five lines, and one media record (code,
-        /// type, size of its file, not disabled, no update) per media; with "Configuração: Completa" beside them, the settings
-        /// block of this model without operators nor Flex data is its 57 parameter bytes.
+        /// items, a keyboard of two keys, two extra informations and two media taken by 001's folder import: the scale register
+        /// enables the keyboard choice for the scale's model, saves the keyboard chosen and shows it when opened again. Sent to
+        /// the scale stand-in, a Carga with "Teclas", "Informações Extras" and "Mídias" "Não enviar" brings none of them, and the
+        /// items; with all "Completa" it brings each key (item, key, layer), each extra information's text up to the model's
+        /// five lines, and one media record (code, type, size of its file, not disabled, no update) per media; with
+        /// "Configuração: Completa" beside them, the settings block of this model without operators nor Flex data is its 57
+        /// parameter bytes.
         /// </summary>
         [Fact]
         public void CargaPelaTela_LevaInformacoesExtrasEMidias()
@@ -258,6 +260,9 @@ namespace Tests
                 string pasta = CargaRemotaTests.PastaDaLoja();
                 File.WriteAllText(pasta + "DEPTO.TXT", ImportacaoPastaTests.Departamentos);
                 File.WriteAllText(pasta + "BALANCA.TXT", ImportacaoPastaTests.Balancas("57"));
+                File.WriteAllText(pasta + "ITENSMGV.TXT", CargaRemotaTests.Itens("000957", "000958"));
+                File.WriteAllText(pasta + "TXTECLAS.TXT", "OBS05" + "TECLADO FRIOS".PadRight(100) + "\r\n"
+                    + "05" + "1" + "07" + "000957" + "0" + "QUEIJO\r\n" + "05" + "1" + "12" + "000958" + "0" + "PRESUNTO\r\n");
                 File.WriteAllText(pasta + "TXINFO.TXT", "000071" + "CONSERVACAO".PadRight(100) + "MANTER REFRIGERADO\r\n"
                     + "000072" + "ALERGICOS".PadRight(100) + "CONTEM LACTOSE".PadRight(5 * 56) + "SEXTA LINHA\r\n");
                 Directory.CreateDirectory(pasta + "MIDIAS");
@@ -270,24 +275,44 @@ namespace Tests
                 // the load the import queued
                 EnviaABalanca57(nova, 4);
 
+                NaListaDeLojas(nova, () =>
+                {
+                    using (var janelas = new Janelas(typeof(frCadBalanca)))
+                    using (var form = new frCadBalanca("57"))
+                    {
+                        form.Show();
+                        Application.DoEvents();
+                        Assert.True(Campo<Control>(form, "cbTeclado").Enabled);
+                        Campo<ComboBox>(form, "cbTeclado").SelectedValue = "5";
+                        // the port the scale stand-in listens on (the screen proposes the control panel's)
+                        Campo<NumericUpDown>(form, "edPorta").Value = Periferico.PORTA_ETHERNET_PADRAO;
+                        Campo<Navegacao>(form, "navGeral").FazSalvar();
+                        Assert.True(janelas.Mensagens.Count == 0, string.Join("|", janelas.Mensagens));
+                    }
+                });
                 using (new Janelas(typeof(frCadBalanca)))
                 using (var form = new frCadBalanca("57"))
                 {
                     form.Show();
                     Application.DoEvents();
-                    Assert.True(Campo<Control>(form, "cbTeclado").Enabled);
+                    Assert.Equal("5", Campo<ComboBox>(form, "cbTeclado").SelectedValue);
                 }
 
                 Func<int, int, string> midia = (codigo, tamanho) => System.Text.Encoding.ASCII.GetString(new[] { codigo, 9, tamanho, 0, 0 }.SelectMany(BitConverter.GetBytes).ToArray());
-                PedidoDeCarga(nova, "rbOTInfoExtraNaoEnviar", "rbOTMidiaNaoEnviar");
+                PedidoDeCarga(nova, "rbOTInfoExtraNaoEnviar", "rbOTMidiaNaoEnviar", "rbOTTecladoNaoEnviar");
                 string carga = EnviaABalanca57(nova, 5);
+                Assert.Contains("QUEIJO 000957", carga);
+                Assert.DoesNotContain("000957071", carga);
                 Assert.DoesNotContain("MANTER REFRIGERADO", carga);
                 Assert.DoesNotContain(midia(1025, 8), carga);
-                PedidoDeCarga(nova, "rbOTInfoExtraCompleta", "rbOTMidiaCompleta", "rbOTConfiguracaoCompleta");
+                PedidoDeCarga(nova, "rbOTInfoExtraCompleta", "rbOTMidiaCompleta", "rbOTConfiguracaoCompleta", "rbOTTecladoCompleta");
                 carga = EnviaABalanca57(nova, 6);
+                // each key: its item, its number and its keyboard layer
+                Assert.Contains("000957071", carga);
+                Assert.Contains("000958121", carga);
                 // the 4N (no Flex data, no operators) gets only the 57 parameter bytes of the settings block (its password
-                // 1234 at offset 5), which the extra information follows
-                Assert.Equal("000071", carga.Substring(carga.IndexOf("1234") - 5 + 57, 6));
+                // 1234 at offset 5), which the items follow
+                Assert.Equal("000957", carga.Substring(carga.IndexOf("1234") - 5 + 57, 6));
                 Assert.Contains("MANTER REFRIGERADO", carga);
                 Assert.Contains("CONTEM LACTOSE", carga);
                 Assert.DoesNotContain("SEXTA LINHA", carga);
