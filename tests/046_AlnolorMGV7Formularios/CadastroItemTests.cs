@@ -669,7 +669,7 @@ namespace Tests
         /// A store made by the program with scale 57 in department 31, which has the imported item, and scale 58 in department 32,
         /// both on the scale stand-in: a schedule typed on the load schedule screen, active every day at the minute it is typed,
         /// for the scale list with scale 57; when the store's controller checks its schedules, the load it queues reaches scale 57
-        /// with the item, and nothing reaches scale 58.
+        /// with the item, and nothing reaches scale 58. A second one, for all scales, brings the item to both.
         /// </summary>
         [Fact]
         public void AgendamentoDeCarga_NaHoraChegaSoNaBalancaEscolhida()
@@ -698,7 +698,8 @@ namespace Tests
                     Agenda(form, janelas, "AGORA", "rbListaBalancas", "frSelecionarBalancas", 57);
                     Assert.Empty(janelas.Mensagens);
                 }
-                var outra = new Balancas.Balanca { Codigo = 58, NumeroCarga = 4, Pasta = Path.Combine(Path.GetTempPath(), "carga046_" + Guid.NewGuid().ToString("N")) };
+                // with the key of a new store's control panel, with which the driver ciphers its frames
+                var outra = new Balancas.Balanca { Codigo = 58, NumeroCarga = 4, Chave = "0000", Pasta = Path.Combine(Path.GetTempPath(), "carga046_" + Guid.NewGuid().ToString("N")) };
                 outra.Inicia(System.Net.IPAddress.Parse("127.0.0.58"), Periferico.PORTA_ETHERNET_PADRAO);
                 try
                 {
@@ -710,6 +711,24 @@ namespace Tests
                     tipo.GetMethod("VerificaAgendamentos", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(controlador, null);
                     Assert.Contains("QUEIJO 000941", EnviaABalanca57(nova, 6));
                     Assert.Empty(Directory.GetFiles(outra.Pasta));
+
+                    // a schedule for all scales, typed and checked within one minute, reaches both
+                    while (DateTime.Now.Second > 45)
+                        System.Threading.Thread.Sleep(1000);
+                    using (var janelas = new Janelas(typeof(frCadAgendamentoCargas)))
+                    using (var form = new frCadAgendamentoCargas())
+                    {
+                        form.Show();
+                        Application.DoEvents();
+                        Agenda(form, janelas, "TODAS", "rbTodasBalancas", "frSelecionarBalancas", 57);
+                        Assert.Empty(janelas.Mensagens);
+                    }
+                    // the request the save queued, which names no scale
+                    EnviaABalanca57(nova, 7);
+                    tipo.GetField("TempoUltimaVerificacaoAgendamento", BindingFlags.NonPublic | BindingFlags.Instance).SetValue(controlador, -1L);
+                    tipo.GetMethod("VerificaAgendamentos", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(controlador, null);
+                    Assert.Contains("QUEIJO 000941", EnviaABalanca57(nova, 8));
+                    Assert.Contains("QUEIJO 000941", System.Text.Encoding.ASCII.GetString(File.ReadAllBytes(Assert.Single(Directory.GetFiles(outra.Pasta, "carga_*.bin")))));
                 }
                 finally
                 {
