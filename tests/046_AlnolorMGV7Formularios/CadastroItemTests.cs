@@ -594,7 +594,7 @@ namespace Tests
                     navegacao.FazSalvar();
                     Assert.Empty(janelas.Mensagens);
                 }
-                using (new Janelas(typeof(frCadAgendamentoCargas)))
+                using (var janelas = new Janelas(typeof(frCadAgendamentoCargas)))
                 using (var form = new frCadAgendamentoCargas())
                 {
                     form.Show();
@@ -603,6 +603,9 @@ namespace Tests
                     Assert.Equal("NOITE", Campo<Control>(form, "txtDescricao").Text);
                     Assert.True(Campo<RadioButton>(form, "rbOTInfoNutricionalCompleta").Checked);
                     Assert.True(Campo<RadioButton>(form, "rbOTMidiaAlterados").Checked);
+                    // saved for all scales, as the screen starts
+                    Assert.True(Campo<RadioButton>(form, "rbTodasBalancas").Checked);
+                    Assert.Empty(janelas.Mensagens);
                 }
             }
             Conecta(bancos);
@@ -720,6 +723,68 @@ namespace Tests
             Conecta(bancos);
         }
 
+        /// <summary>
+        /// A store made by the program with scale 57 in department 31, which has the imported item, and scale 58 in department 32,
+        /// both on the scale stand-in: the Carga screen's "Lista de balanças" with scale 57, or "Lista de departamentos" with
+        /// department 31, saves the request with that send type (3 or 2); its load reaches scale 57 with the item and nothing
+        /// reaches scale 58; the screen opened again shows that choice with scale 57 or department 31.
+        /// </summary>
+        [Theory]
+        [InlineData("rbListaBalancas", "frSelecionarBalancas", 57, TipoEnvioEnum.ListaBalancas)]
+        [InlineData("rbListaDepartamentos", "frSelecionarDepartamentos", 31, TipoEnvioEnum.ListaDepartamentos)]
+        public void CargaPelaTela_ChegaSoNaBalancaEscolhida(string envio, string selecao, int codigo, TipoEnvioEnum tipo)
+        {
+            using (var nova = new SchemaTests.Bancos())
+            {
+                Conecta(nova);
+                ImportacaoPastaTests.ParametrosEEtiqueta();
+                string pasta = CargaRemotaTests.PastaDaLoja();
+                File.WriteAllText(pasta + "DEPTO.TXT", ImportacaoPastaTests.Departamentos);
+                File.WriteAllText(pasta + "BALANCA.TXT", ImportacaoPastaTests.Balancas("57") + "5832" + ImportacaoPastaTests.Balancas("58").Substring(4));
+                File.WriteAllText(pasta + "ITENSMGV.TXT", CargaRemotaTests.Itens("000941"));
+                CargaRemotaTests.ImportaDaPasta(nova, pasta);
+                Conecta(nova);
+                // the load the import queued
+                EnviaABalanca57(nova, 4);
+
+                PedidoDeCarga(nova, (form, janelas) =>
+                {
+                    ((RadioButton)Janelas.Campo(form, envio)).PerformClick();
+                    janelas.Ao(selecao, dialogo =>
+                    {
+                        ((System.Collections.Generic.Dictionary<int, CheckBox>)Janelas.Campo(dialogo, "FListaCheckBox"))[codigo].Checked = true;
+                        Janelas.Clica(dialogo, "btnOk");
+                    });
+                    Janelas.Clica(form, "btnSelecionar");
+                });
+                Assert.Equal(tipo, new ConfiguracaoComunicacaoNegocio(1).CarregaConfComunicacaoAtual().TipoEnvio);
+                var outra = new Balancas.Balanca { Codigo = 58, NumeroCarga = 4, Pasta = Path.Combine(Path.GetTempPath(), "carga046_" + Guid.NewGuid().ToString("N")) };
+                outra.Inicia(System.Net.IPAddress.Parse("127.0.0.58"), Periferico.PORTA_ETHERNET_PADRAO);
+                try
+                {
+                    Assert.Contains("QUEIJO 000941", EnviaABalanca57(nova, 5));
+                    Assert.Empty(Directory.GetFiles(outra.Pasta));
+                }
+                finally
+                {
+                    outra.Para();
+                    Directory.Delete(outra.Pasta, true);
+                }
+
+                using (var janelas = new Janelas(typeof(frSolicitarCargaBalancas)))
+                using (var form = new frSolicitarCargaBalancas())
+                {
+                    form.Show();
+                    Application.DoEvents();
+                    Assert.True(Campo<RadioButton>(form, envio).Checked);
+                    var lista = Campo<ListBox>(form, "lbxItensSelecionados");
+                    Assert.EndsWith(codigo.ToString(), lista.GetItemText(Assert.Single(lista.Items.Cast<object>())));
+                    Assert.Empty(janelas.Mensagens);
+                }
+            }
+            Conecta(bancos);
+        }
+
         /// <summary>A new active schedule of the given send type with the items "Completa", at the hour it starts with, with the one scale or department ticked in its selection, saved.</summary>
         private static void Agenda(Form form, Janelas janelas, string descricao, string envio, string selecao, int codigo)
         {
@@ -775,13 +840,19 @@ namespace Tests
         /// </summary>
         private static System.Collections.Generic.Dictionary<TipoDadoEnum, OpcoesComunicacaoEnum> PedidoDeCarga(SchemaTests.Bancos loja, params string[] escolhas)
         {
+            return PedidoDeCarga(loja, null, escolhas);
+        }
+
+        /// <summary>The same, with what the test does on the screen before the load is asked.</summary>
+        private static System.Collections.Generic.Dictionary<TipoDadoEnum, OpcoesComunicacaoEnum> PedidoDeCarga(SchemaTests.Bancos loja, Action<Form, Janelas> naTela, params string[] escolhas)
+        {
             InformacoesMGV.MaxLojasLMP = 1;
             // the program's store list, where the Carga screen reads the store
             Servicos.EscreveLojasLst(loja);
             Conecta(loja);
             try
             {
-                using (new Janelas(typeof(frSolicitarCargaBalancas)))
+                using (var janelas = new Janelas(typeof(frSolicitarCargaBalancas)))
                 using (var form = new frSolicitarCargaBalancas())
                 {
                     form.Show();
@@ -793,6 +864,8 @@ namespace Tests
                         Assert.True(opcao.Parent.Visible);
                         opcao.Checked = true;
                     }
+                    if (naTela != null)
+                        naTela(form, janelas);
                     Janelas.Clica(form, "btnSolicitaCarga");
                 }
             }

@@ -716,8 +716,8 @@ namespace Alnolor.MGV7.Negocio.Persistencia
                     ccDpto_negocio.CodComunicacao = codigoConfCom;
                     ccDpto_negocio.ExcluirPorCodigoConfComunicacao(configuracaoComunicacao);
 
-                    //Salva os dados de agendamento em departamentos
-                    if ((configuracaoComunicacao.Agendamento) && (configuracaoComunicacao.TipoEnvio == TipoEnvioEnum.ListaDepartamentos))
+                    //Salva os departamentos do pedido (agendamento ou carga pela tela)
+                    if ((configuracaoComunicacao.ListaCodigosDepartamentos != null) && (configuracaoComunicacao.TipoEnvio == TipoEnvioEnum.ListaDepartamentos))
                     {
                         foreach (int codDepto in configuracaoComunicacao.ListaCodigosDepartamentos)
                         {

@@ -141,6 +141,8 @@ namespace Alnolor.MGV7.Formularios.Comuns.Configuracao
 
                 configComunicacao.Programa = "MGV6";
                 configComunicacao.ListaCodigosBalancas = CodigosBalancasSelecionadas();
+                if (rbListaDepartamentos.Checked)
+                    configComunicacao.ListaCodigosDepartamentos = new List<int>(FListaItensSelecionados.Keys);
                 configComunicacao.ListaOpcoesComunicacao = OpcoesComunicacoesSelecionados();
                 // This assumes the retry text is numeric. The error-provider check above is the
                 // only guard, and a non-numeric value would throw a FormatException, which is not
