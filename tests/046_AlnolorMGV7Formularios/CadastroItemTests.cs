@@ -777,7 +777,7 @@ namespace Tests
                     Janelas.Clica(form, "btnSelecionar");
                 });
                 Assert.Equal(tipo, new ConfiguracaoComunicacaoNegocio(1).CarregaConfComunicacaoAtual().TipoEnvio);
-                var outra = new Balancas.Balanca { Codigo = 58, NumeroCarga = 4, Pasta = Path.Combine(Path.GetTempPath(), "carga046_" + Guid.NewGuid().ToString("N")) };
+                var outra = new Balancas.Balanca { Codigo = 58, NumeroCarga = 4, Chave = "0000", Pasta = Path.Combine(Path.GetTempPath(), "carga046_" + Guid.NewGuid().ToString("N")) };
                 outra.Inicia(System.Net.IPAddress.Parse("127.0.0.58"), Periferico.PORTA_ETHERNET_PADRAO);
                 try
                 {
