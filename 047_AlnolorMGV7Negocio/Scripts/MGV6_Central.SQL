@@ -3679,6 +3679,35 @@ BEGIN
           AND (@manterAssociacaoManual = 0 OR ISNULL(BMD_MANUAL, 0) = 0)
 END
 FIM
+-- a scale's media, and its third and fourth extra fields, whose association is removed are logged for the next load of changes, which
+-- sends their deletion and then clears the log
+IF OBJECT_ID('trExclusaoBalMidia') IS NOT NULL DROP TRIGGER trExclusaoBalMidia
+FIM
+CREATE TRIGGER trExclusaoBalMidia ON tbBalMidia AFTER DELETE
+AS
+BEGIN
+    SET NOCOUNT ON
+    INSERT INTO tbExclusaoBalMidia (MID_CODIGO, BAL_CODIGO, DATA) SELECT MID_CODIGO, BAL_CODIGO, GETDATE() FROM deleted
+END
+FIM
+IF OBJECT_ID('trExclusaoBalCE3') IS NOT NULL DROP TRIGGER trExclusaoBalCE3
+FIM
+CREATE TRIGGER trExclusaoBalCE3 ON tbBalCE3 AFTER DELETE
+AS
+BEGIN
+    SET NOCOUNT ON
+    INSERT INTO tbExclusaoBalCE3 (CE3_CODIGO, BAL_CODIGO, DATA) SELECT CE3_CODIGO, BAL_CODIGO, GETDATE() FROM deleted
+END
+FIM
+IF OBJECT_ID('trExclusaoBalCE4') IS NOT NULL DROP TRIGGER trExclusaoBalCE4
+FIM
+CREATE TRIGGER trExclusaoBalCE4 ON tbBalCE4 AFTER DELETE
+AS
+BEGIN
+    SET NOCOUNT ON
+    INSERT INTO tbExclusaoBalCE4 (CE4_CODIGO, BAL_CODIGO, DATA) SELECT CE4_CODIGO, BAL_CODIGO, GETDATE() FROM deleted
+END
+FIM
 IF OBJECT_ID('spSelecionaEtiquetasPorFiltroAvancado') IS NOT NULL DROP PROCEDURE spSelecionaEtiquetasPorFiltroAvancado
 FIM
 CREATE PROCEDURE spSelecionaEtiquetasPorFiltroAvancado @IDM_CODIGO INT, @TPB_CODIGO INT, @FILTRO_CONTEM NVARCHAR(MAX), @FILTRO_NAO_CONTEM NVARCHAR(MAX)

@@ -187,10 +187,10 @@ namespace SqlServerStub
             "CREATE TEMP TABLE sys_databases (name SYSNAME COLLATE NOCASE, database_id INT, create_date DATETIME, compatibility_level TINYINT, state TINYINT, state_desc NVARCHAR(60), user_access_desc NVARCHAR(60), recovery_model_desc NVARCHAR(60));" +
             "CREATE TEMP TABLE sys_master_files (database_id INT, file_id INT, type TINYINT, type_desc NVARCHAR(60), name SYSNAME, physical_name NVARCHAR(260), state_desc NVARCHAR(60), size INT);" +
             "CREATE TEMP TABLE sys_servers (server_id INT, name SYSNAME COLLATE NOCASE, product NVARCHAR(128), data_source NVARCHAR(4000), is_linked BIT);" +
-            "CREATE TEMP VIEW sysobjects AS SELECT m.name AS name, __objid(m.name) AS id, CASE m.type WHEN 'table' THEN 'U' ELSE 'V' END AS xtype, CASE m.type WHEN 'table' THEN 'U' ELSE 'V' END AS type, 1 AS uid, 0 AS parent_obj FROM main.sqlite_master m WHERE m.type IN ('table','view') AND " + Interno +
+            "CREATE TEMP VIEW sysobjects AS SELECT m.name AS name, __objid(m.name) AS id, CASE m.type WHEN 'table' THEN 'U' WHEN 'trigger' THEN 'TR' ELSE 'V' END AS xtype, CASE m.type WHEN 'table' THEN 'U' WHEN 'trigger' THEN 'TR' ELSE 'V' END AS type, 1 AS uid, 0 AS parent_obj FROM main.sqlite_master m WHERE m.type IN ('table','view','trigger') AND " + Interno +
             " UNION ALL SELECT nome, __objid(nome), 'P', 'P', 1, 0 FROM main.__procedimentos" +
             " UNION ALL SELECT m.name, __objid(m.name), 'U', 'U', 1, 0 FROM temp.sqlite_master m WHERE m.type = 'table' AND m.name LIKE '#%';" +
-            "CREATE TEMP VIEW sys_objects AS SELECT name AS name, id AS object_id, 1 AS schema_id, 0 AS parent_object_id, type AS type, CASE type WHEN 'U' THEN 'USER_TABLE' WHEN 'V' THEN 'VIEW' ELSE 'SQL_STORED_PROCEDURE' END AS type_desc, 0 AS is_ms_shipped FROM sysobjects;" +
+            "CREATE TEMP VIEW sys_objects AS SELECT name AS name, id AS object_id, 1 AS schema_id, 0 AS parent_object_id, type AS type, CASE type WHEN 'U' THEN 'USER_TABLE' WHEN 'V' THEN 'VIEW' WHEN 'TR' THEN 'SQL_TRIGGER' ELSE 'SQL_STORED_PROCEDURE' END AS type_desc, 0 AS is_ms_shipped FROM sysobjects;" +
             "CREATE TEMP VIEW sys_tables AS SELECT name, object_id, schema_id, type, type_desc FROM sys_objects WHERE type = 'U';" +
             "CREATE TEMP VIEW sys_views AS SELECT name, object_id, schema_id, type, type_desc FROM sys_objects WHERE type = 'V';" +
             "CREATE TEMP VIEW sys_procedures AS SELECT name, object_id, schema_id, type, type_desc FROM sys_objects WHERE type = 'P';" +

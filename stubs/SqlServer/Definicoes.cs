@@ -39,12 +39,40 @@ namespace SqlServerStub
                 case "VIEW": Roda(t); break;
                 case "PROCEDURE": case "PROC": GuardaProc(t, i + 1); break;
                 case "FUNCTION": GuardaFuncao(t, i + 1); break;
+                case "TRIGGER": CriaGatilho(t, i + 1); break;
                 case "SCHEMA": case "LOGIN": case "USER": case "ROLE": case "STATISTICS": break;
                 default: throw new ErroSql(50000, "CREATE " + o + " is not supported by the stand-in server.");
             }
             con.EsquemaMudou();
             Done(0, -1, false);
         }
+
+        /// <summary>
+        /// CREATE TRIGGER nome ON tabela AFTER|FOR evento AS corpo, one event: SQLite's trigger FOR EACH ROW, in which deleted and
+        /// inserted are the row (OLD, NEW) as a one-row table; the body is plain statements (SET, such as NOCOUNT, is dropped).
+        /// </summary>
+        void CriaGatilho(List<Tk> t, int i)
+        {
+            string nome = t[i].S, tabela = t[i + 2].S, evento = Palavra(t, i + 4);
+            int como = t.FindIndex(i, x => x.E("AS"));
+            if (como != i + 5) throw new ErroSql(50000, "CREATE TRIGGER " + nome + ": only a trigger on one event is supported by the stand-in server.");
+            var colunas = ColunasDe(tabela);
+            var corpo = new System.Text.StringBuilder();
+            foreach (var s in Instrucoes(new Analisador(t.GetRange(como + 1, t.Count - como - 1)).Tudo()).Where(s => !s.T[0].E("SET")))
+            {
+                var r = new List<Tk>();
+                foreach (var x in s.T)
+                    if (x.E("deleted") || x.E("inserted"))
+                        r.AddRange(Tradutor.Tokens("(SELECT " + string.Join(", ", colunas.Select(c => (x.E("deleted") ? "OLD" : "NEW") + ".[" + c + "] AS [" + c + "]")) + ")"));
+                    else r.Add(x);
+                corpo.Append(Tradutor.Texto(Tradutor.Traduz(r, this))).Append("; ");
+            }
+            con.Roda("CREATE TRIGGER [" + nome + "] AFTER " + evento + " ON [" + tabela + "] FOR EACH ROW BEGIN " + corpo + "END", null);
+        }
+
+        static IEnumerable<Simples> Instrucoes(No n) =>
+            n is Simples s ? new[] { s } : n is Bloco b ? b.Itens.SelectMany(Instrucoes)
+            : throw new ErroSql(50000, "Only plain statements are supported in a trigger by the stand-in server.");
 
         /// <summary>A column definition in SQLite's terms; identity columns become the table's INTEGER PRIMARY KEY.</summary>
         string Coluna(List<Tk> it, string tabela, bool adicao, ref string identidade, ref bool pk)
@@ -240,6 +268,9 @@ namespace SqlServerStub
                             con.Roda("DROP INDEX" + (seExiste ? " IF EXISTS" : "") + " [" + ix + "]", null);
                             break;
                         }
+                    case "TRIGGER":
+                        con.Roda("DROP TRIGGER" + (seExiste ? " IF EXISTS" : "") + " [" + nome + "]", null);
+                        break;
                     case "PROCEDURE": case "PROC": case "FUNCTION":
                         {
                             var r = con.Roda("DELETE FROM main.__procedimentos WHERE nome = @n", new Dictionary<string, object> { { "@n", nome } })[0];

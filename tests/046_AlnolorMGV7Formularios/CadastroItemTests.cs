@@ -245,7 +245,7 @@ namespace Tests
         /// items; with all "Completa" it brings each key (item, key, layer), each extra information's text up to the model's
         /// five lines, and one media record (code, type, size of its file, not disabled, no update) per media; with
         /// "Configuração: Completa" beside them, the settings block of this model without operators nor Flex data is its 57
-        /// parameter bytes.
+        /// parameter bytes. Once a media's association with the scale is removed, "Mídias: Alterados" brings its deletion.
         /// </summary>
         [Fact]
         public void CargaPelaTela_LevaInformacoesExtrasEMidias()
@@ -318,6 +318,15 @@ namespace Tests
                 Assert.DoesNotContain("SEXTA LINHA", carga);
                 Assert.Contains(midia(1025, 8), carga);
                 Assert.Contains(midia(1026, 11), carga);
+
+                // media 1026 taken off scale 57 as the association screen confirms it: its deletion record (code, disabled, update)
+                // goes with a load of changes, and not with one that sends no media
+                new BalancaNegocio(1).DesassociaDadosBalancas(false, AssociacaoAutomaticaEnum.NAO, new[] { 1026 }.ToList(), TipoDadoEnum.Midia, new[] { 57 }.ToList());
+                string exclusao = System.Text.Encoding.ASCII.GetString(new[] { 1026, 0, 0, 1, 1 }.SelectMany(BitConverter.GetBytes).ToArray());
+                PedidoDeCarga(nova, "rbOTMidiaNaoEnviar");
+                Assert.DoesNotContain(exclusao, EnviaABalanca57(nova, 7));
+                PedidoDeCarga(nova, "rbOMidiaAlterados");
+                Assert.Contains(exclusao, EnviaABalanca57(nova, 8));
             }
             Conecta(bancos);
         }
