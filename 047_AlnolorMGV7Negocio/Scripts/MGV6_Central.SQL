@@ -3680,7 +3680,7 @@ BEGIN
 END
 FIM
 -- a scale's media, and its third and fourth extra fields, whose association is removed are logged for the next load of changes, which
--- sends their deletion and then clears the log
+-- sends their deletion and then clears the log; an association made again takes its entry off the log
 IF OBJECT_ID('trExclusaoBalMidia') IS NOT NULL DROP TRIGGER trExclusaoBalMidia
 FIM
 CREATE TRIGGER trExclusaoBalMidia ON tbBalMidia AFTER DELETE
@@ -3688,6 +3688,15 @@ AS
 BEGIN
     SET NOCOUNT ON
     INSERT INTO tbExclusaoBalMidia (MID_CODIGO, BAL_CODIGO, DATA) SELECT MID_CODIGO, BAL_CODIGO, GETDATE() FROM deleted
+END
+FIM
+IF OBJECT_ID('trReassociacaoBalMidia') IS NOT NULL DROP TRIGGER trReassociacaoBalMidia
+FIM
+CREATE TRIGGER trReassociacaoBalMidia ON tbBalMidia AFTER INSERT
+AS
+BEGIN
+    SET NOCOUNT ON
+    DELETE FROM tbExclusaoBalMidia WHERE EXISTS (SELECT 1 FROM inserted i WHERE i.MID_CODIGO = tbExclusaoBalMidia.MID_CODIGO AND i.BAL_CODIGO = tbExclusaoBalMidia.BAL_CODIGO)
 END
 FIM
 IF OBJECT_ID('trExclusaoBalCE3') IS NOT NULL DROP TRIGGER trExclusaoBalCE3
@@ -3699,6 +3708,15 @@ BEGIN
     INSERT INTO tbExclusaoBalCE3 (CE3_CODIGO, BAL_CODIGO, DATA) SELECT CE3_CODIGO, BAL_CODIGO, GETDATE() FROM deleted
 END
 FIM
+IF OBJECT_ID('trReassociacaoBalCE3') IS NOT NULL DROP TRIGGER trReassociacaoBalCE3
+FIM
+CREATE TRIGGER trReassociacaoBalCE3 ON tbBalCE3 AFTER INSERT
+AS
+BEGIN
+    SET NOCOUNT ON
+    DELETE FROM tbExclusaoBalCE3 WHERE EXISTS (SELECT 1 FROM inserted i WHERE i.CE3_CODIGO = tbExclusaoBalCE3.CE3_CODIGO AND i.BAL_CODIGO = tbExclusaoBalCE3.BAL_CODIGO)
+END
+FIM
 IF OBJECT_ID('trExclusaoBalCE4') IS NOT NULL DROP TRIGGER trExclusaoBalCE4
 FIM
 CREATE TRIGGER trExclusaoBalCE4 ON tbBalCE4 AFTER DELETE
@@ -3706,6 +3724,15 @@ AS
 BEGIN
     SET NOCOUNT ON
     INSERT INTO tbExclusaoBalCE4 (CE4_CODIGO, BAL_CODIGO, DATA) SELECT CE4_CODIGO, BAL_CODIGO, GETDATE() FROM deleted
+END
+FIM
+IF OBJECT_ID('trReassociacaoBalCE4') IS NOT NULL DROP TRIGGER trReassociacaoBalCE4
+FIM
+CREATE TRIGGER trReassociacaoBalCE4 ON tbBalCE4 AFTER INSERT
+AS
+BEGIN
+    SET NOCOUNT ON
+    DELETE FROM tbExclusaoBalCE4 WHERE EXISTS (SELECT 1 FROM inserted i WHERE i.CE4_CODIGO = tbExclusaoBalCE4.CE4_CODIGO AND i.BAL_CODIGO = tbExclusaoBalCE4.BAL_CODIGO)
 END
 FIM
 IF OBJECT_ID('spSelecionaEtiquetasPorFiltroAvancado') IS NOT NULL DROP PROCEDURE spSelecionaEtiquetasPorFiltroAvancado

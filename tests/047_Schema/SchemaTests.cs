@@ -259,6 +259,22 @@ namespace Tests
             Assert.Equal(901, Convert.ToInt32(resto.Rows[0]["ITN_CODIGO"]));
         }
 
+        /// <summary>
+        /// A media taken off a scale by spDesassociaEntidades (the association screen's path) is logged for the load of changes;
+        /// associated again (as the import's automatic association does after removing), it leaves the log, so no deletion follows its record.
+        /// </summary>
+        [Fact]
+        public void MidiaDesassociada_FicaNoLogDeExclusaoAteSerAssociadaDeNovo()
+        {
+            Executa(bancos.Loja, "INSERT INTO tbBalMidia (MID_CODIGO, BAL_CODIGO) VALUES (1031, 53)");
+            Procedure("spDesassociaEntidades", new SqlParameter("@manterAssociacaoManual", false), new SqlParameter("@codTipoDado", 46),
+                new SqlParameter("@dados", "1031"), new SqlParameter("@balancas", "53"));
+            Assert.Equal(1, Convert.ToInt32(Escalar(bancos.Loja, "SELECT COUNT(*) FROM tbExclusaoBalMidia WHERE BAL_CODIGO = 53 AND MID_CODIGO = 1031")));
+
+            Executa(bancos.Loja, "INSERT INTO tbBalMidia (MID_CODIGO, BAL_CODIGO) VALUES (1031, 53)");
+            Assert.Equal(0, Convert.ToInt32(Escalar(bancos.Loja, "SELECT COUNT(*) FROM tbExclusaoBalMidia WHERE BAL_CODIGO = 53")));
+        }
+
         private void Procedure(string nome, params SqlParameter[] parametros)
         {
             using (var conexao = new SqlConnection(bancos.Loja))
