@@ -688,16 +688,7 @@ namespace Tests
         {
             using (var nova = new SchemaTests.Bancos())
             {
-                Conecta(nova);
-                ImportacaoPastaTests.ParametrosEEtiqueta();
-                string pasta = CargaRemotaTests.PastaDaLoja();
-                File.WriteAllText(pasta + "DEPTO.TXT", ImportacaoPastaTests.Departamentos);
-                File.WriteAllText(pasta + "BALANCA.TXT", ImportacaoPastaTests.Balancas("57") + "5832" + ImportacaoPastaTests.Balancas("58").Substring(4));
-                File.WriteAllText(pasta + "ITENSMGV.TXT", CargaRemotaTests.Itens("000941"));
-                CargaRemotaTests.ImportaDaPasta(nova, pasta);
-                Conecta(nova);
-                // the load the import queued
-                EnviaABalanca57(nova, 4);
+                LojaComDuasBalancas(nova);
 
                 // typed early in a minute, so that the controller checks within it
                 while (DateTime.Now.Second > 15)
@@ -710,9 +701,7 @@ namespace Tests
                     Agenda(form, janelas, "AGORA", "rbListaBalancas", "frSelecionarBalancas", 57);
                     Assert.Empty(janelas.Mensagens);
                 }
-                // with the key of a new store's control panel, with which the driver ciphers its frames
-                var outra = new Balancas.Balanca { Codigo = 58, NumeroCarga = 4, Chave = "0000", Pasta = Path.Combine(Path.GetTempPath(), "carga046_" + Guid.NewGuid().ToString("N")) };
-                outra.Inicia(System.Net.IPAddress.Parse("127.0.0.58"), Periferico.PORTA_ETHERNET_PADRAO);
+                var outra = Balanca58();
                 try
                 {
                     // the load the save queued
@@ -764,16 +753,7 @@ namespace Tests
         {
             using (var nova = new SchemaTests.Bancos())
             {
-                Conecta(nova);
-                ImportacaoPastaTests.ParametrosEEtiqueta();
-                string pasta = CargaRemotaTests.PastaDaLoja();
-                File.WriteAllText(pasta + "DEPTO.TXT", ImportacaoPastaTests.Departamentos);
-                File.WriteAllText(pasta + "BALANCA.TXT", ImportacaoPastaTests.Balancas("57") + "5832" + ImportacaoPastaTests.Balancas("58").Substring(4));
-                File.WriteAllText(pasta + "ITENSMGV.TXT", CargaRemotaTests.Itens("000941"));
-                CargaRemotaTests.ImportaDaPasta(nova, pasta);
-                Conecta(nova);
-                // the load the import queued
-                EnviaABalanca57(nova, 4);
+                LojaComDuasBalancas(nova);
 
                 PedidoDeCarga(nova, (form, janelas) =>
                 {
@@ -786,8 +766,7 @@ namespace Tests
                     Janelas.Clica(form, "btnSelecionar");
                 });
                 Assert.Equal(tipo, new ConfiguracaoComunicacaoNegocio(1).CarregaConfComunicacaoAtual().TipoEnvio);
-                var outra = new Balancas.Balanca { Codigo = 58, NumeroCarga = 4, Chave = "0000", Pasta = Path.Combine(Path.GetTempPath(), "carga046_" + Guid.NewGuid().ToString("N")) };
-                outra.Inicia(System.Net.IPAddress.Parse("127.0.0.58"), Periferico.PORTA_ETHERNET_PADRAO);
+                var outra = Balanca58();
                 try
                 {
                     Assert.Contains("QUEIJO 000941", EnviaABalanca57(nova, 5));
@@ -811,6 +790,31 @@ namespace Tests
                 }
             }
             Conecta(bancos);
+        }
+
+        /// <summary>
+        /// A store made by the program from the folder import, with scale 57 in department 31, which has the item, and scale 58
+        /// in department 32; the load the import queued is taken by scale 57's stand-in.
+        /// </summary>
+        private static void LojaComDuasBalancas(SchemaTests.Bancos nova)
+        {
+            Conecta(nova);
+            ImportacaoPastaTests.ParametrosEEtiqueta();
+            string pasta = CargaRemotaTests.PastaDaLoja();
+            File.WriteAllText(pasta + "DEPTO.TXT", ImportacaoPastaTests.Departamentos);
+            File.WriteAllText(pasta + "BALANCA.TXT", ImportacaoPastaTests.Balancas("57") + "5832" + ImportacaoPastaTests.Balancas("58").Substring(4));
+            File.WriteAllText(pasta + "ITENSMGV.TXT", CargaRemotaTests.Itens("000941"));
+            CargaRemotaTests.ImportaDaPasta(nova, pasta);
+            Conecta(nova);
+            EnviaABalanca57(nova, 4);
+        }
+
+        /// <summary>Scale 58's stand-in, started at its address with the key of a new store's control panel, with which the driver ciphers its frames.</summary>
+        private static Balancas.Balanca Balanca58()
+        {
+            var outra = new Balancas.Balanca { Codigo = 58, NumeroCarga = 4, Chave = "0000", Pasta = Path.Combine(Path.GetTempPath(), "carga046_" + Guid.NewGuid().ToString("N")) };
+            outra.Inicia(System.Net.IPAddress.Parse("127.0.0.58"), Periferico.PORTA_ETHERNET_PADRAO);
+            return outra;
         }
 
         /// <summary>A new active schedule of the given send type with the items "Completa", at the hour it starts with, with the one scale or department ticked in its selection, saved.</summary>
