@@ -110,6 +110,37 @@ namespace Tests
         }
 
         /// <summary>
+        /// "Preço" ticked in the settings screen's list of fields to ignore on the import of the MGV items, each of whose entries
+        /// gives its text, and saved: item 901 of the next ITENSMGV.TXT, with another price, keeps its stored price.
+        /// </summary>
+        [Fact]
+        public void IgnorarPreco_OItemCadastradoGuardaSeuPreco()
+        {
+            // after another test's save on the screen (batch suppliers on), the folder's save redoes the associations, which
+            // reads the store list on the program's configured database (the central), as NaTela's save does
+            string loja = bancos.Loja + ";Persist Security Info=True";
+            ControleConexoesBancos.Objeto.AdicionaConexaoUN(1, loja);
+            InformacoesMGV.LojaLogada = new LojaTO { Codigo = "1", StringConexaoSenhaDesmascarada = loja };
+            ConfiguracaoAplicacaoTests.CadastraLojaNaCentral(bancos, loja);
+            CheckBanco.STRING_CONEXAO_TESTE = bancos.Central;
+            CheckBanco.DETERMINA_STRING_CONEXAO_TESTE = true;
+            string pasta = CargaRemotaTests.PastaDaLoja();
+            CheckBanco.DETERMINA_STRING_CONEXAO_TESTE = false;
+            File.WriteAllText(pasta + "DEPTO.TXT", "31" + "LATICINIOS".PadRight(40) + "1\r\n");
+            File.WriteAllText(pasta + "ITENSMGV.TXT", CargaRemotaTests.Itens("000901"));
+            CargaRemotaTests.ImportaDaPasta(bancos, pasta);
+            var mensagens = NaTela(bancos, form =>
+            {
+                var lista = (CheckedListBox)Janelas.Campo(form, "lstChkIgnorarImportItensMGV");
+                Assert.All(lista.Items.Cast<object>(), entrada => Assert.NotEmpty(lista.GetItemText(entrada)));
+                lista.SetItemChecked(lista.Items.Cast<OpcoesIgnorarArqTextoTO>().ToList().FindIndex(opcao => opcao.TipoDado == TipoDadoEnum.Preco), true);
+            });
+            File.WriteAllText(pasta + "ITENSMGV.TXT", CargaRemotaTests.Itens("000901").Replace("001250", "001990"));
+            CargaRemotaTests.ImportaDaPasta(bancos, pasta);
+            Assert.True(new ItemNegocio(1).SelecionaPorCodigo(901).Preco == 12.50m, string.Join(", ", mensagens));
+        }
+
+        /// <summary>
         /// An MGV5 settings file in the store's folder: the settings screen then opens with no message, on the file's item upkeep
         /// (only changed) and manual load choices (extra field 1 changes only, extra information complete, tares not sent).
         /// </summary>

@@ -349,17 +349,23 @@ namespace Alnolor.MGV7.Comuns.Enums
         [SincGlobal(false)]
         [EnvioNaConfiguracao(false)]
         NovPlusZalvenex = 45,
+        // the members the ignore list of the import shows take the tag of the settings screen's label for the same field
         [OpcaoTransmissao(true)]
+        [TraducaoTag(1225)]
         Midia,
+        [TraducaoTag(1108)]
         Preco,
         [OpcaoTransmissao(true)]
         Configuracao,
+        [TraducaoTag(1116)]
         InfoExtra,
+        [TraducaoTag(1109)]
         PrecoPromocional,
         Operador,
         ItemBalanca,
         CMC,
         Legenda,
+        [TraducaoTag(1107)]
         Descritivo,
         Fornecedores,
         Preco2,
@@ -375,6 +381,7 @@ namespace Alnolor.MGV7.Comuns.Enums
         PLU,
         INFORMACAO_EXTRA,
         DsItemComplementar,
+        [TraducaoTag(1110)]
         Validade,
         Indefinido,
         PercentualGlaciamento,
@@ -398,7 +405,9 @@ namespace Alnolor.MGV7.Comuns.Enums
         Destaque,
         DadoEmbalagem,
         InfNutri,
+        [TraducaoTag(1114)]
         Lote,
+        [TraducaoTag(1117)]
         InfoNutricional,
         TaraPre,
         ConfiguracaoMGV,
@@ -446,8 +455,11 @@ namespace Alnolor.MGV7.Comuns.Enums
         tutpdItemDescricao,
         GlaciadosTeorAgua,
         ItemPadrao,
+        [TraducaoTag(115580)]
         DesativaItemTxt,
+        [TraducaoTag(1111)]
         TipoVenda,
+        [TraducaoTag(1112)]
         ImprimeValidadeNaEmbalagem,
         ConservacaoTO,
         tdCenario,
