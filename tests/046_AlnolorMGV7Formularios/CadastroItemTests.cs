@@ -245,7 +245,8 @@ namespace Tests
         /// items; with all "Completa" it brings each key (item, key, layer), each extra information's text up to the model's
         /// five lines, and one media record (code, type, size of its file, not disabled, no update) per media; with
         /// "Configuração: Completa" beside them, the settings block of this model without operators nor Flex data is its 57
-        /// parameter bytes. Once a media's association with the scale is removed, "Mídias: Alterados" brings its deletion.
+        /// parameter bytes. Once a media's association with the scale is removed and an item's price changed, "Itens" and
+        /// "Mídias" "Alterados" bring that item and the deletion once, and the next such load neither.
         /// </summary>
         [Fact]
         public void CargaPelaTela_LevaInformacoesExtrasEMidias()
@@ -325,8 +326,26 @@ namespace Tests
                 string exclusao = System.Text.Encoding.ASCII.GetString(new[] { 1026, 0, 0, 1, 1 }.SelectMany(BitConverter.GetBytes).ToArray());
                 PedidoDeCarga(nova, "rbOTMidiaNaoEnviar");
                 Assert.DoesNotContain(exclusao, EnviaABalanca57(nova, 7));
-                PedidoDeCarga(nova, "rbOMidiaAlterados");
-                Assert.Contains(exclusao, EnviaABalanca57(nova, 8));
+                // item 957's price changed on the item register: the next load of changes brings it and the deletion, and the one
+                // after it, with nothing changed, neither; the deletion log is cleared once sent
+                using (FechaMensagens())
+                using (var form = new frCadItem())
+                {
+                    form.Show();
+                    Application.DoEvents();
+                    Assert.True(Campo<Navegacao>(form, "navGeral").Cadastro.Localiza("957"));
+                    Campo<Control>(form, "txtPreco").Text = "13,90";
+                    Campo<Navegacao>(form, "navGeral").FazSalvar();
+                }
+                PedidoDeCarga(nova, "rbOTItemAlterados", "rbOMidiaAlterados");
+                carga = EnviaABalanca57(nova, 8);
+                Assert.Contains(exclusao, carga);
+                Assert.Contains("QUEIJO 000957", carga);
+                PedidoDeCarga(nova, "rbOTItemAlterados", "rbOMidiaAlterados");
+                carga = EnviaABalanca57(nova, 9);
+                Assert.DoesNotContain(exclusao, carga);
+                Assert.DoesNotContain("QUEIJO 0009", carga);
+                Assert.Empty(new MidiaNegocio(1).ConsultaInformacaoAExcluir(57));
             }
             Conecta(bancos);
         }

@@ -29,8 +29,7 @@ namespace Controle.Controller
             try
             {
                 // Items are handled for every configuration type. The other data kinds below are
-                // handled only for TCPIP and Serial. A missing key is treated the same as
-                // NaoEnvia.
+                // handled only for the load jobs. A missing key is treated the same as NaoEnvia.
                 if (((BalancaPrix)sender).ConfiguracaoComunicacao.ListaOpcoesComunicacao.ContainsKey(TipoDadoEnum.Item))
                 {
                     if (((BalancaPrix)sender).ConfiguracaoComunicacao.ListaOpcoesComunicacao[TipoDadoEnum.Item] != OpcoesComunicacaoEnum.NaoEnvia)
@@ -39,10 +38,11 @@ namespace Controle.Controller
 
                         using (ItemNegocio itemNegocio = new ItemNegocio(CodigoLojaInt))
                         {
-                            // Items are marked as updated only for TCPIP or Serial configurations.
-                            // For other types the item event is still logged, but no records are
-                            // marked.
-                            if (cfgComunicacao.Tipo == TipoConfiguracaoComunicacaoEnum.TCPIP || cfgComunicacao.Tipo == TipoConfiguracaoComunicacaoEnum.Serial)
+                            // Items are marked as updated only for the load jobs (the full load is
+                            // the job the Carga screen and the schedule write). For other types the
+                            // item event is still logged, but no records are marked.
+                            if (cfgComunicacao.Tipo == TipoConfiguracaoComunicacaoEnum.ENVIA_CARGA_TODA || cfgComunicacao.Tipo == TipoConfiguracaoComunicacaoEnum.ENVIA_CARGA_TODA_AUTO ||
+                                cfgComunicacao.Tipo == TipoConfiguracaoComunicacaoEnum.ENVIA_CARGA_PARCIAL || cfgComunicacao.Tipo == TipoConfiguracaoComunicacaoEnum.ENVIA_CARGA_PARCIAL_AUTO)
                             {
                                 // Records are marked against dataPreparacao, the preparation
                                 // timestamp held by the controller, so it must be set before this
@@ -96,7 +96,8 @@ namespace Controle.Controller
                 // From here on, each data kind follows the same pattern: check the key, skip
                 // NaoEnvia, mark the records with dataPreparacao, then log the event. A missing
                 // key or NaoEnvia leaves that kind untouched.
-                if (cfgComunicacao.Tipo == TipoConfiguracaoComunicacaoEnum.TCPIP || cfgComunicacao.Tipo == TipoConfiguracaoComunicacaoEnum.Serial)
+                if (cfgComunicacao.Tipo == TipoConfiguracaoComunicacaoEnum.ENVIA_CARGA_TODA || cfgComunicacao.Tipo == TipoConfiguracaoComunicacaoEnum.ENVIA_CARGA_TODA_AUTO ||
+                    cfgComunicacao.Tipo == TipoConfiguracaoComunicacaoEnum.ENVIA_CARGA_PARCIAL || cfgComunicacao.Tipo == TipoConfiguracaoComunicacaoEnum.ENVIA_CARGA_PARCIAL_AUTO)
                 {
                     if (((BalancaPrix)sender).ConfiguracaoComunicacao.ListaOpcoesComunicacao.ContainsKey(TipoDadoEnum.InformacaoExtra))
                     {

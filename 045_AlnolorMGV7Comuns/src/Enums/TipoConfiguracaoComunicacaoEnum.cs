@@ -60,8 +60,6 @@ namespace Alnolor.MGV7.Comuns.Enums
         BalancaEWE,
         CargaBalanca,
         CargaAutomaticaBalanca,
-        TCPIP,
-        Serial,
         SOLICITA_INFORMACAO,
         EFETIVA_CARGA,
         DESBLOQUEIA_MAIOR_VALOR,
