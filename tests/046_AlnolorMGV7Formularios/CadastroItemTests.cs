@@ -334,8 +334,9 @@ namespace Tests
         /// <summary>
         /// A store made by the program with the image and media registers marked, scale 57 and two media taken by 001's folder
         /// import and an image saved by its register: the scale register's "Associar" of the image panel, or of the media panel,
-        /// opens the manual association screen on its image tab, or media tab, alone; the image or media not associated with
-        /// scale 57, chosen there for it and confirmed, is listed as associated, and listed again when the screen opens again.
+        /// lies within the register's window and opens the manual association screen on its image tab, or media tab, alone; the
+        /// image or media not associated with scale 57, chosen there for it and confirmed, is listed as associated, and listed
+        /// again when the screen opens again.
         /// </summary>
         [Theory]
         [InlineData("btnAssociarImagem", "Imagens", "30")]
@@ -378,6 +379,7 @@ namespace Tests
                         for (Control pai = associar; pai != null; pai = pai.Parent)
                             if (pai is TabPage) ((TabControl)pai.Parent).SelectedTab = (TabPage)pai;
                         Application.DoEvents();
+                        Assert.True(AoAlcance(associar), botao + " fora da janela");
                         associar.PerformClick();
                         // opened again
                         janelas.Ao("frAssociarDesassociarDadosManualmente", f => { escolheABalanca(f); associadas.Add(listadas(f)); });
@@ -443,14 +445,17 @@ namespace Tests
 
         /// <summary>
         /// A store made by the program with the media and extra-field-1 registers marked, and scale 57, item 901, media 1025
-        /// and 1026 taken by 001's folder import, extra field 81 saved by its register and manual association on: the item register lists both media, and media 1026 chosen
-        /// for item 901 is saved with it. Its "Associar" opens the manual association screen with the extra-field-1 tab and not
-        /// the tabs of registers that are off; extra field 81 chosen there for scale 57 and confirmed is associated with it.
+        /// and 1026 taken by 001's folder import, extra field 81 saved by its register and manual association on, with six more
+        /// registers marked so that the media panel is the first of the second column: the item register, laid out for the font
+        /// it was drawn for, lists both media within its window, and media 1026 chosen for item 901 is saved with it. Its
+        /// "Associar" opens the manual association screen with the extra-field-1 tab and not the tabs of registers that are off;
+        /// extra field 81 chosen there for scale 57 and confirmed is associated with it.
         /// </summary>
         [Fact]
         public void CadastroItem_EscolheAMidiaEAssociaUmCampoExtra()
         {
-            using (var nova = LojaComABalanca57(CadastrosSistemaEnum.Midias, CadastrosSistemaEnum.CampoExtra1))
+            using (var nova = LojaComABalanca57(CadastrosSistemaEnum.Midias, CadastrosSistemaEnum.CampoExtra1, CadastrosSistemaEnum.InformacaoExtra, CadastrosSistemaEnum.InformacaoNutricional,
+                CadastrosSistemaEnum.Fracionador, CadastrosSistemaEnum.Conservacao, CadastrosSistemaEnum.CampoExtra3, CadastrosSistemaEnum.CampoExtra4))
             {
                 var campo = new CampoExtra1Negocio(1) { Codigo = "81", Observacao = "ORIGEM", Dados = "PRODUTO NACIONAL", NovoRegistro = true };
                 Assert.True(campo.Salva(), campo.MensagemErroCadastro);
@@ -481,6 +486,8 @@ namespace Tests
                         var navegacao = Campo<Navegacao>(form, "navGeral");
                         Assert.True(navegacao.Cadastro.Localiza("901"));
                         var midias = Campo<ComboBox>(form, "cbMidia");
+                        Assert.Equal(form.AutoScaleDimensions, form.CurrentAutoScaleDimensions);
+                        Assert.True(AoAlcance(midias), "cbMidia fora da janela");
                         Assert.Equal(new[] { "1025", "1026" }, midias.Items.Cast<AbstractTO>().Skip(1).Select(m => m.Codigo));
                         midias.SelectedValue = "1026";
                         navegacao.FazSalvar();
@@ -563,6 +570,15 @@ namespace Tests
         {
             grade.ClearSelection();
             grade.Rows.Cast<DataGridViewRow>().Single(r => ((AbstractTO)r.DataBoundItem).Codigo == codigo).Selected = true;
+        }
+
+        /// <summary>Whether the control lies wholly within each of its parents up to its window, where it is drawn and a click reaches it.</summary>
+        private static bool AoAlcance(Control controle)
+        {
+            for (Control pai = controle.Parent; pai != null; pai = pai.Parent)
+                if (!pai.RectangleToScreen(pai.ClientRectangle).Contains(controle.RectangleToScreen(controle.ClientRectangle)))
+                    return false;
+            return true;
         }
 
         private static string[] Codigos(DataGridView grade)

@@ -1200,9 +1200,9 @@ namespace Alnolor.MGV7.Formularios.Comuns.Configuracao
         }
 
         /// <summary>
-        /// The heights of hidden panels are subtracted before _MaxHeigth is recorded, so the
-        /// expanded height fits only the visible panels. Example: hiding two 30-pixel panels takes
-        /// 60 off. The collapsed height is a fixed 424.
+        /// The associated-data panels sit in the "Dados Associados" tab, whose height is fixed, so a
+        /// hidden panel frees no room on the form: the expanded height is the form's own, and the
+        /// tab stays whole. The collapsed height is a fixed 424.
         /// </summary>
         private void frCadBalanca_Load(object sender, EventArgs e)
         {
@@ -1223,13 +1223,6 @@ namespace Alnolor.MGV7.Formularios.Comuns.Configuracao
                 this.btnAssociarMidias.Visible = FuncionalidadesSistemaNegocio.FuncionalidadeAtiva(FuncionalidadesSistemaEnum.FNC_BALANCA_2);
                 this.grpCloud.Visible = FuncionalidadesSistemaNegocio.FuncionalidadeAtiva(FuncionalidadesSistemaEnum.FNC_BALANCA_CONFIGURA_PORTA_TCP);
                 this.btnMidias.Enabled = FuncoesAcesso.TemPermisao(TipoAcessoEnum.TipoAcesso_ConfigBalancaMidias);
-
-                if (!this.pnlTextoGenerico.Visible) this.Height -= this.pnlTextoGenerico.Height;
-                if (!this.pnlTeclado.Visible) this.Height -= this.pnlTeclado.Height;
-                if (!this.pnlSomAmbiente.Visible) this.Height -= this.pnlSomAmbiente.Height;
-                if (!this.pnlMsgPublicitaria.Visible) this.Height -= this.pnlMsgPublicitaria.Height;
-                if (!this.pnlImagem.Visible) this.Height -= this.pnlImagem.Height;
-                if (!this.pnlMidia.Visible) this.Height -= this.pnlMidia.Height;
 
                 this._MaxHeigth = this.Height;
                 // The handler is called directly so the initial checkbox state is applied once the

@@ -1349,6 +1349,8 @@ namespace Alnolor.MGV7.Formularios.Comuns.Configuracao
             this.flpCadastros.FlowDirection = System.Windows.Forms.FlowDirection.TopDown;
             this.flpCadastros.Location = new System.Drawing.Point(9, 215);
             this.flpCadastros.MaximumSize = new System.Drawing.Size(736, 220);
+            // as wide as its two columns: Mono sizes a wrapping TopDown flow panel for one column
+            this.flpCadastros.MinimumSize = new System.Drawing.Size(736, 0);
             this.flpCadastros.Name = "flpCadastros";
             this.flpCadastros.Size = new System.Drawing.Size(736, 210);
             this.flpCadastros.TabIndex = 37;
