@@ -161,7 +161,7 @@ namespace Tests
 
         /// <summary>
         /// The store's controller (store 1's unless another is given) as the service starts it, without its thread, behind the licence: it
-        /// reads the one request the queue holds, the scale stand-in given is started at its address
+        /// reads the oldest request the queue holds, the scale stand-in given is started at its address
         /// with the key of the control panel's settings, and the controller runs the request's job.
         /// </summary>
         internal static ConfiguracaoComunicacaoTO EnviaOPedidoDaFila(string conexaoLoja, Balancas.Balanca ligada, IPAddress ip, int porta, int codigoLoja = 1)
@@ -172,7 +172,7 @@ namespace Tests
             tipo.GetField("_StringConexao", BindingFlags.NonPublic | BindingFlags.Instance).SetValue(loja, conexaoLoja);
             tipo.GetField("threadAtiva", BindingFlags.NonPublic | BindingFlags.Instance).SetValue(loja, true);
             Assert.True((bool)tipo.GetMethod("CarregaDadosCFG", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(loja, null));
-            var pendente = (FilaComunicacaoTO)Assert.Single(new FilaComunicacaoNegocio(codigoLoja).SelecionaPendencias());
+            var pendente = new FilaComunicacaoNegocio(codigoLoja).SelecionaPendencias().Cast<FilaComunicacaoTO>().OrderBy(fila => fila.CodigoConfComunicacao).First();
 
             ligada.Chave = ((dynamic)tipo.GetMethod("ObtemConfiguracaoPainelControle", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(loja, null)).ChaveObrigBalEth;
             ligada.Inicia(ip, porta);

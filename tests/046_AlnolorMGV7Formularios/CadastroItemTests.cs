@@ -725,8 +725,8 @@ namespace Tests
             {
                 LojaComDuasBalancas(nova);
 
-                // typed early in a minute, so that the controller checks within it
-                while (DateTime.Now.Second > 15)
+                // typed and checked within one minute
+                while (DateTime.Now.Second > 45)
                     System.Threading.Thread.Sleep(1000);
                 using (var janelas = new Janelas(typeof(frCadAgendamentoCargas)))
                 using (var form = new frCadAgendamentoCargas())
@@ -736,15 +736,15 @@ namespace Tests
                     Agenda(form, janelas, "AGORA", "rbListaBalancas", "frSelecionarBalancas", 57);
                     Assert.Empty(janelas.Mensagens);
                 }
+                Type tipo = typeof(Controle.srvControle).Assembly.GetType("Controle.Controller.LojaController");
+                object controlador = Activator.CreateInstance(tipo, true);
+                tipo.GetField("_CodigoLoja", BindingFlags.NonPublic | BindingFlags.Instance).SetValue(controlador, "1");
+                tipo.GetMethod("VerificaAgendamentos", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(controlador, null);
                 var outra = Balanca58();
                 try
                 {
-                    // the load the save queued
+                    // the load the save queued, then the schedule's
                     EnviaABalanca57(nova, 5);
-                    Type tipo = typeof(Controle.srvControle).Assembly.GetType("Controle.Controller.LojaController");
-                    object controlador = Activator.CreateInstance(tipo, true);
-                    tipo.GetField("_CodigoLoja", BindingFlags.NonPublic | BindingFlags.Instance).SetValue(controlador, "1");
-                    tipo.GetMethod("VerificaAgendamentos", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(controlador, null);
                     Assert.Contains("QUEIJO 000941", EnviaABalanca57(nova, 6));
                     Assert.Empty(Directory.GetFiles(outra.Pasta));
 
@@ -759,10 +759,10 @@ namespace Tests
                         Agenda(form, janelas, "TODAS", "rbTodasBalancas", "frSelecionarBalancas", 57);
                         Assert.Empty(janelas.Mensagens);
                     }
-                    // the request the save queued, which names no scale
-                    EnviaABalanca57(nova, 7);
                     tipo.GetField("TempoUltimaVerificacaoAgendamento", BindingFlags.NonPublic | BindingFlags.Instance).SetValue(controlador, -1L);
                     tipo.GetMethod("VerificaAgendamentos", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(controlador, null);
+                    // the request the save queued, which names no scale, then the schedule's
+                    EnviaABalanca57(nova, 7);
                     Assert.Contains("QUEIJO 000941", EnviaABalanca57(nova, 8));
                     Assert.Contains("QUEIJO 000941", System.Text.Encoding.ASCII.GetString(File.ReadAllBytes(Assert.Single(Directory.GetFiles(outra.Pasta, "carga_*.bin")))));
                 }

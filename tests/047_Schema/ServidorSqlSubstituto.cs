@@ -17,7 +17,7 @@ namespace Tests
 
         public string StringConexao(string banco)
         {
-            return "Data Source=127.0.0.1," + servidor.Porta + ";Initial Catalog=" + banco + ";User ID=sa;Password=Teste047;Pooling=false";
+            return "Data Source=127.0.0.1," + servidor.Porta + ";Initial Catalog=" + banco + ";User ID=sa;Password=Teste047;Pooling=false;Connect Timeout=2";
         }
 
         public void Dispose()
