@@ -118,10 +118,7 @@ namespace Tests
         {
             // after another test's save on the screen (batch suppliers on), the folder's save redoes the associations, which
             // reads the store list on the program's configured database (the central), as NaTela's save does
-            string loja = bancos.Loja + ";Persist Security Info=True";
-            ControleConexoesBancos.Objeto.AdicionaConexaoUN(1, loja);
-            InformacoesMGV.LojaLogada = new LojaTO { Codigo = "1", StringConexaoSenhaDesmascarada = loja };
-            ConfiguracaoAplicacaoTests.CadastraLojaNaCentral(bancos, loja);
+            NaCentral(bancos);
             CheckBanco.STRING_CONEXAO_TESTE = bancos.Central;
             CheckBanco.DETERMINA_STRING_CONEXAO_TESTE = true;
             string pasta = CargaRemotaTests.PastaDaLoja();
@@ -186,16 +183,21 @@ namespace Tests
             Assert.True(salvo.FConfiguracaoAplicacaoTO.ListaManutencaoArquivo[TipoDadoEnum.Item] == (botao.EndsWith("Completo") ? ManutencaoArquivoEnum.TODOS : ManutencaoArquivoEnum.PARCIAL), string.Join(", ", mensagens));
         }
 
-        /// <summary>The store's settings screen: what the user does or reads on it, then Salvar unless told not to; the messages it showed.</summary>
-        internal static System.Collections.Generic.List<string> NaTela(SchemaTests.Bancos bancos, System.Action<Form> naTela, bool salva = true)
+        /// <summary>The save reads the store list on the program's configured database (the central), as ConfigurarAplicacaoTests sets it: store 1 logged and listed there.</summary>
+        private static void NaCentral(SchemaTests.Bancos bancos)
         {
-            // the save reads the store list on the program's configured database (the central), as ConfigurarAplicacaoTests sets it
             string loja = bancos.Loja + ";Persist Security Info=True";
             ControleConexoesBancos.Objeto.StringConexaoMatriz = bancos.Central;
             ControleConexoesBancos.Objeto.AdicionaConexaoUN(1, loja);
             InformacoesMGV.LojaLogada = new LojaTO { Codigo = "1", StringConexaoSenhaDesmascarada = loja };
             InformacoesMGV.CodigoLojaLogada = 1;
             ConfiguracaoAplicacaoTests.CadastraLojaNaCentral(bancos, loja);
+        }
+
+        /// <summary>The store's settings screen: what the user does or reads on it, then Salvar unless told not to; the messages it showed.</summary>
+        internal static System.Collections.Generic.List<string> NaTela(SchemaTests.Bancos bancos, System.Action<Form> naTela, bool salva = true)
+        {
+            NaCentral(bancos);
             var mensagens = new System.Collections.Generic.List<string>();
             try
             {
