@@ -417,7 +417,7 @@ namespace Alnolor.MGV7.Comuns
                 }
 
                 /// <summary>
-                /// Finds queues that include this scale and are in progress or scheduled, for the
+                /// Finds queues that include this scale and still wait in the queue, for the
                 /// given configuration types. {0} is the scale code and is left for string.Format.
                 /// The types go straight into the text, so the tipos array must not be empty.
                 /// </summary>
@@ -431,7 +431,7 @@ namespace Alnolor.MGV7.Comuns
                 }
 
                 /// <summary>
-                /// Lists queues of the automatic-load type that are currently communicating. The
+                /// Lists queues of the automatic-load type that still wait in the queue. The
                 /// enum values are baked into the SQL text, so renumbering the enums changes what
                 /// this query matches.
                 /// </summary>

@@ -697,6 +697,7 @@ namespace Alnolor.MGV7.Comunicacao.Balancas
             break;
 
           case TipoConfiguracaoComunicacaoEnum.EnviaTodosDados:
+          case TipoConfiguracaoComunicacaoEnum.CargaAutomaticaBalanca:
           case TipoConfiguracaoComunicacaoEnum.AssistenteAjustesBalanca:
             {
               EnviaTodosDados();

@@ -32,10 +32,11 @@ namespace Alnolor.MGV7.Comuns.Enums
         Desconhecido,
         ErroDeCodificador,
         // The queue's names from the other versions: an entry waiting for the store's controller
-        // (written by the request, read by SelecionaPendencias) and one it is running.
+        // (written by the request, read by SelecionaPendencias and by the automatic load's repeat
+        // and grouping checks).
         NaoIniciada = emPendencia,
         Agendada = emPendencia,
         ENTRE_NA_FILA = emPendencia,
-        EmComunicacao = Executando,
+        EmComunicacao = emPendencia,
     }
 }

@@ -60,12 +60,12 @@ namespace Alnolor.MGV7.Comuns.Enums
         NENHUM,
         Arquivo,
         Receber,
-        Desligado,
         Desabilitado,
         Alteradas,
         // One option under the names of the request (047), the store's controller (035) and the
         // scale driver (038): not sent, full, changes only.
         NaoEnvia = NaoEnviar,
+        Desligado = NaoEnviar,
         Completa = Completo,
         CargaCompleta = Completo,
         apenasCompletos = Completo,

@@ -56,10 +56,8 @@ namespace Alnolor.MGV7.Comuns.Enums
         ENVIA_CARGA_PARCIAL_AUTO,
         ENVIA_CARGA_PARCIAL,
         RECUPERA_DETALHES_BALANCA,
-        ENVIA_CARGA_TODA_AUTO,
         BalancaEWE,
         CargaBalanca,
-        CargaAutomaticaBalanca,
         SOLICITA_INFORMACAO,
         EFETIVA_CARGA,
         DESBLOQUEIA_MAIOR_VALOR,
@@ -80,7 +78,6 @@ namespace Alnolor.MGV7.Comuns.Enums
         EnviaTabelasPendentesPorDependencia,
         EnviaPromocao,
         EnviarBackup,
-        CargaAutomatica,
         CargaAutomaticaPorNumeroBalanca,
         ServidorToAll,
         RECUPERA_DETALHES_GERENCIADOR_REDE,
@@ -127,5 +124,10 @@ namespace Alnolor.MGV7.Comuns.Enums
         ENVIA_CARGA_TODA = CargaBalanca,
         EnviaTodosDados = CargaBalanca,
         Balanca = CargaBalanca,
+        // The automatic load under the names of the request (047), the store's controller (035)
+        // and the grouping query (045): one job, the transmission via automatic load.
+        CargaAutomaticaBalanca = TransmissaoViaCargaAutomatica,
+        ENVIA_CARGA_TODA_AUTO = TransmissaoViaCargaAutomatica,
+        CargaAutomatica = TransmissaoViaCargaAutomatica,
     }
 }

@@ -179,17 +179,14 @@ namespace Alnolor.MGV7.Comuns.Utils
                 return mensagemCache[codigo];
             }
 
-            var msg = ObtemInstancia().EfetuaTraducao(codigo.ToString(), textoDefault);
-
             lock (locker)
             {
                 if (!mensagemCache.ContainsKey(codigo))
                 {
-                    mensagemCache.Add(codigo, msg);
+                    mensagemCache.Add(codigo, ObtemInstancia().EfetuaTraducao(codigo.ToString(), textoDefault));
                 }
+                return mensagemCache[codigo];
             }
-
-            return msg;
         }
 
         /// <summary>
