@@ -1,12 +1,16 @@
 using System;
+using System.Collections.Generic;
 using System.Data.SqlClient;
+using System.IO;
 using System.Linq;
 using System.Net;
 using System.Net.Sockets;
+using System.Reflection;
 using System.Text;
 using System.Threading;
 using Alnolor.Componentes;
 using Alnolor.MGV7.Comuns.Criptografia;
+using Alnolor.MGV7.Comuns.Enums;
 using Alnolor.MGV7.Comuns.TOs;
 using Alnolor.MGV7.Comuns.Utils;
 using Alnolor.MGV7.Negocio.GerenciadorWeb;
@@ -125,6 +129,80 @@ namespace Tests
                     conexao.Open();
                     Assert.Equal(1.25m, Convert.ToDecimal(new SqlCommand("SELECT TRB_PESO FROM tbTransacoesBalanca WHERE ITN_CODIGO = 901 AND BAL_CODIGO = 7", conexao).ExecuteScalar()));
                 }
+            }
+        }
+
+        /// <summary>
+        /// Behind the licence, scale 1 (a 4N with one item) reports a load number other than the
+        /// store's (opcode NumeroDeCarga): with Configuração's "Carga automática" on "Carga Completo"
+        /// one automatic-load request is queued and a second report while it waits adds none; the
+        /// store's controller sends it, the scale stand-in gets the item and the queue row ends done.
+        /// On "Não enviar" a report queues nothing.
+        /// </summary>
+        [Fact]
+        public void NumeroDeCargaDiferente_PedeACargaAutomaticaQueChegaNaBalanca()
+        {
+            int porta = PortaLivre();
+            string pasta = Path.Combine(Path.GetTempPath(), "carga019_" + Guid.NewGuid().ToString("N"));
+            var ligada = new Balancas.Balanca { Codigo = 1, NumeroCarga = 5, Pasta = pasta };
+            ControleTests.CentralComLoja(bancos);
+            ControleTests.CadastraBalanca(1, "127.0.0.19", porta);
+            var item = new ItemNegocio(1);
+            item.AtualizaDados(new ItemTO { Codigo = "911", Descricao = "QUEIJO MINAS$#$", CodDepartamento = 1, Preco = 12.5m, TipoVenda = TipoVendaEnum.Peso, IndicadorUso = "", Data = DateTime.Now });
+            item.NovoRegistro = true;
+            Assert.True(item.Salva(), item.MensagemErroCadastro);
+            new BalancaNegocio(1).AssociaDadosBalancas(new List<AbstractTO> { item.SelecionaPorCodigo(911) }, TipoDadoEnum.Item, new List<BalancaTO> { new BalancaNegocio(1).SelecionaPorCodigo(1) }, null, AssociacaoAutomaticaEnum.NAO);
+            PreparaCentralELoja(PortaLivre());
+            Func<string, int> consulta = sql =>
+            {
+                using (var conexao = new SqlConnection(bancos.Loja))
+                {
+                    conexao.Open();
+                    return Convert.ToInt32(new SqlCommand(sql, conexao).ExecuteScalar());
+                }
+            };
+            string pedidos = "SELECT COUNT(*) FROM tbCfgComunicacao WHERE CCO_TIPO = " + (int)TipoConfiguracaoComunicacaoEnum.CargaAutomaticaBalanca;
+            try
+            {
+                using (new Servicos.Inicio(typeof(GerenciadorWeb.srvGerenciadorWeb)))
+                {
+                    // as 019 finds the scale behind the licence: the store holds load 1 for it
+                    var balanca = new DadosLojaEBalanca { loja = LojaNegocio.RetornaListaSomenteLojas("").Single(), codigoBalanca = 1, balancaIP = "127.0.0.19", numeroCargaPrograma = 1 };
+                    Assembly gw = typeof(GerenciadorWeb.srvGerenciadorWeb).Assembly;
+                    object lojas = gw.GetType("GerenciadorWeb.Controller.LojasController").GetProperty("Instancia").GetValue(null);
+                    // the tab's choice saved; scale 1 reports load 5 and 019's store queue is worked through
+                    Action<TipoCargaAutomaticaEnum> relata = aba =>
+                    {
+                        var configuracao = new ConfiguracaoAplicacaoNegocio(1);
+                        configuracao.CarregaConfiguracaoAtual();
+                        configuracao.FConfiguracaoAplicacaoTO.TipoTxCargaAutomatica = aba;
+                        Assert.True(configuracao.Salva(), configuracao.MensagemErroCadastro);
+                        var dado = Encoding.ASCII.GetBytes("01" + ligada.NumeroCarga.ToString("D4")).ToList();
+                        gw.GetType("GerenciadorWeb.Controller.LojaController").GetMethod("AdicionaMsgFila").Invoke(null, new object[] { new DadosProtocoloTO
+                            { Opcode = ((int)OpcodeGerenciadorWebEnum.NumeroDeCarga).ToString("D2"), DadoPronto = dado, QtdBytes = dado.Count, EnderecoRemetente = "127.0.0.19", HandleRemetente = 1 }, balanca });
+                        object loja = ((System.Collections.IDictionary)lojas.GetType().GetProperty("ListaDeLojas").GetValue(lojas))[1];
+                        var fila = (System.Collections.ICollection)loja.GetType().GetField("FilaMsgRecebidas", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(loja);
+                        for (var relogio = System.Diagnostics.Stopwatch.StartNew(); fila.Count > 0 && relogio.Elapsed.TotalSeconds < 30; )
+                            Thread.Sleep(100);
+                    };
+                    relata(TipoCargaAutomaticaEnum.Completo);
+                    Assert.Equal(1, consulta(pedidos));
+                    relata(TipoCargaAutomaticaEnum.Completo);
+                    Assert.Equal(1, consulta(pedidos));
+
+                    var pedido = ControleTests.EnviaOPedidoDaFila(bancos.Loja, ligada, IPAddress.Parse("127.0.0.19"), porta);
+                    Assert.Equal(TipoConfiguracaoComunicacaoEnum.CargaAutomaticaBalanca, pedido.Tipo);
+                    Assert.Contains("QUEIJO MINAS", Encoding.ASCII.GetString(File.ReadAllBytes(Assert.Single(Directory.GetFiles(pasta, "carga_*.bin")))));
+                    Assert.Equal((int)EstadoComunicacaoEnum.EFETIVADO, consulta("SELECT ECO_CODIGO FROM tbFilaComunicacao WHERE CCO_CODIGO = " + pedido.Codigo));
+
+                    relata(TipoCargaAutomaticaEnum.NaoEnviar);
+                    Assert.Equal(1, consulta(pedidos));
+                }
+            }
+            finally
+            {
+                ligada.Para();
+                if (Directory.Exists(pasta)) Directory.Delete(pasta, true);
             }
         }
     }

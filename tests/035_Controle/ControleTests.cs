@@ -164,7 +164,7 @@ namespace Tests
         /// reads the oldest request the queue holds, the scale stand-in given is started at its address
         /// with the key of the control panel's settings, and the controller runs the request's job.
         /// </summary>
-        internal static ConfiguracaoComunicacaoTO EnviaOPedidoDaFila(string conexaoLoja, Balancas.Balanca ligada, IPAddress ip, int porta, int codigoLoja = 1)
+        internal static ConfiguracaoComunicacaoTO EnviaOPedidoDaFila(string conexaoLoja, Balancas.Balanca ligada, IPAddress ip, int porta, int codigoLoja = 1, Balancas.Balanca outra = null, IPAddress ipOutra = null)
         {
             Type tipo = typeof(Controle.srvControle).Assembly.GetType("Controle.Controller.LojaController");
             object loja = Activator.CreateInstance(tipo, true);
@@ -176,6 +176,11 @@ namespace Tests
 
             ligada.Chave = ((dynamic)tipo.GetMethod("ObtemConfiguracaoPainelControle", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(loja, null)).ChaveObrigBalEth;
             ligada.Inicia(ip, porta);
+            if (outra != null)
+            {
+                outra.Chave = ligada.Chave;
+                outra.Inicia(ipOutra, porta);
+            }
 
             var configuracao = new ConfiguracaoComunicacaoNegocio(codigoLoja).SelecionaPorCodigo(pendente.CodigoConfComunicacao);
             tipo.GetMethod("ExecutaComunicacao", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(loja, new object[] { configuracao, pendente });
@@ -232,6 +237,131 @@ namespace Tests
             finally
             {
                 ligada?.Para();
+                InformacoesMGV.ModoCentral = false;
+                File.Delete(Path.Combine(InfoProduto.AreaSalvacaoDadosComum(), "LOJAS.LST"));
+                if (Directory.Exists(pasta)) Directory.Delete(pasta, true);
+            }
+        }
+    }
+
+    /// <summary>
+    /// The automatic load on a store of its own: the scale reports reach 047 as 019 hands them on,
+    /// and the store's controller runs the requests they queue.
+    /// </summary>
+    [Collection("047")]
+    public class CargaAutomaticaTests : IClassFixture<SchemaTests.Bancos>
+    {
+        private readonly SchemaTests.Bancos bancos;
+
+        public CargaAutomaticaTests(SchemaTests.Bancos bancos)
+        {
+            this.bancos = bancos;
+            ControleConexoesBancos.Objeto.StringConexaoMatriz = bancos.Central;
+            ControleConexoesBancos.Objeto.AdicionaConexaoUN(1, bancos.Loja);
+        }
+
+        /// <summary>
+        /// The "Carga automática" tab's rules on store 1, after a complete load of five items to
+        /// scales 1 and 2, as a scale's report reaches 047's Trata_NumeroDeCarga behind the licence.
+        /// "Carga de Alterados" with "Agrupar balanças" on: scale 1 reporting another load number
+        /// queues a changes-only request, scale 2 reporting while it waits joins it (no second
+        /// request), and 035 sends both scales only the item whose price the register changed.
+        /// "Escolha Manual": the request carries the tab's per-type choices (items complete, the
+        /// rest not sent) and the unchanged items reach the scale.
+        /// </summary>
+        [Fact]
+        public void CargaAutomatica_AlteradosAgrupadaEEscolhaManual()
+        {
+            int porta = ((Func<int>)(() => { var l = new TcpListener(IPAddress.Loopback, 0); l.Start(); int p = ((IPEndPoint)l.LocalEndpoint).Port; l.Stop(); return p; }))();
+            string pasta = Path.Combine(Path.GetTempPath(), "cargaauto035_" + Guid.NewGuid().ToString("N"));
+            var ligadas = new List<Balancas.Balanca>();
+            Func<int, Balancas.Balanca> balanca = codigo => { var b = new Balancas.Balanca { Codigo = codigo, NumeroCarga = 7, Pasta = Path.Combine(pasta, ligadas.Count.ToString()) }; ligadas.Add(b); return b; };
+            Func<Balancas.Balanca, string> carga = b => System.Text.Encoding.ASCII.GetString(File.ReadAllBytes(Assert.Single(Directory.GetFiles(b.Pasta, "carga_*.bin"))));
+            // the tab's save, as the settings screen saves it
+            Action<TipoCargaAutomaticaEnum, Dictionary<TipoDadoEnum, OpcoesComunicacaoEnum>> aba = (tipo, manual) =>
+            {
+                CheckBanco.STRING_CONEXAO_TESTE = bancos.Central;
+                CheckBanco.DETERMINA_STRING_CONEXAO_TESTE = true;
+                try
+                {
+                    var configuracao = new ConfiguracaoAplicacaoNegocio(1);
+                    configuracao.CarregaConfiguracaoAtual();
+                    configuracao.FConfiguracaoAplicacaoTO.TipoTxCargaAutomatica = tipo;
+                    configuracao.FConfiguracaoAplicacaoTO.AgruparBalancasMesmaCargaAutomatica = true;
+                    foreach (var escolha in manual)
+                        configuracao.FConfiguracaoAplicacaoTO.ListaCargaAutomaticaManual[escolha.Key] = escolha.Value;
+                    Assert.True(configuracao.Salva(), configuracao.MensagemErroCadastro);
+                }
+                finally
+                {
+                    CheckBanco.DETERMINA_STRING_CONEXAO_TESTE = false;
+                }
+            };
+            // the scale's report, as 047's EncontraBalancaPorIP finds it for 019
+            Func<int, int, ConfiguracaoComunicacaoTO> relata = (codigo, numeroCarga) =>
+            {
+                var dados = new Alnolor.MGV7.Negocio.GerenciadorWeb.DadosLojaEBalanca { balancaIP = "127.0.0.1" + codigo, loja = LojaNegocio.RetornaListaSomenteLojas("").Single(), vigencia = DateTime.Now };
+                dados.codigoBalanca = new BalancaNegocio(1).SelecionaPorEnderecoIPBaseOficial(dados.balancaIP);
+                dados.numeroCargaPrograma = new BalancaNegocio(1).SelecionaNumeroCargaProgramaPorBalancaTabelaSupervisao(dados.codigoBalanca).Item1;
+                new Alnolor.MGV7.Negocio.GerenciadorWeb.GerenciadorWebNegocio(1).Trata_NumeroDeCarga(dados, numeroCarga, numeroCarga);
+                var pendente = Assert.Single(new FilaComunicacaoNegocio(1).SelecionaPendencias().Cast<FilaComunicacaoTO>());
+                return new ConfiguracaoComunicacaoNegocio(1).SelecionaPorCodigo(pendente.CodigoConfComunicacao);
+            };
+            try
+            {
+                ControleTests.CentralComLoja(bancos);
+                foreach (int codigo in new[] { 1, 2 })
+                    ControleTests.CadastraBalanca(codigo, "127.0.0.1" + codigo, porta);
+                var itens = new List<AbstractTO>();
+                foreach (var (codigo, descricao) in new[] { (901, "QUEIJO PRATO"), (902, "PRESUNTO COZIDO"), (903, "MORTADELA"), (904, "SALAME"), (905, "PEITO DE PERU") })
+                {
+                    var item = new ItemNegocio(1);
+                    item.AtualizaDados(new ItemTO { Codigo = codigo.ToString(), Descricao = descricao + "$#$", CodDepartamento = 1, Preco = 12.5m, TipoVenda = TipoVendaEnum.Peso, IndicadorUso = "", Data = DateTime.Now });
+                    item.NovoRegistro = true;
+                    Assert.True(item.Salva(), item.MensagemErroCadastro);
+                    itens.Add(item.SelecionaPorCodigo(codigo));
+                }
+                new BalancaNegocio(1).AssociaDadosBalancas(itens, TipoDadoEnum.Item, new BalancaNegocio(1).SelecionaTOs(true).Cast<BalancaTO>().ToList(), null, AssociacaoAutomaticaEnum.NAO);
+                new ConfiguracaoComunicacaoNegocio(1).SalvaPedidoCarga("MGV7");
+                ControleTests.EnviaOPedidoDaFila(bancos.Loja, balanca(1), IPAddress.Parse("127.0.0.11"), porta, 1, balanca(2), IPAddress.Parse("127.0.0.12"));
+                ligadas.ForEach(b => b.Para());
+
+                // "Carga de Alterados": one price changed in the item register
+                aba(TipoCargaAutomaticaEnum.Alterados, new Dictionary<TipoDadoEnum, OpcoesComunicacaoEnum>());
+                var mortadela = new ItemNegocio(1);
+                var preco = mortadela.SelecionaPorCodigo(903);
+                preco.Preco = 19.9m;
+                mortadela.AtualizaDados(preco);
+                mortadela.NovoRegistro = false;
+                Assert.True(mortadela.Salva(), mortadela.MensagemErroCadastro);
+                var pedido = relata(1, 5);
+                Assert.Equal(OpcoesComunicacaoEnum.Alterados, pedido.ListaOpcoesComunicacao[TipoDadoEnum.Item]);
+                Assert.Equal(pedido.Codigo, relata(2, 5).Codigo);
+                Assert.Equal(new[] { 1, 2 }, new ConfComunicacaoBalancaNegocio(1).ConsultaConfComunicacaoBalanca(pedido).Select(b => b.CodigoBalanca).OrderBy(b => b));
+                Balancas.Balanca um = balanca(1), dois = balanca(2);
+                ControleTests.EnviaOPedidoDaFila(bancos.Loja, um, IPAddress.Parse("127.0.0.11"), porta, 1, dois, IPAddress.Parse("127.0.0.12"));
+                foreach (var enviada in new[] { carga(um), carga(dois) })
+                {
+                    Assert.Contains("MORTADELA", enviada);
+                    Assert.DoesNotContain("QUEIJO PRATO", enviada);
+                }
+                ligadas.ForEach(b => b.Para());
+
+                // "Escolha Manual": items complete, every other type of the tab not sent
+                aba(TipoCargaAutomaticaEnum.Manual, new[] { TipoDadoEnum.Item, TipoDadoEnum.Configuracao, TipoDadoEnum.InformacaoExtra, TipoDadoEnum.InformacaoNutricional, TipoDadoEnum.Fornecedor,
+                    TipoDadoEnum.Tara, TipoDadoEnum.Fracionador, TipoDadoEnum.Conservacao, TipoDadoEnum.CampoExtra1, TipoDadoEnum.CampoExtra2, TipoDadoEnum.CampoExtra3, TipoDadoEnum.CampoExtra4,
+                    TipoDadoEnum.Teclado, TipoDadoEnum.Mensagem, TipoDadoEnum.TextoGenerico, TipoDadoEnum.Imagem, TipoDadoEnum.LimparImagem, TipoDadoEnum.Midia }
+                    .ToDictionary(tipo => tipo, tipo => tipo == TipoDadoEnum.Item ? OpcoesComunicacaoEnum.Completo : OpcoesComunicacaoEnum.NaoEnviar));
+                pedido = relata(1, 9);
+                Assert.Equal(OpcoesComunicacaoEnum.Completo, pedido.ListaOpcoesComunicacao[TipoDadoEnum.Item]);
+                Assert.Equal(OpcoesComunicacaoEnum.NaoEnviar, pedido.ListaOpcoesComunicacao[TipoDadoEnum.Configuracao]);
+                um = balanca(1);
+                ControleTests.EnviaOPedidoDaFila(bancos.Loja, um, IPAddress.Parse("127.0.0.11"), porta);
+                Assert.Contains("QUEIJO PRATO", carga(um));
+            }
+            finally
+            {
+                ligadas.ForEach(b => b.Para());
                 InformacoesMGV.ModoCentral = false;
                 File.Delete(Path.Combine(InfoProduto.AreaSalvacaoDadosComum(), "LOJAS.LST"));
                 if (Directory.Exists(pasta)) Directory.Delete(pasta, true);
