@@ -52,7 +52,7 @@ namespace Tests
             Servicos.EscreveLojasLst(bancos);
         }
 
-        private static int PortaLivre()
+        internal static int PortaLivre()
         {
             var escuta = new TcpListener(IPAddress.Loopback, 0);
             escuta.Start();
@@ -147,11 +147,7 @@ namespace Tests
             var ligada = new Balancas.Balanca { Codigo = 1, NumeroCarga = 5, Pasta = pasta };
             ControleTests.CentralComLoja(bancos);
             ControleTests.CadastraBalanca(1, "127.0.0.19", porta);
-            var item = new ItemNegocio(1);
-            item.AtualizaDados(new ItemTO { Codigo = "911", Descricao = "QUEIJO MINAS$#$", CodDepartamento = 1, Preco = 12.5m, TipoVenda = TipoVendaEnum.Peso, IndicadorUso = "", Data = DateTime.Now });
-            item.NovoRegistro = true;
-            Assert.True(item.Salva(), item.MensagemErroCadastro);
-            new BalancaNegocio(1).AssociaDadosBalancas(new List<AbstractTO> { item.SelecionaPorCodigo(911) }, TipoDadoEnum.Item, new List<BalancaTO> { new BalancaNegocio(1).SelecionaPorCodigo(1) }, null, AssociacaoAutomaticaEnum.NAO);
+            new BalancaNegocio(1).AssociaDadosBalancas(ControleTests.CadastraItens((911, "QUEIJO MINAS")), TipoDadoEnum.Item, new List<BalancaTO> { new BalancaNegocio(1).SelecionaPorCodigo(1) }, null, AssociacaoAutomaticaEnum.NAO);
             PreparaCentralELoja(PortaLivre());
             Func<string, int> consulta = sql =>
             {

@@ -159,6 +159,21 @@ namespace Tests
             Assert.True(balanca.Salva(), balanca.MensagemErroCadastro);
         }
 
+        /// <summary>Items of department 1 in the item register, priced 12,50 by weight.</summary>
+        internal static List<AbstractTO> CadastraItens(params (int codigo, string descricao)[] cadastro)
+        {
+            var itens = new List<AbstractTO>();
+            foreach (var (codigo, descricao) in cadastro)
+            {
+                var item = new ItemNegocio(1);
+                item.AtualizaDados(new ItemTO { Codigo = codigo.ToString(), Descricao = descricao + "$#$", CodDepartamento = 1, Preco = 12.5m, TipoVenda = TipoVendaEnum.Peso, IndicadorUso = "", Data = DateTime.Now });
+                item.NovoRegistro = true;
+                Assert.True(item.Salva(), item.MensagemErroCadastro);
+                itens.Add(item.SelecionaPorCodigo(codigo));
+            }
+            return itens;
+        }
+
         /// <summary>
         /// The store's controller (store 1's unless another is given) as the service starts it, without its thread, behind the licence: it
         /// reads the oldest request the queue holds, the scale stand-in given is started at its address
@@ -209,15 +224,7 @@ namespace Tests
                 CentralComLoja(bancos);
                 foreach (int codigo in new[] { 1, 2 })
                     CadastraBalanca(codigo, "127.0.0.1" + codigo, porta);
-                var itens = new List<AbstractTO>();
-                foreach (var (codigo, descricao) in new[] { (777, "QUEIJO PRATO"), (778, "PRESUNTO COZIDO") })
-                {
-                    var item = new ItemNegocio(1);
-                    item.AtualizaDados(new ItemTO { Codigo = codigo.ToString(), Descricao = descricao + "$#$", CodDepartamento = 1, Preco = 12.5m, TipoVenda = TipoVendaEnum.Peso, IndicadorUso = "", Data = DateTime.Now });
-                    item.NovoRegistro = true;
-                    Assert.True(item.Salva(), item.MensagemErroCadastro);
-                    itens.Add(item.SelecionaPorCodigo(codigo));
-                }
+                var itens = CadastraItens((777, "QUEIJO PRATO"), (778, "PRESUNTO COZIDO"));
                 new BalancaNegocio(1).AssociaDadosBalancas(itens, TipoDadoEnum.Item, new BalancaNegocio(1).SelecionaTOs(true).Cast<BalancaTO>().ToList(), null, AssociacaoAutomaticaEnum.NAO);
 
                 new ConfiguracaoComunicacaoNegocio(1).SalvaPedidoCarga("MGV7");
@@ -272,7 +279,7 @@ namespace Tests
         [Fact]
         public void CargaAutomatica_AlteradosAgrupadaEEscolhaManual()
         {
-            int porta = ((Func<int>)(() => { var l = new TcpListener(IPAddress.Loopback, 0); l.Start(); int p = ((IPEndPoint)l.LocalEndpoint).Port; l.Stop(); return p; }))();
+            int porta = GerenciadorWebTests.PortaLivre();
             string pasta = Path.Combine(Path.GetTempPath(), "cargaauto035_" + Guid.NewGuid().ToString("N"));
             var ligadas = new List<Balancas.Balanca>();
             Func<int, Balancas.Balanca> balanca = codigo => { var b = new Balancas.Balanca { Codigo = codigo, NumeroCarga = 7, Pasta = Path.Combine(pasta, ligadas.Count.ToString()) }; ligadas.Add(b); return b; };
@@ -280,22 +287,13 @@ namespace Tests
             // the tab's save, as the settings screen saves it
             Action<TipoCargaAutomaticaEnum, Dictionary<TipoDadoEnum, OpcoesComunicacaoEnum>> aba = (tipo, manual) =>
             {
-                CheckBanco.STRING_CONEXAO_TESTE = bancos.Central;
-                CheckBanco.DETERMINA_STRING_CONEXAO_TESTE = true;
-                try
-                {
-                    var configuracao = new ConfiguracaoAplicacaoNegocio(1);
-                    configuracao.CarregaConfiguracaoAtual();
-                    configuracao.FConfiguracaoAplicacaoTO.TipoTxCargaAutomatica = tipo;
-                    configuracao.FConfiguracaoAplicacaoTO.AgruparBalancasMesmaCargaAutomatica = true;
-                    foreach (var escolha in manual)
-                        configuracao.FConfiguracaoAplicacaoTO.ListaCargaAutomaticaManual[escolha.Key] = escolha.Value;
-                    Assert.True(configuracao.Salva(), configuracao.MensagemErroCadastro);
-                }
-                finally
-                {
-                    CheckBanco.DETERMINA_STRING_CONEXAO_TESTE = false;
-                }
+                var configuracao = new ConfiguracaoAplicacaoNegocio(1);
+                configuracao.CarregaConfiguracaoAtual();
+                configuracao.FConfiguracaoAplicacaoTO.TipoTxCargaAutomatica = tipo;
+                configuracao.FConfiguracaoAplicacaoTO.AgruparBalancasMesmaCargaAutomatica = true;
+                foreach (var escolha in manual)
+                    configuracao.FConfiguracaoAplicacaoTO.ListaCargaAutomaticaManual[escolha.Key] = escolha.Value;
+                Assert.True(configuracao.Salva(), configuracao.MensagemErroCadastro);
             };
             // the scale's report, as 047's EncontraBalancaPorIP finds it for 019
             Func<int, int, ConfiguracaoComunicacaoTO> relata = (codigo, numeroCarga) =>
@@ -312,15 +310,7 @@ namespace Tests
                 ControleTests.CentralComLoja(bancos);
                 foreach (int codigo in new[] { 1, 2 })
                     ControleTests.CadastraBalanca(codigo, "127.0.0.1" + codigo, porta);
-                var itens = new List<AbstractTO>();
-                foreach (var (codigo, descricao) in new[] { (901, "QUEIJO PRATO"), (902, "PRESUNTO COZIDO"), (903, "MORTADELA"), (904, "SALAME"), (905, "PEITO DE PERU") })
-                {
-                    var item = new ItemNegocio(1);
-                    item.AtualizaDados(new ItemTO { Codigo = codigo.ToString(), Descricao = descricao + "$#$", CodDepartamento = 1, Preco = 12.5m, TipoVenda = TipoVendaEnum.Peso, IndicadorUso = "", Data = DateTime.Now });
-                    item.NovoRegistro = true;
-                    Assert.True(item.Salva(), item.MensagemErroCadastro);
-                    itens.Add(item.SelecionaPorCodigo(codigo));
-                }
+                var itens = ControleTests.CadastraItens((901, "QUEIJO PRATO"), (902, "PRESUNTO COZIDO"), (903, "MORTADELA"), (904, "SALAME"), (905, "PEITO DE PERU"));
                 new BalancaNegocio(1).AssociaDadosBalancas(itens, TipoDadoEnum.Item, new BalancaNegocio(1).SelecionaTOs(true).Cast<BalancaTO>().ToList(), null, AssociacaoAutomaticaEnum.NAO);
                 new ConfiguracaoComunicacaoNegocio(1).SalvaPedidoCarga("MGV7");
                 ControleTests.EnviaOPedidoDaFila(bancos.Loja, balanca(1), IPAddress.Parse("127.0.0.11"), porta, 1, balanca(2), IPAddress.Parse("127.0.0.12"));
