@@ -18,8 +18,7 @@ namespace CargaRemota.Controller
     /// </summary>
     public class AgendamentoDoPedidoController : IDisposable
     {
-        [ThreadStatic]
-        private static bool _estaAtiva = false;
+        private static volatile bool _estaAtiva = false;
 
         private const string THREAD_MONITORAMENTO_NAME = "Thread Monitoramento Pedido";
 
