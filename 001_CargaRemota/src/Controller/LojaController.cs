@@ -227,7 +227,10 @@ namespace CargaRemota.Controller
                             // configSistema is only refreshed after a successful load. Until the
                             // first one it stays null, and the host address then comes from
                             // CfgAtual.
+                            ConfiguracaoSistemaNegocio configSistemaAnterior = configSistema;
                             ConfiguracaoSistemaNegocio.VerificaControleCentralizado(out configSistema);
+                            if (configSistemaAnterior != null && configSistemaAnterior != configSistema)
+                                configSistemaAnterior.Dispose();
                             ipsCorrente = Funcoes.RetornaEnderecosComputador(true, true);
                             verificaConfig = 1;
                             #endregion Serviços Remotos
@@ -705,17 +708,23 @@ namespace CargaRemota.Controller
                     var nomeArquivo = cfgApp.PastaLogAlnolor;
 
                     // Falls back to LGMGV7.LOG in the program data folder when no folder is
-                    // configured or the configured one does not exist.
-                    if (string.IsNullOrEmpty(nomeArquivo) || !Directory.Exists(nomeArquivo))
+                    // configured or the configured one does not exist. The loader already turns the
+                    // folder into its log file when one exists there; otherwise LGMGV7.LOG goes in it.
+                    if (string.IsNullOrEmpty(nomeArquivo) || !(Directory.Exists(nomeArquivo) || File.Exists(nomeArquivo)))
                     {
                         nomeArquivo = ((string)Metodos.CompositeFullPath(ProgramDataHelper.GetMGV7ProgramDataPath(), "LGMGV7.LOG"));
                     }
+                    else if (Directory.Exists(nomeArquivo))
+                    {
+                        nomeArquivo = ((string)Metodos.CompositeFullPath(nomeArquivo, "LGMGV7.LOG"));
+                    }
                     try
                     {
-                        // The current log file is compressed next to itself as
+                        // The current log file, if any, is compressed next to itself as
                         // <name>_ddMMyyyy_HHmmss.zip before the new messages are appended.
                         string pathArquivoZipado = Metodos.CompositeFullPath(Path.GetDirectoryName(nomeArquivo), Path.GetFileNameWithoutExtension(nomeArquivo) + "_" + DateTime.Now.ToString("ddMMyyyy_HHmmss") + ".zip");
-                        Metodos.CompactaArquivo(nomeArquivo, pathArquivoZipado, true, 10000);
+                        if (File.Exists(nomeArquivo))
+                            Metodos.CompactaArquivo(nomeArquivo, pathArquivoZipado, true, 10000);
 
                         StringBuilder sb = new StringBuilder();
                         foreach (var item in listaMessageLog)
@@ -784,7 +793,8 @@ namespace CargaRemota.Controller
         }
         void VerificaDadosAutoManager(ConfiguracaoAplicacaoTO cf)
         {
-            AutoManagerMessageNegocio dadosExportadosNegocio = new AutoManagerMessageNegocio(this.Loja.CodigoInt);
+            using (AutoManagerMessageNegocio dadosExportadosNegocio = new AutoManagerMessageNegocio(this.Loja.CodigoInt))
+            {
             List<DadosParaExportarTO> listaMessageAutoManager = dadosExportadosNegocio.Consulta_Nao_Exportadas(TipoMsgLogEnum.AutoManager);
             if (listaMessageAutoManager.Count > 0)
             {
@@ -837,6 +847,7 @@ namespace CargaRemota.Controller
                         }
                     }
                 }
+            }
             }
         }
 
