@@ -453,7 +453,7 @@ namespace CargaRemota.Controller
                                 String ipCargaRemoto = Metodos.NullAsString(cfgAplicacao.EndIpCargaRemota).ToUpper();
                                 if (!ipsCargaRemota.Contains(ipCargaRemoto))
                                 {
-                                    return;
+                                    continue;
                                 }
                             }
 
