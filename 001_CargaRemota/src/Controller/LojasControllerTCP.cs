@@ -96,9 +96,14 @@ namespace CargaRemota.Controller
         {
             try
             {
-                // Clearing the flag first lets the loop end after its current pass. Only stores in
-                // the list held at this moment are stopped.
+                // Clearing the flag first lets the loop end after its current pass. The loop is
+                // joined before the server and the stores in the current list are stopped.
                 this.threadAtiva = false;
+                if (this.threadControle != null)
+                {
+                    // This blocks until the loop exits, which can take a whole pass plus the wait.
+                    this.threadControle.Join();
+                }
                 TCPIPTOL.Objeto.EncerraServidorTCP();
                 if (lstLojas != null && lstLojas.Count > 0)
                 {
@@ -110,11 +115,6 @@ namespace CargaRemota.Controller
                         }
                         catch { }
                     }
-                }
-                if (this.threadControle != null)
-                {
-                    // This blocks until the loop exits, which can take a whole pass plus the wait.
-                    this.threadControle.Join();
                 }
             }
             catch (Exception ex)
@@ -140,16 +140,13 @@ namespace CargaRemota.Controller
                 // one.
                 if (this.ultimaAtualizacaoArquivoLojas.CompareTo(dtArquivoLojas) < 0)
                 {
-                    // The new date is recorded before the store list is reloaded. If the reload or
-                    // the dictionary rebuild throws, the same file date will not be retried until
-                    // the file changes again.
-                    this.ultimaAtualizacaoArquivoLojas = dtArquivoLojas;
+                    // The new date is recorded only after the store list is reloaded and the
+                    // dictionary rebuilt, so a failed reload is retried on the next pass.
                     this.lstLojas = LojaNegocio.RetornaListaSomenteLojas(true);
                     LojaNegocio.ObtemLojasConfiguradas();
                     // The dictionary is cleared and refilled under one lock on itself. Stores
-                    // without an IP are left out. If two stores give the same corrected IP, Add
-                    // throws, the stores after it stay out of the dictionary, and the outer catch
-                    // handles the exception.
+                    // without an IP are left out. If two stores give the same corrected IP, only
+                    // the first is kept.
                     lock (TCPIPTOL.Objeto.DicLojas)
                     {
                         TCPIPTOL.Objeto.DicLojas.Clear();
@@ -158,10 +155,14 @@ namespace CargaRemota.Controller
 							if (!string.IsNullOrEmpty(loja.EnderecoIP))
 							{
 								string chave = Funcoes.CorrigeIP(loja.EnderecoIP);
-								TCPIPTOL.Objeto.DicLojas.Add(chave, loja);
+								if (!TCPIPTOL.Objeto.DicLojas.ContainsKey(chave))
+								{
+									TCPIPTOL.Objeto.DicLojas.Add(chave, loja);
+								}
 							}
                         }
                     }
+                    this.ultimaAtualizacaoArquivoLojas = dtArquivoLojas;
                 }
                 // The policy is checked through the central store's connection in central mode,
                 // otherwise through the first store. With no stores the string stays empty.
