@@ -267,6 +267,12 @@ namespace CargaRemota.Controller
                             AtualizaPedidosPendentes(resultado, pedidoSincronizacao);
                         }
                     }
+                    else
+                    {
+                        AtualizaDetalhePedidoError(pedidoSincronizacao, ConstantesMSG.TAG_ESPELHO_LOJA_DESABILITADO);
+
+                        AtualizaPedidosPendentes(false, pedidoSincronizacao);
+                    }
                 }
                 else
                 {
@@ -328,7 +334,7 @@ namespace CargaRemota.Controller
                         <td>" + TraducaoAlnolor.TraduzTagCache(ConstantesMSG.TAG_DATA_ULTIMA_ATUALIZACAO) + @"</td>        
                         <td>" + TraducaoAlnolor.TraduzTagCache(ConstantesMSG.TAG_DATA_MENSAGEM) + @"</td>        
                     </tr>
-                <thead>";
+                </thead>";
 
             if (detalhes != null && detalhes.Any())
             {
