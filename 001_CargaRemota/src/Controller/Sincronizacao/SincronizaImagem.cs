@@ -46,9 +46,9 @@ namespace CargaRemota.Controller.Sincronizacao
         {
             bool sucesso = true;
 
-            // Runs only with loaded images and the CadImagens type selected. Otherwise the result
-            // is true.
-            if ((_dadosDaImortacao != null && _dadosDaImortacao.Any()) && this.Parametro.VerificaTipo(TipoDadoEnum.CadImagens))
+            // Runs only with loaded images and the Imagem or ConfiguracaoBalanca type selected.
+            // Otherwise the result is true.
+            if ((_dadosDaImortacao != null && _dadosDaImortacao.Any()) && (this.Parametro.VerificaTipo(TipoDadoEnum.Imagem) || this.Parametro.VerificaTipo(TipoDadoEnum.ConfiguracaoBalanca)))
             {
                 IEnumerable<ERetornoImp> importacaoDefeituosa = null;
 
@@ -80,7 +80,7 @@ namespace CargaRemota.Controller.Sincronizacao
         /// </summary>
         public override void CarregaDados()
         {
-            // Loads on Imagem or ConfiguracaoBalanca, though Sincroniza checks CadImagens.
+            // Loads on Imagem or ConfiguracaoBalanca, the same types that Sincroniza checks.
             if (this.Parametro.VerificaTipo(TipoDadoEnum.Imagem) || this.Parametro.VerificaTipo(TipoDadoEnum.ConfiguracaoBalanca))
             {
                 this.Parametro.MGVServiceGlobal.ExportaImagem(this.Parametro.PalavraChaveOrigem,
