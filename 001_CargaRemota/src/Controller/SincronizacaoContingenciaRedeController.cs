@@ -35,6 +35,7 @@ namespace CargaRemota.Controller
         public override bool SincronizaDadosDasLojas(IEnumerable<PedidoSincronizacaoDetalheTO> detalhes, bool sincronizaManual = false)
         {
             bool retorno = false;
+            bool falhou = false;
             // This static counter is set from the detail count on every call and is not changed
             // again in this method. Calling Count() also enumerates the details once before the
             // parallel loop enumerates them again.
@@ -55,9 +56,9 @@ namespace CargaRemota.Controller
             ParallelOptions parallelOptions = new ParallelOptions { MaxDegreeOfParallelism = maxDegreeOfParallelism };
 
             // Each store is handled on its own iteration, and an exception is caught per store so
-            // one failing store does not stop the others. The shared result flag is written by
-            // every iteration, so the value returned reflects whichever store wrote it last, not
-            // all stores.
+            // one failing store does not stop the others. Iterations only ever set the shared
+            // flags to true, so the value returned is true only when some store was pushed and no
+            // store failed.
             Parallel.ForEach(detalhes, parallelOptions, (detalhe) =>
             {
                 try
@@ -93,7 +94,7 @@ namespace CargaRemota.Controller
                         if (total > 0)
                         {
                             ERetornoImp iniciaImportacao = client.IniciaImportacao(detalhe.CodiogoDaLoja, parametros.PalavraChaveDestino, total, (int)TipoDeImportacaoEnum.SincronizacaoGlobal);
-                            retorno = iniciaImportacao.Importado;
+                            if (iniciaImportacao.Importado) retorno = true; else falhou = true;
                             if (iniciaImportacao.Importado)
                             {
                                 SincronizacaoDeLojaArgument paramSincGv = new SincronizacaoDeLojaArgument();
@@ -106,10 +107,11 @@ namespace CargaRemota.Controller
                                 // The import is closed on the store after the data has been sent,
                                 // whether or not every data type succeeded.
                                 client.FinalizaImportacao(Convert.ToInt32(iniciaImportacao.Codigo));
-                                retorno = paramSincGv.Resultado;
+                                if (!paramSincGv.Resultado) falhou = true;
                                 detalhe.Mensagem = paramSincGv.Mensagens;
                                 //Atualiza Data
-                                AtualizaDataLoja(detalhe.CodiogoDaLoja);
+                                if (paramSincGv.Resultado)
+                                    AtualizaDataLoja(detalhe.CodiogoDaLoja);
                             }
                             else
                             {
@@ -122,6 +124,7 @@ namespace CargaRemota.Controller
                     else
                     {
                         detalhe.Mensagem = erro;
+                        falhou = true;
                         string nomeDoMetodo = System.Reflection.MethodBase.GetCurrentMethod().Name;
                         TrataErro(new Exception(erro), nomeDoMetodo);
                     }
@@ -138,10 +141,10 @@ namespace CargaRemota.Controller
                     string nomeDoMetodo = System.Reflection.MethodBase.GetCurrentMethod().Name;
                     TrataErro(ex, nomeDoMetodo);
                     detalhe.Mensagem = mensagem;
-                    retorno = false;
+                    falhou = true;
                 }
             });
-            return retorno;
+            return retorno && !falhou;
 
         }
 
@@ -150,6 +153,7 @@ namespace CargaRemota.Controller
         /// whole process and is shared by every instance and every parallel iteration.
         /// </summary>
         private static Dictionary<int, IDictionary<int, DateTime>> htLojaTipoDadosCache = new Dictionary<int, IDictionary<int, DateTime>>();
+        private static readonly object _htLojaTipoDadosCacheLock = new object();
         protected override void SincronizaDadosDaLoja(SincronizacaoDeLojaArgument argument)
         {
             SincronizacaoDeLojaArgument argument2 = argument;
@@ -205,10 +209,13 @@ namespace CargaRemota.Controller
         /// </summary>
         private static IEnumerable<AbstractTO> ObtemTiposDeDadosPorLoja(int CodigoLoja)
         {
-            if (!htLojaTipoDadosCache.ContainsKey(CodigoLoja))
+            lock (_htLojaTipoDadosCacheLock)
             {
-                AddLojaEmCache(CodigoLoja);
-                return ObtemTiposDeDadosPorLoja(CodigoLoja);
+                if (!htLojaTipoDadosCache.ContainsKey(CodigoLoja))
+                {
+                    AddLojaEmCache(CodigoLoja);
+                    return ObtemTiposDeDadosPorLoja(CodigoLoja);
+                }
             }
             return ObtemTiposDeDadosPorData(CodigoLoja);
         }
@@ -245,14 +252,17 @@ namespace CargaRemota.Controller
         public static DateTime ObtemDataTipoCadastro(int CodigoLoja, int tipoDado)
         {
             DateTime data = DateTime.Now;
-            if (htLojaTipoDadosCache.ContainsKey(CodigoLoja))
+            lock (_htLojaTipoDadosCacheLock)
             {
-                var htTipoData = htLojaTipoDadosCache[CodigoLoja];
-                if (htTipoData != null)
+                if (htLojaTipoDadosCache.ContainsKey(CodigoLoja))
                 {
-                    if (htTipoData.ContainsKey(tipoDado))
+                    var htTipoData = htLojaTipoDadosCache[CodigoLoja];
+                    if (htTipoData != null)
                     {
-                        data = Convert.ToDateTime(htTipoData[tipoDado]);
+                        if (htTipoData.ContainsKey(tipoDado))
+                        {
+                            data = Convert.ToDateTime(htTipoData[tipoDado]);
+                        }
                     }
                 }
             }
@@ -385,28 +395,34 @@ namespace CargaRemota.Controller
         /// </summary>
         public static void AddLojaEmCache(int CodigoLoja)
         {
-            if (!htLojaTipoDadosCache.ContainsKey(CodigoLoja))
+            lock (_htLojaTipoDadosCacheLock)
             {
-                IDictionary<int, DateTime> htTiposDado = new Dictionary<int, DateTime>();
-                var tipos = ObtemTiposDeDadosSincGlobal;
-                foreach (var tipo in tipos)
+                if (!htLojaTipoDadosCache.ContainsKey(CodigoLoja))
                 {
-                    htTiposDado.Add((int)tipo, DateTime.MinValue);
+                    IDictionary<int, DateTime> htTiposDado = new Dictionary<int, DateTime>();
+                    var tipos = ObtemTiposDeDadosSincGlobal;
+                    foreach (var tipo in tipos)
+                    {
+                        htTiposDado.Add((int)tipo, DateTime.MinValue);
+                    }
+                    htLojaTipoDadosCache.Add(CodigoLoja, htTiposDado);
                 }
-                htLojaTipoDadosCache.Add(CodigoLoja, htTiposDado);
             }
         }
 
         public static void AtualizaDataLoja(int CodigoLoja)
         {
-            if (htLojaTipoDadosCache.ContainsKey(CodigoLoja))
+            lock (_htLojaTipoDadosCacheLock)
             {
-                IDictionary<int, DateTime> htTiposDado = htLojaTipoDadosCache[CodigoLoja];
-                // The keys are copied to a list first, because assigning values while enumerating
-                // the live key collection would invalidate the enumerator.
-                foreach (var key in htTiposDado.Keys.ToList())
+                if (htLojaTipoDadosCache.ContainsKey(CodigoLoja))
                 {
-                    htTiposDado[key] = DateTime.Now;
+                    IDictionary<int, DateTime> htTiposDado = htLojaTipoDadosCache[CodigoLoja];
+                    // The keys are copied to a list first, because assigning values while enumerating
+                    // the live key collection would invalidate the enumerator.
+                    foreach (var key in htTiposDado.Keys.ToList())
+                    {
+                        htTiposDado[key] = DateTime.Now;
+                    }
                 }
             }
         }
