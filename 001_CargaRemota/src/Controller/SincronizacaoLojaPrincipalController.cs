@@ -99,6 +99,7 @@ namespace CargaRemota.Controller
                 maxDegreeOfParallelism = ConfiguracaoLojaPrincipal.ConfiguracaoBasicaDeContingencia.QuantidadeAtualizacaoSimultanea;
             }
 
+            retorno = true;
             ParallelOptions Ooptions = new ParallelOptions() { MaxDegreeOfParallelism = maxDegreeOfParallelism };
             Parallel.ForEach(detalhes, Ooptions, detalhe =>
             {
@@ -128,7 +129,10 @@ namespace CargaRemota.Controller
                         total,
                         (int)TipoDeImportacaoEnum.ReplicacaoDeLojaPrincipal);
 
-                    retorno = loRetIniImp.Importado;
+                    if (!loRetIniImp.Importado)
+                    {
+                        retorno = false;
+                    }
 
                     if (loRetIniImp.Importado)
                     {
@@ -168,6 +172,10 @@ namespace CargaRemota.Controller
                     // This ends only the current branch. Parallel.ForEach carries on with the
                     // others.
                     return;
+                }
+                finally
+                {
+                    oManualResetEvent.Dispose();
                 }
             });
 
