@@ -145,7 +145,12 @@ namespace CargaRemota
             }
             catch (Exception e)
             {
-                // Failures are only logged; the monitor loop continues.
+                // Failures are logged and the host is discarded so the monitor loop retries.
+                if (_host != null)
+                {
+                    _host.Abort();
+                    _host = null;
+                }
                 LoggerApp.GeraLogCRTXT(System.Reflection.MethodInfo.GetCurrentMethod().Name, base.GetType().ToString(), e.Message, CategoriaLogAplicacao.Erro);
             }
         }
