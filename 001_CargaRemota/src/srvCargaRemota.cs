@@ -24,7 +24,7 @@ namespace CargaRemota
         /// <param name="args"></param>
         protected override void OnStart(string[] args)
         {
-            // Exceptions are logged and swallowed, so the service still reports as started even
+            // Exceptions are logged and rethrown, so the service does not report as started
             // when initialization fails.
             try
             {
@@ -33,6 +33,7 @@ namespace CargaRemota
             catch (Exception ex)
             {
                 LoggerApp.GeraLog(CategoriaLogAplicacao.ErroSistema, ex, this.GetType().Name, "OnStart");
+                throw;
             }
         }
 
