@@ -22,9 +22,15 @@ namespace ConexaoMCA
 
         private void btnInicializa_Click(object sender, EventArgs e)
         {
-            // Convert.ToInt32 throws FormatException when the port text is not a number. Only a
+            // A port text that is not a number is reported and no session is started. Only a
             // return of 1 counts as a started session.
-            Boolean inicializado = conectorMCA.Inicializa(Convert.ToInt32(txtPorta.Text), txtSrvHardkey.Text, 4000, "0000") == 1;
+            int porta;
+            if (!int.TryParse(txtPorta.Text, out porta))
+            {
+                MessageBox.Show("Porta inválida!");
+                return;
+            }
+            Boolean inicializado = conectorMCA.Inicializa(porta, txtSrvHardkey.Text, 4000, "0000") == 1;
             // While a session is open, the server and port boxes are locked. The MCA group and the
             // polling timer are live only during a session.
             txtSrvHardkey.Enabled = !inicializado;
@@ -452,6 +458,10 @@ namespace ConexaoMCA
                     // pattern that the previous pass built with valores[i - 1].
                     for (int i = 5; i >= 0; i--)
                     {
+                        if (txtIP.Enabled || !conectorMCA.Inicializado)
+                        {
+                            break;
+                        }
                         conectorMCA.AcionaSaidasIO(txtIP.Text, new string(valores, 0, valores.Length), 1000);
                         DateTime dataInicio = DateTime.Now;
                         TimeSpan tempoDecorrido = new TimeSpan();
