@@ -271,12 +271,12 @@ namespace ConfiguraService.Controller
         }
 
         /// <summary>
-        /// The scale count is the number of '@' characters anywhere in the file.
+        /// The scale count is the number of "[Sessao@Balanca" section headers in the file.
         /// </summary>
         public int CountSectionsBalanca()
         {
             string fileText = GetFileFullText();
-            int count = fileText.Count(ch => ch == '@');
+            int count = (fileText.Length - fileText.Replace("[Sessao@Balanca", string.Empty).Length) / "[Sessao@Balanca".Length;
             return count;
         }
 
@@ -288,16 +288,20 @@ namespace ConfiguraService.Controller
         }
 
         /// <summary>
-        /// Reads sections 1..N, where N is the '@' count, and returns the ID of section N only. If
-        /// that section is missing, the result is 0. With three '@', it returns the ID in
-        /// Sessao@Balanca3.
+        /// Walks the numbered scale sections, skipping missing numbers, until all counted sections
+        /// are read, and returns the highest ID found. With no scale sections, the result is 0.
         /// </summary>
         public int UltimoSequencial()
         {
             int valor = 0;
-            for (int i = 1; i <= CountSectionsBalanca(); i++)
+            int total = CountSectionsBalanca();
+            for (int i = 1, achadas = 0; achadas < total; i++)
             {
-                valor = IniReadInt("Sessao@Balanca" + i, "ID", 0);
+                if (ExistSections("Sessao@Balanca" + i))
+                {
+                    achadas++;
+                    valor = Math.Max(valor, IniReadInt("Sessao@Balanca" + i, "ID", 0));
+                }
             }
             return valor;
         }
@@ -412,7 +416,7 @@ namespace ConfiguraService.Controller
         }
 
         /// <summary>
-        /// Loads as many sections as the '@' count, skipping missing numbers.
+        /// Loads as many sections as the scale section header count, skipping missing numbers.
         /// </summary>
         public void CarregaBalancas()
         {
@@ -504,7 +508,7 @@ namespace ConfiguraService.Controller
         }
 
         /// <summary>
-        /// The next ID is the last section's ID plus one, so 7 becomes 8. Sobrepor, PortaCOM and
+        /// The next ID is the highest section ID plus one, so 7 becomes 8. Sobrepor, PortaCOM and
         /// BalancaCanalA are not set here and keep their current values.
         /// </summary>
         public void CarregaEntidadeDefault()
