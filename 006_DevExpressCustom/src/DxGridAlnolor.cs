@@ -62,7 +62,7 @@ namespace DevExpressCustom {
         /// view and its columns still exist.
         /// </summary>
         protected override void Dispose(bool disposing) {
-            if (this.PropriedadesAlnolor.UtilizaLayout) {
+            if (!this.DesignMode && this.loaded && this.PropriedadesAlnolor.UtilizaLayout) {
                 this.AlnolorSalvarLayoute();
             }
             if (disposing && (this.components != null)) {
@@ -242,6 +242,8 @@ namespace DevExpressCustom {
             ps.SetCommandVisibility(PrintingSystemCommand.Zoom, CommandVisibility.None);
             ps.SetCommandVisibility(PrintingSystemCommand.MultiplePages, CommandVisibility.None);
             link.ShowPreviewDialog();
+            link.Dispose();
+            ps.Dispose();
         }
 
         /// <summary>
@@ -413,13 +415,13 @@ namespace DevExpressCustom {
 
         /// <summary>
         /// This overload builds its own column without the counter or a VisibleIndex. Only
-        /// FormatString is set, and the cell text is left-aligned.
+        /// FormatType and FormatString are set, and the cell text is left-aligned.
         /// </summary>
         public DevExpress.XtraGrid.Columns.GridColumn AlnolorCriaColunaData(Boolean editavel, string fieldName, string titulo, string displayFormat) {
             GridColumn colunaResultado = new GridColumn {
                 FieldName = fieldName,
                 Visible = true,
-                DisplayFormat = { FormatString = displayFormat },
+                DisplayFormat = { FormatType = DevExpress.Utils.FormatType.DateTime, FormatString = displayFormat },
                 Caption = titulo
             };
             colunaResultado.AppearanceCell.TextOptions.HAlignment = DevExpress.Utils.HorzAlignment.Near;
