@@ -86,7 +86,7 @@ namespace DevExpressCustom {
         case GridStringId.MenuColumnSortAscending: return dxGridAlnolor.TraduzTag(130047);  
         case GridStringId.MenuColumnSortDescending: return dxGridAlnolor.TraduzTag(130048);  
         case GridStringId.FilterCriteria_Contains: return dxGridAlnolor.TraduzTag(130049);  
-        case GridStringId.FilterCriteria_DoesNotContain: return "Can Filter";  
+        case GridStringId.FilterCriteria_DoesNotContain: return "Does not contain";  
         case GridStringId.FilterCriteria_BeginsWith: return dxGridAlnolor.TraduzTag(130050);   
         case GridStringId.FilterCriteria_DoesNotBeginWith: return dxGridAlnolor.TraduzTag(130051);   
         case GridStringId.FilterCriteria_EndsWith: return dxGridAlnolor.TraduzTag(130052);   
@@ -144,14 +144,13 @@ namespace DevExpressCustom {
         // entries keep later items in their slots; removing or adding a semicolon shifts every
         // following label onto a different date range.
         case GridStringId.TextDateRangeItems:      return "Older;Last Month;Earlier this Month;Three Weeks Ago;Two Weeks Ago;Last Week;;;;;;;;Yesterday;Today;Tomorrow;;;;;;;;Next Week;Two Weeks Away;Three Weeks Away;Later this Month;Next Month;Beyond Next Month;";   
-        case GridStringId.PopupFilterAll:      return "&OK";  
+        case GridStringId.PopupFilterAll:      return "(All)";  
         // The footer sum format text from tag 130061 is used as a format pattern, so the
         // translation must keep whatever placeholders the grid fills in.
         case GridStringId.MenuFooterSumFormat: return dxGridAlnolor.TraduzTag(130061);
         case GridStringId.TextAlignMidRight:      return dxGridAlnolor.TraduzTag(130062);
-        // Tag 130050 is also returned for FilterCriteria_BeginsWith above, so both texts change
-        // together.
-        case GridStringId.FindControlClearButton: return dxGridAlnolor.TraduzTag(130050);
+        // The clear button uses a fixed literal, independent of the filter criteria tags.
+        case GridStringId.FindControlClearButton: return "Clear";
         case GridStringId.LayoutViewCustomizationFormDefaultLayoutText:        return "Drag and drop columns here to customize layout";  
         case GridStringId.LayoutViewCustomizationFormDefaultBandedLayoutText:        return "Drag and drop bands here to customize layout";  
         case GridStringId.LayoutViewOneCardMenuItem:        return "One card";  
@@ -219,8 +218,8 @@ namespace DevExpressCustom {
         case GridStringId.GroupSummaryEditorText:        return "Group Summary Editor";  
         // The yes and no texts are fixed literals while the OK and cancel buttons of the filter
         // dialogs use translated tags, so the two sets can differ on screen.
-        case GridStringId.InvariantYesButtonText:        return "OK";  
-        case GridStringId.InvariantNoButtonText:        return "Cancel";  
+        case GridStringId.InvariantYesButtonText:        return "Yes";  
+        case GridStringId.InvariantNoButtonText:        return "No";  
         case GridStringId.GroupSummaryEditorFormatLabel:        return "Items";  
         case GridStringId.GroupSummaryEditorPosLabel:        return "Order";  
         case GridStringId.MenuFooterMin:        return "Min";  
