@@ -356,7 +356,7 @@ namespace DevExpressCustom
                 case StringId.CriteriaOperatorIn:
                     return "In";
                 case StringId.CriteriaOperatorIsNull:
-                    return "Is Not Null";
+                    return "Is Null";
                 case StringId.CriteriaOperatorNotLike:
                     return "Not Like";
 
