@@ -115,7 +115,7 @@ namespace DevExpressCustom
                 // "Background";
                 case DevExpress.XtraPrinting.Localization.PreviewStringId.Menu_BackgroundText: return "Background";
                 // "&None";
-                case DevExpress.XtraPrinting.Localization.PreviewStringId.Menu_Watermark_NoWatermark: return string.Empty;
+                case DevExpress.XtraPrinting.Localization.PreviewStringId.Menu_Watermark_NoWatermark: return base.GetLocalizedString(id);
                 // "Text...";
                 case DevExpress.XtraPrinting.Localization.PreviewStringId.Menu_Watermark_TextWatermark: return dxGridAlnolor.TraduzTag(130304);
                 // "Picture...";
