@@ -21,6 +21,8 @@ namespace ExemploCSE
 
         private Thread threadLeitura;
 
+        private string ipFirex;
+
         #endregion//***************************************************
 
         #region Instâncias públicas//*****************************************
@@ -140,6 +142,7 @@ namespace ExemploCSE
             // starts. Its index picks the case in CarregaModelo, so the list items and the cases
             // must stay in the same order. With no model selected the index is -1.
             this.Tipo = this.cbBalancaCanalA.SelectedIndex;
+            this.ipFirex = this.txtIPFirex.Text;
 
             // Cria o thread e já o inicializa
             this.threadLeitura = new Thread(new System.Threading.ThreadStart(ExecutaLeitura));
@@ -155,16 +158,17 @@ namespace ExemploCSE
         /// </summary>
         private void ExecutaLeitura()
         {
+            bool carregou = false;
             // Loop principal
             while (this.threadLeituraAtiva)
             {
-                // The board number is taken again from the IP text box on every pass, and the
-                // model call below uses it.
-                NumPlacaFirex1 = FuncoesPCLink7.Seta_Ip(this.txtIPFirex.Text);
+                // The board number is taken again from the IP captured at connect on every pass,
+                // and the model call below uses it.
+                NumPlacaFirex1 = FuncoesPCLink7.Seta_Ip(this.ipFirex);
 
                 // CanalEscolhido stays null until one of the channel radio buttons is checked,
                 // because none is checked at startup.
-                bool carregou = CarregaModelo(this.CanalEscolhido);
+                carregou = CarregaModelo(this.CanalEscolhido);
                 if (carregou)
                 {
                     // Seleciona e atualiza o canal escolhido
@@ -177,9 +181,23 @@ namespace ExemploCSE
                         if (FuncoesPCLink7.Update_Canal(Canal) == 0)
                         {
                             // Leitura do canal
-                            this.txtBruto.Text = FuncoesPCLink7.Gross_Canal_Float(Canal).ToString();
-                            this.txtLiquido.Text = FuncoesPCLink7.Net_Canal_Float(Canal).ToString();
-                            this.txtTara.Text = FuncoesPCLink7.Tare_Canal_Float(Canal).ToString();
+                            string bruto = FuncoesPCLink7.Gross_Canal_Float(Canal).ToString();
+                            string liquido = FuncoesPCLink7.Net_Canal_Float(Canal).ToString();
+                            string tara = FuncoesPCLink7.Tare_Canal_Float(Canal).ToString();
+                            Action mostraPesos = () =>
+                            {
+                                if (!this.threadLeituraAtiva)
+                                    return;
+                                this.txtBruto.Text = bruto;
+                                this.txtLiquido.Text = liquido;
+                                this.txtTara.Text = tara;
+                                System.Windows.Forms.Application.DoEvents();
+                            };
+                            // Before the window exists there is no form thread to marshal to.
+                            if (this.InvokeRequired)
+                                this.Invoke(mostraPesos);
+                            else
+                                mostraPesos();
 
                             // This is set to true after every successful read. No stability value
                             // is read from the board.
@@ -187,12 +205,13 @@ namespace ExemploCSE
                             // The event is raised on the reading thread, so handlers run there and
                             // not on the form thread.
                             this.OnLeituraPesoCanal1?.Invoke(this, new EventArgs());
-
-                            System.Windows.Forms.Application.DoEvents();
                         }
                     }
                 }
             }
+            // The board hands back the same channel on every pass; it is closed once reading stops.
+            if (carregou)
+                this.EncerraCanalFirex(this.Canal);
         }
 
         /// <summary>
@@ -202,8 +221,8 @@ namespace ExemploCSE
         /// <returns>Retorna valor bool de sucesso ou não</returns>
         private bool CarregaModelo(string CanalFirex)
         {
-            // Canal is reset to 0 on each pass. If Tipo matches no case, it stays 0 and counts as
-            // loaded, because any value of 0 or more is taken as success.
+            // Canal is reset to 0 on each pass. If Tipo matches no case, nothing is loaded and
+            // false is returned; otherwise any value of 0 or more is taken as success.
             this.Canal = 0;
 
             // Verifica qual o tipo de balança escolhida
@@ -236,6 +255,9 @@ namespace ExemploCSE
                 case 6:
                     this.Canal = FuncoesPCLink7.WPRIX_LAB(this.NumPlacaFirex1, CanalFirex);
                     break;
+
+                default:
+                    return false;
             }
 
 
