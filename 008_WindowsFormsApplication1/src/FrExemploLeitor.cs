@@ -153,6 +153,9 @@ namespace WindowsFormsApplication1
             // The button is disabled before the call so a second click cannot open the port again.
             // It comes back only when the call throws.
             btnAbrirSerial.Enabled = false;
+            // Fecha is enabled before the open attempt, so it stays available even when the open
+            // fails without throwing.
+            btnFechaSerial.Enabled = true;
             try
             {
                 // The designer leaves txtPortaCOM empty, so an empty or non-numeric field throws
@@ -272,7 +275,7 @@ namespace WindowsFormsApplication1
             if (Ret == 0)
             {
 
-                while (!encerrou)
+                if (!encerrou)
                 {
 
                     LogTags.Items.Add(string.Format("Retorno {0}" + "\n", Ret));
@@ -482,9 +485,10 @@ namespace WindowsFormsApplication1
                         LogTags.Items.Add(string.Format(@"{0}", "Coletando TAG..." + "\n"));
 
                         if (Tag_Canal_V2(canal, maxTag, tag) == 1)
+                        {
                             txtTAG.Text = ListaBytesParaString(tag);
-
-                        LogTags.Items.Add("TAG coletado");
+                            LogTags.Items.Add("TAG coletado");
+                        }
                     }
                     else
                     {
