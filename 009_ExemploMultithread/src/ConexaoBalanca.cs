@@ -74,18 +74,24 @@ namespace ExemploMultithread
         {
             if (FuncoesPCLink7.WAbre(Conexao, (int)Tipo, IP) == SUCESSO_COMUNICACAO)
             {
-                // The loop ends only after Encerra clears the flag, and WFecha runs only if the
-                // loop exits before the thread is aborted.
-                while (threadLeituraAtiva)
+                // The loop ends only after Encerra clears the flag, and WFecha runs whether the
+                // loop exits or the thread is aborted.
+                try
                 {
-                    if (LerPeso())
-                        OnLeituraPeso?.Invoke(this, new EventArgs());
+                    while (threadLeituraAtiva)
+                    {
+                        if (LerPeso())
+                            OnLeituraPeso?.Invoke(this, new EventArgs());
 
-                    // Polls about four times a second.
-                    Thread.Sleep(250);
-                    Application.DoEvents();
+                        // Polls about four times a second.
+                        Thread.Sleep(250);
+                        Application.DoEvents();
+                    }
                 }
-                FuncoesPCLink7.WFecha(Conexao);
+                finally
+                {
+                    FuncoesPCLink7.WFecha(Conexao);
+                }
             }
             else
                 OnErroAbrirConexao?.Invoke(this, new EventArgs());
@@ -103,6 +109,7 @@ namespace ExemploMultithread
             threadLeituraAtiva = false;
             Thread.Sleep(500);
             threadLeitura.Abort();
+            threadLeitura.Join();
 
             // Weights are cleared after the thread stops so a stopped connection shows no stale
             // reading.

@@ -82,19 +82,24 @@ namespace SRV_PCLINK7.ConexaoEthernet
 
                 // Stays connected while reads succeed; the first failed read drops back to close
                 // and reopen.
-                while (conectou)
+                try
                 {
-                    // Listeners are raised only after a successful read.
-                    if (LerPeso()) this.OnLeituraPeso?.Invoke(this, new EventArgs());
+                    while (conectou)
+                    {
+                        // Listeners are raised only after a successful read.
+                        if (LerPeso()) this.OnLeituraPeso?.Invoke(this, new EventArgs());
 
-                    else conectou = false;
+                        else conectou = false;
 
-                    Thread.Sleep(250);
-                    System.Windows.Forms.Application.DoEvents();
+                        Thread.Sleep(250);
+                        System.Windows.Forms.Application.DoEvents();
+                    }
                 }
-
-                // Close is called even when the open failed.
-                FuncoesPCLink7.WFecha(this.Conexao);
+                finally
+                {
+                    // Close is called even when the open failed, and when the thread is aborted.
+                    FuncoesPCLink7.WFecha(this.Conexao);
+                }
 
                 // Pause before reopening so a dead indicator is not retried in a tight loop.
                 Thread.Sleep(2000);
@@ -139,6 +144,7 @@ namespace SRV_PCLINK7.ConexaoEthernet
             this.threadLeituraAtiva = false;
             Thread.Sleep(500);
             this.threadLeitura.Abort();
+            this.threadLeitura.Join();
             this.PesoBruto = "";
             this.PesoLiquido = "";
             this.PesoTara = "";
