@@ -176,13 +176,15 @@ namespace ExemploMultithread
         {
             // Only a positive tare is sent. The trimmed text goes to the scale, not the parsed
             // number.
-            if (Convert.ToDecimal(txtTara1.Text) > 0)
+            decimal tara1;
+            if (decimal.TryParse(txtTara1.Text, out tara1) && tara1 > 0)
                 EnviaTara(txtIP1.Text, cbTipo1.SelectedIndex + 1, 1, txtTara1.Text.Trim());
         }
 
         private void TararBalanca2_Click(object sender, EventArgs e)
         {
-            if (Convert.ToDecimal(txtTara2.Text) > 0)
+            decimal tara2;
+            if (decimal.TryParse(txtTara2.Text, out tara2) && tara2 > 0)
                 EnviaTara(txtIP2.Text, cbTipo2.SelectedIndex + 1, 2, txtTara2.Text.Trim());
         }
 
