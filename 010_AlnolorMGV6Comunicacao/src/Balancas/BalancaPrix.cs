@@ -626,9 +626,12 @@ namespace Alnolor.MGV6.Comunicacao.Balancas
           // The worker sleeps 100 ms after each frame and exits as soon as the queue is empty. The
           // next frame that arrives starts a new worker.
           Thread.Sleep(100);
-          if (conFilaDadosRecebidos.Count == 0)
+          lock (conLock)
           {
-            conTrataDadosAtivo = false;
+            if (conFilaDadosRecebidos.Count == 0)
+            {
+              conTrataDadosAtivo = false;
+            }
           }
 
         }

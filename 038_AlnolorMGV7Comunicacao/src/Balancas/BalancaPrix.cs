@@ -402,9 +402,12 @@ namespace Alnolor.MGV7.Comunicacao.Balancas
 
           Thread.Sleep(100);
 
-          if (__dados.Count == 0)
+          lock (__locker)
           {
-            flagThreadProcessaDados = false;
+            if (__dados.Count == 0)
+            {
+              flagThreadProcessaDados = false;
+            }
           }
         }
         catch (Exception ex)
