@@ -199,6 +199,7 @@ namespace Alnolor.MGV7.Comunicacao.Balancas
         /// </summary>
         protected override bool VerificaEstadoDetalhadoBalanca(bool atualizaEstado, int tentativa)
         {
+            chegouDadosDMP = false;
             chegouEstadoDetalhadoBalanca = base.VerificaEstadoDetalhadoBalanca(atualizaEstado, tentativa);
 
             bool resultado = chegouEstadoDetalhadoBalanca;
