@@ -64,8 +64,8 @@ namespace Alnolor.MGV7.Comunicacao.Balancas
             }
 
             // Integer division runs before the result is widened to double, so the fraction is
-            // dropped. For example, 150 of 400 bytes gives 37. A zero TamanhoArquivo throws here.
-            double percentualArquivo = e.TotalEnviado * 100L / e.TamanhoArquivo;
+            // dropped. For example, 150 of 400 bytes gives 37. A zero TamanhoArquivo counts as complete.
+            double percentualArquivo = e.TamanhoArquivo == 0 ? 100L : e.TotalEnviado * 100L / e.TamanhoArquivo;
 
             // A new attempt restarts file counting, so progress starts again from zero.
             if (this.tentativaAtual != Tentativa) {
