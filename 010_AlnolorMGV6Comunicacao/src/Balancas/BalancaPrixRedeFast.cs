@@ -381,7 +381,7 @@ namespace Alnolor.MGV6.Comunicacao.Balancas
                             {//Sempre tentar aumentar a quantidade de bytes na transmissão                            
                                 numSucessosTamanhoLoteAtual = 0;
                                 int tamanhoEsperado = tamanhoPacoteTx * 2 - 1;
-                                var maiorCodigoBalancaComSucessoAtingido = (from item in dicTamanhoLote orderby item.Key select item).FirstOrDefault(item => item.Key > tamanhoEsperado && item.Value <= 2);
+                                var maiorCodigoBalancaComSucessoAtingido = (from item in dicTamanhoLote orderby item.Key select item).FirstOrDefault(item => item.Key > tamanhoEsperado && item.Value < 2);
                                 if (maiorCodigoBalancaComSucessoAtingido.Key > tamanhoPacoteTx && maiorCodigoBalancaComSucessoAtingido.Value < 2)
                                 {
                                     QTD_BYTES_POR_FRAME = maiorCodigoBalancaComSucessoAtingido.Key;
@@ -518,6 +518,8 @@ namespace Alnolor.MGV6.Comunicacao.Balancas
 
                         while (!resultOpPorParte && numeroTentativasPorParte < this.ConfiguracaoComunicacao.NumeroTentativas && !ComunicacaoCancelada)
                         {
+                            Decimal progDesignAntes = progDesign;
+                            Decimal progEnvioAntes = progEnvio;
                             // The CRC list doubles as the packet type, and only the last buffer is
                             // flagged as edited. ListaBytesToTx, ListaCrcToTx and
                             // ListaBufferAlteradosToTx must stay aligned by index.
@@ -530,6 +532,11 @@ namespace Alnolor.MGV6.Comunicacao.Balancas
                                 this.DadosFast.ListaBufferAlteradosToTx[indexBufferTx], indexBufferTx,
                                 numeroTentativasPorParte,
                                 tamBytesTxBalanca);
+                            if (!resultOpPorParte)
+                            {
+                                progDesign = progDesignAntes;
+                                progEnvio = progEnvioAntes;
+                            }
                             numeroTentativasPorParte++;
                         }
 
@@ -716,11 +723,9 @@ namespace Alnolor.MGV6.Comunicacao.Balancas
                         break;
                     case TipoRespostaRecepcao.Recebe_Etiquetas_Hora_Novo:
                         RecebeImpressoesPorHora(res);
-                        retornoRedeFastRx = RetornosRedeFastRX.FimRx;
                         break;
                     case TipoRespostaRecepcao.Recebe_Sobrecargas_Prix5_Plus:
                         RecebeSobrecargaPrix5Plus(res);
-                        retornoRedeFastRx = RetornosRedeFastRX.FimRx;
                         break;
                     default:
                         retornoRedeFastRx = RetornosRedeFastRX.FimRx;

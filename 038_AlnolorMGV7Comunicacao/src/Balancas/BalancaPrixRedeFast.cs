@@ -897,12 +897,10 @@ namespace Alnolor.MGV7.Comunicacao.Balancas
                     case TipoRespostaRecepcao.Recebe_Etiquetas_Hora_Novo:
                         {
                             ReceberEtiquetasPorHora(bytes_);
-                            _retornoRedeFastRx = RetornosRedeFastRX.FimRx;
                         } break;
                     case TipoRespostaRecepcao.Recebe_Sobrecargas_Prix5_Plus:
                         {
                             ReceberSobrecargas(bytes_);
-                            _retornoRedeFastRx = RetornosRedeFastRX.FimRx;
                         } break;
                     default:
                         {
