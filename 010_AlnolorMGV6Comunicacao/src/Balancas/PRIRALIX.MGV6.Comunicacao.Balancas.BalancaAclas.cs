@@ -348,11 +348,10 @@ namespace Alnolor.MGV6.Comunicacao.Balancas
                 }
                 else
                 {
-                    // Integer division happens before the multiply: with 3 items it is (100 / 3) *
-                    // cont = 33, 66, 99, so the last step may not reach 100. With more than 100
-                    // items, 100 / Count is 0 and every step reports 0. Count is never 0 here,
-                    // because the loop only runs when the list has items.
-                    int porcento = (int)((100 / lista.Count) * cont);
+                    // The multiply happens before the integer division: with 3 items it is
+                    // (100 * cont) / 3 = 33, 66, 100, so the last step reaches 100. Count is never
+                    // 0 here, because the loop only runs when the list has items.
+                    int porcento = (int)((100 * cont) / lista.Count);
 
                     MarcaEstadoBalanca(Tentativa, porcento, EstadoComunicacaoBalancaEnum.EnviandoDados);
 
