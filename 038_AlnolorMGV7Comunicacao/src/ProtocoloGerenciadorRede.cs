@@ -42,7 +42,7 @@ public class ProtocoloGerenciadorRede : Protocolo
     /// </summary>
     public override int GeraMensagem(byte[] aMensagem, out byte[] aMensagemPrep)
     {
-        byte[] buffer = new byte[1024];
+        byte[] buffer = new byte[aMensagem.Length * 2 + 5];
         int index = 0;
         buffer[index++] = 2;
         byte frameChecksum = 0;

@@ -33,7 +33,7 @@ internal sealed class StxEtxProtocol : Protocolo
 
 	public override int GeraMensagem(byte[] data, out byte[] message)
 	{
-		byte[] buffer = new byte[1024];
+		byte[] buffer = new byte[data.Length * 2 + 5];
 		int length = 0;
 		buffer[length] = 2;
 		length++;
