@@ -65,8 +65,8 @@ namespace Alnolor.MGV6.Comunicacao
         #endregion Events
         #region Membros
         /// <summary>
-        /// Filled by the protocol callback and drained by the background thread, with no lock
-        /// between them.
+        /// Filled by the protocol callback and drained by the background thread, both under a
+        /// lock on the list.
         /// </summary>
         private List<byte[]> _mensagensRx = new List<byte[]>();
         /// <summary>
@@ -174,9 +174,11 @@ namespace Alnolor.MGV6.Comunicacao
             // Only frames with response code 6 are kept for Trata; others are only logged.
             if (opcodeMensagem2 == 6)
             {
-                _mensagensRx.Add(msgRecebida);
+                lock (_mensagensRx) _mensagensRx.Add(msgRecebida);
             }
 
+            lock (_mensagensTx)
+            {
             if (_mensagensTx.Count > 0)
             {
                 // The head is dropped on acknowledge or after three sends, so a message is sent at
@@ -193,6 +195,7 @@ namespace Alnolor.MGV6.Comunicacao
                     GeraDebugComunicao(string.Format("Evento método envia mensagem da camada de comunicação: Opcode {0} mensagem enviada:  '{1}'   '{2}'", opcodeMensagem2.ToString(), Metodos.ConvertByteListToHexadecimal(_mensagensTx[0], true), Metodos.ConvertByteListToString(_mensagensTx[0])));
                     base.EnviaMensagemPeriferico(_mensagensTx[0], false, 1024); // Envia mensagem na lista de transmitidos !
                 }
+            }
             }
             // With nothing queued an empty frame is still sent, which keeps the exchange with the
             // hub cycling.
@@ -222,7 +225,7 @@ namespace Alnolor.MGV6.Comunicacao
             {
                 bTemp = new byte[qtdBytes];
                 System.Buffer.BlockCopy(msgToSend, 0, bTemp, 0, qtdBytes);
-                _mensagensTx.Add(bTemp);
+                lock (_mensagensTx) _mensagensTx.Add(bTemp);
                 retorno = true;
                 GeraDebugComunicao(string.Format("Evento Adiciona na fila de transmissão: MensagensTx.Count={0} {1}", _tentativas, Metodos.ConvertByteListToString(bTemp)));
             }
@@ -322,10 +325,11 @@ namespace Alnolor.MGV6.Comunicacao
             {
                 if (_gerenciadorRedeDisponivel)
                 {
-                    // Stops the background loop after its current pass; _gerenciadorRedeDisponivel
-                    // stays true, so a later Inicializa will not reopen the port.
+                    // Stops the background loop after its current pass and clears
+                    // _gerenciadorRedeDisponivel, so a later Inicializa reopens the port.
                     _arrumaGR = false;
                     retorno = Fecha();
+                    _gerenciadorRedeDisponivel = false;
                 }
             }
             catch (Exception ex)
@@ -363,11 +367,17 @@ namespace Alnolor.MGV6.Comunicacao
             {
                 if (_gerenciadorRedeDisponivel)
                 {
-                    // Snapshot then clear; a frame added between these two lines is lost.
-                    List<byte[]> entrada = new List<byte[]>(_mensagensRx);
-                    _mensagensRx.Clear();
+                    // Snapshot then clear under the same lock the receive path uses.
+                    List<byte[]> entrada;
+                    lock (_mensagensRx)
+                    {
+                        entrada = new List<byte[]>(_mensagensRx);
+                        _mensagensRx.Clear();
+                    }
                     foreach (byte[] Entr in entrada)
                     {
+                        try
+                        {
                         // Byte 0 must be 1 for a frame to be handled; the opcode is one character
                         // when byte 1 is zero, otherwise two.
                         if (Entr[0] == 1)
@@ -394,7 +404,7 @@ namespace Alnolor.MGV6.Comunicacao
                                 case "\0":
                                     // Frames with a zero opcode are stored per scale; bytes 4-5
                                     // hold the scale code as two ASCII digits, e.g. "0","7" gives
-                                    // 7. Non-digits throw and end the batch.
+                                    // 7. Non-digits throw and skip that frame.
                                     if (Entr.Length >= 6)
                                     {
                                         string str = ((char)Entr[4]).ToString();
@@ -404,6 +414,7 @@ namespace Alnolor.MGV6.Comunicacao
                                         {
                                             _tabelaFastBalencas.Add(codBalanca, new List<byte[]>());
                                         }
+                                        lock (_tabelaFastBalencas)
                                         ((List<byte[]>)_tabelaFastBalencas[codBalanca]).Add((byte[])Entr);
                                     }
                                     break;
@@ -415,6 +426,11 @@ namespace Alnolor.MGV6.Comunicacao
                         else
                         {
                             GeraDebugComunicao("Ignora opcode 6 ou 15 da resposta do GR");
+                        }
+                        }
+                        catch (Exception ex)
+                        {
+                            GeraDebugComunicao(ex.Message);
                         }
                     }
                 }
@@ -437,7 +453,9 @@ namespace Alnolor.MGV6.Comunicacao
             {
                 if (_tabelaFastBalencas.Contains(balanca))
                 {
-                    List<byte[]> listaFast = new List<byte[]>(((List<byte[]>)_tabelaFastBalencas[balanca]));
+                    List<byte[]> listaFast;
+                    lock (_tabelaFastBalencas)
+                        listaFast = new List<byte[]>(((List<byte[]>)_tabelaFastBalencas[balanca]));
                     foreach (byte[] Entr in listaFast)
                     {
                         if (resposta == null)

@@ -567,9 +567,10 @@ namespace Alnolor.MGV7.Comunicacao
 
                                     caractere = (char)bytes[4];
                                     // The scale number comes from two ASCII digit bytes at
-                                    // positions 4 and 5. For example, '0','7' gives 7. A non-digit
-                                    // byte throws and aborts the rest of this batch.
-                                    balanca = Convert.ToInt32(caractere.ToString() + ((char)bytes[5]).ToString());
+                                    // positions 4 and 5. For example, '0','7' gives 7. A frame with
+                                    // a non-digit byte is skipped, and the rest of the batch goes on.
+                                    if (!int.TryParse(caractere.ToString() + ((char)bytes[5]).ToString(), out balanca))
+                                        break;
 
                                     // Replies accumulate per scale until LimpaListaBalanca is
                                     // called; nothing here removes them.
