@@ -220,9 +220,9 @@ internal sealed class LzfCompressor
     {
         ulong result;
 
-        // B must be at least 1.1 times the input size, otherwise nothing is encoded and 0 is
-        // returned.
-        if ((ulong)B.Length >= size_ * 1.1)
+        // B must be at least 1.1 times the input size and 34 bytes longer than it, otherwise
+        // nothing is encoded and 0 is returned.
+        if ((ulong)B.Length >= size_ * 1.1 && (ulong)B.Length >= size_ + 34)
         {
             fixed (byte* pA = A, pB = B)
             {
@@ -240,16 +240,20 @@ internal sealed class LzfCompressor
     private unsafe ulong Decoding(byte[] A, ulong size_, byte[] B)
     {
         int i;
-        // Both work buffers are on the stack; the output buffer is ten times the input size.
-        byte* bufA = stackalloc byte[(int)size_];
-        byte* bufB = stackalloc byte[(int)size_ * 10];
+        // Both work buffers are on the heap; the output buffer is ten times the input size.
+        byte[] arrA = new byte[(int)size_];
+        byte[] arrB = new byte[(int)size_ * 10];
+        ulong tsize;
 
-        for (i = 0; i < (int)size_; i++)
-            bufA[i] = A[i];
+        fixed (byte* bufA = arrA, bufB = arrB)
+        {
+            for (i = 0; i < (int)size_; i++)
+                bufA[i] = A[i];
 
-        ulong tsize = DecodingStored(bufA, size_, bufB);
-        for (i = 0; i < (int)tsize; i++)
-            B[i] = bufB[i];
+            tsize = DecodingStored(bufA, size_, bufB);
+            for (i = 0; i < (int)tsize; i++)
+                B[i] = bufB[i];
+        }
 
         return tsize;
     }
