@@ -95,7 +95,7 @@ namespace Alnolor.MGV6.Comunicacao.RedeFast
 								Buffer.BlockCopy(bufferCabecalho, 0, bloco, 0, bloco.Length);
 								Buffer.BlockCopy(bufferCabecalho, bloco.Length, bufferCabecalho, 0, bufferCabecalho.Length - bloco.Length);
 								Array.Resize(ref bufferCabecalho, bufferCabecalho.Length - bloco.Length);
-								frames.Add(bloco);
+								frames.Add((byte[])bloco.Clone());
 								if (AppendBuffer(bloco))
 								{
 									PreparaDadoParaTx(i == quantidadeFrames - 1);
@@ -170,7 +170,7 @@ namespace Alnolor.MGV6.Comunicacao.RedeFast
 								Buffer.BlockCopy(bufferDados, 0, bloco, 0, bloco.Length);
 								Buffer.BlockCopy(bufferDados, bloco.Length, bufferDados, 0, bufferDados.Length - bloco.Length);
 								Array.Resize(ref bufferDados, bufferDados.Length - bloco.Length);
-								frames.Add(bloco);
+								frames.Add((byte[])bloco.Clone());
 								if (AppendBuffer(bloco))
 								{
 									PreparaDadoParaTx(i == quantidadeFrames - 1);

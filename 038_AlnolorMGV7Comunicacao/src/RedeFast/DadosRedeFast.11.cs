@@ -428,7 +428,7 @@ namespace Alnolor.MGV7.Comunicacao.RedeFast
                                 Buffer.BlockCopy(this.dcw, bBufferTemp.Length, this.dcw, 0, this.dcw.Length - bBufferTemp.Length);
                                 Array.Resize(ref this.dcw, this.dcw.Length - bBufferTemp.Length);
 
-                                lBufferAtualizacaoFirmwareBalanca.Add(bBufferTemp);
+                                lBufferAtualizacaoFirmwareBalanca.Add((byte[])bBufferTemp.Clone());
                                 if (AdicionaDados(bBufferTemp))
                                     PreparaDadoParaTx((i == (qtdDeFramesFirm - 1)));
                             }
@@ -517,7 +517,7 @@ namespace Alnolor.MGV7.Comunicacao.RedeFast
                                 Buffer.BlockCopy(this.dcx, bBufferTemp.Length, this.dcx, 0, this.dcx.Length - bBufferTemp.Length);
                                 Array.Resize(ref this.dcx, this.dcx.Length - bBufferTemp.Length);
 
-                                lBufferAtualizacaoDisplayBalanca.Add(bBufferTemp);
+                                lBufferAtualizacaoDisplayBalanca.Add((byte[])bBufferTemp.Clone());
 
                                 if (AdicionaDados(bBufferTemp))
                                     PreparaDadoParaTx((i == (qtdDeFramesDisp - 1)));
