@@ -61,7 +61,7 @@ namespace Alnolor.MGV6.Comunicacao.RedeFast
                 // After the flush the pending buffer is empty, so the check is repeated against a
                 // whole frame.
                 PreparaDadoParaTx(false); // Enviar dados que já estão montados de modo que eu possa adicionar mais dados no prixFrame em seguida
-                prixFrameCabe = TamanhoDosDadosASeremTransmetidos + bytesAuxiliaresTx.Length <= tamanhoFrame - HeaderFast.QuantidadeBytesHeader();
+                prixFrameCabe = TamanhoDosDadosASeremTransmetidos + bytesAuxiliaresTx.Length <= tamanhoFrame - HeaderFast.QuantidadeBytesHeader() - HeaderFast.CorrecaoBytesPalavraConhecida;
             }
             return prixFrameCabe;
         }

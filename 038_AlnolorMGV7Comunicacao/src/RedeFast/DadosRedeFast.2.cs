@@ -250,9 +250,9 @@ namespace Alnolor.MGV7.Comunicacao.RedeFast
             {//se não tem mais espaço no Frame ou atingiu o numero maximo de mensagens -> cria um pacote
                  //cria um pacote...
                 PreparaDadoParaTx(false);
-                 // After the flush, the buffer is empty. The check is repeated without the
-                 // known-word correction, so it allows a few more bytes than the first check did.
-                 add = ((tamanhoDado + _dadosTransmissao.Length) <= (tam_frame - HeaderFast.QuantidadeBytesHeader()));
+                 // After the flush, the buffer is empty. The check is repeated with the same
+                 // room as the first one.
+                 add = ((tamanhoDado + _dadosTransmissao.Length) <= (tam_frame - HeaderFast.QuantidadeBytesHeader())-HeaderFast.CorrecaoBytesPalavraConhecida);
             }
             
             return add;
