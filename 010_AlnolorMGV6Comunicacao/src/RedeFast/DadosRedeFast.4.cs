@@ -53,7 +53,7 @@ namespace Alnolor.MGV6.Comunicacao.RedeFast
                     conteudoArquivo = String.Empty;
                     for (int iLinha = 0; iLinha < 10; iLinha++)
                     {
-                        conteudoArquivo += iLinha.ToString("B2") + "0" + "      ".PadRight(10) + String.Empty.PadRight(10) + String.Empty.PadRight(150, ' ') + Environment.NewLine;
+                        conteudoArquivo += iLinha.ToString("D2") + "0" + "      ".PadRight(10) + String.Empty.PadRight(10) + String.Empty.PadRight(150, ' ') + Environment.NewLine;
                     }
                 }
                 // The file goes to the FTP folder under the fixed message-import name and replaces
