@@ -590,7 +590,7 @@ namespace Alnolor.MGV6.Comunicacao.RedeFast
         #region Método que monta o buffer das taras
         private unsafe List<byte[]> MontarBufferTaras()
             {
-            byte tamanhoFrame = RTCadastroTara.DESCRICAO_LENGTH;
+            byte tamanhoFrame = 42;
             // The header tells the scale whether more than 63 tares exist; in that case this block
             // is not the last one, because only 63 frames are built below.
             this.HeaderFast.Maiores63 = (byte)((this.TarasBalanca.Count > 63) ? 1 : 0);
@@ -638,8 +638,15 @@ namespace Alnolor.MGV6.Comunicacao.RedeFast
                 // Descrição
                 string descricao = Funcoes.RemoverAcentos(((AbstractTO)item).Descricao, this.TipoRemocaoAcentuacao);
                 byte[] descricaoBytes = Alnolor.Componentes.Metodos.ConvertStringToByteList(descricao);
-                // The description is copied only when its byte length equals DESCRICAO_LENGTH
-                // exactly; otherwise the field stays as the spaces it was filled with.
+                // The description is cut or space-padded to DESCRICAO_LENGTH bytes before it is
+                // copied.
+                if (descricaoBytes.Length != RTCadastroTara.DESCRICAO_LENGTH)
+                    {
+                    int tamanhoDescricao = descricaoBytes.Length;
+                    Array.Resize(ref descricaoBytes, RTCadastroTara.DESCRICAO_LENGTH);
+                    for (int i = tamanhoDescricao; i < descricaoBytes.Length; i++)
+                        descricaoBytes[i] = Convert.ToByte(' ');
+                    }
                 if (descricaoBytes.Length == RTCadastroTara.DESCRICAO_LENGTH)
                     {
                     Alnolor.MGV6.Comuns.Utils.Funcoes.CopyByteArray(&tara.bMensagem.bMensChar, descricaoBytes, RTCadastroTara.DESCRICAO_LENGTH);
@@ -647,7 +654,7 @@ namespace Alnolor.MGV6.Comunicacao.RedeFast
 
                 // converte para bytes novamente
                 byte[] source = Alnolor.Componentes.Metodos.StructureToByteArray(tara);
-                // Every tare frame is cut to DESCRICAO_LENGTH bytes, the same fixed size for all
+                // Every tare frame is cut to 42 bytes, the same fixed size for all
                 // records.
                 Array.Resize(ref source, tamanhoFrame);
                 list.Add(source);
