@@ -521,6 +521,8 @@ namespace Alnolor.MGV6.Comunicacao.RedeFast
         private unsafe void EmbutirValorEmCamposDeAcordoComAVersaoDoHeader(byte* enderecoFast, byte* enderecoFastComStatus, byte* endereco20000, byte* enderecoExportacao, string valorString)
         {
             var valor = Metodos.ConvertStringToByteList(valorString);
+            if (valor.Length == 0)
+                return;
 
             fixed (byte* ponteiroFinal = &valor[0])
             {
