@@ -53,7 +53,7 @@ internal sealed class ResponseFormatter : PTOL
             }
             else
             {
-                length = aMensagem.Length;
+                length = 2;
             }
         }
         else if (this.extendedMode != 0)
