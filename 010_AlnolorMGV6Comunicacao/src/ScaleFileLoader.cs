@@ -244,7 +244,7 @@ sealed internal class ScaleFileLoader
     }
 
     /// <summary>
-    /// True only when the buffer is longer than 512 bytes and its signature block matches the
+    /// True only when the buffer is at least 516 bytes long and its signature block matches the
     /// expected text, ignoring case.
     /// </summary>
     static private bool AssinaturaArquivoBin(byte[] buf, out string erro)
@@ -257,7 +257,7 @@ sealed internal class ScaleFileLoader
         int i;
         bool ok = false;
 
-        if ((buf.Length) > Max)
+        if ((buf.Length) >= Max + 4)
         {
             //pega os 512 bytes que antecedem os 4 últimos bytes do buffer
 
