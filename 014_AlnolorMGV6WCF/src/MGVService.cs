@@ -1286,7 +1286,7 @@ namespace Alnolor.MGV6.WCF
 					return lista;
 				});
 
-			return lista;
+			return listaRetornoImp;
 		}
 
 		public IEnumerable<ERetornoImp> ConfirmaUsoTransacaoPorLoja(string palavraChave, int loja, IEnumerable<int> transacoes)

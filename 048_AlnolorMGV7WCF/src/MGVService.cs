@@ -1147,7 +1147,7 @@ namespace Alnolor.MGV7.WCF
 		{
 			List<ERetornoImp> list = new List<ERetornoImp>();
 			ImportacaoWsTO importacaoWsTO = null;
-			ServiceHelper.ValidaImportacao(numeroDaImportacao, out importacaoWsTO, MethodBase.GetCurrentMethod().Name, delegate()
+			IEnumerable<ERetornoImp> listaRetornoImp = ServiceHelper.ValidaImportacao(numeroDaImportacao, out importacaoWsTO, MethodBase.GetCurrentMethod().Name, delegate()
 			{
 				List<AbstractTO> transacoesImp = new GerenciadorWebNegocio(importacaoWsTO.LojaId).Trata_Transacao_WS(transacoes);
 				IEnumerable<ERetornoImp> result;
@@ -1157,19 +1157,19 @@ namespace Alnolor.MGV7.WCF
 				}
 				return result;
 			});
-			return list;
+			return listaRetornoImp;
 		}
 
 		public IEnumerable<ERetornoImp> ConfirmaUsoTransacao(int numeroDaImportacao, IEnumerable<int> transacoes)
 		{
 			List<ERetornoImp> lista = new List<ERetornoImp>();
 			ImportacaoWsTO importacaoWsTO = null;
-			ServiceHelper.ValidaImportacao(numeroDaImportacao, out importacaoWsTO, MethodBase.GetCurrentMethod().Name, delegate()
+			IEnumerable<ERetornoImp> listaRetornoImp = ServiceHelper.ValidaImportacao(numeroDaImportacao, out importacaoWsTO, MethodBase.GetCurrentMethod().Name, delegate()
 			{
 				lista.AddRange(this.ConfirmaUsoTransacaoLoja(importacaoWsTO.LojaId, transacoes));
 				return lista;
 			});
-			return lista;
+			return listaRetornoImp;
 		}
 
 		public IEnumerable<ERetornoImp> ConfirmaUsoTransacaoPorLoja(string palavraChave, int loja, IEnumerable<int> transacoes)
