@@ -80,8 +80,9 @@ namespace Alnolor.MGV6.WM
         // The instance is created on first access.
         if (LogCargaRemotaTCPObject == null)
         {
-          LogCargaRemotaTCPObject = new LogCargaRemotaTCP();
-          LogCargaRemotaTCPObject.Pausada = false;
+          LogCargaRemotaTCP novo = new LogCargaRemotaTCP();
+          novo.Pausada = false;
+          Interlocked.CompareExchange(ref LogCargaRemotaTCPObject, novo, null);
         }
 
         return LogCargaRemotaTCPObject;
@@ -243,6 +244,7 @@ namespace Alnolor.MGV6.WM
 
     public void ThreadLog()
     {
+      bool falhou = false;
       try
       {
         LogCargaRemotaTCPTO logTCPTO;
@@ -256,8 +258,9 @@ namespace Alnolor.MGV6.WM
           criptografia.Chave = GetChaveAES();
 
           // The loop ends when the queue is empty or the logger is paused, or once a queued item
-          // belongs to a different store than the first one saved. Whatever is left waits for the
-          // next call to GravaLogCargaRemotaTCP or Reinicializa to start a new pass.
+          // belongs to a different store than the first one saved. Whatever is left starts a new
+          // pass when this one ends, unless paused or failed; otherwise it waits for the next call
+          // to GravaLogCargaRemotaTCP or Reinicializa.
           while ((logTCP.Count > 0) && (!Pausada) && continua)
           {
             logTCPTO = null;
@@ -336,6 +339,7 @@ namespace Alnolor.MGV6.WM
       }
       catch (Exception ex)
       {
+        falhou = true;
         string parametrosProcesso = Funcoes.MontaLogProcesso(Process.GetCurrentProcess());
         LoggerApp.GeraLog("ThreadLog - Erro ao gerar log de CR TCP! \r\n" + parametrosProcesso + "\r\n" + ex.Message + "\r\n" + ex.StackTrace, CategoriaLogAplicacao.Erro, false);
       }
@@ -346,6 +350,11 @@ namespace Alnolor.MGV6.WM
         lock (lockThreadExecucao)
         {
           threadEmExecucao = false;
+        }
+
+        if (!falhou && !Pausada && logTCP.Count > 0)
+        {
+          IniciarThread();
         }
       }
     }

@@ -67,12 +67,13 @@ namespace Alnolor.MGV7.WM
         {
             get
             {
-                // This lazy creation takes no lock, so two threads reading Objeto at the same
-                // moment could each build their own instance.
+                // Two threads reading Objeto at the same moment may each build an instance; only
+                // the first one stored is kept.
                 if (_objeto == null)
                 {
-                    _objeto = new LogCargaRemotaTCP();
-                    _objeto.Pausada = false;
+                    LogCargaRemotaTCP novo = new LogCargaRemotaTCP();
+                    novo.Pausada = false;
+                    Interlocked.CompareExchange(ref _objeto, novo, null);
                 }
                 return _objeto;
             }
@@ -264,6 +265,7 @@ namespace Alnolor.MGV7.WM
         /// </summary>
         public void ThreadLog()
         {
+            bool falhou = false;
             try
             {
                 bool possuiRegistro = true;
@@ -357,8 +359,8 @@ namespace Alnolor.MGV7.WM
                     }
 
                     // Runs even when the loop ended on a store change, so the records saved so far
-                    // for the current store are written. The requeued item is not written until a
-                    // new worker is started by the next GravaLogCargaRemotaTCP or Reinicializa.
+                    // for the current store are written. The requeued item is written by the new
+                    // worker started when this one ends.
                     logCargaRemotaNegocio.SalvaEmLote();
                  }
 
@@ -368,6 +370,7 @@ namespace Alnolor.MGV7.WM
             catch (Exception ex)
             {
                 //Loga exceção ocorrida na thread de log
+                falhou = true;
                 String logProcesso = Funcoes.MontaLogProcesso(Process.GetCurrentProcess());
                 LoggerApp.GeraLog("Fechamento do log do telecontroller" + logProcesso + Environment.NewLine + ex.Message + Environment.NewLine + ex.StackTrace, CategoriaLogAplicacao.Erro, false, true);
             }
@@ -379,11 +382,15 @@ namespace Alnolor.MGV7.WM
                 {
                     // Set inside the lock so a concurrent _ReiniciaThreadLog sees either the
                     // running worker or a cleared flag. There is no window where it could start a
-                    // duplicate. Messages queued after the loop exits but before this line wait
-                    // for the next restart.
+                    // duplicate. Messages queued after the loop exits but before this line start a
+                    // new worker below, unless paused or failed.
                     _executando = false;
                 }
 
+                if (!falhou && !Pausada && _filaMensagens.Count > 0)
+                {
+                    _ReiniciaThreadLog();
+                }
             }
         }
 
