@@ -256,7 +256,11 @@ namespace Alnolor.MGV6.WM
         finally
         {
           // Pending data is cleared even when sending the snapshot fails.
-          this.dicIPSTOL[loja.CodigoInt].ClearPending();
+          SyncService servico;
+          if (this.dicIPSTOL.TryGetValue(loja.CodigoInt, out servico))
+          {
+            servico.ClearPending();
+          }
         }
       }
     }

@@ -225,9 +225,12 @@ namespace Alnolor.MGV7.WM
                 finally
                 {
                     // ClearPending runs in finally so pending items are dropped even when the
-                    // reset or the count logging throws; if the store has no session, this lookup
-                    // throws outside any catch.
-                    _udpBAL[loja.CodigoInt].ClearPending();
+                    // reset or the count logging throws; a store with no session is skipped.
+                    StoreSession sessao;
+                    if (_udpBAL.TryGetValue(loja.CodigoInt, out sessao))
+                    {
+                        sessao.ClearPending();
+                    }
                 }
             }
         }
