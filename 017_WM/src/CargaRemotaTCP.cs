@@ -284,8 +284,8 @@ internal sealed class SyncService
                         dictCacheTexto.TryAdd(strNovaMensagemPacote, new PendingEntry(Convert.ToInt32((sender as PWM).BalancaSolicitada), strMensagemRecebida));
                     else
                     {
-                        if (dictCacheEAN.ContainsKey(strNovaMensagemPacote))
-                            dictCacheEAN[strNovaMensagemPacote].Add(Convert.ToInt32((sender as PWM).BalancaSolicitada));
+                        if (dictCacheTexto.ContainsKey(strNovaMensagemPacote))
+                            dictCacheTexto[strNovaMensagemPacote].Add(Convert.ToInt32((sender as PWM).BalancaSolicitada));
                         dictCacheTexto[strNovaMensagemPacote].Add(strMensagemRecebida);
 
                     }
@@ -299,8 +299,8 @@ internal sealed class SyncService
                         dictCachePLU.TryAdd(strNovaMensagemPacote, new PendingEntry(Convert.ToInt32((sender as PWM).BalancaSolicitada), strMensagemRecebida));
                     else
                     {
-                        if (dictCacheEAN.ContainsKey(strNovaMensagemPacote))
-                            dictCacheEAN[strNovaMensagemPacote].Add(Convert.ToInt32((sender as PWM).BalancaSolicitada));
+                        if (dictCachePLU.ContainsKey(strNovaMensagemPacote))
+                            dictCachePLU[strNovaMensagemPacote].Add(Convert.ToInt32((sender as PWM).BalancaSolicitada));
                         dictCachePLU[strNovaMensagemPacote].Add(strMensagemRecebida);
                     }
                     break;
