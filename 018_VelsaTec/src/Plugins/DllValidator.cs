@@ -80,19 +80,32 @@ namespace VelsaTec.Plugins
 
         private static string ObtemCertificadoRaiz(X509Certificate2 certificadoServer)
         {
-            X509Chain x509Chain = new X509Chain();
-
-            x509Chain.Build(certificadoServer);
-
-            if (x509Chain.ChainElements.Count > 0)
+            using (X509Chain x509Chain = new X509Chain())
             {
-                /* Obtem o certificado Raiz da cadeia */
-                string retorno = ConverteCertificadoBase64(x509Chain.ChainElements[x509Chain.ChainElements.Count - 1].Certificate);
-                return retorno;
-            }
-            else
-            {
-                return "";
+                try
+                {
+                    x509Chain.Build(certificadoServer);
+
+                    if (x509Chain.ChainElements.Count > 0)
+                    {
+                        /* Obtem o certificado Raiz da cadeia */
+                        string retorno = ConverteCertificadoBase64(x509Chain.ChainElements[x509Chain.ChainElements.Count - 1].Certificate);
+                        return retorno;
+                    }
+                    else
+                    {
+                        return "";
+                    }
+                }
+                finally
+                {
+                    foreach (X509ChainElement elemento in x509Chain.ChainElements)
+                    {
+                        // The first element can be the signer itself, which the caller still reads.
+                        if (!ReferenceEquals(elemento.Certificate, certificadoServer))
+                            elemento.Certificate.Dispose();
+                    }
+                }
             }
         }
 
