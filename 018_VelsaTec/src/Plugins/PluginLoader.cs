@@ -17,6 +17,7 @@ namespace VelsaTec.Plugins
 
         private static Stopwatch swCached = new Stopwatch();
         private static List<IPluginIzixInterface> cachedPlugins = null;
+        private static List<IzixDadosCertificadoTO> cachedCertificados = null;
         List<IzixDadosCertificadoTO> _certificados;
 
         public static List<string> GetLoadedAssemblyNames()
@@ -75,13 +76,16 @@ namespace VelsaTec.Plugins
             // Subscribe para receber exceções internas do DllValidator e repassar ao caller
             DllValidator.OnPluginException -= DllValidator_OnPluginException;
             DllValidator.OnPluginException += DllValidator_OnPluginException;
-
+            try
+            {
             // Use the provided certificates for validation
             _certificados = certificados;
 
-            if (!swCached.IsRunning || swCached.Elapsed.TotalMinutes >= 1 || cachedPlugins == null || cachedPlugins?.Count <= 0)
+            if (!swCached.IsRunning || swCached.Elapsed.TotalMinutes >= 1 || cachedPlugins == null || cachedPlugins?.Count <= 0
+                || !MesmosCertificados(cachedCertificados, certificados))
             {
                 cachedPlugins = ExecutarLoadPlugins()?.ToList();
+                cachedCertificados = certificados?.ToList();
 
                 swCached.Restart();
 
@@ -91,6 +95,20 @@ namespace VelsaTec.Plugins
             {
                 return cachedPlugins;
             }
+            }
+            finally
+            {
+                DllValidator.OnPluginException -= DllValidator_OnPluginException;
+            }
+        }
+
+        private static bool MesmosCertificados(List<IzixDadosCertificadoTO> a, List<IzixDadosCertificadoTO> b)
+        {
+            if (a == null || b == null)
+                return a == b;
+            // The list is read anew on every poll, so the certificates are compared by content.
+            return a.Select(c => c.Base64Certificado + "|" + c.CN_certificado)
+                .SequenceEqual(b.Select(c => c.Base64Certificado + "|" + c.CN_certificado));
         }
 
         private void DllValidator_OnPluginException(object sender, PluginExceptionEventArgs e)
