@@ -278,7 +278,10 @@ namespace GerenciadorWeb.Controller
         {
             this.threadAtiva = false;
 
-            this.FilaMsgRecebidas.Clear();
+            lock (this.FilaMsgRecebidas)
+            {
+                this.FilaMsgRecebidas.Clear();
+            }
             if (this.dicionarioMTA != null)
             {
                 foreach (var item in this.dicionarioMTA)
@@ -416,7 +419,10 @@ namespace GerenciadorWeb.Controller
                         {
                             lock (this.FilaMsgRecebidas)
                             {
-                                this.FilaMsgRecebidas.Dequeue();
+                                if (this.FilaMsgRecebidas.Count > 0 && this.FilaMsgRecebidas.Peek() == est)
+                                {
+                                    this.FilaMsgRecebidas.Dequeue();
+                                }
                                 est.dadosTcp.Dispose();
                                 est = null;
                             }
@@ -733,6 +739,7 @@ namespace GerenciadorWeb.Controller
                 {
                     bn.MarcaSituacaoLoginBalanca(codBalanca, (int)EnumSituacaoLoginBalanca.Deslogado);
                 }
+                codMensagem = ((int)RetornosOperadores.SucessoAuditoria) + string.Empty;
 
             }
             catch
@@ -920,6 +927,7 @@ namespace GerenciadorWeb.Controller
                 string msgIoT = null;
                 bool balancaExisteBD = false;
                 bool soDescarta = false;
+                bool confirmacaoEnviada = false;
 
                 if (opCode == OpcodeGerenciadorWebEnum.MensagemIoTArquivo)
                 {
@@ -1016,6 +1024,7 @@ namespace GerenciadorWeb.Controller
                                 // responde confirmação
                                 string msgConfirmacao = len + msgSeq;
                                 LojasController.Instancia.EnviaMensagemTCP(msgConfirmacao, e.EnderecoRemetente, e.HandleRemetente, OpcodeRespostaGerenciadorWebEnum.MensagemIoTResposta, dadosLojaBalanca);
+                                confirmacaoEnviada = true;
                             }
                         }
                         else
@@ -1029,7 +1038,7 @@ namespace GerenciadorWeb.Controller
                     }
                 }
 
-                if (!soDescarta)
+                if (!soDescarta && !confirmacaoEnviada)
                 {
                     //Mesmo se o DeviceId da balança estiver vazio ou msg inválida, a msg IoT e descartada e resposta confirmação deve ser enviada.
                     string msgConfirmacao = len + msgSeq;
