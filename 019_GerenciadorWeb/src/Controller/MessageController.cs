@@ -35,8 +35,9 @@ namespace GerenciadorWeb.Controller
         {
             DadosfilaMsg dados = null;
             // Stops when either the global main thread flag or this controller's own flag goes
-            // false; items still queued at that point are not sent.
-            while (LojasController.Instancia.ThreadPrincipalAtiva && threadAtiva)
+            // false, or when this thread is no longer the controller's worker; items still queued
+            // at that point are not sent.
+            while (LojasController.Instancia.ThreadPrincipalAtiva && threadAtiva && threadLoja == Thread.CurrentThread)
             {
                 // Count is checked before TryDequeue so an empty queue sleeps 250 ms instead of
                 // spinning; the 1 ms sleep after each item keeps a long backlog from hogging the
@@ -122,7 +123,7 @@ namespace GerenciadorWeb.Controller
 
         private void Envia(string msg, string IP, int handleDestino, OpcodeRespostaGerenciadorWebEnum opCode, DadosLojaEBalanca dadosLojaBalanca, ConexoesTCP cx, string dadosParaLog)
         {
-            if (!threadAtiva)
+            if (!threadAtiva || threadLoja != Thread.CurrentThread)
                 return;
             
             // A null IP becomes an empty string so the log messages below never fail on it.
