@@ -20,8 +20,8 @@ namespace GerenciadorWeb
         }
 
         /// <summary>
-        /// Exceptions are logged to the text file and swallowed, so the service still reports as
-        /// started when Inicializa throws.
+        /// Exceptions are logged to the text file and rethrown, so the service fails to start
+        /// when Inicializa throws.
         /// </summary>
         protected override void OnStart(string[] args)
         {
@@ -32,6 +32,7 @@ namespace GerenciadorWeb
             catch (Exception ex)
             {
                 LoggerApp.GeraLogTXT(System.Reflection.MethodBase.GetCurrentMethod().Name, this.GetType().Name, ex.Message, CategoriaLogAplicacao.Erro);
+                throw;
             }
         }
 
@@ -72,6 +73,7 @@ namespace GerenciadorWeb
             catch (Exception ex)
             {
                 LoggerApp.GeraLogTXT(System.Reflection.MethodBase.GetCurrentMethod().Name, this.GetType().Name, ex.Message, CategoriaLogAplicacao.Erro);
+                throw;
             }
         }
 
