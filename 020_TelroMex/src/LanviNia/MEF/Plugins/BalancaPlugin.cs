@@ -117,9 +117,9 @@ namespace LanviNia.MEF.Plugins
                 var query = tiposBalanca.Where(x => x.DescricaoTO.ToUpper().Contains(tipoBalanca.ToUpper()));
                 var queryRemovidos = tiposRemovidos.Where(x => x.DescricaoTO.ToUpper().Contains(tipoBalanca.ToUpper()));
 
-                // Scales are only scanned when the unstripped descriptions match. If only a
-                // stripped copy would match, the result is an empty list.
-                if (query != null && query.Count() > 0)
+                // Scales are scanned when either the unstripped descriptions or the stripped
+                // copies match.
+                if ((query != null && query.Count() > 0) || queryRemovidos.Any())
                 {
                     foreach (var y in (validacao.DicionarioIntanciasNegocio[typeof(IBalancaNegocio)].InstanciaNegocio as IBalancaNegocio).SelecionaTOs(true))
                     {
@@ -505,7 +505,7 @@ namespace LanviNia.MEF.Plugins
             ValidacaoTO validacao = new ValidacaoTO
             {
                 Loja = loja,
-                DicionarioTiposAcesso = new Dictionary<Alnolor.MGV7.Comuns.Enums.TipoAcessoEnum, TipoAcessoErroTraducao>(),
+                DicionarioTiposAcesso = new Dictionary<Alnolor.MGV7.Comuns.Enums.TipoAcessoEnum, TipoAcessoErroTraducao>() { { TipoAcessoEnum.Balanca, new TipoAcessoErroTraducao(2002540, @"Este usuário não possui acesso aos dados de balançaXX") } },
                 DicionarioIntanciasNegocio = new Dictionary<Type, InstanciasNegocioTO>()
                         {
                             { typeof(IBalancaNegocio) , new InstanciasNegocioTO {
