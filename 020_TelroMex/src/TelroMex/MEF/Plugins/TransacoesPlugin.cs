@@ -120,9 +120,9 @@ namespace TelroMex.MEF.Plugins
                     // Define as datas de início e fim para o filtro
                     var dataInicio = data1 < data2.Value ? data1 : data2.Value;
                     var dataFim = data1 > data2.Value ? data1 : data2.Value;
-                    // Unlike the scale query, the start bound keeps data1's time of day, while the
+                    // Like the scale query, the start bound uses dataInicio.Date, while the
                     // end uses dataFim.Date plus one day.
-                    listaTransacoes = listaTransacoes.Where(x => x.DataVenda >= dataInicio && x.DataVenda < dataFim.Date.AddDays(1)).ToList();
+                    listaTransacoes = listaTransacoes.Where(x => x.DataVenda >= dataInicio.Date && x.DataVenda < dataFim.Date.AddDays(1)).ToList();
                 }
 
                 // Filtro de maior e menor para o peso
