@@ -57,7 +57,7 @@ namespace IzixAgentMGV7.Izix.Memory
 
                 // GetValue is generic, so reflection calls it with the result's own type. This
                 // lets any return type be serialized.
-                var methodGetValue = context.Result?.GetType()
+                var methodGetValue = rType == null ? null : context.Result?.GetType()
                                                .GetMethod("GetValue")?
                                                .MakeGenericMethod(rType);
 
