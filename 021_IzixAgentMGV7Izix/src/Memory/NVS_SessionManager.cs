@@ -26,6 +26,10 @@ namespace IzixAgentMGV7.Izix.Memory {
 		/// Output-token counterpart of _dictInputTokens, keyed and seeded the same way.
 		/// </summary>
 		private static Dictionary<string, int> _dictOutputTokens = new Dictionary<string, int>();
+		/// <summary>
+		/// Guards every access to _dictInputTokens and _dictOutputTokens.
+		/// </summary>
+		private static readonly object _lockTokens = new object();
 
 		/// <summary>
 		/// Removes the session row and its messages in one business call; completes synchronously.
@@ -86,6 +90,7 @@ namespace IzixAgentMGV7.Izix.Memory {
 			if(sessaoResult != null) {
 				// Seeds the totals only once per GUID, so later reads do not overwrite counts
 				// added by UpdateSession.
+				lock (_lockTokens) {
 				if(!_dictInputTokens.ContainsKey(sessaoResult.GuidSessao))
 				{
 					_dictInputTokens.Add(sessaoResult.GuidSessao, sessaoResult.TotalInputTokens);
@@ -94,6 +99,7 @@ namespace IzixAgentMGV7.Izix.Memory {
 				if (!_dictOutputTokens.ContainsKey(sessaoResult.GuidSessao))
 				{
 					_dictOutputTokens.Add(sessaoResult.GuidSessao, sessaoResult.TotalOutputTokens);
+				}
 				}
 			}
 
@@ -134,6 +140,7 @@ namespace IzixAgentMGV7.Izix.Memory {
 			}
 
 			if(result != null) {
+				lock (_lockTokens) {
 				if(!_dictInputTokens.ContainsKey(result.GuidSessao))
 				{
 					_dictInputTokens.Add(result.GuidSessao, result.TotalInputTokens);
@@ -142,6 +149,7 @@ namespace IzixAgentMGV7.Izix.Memory {
 				if (!_dictOutputTokens.ContainsKey(result.GuidSessao))
 				{
 					_dictOutputTokens.Add(result.GuidSessao, result.TotalOutputTokens);
+				}
 				}
 			}
 
@@ -295,6 +303,7 @@ namespace IzixAgentMGV7.Izix.Memory {
 		/// </summary>
 		/// <param name="sessionToUpdate">Sessão que é para atualizar, com os dados atualizados</param>
 		public Task<ISession> UpdateSession(ISession sessionToUpdate) {
+			lock (_lockTokens) {
 			if (!_dictInputTokens.ContainsKey(sessionToUpdate.GuidSessao))
 			{
 				_dictInputTokens.Add(sessionToUpdate.GuidSessao, sessionToUpdate.TotalInputTokens);
@@ -317,6 +326,7 @@ namespace IzixAgentMGV7.Izix.Memory {
 			// sees the totals.
 			sessionToUpdate.TotalInputTokens = _dictInputTokens[sessionToUpdate.GuidSessao];
 			sessionToUpdate.TotalOutputTokens = _dictOutputTokens[sessionToUpdate.GuidSessao];
+			}
 
 			using (var cont = new SessaoIzixConversaNegocio())
 			{
