@@ -47,6 +47,10 @@ namespace LMPService
             catch
             {
             }
+            finally
+            {
+                servico.Dispose();
+            }
         }
 
         private void InitializeComponent()
