@@ -1947,8 +1947,8 @@ public sealed partial class LmpService : ServiceBase
               {
                 if (_dicAgendamento.ContainsKey(container.Id) == false)
                 {
-                  _containersParaFazerUploadBackup.Enqueue(container);
-                  continue;
+                  //restaura o agendamento do container para que o envio prossiga
+                  _dicAgendamento.TryAdd(container.Id, new ControleBackup { DataHoraExecucaoBackup = DateTime.Now });
                 }
 
                 if (container.ControleUltimaTentativaEnvio.IsRunning && container.ControleUltimaTentativaEnvio.Elapsed.TotalMinutes <= 1)
