@@ -148,14 +148,23 @@ namespace LmpService32
                 // most. The service is started afterwards even if a process still remains.
                 while (stopwatch.Elapsed.TotalSeconds <= 20 && processoExiste)
                 {
-                    // The name is looked up again below, so the process can exit in between and
-                    // the index access can throw; the finally still clears the restart flag.
-                    if (Process.GetProcessesByName("LMPService").Length > 0)
+                    // The process can exit before the kill, so a kill error is logged and the loop
+                    // goes on; the finally still clears the restart flag.
+                    Process[] processos = Process.GetProcessesByName("LMPService");
+                    if (processos.Length > 0)
                     {
                         processoExiste = true;
-                        Process.GetProcessesByName("LMPService")[0].Kill();
-                        GeraLogLocalLMP32PorAssinatura(CategoriaLogAplicacao.SeveridadeAlta, "Serviço LMPService encerrado a pedido do usuário na tela da assinatura",
-                            System.Reflection.MethodInfo.GetCurrentMethod().Name, GetType().Name, null);
+                        try
+                        {
+                            processos[0].Kill();
+                            GeraLogLocalLMP32PorAssinatura(CategoriaLogAplicacao.SeveridadeAlta, "Serviço LMPService encerrado a pedido do usuário na tela da assinatura",
+                                System.Reflection.MethodInfo.GetCurrentMethod().Name, GetType().Name, null);
+                        }
+                        catch (Exception ex)
+                        {
+                            GeraLogLocalLMP32PorAssinatura(CategoriaLogAplicacao.SeveridadeAlta, ex.Message,
+                                System.Reflection.MethodInfo.GetCurrentMethod().Name, GetType().Name, ex);
+                        }
                         Thread.Sleep(3000);
                     }
                     else
