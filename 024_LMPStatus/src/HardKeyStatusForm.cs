@@ -199,6 +199,9 @@ public sealed partial class HardKeyStatusForm : talnevan.lmp.comuns.Translate.fr
                         finally { UpdateButtonState(true); }
                     }
                 }
+                catch (Exception)
+                {
+                }
                 finally
                 {
                     // The timestamp is set even after an exception, so a failing server is retried
