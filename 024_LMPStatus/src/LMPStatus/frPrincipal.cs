@@ -152,6 +152,11 @@ namespace LMPStatus
                             }
                         }
                     }
+                    catch (Exception)
+                    {
+                        if (IsDisposed)
+                            threadMonitoramentoAtiva = false;
+                    }
                     finally
                     {
                         // Set in finally, so the next attempt waits a full interval from the end
@@ -168,14 +173,14 @@ namespace LMPStatus
         private void FazPedidoConectividade(ClientHardKey clientHK)
         {
             // Shown while the connectivity request is pending, before its result replaces it.
-            SincronizaConectividade(txtVigencia, "?|Aguarde...;");
+            SincronizaConectividade(txtVigencia, "?;Aguarde...");
 			if (clientHK.PedeConectividade())
 			{
 				string conectividade = verificaVigenciaLicenca(clientHK.EstadoConectividade);
 
 				SincronizaConectividade(txtVigencia, conectividade);
 			}
-			else SincronizaConectividade(txtVigencia, "?|Falha;");
+			else SincronizaConectividade(txtVigencia, "?;Falha");
 		}
 
 		private string verificaVigenciaLicenca(string estadoConectividadeRecebido)
