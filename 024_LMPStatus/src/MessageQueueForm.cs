@@ -82,9 +82,9 @@ public sealed class MessageQueueForm : CadastroDialog
 
   private void IntervalUpDown_Leave(object sender, EventArgs e)
   {
-    // Only an entry whose trimmed text is exactly 10 characters long is reset to the minimum of 1.
+    // Only an entry whose trimmed text is blank is reset to the minimum of 1.
     // Any other text is left for the control's own validation.
-    if (this.intervalUpDown.Text.Trim().Length != 10)
+    if (this.intervalUpDown.Text.Trim().Length != 0)
       return;
     this.intervalUpDown.Text = this.intervalUpDown.Minimum.ToString();
   }
