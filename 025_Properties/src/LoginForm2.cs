@@ -574,7 +574,7 @@ public sealed class LoginForm2 : frTranslate
         this.btnBaseInstalada.TextAlign = System.Drawing.ContentAlignment.MiddleRight;
         this.btnBaseInstalada.TextImageRelation = System.Windows.Forms.TextImageRelation.ImageBeforeText;
         this.btnBaseInstalada.UseVisualStyleBackColor = true;
-        this.btnBaseInstalada.Click += new System.EventHandler(this.Button3_Click);
+        this.btnBaseInstalada.Click += new System.EventHandler(this.Button7_Click);
         // 
         // btnAutenticar
         // 
@@ -600,7 +600,7 @@ public sealed class LoginForm2 : frTranslate
         this.btnViaAzureAD.Text = "Via Azure AD";
         this.btnViaAzureAD.TextImageRelation = System.Windows.Forms.TextImageRelation.ImageBeforeText;
         this.btnViaAzureAD.UseVisualStyleBackColor = true;
-        this.btnViaAzureAD.Click += new System.EventHandler(this.Button7_Click);
+        this.btnViaAzureAD.Click += new System.EventHandler(this.Button3_Click);
         // 
         // LoginForm2
         // 
