@@ -83,7 +83,7 @@ public sealed class TokenActivationForm : frTranslate
             // The button is always re-enabled here, whether the check succeeded, failed or threw.
             // The form closes only after a successful activation, so on failure the user can
             // retry.
-            Cursor.Current = Cursors.WaitCursor;
+            Cursor.Current = Cursors.Default;
             this.btnRegistrar.Enabled = true;
 
             if (this.IsActivated())
