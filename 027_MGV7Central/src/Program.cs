@@ -38,6 +38,7 @@ namespace MGV7Central
                     frWizardConfiguracao = new frWizardConfiguracao(TipoAppEnum.Agente);
                 }
                 frWizardConfiguracao.ShowDialog();
+                frWizardConfiguracao.Dispose();
 
                 // This is set whatever the wizard returns, so the wizard is shown at most once.
                 InformacoesMGV.RodouWizard = true;
