@@ -294,10 +294,11 @@ namespace MGV7Central.VerificacaoRequisitos
                 int resolucaoAtualY = System.Windows.Forms.Screen.PrimaryScreen.Bounds.Height;
 
                 // Se não tiver e tiver mais de 1 monitor tenta no segundo
-                if (resolucaoAtualX < ResolucaoMinimaXInt && System.Windows.Forms.Screen.AllScreens.Length > 1)
+                if ((resolucaoAtualX < ResolucaoMinimaXInt || resolucaoAtualY < ResolucaoMinimaYInt) && System.Windows.Forms.Screen.AllScreens.Length > 1)
                 {
                     // Verifica se em segunda instância o monitor é suficiente
                     resolucaoAtualX = System.Windows.Forms.Screen.AllScreens[1].Bounds.Width;
+                    resolucaoAtualY = System.Windows.Forms.Screen.AllScreens[1].Bounds.Height;
                 }
 
                 // Se não tiver e tiver mais de 1 monitor tenta no segundo
