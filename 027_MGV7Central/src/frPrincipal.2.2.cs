@@ -425,7 +425,7 @@ namespace MGV7Central
             //---------------------------------------------------------
 
             toolBtImpressor.Visible = ((nivelArvore == 1)) && FuncoesAcesso.TemPermisao(TipoAcessoEnum.Impressor);
-            this.lojaXXToolStripMenuItem.Visible = toolBtImpressor.Visible;
+            this.lojaXXToolStripMenuItem.Visible = toolBtLoja.Visible;
 
             //---------------------------------------------------------
 

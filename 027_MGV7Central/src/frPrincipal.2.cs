@@ -396,7 +396,7 @@ namespace MGV7Central
             toolBtLoja.Visible = System.Convert.ToBoolean(nivelArvore == 1 && FuncoesAcesso.TemPermisao(TipoAcessoEnum.Lojas));
             lojaXXToolStripMenuItem.Visible = toolBtLoja.Visible;
             toolBtImpressor.Visible = System.Convert.ToBoolean(nivelArvore == 1 && FuncoesAcesso.TemPermisao(TipoAcessoEnum.Impresoras));
-            lojaXXToolStripMenuItem.Visible = toolBtImpressor.Visible;
+            lojaXXToolStripMenuItem.Visible = toolBtLoja.Visible;
             toolBtMacroMT1.Visible = System.Convert.ToBoolean(((nivelArvore == 1) || ((nivelArvore == 0) && possuiLojas)) && FuncoesAcesso.TemPermisao(TipoAcessoEnum.MacrosMT1) && FuncionalidadesSistemaNegocio.FuncionalidadeAtiva(FuncionalidadesSistemaEnum.MacrosMT1));
             macroMT1XXToolStripMenuItem.Visible = toolBtMacroMT1.Visible;
             toolStripBtnHistPreco.Visible = nivelArvore == 1;
