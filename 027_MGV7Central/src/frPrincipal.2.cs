@@ -83,9 +83,9 @@ namespace MGV7Central
                 dtGrdEstadoOperacao.Columns[3].HeaderText = TraducaoAlnolor.ObtemInstancia().TraduzTag(118033);
                 dtGrdEstadoOperacao.Columns[4].HeaderText = TraducaoAlnolor.ObtemInstancia().TraduzTag(118036);
                 dtGrdEstadoOperacao.Columns[5].HeaderText = TraducaoAlnolor.ObtemInstancia().TraduzTag(118037);
+                dtGrdEstadoOperacao.Rows.Clear();
                 if (VerificaFalhaUltimaConexao(InformacoesMGV.LojaLogada, false))
                 {
-                    dtGrdEstadoOperacao.Rows.Clear();
                     DataTable tb = new DataTable();
                     // Scale types are fetched once per refresh and matched in memory per scale,
                     // instead of one query per scale.
@@ -115,6 +115,15 @@ namespace MGV7Central
                         {
                             SetFalhaUltimaConexao(InformacoesMGV.LojaLogada, balancaTO);
                         }
+                    }
+                }
+                else
+                {
+                    foreach (BalancaTO balancaTO in FListaLojaBalancas
+                                                   [InformacoesMGV.LojaLogada.Codigo]
+                                                   .ListaBalancas.Values)
+                    {
+                        SetFalhaUltimaConexao(InformacoesMGV.LojaLogada, balancaTO);
                     }
                 }
             }
