@@ -488,9 +488,9 @@ namespace MGV7Central
             int posy = 0;
             int lado2 = 0;
             if (imagemVertical)
-                tamanho = imagem.Height / dimensao;
+                tamanho = Math.Max(1, imagem.Height / dimensao);
             else
-                tamanho = imagem.Width / dimensao;
+                tamanho = Math.Max(1, imagem.Width / dimensao);
 
             // Each side is divided by the same factor tamanho, so the aspect ratio is kept.
             // Example: a 320x160 source gives tamanho = 10, lado = 32 and lado2 = 16.
@@ -826,17 +826,13 @@ namespace MGV7Central
                         // loop ends.
                         InformacoesMGV.LojaLogada = item.Loja;
 
-                        RealizaMacroMT1();
-
-                        // The sync request covers every listed store, not only the current one,
-                        // and is repeated on every pass of the loop. It is also sent whatever
-                        // RealizaMacroMT1 returned.
-                        List<LojaTO> lojas = this.FListaLojaBalancas.Values.Select(p => p.Loja).ToList();
-                        if (lojas != null)
+                        // The sync request covers only the current store, and is sent only when
+                        // RealizaMacroMT1 reports success.
+                        if (RealizaMacroMT1())
                         {
                             using (PedidoDeSincronizacaoController controller = new PedidoDeSincronizacaoController())
                             {
-                                controller.FazPedidoDeSincronizacaoAposMacroMT1(lojas.ToArray());
+                                controller.FazPedidoDeSincronizacaoAposMacroMT1(new LojaTO[] { item.Loja });
                             }
                         }
                     }

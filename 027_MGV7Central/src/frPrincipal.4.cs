@@ -44,14 +44,11 @@ namespace MGV7Central
                         // LojaLogada must be set before RealizaMacroMT1, because the import and
                         // the signal-file helpers read LojaLogada.CodigoInt.
                         InformacoesMGV.LojaLogada = lojaBalancaTo.Loja;
-                        RealizaMacroMT1(); // Realiza MT1 para cada loja.
-
-                        List<LojaTO> ListaLojasBalanca = this.FListaLojaBalancas.Values.Select(p => p.Loja).ToList();
-                        if (ListaLojasBalanca != null)
+                        if (RealizaMacroMT1()) // Realiza MT1 para cada loja.
                         {
                             using (PedidoDeSincronizacaoController prefilaSinc = new PedidoDeSincronizacaoController())
                             {
-                                prefilaSinc.FazPedidoDeSincronizacaoAposMacroMT1(ListaLojasBalanca.ToArray());
+                                prefilaSinc.FazPedidoDeSincronizacaoAposMacroMT1(new[] { lojaBalancaTo.Loja });
                             }
                         }
                     }
