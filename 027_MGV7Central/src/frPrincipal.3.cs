@@ -549,22 +549,23 @@ namespace MGV7Central
 
             if (proporcaoVertical)
             {
-                proporcaoInt = imagem.Height / dimensao;
+                proporcaoInt = (imagem.Height + dimensao - 1) / dimensao;
             }
             else
             {
-                proporcaoInt = imagem.Width / dimensao;
+                proporcaoInt = (imagem.Width + dimensao - 1) / dimensao;
             }
-            // Images smaller than dimensao give a factor of 0. Clamping it to 1 draws them at
-            // their own size instead of dividing by zero. A 20x10 image stays 20x10, with
-            // paddingTop 5.
+            // An empty image gives a factor of 0, and clamping it to 1 avoids dividing by zero.
+            // Images smaller than dimensao get a factor of 1 and are drawn at their own size. A
+            // 20x10 image stays 20x10, with paddingTop 5.
             if (proporcaoInt < 1)
             {
                 proporcaoInt = 1;
             }
-            // Integer division picks one whole shrink factor from the longer side, so the aspect
-            // ratio is kept. For example, a 64x48 photo with dimensao 32 gives a factor of 2,
-            // which draws at 32x24 with paddingTop (32-24)/2 = 4.
+            // Rounded-up integer division picks one whole shrink factor from the longer side, so
+            // the result fits in dimensao and the aspect ratio is kept. For example, a 64x48
+            // photo with dimensao 32 gives a factor of 2, which draws at 32x24 with paddingTop
+            // (32-24)/2 = 4.
             int newWidth = imagem.Width / proporcaoInt;
             int newHeight = imagem.Height / proporcaoInt;
 
