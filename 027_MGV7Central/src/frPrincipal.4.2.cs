@@ -34,11 +34,12 @@ namespace MGV7Central
         /// </summary>
         private bool RealizaMacroMT1()
         {
+            ConfiguracaoAplicacaoNegocio config = null;
             try
             {
                 // Settings are reloaded on every run, so changes made in the configuration screen
                 // take effect without a restart.
-                ConfiguracaoAplicacaoNegocio config = new ConfiguracaoAplicacaoNegocio(InformacoesMGV.CodigoLojaOuMatriz());
+                config = new ConfiguracaoAplicacaoNegocio(InformacoesMGV.CodigoLojaOuMatriz());
                 config.CarregaConfiguracaoAtual();
                 FdPastaImportacao.SelectedPath = config.FConfiguracaoAplicacaoTO.PastaImportacaoArquivos;
 
@@ -140,6 +141,10 @@ namespace MGV7Central
                 LoggerApp.GeraLog(CategoriaLogAplicacao.ERRO, error, this.GetType().ToString(), MethodBase.GetCurrentMethod().Name, InformacoesMGV.CodigoUsuarioCorrente, null, true, true);
                 this.ExibeMensagemPersonalizada(MessageBoxButtonsReduzidoEnum.OK, "Não foi possível acessar o banco de dados.", "Mensagem de erro", true);
                 return false;
+            }
+            finally
+            {
+                if (config != null) config.Dispose();
             }
 
         }
@@ -318,6 +323,7 @@ namespace MGV7Central
         /// </summary>
         private void ColarDadosParaLoja()
         {
+            LojaNegocio neg = null;
             try
             {
                 if (FLojaCopiada == null)
@@ -329,7 +335,7 @@ namespace MGV7Central
                 {
                     Cursor.Current = Cursors.WaitCursor;
 
-                    LojaNegocio neg = new LojaNegocio();
+                    neg = new LojaNegocio();
                     Dictionary<EntidadeLojaEnum, string> lstLog = new Dictionary<EntidadeLojaEnum, string>();
                     // With TodasEntidades set, every value of EntidadeLojaEnum is pasted in enum
                     // order and any error stops the loop; otherwise only the entities picked in
@@ -430,6 +436,7 @@ namespace MGV7Central
                 // Runs on every path, so the wait cursor set before pasting is always reset, even
                 // after an error.
                 Cursor.Current = Cursors.Default;
+                if (neg != null) neg.Dispose();
             }
         }
 
@@ -518,6 +525,7 @@ namespace MGV7Central
                 // or selected.
                 if (loja != null && !String.IsNullOrEmpty(loja.Codigo))
                 {
+                    if (FLojaCopiada != null)
                     using (LojaNegocio neg = new LojaNegocio())
                     {
                         neg.CopiarDadosAcessoPerfil(FLojaCopiada.Loja, loja);

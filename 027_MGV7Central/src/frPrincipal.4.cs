@@ -79,9 +79,10 @@ namespace MGV7Central
         /// </summary>
         private bool RealizaMacroMT1()
         {
+            ConfiguracaoAplicacaoNegocio ConfiguracaoAplicacaoNeg = null;
             try
             {
-                ConfiguracaoAplicacaoNegocio ConfiguracaoAplicacaoNeg = new ConfiguracaoAplicacaoNegocio(InformacoesMGV.CodigoLojaOuMatriz());
+                ConfiguracaoAplicacaoNeg = new ConfiguracaoAplicacaoNegocio(InformacoesMGV.CodigoLojaOuMatriz());
                 ConfiguracaoAplicacaoNeg.CarregaConfiguracaoAtual();
                 // The configured folder is preset so that when InibirLocalizacaoArquivos hides the
                 // folder dialog, this path is used as is.
@@ -191,6 +192,10 @@ namespace MGV7Central
                 // with this same text and a false result.
                 this.ExibeMensagemPersonalizada(10, "Não foi possível acessar o banco de dados.", "Mensagem de erro", true);
                 return false;
+            }
+            finally
+            {
+                if (ConfiguracaoAplicacaoNeg != null) ConfiguracaoAplicacaoNeg.Dispose();
             }
         }
         private void ImportacaoMacroMT1()
@@ -356,6 +361,7 @@ namespace MGV7Central
 
         private void ColarDadosParaLoja()
         {
+            LojaNegocio neg = null;
             try
             {
                 if (ConfiguracaoSistemaNegocio.VerificaSeBancoDeterminouLocalizacaoDosArquivos())
@@ -384,7 +390,7 @@ namespace MGV7Central
                     // returns.
                     Cursor.Current = Cursors.WaitCursor;
 
-                    LojaNegocio neg = new LojaNegocio();
+                    neg = new LojaNegocio();
                     Dictionary<EntidadeLojaEnum, string> lstLog = new Dictionary<EntidadeLojaEnum, string>();
 
                     // A full copy pastes every EntidadeLojaEnum value and ignores CopiaEntidade.
@@ -483,6 +489,7 @@ namespace MGV7Central
             finally
             {
                 Cursor.Current = Cursors.Default;
+                if (neg != null) neg.Dispose();
             }
         }
 
@@ -560,6 +567,7 @@ namespace MGV7Central
                 // code.
                 if (LojaNova != null && (!String.IsNullOrEmpty(LojaNova.Codigo)))
                 {
+                    if (FLojaCopiada != null)
                     using (LojaNegocio neg = new LojaNegocio())
                     {
                         neg.CopiarDadosAcessoPerfil(FLojaCopiada.Loja, LojaNova);
