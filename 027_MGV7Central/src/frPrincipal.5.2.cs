@@ -254,9 +254,8 @@ namespace MGV7Central
                     historicoComunicacao.CodigoSolicitacao = Convert.ToInt32(dtGrdHistoricoTransmissao.SelectedRows[0].Cells[0].Value);
 
                     detalhesHistoricoComunicacao = balancaConsultaHistoricoNegocio.ConsultaDetalhesHistorico(historicoComunicacao);
-                    frConsultarDetalhesHistoricoBalancas frConsultaDetalhesHistorico = new frConsultarDetalhesHistoricoBalancas(detalhesHistoricoComunicacao);
-
-                    frConsultaDetalhesHistorico.ShowDialog();
+                    using (frConsultarDetalhesHistoricoBalancas frConsultaDetalhesHistorico = new frConsultarDetalhesHistoricoBalancas(detalhesHistoricoComunicacao))
+                        frConsultaDetalhesHistorico.ShowDialog();
                 }
             }
             catch (Exception err)
