@@ -289,8 +289,10 @@ namespace MGV7Central
 
                     List<DetalhesHistoricoComunicacaoTO> lista = consultaHistoricoBalancaNegocio.ConsultaDetalhesHistorico(HistoricoTO);
 
-                    frConsultarDetalhesHistoricoBalancas tb = new frConsultarDetalhesHistoricoBalancas(lista);
-                    tb.ShowDialog();
+                    using (frConsultarDetalhesHistoricoBalancas tb = new frConsultarDetalhesHistoricoBalancas(lista))
+                    {
+                        tb.ShowDialog();
+                    }
                 }
             }
             catch (Exception ex)
