@@ -237,6 +237,10 @@ namespace MGV7Central
             lnkAlertaRequisitosDiversos.Text = mensagem;
             toolTipPrincipal.SetToolTip(lnkAlertaRequisitosDiversos, mensagem + "\n" + toolTip);
 
+            lnkAlertaRequisitosDiversos.Click -= new EventHandler(ItensAlerta_Click);
+            lnkAlertaRequisitosDiversos.Click -= new EventHandler(lnkAlertaRequisitosDiversos_Click);
+            lnkAlertaRequisitosDiversos.Click += new EventHandler(lnkAlertaRequisitosDiversos_Click);
+
             pnlAlertaRequisitosDiversos.Visible = true;
         }
 
@@ -517,8 +521,8 @@ namespace MGV7Central
                         lnkAlertaRequisitosDiversos.Click -= new EventHandler(lnkAlertaRequisitosDiversos_Click);
                         lnkAlertaRequisitosDiversos.Click -= new EventHandler(ItensAlerta_Click);
                         // After this, clicking the shared requirements link opens the item alert
-                        // list instead of the checklist. Nothing in this method restores the
-                        // lnkAlertaRequisitosDiversos_Click handler.
+                        // list instead of the checklist, until ExibeAlertaRequisitosDiversos puts
+                        // the lnkAlertaRequisitosDiversos_Click handler back.
                         lnkAlertaRequisitosDiversos.Click += new EventHandler(ItensAlerta_Click);
                     }
                     else

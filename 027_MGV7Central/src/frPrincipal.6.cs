@@ -301,6 +301,9 @@ namespace MGV7Central
         {
             this.lnkAlertaRequisitosDiversos.Text = mensagem;
             this.toolTipPrincipal.SetToolTip(this.lnkAlertaRequisitosDiversos, $"{mensagem}\n{toolTip}");
+            this.lnkAlertaRequisitosDiversos.Click -= new System.EventHandler(this.ItensAlerta_Click);
+            this.lnkAlertaRequisitosDiversos.Click -= new System.EventHandler(this.lnkAlertaRequisitosDiversos_Click);
+            this.lnkAlertaRequisitosDiversos.Click += new System.EventHandler(this.lnkAlertaRequisitosDiversos_Click);
             this.pnlAlertaRequisitosDiversos.Visible = true;
         }
 
