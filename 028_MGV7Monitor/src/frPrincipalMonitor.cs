@@ -1023,11 +1023,10 @@ namespace MGV7Monitor
                             {
                                 lstBalancas.Add(Convert.ToInt32(balanca.Codigo));
 
-                                // The loop stops at the first failing or outdated scale, so the
-                                // earliest such scale in list order decides. An outdated scale
-                                // listed before a failing one makes the store outdated, not
-                                // failed. A store counts as updated only when neither is found and
-                                // at least one scale is updated.
+                                // The loop stops at the first failing scale, because a failure
+                                // outranks every other state. Otherwise any outdated scale makes
+                                // the store outdated. A store counts as updated only when neither
+                                // is found and at least one scale is updated.
                                 if (balanca.EstadoUltimaCom == EstadoBalancaControleEnum.FALHA_ENVIO_DADOS)
                                 {
                                     alertaFalhaPrioritario = true;
@@ -1036,7 +1035,6 @@ namespace MGV7Monitor
                                 else if (balanca.EstadoUltimaCom == EstadoBalancaControleEnum.DESATUALIZADA)
                                 {
                                     existePelomenosUmaBalancaNaLojaDesatualizada = true;
-                                    break;
                                 }
                                 else if (balanca.EstadoUltimaCom == EstadoBalancaControleEnum.ATUALIZADA)
                                 {
@@ -1610,6 +1608,7 @@ namespace MGV7Monitor
             bool emiteAvisoSonoroAtivo = false;
             bool houveMudanca = false;
             bool exibeAvisoMonitor = false;
+            string arquivoSomVencimento = null;
 
             foreach (LojaTO loja in cbLojas.Items)
             {
@@ -1622,21 +1621,19 @@ namespace MGV7Monitor
                     }
 
                     ConfiguracaoAplicacaoTO config = loja.Tag as ConfiguracaoAplicacaoTO;
-
-                    // Only one sound plays at a time. The first store with sound enabled starts it
-                    // while nothing is playing. The loop stops once a sound has started and some
-                    // store wants the icon warning.
-                    if (config.EmiteAvisoSonoroVencimento && File.Exists(config.ArquivoSomParaAvisoVencimento) && TocandoSom() == false)
+                    if (config == null)
                     {
-                        try
-                        {
-                            TocadorSom = Funcoes.TocarSom(config.ArquivoSomParaAvisoVencimento);
-                            emiteAvisoSonoroAtivo = true;
-                        }
-                        catch (Exception e)
-                        {
-                            LoggerApp.GeraLog(e.Message, CategoriaLogAplicacao.ERRO_APLICACAO, true, true);
-                        }
+                        continue;
+                    }
+
+                    // Only one sound plays at a time. The first store with sound enabled is chosen
+                    // while nothing is playing, and its sound starts only when expiring
+                    // transactions are found. The loop stops once a sound is chosen and some
+                    // store wants the icon warning.
+                    if (!emiteAvisoSonoroAtivo && config.EmiteAvisoSonoroVencimento && File.Exists(config.ArquivoSomParaAvisoVencimento) && TocandoSom() == false)
+                    {
+                        arquivoSomVencimento = config.ArquivoSomParaAvisoVencimento;
+                        emiteAvisoSonoroAtivo = true;
                     }
                     if (config.EmiteAvisoVencimentoMonitor)
                     {
@@ -1689,7 +1686,18 @@ namespace MGV7Monitor
             // other warnings are not stopped here.
             if (emiteAvisoSonoroAtivo && houveMudanca)
             {
-                emitindoAvisoSonoroProdVencido = true;
+                if (TocandoSom() == false)
+                {
+                    try
+                    {
+                        TocadorSom = Funcoes.TocarSom(arquivoSomVencimento);
+                        emitindoAvisoSonoroProdVencido = true;
+                    }
+                    catch (Exception e)
+                    {
+                        LoggerApp.GeraLog(e.Message, CategoriaLogAplicacao.ERRO_APLICACAO, true, true);
+                    }
+                }
             }
             else
             {
