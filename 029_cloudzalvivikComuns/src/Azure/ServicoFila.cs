@@ -38,7 +38,7 @@ namespace cloud.zalvivik.comuns.Azure
         public int TamanhoMaximoArquivo { get => tamanhoMaximoArquivo; protected set => tamanhoMaximoArquivo = value; }
 
         /// <summary>
-        /// Sends the text as Base64 of its ASCII bytes, so the reader must Base64-decode the
+        /// Sends the text as Base64 of its UTF-8 bytes, so the reader must Base64-decode the
         /// message to get the text back.
         /// </summary>
         public async Task Enfileira(string mensagem)
@@ -47,7 +47,7 @@ namespace cloud.zalvivik.comuns.Azure
 
             await queueClient.CreateIfNotExistsAsync();
 
-            byte[] conteudoBytes = Encoding.ASCII.GetBytes(mensagem);
+            byte[] conteudoBytes = Encoding.UTF8.GetBytes(mensagem);
             await queueClient.SendMessageAsync(Convert.ToBase64String(conteudoBytes));
             await Task.FromResult(true);
         }
