@@ -43,8 +43,8 @@ namespace cloud.zalvivik.comuns.Basis.Grid
     }
 
     /// <summary>
-    /// The typed list hides the base Lista. Only this setter copies it to the base, so base.Lista
-    /// stays null until the setter runs.
+    /// The typed list hides the base Lista. The constructor and this setter copy it to the base,
+    /// so base.Lista always refers to the typed list.
     /// </summary>
     public class ListaContainer<T> : ListaContainer where T : class
     {
@@ -52,6 +52,7 @@ namespace cloud.zalvivik.comuns.Basis.Grid
 
         public ListaContainer()
         {
+            base.Lista = (IList) _lista;
         }
 
         public new IList<T> Lista
