@@ -1162,7 +1162,7 @@ namespace cloud.zalvivik.comuns.Enums
         /// Yard alerts 5933 and 5971 to 5974 link to the GestaoPatio feature.
         /// </summary>
         [TraducaoTag(5933)]
-        [Description("5822 - Pátio cheio")]
+        [Description("5933 - Pátio cheio")]
         [TraducaoGrupoAlertaTag(1391)]
         [TipoProduto(EnumTipoProduto.GuardianNuvem)]
         [TipoDoAlerta(TipoDoAlertaEnum.Todas)]
@@ -1931,7 +1931,7 @@ namespace cloud.zalvivik.comuns.Enums
         [Description("7110 - Fim de falha de comunicação com o MWS")]
         [TraducaoGrupoAlertaTag(5260)]
         [TipoProduto(EnumTipoProduto.AssinaturaMWS)]
-        [TipoDoAlerta(TipoDoAlertaEnum.Falha)]
+        [TipoDoAlerta(TipoDoAlertaEnum.Todas)]
         [NivelAdministracaoAlerta(EnumNivelAdministracaoAlerta.AdmAssinatura)]
         [Periodicidade(4262, EnumPeriodicidade.Minutos, 5)]
         [FuncionalidadeAssociada(EnumFuncionalidades.MonitoramentoMWS)]
