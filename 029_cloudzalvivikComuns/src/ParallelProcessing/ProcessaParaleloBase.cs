@@ -145,10 +145,13 @@ namespace cloud.zalvivik.comuns.ParallelProcessing
 								// Returns when every worker has ended or when the linked token
 								// fires, from either the caller's cancel or the time limit.
 								// Workers still running at that point are not awaited here.
-								await Task.WhenAny(
-									Task.WhenAll(taskk),
+								Task todosWorkers = Task.WhenAll(taskk);
+								Task primeiro = await Task.WhenAny(
+									todosWorkers,
 									Task.Delay(Timeout.Infinite, cancellerCts.Token)
 								);
+								if (primeiro != todosWorkers)
+									cancellerCts.Token.ThrowIfCancellationRequested();
 							}
 							finally
 							{
