@@ -1,4 +1,5 @@
 using System;
+using System.Linq;
 
 namespace Alnolor.Componentes
 {
@@ -86,9 +87,9 @@ namespace Alnolor.Componentes
         /// </returns>
         public string ResultadoString()
         {
-            // Calling ToString on a byte[] gives the type name, not the packet contents; it throws
-            // when DadoPronto is null.
-            return (string)this._DadoPronto.ToString();
+            // One char per byte, covering only the first QtdBytes bytes; it throws when
+            // DadoPronto is null.
+            return new string(this._DadoPronto.Take(this._qtdBytes).Select(b => (char)b).ToArray());
         }
 
         /// <summary>

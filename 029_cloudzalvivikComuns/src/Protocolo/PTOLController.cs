@@ -106,7 +106,7 @@ namespace cloud.zalvivik.comuns.Protocolo
             set { _qtdBytes = value; }
         }
 
-        public String ResultadoString() { return _dadoPronto.ToString(); }
+        public String ResultadoString() { return new String(_dadoPronto.Take(_qtdBytes).Select(b => (char)b).ToArray()); }
 
         private string _opcode;
         public string Opcode
@@ -360,7 +360,7 @@ namespace cloud.zalvivik.comuns.Protocolo
                         _ultimaThreadWorkerEntrouNaFila = 0;
                     }
 
-                    _mapaHandleNumeroDaThreadWorker.TryAdd(handleRemetente, numeroThread);
+                    numeroThread = _mapaHandleNumeroDaThreadWorker.GetOrAdd(handleRemetente, numeroThread);
                 }
             }
 
