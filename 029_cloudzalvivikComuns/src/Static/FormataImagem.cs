@@ -193,12 +193,15 @@ namespace cloud.zalvivik.comuns.Static
             // Applied even to a given destination, so its extension is always replaced by .bmp.
             arqDestino = TrataNomeArquivo(arqDestino, ".bmp");
 
+            byte[] conteudoOrigem = File.ReadAllBytes(arquivo);
+
             // Se arquivo existir apaga para gerar um novo
             if (File.Exists(arqDestino))
                 File.Delete(arqDestino);
 
             // Carrega a image origem da conversão
-            using (System.Drawing.Image fullSizeImg = System.Drawing.Image.FromFile(arquivo))
+            using (MemoryStream streamOrigem = new MemoryStream(conteudoOrigem))
+            using (System.Drawing.Image fullSizeImg = System.Drawing.Image.FromStream(streamOrigem))
             {
                 // Size is only ever reduced to the limit per axis, never enlarged, and aspect
                 // ratio is not preserved.
@@ -228,10 +231,13 @@ namespace cloud.zalvivik.comuns.Static
 
             arqDestino = TrataNomeArquivo(arqDestino, ".jpg");
 
+            byte[] conteudoOrigem = File.ReadAllBytes(arquivo);
+
             if (File.Exists(arqDestino))
                 File.Delete(arqDestino);
 
-            using (System.Drawing.Image imagem = System.Drawing.Image.FromFile(arquivo))
+            using (MemoryStream streamOrigem = new MemoryStream(conteudoOrigem))
+            using (System.Drawing.Image imagem = System.Drawing.Image.FromStream(streamOrigem))
             {
                 imagem.Save(arqDestino, ImageFormat.Jpeg);
             }
