@@ -76,12 +76,12 @@ public class ApiCallAdmFenleLor
 			text2 = "api.localhost";
 		}
 		// The test reads Portal but Substring reads text2. The prefix "API." is matched ignoring
-		// case, and the first five characters are dropped to form the "adm." host. For example,
-		// Portal "api.x.com" gives "adm..com". Under a debugger "api.localhost" gives
-		// "adm.alhost". Portal must not be null, or ToUpper throws.
+		// case, and the first four characters are dropped to form the "adm." host. For example,
+		// Portal "api.x.com" gives "adm.x.com". Under a debugger "api.localhost" gives
+		// "adm.localhost". Portal must not be null, or ToUpper throws.
 		if (Portal.ToUpper().StartsWith("API."))
 		{
-			text2 = "adm." + text2.Substring(5);
+			text2 = "adm." + text2.Substring(4);
 		}
 		return text2 + text + endPoint;
 	}
