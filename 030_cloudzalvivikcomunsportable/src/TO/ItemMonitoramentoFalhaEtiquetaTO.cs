@@ -36,19 +36,20 @@ namespace cloud.zalvivik.comuns.portable.TO
         {
             // Same default refresh interval as the other monitoring items.
             _intervaloAtualizacao = 30;
-            System.DateTime date = System.DateTime.Now;
+            System.DateTime now = System.DateTime.Now;
+            System.DateTime date = now;
             // Cutting to midnight and adding back the hour and minute removes seconds and
             // milliseconds.
             date = date.Date;
-            date = date.AddHours(System.DateTime.Now.Hour);
-            date = date.AddMinutes(System.DateTime.Now.Minute);
+            date = date.AddHours(now.Hour);
+            date = date.AddMinutes(now.Minute);
             _dataInicioPeriodo = date.AddDays( -5 );
 
-            // The end date is rebuilt the same way from a fresh clock reading.
-            date = System.DateTime.Now;
+            // The end date is rebuilt the same way from the same clock reading.
+            date = now;
             date = date.Date;
-            date = date.AddHours(System.DateTime.Now.Hour);
-            date = date.AddMinutes(System.DateTime.Now.Minute);
+            date = date.AddHours(now.Hour);
+            date = date.AddMinutes(now.Minute);
             _dataFimPeriodo = date.AddDays( 5 );
 
         }
