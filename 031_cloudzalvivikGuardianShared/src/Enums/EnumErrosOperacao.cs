@@ -168,10 +168,7 @@ namespace cloud.zalvivik.Guardian.Shared.Enums
         PesoBrutoInvalido = 308629,
         [System.Runtime.Serialization.EnumMember()]
         NaoHaEspacoDisponivelFilaDestino = 308640,
-        /// <summary>
-        /// Some members carry no EnumMember attribute. Add one when a new code must travel through
-        /// the data contract like its neighbours.
-        /// </summary>
+        [System.Runtime.Serialization.EnumMember()]
         NaoEPossivelRefazerOperacaoQuandoTicketPossuiApenasUmaOperacaoAtiva = 308781,
         [System.Runtime.Serialization.EnumMember()]
         PesoBalancaMenorTaraCadastrada = 308000,
@@ -181,6 +178,7 @@ namespace cloud.zalvivik.Guardian.Shared.Enums
         DesejaAtualizarOCadastroVeiculoIdentificadorObtido = 308893,
         [System.Runtime.Serialization.EnumMember()]
         DesejaAdicionarIdentificadorLidoListaIdentificadoresSecundario = 308897,
+        [System.Runtime.Serialization.EnumMember()]
         FuncionalidadeDisponivelSomenteTicketsEncerrados = 309179,
         [System.Runtime.Serialization.EnumMember()]
         BloqueiaOperacaoMesmoTipo = 305020,
@@ -358,15 +356,19 @@ namespace cloud.zalvivik.Guardian.Shared.Enums
         ColetorVeiculoNaoAutorizadoAPassarNessePonto = 308483,//Veículo não autorizado a passar nesse ponto.
         [System.Runtime.Serialization.EnumMember()]//"{0}" está configurado para identificar tags. Utilize o tag.
         ColetorVeiculoNaoLiberado = 308484,
-        /// <summary>
-        /// These tare validity codes carry no EnumMember attribute, unlike most members.
-        /// </summary>
+        [System.Runtime.Serialization.EnumMember()]
         AtualizarTaraSomenteVeiculosConfiguradosPorAgendamento = 308873,
+        [System.Runtime.Serialization.EnumMember()]
         VeiculoConfiguradoParaRealizarAtualizacaoTaraNaData = 308821,
+        [System.Runtime.Serialization.EnumMember()]
         VigenciaMenorDataAtual = 303309,
+        [System.Runtime.Serialization.EnumMember()]
         ErroAoRegistrarUmaTaraComVigenciaInicialMaiorVigenciaFinal = 308822,
+        [System.Runtime.Serialization.EnumMember()]
         ErroAoRegistrarUmaTaraComVigenciaFinalMenorVigenciaInicial = 308823,
+        [System.Runtime.Serialization.EnumMember()]
         VeiculoPossuiPeriodoVigenciaAtivoVigenciaInformada = 308824,
+        [System.Runtime.Serialization.EnumMember()]
         VeiculoNaoEncontrado = 308829,
         /// <summary>
         /// This code lies below the 300000 range used by most members. Check any range-based
@@ -382,6 +384,7 @@ namespace cloud.zalvivik.Guardian.Shared.Enums
         AoRegistrarOperacaoNaCondicaoDeAtualizacaoDeTara = 307952,
         [System.Runtime.Serialization.EnumMember()]//Veículo em Estado de atualização de tara sem operação de pesagem inicial disponivel"
         VeiculoEmEstadoDeAtualizacaoDeTaraSemOperacaoPesagemInicialDisponivelEstacaoControle = 308835,
+        [System.Runtime.Serialization.EnumMember()]
         AlertaPesagemFinalRealizadaTaraDesatualizada = 308836,
         [System.Runtime.Serialization.EnumMember()]
         OArquivoNaoFoiEncontradoFuncionalidadeNaoPodeSerExecutada = 308680,

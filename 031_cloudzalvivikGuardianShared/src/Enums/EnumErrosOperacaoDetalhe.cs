@@ -127,10 +127,13 @@ namespace cloud.zalvivik.Guardian.Shared.Enums
         [System.Runtime.Serialization.EnumMember()]
         Divergencia = 308892,
         /// <summary>
-        /// The last three members carry no EnumMember attribute.
+        /// The last three members carry the EnumMember attribute like the others.
         /// </summary>
+        [System.Runtime.Serialization.EnumMember()]
         IdentificadorLidoNaoEncontradoVeiculo = 308894,
+        [System.Runtime.Serialization.EnumMember()]
         IdentificadorAssociadoAoVeiculoNaoLido = 308895,
+        [System.Runtime.Serialization.EnumMember()]
         MediaUtimasNAtualizacoesTara = 309011
     }
 }
