@@ -3264,7 +3264,7 @@ namespace cloud.zalvivik.Guardian.Shared.Enums
         [Display(Name = "Erro de tolerância no compartimento lado B"), TraducaoTag(2332)]
         ErroToleranciaCompartimentoLadoB = 304885,
 
-        [Display(Name = "Divergência na validação de tolerância do peso da última operação lado B"), TraducaoTag(2715)]
+        [Display(Name = "Divergência na validação de tolerância do peso da última operação lado A"), TraducaoTag(2715)]
         DivergenciaNaValidacaoPesoUltimaOperacaoLadoA = 309772,
 
         /// <summary>
