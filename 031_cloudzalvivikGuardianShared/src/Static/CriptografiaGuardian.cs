@@ -63,9 +63,9 @@ namespace cloud.zalvivik.Guardian.Shared.Static
             int j = 0;
             for (int i = 0; i < crip.DadoOperacao.Length; i++)
             {
-                // Reads from the untrimmed value, so leading whitespace shifts every pair. A
+                // Reads from the trimmed value, so pairs line up with the byte count. A
                 // non-hex pair makes Convert.ToByte throw.
-                crip.DadoOperacao[i] = Convert.ToByte(valor.Substring(j,2), 16);
+                crip.DadoOperacao[i] = Convert.ToByte(valor.Trim().Substring(j,2), 16);
                 j += 2;
             }
             
