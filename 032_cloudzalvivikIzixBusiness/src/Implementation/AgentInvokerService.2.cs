@@ -187,7 +187,9 @@ internal sealed class AgentInvokerService
 
     private static ChatTokenUsage? ParseTokenCounts(ChatMessageContent? chatMessageContent)
     {
-        // The indexer assumes a "Usage" key exists whenever Metadata is present.
-        return chatMessageContent?.Metadata?["Usage"] as ChatTokenUsage;
+        // Yields null when Metadata is missing or has no "Usage" key.
+        if (chatMessageContent?.Metadata is { } metadata && metadata.TryGetValue("Usage", out var usage))
+            return usage as ChatTokenUsage;
+        return null;
     }
 }
