@@ -246,17 +246,19 @@ namespace cloud.zalvivik.Izix.Business.Implementation
                     agentFactoryArguments,
                     async (response) =>
                     {
-                        // The usage is read from the "Usage" metadata entry and is assumed
-                        // present; a response without it will fail on the lines below.
-                        var chatUsage = response.Metadata?["Usage"] as OpenAI.Chat.ChatTokenUsage;
+                        // The usage is read from the "Usage" metadata entry; a response without
+                        // it adds no tokens.
+                        object? usage = null;
+                        response.Metadata?.TryGetValue("Usage", out usage);
+                        var chatUsage = usage as OpenAI.Chat.ChatTokenUsage;
                         if (Debugger.IsAttached)
                         {
                             System.Console.WriteLine(
-                            $"# {response.Role} - {response.AuthorName} - Tokens Input Usados: {chatUsage.InputTokenCount}" +
-                            $" - Tokens Output Usados: {chatUsage.OutputTokenCount}: {response.Content}");
+                            $"# {response.Role} - {response.AuthorName} - Tokens Input Usados: {chatUsage?.InputTokenCount}" +
+                            $" - Tokens Output Usados: {chatUsage?.OutputTokenCount}: {response.Content}");
                         }
-                        _tokensInputOrquestracao += chatUsage.InputTokenCount;
-                        _tokensOutputOrquestracao += chatUsage.OutputTokenCount;
+                        _tokensInputOrquestracao += chatUsage?.InputTokenCount ?? 0;
+                        _tokensOutputOrquestracao += chatUsage?.OutputTokenCount ?? 0;
                         if (ChatMessageContentHelper.FunctionCallingUsed(response))
                         {
                             _realizouFunctionCallingOrquestracao = true;

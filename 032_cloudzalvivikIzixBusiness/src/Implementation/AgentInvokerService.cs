@@ -211,7 +211,9 @@ namespace cloud.zalvivik.Izix.Business.Implementation
 
             foreach (var chatMessageContent in chatMessagesContent)
             {
-                allTokensCount.Add(chatMessageContent.Metadata?["Usage"] as ChatTokenUsage);
+                object? usage = null;
+                chatMessageContent.Metadata?.TryGetValue("Usage", out usage);
+                allTokensCount.Add(usage as ChatTokenUsage);
             }
             return allTokensCount;
         }
