@@ -132,9 +132,9 @@ namespace cloud.zalvivik.Izix.Business.SharedAgentes
 
 			if (!string.IsNullOrEmpty(acao))
 			{
-				// The action is concatenated directly with no separator, e.g. "A cat" + "in space"
-				// gives "A catin space".
-				this.SystemPromptUtilizado += acao;
+				// The action is appended after a space, e.g. "A cat" + "in space"
+				// gives "A cat in space".
+				this.SystemPromptUtilizado += " " + acao;
 			}
 
 			// controlando se aouditoria foi registrada pelo agente ou já foi. Caso ainda nao tenha sido, executamos o registro centralizado
