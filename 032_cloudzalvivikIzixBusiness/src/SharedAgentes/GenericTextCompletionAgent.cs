@@ -346,9 +346,9 @@ namespace cloud.zalvivik.Izix.Business.SharedAgentes
             // text.
             if (shouldReplace && !string.IsNullOrEmpty(replacementValue))
             {
-                // All matches are replaced. The replacement is treated as a regex replacement
-                // string, so a "$" in a value can be read as a group reference.
-                placeHolderStr = regex.Replace(placeHolderStr, replacementValue);
+                // All matches are replaced. Each "$" in the value is doubled so the value is
+                // inserted literally and never read as a group reference.
+                placeHolderStr = regex.Replace(placeHolderStr, replacementValue.Replace("$", "$$"));
             }
             else
             {
