@@ -99,6 +99,10 @@ ${agentesDisponiveis}";
                     // parse fail.
                     sucesso = int.TryParse(chatMessageContent.Content, out resultado) && AgentesDisponiveis.ContainsKey(resultado);
                 }
+                else
+                {
+                    sucesso = false;
+                }
 
                 (int inTokens, int outTokens) = GetTokens(chatMessageContent);
 
@@ -150,14 +154,15 @@ ${agentesDisponiveis}";
                 // The message is inserted before the session update, so if the update fails the
                 // message exists but the totals are not saved.
                 await AgentFactoryArguments.SessionManagerService.InsertMessageAsync(message);
-                // A failure here overwrites motivoFalha but does not change sucesso, so a valid
+                // A failure here is added to motivoFalha but does not change sucesso, so a valid
                 // selection still counts as success.
                 await AgentFactoryArguments.SessionManagerService.UpdateSession(session);
             }
             catch (Exception ex)
             {
                 // Se houver callback, avisa que ocorreu alguma falha com o prompt recebido
-                motivoFalha = $"Erro ao inserir chamada do agente de seleção de agente (orquestração) na seção da conversa {AgentFactoryArguments.GuidSessao}";
+                string motivoSessao = $"Erro ao inserir chamada do agente de seleção de agente (orquestração) na seção da conversa {AgentFactoryArguments.GuidSessao}";
+                motivoFalha = string.IsNullOrEmpty(motivoFalha) ? motivoSessao : $"{motivoFalha}; {motivoSessao}";
                 
                 // The log text speaks of tokens, but the failure can come from any step of the
                 // session update.
