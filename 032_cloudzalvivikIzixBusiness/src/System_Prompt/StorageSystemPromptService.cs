@@ -45,7 +45,7 @@ namespace cloud.zalvivik.Izix.Business.System_Prompt
             {
                 string content = await reader.ReadToEndAsync();
                 _cachedPrompts[promptName] = content.NormalizeLineEndings();
-                return content;
+                return _cachedPrompts[promptName];
             }
         }
 
