@@ -65,6 +65,7 @@ namespace cloud.zalvivik.Izix.Business.Utils
 			{
 				cts = new CancellationTokenSource(TimeSpan.FromSeconds(timeoutSeconds.Value));
 			}
+			using var ctsScope = cts;
 
 			// Expiry of the token surfaces as an exception from SendAsync, not as a status code in
 			// the result.
