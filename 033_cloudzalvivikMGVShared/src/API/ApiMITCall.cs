@@ -72,7 +72,7 @@ namespace cloud.zalvivik.MGV.Shared.API {
                 url = Generica.HTTPS + url.Substring(5);
             }
             else if (EnderecoPortal.ToUpper().StartsWith(Generica.HTTP)) {
-                url = "https" + url;
+                url = "https" + url.Substring(4);
             }
             else {
                 url = "http://" + url;
@@ -98,7 +98,7 @@ namespace cloud.zalvivik.MGV.Shared.API {
                 url = Generica.HTTPS + url.Substring(5);
             }
             else if (EnderecoPortal.ToUpper().StartsWith(Generica.HTTP)) {
-                url = "https" + url;
+                url = "https" + url.Substring(4);
             }
             else {
                 url = "http://" + url;
@@ -128,7 +128,7 @@ namespace cloud.zalvivik.MGV.Shared.API {
                 url = Generica.HTTPS + url.Substring(5);
             }
             else if (EnderecoPortal.ToUpper().StartsWith(Generica.HTTP)) {
-                url = "https" + url;
+                url = "https" + url.Substring(4);
             }
             else {
                 url = "http://" + url;
@@ -147,12 +147,12 @@ namespace cloud.zalvivik.MGV.Shared.API {
         /// Adiciona parâmetros ao endereço da API RestFull
         /// </summary>
         private static string AddParametros(string url, Dictionary<string, string> parametros) {
-            // Keys and values are concatenated as given, with no URL encoding. Callers must pass
-            // values that are already safe inside a query string.
+            // Values are URL-encoded before being concatenated. A null value is sent as
+            // an empty value.
             url += "?";
 
             foreach (KeyValuePair<string, string> param in parametros) {
-                url += param.Key + "=" + param.Value + "&";
+                url += param.Key + "=" + Uri.EscapeDataString(param.Value ?? string.Empty) + "&";
             }
 
             // Drops the final character. For {a=1, b=2} this yields "url?a=1&b=2". For an empty
@@ -250,7 +250,7 @@ namespace cloud.zalvivik.MGV.Shared.API {
 
         public static ResultCallApi RegistrarLogPlayer(string sessao, string versaoJS, string[] logs) {
             EnderecoPortal = Portais.GetPortalMGV(Portal);
-            var parametros = new Dictionary<string, string> { { "dadosSessao", sessao }, { "versaoJS", versaoJS }, { "logs", logs.ToString() } };
+            var parametros = new Dictionary<string, string> { { "dadosSessao", sessao }, { "versaoJS", versaoJS }, { "logs", JsonConvert.SerializeObject(logs) } };
 
             return MetodosShared.ExecGetApiComToken(GetApiUrlBase("api/mit/RegistrarLogMit", parametros), 3, GetApiUrlBase());
         }
@@ -338,8 +338,8 @@ namespace cloud.zalvivik.MGV.Shared.API {
 
         public static ResultCallApi ObtemDeptos(int[] listaDeptos, string assinatura, string loja, string macAddress) {
             EnderecoPortal = Portais.GetPortalMGV(Portal);
-            // The array is sent as JSON text in the query, for example [1,2,3]. With no encoding,
-            // the brackets and commas travel as they are.
+            // The array is sent as JSON text in the query, for example [1,2,3]. The brackets and
+            // commas are URL-encoded by AddParametros.
             var deptos = JsonConvert.SerializeObject(listaDeptos);
 
             var parametros = new Dictionary<string, string> { { "listaDeptos", deptos }, { "assinatura", assinatura }, { "loja", loja }, { "macaddress", macAddress } };
@@ -418,11 +418,20 @@ namespace cloud.zalvivik.MGV.Shared.API {
             var parametros = new Dictionary<string, string> { { "assinatura", assinatura.ToString() }, { "ids", idsPlayers } };
 
             // The Retorno of this call is itself a serialized ResultCallApi. It is deserialized
-            // and returned in place of the outer result. If Retorno is null or not JSON,
-            // deserialization throws or returns null.
+            // and returned in place of the outer result. If Retorno is null or not JSON, the
+            // outer result is returned.
             var retorno = MetodosShared.ExecGetApiComToken(GetApiUrlBase("api/mit/ObtemPlayersPorAssinatura", parametros), 3, GetApiUrlBase());
 
-            return JsonConvert.DeserializeObject<ResultCallApi>(retorno.Retorno);
+            if (string.IsNullOrEmpty(retorno.Retorno)) {
+                return retorno;
+            }
+
+            try {
+                return JsonConvert.DeserializeObject<ResultCallApi>(retorno.Retorno) ?? retorno;
+            }
+            catch (JsonException) {
+                return retorno;
+            }
         }
 
         public static ResultCallApi ObtemConteudosAtualizados(string assinatura, string loja, string dados) {
