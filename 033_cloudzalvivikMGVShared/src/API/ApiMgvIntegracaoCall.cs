@@ -128,6 +128,7 @@ namespace cloud.zalvivik.MGV.Shared.API
                         return;
                     }
                 }
+                OnEventoLog?.Invoke(null, logEventArgs);
             }
             else
             {
@@ -1102,9 +1103,8 @@ namespace cloud.zalvivik.MGV.Shared.API
             {
                 p.conteudoCompactado = MetodosShared.ZipObjToBase64(p.lista);
                 p.lista = null;
-                // In this method both branches post to the same Departamento route, one with the
-                // V1 body and one with the V3 body.
-                return SendDataToApiV3_MultiDowUp(ObtemUrlIni(@"Departamento"), p, ProxySettings, 100, p.assinatura, p.loja);
+                // The asynchronous branch posts the V3 body to the DepartamentoV3 route.
+                return SendDataToApiV3_MultiDowUp(ObtemUrlIni(@"DepartamentoV3"), p, ProxySettings, 100, p.assinatura, p.loja);
             }
         }
 
