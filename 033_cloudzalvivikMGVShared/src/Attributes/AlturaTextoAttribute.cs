@@ -26,7 +26,7 @@ namespace cloud.zalvivik.MGV.Shared.Attributes
         /// </summary>
         public static int RecuperaAtributo(System.Enum valor)
         {
-            var atributo = new AlturaTextoAttribute[1];
+            var atributo = new AlturaTextoAttribute[0];
             // A value with no named member, such as a combined flags value whose name reads "A,
             // B", finds no field and falls through to -1.
             var field = valor.GetType().GetField(valor.ToString());
