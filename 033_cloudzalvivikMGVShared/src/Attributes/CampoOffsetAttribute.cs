@@ -25,17 +25,17 @@ namespace cloud.zalvivik.MGV.Shared.Attributes
         /// </summary>
         public static EnumCamposFlexibilizacaoGeral? RecuperaAtributo(System.Enum valor)
         {
-            // Starts as a one-slot array so that a missing field skips the length check below and
+            // Starts as an empty array so that a missing field fails the length check below and
             // returns null.
-            var atributo = new CampoOffsetAttribute[1];
+            var atributo = new CampoOffsetAttribute[0];
             var field = valor.GetType().GetField(valor.ToString());
             if (field != null)
             {
                 atributo = (CampoOffsetAttribute[])field.GetCustomAttributes(typeof(CampoOffsetAttribute), false);
             }
 
-            // Without this check, a value with no field would return the CampoOffset of a null
-            // slot and throw.
+            // Without this check, an unmarked member or a value with no field would index an
+            // empty array and throw.
             if (atributo.Length != 0)
             {
                 return atributo[0].CampoOffset;
