@@ -5,7 +5,7 @@ namespace Alnolor.MGV7.Comunicacao.RedeFast {
 
     class ObrigatorioAttribute : System.Attribute {
         public static bool RecuperaAtributo(Enum valor) {
-            ObrigatorioAttribute[] obrigatorioAtrib = new ObrigatorioAttribute[1];
+            ObrigatorioAttribute[] obrigatorioAtrib = new ObrigatorioAttribute[0];
 
             // Only a value equal to a single named member has a field; any other value gives null
             // and the method returns false.
