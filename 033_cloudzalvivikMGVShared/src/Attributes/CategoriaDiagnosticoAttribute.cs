@@ -27,14 +27,14 @@ namespace cloud.zalvivik.MGV.Shared.Attributes
         /// </summary>
         public static EnumCategoriaDiagnostico? RecuperaAtributo(System.Enum valor)
         {
-            var atributo = new CategoriaDiagnosticoAttribute[1];
+            var atributo = new CategoriaDiagnosticoAttribute[0];
             var field = valor.GetType().GetField(valor.ToString());
             if (field != null)
             {
                 atributo = (CategoriaDiagnosticoAttribute[])field.GetCustomAttributes(typeof(CategoriaDiagnosticoAttribute), false);
             }
 
-            // The array keeps its placeholder length of one only when the field is missing.
+            // The array keeps its empty placeholder when the field is missing.
             if (atributo.Length != 0)
             {
                 return atributo[0].Categoria;
