@@ -23,9 +23,9 @@ namespace cloud.zalvivik.MGV.Shared.Attributes
         /// </summary>
         public static bool RecuperaAtributo(System.Enum valor)
         {
-            // The one-slot placeholder matters only for a missing field. In that case the length
-            // is 1 and the null slot is read.
-            DataMatrixAttribute[] atributo = new DataMatrixAttribute[1];
+            // The empty placeholder matters only for a missing field. In that case the length
+            // is 0 and false is returned.
+            DataMatrixAttribute[] atributo = new DataMatrixAttribute[0];
             var field = valor.GetType().GetField(valor.ToString());
             if (field != null)
             {
