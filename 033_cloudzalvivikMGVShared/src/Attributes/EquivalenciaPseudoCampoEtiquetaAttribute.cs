@@ -26,9 +26,8 @@ namespace cloud.zalvivik.MGV.Shared.Attributes
         /// </summary>
         public static EnumPseudoCampoEditorEtiqueta? RecuperaAtributo(System.Enum valor)
         {
-            // The placeholder keeps length 1 when GetField returns null, and the null slot is then
-            // dereferenced.
-            var atributo = new EquivalenciaPseudoCampoEtiquetaAttribute[1];
+            // The placeholder stays empty when GetField returns null, so null is returned.
+            var atributo = new EquivalenciaPseudoCampoEtiquetaAttribute[0];
             var field = valor.GetType().GetField(valor.ToString());
             if (field != null)
             {
