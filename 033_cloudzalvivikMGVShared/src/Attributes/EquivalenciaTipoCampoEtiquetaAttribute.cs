@@ -24,8 +24,8 @@ namespace cloud.zalvivik.MGV.Shared.Attributes
         /// </summary>
         public static EnumTipoCampoEtiqueta? RecuperaAtributo(System.Enum valor)
         {
-            // When GetField is null, the placeholder's empty slot is what gets read.
-            var atributo = new EquivalenciaTipoCampoEtiquetaAttribute[1];
+            // When GetField is null, the empty placeholder yields null.
+            var atributo = new EquivalenciaTipoCampoEtiquetaAttribute[0];
             var field = valor.GetType().GetField(valor.ToString());
             if (field != null)
             {
