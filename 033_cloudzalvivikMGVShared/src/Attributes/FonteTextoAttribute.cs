@@ -24,9 +24,9 @@ namespace cloud.zalvivik.MGV.Shared.Attributes
         /// </summary>
         public static string RecuperaAtributo(System.Enum valor)
         {
-            // If the field is missing, the one-slot placeholder passes the check below with a null
-            // element.
-            var atributo = new FonteTextoAttribute[1];
+            // If the field is missing, the empty placeholder fails the check below and null is
+            // returned.
+            var atributo = new FonteTextoAttribute[0];
             var field = valor.GetType().GetField(valor.ToString());
             if (field != null)
             {
