@@ -26,8 +26,8 @@ namespace cloud.zalvivik.MGV.Shared.Attributes
         /// </summary>
         public static double RecuperaAtributo(System.Enum valor)
         {
-            // With a missing field, the placeholder's null slot reaches the return below.
-            var atributo = new LarguraTextoAttribute[1];
+            // With a missing field, the empty placeholder falls through to the -1 below.
+            var atributo = new LarguraTextoAttribute[0];
             var field = valor.GetType().GetField(valor.ToString());
             if (field != null)
             {
