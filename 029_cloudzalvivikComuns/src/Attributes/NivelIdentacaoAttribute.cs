@@ -16,23 +16,21 @@ namespace cloud.zalvivik.comuns.Attributes
         public int Valor { get => valor; set => valor = value; }
         public static int RecuperaAtributo(Enum valor)
         {
-            NivelIdentacaoAttribute[] atributos = new NivelIdentacaoAttribute[1];
+            NivelIdentacaoAttribute[] atributos = new NivelIdentacaoAttribute[0];
 
             var tipo = valor.GetType();
 
             var nome = valor.ToString();
             // GetField finds only public static fields, so a value that matches no member (an
-            // undefined number or a combination of flags) yields null and the array stays as
-            // allocated above.
+            // undefined number or a combination of flags) yields null and the array stays empty.
             var campo = tipo.GetField(nome);
 
             if (campo != null)
                 atributos = (NivelIdentacaoAttribute[])campo.GetCustomAttributes(
                     typeof(NivelIdentacaoAttribute), false);
 
-            // The one-slot array allocated above has Length 1, so this check only catches a member
-            // that has no NivelIdentacao attribute; a value with no matching field goes on to read
-            // a null element.
+            // A member with no NivelIdentacao attribute and a value with no matching field both
+            // give 0.
             if (atributos.Length == 0)
                 return 0;
 

@@ -20,7 +20,7 @@ namespace cloud.zalvivik.MGV.Shared.Attributes
         //Método para verificar atributo
         public static int RecuperaAtributo(System.Enum valor) { 
         
-            PosicaoBitAttribute[] atributos = new PosicaoBitAttribute[1];
+            PosicaoBitAttribute[] atributos = new PosicaoBitAttribute[0];
 
             //Teste por reflexao
             System.Reflection.FieldInfo fi = valor.GetType().GetField(valor.ToString());
