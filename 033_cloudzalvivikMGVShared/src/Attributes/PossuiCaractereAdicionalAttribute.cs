@@ -24,9 +24,9 @@ namespace cloud.zalvivik.MGV.Shared.Attributes
         /// </summary>
         public static bool RecuperaAtributo(System.Enum valor)
         {
-            // For a value with no field, this placeholder keeps length 1 and its null slot is read
+            // For a value with no field, this placeholder keeps length 0 and gives false
             // below.
-            var atributo = new PossuiCaractereAdicionalAttribute[1];
+            var atributo = new PossuiCaractereAdicionalAttribute[0];
             var field = valor.GetType().GetField(valor.ToString());
 
             if (field != null)
