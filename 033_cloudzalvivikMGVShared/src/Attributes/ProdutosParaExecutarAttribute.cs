@@ -35,9 +35,9 @@ namespace cloud.zalvivik.MGV.Shared.Attributes
         /// </summary>
         public static EnumProdutoTALNEVAN[] RecuperaAtributo(System.Enum valor)
         {
-            // If GetField is null, the placeholder's length of 1 passes the check and its null
-            // element is read.
-            var atributo = new ProdutosParaExecutarAttribute[1];
+            // If GetField is null, the empty placeholder fails the length check and null is
+            // returned.
+            var atributo = new ProdutosParaExecutarAttribute[0];
             var field = valor.GetType().GetField(valor.ToString());
             if (field != null)
             {
