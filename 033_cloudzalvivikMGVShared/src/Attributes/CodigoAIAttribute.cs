@@ -28,7 +28,7 @@ namespace cloud.zalvivik.MGV.Shared.Attributes
         /// </summary>
         public static string RecuperaAtributo(System.Enum valor)
         {
-            var atributo = new CodigoAIAttribute[1];
+            var atributo = new CodigoAIAttribute[0];
             var field = valor.GetType().GetField(valor.ToString());
             if (field != null)
             {

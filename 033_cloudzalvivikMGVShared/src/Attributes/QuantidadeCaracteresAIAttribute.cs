@@ -25,9 +25,8 @@ namespace cloud.zalvivik.MGV.Shared.Attributes
         /// </summary>
         public static int RecuperaAtributo(System.Enum valor)
         {
-            // When the field is missing, this one-slot placeholder is what gets checked, and its
-            // slot is null.
-            var atributo = new QuantidadeCaracteresAIAttribute[1];
+            // When the field is missing, this empty placeholder is what gets checked.
+            var atributo = new QuantidadeCaracteresAIAttribute[0];
             var field = valor.GetType().GetField(valor.ToString());
 
             if (field != null)
