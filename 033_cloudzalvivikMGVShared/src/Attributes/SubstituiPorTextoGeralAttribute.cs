@@ -15,7 +15,7 @@ namespace cloud.zalvivik.MGV.Shared.Attributes
         /// </summary>
         public static bool RecuperaAtributo(System.Enum valor)
         {
-            var atributo = new SubstituiPorTextoGeralAttribute[1];
+            var atributo = new SubstituiPorTextoGeralAttribute[0];
             // GetField returns null for values that are not single named members.
             var field = valor.GetType().GetField(valor.ToString());
             if (field != null)
