@@ -24,8 +24,8 @@ namespace cloud.zalvivik.MGV.Shared.Attributes
         /// </summary>
         public static int RecuperaAtributo(System.Enum valor)
         {
-            // With a missing field, the placeholder keeps length 1 and its null slot is read.
-            var atributo = new TamanhoEmMilimetrosAttribute[1];
+            // With a missing field, the placeholder stays empty and 0 is returned.
+            var atributo = new TamanhoEmMilimetrosAttribute[0];
             var field = valor.GetType().GetField(valor.ToString());
             if (field != null)
             {

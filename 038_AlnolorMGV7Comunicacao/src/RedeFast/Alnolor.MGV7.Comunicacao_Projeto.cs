@@ -19,7 +19,7 @@ namespace Alnolor.MGV7.Comunicacao.RedeFast
         public EnumUnidadeConstituinte Valor { get => valor; set => valor = value; }
         public static EnumUnidadeConstituinte RecuperaAtributo(Enum valor)
         {
-            UnidadeAttribute[] atributos = new UnidadeAttribute[1];
+            UnidadeAttribute[] atributos = new UnidadeAttribute[0];
 
             var tipo = valor.GetType();
 
