@@ -24,9 +24,8 @@ namespace cloud.zalvivik.MGV.Shared.Attributes
         /// </summary>
         public static int RecuperaAtributo(System.Enum valor)
         {
-            // When GetField is null, the placeholder array still has length 1, with a null
-            // element.
-            var atributo = new TamanhoTextoPadraoPersonalizadoAttribute[1];
+            // When GetField is null, the placeholder array stays empty.
+            var atributo = new TamanhoTextoPadraoPersonalizadoAttribute[0];
             var field = valor.GetType().GetField(valor.ToString());
             if (field != null)
             {
