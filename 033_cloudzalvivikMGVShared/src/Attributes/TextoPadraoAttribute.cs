@@ -26,8 +26,8 @@ namespace cloud.zalvivik.MGV.Shared.Attributes
         /// </summary>
         public static int RecuperaAtributo(System.Enum valor)
         {
-            // A missing field leaves this placeholder with one null slot to be read.
-            var atributo = new TextoPadraoAttribute[1];
+            // A missing field leaves this placeholder empty.
+            var atributo = new TextoPadraoAttribute[0];
             var field = valor.GetType().GetField(valor.ToString());
             if (field != null)
             {
