@@ -398,13 +398,9 @@ namespace cloud.zalvivik.MGV.Shared.Enum
         [TraducaoTag(6253)]
         AssinaturaEletronica = 84,
 
-        [TraducaoTag(6286)]
+        [TraducaoTag(6287)]
         NumeroSisp = 118,
 
-        /// <summary>
-        /// RotoloSisp shares translation tag 6286 with NumeroSisp, so any lookup keyed on the tag
-        /// alone cannot tell these two members apart.
-        /// </summary>
         [TraducaoTag(6286)]
         RotoloSisp = 117,
 
