@@ -16,7 +16,7 @@ namespace cloud.zalvivik.MGV.Shared.Enum
         [Description("Liberação por SenhaXX")]
         LiberacaoPorSenha = 2,
         [TraducaoTag(125155)]
-        [Description("Liberação por SenhaXX")]
+        [Description("Supervisão AutomáticaXX")]
         SupervisaoAutomatica = 4
     }
 }
