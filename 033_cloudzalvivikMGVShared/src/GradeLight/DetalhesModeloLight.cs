@@ -414,7 +414,7 @@ namespace cloud.zalvivik.MGV.Shared.GradeLight
                         {
                             Descricao = "DEPARTAMENTO",
                             OrdemDesenho = 3,
-                            AreaPercentual = new Rectangle(0, 46, 39, 12),
+                            AreaPercentual = new Rectangle(0, 45, 39, 12),
                             Cor = Color.Indigo,
                             ConteudosPermitidos = new[] { TipoConteudoLight.Departamento }
                         },
@@ -933,7 +933,7 @@ namespace cloud.zalvivik.MGV.Shared.GradeLight
                             // Modelo19.
                             Descricao = "DATA E HORA",
                             OrdemDesenho = 2,
-                            AreaPercentual = new Rectangle(0, 0, 39, 21),
+                            AreaPercentual = new Rectangle(0, 0, 39, 22),
                             Cor = Color.Gray,
                             ConteudosPermitidos = new[] { TipoConteudoLight.DataHora }
                         },
