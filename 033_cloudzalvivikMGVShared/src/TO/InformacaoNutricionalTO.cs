@@ -244,8 +244,8 @@ namespace cloud.zalvivik.MGV.Shared.TO
                 {
                     CamposAdicionaisRDC429 = new List<INCamposAdicionaisRDC429TO>();
                     // The as-cast gives null when the value is null or is not enumerable, and
-                    // foreach over null throws NullReferenceException.
-                    foreach (var item in campoADC.GetValue(origem) as IEnumerable)
+                    // such a value is treated as an empty list.
+                    foreach (var item in (campoADC.GetValue(origem) as IEnumerable) ?? new object[0])
                     {
                         INCamposAdicionaisRDC429TO to = new INCamposAdicionaisRDC429TO();
                         MetodosShared.CopiaPropriedades(item, to);

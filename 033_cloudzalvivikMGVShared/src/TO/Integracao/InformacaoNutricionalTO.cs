@@ -88,9 +88,8 @@ namespace cloud.zalvivik.MGV.Shared.TO.Integracao
                 {
                     // Replaces any earlier list, so a repeated copy does not add entries twice.
                     CamposAdicionaisRDC429 = new List<INCamposAdicionaisRDC429TO>();
-                    // A null property value makes the cast null and foreach then throws
-                    // NullReferenceException.
-                    foreach(var i in pCampos.GetValue(origem) as System.Collections.IEnumerable )
+                    // A null property value makes the cast null, which is treated as an empty list.
+                    foreach(var i in (pCampos.GetValue(origem) as System.Collections.IEnumerable) ?? new object[0])
                     {
                         var to = new INCamposAdicionaisRDC429TO();
                         // Each item is copied into a new object by matching property names, so the
