@@ -289,9 +289,13 @@ namespace Contigencia
 
                 File.AppendAllText(_ArquivoFlagRestore, DateTime.Now.ToString());
                 FileInfo fi = new FileInfo(_ArquivoFlagRestore);
-                Upload(fi, "RESTAURANDO.TXT");
+                bool enviou = Upload(fi, "RESTAURANDO.TXT");
                 File.Delete(_ArquivoFlagRestore);
                 _ArquivoFlagRestore = "RESTAURANDO.TXT";
+                if (!enviou)
+                {
+                    throw new Exception("Erro ao enviar flag de restore!");
+                }
             }
             else
             {
@@ -309,14 +313,13 @@ namespace Contigencia
             if (Program._Configuracao.ModoCom == "P")
             {
                 //pega o nome do arquivo de backup
-                this._NomeArquivoBackup = Path.GetFileName(Directory.GetFiles(_PastaBackup, "*.zip")[0]);
+                string[] arquivosBackup = Directory.GetFiles(_PastaBackup, "*.zip");
+                this._NomeArquivoBackup = arquivosBackup.Length > 0 ? Path.GetFileName(arquivosBackup[0]) : string.Empty;
 
                 //Caminho do arquivo na pasta remota
                 this._ArquivoBackupRemoto = Metodos.CompositeFullPath(_PastaBackup, this._NomeArquivoBackup);
                 //Copia o arquivo para a pasta onde será tratado
                 this._ArquivoBackupLocal = Metodos.CompositeFullPath(_PastaRestore, this._NomeArquivoBackup);
-
-                string[] arquivosBackup = Directory.GetFiles(_PastaBackup, "*.zip");
 
                 if (arquivosBackup.Length > 0)
                 {
@@ -549,7 +552,7 @@ namespace Contigencia
                         }
                     }
                 }
-                catch (Exception) { }
+                catch (Exception) { return false; }
                 finally { fs.Close(); }
             }
             request = null;
@@ -573,6 +576,7 @@ namespace Contigencia
             request.UseBinary = false;
             request.Method = WebRequestMethods.Ftp.DeleteFile;
             FtpWebResponse response = (FtpWebResponse)request.GetResponse();
+            response.Close();
 
         }
 
