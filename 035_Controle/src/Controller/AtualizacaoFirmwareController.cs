@@ -641,9 +641,9 @@ namespace Controle.Controller
 
             foreach (var pedido in pedidos)
             {
-                // Any non-Concluido request is processed here, including Ativo ones. Scales
-                // already at Finalizado match no case below and are left as they are.
-                if (pedido.Situacao != EnumSituacaoUpdateFirmware.Concluido)
+                // Concluido and Ativo requests are skipped here. Ativo ones belong to ExecutaUpdate
+                // from this point on.
+                if (pedido.Situacao != EnumSituacaoUpdateFirmware.Concluido && pedido.Situacao != EnumSituacaoUpdateFirmware.Ativo)
                 {
                     ProcessarBalancasPedido(pedido);
 
@@ -698,7 +698,7 @@ namespace Controle.Controller
 
         /// <summary>
         /// If the version is already stored, this skips the download and goes straight to
-        /// AguardandoDownloadFirmware. In that case the file is only written on the next pass.
+        /// AguardandoDownloadFirmware. In that case the file is written in the same pass.
         /// </summary>
         private void VerificarFirmwareExistenteOuIniciarDownload(BalancaUpdateTO balanca)
         {
@@ -706,6 +706,7 @@ namespace Controle.Controller
             if (this.FirmwareExiste(balanca.VersaoSoftware))
             {
                 balanca.Status = EnumProcessoAtualizacaoFirmware.AguardandoDownloadFirmware;
+                CopiarFirmwareParaPasta(balanca);
             }
             else
             {            
@@ -778,8 +779,8 @@ namespace Controle.Controller
         }
 
         /// <summary>
-        /// Any write failure is logged as informational and swallowed. The scale still advances, so
-        /// a request can become Ativo without the file on disk.
+        /// Any write failure is logged and rethrown, so the pass is not saved and the scale does
+        /// not advance.
         /// </summary>
         private void SalvarArquivoFirmware(VersaoSoftwareTO versaoSoftware)
         {
@@ -792,6 +793,7 @@ namespace Controle.Controller
             {
                 LoggerApp.GeraLog("Erro ao criar pasta.", CategoriaLogAplicacao.Informativo);
                 // Falha ao criar pasta do MGV, envia log...
+                throw;
             }
         }
 
