@@ -642,6 +642,11 @@ namespace Controle.Controller
         {
             using (ConfComunicacaoBalancaNegocio conf = ObtemConfigBalanca(codigoConfig, codigoBalanca))
             {
+                if (conf == null)
+                {
+                    return;
+                }
+
                 conf.NumeroTentativas = tentativa;
                 conf.PercentualProgresso = percentual;
                 conf.CodigoEstadoBalanca = estado;
