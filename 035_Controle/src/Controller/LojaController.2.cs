@@ -606,7 +606,7 @@ namespace Controle.Controller
                         linha += item.CodDepartamento + "|";
                         // The department description comes from the table built by
                         // CriaTabelaDepartamentos, keyed by the int department code.
-                        linha += tabelaDepartamentos[item.CodDepartamento].ToString().TrimEnd('\r', '\n') + "|";
+                        linha += (tabelaDepartamentos[item.CodDepartamento] ?? string.Empty).ToString().TrimEnd('\r', '\n') + "|";
                         if (descricaoItens.Length >= 1)
                         {
                             //CuponDescricao
