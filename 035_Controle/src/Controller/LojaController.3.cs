@@ -151,14 +151,14 @@ namespace Controle.Controller
 
         private CfgAdicionalBalancaTO MontaCfgAdicional(ParametroBalancaTO parametro)
         {
-            // Both JSON fields are parsed when either one is filled. A parse error of either
+            // Each filled JSON field is parsed when either one is filled. A parse error of either
             // discards both and yields an empty configuration.
             if (!String.IsNullOrEmpty(parametro.ParametrosEspeciaisIAData) || !String.IsNullOrEmpty(parametro.ParametrosFitaLedData))
             {
                 try
                 {
-                    parametro.ParametrosEspeciaisIA = JsonConvert.DeserializeObject<ParametrosEspeciaisIATO>(parametro.ParametrosEspeciaisIAData);
-                    parametro.ParametrosFitaLed = JsonConvert.DeserializeObject<ParametrosFitaLedTO>(parametro.ParametrosFitaLedData);
+                    parametro.ParametrosEspeciaisIA = String.IsNullOrEmpty(parametro.ParametrosEspeciaisIAData) ? parametro.ParametrosEspeciaisIA : JsonConvert.DeserializeObject<ParametrosEspeciaisIATO>(parametro.ParametrosEspeciaisIAData);
+                    parametro.ParametrosFitaLed = String.IsNullOrEmpty(parametro.ParametrosFitaLedData) ? parametro.ParametrosFitaLed : JsonConvert.DeserializeObject<ParametrosFitaLedTO>(parametro.ParametrosFitaLedData);
                     return new CfgAdicionalBalancaTO() { ParametrosEspeciaisIA = parametro.ParametrosEspeciaisIA, ParametrosFitaLed = parametro.ParametrosFitaLed };
                 }
                 catch (Exception ex)
@@ -482,6 +482,7 @@ namespace Controle.Controller
                             // Only item exports carry the scale's parameters.
                             // ObtemParametrosBalanca returns null on any lookup failure.
                             exportacao.ParametrosBalanca = this.ObtemParametrosBalanca(Convert.ToInt32((sender as DadosRedeFast).Balanca));
+                            BarraProgresso.SetByPassBarraProgresso(true);
                             this.ExportaNegocioParaFTP<ItemNegocio>(exportacao, e.ListaVO);
                             break;
 
