@@ -407,7 +407,8 @@ namespace Controle.Controller
                     // Reports for unknown item codes are silently ignored.
                     if (itemNegocio.Localiza("ITN_CODIGO", Convert.ToInt32(e.Acumulado.Item.Codigo).ToString()))
                     {
-                        AcumuladosNegocio acumuladosNeg = new AcumuladosNegocio(CodigoLojaInt);
+                        using (AcumuladosNegocio acumuladosNeg = new AcumuladosNegocio(CodigoLojaInt))
+                        {
                         // Accumulated rows are keyed by the day, compared as dd/mm/yyyy text, and
                         // by scale. Each item therefore has at most one row per scale per day, and
                         // later reports add into it.
@@ -441,6 +442,7 @@ namespace Controle.Controller
                         }
                         acumuladosNeg.Transacoes += e.Acumulado.Transacoes;
                         acumuladosNeg.Salva();
+                        }
                     }
                 }
             }
