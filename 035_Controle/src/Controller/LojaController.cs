@@ -199,7 +199,7 @@ namespace Controle.Controller
         {
             // Nullable so the first pass always differs from the panel values and builds the
             // network manager once. After that it is rebuilt only when the flag or the serial port
-            // changes.
+            // changes, or when no manager exists.
             bool? _UtilizaGerencRede = null, _UtilizaGerencRedeEthernet = null;
             int? _PortaSerialMB = null;
             bool loja_ativada = false;
@@ -293,17 +293,14 @@ namespace Controle.Controller
                                     // Carregar propriedades do instancia do MGV para que o serviço crie o gerenciador de redes.
                                     if(!InformacoesMGV.ModoCentral)
                                     {
-                                        if (_UtilizaGerencRede != cfgPainel.UtilizaGerencRede || _PortaSerialMB != cfgPainel.PortaSerialGerencRede)
+                                        if (gerenciadorRede == null || _UtilizaGerencRede != cfgPainel.UtilizaGerencRede || _PortaSerialMB != cfgPainel.PortaSerialGerencRede)
                                         {
+                                            // The old manager, if any, is shut down before a new
+                                            // one replaces the field.
+                                            if (gerenciadorRede != null) gerenciadorRede.Encerra();
+                                            CriaGerenciadorRede(cfgPainel);
                                             _UtilizaGerencRede = cfgPainel.UtilizaGerencRede;
                                             _PortaSerialMB = cfgPainel.PortaSerialGerencRede;
-
-                                            // The old manager is shut down before a new one
-                                            // replaces the field. If loja_ativada is true while
-                                            // gerenciadorRede is null, this throws, and the catch
-                                            // marks the store inactive.
-                                            if (loja_ativada) gerenciadorRede.Encerra();
-                                            CriaGerenciadorRede(cfgPainel);
                                             // Saved after CriaGerenciadorRede because that call
                                             // writes VersaoGerenciadorRede into cfgPainel.
                                             SalvaCfgPainelControle(cfgPainel);
