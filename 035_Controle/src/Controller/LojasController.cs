@@ -164,6 +164,7 @@ namespace Controle.Controller
                 Stopwatch swIP = Stopwatch.StartNew();
                 m_LastWaitToRestart.Start();
                 m_LastHearbeatServices.Start();
+                m_TimeLastVerify.Start();
                 int contadorAtualizarControleCadastros = 0;
 
                 ConfiguracaoMonitorTO monitorTO = null;
@@ -227,8 +228,8 @@ namespace Controle.Controller
 
                             // The service alert check is skipped on global-client installs, on a
                             // contingency server, and when the monitor config is missing or
-                            // inactive. The stopwatch is never started, so its Elapsed stays 0 and
-                            // a TempoAlertaServicos of 0 or less fires on every pass.
+                            // inactive. The stopwatch starts with the loop, so the first check runs
+                            // TempoAlertaServicos minutes after startup.
                             if (!InformacoesMGV.VersaoMGVGlobalClient && !_Configuracao.ServidorEmContingencia() && monitorTO != null && monitorTO.Ativo)
                             {
                                 if (m_TimeLastVerify.Elapsed.TotalMinutes >= monitorTO.TempoAlertaServicos)
