@@ -34,6 +34,7 @@ namespace Controle.Controller
         private bool RealizandoSincronizacao { get; set; }
         private bool UltimaSincronizacaoTeveFalha { get; set; }
         private List<string> etiquetasAtualizadas = new List<string>();
+        private readonly object travaSincronizacao = new object();
 
         /// <summary>
         /// Upper limit on downloads in flight at once. Example: 4 processors give (4 * 2 + 4) * 3 =
@@ -201,9 +202,9 @@ namespace Controle.Controller
             var config = CarregaInformacoesTabelaConfig();
             if (config.DataUltimaModificacaoCloud.HasValue)
             {
-                // Compares the stored local-time value with the UTC feedback date, with no
-                // conversion between them.
-                if (config.DataUltimaModificacaoCloud.GetValueOrDefault() < feedback.DataUltimaModificacao)
+                // Compares the stored local-time value with the feedback date converted to the
+                // same zone.
+                if (config.DataUltimaModificacaoCloud.GetValueOrDefault() < localizacaoBrasil)
                 {
                     SalvaAlteracoesTabelaConfig(localizacaoBrasil, default(DateTime?), false, true);
 
@@ -476,7 +477,10 @@ namespace Controle.Controller
             // GerenciaSolicitacoesDowloadEtiqueta sees the slot as taken at once;
             // ProcessaRecebimentoDowloadEtiqueta and SinalizaFalhaDowloadEtiqueta each decrement
             // it once.
-            QuantidadeEtiquetasSendoBaixadas++;
+            lock (travaSincronizacao)
+            {
+                QuantidadeEtiquetasSendoBaixadas++;
+            }
             // Several downloads are in flight at the same time, so the filter keeps each helper to
             // the feedback for its own label number.
             var feedback = new FeedbackCloudHelper<FeedbackDownloadEtiquetaCloudV2TO>(-1, 0, 15, 7000) { FiltroFeedback = (f) => f.EtiquetaCloud?.Numero == codigoEtiqueta };
@@ -534,13 +538,19 @@ namespace Controle.Controller
             }
 
             // Runs after the catch, so the slot is freed even when saving the label throws.
-            this.QuantidadeEtiquetasSendoBaixadas--;
+            lock (travaSincronizacao)
+            {
+                this.QuantidadeEtiquetasSendoBaixadas--;
+            }
         }
         private void SinalizaFalhaDowloadEtiqueta(MotivoFalhaFeedback motivo)
         {
             // Frees the slot taken in FazSolicitacaoDowloadEtiqueta; without it the wait loops in
             // GerenciaSolicitacoesDowloadEtiqueta would spin forever.
-            this.QuantidadeEtiquetasSendoBaixadas--;
+            lock (travaSincronizacao)
+            {
+                this.QuantidadeEtiquetasSendoBaixadas--;
+            }
             if (motivo.Motivo == MotivoFalhaFeedbackEnum.FeedbackNãoEncontradoTabela)
             {
                 LoggerApp.GeraLog("Falha na sincronização - Não foi possivel fazer o download de uma das etiquetas.", CategoriaLogAplicacao.ErroCritico, true);
@@ -718,7 +728,7 @@ namespace Controle.Controller
         {
             try
             {
-                List<LojaTO> lojasCadastradas = new LojaNegocio().SelecionaLojasNoBD(false, false, true);
+                List<LojaTO> lojasCadastradas = RetornaLojasCadastradas();
 
                 foreach (var loja in lojasCadastradas)
                 {
@@ -856,7 +866,10 @@ namespace Controle.Controller
                 }
                 historicoDaLoja.Add(string.Format("Atualização Etiqueta {0}", numero));
                 atualizouUmaEtiqueta = true;
-                etiquetasAtualizadas.Add($"Loja {loja.Codigo} - Etiqueta {numero}");
+                lock (travaSincronizacao)
+                {
+                    etiquetasAtualizadas.Add($"Loja {loja.Codigo} - Etiqueta {numero}");
+                }
             }
             else if (etiquetaAtualizada != null && etiquetaAtualizada.AcaoAtualizacao == AcaoAtualizacaoEtiquetaEnum.Nova)
             {
@@ -886,7 +899,10 @@ namespace Controle.Controller
                 if (sucessoCriandoEtiqueta)
                 {
                     atualizouUmaEtiqueta = true;
-                    etiquetasAtualizadas.Add(numero.ToString());
+                    lock (travaSincronizacao)
+                    {
+                        etiquetasAtualizadas.Add(numero.ToString());
+                    }
                     historicoDaLoja.Add(string.Format("Adição Etiqueta {0}", numero));
                 }
             }
@@ -896,17 +912,20 @@ namespace Controle.Controller
 
             // Lines from several labels for the same store are merged and sorted, so the history
             // is grouped per store in text order, not in processing order.
-            if (!historicoDictionary.ContainsKey(loja.CodigoInt))
+            lock (travaSincronizacao)
             {
-                historicoDaLoja.Sort();
-                historicoDictionary.TryAdd(loja.CodigoInt, historicoDaLoja);
-            }
-            else
-            {
-                List<string> valores = historicoDictionary[loja.CodigoInt];
-                valores = valores.Concat(historicoDaLoja).ToList();
-                valores.Sort();
-                historicoDictionary[loja.CodigoInt] = valores;
+                if (!historicoDictionary.ContainsKey(loja.CodigoInt))
+                {
+                    historicoDaLoja.Sort();
+                    historicoDictionary.TryAdd(loja.CodigoInt, historicoDaLoja);
+                }
+                else
+                {
+                    List<string> valores = historicoDictionary[loja.CodigoInt];
+                    valores = valores.Concat(historicoDaLoja).ToList();
+                    valores.Sort();
+                    historicoDictionary[loja.CodigoInt] = valores;
+                }
             }
         }
 
@@ -1184,7 +1203,7 @@ namespace Controle.Controller
 
                 // A request left running when the service stopped is put back to Pedido at start
                 // so it is not taken as in progress.
-                if (config.PedidoAtualizacao == EnumPedidoAtualizarBcoEtq.AtualizaBancoEtiquetasMGV)
+                if (config != null && config.PedidoAtualizacao == EnumPedidoAtualizarBcoEtq.AtualizaBancoEtiquetasMGV)
                 {
                     SalvaAlteracoesTabelaConfig(EnumPedidoAtualizarBcoEtq.Pedido);
                 }
