@@ -16,6 +16,7 @@ namespace CargaRemota
         private void InitializeComponent()
         {
             this.CanPauseAndContinue = true;
+            this.CanShutdown = true;
             this.ServiceName = "srvCargaRemota";
         }
     }

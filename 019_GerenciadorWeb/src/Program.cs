@@ -106,6 +106,7 @@ namespace GerenciadorWeb
         private void InitializeComponent()
         {
             this.CanPauseAndContinue = true;
+            this.CanShutdown = true;
             this.ServiceName = "srvGerenciadorWeb";
         }
     }

@@ -97,6 +97,7 @@ namespace Contigencia
         {
             // Atribui ao serviço a possibilidade de ser reiniciado depois da pausa.
             this.CanPauseAndContinue = true;
+            this.CanShutdown = true;
             this.ServiceName = "MGVOperationService";
         }
 

@@ -128,6 +128,7 @@ namespace Controle
         private void InitializeComponent()
         {
             this.CanPauseAndContinue = true;
+            this.CanShutdown = true;
             this.ServiceName = "srvControle";
         }
     }
