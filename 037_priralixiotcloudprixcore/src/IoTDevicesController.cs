@@ -62,9 +62,12 @@ namespace priralix.iot.cloud.prix.core
         /// </summary>
         ~IoTDevicesController()
         {
-            // The finalizer also disposes the shared singleton, even when a different instance is
+            // The finalizer disposes the shared singleton only when that singleton itself is
             // being finalized.
-            IoTDevicesController.Objeto.Dispose();
+            if (ReferenceEquals(objeto, this))
+            {
+                objeto.Dispose();
+            }
             Dispose(false);
         }
 
@@ -86,13 +89,13 @@ namespace priralix.iot.cloud.prix.core
         /// </summary>
         public static IoTDevicesController Objeto
         {
-            // Lazy creation without a lock; concurrent first access can build more than one
-            // instance.
+            // Lazy creation without a lock; concurrent first access may build extra instances,
+            // but only the first one stored is ever returned.
             get
             {
                 if (objeto == null)
                 {
-                    objeto = new IoTDevicesController();
+                    System.Threading.Interlocked.CompareExchange(ref objeto, new IoTDevicesController(), null);
                 }
                 return objeto;
             }
@@ -217,7 +220,7 @@ namespace priralix.iot.cloud.prix.core
                     if (!iotDevices.TryAdd(deviceId,
                             new IoTDevice(this.UrlIotAPI, deviceId, deviceKey, this.AuthorizationKey)))
                     {
-                        devicePreparado = false;
+                        devicePreparado = iotDevices.ContainsKey(deviceId);
                     }
                     else
                     {
