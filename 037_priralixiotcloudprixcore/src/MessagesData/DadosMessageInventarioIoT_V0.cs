@@ -71,16 +71,16 @@ namespace priralix.iot.cloud.prix.core.MessagesData
             try
             {
                 var objetoTmp = Newtonsoft.Json.JsonConvert.DeserializeObject<DadosMessageInventarioIoT_V0>(mensagem);
-                // The length check runs after the copy. On a rejected 'idPai' this instance
-                // already holds the new values, including the long 'idPai'.
-                MetodosShared.CopiaPropriedades(objetoTmp, this);
-
+                // The length check runs before the copy. On a rejected 'idPai' this instance
+                // keeps its previous values.
                 // 50 characters pass and 51 fail. A null or empty 'idPai' is accepted.
-                if (!string.IsNullOrEmpty(idPai) && idPai.Length > 50)
+                if (!string.IsNullOrEmpty(objetoTmp?.idPai) && objetoTmp.idPai.Length > 50)
                 {
                     erro = $"Indentificador 'idPai' não deve passar de {50} caracteres";
                     return false;
                 }
+
+                MetodosShared.CopiaPropriedades(objetoTmp, this);
 
                 return true;
             }
