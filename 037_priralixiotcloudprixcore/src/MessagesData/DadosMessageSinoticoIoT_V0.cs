@@ -118,7 +118,7 @@ namespace priralix.iot.cloud.prix.core.MessagesData
             {
                 // A message that parses to null, such as an empty string, makes the next line
                 // throw, which lands in the catch.
-                var dados = JsonConvert.DeserializeObject<DadosMessageInventarioIoT_V0>(mensagem);
+                var dados = JsonConvert.DeserializeObject<DadosMessageSinoticoIoT_V0>(mensagem);
                 PropertyInfo[] properties1 = dados.GetType().GetProperties();
                 PropertyInfo[] properties2;
                 PropertyInfo[] propertiesThis = this.GetType().GetProperties();
