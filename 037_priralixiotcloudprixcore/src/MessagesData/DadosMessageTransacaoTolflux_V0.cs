@@ -109,7 +109,7 @@ namespace priralix.iot.cloud.prix.core.MessagesData
             bool retorno = false;
             try
             {
-                var dados = JsonConvert.DeserializeObject<DadosMessageInventarioIoT_V0>(mensagem);
+                var dados = JsonConvert.DeserializeObject<DadosMessageTransacaoTolflux_V0>(mensagem);
                 PropertyInfo[] properties1 = dados.GetType().GetProperties();
                 PropertyInfo[] properties2;
                 PropertyInfo[] propertiesThis = this.GetType().GetProperties();
