@@ -250,9 +250,9 @@ namespace Alnolor.MGV7.Comunicacao.Balancas
                 if (countSucesso > 0)
                     return EstadoComunicacaoBalancaEnum.Erro;
 
-                // Integer division truncates first: with 3 commands this gives 33, 66, 99, so
-                // progress never shows 100 here; with more than 100 commands it stays at 0.
-                var porcentagem = (100 / listaComando.Count) * linhaAtual;
+                // Multiplying before dividing keeps progress rising even with more than 100
+                // commands; with 3 commands this gives 33, 66, 100.
+                var porcentagem = (100 * linhaAtual) / listaComando.Count;
                 MarcaEstadoBalanca(Tentativa, (int)porcentagem, EstadoComunicacaoBalancaEnum.Enviando);
 
                 // Pause between commands, using the command's own delay or two seconds by default.
