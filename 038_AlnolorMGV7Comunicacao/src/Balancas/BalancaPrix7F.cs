@@ -81,7 +81,7 @@ namespace Alnolor.MGV7.Comunicacao.Balancas
 					{
 						compativel = true;
 					}
-					else if (InformacoesBalanca.Versao.NullAsString().CompareTo("20.4.0") >= 0) // "qualquer" outra formatação, comparar na mão
+					else if (ComparaVersoes(InformacoesBalanca.Versao.NullAsString(), "20.4.0") >= 0) // "qualquer" outra formatação, comparar na mão
 					{
 						compativel = true;
 					}
@@ -127,9 +127,9 @@ namespace Alnolor.MGV7.Comunicacao.Balancas
 								}
 							}
 
-							// This is an ordinal-style string comparison. For example, "6.5.111"
+							// Numeric parts are compared by value. For example, "6.5.111"
 							// compared with "6.5.111" gives 0, so the version is compatible.
-							compativel = versao.NullAsString().CompareTo(CriterioVersao) >= 0;
+							compativel = ComparaVersoes(versao.NullAsString(), CriterioVersao) >= 0;
 						}
 					}
 				}
@@ -170,7 +170,7 @@ namespace Alnolor.MGV7.Comunicacao.Balancas
 								}
 							}
 
-							compativel = versao.NullAsString().CompareTo(CriterioVersao) >= 0;
+							compativel = ComparaVersoes(versao.NullAsString(), CriterioVersao) >= 0;
 						}
 					}
 				}
@@ -181,6 +181,22 @@ namespace Alnolor.MGV7.Comunicacao.Balancas
 			}
 
 			return compativel;
+		}
+
+		private static int ComparaVersoes(string a, string b)
+		{
+			string[] pa = a.Split('.');
+			string[] pb = b.Split('.');
+			for (int i = 0; i < Math.Max(pa.Length, pb.Length); i++)
+			{
+				string sa = i < pa.Length ? pa[i] : "0";
+				string sb = i < pb.Length ? pb[i] : "0";
+				int na, nb;
+				int c = (int.TryParse(sa, out na) && int.TryParse(sb, out nb)) ? na.CompareTo(nb) : sa.CompareTo(sb);
+				if (c != 0)
+					return c;
+			}
+			return 0;
 		}
 
 		/// <summary>
@@ -210,7 +226,7 @@ namespace Alnolor.MGV7.Comunicacao.Balancas
 								}
 							}
 
-							compativel = versao.NullAsString().CompareTo(CriterioVersao) >= 0;
+							compativel = ComparaVersoes(versao.NullAsString(), CriterioVersao) >= 0;
 						}
 					}
 				}
