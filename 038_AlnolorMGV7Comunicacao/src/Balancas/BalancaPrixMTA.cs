@@ -175,6 +175,10 @@ namespace Alnolor.MGV7.Comunicacao.Balancas
 			}
 
 			// efetua o calculo dos 100% por percentual
+			if (UltimoTamanhoMaximoDosArquivos == 0)
+			{
+				return;
+			}
 			double componente = (Double)UltimoTotalRestanteDosArquivosDoEnvio / UltimoTamanhoMaximoDosArquivos * 100.00;
 			MarcaEstadoBalanca(Tentativa, (int)componente, EstadoBalanca);
 
