@@ -183,22 +183,6 @@ namespace Alnolor.MGV7.Comunicacao.Balancas
 			return compativel;
 		}
 
-		private static int ComparaVersoes(string a, string b)
-		{
-			string[] pa = a.Split('.');
-			string[] pb = b.Split('.');
-			for (int i = 0; i < Math.Max(pa.Length, pb.Length); i++)
-			{
-				string sa = i < pa.Length ? pa[i] : "0";
-				string sb = i < pb.Length ? pb[i] : "0";
-				int na, nb;
-				int c = (int.TryParse(sa, out na) && int.TryParse(sb, out nb)) ? na.CompareTo(nb) : sa.CompareTo(sb);
-				if (c != 0)
-					return c;
-			}
-			return 0;
-		}
-
 		/// <summary>
 		/// Same version rules as the Uruguay check, using the Code128 criterion.
 		/// </summary>

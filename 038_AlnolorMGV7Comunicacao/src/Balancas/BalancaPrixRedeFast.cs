@@ -678,6 +678,7 @@ namespace Alnolor.MGV7.Comunicacao.Balancas
                         indexBuffer++)
                     {
                         Flag = false;
+                        decimal bytesAntesDoBuffer = BytesTransmitidos;
 
                         for (int conTentativas = 0;
                             !Flag
@@ -689,6 +690,7 @@ namespace Alnolor.MGV7.Comunicacao.Balancas
                             // ListaBytesToTx, ListaCrcToTx and ListaBufferAlteradosToTx are read
                             // by the same index, so they must always have the same length and
                             // order.
+                            BytesTransmitidos = bytesAntesDoBuffer;
                             Flag = TxBalFast(_dadosFast.ListaBytesToTx[indexBuffer], _dadosFast.ListaCrcToTx[indexBuffer], (indexBuffer == (_dadosFast.ListaBytesToTx.Count - 1)),
                                                 CodIte, ref Lmt, ref BytesTransmitidos,
                                                 _dadosFast.ListaBufferAlteradosToTx[indexBuffer],
@@ -1329,7 +1331,7 @@ namespace Alnolor.MGV7.Comunicacao.Balancas
                     evento.Balanca = this.Codigo;
                     // DateTime takes the arguments as hour, minute, second. An invalid date or
                     // time throws, and the outer catch logs it with the date text.
-                    evento.Data = new DateTime(ano, mes, dia, segundo, minuto, hora);
+                    evento.Data = new DateTime(ano, mes, dia, hora, minuto, segundo);
                     evento.ValorSobrecarga = (decimal)valor / DivisorPesoBalanca;
 
                     if (this.OnSobrecargaBalanca != null)
@@ -1555,9 +1557,9 @@ namespace Alnolor.MGV7.Comunicacao.Balancas
                     (DadosFast.TrabalhaComIN_Uruguai) &&
                     (!String.IsNullOrEmpty(InformacoesBalanca.Versao)))
                 {
-                    // This compares text in order, not as a version. For example, "10.0" comes
-                    // before "9.0".
-                    result_ = (Metodos.DBNullAsString(InformacoesBalanca.Versao).CompareTo(DadosFast.VersaoBalancaCompativelComIN_Uruguai) >= 0);
+                    // This compares the values as versions. For example, "10.0" comes after
+                    // "9.0"; parts that are not numbers, as in "VC16.0342r09", compare as text.
+                    result_ = (ComparaVersoes(Metodos.DBNullAsString(InformacoesBalanca.Versao), DadosFast.VersaoBalancaCompativelComIN_Uruguai) >= 0);
                 }
             }
             catch
@@ -1623,7 +1625,7 @@ namespace Alnolor.MGV7.Comunicacao.Balancas
                     && (DadosFast.TrabalhaComCod128Personalizado) 
                     && (!String.IsNullOrEmpty(InformacoesBalanca.Versao)))
                 {
-                    result_ = (Metodos.DBNullAsString(InformacoesBalanca.Versao).CompareTo(DadosFast.VersaoBalancaCompativelComCod128Personalizado) >= 0);
+                    result_ = (ComparaVersoes(Metodos.DBNullAsString(InformacoesBalanca.Versao), DadosFast.VersaoBalancaCompativelComCod128Personalizado) >= 0);
                 }
             }
             catch
@@ -1632,6 +1634,23 @@ namespace Alnolor.MGV7.Comunicacao.Balancas
             }
 
             return result_;
+        }
+
+        /// <summary>Compares versions part by part: numeric parts by value, the others as text.</summary>
+        protected static int ComparaVersoes(string a, string b)
+        {
+            string[] pa = a.Split('.');
+            string[] pb = b.Split('.');
+            for (int i = 0; i < Math.Max(pa.Length, pb.Length); i++)
+            {
+                string sa = i < pa.Length ? pa[i] : "0";
+                string sb = i < pb.Length ? pb[i] : "0";
+                int na, nb;
+                int c = (int.TryParse(sa, out na) && int.TryParse(sb, out nb)) ? na.CompareTo(nb) : sa.CompareTo(sb);
+                if (c != 0)
+                    return c;
+            }
+            return 0;
         }
         #endregion
 
