@@ -265,7 +265,10 @@ namespace Alnolor.MGV7.Comunicacao
             // list.
             if (opcodeRecebido == 0x06)
             {
-                _listaRecebeGerenciadorShared.Add(body);
+                lock (_listaRecebeGerenciadorShared)
+                {
+                    _listaRecebeGerenciadorShared.Add(body);
+                }
             }
 
             if (_respostaBalanca.Count > 0)
@@ -450,9 +453,10 @@ namespace Alnolor.MGV7.Comunicacao
                 if (_gerenciadorRedeDisponivel)
                 {
                     // Clearing _gerenciador ends the reader loop on its next pass, within about 10
-                    // ms. _gerenciadorRedeDisponivel stays true, so Inicializa will not reopen the
+                    // ms. _gerenciadorRedeDisponivel is cleared, so Inicializa can reopen the
                     // port after Encerra.
                     _gerenciador = false;
+                    _gerenciadorRedeDisponivel = false;
                     retorno = Fecha();
                 }
 
@@ -500,10 +504,14 @@ namespace Alnolor.MGV7.Comunicacao
             {
                 if (_gerenciadorRedeDisponivel)
                 {
-                    // The shared list is copied and then cleared. An item added by the serial
-                    // callback between these two steps is lost.
-                    List<byte[]> respostaCopia = new List<byte[]>(_listaRecebeGerenciadorShared);
-                    _listaRecebeGerenciadorShared.Clear();
+                    // The shared list is copied and then cleared under a lock, so an item added by
+                    // the serial callback is not lost.
+                    List<byte[]> respostaCopia;
+                    lock (_listaRecebeGerenciadorShared)
+                    {
+                        respostaCopia = new List<byte[]>(_listaRecebeGerenciadorShared);
+                        _listaRecebeGerenciadorShared.Clear();
+                    }
                     char caractere;
                     string codOperacao;
                     int balanca;
@@ -534,8 +542,8 @@ namespace Alnolor.MGV7.Comunicacao
                                 case GerenciadorRede.OPCODES.VERSAO_GERENCIADOR:
 
 
-                                    // Version text is bytes[3] + "." + bytes[4] twice + bytes[5].
-                                    // For example, bytes 1,2,3,4 become "1.223".
+                                    // Version text is bytes[3] + "." + bytes[4] + bytes[5] + bytes[6].
+                                    // For example, bytes 1,2,3,4 become "1.234".
                                     caractere = (char)bytes[3];
                                     _versao = caractere.ToString();
 
@@ -544,10 +552,10 @@ namespace Alnolor.MGV7.Comunicacao
                                     caractere = (char)bytes[4];
                                     _versao += caractere.ToString();
 
-                                    caractere = (char)bytes[4];
+                                    caractere = (char)bytes[5];
                                     _versao += caractere.ToString();
 
-                                    caractere = (char)bytes[5];
+                                    caractere = (char)bytes[6];
                                     _versao += caractere.ToString();
 
                                     _respostaVersao = true;
@@ -789,10 +797,10 @@ namespace Alnolor.MGV7.Comunicacao
 
                     if (_respostaListaBalancas)
                     {
-                        // After a reply, the same buffer is requeued as "Ht" by changing byte 2.
+                        // After a reply, the same buffer is requeued as "Ht" by changing byte 3.
                         // The request and the follow-up message share one array, which is safe
                         // only because the queue keeps its own copy.
-                        msgToSend[2] = 0x74;
+                        msgToSend[3] = 0x74;
                         AdicionaNaFilaDeTransmissao(msgToSend, posicaoByte);
                     }
 
