@@ -223,7 +223,11 @@ namespace Alnolor.MGV7.Comunicacao.Impressor
             
             uint port = (uint)_impressor.Porta.Value;
             // The whole batch goes out in one untokenized write, followed by a one-second pause.
-            Wrapper.Netportwrite(ipAddress, port, 5000, (uint)imagensBytes.Length, imagensBytes);
+            int resultadoEnvio = Wrapper.Netportwrite(ipAddress, port, 5000, (uint)imagensBytes.Length, imagensBytes);
+            if (resultadoEnvio < 0)
+            {
+                return false;
+            }
             Thread.Sleep(1000);
             
             return true;

@@ -192,8 +192,7 @@ namespace Alnolor.MGV7.Comunicacao.Impressor
                 totalBytes += cmdBytes.Length;
             }
 
-            Wrapper.usbportwrite(vidBytes, pidBytes, (uint)imagensBytes.Length, imagensBytes);
-            return true;
+            return Wrapper.usbportwrite(vidBytes, pidBytes, (uint)imagensBytes.Length, imagensBytes) >= 0;
         }
 
         /// <summary>
