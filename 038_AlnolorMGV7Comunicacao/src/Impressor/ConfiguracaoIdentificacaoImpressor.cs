@@ -63,7 +63,7 @@ namespace Alnolor.MGV7.Comunicacao.Impressor
             string codigoAtualImpressor = RecebeRetornoConfiguracao(new byte[] { 0x7E, 0x21, 0x46, 0x0D, 0x0A }, tokenConexaoUSB);
             
             // Closed before the lookup, because writing a new code opens its own connection.
-            EnvioComandosTSPL.FechaConexaoUSB(tokenConexaoUSB);
+            if (codigoAtualImpressor != null) EnvioComandosTSPL.FechaConexaoUSB(tokenConexaoUSB);
             if (codigoAtualImpressor == null) return (null, null);
             
             string codigoSalvoSP = ProcuraCodigoIdentificacaoSP(codigoAtualImpressor);
@@ -121,7 +121,7 @@ namespace Alnolor.MGV7.Comunicacao.Impressor
             if (string.IsNullOrEmpty(identificacaoCompleta))
                 return null;
 
-            Regex regex = new Regex(@"!(\d,\d,\d+,\d+,[a-zA-z]+)+", RegexOptions.IgnoreCase);
+            Regex regex = new Regex(@"!(\d,\d,\d+,\d+,[a-zA-Z]+)+", RegexOptions.IgnoreCase);
             Match match = regex.Match(identificacaoCompleta);
 
             if (!match.Success)
