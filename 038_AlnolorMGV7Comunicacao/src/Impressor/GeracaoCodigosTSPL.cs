@@ -298,7 +298,7 @@ namespace Alnolor.MGV7.Comunicacao.Impressor
 
                 BarraProgresso.ExibeProgressoIndeterminado(CONSTANTES.TEXTO_SALVANDO_ITENS, this, true);
                 // A handle of 0 means the connection failed. Then nothing runs, the progress
-                // display is not closed, and the method returns false.
+                // display is closed, and the method returns false.
                 UInt16 handle = EnvioComandosTSPL.AbreConexaoUSB();
                 if (handle > 0)
                 {
@@ -317,6 +317,11 @@ namespace Alnolor.MGV7.Comunicacao.Impressor
                     BarraProgresso.FinalizaProgresso(this);
                     EnvioComandosTSPL.FechaConexaoUSB(handle);
                     _cancelar = false;
+                }
+                else
+                {
+                    BarraProgresso.OnCancelBarraProgresso -= new EventHandler(BarraProgresso_OnCancelBarraProgresso);
+                    BarraProgresso.FinalizaProgresso(this);
                 }
 
                 return status;
@@ -677,9 +682,13 @@ namespace Alnolor.MGV7.Comunicacao.Impressor
                 using (var m = new MemoryStream(data, 0, data.Length))
                 {
                     m.Write(data, 0, data.Length);
-                    // Image.FromStream needs its stream to stay open for the image's lifetime. The
-                    // image is returned after the stream is disposed.
-                    return Image.FromStream(m, true); //true aquí es para utilizar la corrección de color ICC integrada
+                    m.Position = 0;
+                    // Image.FromStream needs its stream to stay open for the image's lifetime. A
+                    // copy of the image is returned, so it stays valid after the stream is disposed.
+                    using (var origem = Image.FromStream(m, true)) //true aquí es para utilizar la corrección de color ICC integrada
+                    {
+                        return new Bitmap(origem);
+                    }
                 }
             }
             catch (Exception ex)
@@ -743,9 +752,12 @@ namespace Alnolor.MGV7.Comunicacao.Impressor
                     new Rectangle(0, 0, originalLargura, originalAltura), GraphicsUnit.Pixel);
                 gfx.Dispose();
 
-                var imgRetorno = bmp.Clone(new Rectangle(0, 0, bmp.Width, bmp.Height), PixelFormat.Format1bppIndexed);
-
-                return ImageToByte(imgRetorno);
+                using (imagem)
+                using (bmp)
+                using (var imgRetorno = bmp.Clone(new Rectangle(0, 0, bmp.Width, bmp.Height), PixelFormat.Format1bppIndexed))
+                {
+                    return ImageToByte(imgRetorno);
+                }
             }
             catch (Exception ex)
             {
@@ -1673,6 +1685,7 @@ namespace Alnolor.MGV7.Comunicacao.Impressor
             resultado.AppendLine(string.Format(CONSTANTES.TN_FORMATO_VALOR_100G, yLinhas + 60 + 6));
             resultado.AppendLine(CONSTANTES.TN_LINHA_VD_FIM);
             InicioColuna(xTabela + 400);
+            resultado.AppendLine(string.Format(CONSTANTES.TN_FORMATO_VALOR_VD, yLinhas + 60 + 6));
 
             // Açúcares adicionados
             resultado.AppendLine(string.Format(CONSTANTES.TN_ACUCARES_ADICIONADOS_ROTULO, xTexto + 20, yLinhas + 90 + 6));
@@ -2354,7 +2367,7 @@ namespace Alnolor.MGV7.Comunicacao.Impressor
                     EnvioComandosTSPL.EnviaImagensImpressor(imagens, gravarDiretamenteNoSDCard, pathSDCard);
                 }
 
-                string comanda = MontaComandaDLCMD(comandaImpressor, comandaImpressor.ImprimirTara, false, null);
+                string comanda = MontaComandaDLCMD(comandaImpressor, comandaImpressor.ImprimirTara, gravarDiretamenteNoSDCard, null);
                 if (string.IsNullOrEmpty(comanda))
                 {
                     return false;
