@@ -189,7 +189,7 @@ internal sealed class LzCompressor
 
 	public ulong Compress(byte[] input, ulong length, byte[] output)
 	{
-		if (output.Length >= length * 1.1)
+		if (output.Length >= length * 1.1 && (ulong)output.Length >= length + 32uL)
 		{
 			return CompressArrays(input, length, output);
 		}
@@ -202,18 +202,21 @@ internal sealed class LzCompressor
 		{
 			throw new System.ArgumentOutOfRangeException(nameof(length));
 		}
-		byte* source = stackalloc byte[(int)length];
-		byte* destination = stackalloc byte[(int)length * 10];
-		for (int i = 0; i < (int)length; i++)
+		byte[] sourceBuffer = new byte[length];
+		byte[] destinationBuffer = new byte[length * 10];
+		fixed (byte* source = sourceBuffer, destination = destinationBuffer)
 		{
-			source[i] = input[i];
+			for (int i = 0; i < (int)length; i++)
+			{
+				source[i] = input[i];
+			}
+			ulong decodedLength = DecompressCore(source, length, destination);
+			for (int i = 0; i < (int)decodedLength; i++)
+			{
+				output[i] = destination[i];
+			}
+			return decodedLength;
 		}
-		ulong decodedLength = DecompressCore(source, length, destination);
-		for (int i = 0; i < (int)decodedLength; i++)
-		{
-			output[i] = destination[i];
-		}
-		return decodedLength;
 	}
 
 	public ulong Decompress(byte[] input, ulong length, byte[] output)
