@@ -150,7 +150,7 @@ internal sealed class ScaleUtilities
 		error = string.Empty;
 		bool valid = false;
 		byte[] signatureBlock = new byte[512];
-		if (content.Length > signatureBlock.Length)
+		if (content.Length >= signatureBlock.Length + 4)
 		{
 			byte[] signature = new byte[512];
 			Buffer.BlockCopy(content, content.Length - signature.Length - 4, signature, 0, signature.Length);
