@@ -63,7 +63,7 @@ public class MensagemPTOL : PTOL
 			}
 			else
 			{
-				length = data.Length;
+				length = 2;
 			}
 		}
 		else if (_keepSubCode != 0)
