@@ -248,7 +248,7 @@ namespace Alnolor.MGV7.Comunicacao.Protocolos {
                     num_bytes = (Mensagem.Length - 2);
                 }
                 else {
-                    num_bytes = Mensagem.Length;
+                    num_bytes = 2;
                 }
             }
             else {
