@@ -33,7 +33,7 @@ namespace Alnolor.MGV7.Comunicacao.RedeFast
 		/// </summary>
 		public static int[] RecuperaAtributo(Enum valor)
 		{
-			CampoAdicionalAttribute[] array = new CampoAdicionalAttribute[1];
+			CampoAdicionalAttribute[] array = new CampoAdicionalAttribute[0];
 			FieldInfo field = valor.GetType().GetField(valor.ToString());
 			if (field != null)
 			{
