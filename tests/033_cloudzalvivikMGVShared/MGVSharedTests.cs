@@ -44,6 +44,15 @@ namespace Tests
         }
 
         [Fact]
+        public void AVersao1_10EMaisNovaQueA1_9()
+        {
+            var dmp = new DadosDMPTO { TipoBalanca = 3, VersaoBalanca = "1.0", VersaoPlacaBalanca = "P2" };
+            var cadastradas = new List<VersaoSoftwareTO> { Versao("1.9", "P2", new DateTime(2024, 1, 1)), Versao("1.10", "P2", new DateTime(2024, 2, 1)) };
+
+            Assert.Equal("1.10", new AtualizadorFirmware().VerificaVersaoMaisAtualizada(dmp, cadastradas, EnumProdutoTALNEVAN.LoggerIOT).Versao);
+        }
+
+        [Fact]
         public void SemVersaoDaPlacaOuParaOutroProdutoNaoHaAtualizacao()
         {
             var cadastradas = new List<VersaoSoftwareTO> { Versao("1.1", "P2", DateTime.Today) };
