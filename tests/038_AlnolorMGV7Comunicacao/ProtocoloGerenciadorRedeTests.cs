@@ -43,6 +43,18 @@ namespace Tests
         }
 
         [Fact]
+        public void QuadroLongoDeDlesSaiInteiro()
+        {
+            var dados = new byte[600];
+            for (int i = 0; i < dados.Length; i++) dados[i] = 0x10;
+            byte[] quadro;
+            int tamanho = new ProtocoloGerenciadorRede().GeraMensagem(dados, out quadro);
+
+            Assert.Equal(2 * dados.Length + 5, tamanho);
+            Assert.Equal(new byte[] { 0x10, 0x03 }, new[] { quadro[tamanho - 3], quadro[tamanho - 2] });
+        }
+
+        [Fact]
         public void ChecksumErradoDevolveNak()
         {
             byte[] quadro;
