@@ -40,6 +40,27 @@ namespace Tests
             Assert.Equal("127.0.0.1", touch.IpServidorFTP);
         }
 
+        static T ComVersao<T>(string versao) where T : BalancaPrix, new()
+        {
+            var balanca = new T();
+            typeof(BalancaPrix).GetProperty("InformacoesBalanca").SetValue(balanca, new Alnolor.MGV7.Comunicacao.Handlers.EstadoBalanca { Versao = versao });
+            return balanca;
+        }
+
+        /// <summary>
+        /// Firmware gates compare versions part by part: 6.10 is newer than 6.5 and 10.0 than
+        /// 6.174, while the Prix 7E's VC builds keep their text order.
+        /// </summary>
+        [Fact]
+        public void VersaoDaBalancaComparadaPorPartes()
+        {
+            Assert.True(ComVersao<BalancaPrix7F>("6.10.0").BalancaCompativelCom_IN_RDC_429());
+            Assert.True(ComVersao<BalancaPrix7F>("6.10.0").BalancaCompativelCom_IN_Uruguai());
+            Assert.False(ComVersao<BalancaPrix7F>("6.4.200").BalancaCompativelCom_IN_Uruguai());
+            Assert.True(ComVersao<BalancaPrix7E_v1>("10.0.0").BalancaCompativelCom_IN_Uruguai());
+            Assert.False(ComVersao<BalancaPrix7E>("VC16.0300r01").BalancaCompativelCom_IN_Uruguai());
+        }
+
         static DadosRedeFast Dados()
         {
             var dados = new DadosRedeFast
