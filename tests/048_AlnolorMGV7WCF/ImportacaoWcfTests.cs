@@ -57,6 +57,8 @@ namespace Tests
                                     new ItemTO { Codigo = "902", Descritivo1aLinha = "MORTADELA", CodDepartamento = 1, Preco = 19.9m, TipoVenda = TipoVendaEnum.Peso } };
                 Assert.All(servico.ImportaItem(numero, itens), r => Assert.True(r.Importado, r.Msg));
                 Assert.True(servico.FinalizaImportacao(numero).Importado);
+                // a closed import takes nothing more, and the caller is told so
+                Assert.False(Assert.Single(servico.ConfirmaUsoTransacao(numero, new[] { 1 })).Importado);
 
                 Assert.Equal("FRIOS", new DepartamentoNegocio(1).SelecionaPorCodigo(1).Descricao.Trim());
                 Assert.StartsWith("PEITO DE PERU", new ItemNegocio(1).SelecionaPorCodigo(901).Descricao);
