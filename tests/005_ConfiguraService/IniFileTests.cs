@@ -63,6 +63,15 @@ namespace Tests
             Assert.Equal(4000, ini.Licenca.Porta);
         }
 
+        [Fact]
+        public void UltimoSequencialEOMaiorIDComSessoesQueFaltamEArrobaNosValores()
+        {
+            File.WriteAllText(arquivo, Sessao(1, 5, "Ethernet", "TI400").Replace("EnderecoRede=", "EnderecoRede=balanca@loja")
+                + Sessao(3, 8, "Serial", "WBCS21") + Sessao(4, 2, "Ethernet", "TI400"));
+
+            Assert.Equal(8, IniFile.Objeto.UltimoSequencial());
+        }
+
         private static string Sessao(int numero, int id, string tipo, string modelo)
         {
             return "[Sessao@Balanca" + numero + "]\r\nID=" + id + "\r\nTipoComunicacao=" + tipo + "\r\nModeloBalanca=" + modelo
