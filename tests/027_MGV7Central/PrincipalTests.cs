@@ -219,6 +219,21 @@ namespace Tests
             }
         }
 
+        /// <summary>A scale type's picture larger than the tree's 32-pixel icon is shrunk into it, not drawn at its own size and cut.</summary>
+        [Fact]
+        public void IconeDaBalanca_FotoMaiorQueOIconeCabeNele()
+        {
+            using (var foto = new System.Drawing.Bitmap(48, 48))
+            {
+                foto.SetResolution(96, 96);
+                using (var desenho = System.Drawing.Graphics.FromImage(foto))
+                    desenho.Clear(System.Drawing.Color.Black);
+                MethodInfo redimensiona = typeof(MGV7Central.frPrincipal).GetMethod("RedimensionaImagem", BindingFlags.NonPublic | BindingFlags.Static);
+                using (var icone = (System.Drawing.Bitmap)redimensiona.Invoke(null, new object[] { foto, 32 }))
+                    Assert.Equal(System.Drawing.Color.White.ToArgb(), icone.GetPixel(31, 31).ToArgb());
+            }
+        }
+
         /// <summary>
         /// The store's database, made by its creation script from the new-store screens, has the script's accented column
         /// names whatever the machine's default encoding (ASCII under Mono where the locale is missing).
