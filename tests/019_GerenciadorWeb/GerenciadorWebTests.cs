@@ -133,6 +133,40 @@ namespace Tests
         }
 
         /// <summary>
+        /// Behind the licence, the operator's logoff the scale reports (opcode 07: its scale code) is
+        /// answered with the login's success code; the reply is read from the connection's sender,
+        /// whose worker is held so the reply stays queued.
+        /// </summary>
+        [Fact]
+        public void LogoffDoOperador_RespondidoComSucesso()
+        {
+            PreparaCentralELoja(PortaLivre());
+            using (new Servicos.Inicio(typeof(GerenciadorWeb.srvGerenciadorWeb)))
+            {
+                Assembly gw = typeof(GerenciadorWeb.srvGerenciadorWeb).Assembly;
+                object envio = Activator.CreateInstance(gw.GetType("GerenciadorWeb.Controller.MessageController"), 1, 7);
+                envio.GetType().GetField("threadLoja", BindingFlags.NonPublic | BindingFlags.Instance).SetValue(envio, new Thread(() => { }));
+                object cx = Activator.CreateInstance(gw.GetType("GerenciadorWeb.Controller.ConexoesTCP"));
+                cx.GetType().GetProperty("MsgController").SetValue(cx, envio);
+                cx.GetType().GetProperty("Protocolo").SetValue(cx, new PTOLController());
+                object lojas = gw.GetType("GerenciadorWeb.Controller.LojasController").GetProperty("Instancia").GetValue(null);
+                ((System.Collections.IDictionary)lojas.GetType().GetField("conexoes", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(lojas))[5] = cx;
+
+                var balanca = new DadosLojaEBalanca { loja = LojaNegocio.RetornaListaSomenteLojas("").Single(), codigoBalanca = 7, balancaIP = "127.0.0.1" };
+                var dado = Encoding.ASCII.GetBytes(CriptografiaMGV7.ColocaCriptografiaOperador("07")).ToList();
+                gw.GetType("GerenciadorWeb.Controller.LojaController").GetMethod("AdicionaMsgFila").Invoke(null, new object[]
+                    { new DadosProtocoloTO { Opcode = ((int)OpcodeGerenciadorWebEnum.OperadorLogoff).ToString("D2"), DadoPronto = dado, QtdBytes = dado.Count, EnderecoRemetente = "127.0.0.1", HandleRemetente = 5 }, balanca });
+
+                var fila = (System.Collections.IEnumerable)envio.GetType().GetField("FilaMsg", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(envio);
+                object resposta = null;
+                for (var relogio = System.Diagnostics.Stopwatch.StartNew(); resposta == null && relogio.Elapsed.TotalSeconds < 30; Thread.Sleep(100))
+                    resposta = fila.Cast<object>().FirstOrDefault();
+                Assert.NotNull(resposta);
+                Assert.Equal(((int)RetornosOperadores.SucessoAuditoria).ToString(), CriptografiaMGV7.RetiraCriptografiaOperador((string)resposta.GetType().GetField("Msg").GetValue(resposta)).Trim());
+            }
+        }
+
+        /// <summary>
         /// Behind the licence, scale 1 (a 4N with one item) reports a load number other than the
         /// store's (opcode NumeroDeCarga): with Configuração's "Carga automática" on "Carga Completo"
         /// one automatic-load request is queued and a second report while it waits adds none; the
