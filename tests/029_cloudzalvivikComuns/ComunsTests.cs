@@ -1,4 +1,7 @@
 using System;
+using System.Drawing;
+using System.Drawing.Imaging;
+using System.IO;
 using System.IdentityModel.Tokens.Jwt;
 using System.Linq;
 using System.Text;
@@ -107,6 +110,29 @@ namespace Tests
             Assert.Equal("vrxGestConfigur", jwt.Subject);
             Assert.Contains(jwt.Claims, c => c.Type == "MembershipId" && c.Value == "111");
             Assert.InRange((jwt.ValidTo - DateTime.UtcNow).TotalMinutes, 55, 61);
+        }
+
+        [Fact]
+        public void ConversaoParaBmpSemDestinoNaoPerdeAImagem()
+        {
+            string pasta = Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString("N"));
+            Directory.CreateDirectory(pasta);
+            try
+            {
+                string arquivo = Path.Combine(pasta, "foto.bmp");
+                using (var bmp = new Bitmap(40, 30))
+                    bmp.Save(arquivo, ImageFormat.Bmp);
+
+                string gerado = FormataImagem.ConvertParaBMP(arquivo, null, new Size(20, 50));
+
+                Assert.Equal(arquivo, gerado);
+                using (var imagem = Image.FromFile(gerado))
+                    Assert.Equal(new Size(20, 30), imagem.Size);
+            }
+            finally
+            {
+                Directory.Delete(pasta, true);
+            }
         }
 
         public enum EnumNutrienteTeste
