@@ -1,3 +1,7 @@
+using System.IO;
+using System.Runtime.Serialization;
+using cloud.zalvivik.Guardian.Shared.Entidade;
+using cloud.zalvivik.Guardian.Shared.Enums;
 using cloud.zalvivik.Guardian.Shared.Static;
 using Xunit;
 
@@ -21,6 +25,26 @@ namespace Tests
         {
             Assert.Equal(string.Empty, CriptografiaGuardian.Descriptografa(string.Empty));
             Assert.Null(CriptografiaGuardian.Descriptografa(null));
+        }
+
+        [Fact]
+        public void CodigosDeErroDaOperacaoPassamPeloContrato()
+        {
+            var detalhe = new EErrosOperacoesTicketDetalhe { TipoDetalhe = EnumErrosOperacaoDetalhe.MediaUtimasNAtualizacoesTara };
+
+            Assert.Equal(EnumErrosOperacaoDetalhe.MediaUtimasNAtualizacoesTara, Volta(detalhe).TipoDetalhe);
+            Assert.Equal(EnumErrosOperacao.VeiculoNaoEncontrado, Volta(EnumErrosOperacao.VeiculoNaoEncontrado));
+        }
+
+        private static T Volta<T>(T valor)
+        {
+            var serializador = new DataContractSerializer(typeof(T));
+            using (var fluxo = new MemoryStream())
+            {
+                serializador.WriteObject(fluxo, valor);
+                fluxo.Position = 0;
+                return (T)serializador.ReadObject(fluxo);
+            }
         }
     }
 }
