@@ -41,6 +41,7 @@ namespace Tests
         [Theory]
         [InlineData("9")]
         [InlineData("o agente 2")]
+        [InlineData("")]
         public async Task RespostaForaDosAgentesDisponiveisFalha(string resposta)
         {
             using (var servidor = OpenAILocal.Inicia(corpo => resposta))
