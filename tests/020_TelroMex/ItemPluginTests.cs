@@ -94,5 +94,22 @@ namespace Tests
 
             await Assert.ThrowsAsync<IzixAcessoNegado>(() => plugin.AlterarPrecoItem(1, 555, 1m));
         }
+
+        [Fact]
+        public async Task OTotalDeUmPeriodoContaOPrimeiroDiaInteiro()
+        {
+            // the agent passes the period's first day with the time of the question; that morning's accumulated sale counts
+            PluginDoUsuarioComAcessoALoja();
+            InformacoesMGV.FuncionalidadesSistemaHabilitadas = new List<TipoAcessoEnum> { TipoAcessoEnum.Manuntecao };
+            using (var conexao = new SqlConnection(bancos.Loja))
+            {
+                conexao.Open();
+                new SqlCommand("IF NOT EXISTS (SELECT 1 FROM tbAcumulados WHERE ITN_CODIGO = 555) INSERT INTO tbAcumulados (ITN_CODIGO, ACM_PRECO, ACM_DATA) VALUES (555, 12.5, '2024-03-01 08:00')", conexao).ExecuteNonQuery();
+            }
+            var argumentos = new MGV7AgentFactoryArguments(EnumTipoAgentMGV7.Default, "instruções", "descrição") { ContainerNegocio = new ContainerNegocio() };
+            var plugin = (TransacoesPlugin)new TransacoesPlugin().GetPluginObject(argumentos);
+
+            Assert.Equal(12.5m, await plugin.GetPrecoTotalTransacoes(1, new DateTime(2024, 3, 1, 14, 0, 0), new DateTime(2024, 3, 2)));
+        }
     }
 }
