@@ -118,26 +118,6 @@ namespace cloud.zalvivik.MGV.Shared.AtualizacaoFirmware
             return retorno;
         }
 
-        private static int ComparaVersoes(string a, string b)
-        {
-            var partesA = a.Split('.');
-            var partesB = b.Split('.');
-            for (var i = 0; i < Math.Max(partesA.Length, partesB.Length); i++)
-            {
-                var parteA = i < partesA.Length ? partesA[i] : "0";
-                var parteB = i < partesB.Length ? partesB[i] : "0";
-                int numA, numB;
-                var comparacao = int.TryParse(parteA, out numA) && int.TryParse(parteB, out numB)
-                    ? numA.CompareTo(numB)
-                    : string.CompareOrdinal(parteA, parteB);
-                if (comparacao != 0)
-                {
-                    return comparacao;
-                }
-            }
-            return 0;
-        }
-
         private VersaoSoftwareTO VerificaVersaoBalanca(DadosDMPTO dmp, List<VersaoSoftwareTO> softwaresCadastrados)
         {
             var posicaoMaisAtualizada = 0;
@@ -171,7 +151,7 @@ namespace cloud.zalvivik.MGV.Shared.AtualizacaoFirmware
 
             // Versao is sorted by its numeric parts, so "9.0" comes before "10.0". DataInsercao breaks
             // ties, which puts the latest insert last.
-            var listaJaOrdenada = listaOrdenadaELimpa.OrderBy(software => software.Versao, Comparer<string>.Create(ComparaVersoes)).ThenBy(software => software.DataInsercao).ToArray();
+            var listaJaOrdenada = listaOrdenadaELimpa.OrderBy(software => software.Versao, Comparer<string>.Create(cloud.zalvivik.comuns.portable.Static.MetodosShared.ComparaVersoesApp)).ThenBy(software => software.DataInsercao).ToArray();
 
             var achouSoftwareBalanca = false;
 

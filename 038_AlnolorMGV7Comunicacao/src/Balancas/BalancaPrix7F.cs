@@ -81,7 +81,7 @@ namespace Alnolor.MGV7.Comunicacao.Balancas
 					{
 						compativel = true;
 					}
-					else if (ComparaVersoes(InformacoesBalanca.Versao.NullAsString(), "20.4.0") >= 0) // "qualquer" outra formatação, comparar na mão
+					else if (cloud.zalvivik.comuns.portable.Static.MetodosShared.ComparaVersoesApp(InformacoesBalanca.Versao.NullAsString(), "20.4.0") >= 0) // "qualquer" outra formatação, comparar na mão
 					{
 						compativel = true;
 					}
@@ -129,7 +129,7 @@ namespace Alnolor.MGV7.Comunicacao.Balancas
 
 							// Numeric parts are compared by value. For example, "6.5.111"
 							// compared with "6.5.111" gives 0, so the version is compatible.
-							compativel = ComparaVersoes(versao.NullAsString(), CriterioVersao) >= 0;
+							compativel = cloud.zalvivik.comuns.portable.Static.MetodosShared.ComparaVersoesApp(versao.NullAsString(), CriterioVersao) >= 0;
 						}
 					}
 				}
@@ -170,7 +170,7 @@ namespace Alnolor.MGV7.Comunicacao.Balancas
 								}
 							}
 
-							compativel = ComparaVersoes(versao.NullAsString(), CriterioVersao) >= 0;
+							compativel = cloud.zalvivik.comuns.portable.Static.MetodosShared.ComparaVersoesApp(versao.NullAsString(), CriterioVersao) >= 0;
 						}
 					}
 				}
@@ -210,7 +210,7 @@ namespace Alnolor.MGV7.Comunicacao.Balancas
 								}
 							}
 
-							compativel = ComparaVersoes(versao.NullAsString(), CriterioVersao) >= 0;
+							compativel = cloud.zalvivik.comuns.portable.Static.MetodosShared.ComparaVersoesApp(versao.NullAsString(), CriterioVersao) >= 0;
 						}
 					}
 				}

@@ -1559,7 +1559,7 @@ namespace Alnolor.MGV7.Comunicacao.Balancas
                 {
                     // This compares the values as versions. For example, "10.0" comes after
                     // "9.0"; parts that are not numbers, as in "VC16.0342r09", compare as text.
-                    result_ = (ComparaVersoes(Metodos.DBNullAsString(InformacoesBalanca.Versao), DadosFast.VersaoBalancaCompativelComIN_Uruguai) >= 0);
+                    result_ = (cloud.zalvivik.comuns.portable.Static.MetodosShared.ComparaVersoesApp(Metodos.DBNullAsString(InformacoesBalanca.Versao), DadosFast.VersaoBalancaCompativelComIN_Uruguai) >= 0);
                 }
             }
             catch
@@ -1625,7 +1625,7 @@ namespace Alnolor.MGV7.Comunicacao.Balancas
                     && (DadosFast.TrabalhaComCod128Personalizado) 
                     && (!String.IsNullOrEmpty(InformacoesBalanca.Versao)))
                 {
-                    result_ = (ComparaVersoes(Metodos.DBNullAsString(InformacoesBalanca.Versao), DadosFast.VersaoBalancaCompativelComCod128Personalizado) >= 0);
+                    result_ = (cloud.zalvivik.comuns.portable.Static.MetodosShared.ComparaVersoesApp(Metodos.DBNullAsString(InformacoesBalanca.Versao), DadosFast.VersaoBalancaCompativelComCod128Personalizado) >= 0);
                 }
             }
             catch
@@ -1634,23 +1634,6 @@ namespace Alnolor.MGV7.Comunicacao.Balancas
             }
 
             return result_;
-        }
-
-        /// <summary>Compares versions part by part: numeric parts by value, the others as text.</summary>
-        protected static int ComparaVersoes(string a, string b)
-        {
-            string[] pa = a.Split('.');
-            string[] pb = b.Split('.');
-            for (int i = 0; i < Math.Max(pa.Length, pb.Length); i++)
-            {
-                string sa = i < pa.Length ? pa[i] : "0";
-                string sb = i < pb.Length ? pb[i] : "0";
-                int na, nb;
-                int c = (int.TryParse(sa, out na) && int.TryParse(sb, out nb)) ? na.CompareTo(nb) : sa.CompareTo(sb);
-                if (c != 0)
-                    return c;
-            }
-            return 0;
         }
         #endregion
 
