@@ -1145,7 +1145,6 @@ namespace Alnolor.MGV7.WCF
 
 		public IEnumerable<ERetornoImp> ImportaTransacoesLoja(int numeroDaImportacao, IEnumerable<byte[]> transacoes)
 		{
-			List<ERetornoImp> list = new List<ERetornoImp>();
 			ImportacaoWsTO importacaoWsTO = null;
 			IEnumerable<ERetornoImp> listaRetornoImp = ServiceHelper.ValidaImportacao(numeroDaImportacao, out importacaoWsTO, MethodBase.GetCurrentMethod().Name, delegate()
 			{
