@@ -52,12 +52,14 @@ namespace cloud.zalvivik.Guardian.Shared.Static
                 return valor;
             }
 
+            valor = valor.Trim();
+
             // The byte count is half the trimmed length. A 10-character input gives 5 bytes, and
             // an odd trailing character is ignored.
             CriptografiaTALNEVAN crip = new CriptografiaTALNEVAN
             {
                 Chave = "<CHAVE_CRIPTOGRAFIA>",
-                DadoOperacao = new byte[valor.Trim().Length / 2]
+                DadoOperacao = new byte[valor.Length / 2]
             };
 
             int j = 0;
@@ -65,7 +67,7 @@ namespace cloud.zalvivik.Guardian.Shared.Static
             {
                 // Reads from the trimmed value, so pairs line up with the byte count. A
                 // non-hex pair makes Convert.ToByte throw.
-                crip.DadoOperacao[i] = Convert.ToByte(valor.Trim().Substring(j,2), 16);
+                crip.DadoOperacao[i] = Convert.ToByte(valor.Substring(j,2), 16);
                 j += 2;
             }
             
