@@ -62,9 +62,10 @@ namespace Alnolor.MGV7.Comunicacao.Impressor
 
             string codigoAtualImpressor = RecebeRetornoConfiguracao(new byte[] { 0x7E, 0x21, 0x46, 0x0D, 0x0A }, tokenConexaoUSB);
             
-            // Closed before the lookup, because writing a new code opens its own connection.
-            if (codigoAtualImpressor != null) EnvioComandosTSPL.FechaConexaoUSB(tokenConexaoUSB);
+            // A null reply has already closed the connection.
             if (codigoAtualImpressor == null) return (null, null);
+            // Closed before the lookup, because writing a new code opens its own connection.
+            EnvioComandosTSPL.FechaConexaoUSB(tokenConexaoUSB);
             
             string codigoSalvoSP = ProcuraCodigoIdentificacaoSP(codigoAtualImpressor);
 
