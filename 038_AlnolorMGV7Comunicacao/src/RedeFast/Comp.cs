@@ -172,20 +172,23 @@ namespace Alnolor.MGV7.Comunicacao.RedeFast
         }
         public ulong CMP2408(byte[] entrada, ulong tamanho, byte[] saida)
         {
-            if ((ulong)saida.Length >= tamanho * 1.1)
+            if ((ulong)saida.Length >= tamanho * 1.1 && (ulong)saida.Length >= tamanho + 2 * ITEMMAX + 2)
                 return FazCMP(entrada, tamanho, saida);
             return 0;
         }
         private unsafe ulong DesFazCMP(byte[] entrada, ulong tamanho, byte[] saida)
         {
-            byte* bufferEntrada = stackalloc byte[(int)tamanho];
-            byte* bufferSaida = stackalloc byte[(int)tamanho * 10];
+            byte[] arrEntrada = new byte[(int)tamanho];
+            byte[] arrSaida = new byte[(int)tamanho * 10];
             ulong tamanhoSaida;
-            for (int i = 0; i < (int)tamanho; i += 1)
-                bufferEntrada[i] = entrada[i];
-            tamanhoSaida = lzrw1_decompress(bufferEntrada, tamanho, bufferSaida);
-            for (int i = 0; i < (int)tamanhoSaida; i += 1)
-                saida[i] = bufferSaida[i];
+            fixed (byte* bufferEntrada = arrEntrada, bufferSaida = arrSaida)
+            {
+                for (int i = 0; i < (int)tamanho; i += 1)
+                    bufferEntrada[i] = entrada[i];
+                tamanhoSaida = lzrw1_decompress(bufferEntrada, tamanho, bufferSaida);
+                for (int i = 0; i < (int)tamanhoSaida; i += 1)
+                    saida[i] = bufferSaida[i];
+            }
             return tamanhoSaida;
         }
         public ulong UCMP2408(byte[] entrada, ulong tamanho, byte[] saida)
