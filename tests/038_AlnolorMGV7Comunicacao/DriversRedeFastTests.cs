@@ -129,6 +129,31 @@ namespace Tests
             Assert.Empty(dados.MontaBufferItens(OpcoesComunicacaoEnum.Completa));
         }
 
+        /// <summary>The display firmware update sends the display's file, not the scale's.</summary>
+        [Fact]
+        public void FirmwareDoDisplaySaiDoArquivoDoDisplay()
+        {
+            string pasta = System.IO.Path.Combine(System.IO.Path.GetTempPath(), "fw-" + System.Guid.NewGuid().ToString("N"));
+            System.IO.Directory.CreateDirectory(pasta);
+            System.IO.File.WriteAllText(System.IO.Path.Combine(pasta, "display.bin"), "DISPLAY");
+            System.IO.File.WriteAllText(System.IO.Path.Combine(pasta, "balanca.bin"), "BALANCA");
+            var dados = Dados();
+            dados.PodeAtualizarDisplay = true;
+            dados.PastaFirmware = pasta;
+            dados.ArquivoFirmwareDisplay = "display.bin";
+            dados.ArquivoFirmwareBalanca = "balanca.bin";
+            dados.AtualizacaoFirmwareViaFenleLor = true;
+            dados.DescricaoHardKeyFirmWareViaFenleLor = "HK";
+            try
+            {
+                Assert.Equal("DISPLAY", Texto(Assert.Single(dados.MontaBufferDisplayBalanca())));
+            }
+            finally
+            {
+                System.IO.Directory.Delete(pasta, true);
+            }
+        }
+
         [Fact]
         public void QuadroDeTextoGenerico()
         {

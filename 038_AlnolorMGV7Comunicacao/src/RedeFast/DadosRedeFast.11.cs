@@ -462,7 +462,7 @@ namespace Alnolor.MGV7.Comunicacao.RedeFast
             {
                 if (this.PodeAtualizarDisplay)
                 {
-                    var nomeArquivo = System.IO.Path.Combine(this.PastaFirmware, this.ArquivoFirmwareBalanca);
+                    var nomeArquivo = System.IO.Path.Combine(this.PastaFirmware, this.ArquivoFirmwareDisplay);
 
                     string retorno;
 
