@@ -483,11 +483,11 @@ namespace Alnolor.MGV6.Comunicacao.RedeFast
                     // characters before copying.
                     buffer = pInfoNutricionalTO.Porcion.PadRight(18, '\0');
                     Inutil = ConvertStringToByteList(buffer);
-                    ScaleFileLoader.CopyArrayToPointer(&item.bhl.bjj, Inutil, Inutil.Length);
+                    ScaleFileLoader.CopyArrayToPointer(&item.bhl.bjj, Inutil, Math.Min(Inutil.Length, 18));
 
                     buffer = pInfoNutricionalTO.Contiene.PadRight(20, '\0');
                     Inutil = ConvertStringToByteList(buffer);
-                    ScaleFileLoader.CopyArrayToPointer(&item.bhm.biq, Inutil, Inutil.Length);
+                    ScaleFileLoader.CopyArrayToPointer(&item.bhm.biq, Inutil, Math.Min(Inutil.Length, 20));
 
                     buffer = String.Format(EmbeddedTextResources.GetString(-1740984890), pInfoNutricionalTO.Calorias);
                     Inutil = ConvertStringToByteList(buffer);

@@ -254,12 +254,12 @@ namespace Alnolor.MGV7.Comunicacao.RedeFast
                     // The record carries the product code twice, with the characters '0' and '1'
                     // in the two marker bytes. Both copies must stay in step with each other.
                     str_INFORMACAO_NUTRICIONAL_RESOLUCAO_333_.UtilizaInformacaoNutricional = 48;
-                    // Text fields are right-padded with NUL to 18 and 20 characters. The copy uses
-                    // the converted length, so these strings must not exceed their slot.
+                    // Text fields are right-padded with NUL to 18 and 20 characters. The copy is
+                    // limited to the slot size, so longer text is cut to fit.
                     array2 = Alnolor.Componentes.Metodos.ConvertStringToByteList(informacaoNutricional_333_2011TO.Porcion.PadRight(18, '\0'));
-                    System.Runtime.InteropServices.Marshal.Copy(array2, 0, new System.IntPtr(str_INFORMACAO_NUTRICIONAL_RESOLUCAO_333_.Portion), array2.Length);
+                    System.Runtime.InteropServices.Marshal.Copy(array2, 0, new System.IntPtr(str_INFORMACAO_NUTRICIONAL_RESOLUCAO_333_.Portion), System.Math.Min(array2.Length, 18));
                     array2 = Alnolor.Componentes.Metodos.ConvertStringToByteList(informacaoNutricional_333_2011TO.Contiene.PadRight(20, '\0'));
-                    System.Runtime.InteropServices.Marshal.Copy(array2, 0, new System.IntPtr(str_INFORMACAO_NUTRICIONAL_RESOLUCAO_333_.Contiene), array2.Length);
+                    System.Runtime.InteropServices.Marshal.Copy(array2, 0, new System.IntPtr(str_INFORMACAO_NUTRICIONAL_RESOLUCAO_333_.Contiene), System.Math.Min(array2.Length, 20));
                     array2 = Alnolor.Componentes.Metodos.ConvertStringToByteList(string.Format("{0}", informacaoNutricional_333_2011TO.Calorias));
                     System.Runtime.InteropServices.Marshal.Copy(array2, 0, new System.IntPtr(str_INFORMACAO_NUTRICIONAL_RESOLUCAO_333_.Calorias), array2.Length);
                     array2 = Alnolor.Componentes.Metodos.ConvertStringToByteList(string.Format("{0}", informacaoNutricional_333_2011TO.CalGrasa));
@@ -446,10 +446,10 @@ namespace Alnolor.MGV7.Comunicacao.RedeFast
                         pefn = Alnolor.MGV7.Comuns.Enums.EnumPadraoInfoNutricional.RDC360;
                     }
                     // The scale information is serialized into the alert log so the firmware
-                    // details behind the downgrade can be seen later. This line and the next
-                    // assume InformacoesBalanca is not null, because .Versao is read directly.
+                    // details behind the downgrade can be seen later. When InformacoesBalanca is
+                    // null, the version is logged empty.
                     string generico_implmtada_com_formatacao_simples = Newtonsoft.Json.JsonConvert.SerializeObject(this.ObjetoBalanca?.InformacoesBalanca);
-                    this.GeraLogComunicacao(System.Reflection.MethodBase.GetCurrentMethod().Name, string.Format("O padrão de informação nutricional de {0} foi transformado em {0}_Formatado_Para_Checkout, pois a versão {1} da balança {2} não faz fragmentação da informação nutricional! JSON - {3}",  pefn, this.ObjetoBalanca.InformacoesBalanca.Versao, this.VersaoBalancaCompativelComIN_RDC_429, generico_implmtada_com_formatacao_simples), Alnolor.MGV7.IP30.Resources.LogCodigoAplicacao, Alnolor.Componentes.Logger.CategoriaLogAplicacao.Alerta);
+                    this.GeraLogComunicacao(System.Reflection.MethodBase.GetCurrentMethod().Name, string.Format("O padrão de informação nutricional de {0} foi transformado em {0}_Formatado_Para_Checkout, pois a versão {1} da balança {2} não faz fragmentação da informação nutricional! JSON - {3}",  pefn, this.ObjetoBalanca.InformacoesBalanca?.Versao, this.VersaoBalancaCompativelComIN_RDC_429, generico_implmtada_com_formatacao_simples), Alnolor.MGV7.IP30.Resources.LogCodigoAplicacao, Alnolor.Componentes.Logger.CategoriaLogAplicacao.Alerta);
                     break;
                 default:
                     if (pefn == Alnolor.MGV7.Comuns.Enums.EnumPadraoInfoNutricional.IN_2_2021_Arredondar_Para_Checkout || pefn == Alnolor.MGV7.Comuns.Enums.EnumPadraoInfoNutricional.IN_2_2021)
