@@ -229,7 +229,7 @@ namespace Alnolor.MGV7.Comunicacao.RedeFast
             Byte[] blocoValidaFirmware = new Byte[512];
 
             //teste se os dados recebidos são menores que o teste firmware valido
-            if (dadosArquivo.Length > blocoValidaFirmware.Length)
+            if (dadosArquivo.Length >= blocoValidaFirmware.Length + NUM_BYTES_CRC)
             {
                 Byte[] blocoFirmwareValidar = new Byte[512];
                                 
