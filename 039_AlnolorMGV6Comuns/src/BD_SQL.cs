@@ -105,7 +105,7 @@ namespace Alnolor.MGV6.Comuns
                     public const string DPT_CODIGO = "DPT_CODIGO";
                     public const string DPT_NOME = "DPT_NOME";
                     public const string DPT_DATA = "DPT_DATA";
-                    public const string DPT_ATIVA_MODO_AUDITORIA = "OPE_SENHA";
+                    public const string DPT_ATIVA_MODO_AUDITORIA = "DPT_ATIVA_MODO_AUDITORIA";
                 }
 
                 #endregion
@@ -205,7 +205,7 @@ namespace Alnolor.MGV6.Comuns
 
                 public static string QueryConsultaOrdenadaTipoDadoPorTipoBalanca
                 {
-                    get { return @"Select DISTINCT(TPD_CODIGO) from tbLimiteDados order by TPB_CODIGO "; }
+                    get { return @"Select TPD_CODIGO from tbLimiteDados group by TPD_CODIGO order by MIN(TPB_CODIGO) "; }
                 }
 
                 public static string QueryConsultaOrdenadaTipoDadoECodTipoBalanca
@@ -1387,7 +1387,7 @@ order by 2 ";
                 #region Comandos
                 public struct COMANDOS
                 {
-                    public const string UPDT_WM =  @"update tbSituacaoCargaTCP set  CFM_SITUACAO_CRWM = {0}, CFM_TOTAL_REGISTROS = {1}, CFM_ATUAL = {2}, CFM_BAL_WM={3}, CFM_DEPTO_WM={4}";
+                    public const string UPDT_WM =  @"update tbCfgMonitor set  CFM_SITUACAO_CRWM = {0}, CFM_TOTAL_REGISTROS = {1}, CFM_ATUAL = {2}, CFM_BAL_WM={3}, CFM_DEPTO_WM={4}";
                     public const string SELECT_WM = @"select top 1 CFM_SITUACAO_CRWM,  CFM_TOTAL_REGISTROS, CFM_ATUAL, CFM_BAL_WM, CFM_DEPTO_WM from tbCfgMonitor";
 
                 }

@@ -354,7 +354,7 @@ namespace Alnolor.MGV7.Comuns
 
                 public struct COMANDOS
                 {
-                    public const string UPDT_WM = "update tbSituacaoCargaTCP set  CFM_SITUACAO_CRWM = {0}, CFM_TOTAL_REGISTROS = {1}, CFM_ATUAL = {2}, CFM_BAL_WM={3}, CFM_DEPTO_WM={4}";
+                    public const string UPDT_WM = "update tbCfgMonitor set  CFM_SITUACAO_CRWM = {0}, CFM_TOTAL_REGISTROS = {1}, CFM_ATUAL = {2}, CFM_BAL_WM={3}, CFM_DEPTO_WM={4}";
                     public const string SELECT_WM = "select top 1 CFM_SITUACAO_CRWM,  CFM_TOTAL_REGISTROS, CFM_ATUAL, CFM_BAL_WM, CFM_DEPTO_WM from tbCfgMonitor";
                 }
 

@@ -33,11 +33,7 @@ namespace Alnolor.MGV7.Comuns
                     public const String DPT_CODIGO = "DPT_CODIGO";
                     public const String DPT_NOME = "DPT_NOME";
                     public const String DPT_DATA = "DPT_DATA";
-                    /// <summary>
-                    /// This constant resolves to OPE_SENHA, a tbOperador column, not to a
-                    /// department column.
-                    /// </summary>
-                    public const string DPT_ATIVA_MODO_AUDITORIA = "OPE_SENHA";
+                    public const string DPT_ATIVA_MODO_AUDITORIA = "DPT_ATIVA_MODO_AUDITORIA";
                 }
 
                 

@@ -78,9 +78,7 @@ namespace Alnolor.MGV7.Comuns
                 {
                     get
                     {
-                        // With SQL Server, ORDER BY on a column missing from a DISTINCT select
-                        // list is rejected at run time.
-                        return "Select DISTINCT(TPD_CODIGO) from tbLimiteDados order by TPB_CODIGO ";
+                        return "Select TPD_CODIGO from tbLimiteDados group by TPD_CODIGO order by MIN(TPB_CODIGO) ";
                     }
 
                 }
