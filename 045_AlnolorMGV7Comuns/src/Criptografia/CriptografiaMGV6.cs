@@ -60,7 +60,8 @@ namespace Alnolor.MGV7.Comuns.Criptografia
             {
                 criptografa.Chave = "CHAVE_OPERADOR";
                 criptografa.DadoOperacao = Metodos.ConvertStringToByteList(dado);
-                criptografa.Criptografa();
+                if (!criptografa.Criptografa())
+                    throw new Exception("Impossível criptografar!");
 
                 string preenche = string.Empty;
                 for (int j = 0; j < criptografa.ResultadoOperacao.Length; j++)
@@ -83,10 +84,11 @@ namespace Alnolor.MGV7.Comuns.Criptografia
                 int inc = 0;
                 for (int i = 0; i < criptografa.DadoOperacao.Length; i++)
                 {
-                    criptografa.DadoOperacao[i] = Convert.ToByte(dado.Substring(inc, 2), 16);
+                    criptografa.DadoOperacao[i] = Convert.ToByte(dado.Trim().Substring(inc, 2), 16);
                     inc = inc + 2;
                 }
-                criptografa.Descriptografa();
+                if (!criptografa.Descriptografa())
+                    throw new Exception("Impossível descriptografar");
                 return Metodos.ConvertByteListToString(criptografa.ResultadoOperacao);
             }
         }
@@ -104,10 +106,11 @@ namespace Alnolor.MGV7.Comuns.Criptografia
                 int inc = 0;
                 for (int i = 0; i < criptografa.DadoOperacao.Length; i++)
                 {
-                    criptografa.DadoOperacao[i] = Convert.ToByte(dado.Substring(inc, 2), 16);
+                    criptografa.DadoOperacao[i] = Convert.ToByte(dado.Trim().Substring(inc, 2), 16);
                     inc = inc + 2;
                 }
-                criptografa.Descriptografa();
+                if (!criptografa.Descriptografa())
+                    throw new Exception("Impossível descriptografar");
                 return criptografa.ResultadoOperacao;
             }
         }

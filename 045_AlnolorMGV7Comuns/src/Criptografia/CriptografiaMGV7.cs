@@ -97,9 +97,8 @@ namespace Alnolor.MGV7.Comuns.Criptografia
         }
 
         /// <summary>
-        /// Decodes pairs of hex digits and decrypts with the operator key. The byte count comes
-        /// from the trimmed length, but substrings are read from the untrimmed string, so leading
-        /// spaces shift the pairs. The Descriptografa result is not checked.
+        /// Decodes pairs of hex digits from the trimmed text and decrypts with the operator key.
+        /// A failed decryption throws.
         /// </summary>
         public static string RetiraCriptografiaOperador(string dado)
         {
@@ -110,10 +109,11 @@ namespace Alnolor.MGV7.Comuns.Criptografia
                 int indiceCorrente = 0;
                 for (int i = 0; i < criptografiaMGV.DadoOperacao.Length; i++)
                 {
-                    criptografiaMGV.DadoOperacao[i] = Convert.ToByte(dado.Substring(indiceCorrente, 2), 16);
+                    criptografiaMGV.DadoOperacao[i] = Convert.ToByte(dado.Trim().Substring(indiceCorrente, 2), 16);
                     indiceCorrente += 2;
                 }
-                criptografiaMGV.Descriptografa();
+                if (!criptografiaMGV.Descriptografa())
+                    throw new Exception("Impossível descriptografar");
                 string conteudoCriptografado = Alnolor.Componentes.Metodos.ConvertByteListToString(criptografiaMGV.ResultadoOperacao);
 
                 return conteudoCriptografado;
@@ -133,7 +133,7 @@ namespace Alnolor.MGV7.Comuns.Criptografia
                 int indiceCorrente = 0;
                 for (int i = 0; i < criptografiaMGV.DadoOperacao.Length; i++)
                 {
-                    criptografiaMGV.DadoOperacao[i] = Convert.ToByte(dado.Substring(indiceCorrente, 2), 16);
+                    criptografiaMGV.DadoOperacao[i] = Convert.ToByte(dado.Trim().Substring(indiceCorrente, 2), 16);
                     indiceCorrente += 2;
                 }
                 criptografiaMGV.Descriptografa();
