@@ -47,6 +47,7 @@ namespace Alnolor.MGV6.Comuns.Criptografia
             string nomeArquivoCriptografado;
             FileStream arquivoAberto = null;
             FileStream criptografaArquivoAberto = null;
+            IntPtr state = IntPtr.Zero;
             int posicao = 0;
             int bytesLidos = 0;
             byte[] stream;
@@ -54,7 +55,7 @@ namespace Alnolor.MGV6.Comuns.Criptografia
             try	
 	        {
                 stream = TrataChaveSYVITIX(chave);
-                IntPtr state = Marshal.AllocHGlobal(System.Convert.ToInt32(STRUCT_SIZE));
+                state = Marshal.AllocHGlobal(System.Convert.ToInt32(STRUCT_SIZE));
                 nomeArquivoCriptografado = arquivo.Substring(arquivo.LastIndexOf("\\") + 1);
                 arquivoAberto = File.Open(arquivo, FileMode.Open);
 
@@ -89,6 +90,7 @@ namespace Alnolor.MGV6.Comuns.Criptografia
                 }
 
                 Marshal.FreeHGlobal(state);
+                state = IntPtr.Zero;
 
 
             return true;
@@ -102,6 +104,9 @@ namespace Alnolor.MGV6.Comuns.Criptografia
                 if (criptografaArquivoAberto != null)
                     criptografaArquivoAberto.Close();
 
+                if (state != IntPtr.Zero)
+                    Marshal.FreeHGlobal(state);
+
                 if (arquivoAberto != null)
                     arquivoAberto.Close();
             }
@@ -114,7 +119,7 @@ namespace Alnolor.MGV6.Comuns.Criptografia
         {
             lock (descriptografaLocker)
             {
-                IntPtr estadoRC4;
+                IntPtr estadoRC4 = IntPtr.Zero;
                 string nomeArquivoDescriptografado;
                 FileStream arquivoDescriptografado = null;
                 FileStream arquivoAberto = null;
@@ -153,6 +158,7 @@ namespace Alnolor.MGV6.Comuns.Criptografia
                     }
 
                     Marshal.FreeHGlobal(estadoRC4);
+                    estadoRC4 = IntPtr.Zero;
 
                     return true;
                 }
@@ -165,6 +171,9 @@ namespace Alnolor.MGV6.Comuns.Criptografia
                 {
                     if (arquivoDescriptografado != null)
                         arquivoDescriptografado.Close();
+
+                    if (estadoRC4 != IntPtr.Zero)
+                        Marshal.FreeHGlobal(estadoRC4);
 
                     if (arquivoAberto != null)
                         arquivoAberto.Close();

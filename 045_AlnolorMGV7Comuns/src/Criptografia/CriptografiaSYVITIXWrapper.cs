@@ -32,6 +32,7 @@ namespace Alnolor.MGV7.Comuns.Criptografia
 
             FileStream oArquivoEntrada = null; 
             FileStream oArquivoSaida = null;
+            IntPtr pInt = IntPtr.Zero;
             int bytesParaEncriptarLidos = 0;
             int tamBufferEnvio = 0;
 
@@ -40,7 +41,7 @@ namespace Alnolor.MGV7.Comuns.Criptografia
             try
             {
                 byte[] chave_trata = TrataChaveSYVITIX(chave);
-                IntPtr pInt = Marshal.AllocHGlobal(STRUCT_SIZE);                  
+                pInt = Marshal.AllocHGlobal(STRUCT_SIZE);                  
                 
                 nomeArquivo = arquivo.Substring(arquivo.LastIndexOf("\\") + 1);
                 oArquivoEntrada = File.Open(arquivo, FileMode.Open);
@@ -74,12 +75,14 @@ namespace Alnolor.MGV7.Comuns.Criptografia
                     bytesParaEncriptarLidos += tamBufferEnvio;
                 }
 
-                Marshal.FreeHGlobal(pInt);
                 return true;
             }
             catch (Exception) { return false; }
             finally
             {
+                if (pInt != IntPtr.Zero)
+                    Marshal.FreeHGlobal(pInt);
+
                 if(oArquivoSaida != null)
                     oArquivoSaida.Close();
 
@@ -103,6 +106,7 @@ namespace Alnolor.MGV7.Comuns.Criptografia
 
                 FileStream oArquivoEntrada = null;
                 FileStream oArquivoSaida = null;
+                IntPtr pInt = IntPtr.Zero;
                 int bytesParaEncriptarLidos = 0;
                 int tamBufferEnvio = 0;
 
@@ -111,7 +115,7 @@ namespace Alnolor.MGV7.Comuns.Criptografia
                 try
                 {
                     byte[] chave_trata = TrataChaveSYVITIX(chave);
-                    IntPtr pInt = Marshal.AllocHGlobal(STRUCT_SIZE);
+                    pInt = Marshal.AllocHGlobal(STRUCT_SIZE);
                     nomeArquivo = arquivo.Substring(arquivo.LastIndexOf("\\") + 1);
                     oArquivoEntrada = File.Open(arquivo, FileMode.Open);
 
@@ -135,12 +139,14 @@ namespace Alnolor.MGV7.Comuns.Criptografia
 
                         oArquivoSaida.Write(buffer, 0, tamBufferEnvio);
                     }
-                    Marshal.FreeHGlobal(pInt);
                     return true;
                 }
                 catch (Exception) { return false; }
                 finally
                 {
+                    if (pInt != IntPtr.Zero)
+                        Marshal.FreeHGlobal(pInt);
+
                     if (oArquivoSaida != null)
                         oArquivoSaida.Close();
 

@@ -21,6 +21,7 @@ namespace TALNEVAN.MGV.Integracao.Arquivos.Criptografia
         {
             string nomeArquivo;
             FileStream fsDestino = null, fsBase = null;
+            IntPtr temp = IntPtr.Zero;
             Int32 bytesLidos = 0;
             Int32 totalLido = 0;
             byte[] chaveRC4;
@@ -30,7 +31,7 @@ namespace TALNEVAN.MGV.Integracao.Arquivos.Criptografia
             {
                 chaveRC4 = TrataChaveSYVITIX(chave);
 
-                IntPtr temp = Marshal.AllocHGlobal(STRUCT_SIZE);
+                temp = Marshal.AllocHGlobal(STRUCT_SIZE);
                 nomeArquivo = arquivo.Substring(arquivo.LastIndexOf("\\") + 1);
                 fsBase = File.Open(arquivo, FileMode.Open);
                 nomeArquivo = nomeArquivo.Substring(0, nomeArquivo.Length - 3);
@@ -64,7 +65,6 @@ namespace TALNEVAN.MGV.Integracao.Arquivos.Criptografia
                     fsDestino.Write(buffer, 0, bytesLidos);
                     totalLido += bytesLidos;
                 }
-                Marshal.FreeHGlobal(temp); //free memory allocation.
                 return true;
             }
             catch (Exception)
@@ -73,6 +73,8 @@ namespace TALNEVAN.MGV.Integracao.Arquivos.Criptografia
             }
             finally
             {
+                if (temp != IntPtr.Zero)
+                    Marshal.FreeHGlobal(temp); //free memory allocation.
                 if (fsDestino != null)
                     fsDestino.Close();
                 if (fsBase != null)
@@ -82,7 +84,7 @@ namespace TALNEVAN.MGV.Integracao.Arquivos.Criptografia
 
         public static bool DescriptografaArquivo(string chave, string arquivo, string pastaDestino)
         {
-            IntPtr rc4_struct_ptr;
+            IntPtr rc4_struct_ptr = IntPtr.Zero;
             string nomeArquivo;
             FileStream fsDestino = null, fsBase = null;
             Int32 totalLido = 0;
@@ -116,8 +118,6 @@ namespace TALNEVAN.MGV.Integracao.Arquivos.Criptografia
                     EXT_RC4_encode(rc4_struct_ptr, buffer, bytesLidos);
                     fsDestino.Write(buffer, 0, bytesLidos);
                 }
-                Marshal.FreeHGlobal(rc4_struct_ptr); //free memory allocation.
-
                 return true;
             }
             catch (Exception)
@@ -126,6 +126,8 @@ namespace TALNEVAN.MGV.Integracao.Arquivos.Criptografia
             }
             finally
             {
+                if (rc4_struct_ptr != IntPtr.Zero)
+                    Marshal.FreeHGlobal(rc4_struct_ptr); //free memory allocation.
                 if (fsDestino != null)
                     fsDestino.Close();
                 if (fsBase != null)
