@@ -16,10 +16,9 @@ namespace Alnolor.MGV6.Comuns.Enums
         ImprimeEtiqueta1 = 1,
 
         /// <summary>
-        /// This description is identical to the one on ImprimeEtiqueta1, so looking up a member by
-        /// its Description finds the first match, not this member.
+        /// Prints on the second label only.
         /// </summary>
-        [Description("Imprime na 1a. etiqueta")]
+        [Description("Imprime na 2a. etiqueta")]
         ImprimeEtiqueta2 = 2,
 
         [Description("Imprime nas duas etiquetas")]
