@@ -40,9 +40,9 @@ namespace Alnolor.MGV6.Comuns.Exceptions
         public DadosInvalidosException(string codigo, System.Exception innerException)
             : base(codigo, innerException)
         {
-            // Format with no arguments still parses braces, so a translated text containing braces
-            // can throw FormatException here.
-            if (Funcoes.IsNumeric(codigo)) MensagemTraduzida = string.Format(TraducaoAlnolor.TraduzTagCache(codigo));
+            // The translated text is stored as is, without formatting, so any braces in it
+            // are kept literally.
+            if (Funcoes.IsNumeric(codigo)) MensagemTraduzida = TraducaoAlnolor.TraduzTagCache(codigo);
         }
     }
 }

@@ -35,7 +35,7 @@ namespace Alnolor.MGV7.Comuns.Exceptions
         public DadosInvalidosException(string codigo, Exception innerException) : base(codigo, innerException) 
         {
             if (Funcoes.IsNumeric(codigo))
-                MensagemTraduzida = string.Format(TraducaoAlnolor.TraduzTagCache(codigo));
+                MensagemTraduzida = TraducaoAlnolor.TraduzTagCache(codigo);
         }
     }
 }
