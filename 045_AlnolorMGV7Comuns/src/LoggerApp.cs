@@ -42,9 +42,12 @@ namespace Alnolor.MGV7.Comuns
 
         public void GeraLogAssincrono(string mensagem, CategoriaLogAplicacao categoria, int? periferico = null, string referencia = null, int? usuario = null, bool tentaSalvarNoBD = true)
         {
-            // Runs outside Locker, so the static logger settings it sets can be changed by another
-            // thread before the queued entry is written.
-            PreparaLogger(tentaSalvarNoBD);
+            // Takes Locker so these settings are not swapped while another thread's GeraLog
+            // variant is writing; the queued entry itself is written later by the base class.
+            lock (Locker)
+            {
+                PreparaLogger(tentaSalvarNoBD);
+            }
 
             if (referencia != null)
                 referencia = referencia.PadRight(30).Substring(0, 30).Trim();
