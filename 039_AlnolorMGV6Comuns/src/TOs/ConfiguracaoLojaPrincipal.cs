@@ -53,7 +53,7 @@ namespace Alnolor.MGV6.Comuns.TOs
         public static bool operator ==(ConfiguracaoBasicaDeContingenciaTO x, ConfiguracaoBasicaDeContingenciaTO y)
         {
             // The Object casts make these reference comparisons; without them the operator would
-            // call itself. Two nulls end up unequal, as does null against an instance.
+            // call itself. Two nulls are equal; null against an instance is not.
             bool iguais = (Object)x == (Object)y;
 
             if ((Object)x != null && (Object)y != null)
@@ -69,14 +69,14 @@ namespace Alnolor.MGV6.Comuns.TOs
             }
             else
             {
-                iguais = false;
+                iguais = (Object)x == null && (Object)y == null;
             }
 
             return iguais;
         }
 
         /// <summary>
-        /// Exact negation of ==, so null != null is true.
+        /// Exact negation of ==, so null != null is false.
         /// </summary>
         public static bool operator !=(ConfiguracaoBasicaDeContingenciaTO x, ConfiguracaoBasicaDeContingenciaTO y)
         {

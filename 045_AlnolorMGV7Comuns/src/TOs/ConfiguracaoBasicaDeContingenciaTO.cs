@@ -98,12 +98,11 @@ namespace Alnolor.MGV7.Comuns.TOs
 
         /// <summary>
         /// Compares only the interval settings, so two instances with different update triggers or
-        /// e-mail options count as equal. It returns false when either side is null, including when
-        /// both are null, so x == null is never true.
+        /// e-mail options count as equal. Two nulls are equal; null against an instance is not.
         /// </summary>
         public static bool operator ==(ConfiguracaoBasicaDeContingenciaTO x, ConfiguracaoBasicaDeContingenciaTO y)
         {
-            return !ReferenceEquals(x, null) && !ReferenceEquals(y, null)
+            return ReferenceEquals(x, y) || !ReferenceEquals(x, null) && !ReferenceEquals(y, null)
                    && x.IntervaloFixo == y.IntervaloFixo
                    && x.IntervaloVariavel1 == y.IntervaloVariavel1
                    && x.IntervaloVariavel2 == y.IntervaloVariavel2
@@ -112,7 +111,7 @@ namespace Alnolor.MGV7.Comuns.TOs
         }
 
         /// <summary>
-        /// Plain negation of ==, so it returns true whenever either side is null.
+        /// Plain negation of ==, so null != null is false.
         /// </summary>
         public static bool operator !=(ConfiguracaoBasicaDeContingenciaTO x, ConfiguracaoBasicaDeContingenciaTO y)
         {
