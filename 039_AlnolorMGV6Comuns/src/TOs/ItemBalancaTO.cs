@@ -15,21 +15,25 @@ namespace Alnolor.MGV6.Comuns.TOs
         private int FCodigoItem;
         private EstadoItemBalancaEnum FEstado;
         private Boolean FManual;
+        [DataMember]
         public int CodigoBalanca
         {
             get { return FCodigoBalanca; }
             set { FCodigoBalanca = value; }
         }
+        [DataMember]
         public int CodigoItem
         {
             get { return FCodigoItem; }
             set { FCodigoItem = value; }
         }
+        [DataMember]
         public EstadoItemBalancaEnum Estado
         {
             get { return FEstado; }
             set { FEstado = value; }
         }
+        [DataMember]
         public Boolean Manual
         {
             get { return FManual; }

@@ -29,6 +29,7 @@ namespace Alnolor.MGV7.Comuns.TOs
         /// <summary>
         /// Recupera o código da balança
         /// </summary>
+        [DataMember]
         public Int32 CodigoBalanca
         {
             get { return this.FCodigoBalanca; }
@@ -38,6 +39,7 @@ namespace Alnolor.MGV7.Comuns.TOs
         /// <summary>
         /// Recupera o código do item associado
         /// </summary>
+        [DataMember]
         public Int32 CodigoItem
         {
             get { return this.FCodigoItem; }
@@ -47,6 +49,7 @@ namespace Alnolor.MGV7.Comuns.TOs
         /// <summary>
         /// Recupera o estado do item associado
         /// </summary>
+        [DataMember]
         public EstadoItemBalancaEnum Estado
         {
             get { return this.FEstado; }
@@ -56,6 +59,7 @@ namespace Alnolor.MGV7.Comuns.TOs
         /// <summary>
         /// Recupera o indicador de associação manual
         /// </summary>
+        [DataMember]
         public Boolean Manual
         {
             // This marks an association that was made by hand, as opposed to one created
