@@ -55,5 +55,13 @@ namespace Tests
             Assert.Equal("  AB\r\n  ABC", Formatacao.AlinharTexto("  AB\r\nABC  ", 6, TipoAlinhamentoEnum.Centralizado));
             Assert.Equal("AB\r\nC", Formatacao.AlinharTexto("  AB\r\n C", 6, TipoAlinhamentoEnum.Esquerda));
         }
+
+        /// <summary>The scales where the item is disabled are read back as the scale codes that were set.</summary>
+        [Fact]
+        public void BalancasComItemDesativadoVoltamPeloCodigoDaBalanca()
+        {
+            var item = new ItemTO { Codigo = "5", ListaDeBalancaItemDesativado = new[] { 3, 7 } };
+            Assert.Equal(new[] { 3, 7 }, item.ListaDeBalancaItemDesativado);
+        }
     }
 }

@@ -811,11 +811,10 @@ namespace Alnolor.MGV6.Comuns.TOs
         {
             get
             {
-                // Converts the entry's Codigo, not CodigoDaBalanca, which the setter fills. "0" +
-                // Codigo turns an empty code into 0.
+                // Converts the entry's CodigoDaBalanca, which the setter fills.
                 if (ListaBalancaItemDesativado != null && ListaBalancaItemDesativado.Any())
                     _listaDeBalancaItemDesativado = ListaBalancaItemDesativado
-                          .Select(p => Convert.ToInt32("0" + p.Codigo));
+                          .Select(p => Convert.ToInt32("0" + p.CodigoDaBalanca.ToString()));
                 return _listaDeBalancaItemDesativado;
             }
             // Appends BalancaItemDesativadoTO entries and fills CodigoDaBalanca. Codigo must be

@@ -992,8 +992,7 @@ namespace Alnolor.MGV7.Comuns.TOs
 		}
 
 		/// <summary>
-		/// The getter projects each entry's Codigo through the "0" prefix, while the setter fills
-		/// CodigoDaBalanca. The value read back can therefore differ from the value assigned.
+		/// The getter projects each entry's CodigoDaBalanca, which the setter fills.
 		/// </summary>
 		[DataMember]
 		public IEnumerable<int> ListaDeBalancaItemDesativado
@@ -1002,7 +1001,7 @@ namespace Alnolor.MGV7.Comuns.TOs
 			{
 				if (ListaBalancaItemDesativado != null && ListaBalancaItemDesativado.Any())
 				{
-					_listaDeBalancaItemDesativado = ListaBalancaItemDesativado.Select(p => Convert.ToInt32("0" + p.Codigo));
+					_listaDeBalancaItemDesativado = ListaBalancaItemDesativado.Select(p => Convert.ToInt32("0" + p.CodigoDaBalanca.ToString()));
 				}
 				return _listaDeBalancaItemDesativado;
 			}
