@@ -199,9 +199,9 @@ namespace Alnolor.MGV6.Comuns.TOs
                 resultados.Add(String.Format(TraducaoAlnolor.TraduzTagCache(CONSTANTES.IP_OBRIGATORIO), Codigo));
             if (PalavraChave == null || PalavraChave.Length <= 0)
                 resultados.Add(String.Format(TraducaoAlnolor.TraduzTagCache(CONSTANTES.PALAVRA_CHAVE_OBRIGATORIA), Codigo));
-            // This is a lifted comparison on Int32?, so a null Porta compares as false and adds no
-            // message.
-            if (Porta <= 0)
+            // This is a lifted comparison on Int32?, so a null Porta compares as false and is
+            // checked separately.
+            if (Porta == null || Porta <= 0)
                 resultados.Add(String.Format(TraducaoAlnolor.TraduzTagCache(CONSTANTES.PORTA_OBRIGATORIA), Codigo));
 
             // Messages are joined with ";". For example, two failures give "msgA;msgB", and none
