@@ -18,10 +18,10 @@ namespace Alnolor.MGV6.Comuns.TOs
     public class MidiaTO : AbstractTO
     {
         /// <summary>
-        /// Not serialized, and the DataContract path skips constructors, so after deserialization
+        /// The DataContract path skips constructors, so after deserialization
         /// this field may be null until DiasInt or Dias is assigned.
         /// </summary>
-        [NonSerialized]
+        [OptionalField]
         private List<EnumDia> _dias;
 
         private String _midiaPath = string.Empty;

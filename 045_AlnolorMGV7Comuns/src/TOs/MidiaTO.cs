@@ -18,10 +18,10 @@ namespace Alnolor.MGV7.Comuns.TOs
     public class MidiaTO : AbstractTO
     {
         /// <summary>
-        /// Binary serialization skips this field, and the data contract ignores Dias, so days
-        /// travel only through DiasInt. The DiasInt getter treats a null list as empty.
+        /// The data contract ignores Dias, so there days travel only through DiasInt. The DiasInt
+        /// getter treats a null list as empty.
         /// </summary>
-        [NonSerialized()]
+        [OptionalField]
         private List<EnumDia> _dias;
 
         private bool _impArqTexto;
