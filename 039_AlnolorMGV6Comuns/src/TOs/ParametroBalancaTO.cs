@@ -696,10 +696,10 @@ namespace Alnolor.MGV6.Comuns.TOs
         public bool PreTaraPermanentementeAtiva { get; set; }
 
         /// <summary>
-        /// Read-only, yet it still carries DataMember. It mirrors Descricao and has no setter of
+        /// Read-only and excluded from the data contract. It mirrors Descricao and has no setter of
         /// its own.
         /// </summary>
-        [DataMember]
+        [IgnoreDataMember]
         public override string DescricaoTO
         {
             get { return Descricao; }

@@ -358,9 +358,10 @@ namespace Alnolor.MGV7.Comuns.TOs
         #region Propriedades calculadas / helpers
 
         /// <summary>
-        /// Read-only mirror of Descricao. It is also marked to be skipped by the exporter.
+        /// Read-only mirror of Descricao, kept out of the data contract. It is also marked to be
+        /// skipped by the exporter.
         /// </summary>
-        [DataMember] 
+        [IgnoreDataMember]
         [IgnoraAtributoExportacao]
         public override string DescricaoTO
         {
