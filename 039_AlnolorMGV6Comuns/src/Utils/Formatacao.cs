@@ -102,7 +102,7 @@ namespace Alnolor.MGV6.Comuns.Utils
         {
             try
             {
-                using (MemoryStream stream = new MemoryStream())
+                MemoryStream stream = new MemoryStream();
                 {
                     if (imagemEmBytes.Length > 1)
                     {
@@ -227,10 +227,10 @@ namespace Alnolor.MGV6.Comuns.Utils
                 for (int i = 1; i <= numeroQuebra; i++)
                 {
                     textoAuxiliar.Insert((i * qtdCaracteresLinha) + somaQuebraLinha, quebra);
-                    somaQuebraLinha += 2;
+                    somaQuebraLinha += quebra.Length;
                 }
             }
-            return RetiraEspacoBrancoDireita(textoAuxiliar.ToString(), "\r\n");
+            return RetiraEspacoBrancoDireita(textoAuxiliar.ToString(), quebra);
         }
 
         public static string[] PreencheLinhasRestantesVazia(int tamanhoVetLinhas, string[] linhasEntidade, int qtdLinhas)

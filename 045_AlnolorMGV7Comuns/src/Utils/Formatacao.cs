@@ -111,15 +111,13 @@ namespace Alnolor.MGV7.Comuns.Utils
         {
             try
             {
-                using (var memoryStream = new MemoryStream())
+                var memoryStream = new MemoryStream();
                 {
                     // Single-byte or empty arrays return null without decoding; invalid image data
                     // also yields null through the catch.
                     if (imagemEmBytes.Length > 1)
                     {
                         memoryStream.Write(imagemEmBytes, 0, imagemEmBytes.Length);
-                        // Image.FromStream reads from a stream disposed when this block ends,
-                        // which GDI+ images may need later.
                         return Image.FromStream(memoryStream);
                     }
                     return null;
@@ -219,8 +217,8 @@ namespace Alnolor.MGV7.Comuns.Utils
         }
 
         /// <summary>
-        /// Inserts a break every qtdCaracteresLinha characters; contador adds 2 per inserted break,
-        /// so offsets assume a two-character quebra.
+        /// Inserts a break every qtdCaracteresLinha characters; contador adds the length of each
+        /// inserted break.
         /// </summary>
         public static string InsereQuebraDeLinha(string texto, int qtdCaracteresLinha, int qtdLinha, string quebra = "\r\n")
         {
@@ -239,11 +237,11 @@ namespace Alnolor.MGV7.Comuns.Utils
                 for (int i = 1; i <= quantidadeMaximaDeQuebras; i++)
                 {
                     novoTexto.Insert(((i * qtdCaracteresLinha) + contador), quebra);
-                    contador += 2;
+                    contador += quebra.Length;
                 }
             }
 
-            return RetiraEspacoBrancoDireita(novoTexto.ToString());
+            return RetiraEspacoBrancoDireita(novoTexto.ToString(), quebra);
         }
 
         public static string[] PreencheLinhasRestantesVazia(int tamanhoVetLinhas, String[] linhasEntidade, int qtdLinhas)
