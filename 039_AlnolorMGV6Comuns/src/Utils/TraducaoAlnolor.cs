@@ -153,14 +153,20 @@ namespace Alnolor.MGV6.Comuns.Utils
                 }
             }
 
-            if (mensagemCache.ContainsKey(codigo))
+            string textoCache;
+            bool emCache;
+            lock (locker)
             {
-                return mensagemCache[codigo];
+                emCache = mensagemCache.TryGetValue(codigo, out textoCache);
+            }
+            if (emCache)
+            {
+                return textoCache;
             }
             else
             {
                 string texto = ObtemInstancia().EfetuaTraducao(codigo.ToString(), textoDefault);
-                if (!texto.StartsWith(string.Format("Não foi possível traduzir a tag {0}.", codigo)))
+                if (!texto.StartsWith(string.Format("Não foi possível traduzir a tag {0}.", codigo)) && texto != "Banco de dados inacessível.")
                 {
                     lock (locker)
                     {
@@ -238,6 +244,8 @@ namespace Alnolor.MGV6.Comuns.Utils
         private string EfetuaTraducao(string tag, string textoDefault = "")
         {
             string texto;
+            lock (locker)
+            {
             try
             {
                 FTradutor.onAntesDeTraduzir -= new EventHandler<EventoPadrao>(FTradutor_onAntesDeTraduzir);
@@ -261,6 +269,7 @@ namespace Alnolor.MGV6.Comuns.Utils
             {
                 FTradutor.FechaConexao();
                 FTradutor.onAntesDeTraduzir += new EventHandler<EventoPadrao>(FTradutor_onAntesDeTraduzir);
+            }
             }
             return texto;
         }
@@ -309,7 +318,7 @@ namespace Alnolor.MGV6.Comuns.Utils
         /// <returns>Retorna o texto da tag especificada.</returns>
         public string PegaTexto(string tag, string valorDefault)
         {
-            return TraduzTagCache(tag);
+            return TraduzTagCache(Convert.ToInt32(tag), valorDefault);
         }
 
         /// <summary>

@@ -156,7 +156,8 @@ namespace Alnolor.MGV7.Comuns.Utils
 
         /// <summary>
         /// First call loads the whole table once; tags absent from it are fetched individually and
-        /// memoized, including the fallback text, so a later default is ignored for that code.
+        /// memoized, including the fallback text, so a later default is ignored for that code. The
+        /// database error text is not memoized.
         /// </summary>
         public static string TraduzTagCache(int codigo, string textoDefault = "")
         {
@@ -173,19 +174,16 @@ namespace Alnolor.MGV7.Comuns.Utils
                 }
             }
 
-            // This read happens outside the lock while other threads may Add under it.
-            if (mensagemCache.ContainsKey(codigo))
-            {
-                return mensagemCache[codigo];
-            }
-
             lock (locker)
             {
-                if (!mensagemCache.ContainsKey(codigo))
+                string texto;
+                if (!mensagemCache.TryGetValue(codigo, out texto))
                 {
-                    mensagemCache.Add(codigo, ObtemInstancia().EfetuaTraducao(codigo.ToString(), textoDefault));
+                    texto = ObtemInstancia().EfetuaTraducao(codigo.ToString(), textoDefault);
+                    if (texto != "Erro: {0}")
+                        mensagemCache.Add(codigo, texto);
                 }
-                return mensagemCache[codigo];
+                return texto;
             }
         }
 
@@ -293,7 +291,7 @@ namespace Alnolor.MGV7.Comuns.Utils
             catch (Exception)
             {
                 // On a database error the caller gets this placeholder text, which TraduzTagCache
-                // also caches for the code.
+                // does not cache.
                 return "Erro: {0}";
             }
             finally
@@ -342,9 +340,7 @@ namespace Alnolor.MGV7.Comuns.Utils
         /// <returns></returns>
         public string PegaTexto(string tag, string valorDefault)
         {
-            // valorDefault is not passed on, so a tag missing from the table yields the generic
-            // "could not translate" text.
-            return TraduzTagCache(tag);
+            return TraduzTagCache(Convert.ToInt32(tag), valorDefault);
         }
 
         /// <summary>
