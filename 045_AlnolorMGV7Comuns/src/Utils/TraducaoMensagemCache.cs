@@ -18,21 +18,24 @@ namespace Alnolor.MGV7.Comuns.Utils
         /// <returns>Retorna um texto traduzido.</returns>
         public static string TraduzBoolean(bool valor, string stringConexao)
         {
-            if (FValoresSimNao.ContainsKey(valor))
+            lock (FValoresSimNao)
             {
-                return FValoresSimNao[valor];
-            }
-            else
-            {
-                if (valor)
+                if (FValoresSimNao.ContainsKey(valor))
                 {
-                    FValoresSimNao.Add(valor, TraducaoAlnolor.ObtemInstancia().TraduzTag("56"));
+                    return FValoresSimNao[valor];
                 }
                 else
                 {
-                    FValoresSimNao.Add(valor, TraducaoAlnolor.ObtemInstancia().TraduzTag("57"));
+                    if (valor)
+                    {
+                        FValoresSimNao.Add(valor, TraducaoAlnolor.ObtemInstancia().TraduzTag("56"));
+                    }
+                    else
+                    {
+                        FValoresSimNao.Add(valor, TraducaoAlnolor.ObtemInstancia().TraduzTag("57"));
+                    }
+                    return FValoresSimNao[valor];
                 }
-                return FValoresSimNao[valor];
             }
         }
 
