@@ -179,9 +179,9 @@ namespace Alnolor.MGV6.Comuns.Utils
             if (String.IsNullOrEmpty(stringConexao))
                 return retorno;
 
-            if (poolConexoes.ContainsKey(stringConexao))
+            DadosCx dadoscx;
+            if (poolConexoes.TryGetValue(stringConexao, out dadoscx))
             {
-                DadosCx dadoscx = poolConexoes[stringConexao];
                 if (dadoscx.ConexaoOK && DateTime.Now.Subtract(dadoscx.dataUltimaValidacao).TotalMinutes < 1)
                 {
                     return true;
@@ -232,7 +232,7 @@ namespace Alnolor.MGV6.Comuns.Utils
         /// <returns>Verdadeiro caso so possua valores numericos.</returns>
         public static bool ValidaInteirosSemZero(string valor)
         {
-            Match result = Regex.Match(valor, @"0?[1-9][0-9]*");
+            Match result = Regex.Match(valor, @"^0*[1-9][0-9]*$");
             return result.Success;
         }
     }

@@ -184,9 +184,9 @@ namespace Alnolor.MGV7.Comuns.Utils
             bool ret = false;
             // Sanity check
             if (string.IsNullOrEmpty(stringConexao)) { return ret; }
-            if (poolConexoes.ContainsKey(stringConexao))
+            DadosCx aux;
+            if (poolConexoes.TryGetValue(stringConexao, out aux))
             {
-                DadosCx aux = poolConexoes[stringConexao];
                 if (aux.ConexaoOK)
                 {
                     // Caso o teste tenha sido menos de 1 minuto, retorna o valor sem testar
@@ -239,7 +239,7 @@ namespace Alnolor.MGV7.Comuns.Utils
         /// <returns>Retorna <c>true</c> caso seja inteiro; senão, retorna <c>false</c>.</returns>
         public static bool ValidaInteirosSemZero(string valor)
         {
-            Match m = Regex.Match(valor, @"0?[1-9][0-9]*");
+            Match m = Regex.Match(valor, @"^0*[1-9][0-9]*$");
             return m.Success;
         }
 
