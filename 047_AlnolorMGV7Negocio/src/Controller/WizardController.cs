@@ -56,8 +56,8 @@ namespace Alnolor.MGV7.Negocio.Controller
 
         /// <summary>
         /// All discovered importers run in one shared transaction in type-discovery order. A
-        /// failure in any of them rolls back every import, the error is logged and not rethrown,
-        /// and the caller gets the messages gathered so far. Null or table-less data returns an
+        /// failure in any of them rolls back every import, and the error is logged and rethrown
+        /// to the caller. Null or table-less data returns an
         /// empty list without opening a connection.
         /// </summary>
         public IEnumerable<string> Importa(DataSet dados)
@@ -88,6 +88,7 @@ namespace Alnolor.MGV7.Negocio.Controller
                 {
                     transaction.RollBackTransaction();
                     TrataErro(erro);
+                    throw;
                 }
                 finally
                 {
@@ -253,12 +254,14 @@ namespace Alnolor.MGV7.Negocio.Controller
 
                 #region Atrivui nome do arquivo
                 // Everything from the first dot onward is dropped, e.g. "loja.cfg.zip" becomes
-                // "loja", so the working folder and the zip share one base name.
+                // "loja", so the working folder and the zip share one base name. The working folder
+                // sits in a folder of its own, so exports of the same name do not share it.
                 if (!(nomeArquivo.IndexOf(".") == -1))
                 {
                     nomeArquivo = nomeArquivo.Substring(0, nomeArquivo.IndexOf("."));
                 }
-                string pastaCriacao = string.Format("{0}\\{1}", this.PastaTemp, nomeArquivo);
+                string pastaExportacao = string.Format("{0}\\{1}", this.PastaTemp, Guid.NewGuid());
+                string pastaCriacao = string.Format("{0}\\{1}", pastaExportacao, nomeArquivo);
                 if (!Directory.Exists(pastaCriacao))
                     Directory.CreateDirectory(pastaCriacao);
                 #endregion
@@ -347,15 +350,15 @@ namespace Alnolor.MGV7.Negocio.Controller
                     string caminhoArquivo = dtConfiguracao.Rows[0]["CFG_CAMINHO_PLANO_FUNDO"].ToString().Trim();
                     if (caminhoArquivo.Length > 0)
                     {
-                        // File.Copy throws if the file is missing or already sits in the working
-                        // folder, and that aborts the whole export.
-                        File.Copy(caminhoArquivo, string.Format("{0}\\{1}", pastaCriacao, Path.GetFileName(caminhoArquivo)));
+                        // File.Copy throws if the file is missing, and that aborts the whole
+                        // export.
+                        File.Copy(caminhoArquivo, string.Format("{0}\\{1}", pastaCriacao, Path.GetFileName(caminhoArquivo)), true);
                     }
 
                     caminhoArquivo = dtConfiguracao.Rows[0]["CFG_CAMINHO_LOGOTIPO_CLIENTE"].ToString().Trim();
                     if (caminhoArquivo.Length > 0)
                     {
-                        File.Copy(caminhoArquivo, string.Format("{0}\\{1}", pastaCriacao, Path.GetFileName(caminhoArquivo)));
+                        File.Copy(caminhoArquivo, string.Format("{0}\\{1}", pastaCriacao, Path.GetFileName(caminhoArquivo)), true);
                     }
                 }
 
@@ -382,9 +385,9 @@ namespace Alnolor.MGV7.Negocio.Controller
                         File.Delete(arquivoGerado);
 
                     // The working folder is deleted only on success. After a failure it is left
-                    // behind, which is why File.Copy can later find files already present.
-                    if (Directory.Exists(pastaCriacao))
-                        Directory.Delete(pastaCriacao, true);
+                    // behind.
+                    if (Directory.Exists(pastaExportacao))
+                        Directory.Delete(pastaExportacao, true);
                 }
 
                 return true;
@@ -392,7 +395,6 @@ namespace Alnolor.MGV7.Negocio.Controller
             catch (Exception erro)
             {
                 LoggerApp.GeraLog(CategoriaLogAplicacao.Erro, erro, GetType().ToString(), MethodInfo.GetCurrentMethod().Name, InformacoesMGV.CodigoUsuarioCorrente);
-                TrataErro(erro);
                 return false;
             }
         }
