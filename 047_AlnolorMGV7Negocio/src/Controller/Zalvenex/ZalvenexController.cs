@@ -118,11 +118,12 @@ namespace Alnolor.MGV7.Negocio.Controller.Zalvenex
                     else
                     {
                         // The first two characters give the record type. Non-numeric characters
-                        // make Convert throw outside the inner try, which ends the whole import.
+                        // make Convert throw inside the inner try, so the line is logged as an error.
                         // The finally block still logs the errors and the totals.
-                        EnumTipoRegistroPCOL tipoRegistro = (EnumTipoRegistroPCOL)Convert.ToInt32(linha.Substring(0, 2));
+                        EnumTipoRegistroPCOL tipoRegistro = default(EnumTipoRegistroPCOL);
                         try
                         {
+                            tipoRegistro = (EnumTipoRegistroPCOL)Convert.ToInt32(linha.Substring(0, 2));
                             if (ProcessaLinhaPCOL(tipoRegistro, linha, habilitaLeituraNovPlus))
                             {
                                 // Only product records 03 and 05 count toward the success and
@@ -378,11 +379,11 @@ namespace Alnolor.MGV7.Negocio.Controller.Zalvenex
             string enderecoDoFabricante = enderecoFabricante;
             if (!string.IsNullOrEmpty(conteudoFabricante) || !string.IsNullOrEmpty(enderecoDoFabricante))
             {
-                if (possuiCaractereSinalizador)
+                if (possuiCaractereSinalizador && conteudoFabricante.Length > 0)
                 {
                     // When the flag character is expected, the first character of the name selects
                     // a printed prefix and is then dropped. If only the address is filled in, the
-                    // name is empty, so Substring(1) throws.
+                    // name is left empty.
                     string valorDoFabricante = conteudoFabricante.Substring(1);
                     switch (conteudoFabricante[0].ToString().ToUpper())
                     {
@@ -431,7 +432,7 @@ namespace Alnolor.MGV7.Negocio.Controller.Zalvenex
             string enderecoDoFracionador = enderecoFracionador;
             if (!string.IsNullOrEmpty(conteudoFracionador) || !string.IsNullOrEmpty(enderecoDoFracionador))
             {
-                if (possuiCaractereSinalizador)
+                if (possuiCaractereSinalizador && conteudoFracionador.Length > 0)
                 {
                     // The first character selects the prefix, the same way as for the maker. With
                     // "P" the text from the file is replaced by the current store's name and
