@@ -588,8 +588,8 @@ namespace Alnolor.MGV6.Negocio.GerenciadorWeb
                     Buffer.BlockCopy(estrutura201501.InfoPesagemBalancaComLote.InfoPesagemBalanca.InfoTransacao.Item, 0, estrutura.Item, 0, estrutura.Item.Length);
                     Buffer.BlockCopy(estrutura201501.InfoPesagemBalancaComLote.InfoPesagemBalanca.InfoTransacao.Descritivo, 0, estrutura.Descritivo, 0, estrutura.Descritivo.Length);
                     // Only the low nibble of the sale type survives, and the high nibble is forced
-                    // to 0x3. For example, 0x43 becomes 0x33, the character '3', which is the
-                    // single digit the raw parser reads back with Convert.ToChar. The audit flag
+                    // to 0x3. For example, 0x43 becomes 0x33, the character '3', whose low nibble
+                    // the raw parser reads back. The audit flag
                     // carried in the high nibble is not kept.
                     estrutura.TipoItem = Convert.ToByte(estrutura201501.InfoPesagemBalancaComLote.InfoPesagemBalanca.InfoTransacao.TipoItem & 15 | 48);
                     Buffer.BlockCopy(estrutura201501.InfoPesagemBalancaComLote.InfoPesagemBalanca.InfoTransacao.PesoQuantidade, 0, estrutura.PesoQuantidade, 0, estrutura.PesoQuantidade.Length);
@@ -599,7 +599,12 @@ namespace Alnolor.MGV6.Negocio.GerenciadorWeb
                     estrutura.Configuracao = Convert.ToByte(estrutura201501.InfoPesagemBalancaComLote.InfoPesagemBalanca.Configuracao & 15 | 48);
                     Buffer.BlockCopy(estrutura201501.InfoPesagemBalancaComLote.InfoPesagemBalanca.DataValidade, 0, estrutura.DataValidade, 0, estrutura.DataValidade.Length);
                     Buffer.BlockCopy(estrutura201501.InfoPesagemBalancaComLote.InfoPesagemBalanca.HoraValidade, 0, estrutura.HoraValidade, 0, estrutura.HoraValidade.Length);
-                    Buffer.BlockCopy(estrutura201501.InfoPesagemBalancaComLote.InfoPesagemBalanca.Sequencial, 0, estrutura.Sequencial, 0, estrutura.Sequencial.Length);
+                    int sequencial = BitConverter.ToInt32(estrutura201501.InfoPesagemBalancaComLote.InfoPesagemBalanca.Sequencial, 0);
+                    if (sequencial != -1)
+                    {
+                        byte[] sequencialTexto = Metodos.ConvertStringToByteList(sequencial.ToString());
+                        Buffer.BlockCopy(sequencialTexto, 0, estrutura.Sequencial, 0, Math.Min(sequencialTexto.Length, estrutura.Sequencial.Length));
+                    }
                     Buffer.BlockCopy(estrutura201501.InfoPesagemBalancaComLote.Lote, 0, estrutura.Lote, 0, estrutura.Lote.Length);
                     Buffer.BlockCopy(estrutura201501.PesoTara, 0, estrutura.PesoTara, 0, estrutura.PesoTara.Length);
 
@@ -710,10 +715,9 @@ namespace Alnolor.MGV6.Negocio.GerenciadorWeb
                 retorno.Data = tempoGerado;
                 retorno.Peso = 0;
                 retorno.Quantidade = 0;
-                // TipoItem here holds one ASCII digit, so 0x33 gives "3" and then sale type 3. A
-                // byte that is not a digit makes Convert.ToInt32 throw, and the whole record
-                // returns null.
-                TipoVendaEnum tipoVenda = (TipoVendaEnum)Convert.ToInt32(Convert.ToChar(dados.TipoItem).ToString());
+                // TipoItem here holds one character whose low nibble is the sale type, so 0x33
+                // gives sale type 3 and 0x3E gives sale type 14.
+                TipoVendaEnum tipoVenda = (TipoVendaEnum)(dados.TipoItem & 0x0F);
                 // Prix5_QuebraPeso is not listed here, so that type keeps Peso at zero on this
                 // path.
                 switch (tipoVenda)

@@ -760,13 +760,13 @@ namespace Alnolor.MGV7.Negocio.GerenciadorWeb
                 transacaoBalanca.Peso = 0;
                 transacaoBalanca.Quantidade = 0;
 
-                // TipoItem here is an ASCII digit, for example '3' maps to type 3, unlike the
-                // nibble encoding in the binary layout. No cancel flag is read in this format, so
+                // TipoItem here is one character whose low nibble is the sale type, for example
+                // '3' maps to type 3 and 0x3E to type 14. No cancel flag is read in this format, so
                 // the transaction is complete, as the binary builder sets it without the flag.
-                TipoVendaEnum tipoVenda = (TipoVendaEnum)Convert.ToInt32(Convert.ToChar(dados.TipoItem).ToString());
+                TipoVendaEnum tipoVenda = (TipoVendaEnum)(dados.TipoItem & 0x0F);
                 transacaoBalanca.Situacao = SituacaoTransacaoBalancaEnum.TransacaoCompleta;
 
-                // One digit cannot carry the break modes (14, 15), so they are not listed here.
+                // The break modes (14, 15) are not listed here.
                 switch (tipoVenda)
                 {
                     case TipoVendaEnum.Peso:
