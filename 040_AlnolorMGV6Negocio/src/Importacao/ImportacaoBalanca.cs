@@ -33,6 +33,7 @@ namespace Alnolor.MGV6.Negocio.Importacao
         private TextoGenericoNegocio FTextoGenericoNegocio;
         private Dictionary<String, ImagemNegocio> FImagemCabecalho = new Dictionary<String, ImagemNegocio>();
         private Dictionary<String, ImagemNegocio> FImagemRodape = new Dictionary<String, ImagemNegocio>();
+        private HashSet<String> FImagensSalvas = new HashSet<String>();
 
         private IDictionary<String, AbstractTO> FListaBalancasCadastradas;
         private IDictionary<String, AbstractTO> FDicTransceptores;
@@ -549,7 +550,7 @@ namespace Alnolor.MGV6.Negocio.Importacao
                 }
             }
 
-            if (balancaTO.CodImagemRodape != null || balancaTO.CodImagemRodape != 0)
+            if (balancaTO.CodImagemRodape != null && balancaTO.CodImagemRodape != 0)
             {
                 ImagemTO imagemTO = null;
                 if (DicImagem.ContainsKey(balancaTO.CodImagemRodape.ToString()))
@@ -586,7 +587,7 @@ namespace Alnolor.MGV6.Negocio.Importacao
                     // and the scale is still imported.
                     if (File.Exists(caminhoImagemCompletoBMP) && VerificaImagem(File.ReadAllBytes(caminhoImagemCompletoBMP)))
                     {
-                        using (ImagemNegocio imagemNovo = new ImagemNegocio(this.NumeroUnidadeNegocio)
+                        ImagemNegocio imagemNovo = new ImagemNegocio(this.NumeroUnidadeNegocio)
                         {
                             Conexao = ConexaoBD,
                             Data = new DateTime(),
@@ -595,7 +596,7 @@ namespace Alnolor.MGV6.Negocio.Importacao
                             Posicionamento = PosicionamentoImagemEnum.Rodape,
                             Imagem = File.ReadAllBytes(caminhoImagemCompletoBMP),
                             NovoRegistro = true
-                        })
+                        };
                         {
                             // Stored per scale code and saved in SalvaBalanca only after the scale
                             // itself. Codes are unique at this point, so each scale adds at most
@@ -624,7 +625,7 @@ namespace Alnolor.MGV6.Negocio.Importacao
                 }
             }
 
-            if (balancaTO.CodImagemCabecalho != null || balancaTO.CodImagemCabecalho != 0)
+            if (balancaTO.CodImagemCabecalho != null && balancaTO.CodImagemCabecalho != 0)
             {
                 ImagemTO imagemTO = null;
                 if (DicImagem.ContainsKey(balancaTO.CodImagemCabecalho.ToString()))
@@ -659,7 +660,7 @@ namespace Alnolor.MGV6.Negocio.Importacao
                     // A missing or undecodable file clears the header without rejecting the scale.
                     if (File.Exists(caminhoImagemCompletoBMP) && VerificaImagem(File.ReadAllBytes(caminhoImagemCompletoBMP)))
                     {
-                        using (ImagemNegocio imagemNovo = new ImagemNegocio(this.NumeroUnidadeNegocio)
+                        ImagemNegocio imagemNovo = new ImagemNegocio(this.NumeroUnidadeNegocio)
                         {
                             Conexao = ConexaoBD,
                             Data = new DateTime(),
@@ -668,7 +669,7 @@ namespace Alnolor.MGV6.Negocio.Importacao
                             Posicionamento = PosicionamentoImagemEnum.Cabecalho,
                             Imagem = File.ReadAllBytes(caminhoImagemCompletoBMP),
                             NovoRegistro = true
-                        })
+                        };
                         {
                             // Saved after the scale in SalvaBalanca, keyed by scale code.
                             this.FImagemCabecalho.Add(balancaTO.Codigo, imagemNovo);
@@ -1106,8 +1107,16 @@ namespace Alnolor.MGV6.Negocio.Importacao
                 // saved scale's code.
                 AssociaMidiasBalanca(balancaNegocio, balanca);
 
-                if (this.FImagemCabecalho.ContainsKey(balancaTO.Codigo)) this.FImagemCabecalho[balancaTO.Codigo].Salva();
-                if (this.FImagemRodape.ContainsKey(balancaTO.Codigo)) this.FImagemRodape[balancaTO.Codigo].Salva();
+                if (this.FImagemCabecalho.ContainsKey(balancaTO.Codigo) && !FImagensSalvas.Contains(this.FImagemCabecalho[balancaTO.Codigo].Codigo))
+                {
+                    this.FImagemCabecalho[balancaTO.Codigo].Salva();
+                    FImagensSalvas.Add(this.FImagemCabecalho[balancaTO.Codigo].Codigo);
+                }
+                if (this.FImagemRodape.ContainsKey(balancaTO.Codigo) && !FImagensSalvas.Contains(this.FImagemRodape[balancaTO.Codigo].Codigo))
+                {
+                    this.FImagemRodape[balancaTO.Codigo].Salva();
+                    FImagensSalvas.Add(this.FImagemRodape[balancaTO.Codigo].Codigo);
+                }
 
                 // Each link failure is logged and does not undo the saved scale. A lack of space
                 // is logged with the translated tag 106505 as its first parameter.

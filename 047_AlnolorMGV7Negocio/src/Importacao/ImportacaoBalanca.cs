@@ -41,6 +41,7 @@ namespace Alnolor.MGV7.Negocio.Importacao
         private IDictionary<string, AbstractTO> FDicCartaoSom;
         private Dictionary<string, ImagemNegocio> FImagemCabecalho = new Dictionary<string, ImagemNegocio>();
         private Dictionary<string, ImagemNegocio> FImagemRodape = new Dictionary<string, ImagemNegocio>();
+        private HashSet<string> FImagensSalvas = new HashSet<string>();
 
         #endregion
 
@@ -620,7 +621,7 @@ namespace Alnolor.MGV7.Negocio.Importacao
                 }
             }
 
-            if (balancaTO.CodImagemRodape != null || balancaTO.CodImagemRodape != 0)
+            if (balancaTO.CodImagemRodape != null && balancaTO.CodImagemRodape != 0)
             {
 
                 ImagemTO itemImagem = null;
@@ -679,7 +680,7 @@ namespace Alnolor.MGV7.Negocio.Importacao
                     // and the scale is still imported without a footer.
                     if (File.Exists(nomeArquivoCompletoBMP) && VerificaImagem(File.ReadAllBytes(nomeArquivoCompletoBMP)))
                     {
-                        using (var ImagemNegocioDB = new ImagemNegocio(NumeroUnidadeNegocio))
+                        var ImagemNegocioDB = new ImagemNegocio(NumeroUnidadeNegocio);
                         {
                             ImagemNegocioDB.Conexao = ConexaoBD;
                             // new DateTime() is DateTime.MinValue.
@@ -723,7 +724,7 @@ namespace Alnolor.MGV7.Negocio.Importacao
                 }
             }
 
-            if (balancaTO.CodImagemCabecalho != null || balancaTO.CodImagemCabecalho != 0)
+            if (balancaTO.CodImagemCabecalho != null && balancaTO.CodImagemCabecalho != 0)
             {
 
                 ImagemTO itemImagem = null;
@@ -779,7 +780,7 @@ namespace Alnolor.MGV7.Negocio.Importacao
                     // is not marked as a problem.
                     if (File.Exists(nomeArquivoCompletoBMP) && VerificaImagem(File.ReadAllBytes(nomeArquivoCompletoBMP)))
                     {
-                        using (var ImagemNegocioDB = new ImagemNegocio(NumeroUnidadeNegocio))
+                        var ImagemNegocioDB = new ImagemNegocio(NumeroUnidadeNegocio);
                         {
                             ImagemNegocioDB.Conexao = ConexaoBD;
                             ImagemNegocioDB.Data = new DateTime();
@@ -1377,13 +1378,13 @@ namespace Alnolor.MGV7.Negocio.Importacao
                 AssociaMidiasBalanca(negociodb, balanca);
 
                 // Verifica se a imagem foi associada
-                if (FImagemCabecalho.ContainsKey(balancaTO.Codigo))
+                if (FImagemCabecalho.ContainsKey(balancaTO.Codigo) && FImagensSalvas.Add(FImagemCabecalho[balancaTO.Codigo].Codigo))
                 {
                     FImagemCabecalho[balancaTO.Codigo].Salva();
                 }
 
                 // Verifica se a imagem foi associada
-                if (FImagemRodape.ContainsKey(balancaTO.Codigo))
+                if (FImagemRodape.ContainsKey(balancaTO.Codigo) && FImagensSalvas.Add(FImagemRodape[balancaTO.Codigo].Codigo))
                 {
                     FImagemRodape[balancaTO.Codigo].Salva();
                 }
