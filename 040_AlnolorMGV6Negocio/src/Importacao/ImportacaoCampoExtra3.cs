@@ -185,7 +185,7 @@ namespace Alnolor.MGV6.Negocio.Importacao
                 if (!string.IsNullOrEmpty(campoExtra3TO.Dados) && ConfiguracaoApp.FConfiguracaoAplicacaoTO.ListaCentralizacao[TipoDadoEnum.CAMPOEXTRA3])
                 {
                     campoExtra3TO.Dados = Formatacao.InsereQuebraDeLinha(campoExtra3TO.Dados, 56, campoExtra3TO.NumeroLinhas, "\r\n");
-                    campoExtra3TO.Dados = Formatacao.AlinharTexto(campoExtra3TO.Dados, 56, TipoAlinhamentoEnum.JUSTIFICADO, "\r\n");
+                    campoExtra3TO.Dados = Formatacao.AlinharTexto(campoExtra3TO.Dados, 56, TipoAlinhamentoEnum.Centralizado, "\r\n");
                     campoExtra3TO.Dados = Formatacao.PreencheEspacoBrancoDireitaLinha(campoExtra3TO.Dados, 56, "\r\n");
                 }
 

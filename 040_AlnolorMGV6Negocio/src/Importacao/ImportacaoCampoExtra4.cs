@@ -185,7 +185,7 @@ namespace Alnolor.MGV6.Negocio.Importacao
                 if (!string.IsNullOrEmpty(campoExtra4TO.Dados) && ConfiguracaoApp.FConfiguracaoAplicacaoTO.ListaCentralizacao[TipoDadoEnum.CAMPOEXTRA4])
                 {
                     campoExtra4TO.Dados = Formatacao.InsereQuebraDeLinha(campoExtra4TO.Dados, 56, campoExtra4TO.NumeroLinhas, "\r\n");
-                    campoExtra4TO.Dados = Formatacao.AlinharTexto(campoExtra4TO.Dados, 56, TipoAlinhamentoEnum.JUSTIFICADO, "\r\n");
+                    campoExtra4TO.Dados = Formatacao.AlinharTexto(campoExtra4TO.Dados, 56, TipoAlinhamentoEnum.Centralizado, "\r\n");
                     campoExtra4TO.Dados = Formatacao.PreencheEspacoBrancoDireitaLinha(campoExtra4TO.Dados, 56, "\r\n");
                 }
 
