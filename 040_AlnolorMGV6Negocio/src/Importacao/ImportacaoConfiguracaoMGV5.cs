@@ -174,12 +174,12 @@ namespace Alnolor.MGV6.Negocio.Importacao
             StreamWriter cryptarWriter = null;
             try
             {
-                // The total is three steps more than the line count. The loop adds one step per
+                // The total is two steps more than the line count. The loop adds one step per
                 // line, and the stages after it add the rest. Keep this count and
                 // incrementoProgresso in step if stages are added or removed.
-                EstadoImportNegocio.IniciaNovoArquivo(DescricaoEntidade(), qtdeLinhas + 3, "116601");
+                EstadoImportNegocio.IniciaNovoArquivo(DescricaoEntidade(), qtdeLinhas + 2, "116601");
 
-                BarraProgresso.incrementoProgresso = qtdeLinhas + 3;
+                BarraProgresso.incrementoProgresso = qtdeLinhas + 2;
                 // The decrypted INI always goes to the same path in the common data area.
                 // StreamWriter truncates it, so each import overwrites the previous one.
                 _ArquivoINI = InfoProduto.AreaSalvacaoDadosComum() + ConstantesComuns.ARQUIVO_INI_CONFIGURACAO_MGV5;

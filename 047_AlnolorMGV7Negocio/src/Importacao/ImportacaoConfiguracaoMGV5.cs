@@ -192,8 +192,8 @@ namespace Alnolor.MGV7.Negocio.Importacao
 				// The progress total is one step per input line plus fixed steps for the work
 				// after the loop. Keep this count and BarraProgresso.incrementoProgresso in step
 				// if steps are added or removed.
-				EstadoImportNegocio.IniciaNovoArquivo(this.DescricaoEntidade(), qtdeLinhas + 3, "116601");
-				BarraProgresso.incrementoProgresso = qtdeLinhas + 3;
+				EstadoImportNegocio.IniciaNovoArquivo(this.DescricaoEntidade(), qtdeLinhas + 2, "116601");
+				BarraProgresso.incrementoProgresso = qtdeLinhas + 2;
 
 				// The decrypted INI is written over any earlier copy at this fixed path.
 				// ProcessaImportacao reads it from here, so both must use the same path.
