@@ -274,7 +274,7 @@ namespace Alnolor.MGV6.Negocio.Importacao
             }
             catch (Exception)
             {
-                this.LogErro.GravaLogErro(string.Format("110028", objeto.CodigoDepto, objeto.CodigoBalanca));
+                this.LogErro.GravaLogErro("110028", new string[] { Convert.ToString(objeto.CodigoDepto), Convert.ToString(objeto.CodigoBalanca) });
             }
         }
 
