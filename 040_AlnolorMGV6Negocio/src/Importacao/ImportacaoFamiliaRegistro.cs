@@ -79,10 +79,9 @@ namespace Alnolor.MGV6.Negocio.Importacao
                     foreach (FamiliaRegistroTO item in lista)
                     {
                         registroTO = new FamiliaRegistroTO();
-                        // The lookup compares Codigo untrimmed, while new records store it
-                        // trimmed; a file code with surrounding spaces will not match its stored
-                        // row on a later import.
-                        registroTO = (from o in ListaBanco where o.Codigo == item.Codigo select o).FirstOrDefault();
+                        // The lookup compares the trimmed Codigo, matching how new records
+                        // store it.
+                        registroTO = (from o in ListaBanco where o.Codigo == item.Codigo.Trim() select o).FirstOrDefault();
 
                         if (registroTO != null)
                         {

@@ -86,9 +86,8 @@ namespace Alnolor.MGV7.Negocio.Importacao
                     {
 
                         familia = new FamiliaRegistroTO();
-                        // Matches on the raw code while new records store a trimmed code, so a
-                        // code with spaces never matches and may be inserted again.
-                        familia = to.Where(o => o.Codigo == item.Codigo).FirstOrDefault<FamiliaRegistroTO>();
+                        // Matches on the trimmed code, as new records store it.
+                        familia = to.Where(o => o.Codigo == item.Codigo.Trim()).FirstOrDefault<FamiliaRegistroTO>();
                         if (familia != null)
                         {
                             familia.DataAtualizacao = DateTime.Now;
