@@ -381,6 +381,12 @@ namespace Alnolor.MGV6.Negocio.Importacao
             // handed out, so a new supplier can never get the code of an existing one.
             HashSet<int> listaFornecedoresCodigosValidos = new HashSet<int>();
 
+            foreach (FornecedorTO fornCadastrado in ListaFornecedorCadastrados.Values)
+            {
+                if (fornCadastrado.Codigo != null)
+                    listaFornecedoresCodigosValidos.Add(Convert.ToInt32(fornCadastrado.Codigo));
+            }
+
             foreach (FornecedorTO fornecedorTO in listaRegistrosUnicos.Values)
             {
                 if (fornecedorTO.Codigo != null)
