@@ -221,9 +221,8 @@ namespace Alnolor.MGV6.Negocio.Importacao
             switch (entidadeImportacao)
             {
                 case EntidadeImportacaoEnum.ItensMgv:
-                    // A null line leaves the layout null for ItensMgv. SelecionaLeiaute reads the
-                    // type of the new layout before its null check, so a null here throws there
-                    // when a current layout exists.
+                    // A null line leaves the layout null for ItensMgv. SelecionaLeiaute keeps the
+                    // current layout when this returns null.
                     if (linha != null)
                     {
                         // Lines of 111 to 113 characters select the ITENSMGV layout and exactly
@@ -288,7 +287,7 @@ namespace Alnolor.MGV6.Negocio.Importacao
             ILayoutArquivo novoLeiaute = SelecionaTipoLeiauteItem(linha, EntidadeImportacao, NumeroUnidadeNegocio);
             
             // A null current layout returns null and does not adopt the new one.
-            if (leiauteAtual != null && leiauteAtual.GetType().Name != novoLeiaute.GetType().Name)
+            if (leiauteAtual != null && novoLeiaute != null && leiauteAtual.GetType().Name != novoLeiaute.GetType().Name)
             {
                 if (novoLeiaute != null)
                 {
@@ -351,14 +350,15 @@ namespace Alnolor.MGV6.Negocio.Importacao
 
         /// <summary>
         /// Two input keys that differ only in leading zeros, such as "0012" and "12", collide here
-        /// and Add throws on the second.
+        /// and only the first is kept.
         /// </summary>
         private Dictionary<string, AbstractTO> RetiraZerosEsquerdaLista(Dictionary<string, AbstractTO> lstComZeros)
         {
             Dictionary<string, AbstractTO> lstSemZeros = new Dictionary<string, AbstractTO>();
             foreach (string key in lstComZeros.Keys)
             {
-                lstSemZeros.Add(RetiraZeroEsquerda(key), lstComZeros[key]);
+                if (!lstSemZeros.ContainsKey(RetiraZeroEsquerda(key)))
+                    lstSemZeros.Add(RetiraZeroEsquerda(key), lstComZeros[key]);
             }
             return lstSemZeros;
         }
@@ -757,11 +757,14 @@ namespace Alnolor.MGV6.Negocio.Importacao
 
                     if (TipoDeImportacao == TipoDeImportacaoEnum.AtualizacaoNaoPeriodica)
                     {
-                        // Stored prices are multiplied by 100 to match the cents form the file
-                        // uses, because the price is later divided by 100 when TrabalharCentavos
-                        // is on.
-                        itemTO.Preco = itemCadastrado.Preco * 100;
-                        itemTO.PrecoPromocional = itemCadastrado.PrecoPromocional * 100;
+                        // When TrabalharCentavos is on, stored prices are multiplied by 100 to
+                        // match the cents form the file uses, because the price is later divided
+                        // by 100.
+                        if (ConfiguracaoApp.FConfiguracaoAplicacaoTO.TrabalharCentavos)
+                        {
+                            itemTO.Preco = itemCadastrado.Preco * 100;
+                            itemTO.PrecoPromocional = itemCadastrado.PrecoPromocional * 100;
+                        }
                     }
 
                     itemNegocio.NovoRegistro = false;
@@ -1147,6 +1150,8 @@ namespace Alnolor.MGV6.Negocio.Importacao
                         somNegocio.Tipo = TipoSomEnum.Tingle;
                         somNegocio.NovoRegistro = true;
                         somNegocio.Salva();
+                        sonsExistentes.Add(Convert.ToInt32(codigoSom));
+                        sonsExistentes.Sort();
                     }
                     else
                     {

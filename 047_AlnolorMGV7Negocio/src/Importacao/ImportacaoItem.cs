@@ -205,7 +205,7 @@ namespace Alnolor.MGV7.Negocio.Importacao
             ILayoutArquivo leiaute = SelecionaTipoLeiauteItem(linha, EntidadeImportacao, NumeroUnidadeNegocio);
 
             // Atualiza o log de erro do novo leiaute
-            if (leiauteAtual != null && leiauteAtual.GetType().Name != leiaute.GetType().Name)
+            if (leiauteAtual != null && leiaute != null && leiauteAtual.GetType().Name != leiaute.GetType().Name)
             {
                 if (leiaute != null)
                 {
@@ -774,7 +774,7 @@ namespace Alnolor.MGV7.Negocio.Importacao
                     }
 
                     // Multiplicando o preco ao carregar a lista de itens, para impedir que os itens individualmente sejam multiplicados a cada registro alterado.
-                    if (TipoDeImportacao == TipoDeImportacaoEnum.WebService)
+                    if (TipoDeImportacao == TipoDeImportacaoEnum.WebService && ConfiguracaoApp.FConfiguracaoAplicacaoTO.TrabalharCentavos)
                     {
                         // For web-service imports the stored prices are scaled by 100 here so that
                         // the later division by 100 (TrabalharCentavos) brings them back to their
@@ -1246,6 +1246,8 @@ namespace Alnolor.MGV7.Negocio.Importacao
                         somNegocio.Tipo = TipoSomEnum.Etiqueta;
                         somNegocio.NovoRegistro = true;
                         somNegocio.Salva();
+                        sonsExistentes.Add(Convert.ToInt32(codigoSom));
+                        sonsExistentes.Sort();
                     }
                     else
                     {
