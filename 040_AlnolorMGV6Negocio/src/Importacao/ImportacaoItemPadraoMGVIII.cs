@@ -226,6 +226,7 @@ namespace Alnolor.MGV6.Negocio.Importacao
                 BarraProgresso.IncrementaProgresso();
                 SalvaItem(item);
             }
+            itemNegocio.Dispose();
         }
 
         private void SalvaItem(AbstractTO item)
@@ -353,7 +354,7 @@ namespace Alnolor.MGV6.Negocio.Importacao
             decimal precoOriginal = itemTO.Preco;
             if (!ConfiguracaoApp.FConfiguracaoAplicacaoTO.ListaCadArquivoTexto[TipoDadoEnum.Itens_Descricao]) itemTO.Descricao = itemCadastrado.Descricao;
             if (!ConfiguracaoApp.FConfiguracaoAplicacaoTO.ListaCadArquivoTexto[TipoDadoEnum.Itens_DiasValidade]) itemTO.DiasValidade = itemCadastrado.DiasValidade;
-            if (!ConfiguracaoApp.FConfiguracaoAplicacaoTO.ListaCadArquivoTexto[TipoDadoEnum.Itens_Preco]) itemTO.Preco = itemCadastrado.Preco;
+            if (!ConfiguracaoApp.FConfiguracaoAplicacaoTO.ListaCadArquivoTexto[TipoDadoEnum.Itens_Preco]) itemTO.Preco = ConfiguracaoApp.FConfiguracaoAplicacaoTO.TrabalharCentavos ? itemCadastrado.Preco * 100 : itemCadastrado.Preco;
 
 
             if (!(itemCadastrado.Codigo == RetiraZeroEsquerda(itemTO.Codigo)
@@ -472,8 +473,8 @@ namespace Alnolor.MGV6.Negocio.Importacao
             foreach (AbstractTO item in itens)
             {
                 // The code is checked against a check digit over its first five characters. A code
-                // shorter than five characters, or one whose first five are not digits, throws
-                // here.
+                // shorter than five characters, or one whose first five are not digits, is
+                // reported invalid and is rejected by ValidaCodigoItem below.
                 if (!ConfiguracaoApp.UtilizaBalancaEntradaSaida)
                 {
                     if (ConfiguracaoApp.FConfiguracaoAplicacaoTO.UtilizaDv)
@@ -577,10 +578,14 @@ namespace Alnolor.MGV6.Negocio.Importacao
         /// </summary>
         private bool ValidaDV(ref string codigo, int tamanhoSemDV)
         {
-            ItemNegocio itemNegocio = new ItemNegocio(NumeroUnidadeNegocio);
-            // Substring throws when the code is shorter than tamanhoSemDV. The caller's try in
-            // SalvaItem does not surround this path.
-            int digitoVerificador = itemNegocio.CalculaDigitoVerificador(Convert.ToInt32(codigo.Substring(0, tamanhoSemDV)));
+            // A code shorter than tamanhoSemDV, or not numeric in that part, is reported invalid.
+            int numero;
+            if (codigo.Length < tamanhoSemDV || !int.TryParse(codigo.Substring(0, tamanhoSemDV), out numero)) return false;
+            int digitoVerificador;
+            using (ItemNegocio itemNegocio = new ItemNegocio(NumeroUnidadeNegocio))
+            {
+                digitoVerificador = itemNegocio.CalculaDigitoVerificador(numero);
+            }
 
             if (!codigo.Substring(codigo.Length - 1, 1).Equals(digitoVerificador.ToString()))
             {

@@ -230,6 +230,7 @@ namespace Alnolor.MGV7.Negocio.Importacao
 				this.SalvaItem(al);
 
 			}
+            ItemNegocio.Dispose();
 		}
 
         private void SalvaItem (AbstractTO item)
@@ -361,7 +362,7 @@ namespace Alnolor.MGV7.Negocio.Importacao
                 itemTO.DiasValidade = itemCadastrado.DiasValidade;
 
             if (!ConfiguracaoApp.FConfiguracaoAplicacaoTO.ListaCadArquivoTexto[TipoDadoEnum.AIC_ITEM_PRECO])
-                itemTO.Preco = itemCadastrado.Preco;
+                itemTO.Preco = ConfiguracaoApp.FConfiguracaoAplicacaoTO.TrabalharCentavos ? itemCadastrado.Preco * 100 : itemCadastrado.Preco;
 
             if ((itemCadastrado.Codigo != this.RetiraZeroEsquerda(itemTO.Codigo)) ||
                 (itemCadastrado.CodDepartamento != this.FDepartamento) ||
@@ -604,13 +605,15 @@ namespace Alnolor.MGV7.Negocio.Importacao
 
         private bool ValidaDV(ref string codigo, int tamanhoSemDV)
         {
-            ItemNegocio ItemNegocio = new ItemNegocio(this.NumeroUnidadeNegocio);
-
             // The check digit is computed from the first tamanhoSemDV characters and compared with
-            // the last character only. A code shorter than tamanhoSemDV throws
-            // ArgumentOutOfRangeException, and a non-numeric prefix throws FormatException.
-            // Neither is caught here.
-            int DV = ItemNegocio.CalculaDigitoVerificador(Convert.ToInt32(codigo.Substring(0, tamanhoSemDV)));
+            // the last character only. A code shorter than tamanhoSemDV, or not numeric in that
+            // part, is reported invalid.
+            int numero;
+            if (codigo.Length < tamanhoSemDV || !int.TryParse(codigo.Substring(0, tamanhoSemDV), out numero))
+                return false;
+            int DV;
+            using (ItemNegocio ItemNegocio = new ItemNegocio(this.NumeroUnidadeNegocio))
+                DV = ItemNegocio.CalculaDigitoVerificador(numero);
             if (!codigo.Substring(codigo.Length - 1, 1).Equals(DV.ToString()))
                 return false;
 
