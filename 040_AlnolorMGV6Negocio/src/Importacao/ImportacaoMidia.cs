@@ -395,9 +395,16 @@ namespace Alnolor.MGV6.Negocio.Importacao
 
             FileInfo arquivo = new FileInfo(nomeArquivo);
             
-            // This is a substring match on the whole filter text, case-insensitive. A file with no
-            // extension gives "" and IndexOf("") is 0, so it passes for any known category.
-            return validaTipoArquivo.ToUpper().IndexOf(arquivo.Extension.ToUpper()) != -1;
+            // The extension must appear whole in the filter text, case-insensitive. A file with no
+            // extension passes, as the exported media files carry none.
+            string extensao = arquivo.Extension.ToUpper();
+            if (extensao.Length == 0)
+                return true;
+            string filtro = validaTipoArquivo.ToUpper();
+            for (int i = filtro.IndexOf(extensao, StringComparison.Ordinal); i != -1; i = filtro.IndexOf(extensao, i + 1, StringComparison.Ordinal))
+                if (i + extensao.Length == filtro.Length || !char.IsLetterOrDigit(filtro[i + extensao.Length]))
+                    return true;
+            return false;
         }
 
         /// <summary>
@@ -522,6 +529,9 @@ namespace Alnolor.MGV6.Negocio.Importacao
             
             if (midia.FileBase64 != null && midia.FileBase64.Length > 0)
             {
+                if (!Directory.Exists(pathMidias))
+                    Directory.CreateDirectory(pathMidias);
+
                 // FileMode.Create overwrites an existing file of the same name.
                 using (FileStream fs = new FileStream(dirDestino, FileMode.Create, FileAccess.Write))
                 {
@@ -530,12 +540,14 @@ namespace Alnolor.MGV6.Negocio.Importacao
             }
             else
             {
-                // The name is appended directly, so DiretorioMidiasOrigem must end with a
-                // separator. For example "C:\in" plus "a.jpg" gives "C:\ina.jpg", and that path
-                // fails the folder check below.
-                string strDiretorioMidiaOrigem = string.Format("{0}{1}", this.DiretorioMidiasOrigem, nomeArquivo);
+                // A URL import copies from the full path given on the record; otherwise the name
+                // is resolved under DiretorioMidiasOrigem, as in the validation.
+                string strDiretorioMidiaOrigem = TipoDeImportacao == TipoDeImportacaoEnum.URL
+                    ? midia.MidiaPath
+                    : Metodos.CompositeFullPath(this.DiretorioMidiasOrigem, nomeArquivo);
 
-                if (!EstaDentroDoDiretorio(this.DiretorioMidiasOrigem, strDiretorioMidiaOrigem))
+                if (TipoDeImportacao != TipoDeImportacaoEnum.URL
+                    && !EstaDentroDoDiretorio(this.DiretorioMidiasOrigem, strDiretorioMidiaOrigem))
                     throw new UnauthorizedAccessException(strDiretorioMidiaOrigem);
 
                 //Se não existir a pasta, cria
@@ -564,7 +576,12 @@ namespace Alnolor.MGV6.Negocio.Importacao
         private bool MidiaAlterada(MidiaTO midiaCadastrada, MidiaTO midiaTO)
         {
             return ((midiaCadastrada.Descricao != midiaTO.Descricao)
-                    || (midiaCadastrada.MidiaArquivo != midiaTO.MidiaArquivo));
+                    || (midiaCadastrada.MidiaArquivo != midiaTO.MidiaArquivo)
+                    || (midiaCadastrada.Tipo != midiaTO.Tipo)
+                    || (midiaCadastrada.Ordem != midiaTO.Ordem)
+                    || (midiaCadastrada.DataInicial != midiaTO.DataInicial)
+                    || (midiaCadastrada.DataFinal != midiaTO.DataFinal)
+                    || (midiaCadastrada.DiasString != midiaTO.DiasString));
         }
 
         protected override string DescricaoEntidade()

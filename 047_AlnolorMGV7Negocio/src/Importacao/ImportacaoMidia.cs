@@ -334,7 +334,16 @@ namespace Alnolor.MGV7.Negocio.Importacao
 
             FileInfo fileInfo = new FileInfo(nomeArquivo);
 
-            return filtro.ToUpper().IndexOf(fileInfo.Extension.ToUpper()) != -1;
+            // The extension must appear whole in the filter text, case-insensitive. A file with no
+            // extension passes, as the exported media files carry none.
+            string extensao = fileInfo.Extension.ToUpper();
+            if (extensao.Length == 0)
+                return true;
+            filtro = filtro.ToUpper();
+            for (int i = filtro.IndexOf(extensao, StringComparison.Ordinal); i != -1; i = filtro.IndexOf(extensao, i + 1, StringComparison.Ordinal))
+                if (i + extensao.Length == filtro.Length || !char.IsLetterOrDigit(filtro[i + extensao.Length]))
+                    return true;
+            return false;
         }
 
         /// <summary>
@@ -443,6 +452,11 @@ namespace Alnolor.MGV7.Negocio.Importacao
 
             if (midia.FileBase64 != null && midia.FileBase64.Length > 0)
             {
+                if (!Directory.Exists(nomeDiretorioDestino))
+                {
+                    Directory.CreateDirectory(nomeDiretorioDestino);
+                }
+
                 using (FileStream fs = new FileStream(nomeArquivoDestino, FileMode.Create, FileAccess.Write))
                 {
                     midia.GetFile(p =>
@@ -453,7 +467,10 @@ namespace Alnolor.MGV7.Negocio.Importacao
             }
             else
             {
-                string nomeArquivoCompleto = string.Format(@"{0}{1}", DiretorioMidiasOrigem, nomeArquivoOrigem);
+                // Copies from the same path the validation checked.
+                string nomeArquivoCompleto = this.TipoDeImportacao == TipoDeImportacaoEnum.ExportacaoHierarquica
+                    ? midia.MidiaPath
+                    : Metodos.CompositeFullPath(DiretorioMidiasOrigem, nomeArquivoOrigem);
 
                 if (!Directory.Exists(nomeDiretorioDestino))
                 {
@@ -473,7 +490,12 @@ namespace Alnolor.MGV7.Negocio.Importacao
         private bool MidiaAlterada(MidiaTO midiaCadastrada, MidiaTO midiaTO)
         {
             return midiaCadastrada.Descricao != midiaTO.Descricao
-                || midiaCadastrada.MidiaArquivo != midiaTO.MidiaArquivo;
+                || midiaCadastrada.MidiaArquivo != midiaTO.MidiaArquivo
+                || midiaCadastrada.Tipo != midiaTO.Tipo
+                || midiaCadastrada.Ordem != midiaTO.Ordem
+                || midiaCadastrada.DataInicial != midiaTO.DataInicial
+                || midiaCadastrada.DataFinal != midiaTO.DataFinal
+                || midiaCadastrada.DiasString != midiaTO.DiasString;
         }
 
         protected override string DescricaoEntidade()
