@@ -153,6 +153,8 @@ namespace Alnolor.MGV6.Negocio.Importacao
 
             #endregion
 
+            operadorNegocio.Dispose();
+
             #region Processa inclusão ou alteração de registros
             // Saving happens after exclusion, so records just written are never candidates for
             // deletion.

@@ -129,6 +129,8 @@ namespace Alnolor.MGV7.Negocio.Importacao
 
             #endregion [EXCLUSÃO DE OPERADOR]
 
+            operadorNegocio.Dispose();
+
             Salva(listaIgnorarDuplicidade);
         }
 
