@@ -32,7 +32,7 @@ namespace Alnolor.MGV6.Negocio.Importacao
             {
                 // Stops at end of stream or after qtdLinhas lines, whichever comes first; with
                 // qtdLinhas of zero or less nothing is read but an empty list is still processed.
-                while ((linha = stream.ReadLine()) != null && qtdLinhas > 0)
+                while (qtdLinhas > 0 && (linha = stream.ReadLine()) != null)
                 {
                     AbstractTO registro = LayoutArquivo.LeLinha(linha, NumeroUnidadeNegocio);
 

@@ -31,7 +31,7 @@ namespace Alnolor.MGV6.Negocio.Importacao
             {
                 // Reads at most qtdLinhas lines; null records from the layout are dropped but
                 // still count.
-                while ((linha = stream.ReadLine()) != null && qtdLinhas > 0)
+                while (qtdLinhas > 0 && (linha = stream.ReadLine()) != null)
                 {
                     AbstractTO registro = LayoutArquivo.LeLinha(linha, NumeroUnidadeNegocio);
 

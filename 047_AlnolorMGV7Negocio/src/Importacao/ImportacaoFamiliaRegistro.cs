@@ -38,7 +38,7 @@ namespace Alnolor.MGV7.Negocio.Importacao
             {
                 // Stops at end of stream or after the stated line count, whichever comes first;
                 // lines the layout rejects still count.
-                while ((linha = stream.ReadLine()) != null && qtdLinhas > 0)
+                while (qtdLinhas > 0 && (linha = stream.ReadLine()) != null)
                 {
                     var to = LayoutArquivo.LeLinha(linha, NumeroUnidadeNegocio);
                     if(to != null)

@@ -35,9 +35,8 @@ namespace Alnolor.MGV7.Negocio.Importacao
             List<AbstractTO> lista = new List<AbstractTO>();
             if (LayoutArquivo != null)
             {
-                // The null check comes first, so a line is consumed even when qtdLinhas is already
-                // zero; the stream may be left one line further along than the count.
-                while ((linha = stream.ReadLine()) != null && qtdLinhas > 0)
+                // The count is checked first, so no line is consumed once qtdLinhas is zero.
+                while (qtdLinhas > 0 && (linha = stream.ReadLine()) != null)
                 {
 
                     var retorno = LayoutArquivo.LeLinha(linha, NumeroUnidadeNegocio);
