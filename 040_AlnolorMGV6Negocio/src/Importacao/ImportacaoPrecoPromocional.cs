@@ -150,10 +150,10 @@ namespace Alnolor.MGV6.Negocio.Importacao
 
                 // The lookup key is the code converted to an integer, so for example "00123"
                 // matches the key "123". A non-numeric code throws and is logged as a generic
-                // failure. The read below uses the raw code instead.
+                // failure. The read below uses the same converted key.
                 if (this.ListaItensCadastrados.ContainsKey(System.Convert.ToInt32(itemTO.Codigo).ToString()))
                 {
-                    itemCadastrado = (ItemTO) this.ListaItensCadastrados[item.Codigo];
+                    itemCadastrado = (ItemTO) this.ListaItensCadastrados[System.Convert.ToInt32(itemTO.Codigo).ToString()];
                     this.Negocio.NovoRegistro = false;
                     itemAlterado = this.ItemAlterado(itemCadastrado, itemTO);
                     this.Negocio.AtualizaDados(itemCadastrado);
