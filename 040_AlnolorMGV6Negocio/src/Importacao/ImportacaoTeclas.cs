@@ -322,10 +322,11 @@ namespace Alnolor.MGV6.Negocio.Importacao
                         var layerEncontrado = layersComputador.Find(obj => obj.CodigoTeclado == layer.CodigoTeclado && obj.NumeroLayerTeclado == layer.NumeroLayerTeclado);
                         if (layerEncontrado == null)
                         {
-                            // The removal goes through the key business object, set by the layer's
-                            // code, and not through the layer business object.
-                            this.TeclaTecladoNegocio.Codigo = layer.Codigo;
-                            this.TeclaTecladoNegocio.Exclui();
+                            // The removal goes through the layer business object, set by the layer's
+                            // code.
+                            this.InfLayerTecladoNegocio.Codigo = layer.Codigo;
+                            this.InfLayerTecladoNegocio.InfLayerTecladoEntidade.Codigo = layer.Codigo;
+                            this.InfLayerTecladoNegocio.Exclui();
                         }
                     }
                 }
@@ -540,12 +541,14 @@ namespace Alnolor.MGV6.Negocio.Importacao
             Dictionary<TeclaTecladoTO, int> listaTeclasInexistentesControl = new Dictionary<TeclaTecladoTO, int>();
             Dictionary<TeclaTecladoTO, int> listaTeclasInvalidas = new Dictionary<TeclaTecladoTO, int>();
             // Stored keys are read before any save. When a keyboard code is given, only that
-            // keyboard's keys are kept, so the deletion below touches no other keyboard.
+            // keyboard's keys on the imported layers are kept, so the deletion below touches no
+            // other keyboard or layer.
             var listaCadastrados = codigoTeclado == null
                 ? TeclaTecladoNegocio.SelecionaTOs().ConvertAll(t => (TeclaTecladoTO) t)
                 : TeclaTecladoNegocio.SelecionaTOs()
                     .ConvertAll(t => (TeclaTecladoTO) t)
-                    .Where(t => t.CodTeclado == codigoTeclado)
+                    .Where(t => t.CodTeclado == codigoTeclado
+                        && lista.Cast<TeclaTecladoTO>().Any(l => l.LayerTeclado == t.LayerTeclado))
                     .ToList();
             foreach (TeclaTecladoTO tecladoTO in lista)
             {
@@ -621,6 +624,9 @@ namespace Alnolor.MGV6.Negocio.Importacao
                     {
                         this.TeclaTecladoNegocio.Codigo = tecla.Codigo;
                         this.TeclaTecladoNegocio.Exclui();
+                        var chaveExcluida = this.ListaTeclasCadastradas.FirstOrDefault(p => p.Value.Codigo == tecla.Codigo).Key;
+                        if (chaveExcluida != null)
+                            this.ListaTeclasCadastradas.Remove(chaveExcluida);
                     }
                 }
             }

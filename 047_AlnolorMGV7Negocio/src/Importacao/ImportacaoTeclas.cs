@@ -323,8 +323,9 @@ namespace Alnolor.MGV7.Negocio.Importacao
                         //Verifica se o layer existe na lista dos layers importados.
                         if (listaCenarioArquivo.Find(obj => obj.CodigoTeclado == layer.CodigoTeclado && obj.NumeroLayerTeclado == layer.NumeroLayerTeclado) == null)
                         {
-                            TeclaTecladoNegocio.Codigo = layer.Codigo;
-                            TeclaTecladoNegocio.Exclui();
+                            InfLayerTecladoNegocio.Codigo = layer.Codigo;
+                            InfLayerTecladoNegocio.InfLayerTecladoEntidade.Codigo = layer.Codigo;
+                            InfLayerTecladoNegocio.Exclui();
                         }
                     }
                 }
@@ -564,11 +565,12 @@ namespace Alnolor.MGV7.Negocio.Importacao
             List<TeclaTecladoTO> layers;
             // Snapshot of the stored keys taken before saving. In full maintenance it is used to
             // remove keys absent from the file, so keys saved in this call are never in it. With
-            // codigoTeclado set, only that keyboard's keys are compared.
+            // codigoTeclado set, only that keyboard's keys on the imported layers are compared.
             if (!codigoTeclado.HasValue)
                 layers = TeclaTecladoNegocio.SelecionaTOs().ConvertAll<TeclaTecladoTO>(t => (TeclaTecladoTO)t);
             else
-                layers = TeclaTecladoNegocio.SelecionaTOs().ConvertAll<TeclaTecladoTO>(t => (TeclaTecladoTO)t).Where(t => t.CodTeclado == codigoTeclado).ToList();
+                layers = TeclaTecladoNegocio.SelecionaTOs().ConvertAll<TeclaTecladoTO>(t => (TeclaTecladoTO)t).Where(t => t.CodTeclado == codigoTeclado
+                    && lista.Cast<TeclaTecladoTO>().Any(l => l.LayerTeclado == t.LayerTeclado)).ToList();
 
             foreach (TeclaTecladoTO teclaTecladoTO in lista)
             {
@@ -638,6 +640,9 @@ namespace Alnolor.MGV7.Negocio.Importacao
                     {
                         TeclaTecladoNegocio.Codigo = tecla.Codigo;
                         TeclaTecladoNegocio.Exclui();
+                        var chaveExcluida = ListaTeclasCadastradas.FirstOrDefault(p => p.Value.Codigo == tecla.Codigo).Key;
+                        if (chaveExcluida != null)
+                            ListaTeclasCadastradas.Remove(chaveExcluida);
                     }
                 }
             }
