@@ -561,7 +561,7 @@ namespace Alnolor.MGV6.Negocio.Importacao
                 {
                     // Four more lines are skipped here, because the code is the first of the five
                     // lines.
-                    linha = LeProximasLinhas(stream, 4);
+                    LeProximasLinhas(stream, 4);
                     throw new ImportarException("56515", linha);
                 }
 

@@ -105,7 +105,7 @@ namespace Alnolor.MGV7.Negocio.Importacao
                 if (nivelEstr.Length > 6)
                 {
                     // Four lines are left in this item after the code line.
-                    nivelEstr = LeProximasLinhas(stream, 4);
+                    LeProximasLinhas(stream, 4);
                     throw new ImportarException("56515", nivelEstr);
                 }
 
