@@ -938,12 +938,14 @@ namespace Alnolor.MGV7.Negocio.Importacao
             {
                 this.GravaLogErroSemLancarErro(entidadeImportacao, "901", strArquivo, this.NumeroUnidadeNegocio);
                 FErros.Add(entidadeImportacao, this.SelecionaNomeArquivoLog(entidadeImportacao));
+                estadoImportacaoNegocio.FimArquivo(false);
                 return;
             }
             catch (ErroCriptografiaException erroCriptografiaException)
             {
                 this.GravaLogErroSemLancarErro(entidadeImportacao, "53", strArquivo, this.NumeroUnidadeNegocio);
                 FErros.Add(entidadeImportacao, this.SelecionaNomeArquivoLog(entidadeImportacao));
+                estadoImportacaoNegocio.FimArquivo(false);
                 return;
             }
             catch (Exception ex)
@@ -989,8 +991,9 @@ namespace Alnolor.MGV7.Negocio.Importacao
                 // A file is skipped only when a backup exists, it is byte-identical to the backup,
                 // and the target table already holds records. If the table is empty the same file
                 // is imported again, so a cleared database is refilled from an unchanged file. The
-                // second and third checks are only evaluated when the backup exists.
-                if (fileInfoBak.Exists && VerificaArquivosIguais(strArquivo, strArquivoBak) && !EntidadeVazia(entidadeImportacao))
+                // second and third checks are only evaluated when the backup exists. A request for
+                // totals is never skipped, as each one asks for a new export.
+                if (fileInfoBak.Exists && entidadeImportacao != EntidadeImportacaoEnum.ReqAcumulados && VerificaArquivosIguais(strArquivo, strArquivoBak) && !EntidadeVazia(entidadeImportacao))
                 {
                     //Se for o mesmo arquivo, exclui.
                     try
@@ -1030,12 +1033,14 @@ namespace Alnolor.MGV7.Negocio.Importacao
             {
                 this.GravaLogErroSemLancarErro(entidadeImportacao, "901", strArquivo, this.NumeroUnidadeNegocio);
                 FErros.Add(entidadeImportacao, this.SelecionaNomeArquivoLog(entidadeImportacao));
+                estadoImportacaoNegocio.FimArquivo(false);
                 return;
             }
             catch (ErroCriptografiaException erroCriptografiaException)
             {
                 this.GravaLogErroSemLancarErro(entidadeImportacao, "53", strArquivo, this.NumeroUnidadeNegocio);
                 FErros.Add(entidadeImportacao, this.SelecionaNomeArquivoLog(entidadeImportacao));
+                estadoImportacaoNegocio.FimArquivo(false);
                 return;
             }
             catch (Exception ex)
