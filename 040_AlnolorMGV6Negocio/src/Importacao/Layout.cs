@@ -74,7 +74,7 @@ namespace Alnolor.MGV6.Negocio.Importacao
                 PropertyInfo property = memberExpression.Member as PropertyInfo;
                 object valor = property.GetValue(target, null);
 
-                dadoRetorno = valor.ToString();
+                dadoRetorno = valor == null ? string.Empty : valor.ToString();
                 if (property.PropertyType == typeof(string))
                     dadoRetorno = dadoRetorno.PadLeft(Tamanho, ' ');
                 else

@@ -82,8 +82,9 @@ namespace Alnolor.MGV7.Negocio.Importacao
             if (expression != null)
             {
                 var prop = expression.Member as PropertyInfo;
-                // The property value must not be null, or ToString throws.
-                retorno = (prop.GetValue(target, null)).ToString();
+                // A null property value gives an empty field.
+                object valor = prop.GetValue(target, null);
+                retorno = valor == null ? string.Empty : valor.ToString();
                 // evoluçãoda Vesão 7.5.1.18 problemas com pontos e virgulas no nome e na observação do texto genérico
                 if (prop.PropertyType == typeof(string))
                 {
