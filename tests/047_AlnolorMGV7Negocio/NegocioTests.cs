@@ -112,6 +112,17 @@ namespace Tests
             Assert.StartsWith("09" + "PADARIA".PadRight(40), linhas.Last());
         }
 
+        /// <summary>A scale line whose media list has no closing bar is logged and rejected, and the import goes on.</summary>
+        [Fact]
+        public void LayoutBalancaMGV7_MidiasSemBarraDeFechamento_RegistraErroSemAbortar()
+        {
+            var layout = new LayoutArquivoBalancaMGV7(1) { LogErro = new LogErroImportacao() };
+            string linha = "050101" + "".PadRight(15) + "010051200001000000000000000000" + "".PadRight(100) + "011";
+
+            Assert.Null(layout.LeLinha(linha + "|000012", 1));
+            Assert.True(layout.LogErro.ExisteErro);
+        }
+
         /// <summary>The configuration wizard's data set (departments) is saved in one transaction through every wizard importer.</summary>
         [Fact]
         public void WizardDeConfiguracao_ImportaOsDepartamentosDoArquivo()

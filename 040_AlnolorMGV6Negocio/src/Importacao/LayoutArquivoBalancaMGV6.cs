@@ -85,21 +85,26 @@ namespace Alnolor.MGV6.Negocio.Importacao
             if (strListaMidia.IndexOf('|') > -1)
             {
                 // The search starts at index 1 so the opening bar is skipped and the closing one
-                // is found; with a single bar, posicao is -1 and Substring throws.
+                // is found; with a single bar, an error is logged and the rest of the text is read.
                 int posicao = strListaMidia.IndexOf('|', 1);
+                if (posicao < 0)
+                {
+                    ValidaMidiaAssociada(strListaMidia, balancaTO.Codigo, regInteiro);
+                    posicao = strListaMidia.Length;
+                }
                 strListaMidia = strListaMidia.Substring(1, posicao - 1);
                 while (strListaMidia.Length > 0)
                 {
                     // The codes are taken in fixed chunks of six, so a remainder shorter than six
-                    // characters makes Substring throw.
-                    string codigoMidia = strListaMidia.Substring(0, 6);
+                    // characters is padded with spaces and logged as invalid.
+                    string codigoMidia = strListaMidia.PadRight(6, ' ').Substring(0, 6);
                     ValidaMidiaAssociada(codigoMidia, balancaTO.Codigo, regInteiro);
                     int codigo;
                     // A code that fails the digit check has already been logged and is left out of
                     // the list, not stored.
                     if (int.TryParse(codigoMidia, out codigo))
                         lstCodMidia.Add(codigo);
-                    strListaMidia = strListaMidia.Remove(0, 6).Trim();
+                    strListaMidia = strListaMidia.Remove(0, Math.Min(6, strListaMidia.Length)).Trim();
                 }
             }
                 
@@ -276,9 +281,8 @@ namespace Alnolor.MGV6.Negocio.Importacao
 
 			if (balanca.CodEtiquetLoja != null)
 			{
-				// This stays empty when no matching label is found, which makes the line four
-				// characters short.
-				strCodEtiqueta = string.Empty;
+				// This stays zeros when no matching label is found, so the line keeps its width.
+				strCodEtiqueta = string.Empty.PadRight(4, '0');
 				foreach (EtiquetaLojaTO temp in ListaEtiquetaLojaCadastradas) //Lista de EtiquetaLojaTO
 				{
 					if (temp.Codigo == balanca.CodEtiquetLoja.ToString())
@@ -358,7 +362,7 @@ namespace Alnolor.MGV6.Negocio.Importacao
 			strObservacao = balanca.Observacao;
 			// Line breaks would split the record, so they become spaces, and the text is cut or
 			// padded to exactly 100 columns.
-			strObservacao = strObservacao.Replace("\r\n", " ").PadRight(100, ' ').Substring(0, 100);
+			strObservacao = strObservacao.Replace("\r\n", " ").Replace('\r', ' ').Replace('\n', ' ').PadRight(100, ' ').Substring(0, 100);
 
             strMeioComunicacao = balanca.MeioComunicacao.ToString("00");
 

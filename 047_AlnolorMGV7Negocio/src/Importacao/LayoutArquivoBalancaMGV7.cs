@@ -86,15 +86,21 @@ namespace Alnolor.MGV7.Negocio.Importacao
             {
                 // Searching from index 1 skips the opening bar, so this finds the closing bar of
                 // "|...|" and the text between them is the media list.
+                // With a single bar, an error is logged and the rest of the text is read.
                 int ultimoPlingIndex = restoDaLinha.IndexOf('|', 1);
+                if (ultimoPlingIndex < 0)
+                {
+                    this.ValidaMidiaAssociada(restoDaLinha, balancaTo.Codigo, validaInteiro);
+                    ultimoPlingIndex = restoDaLinha.Length;
+                }
                 restoDaLinha = restoDaLinha.Substring(1, ultimoPlingIndex -1);
                 // Media codes are six characters each with no separator; for example
                 // "000012000034" gives 12 and 34.
                 while (restoDaLinha.Length > 0)
                 {
-                    // A final chunk shorter than six characters makes this Substring throw, so the
-                    // list length must be a multiple of six.
-                    string midiaStr = restoDaLinha.Substring(0, 6);
+                    // A final chunk shorter than six characters is padded with spaces and logged
+                    // as invalid.
+                    string midiaStr = restoDaLinha.PadRight(6, ' ').Substring(0, 6);
                     this.ValidaMidiaAssociada(midiaStr, balancaTo.Codigo, validaInteiro);
                     int midiaInt;
                     // An invalid code is already logged by the validation above, and is only kept
@@ -103,7 +109,7 @@ namespace Alnolor.MGV7.Negocio.Importacao
                     {
                         lstCodigoMidia.Add(midiaInt);
                     }
-                    restoDaLinha = restoDaLinha.Remove(0, 6).Trim();
+                    restoDaLinha = restoDaLinha.Remove(0, Math.Min(6, restoDaLinha.Length)).Trim();
                 }
 
                 // Begin: Pega etiquetas 2 e 3
@@ -317,10 +323,10 @@ namespace Alnolor.MGV7.Negocio.Importacao
                 valorCartaoSom = string.Empty.PadRight(1, '0');
 
             // Maps the store-label code to its label number through two lists; when nothing
-            // matches the field stays empty and the line loses four columns.
+            // matches the field stays zeros, so the line keeps its width.
             if (balancaTo.CodEtiquetLoja != null)
             {
-                valorEtiquetaLoja = string.Empty;
+                valorEtiquetaLoja = string.Empty.PadRight(4, '0');
                 foreach (EtiquetaLojaTO item in ListaEtiquetaLojaCadastradas)
                 {
                     if (item.Codigo == balancaTo.CodEtiquetLoja.ToString())
@@ -386,7 +392,7 @@ namespace Alnolor.MGV7.Negocio.Importacao
             observacao = balancaTo.Observacao;
             // Line breaks in the note would split the record, so they become spaces before
             // truncating to exactly 100 characters.
-            observacao = observacao.Replace("\r\n", " ");
+            observacao = observacao.Replace("\r\n", " ").Replace('\r', ' ').Replace('\n', ' ');
             observacao = observacao.PadRight(100, ' ').Substring(0, 100);
             meioComunicacao = balancaTo.MeioComunicacao.ToString("00");
             estaAtiva = Convert.ToInt16(balancaTo.Ativa).ToString();
@@ -408,7 +414,7 @@ namespace Alnolor.MGV7.Negocio.Importacao
             string strNumEtiqueta2;
             if (balancaTo.CodEtiqueta2 != null)
             {
-                strNumEtiqueta2 = string.Empty;
+                strNumEtiqueta2 = string.Empty.PadRight(4, '0');
                 foreach (EtiquetaLojaTO item in ListaEtiquetaLojaCadastradas)
                 {
                     if (item.Codigo == balancaTo.CodEtiqueta2.ToString())
@@ -432,7 +438,7 @@ namespace Alnolor.MGV7.Negocio.Importacao
             string strNumEtiqueta3;
             if (balancaTo.CodEtiqueta3 != null)
             {
-                strNumEtiqueta3 = string.Empty;
+                strNumEtiqueta3 = string.Empty.PadRight(4, '0');
                 foreach (EtiquetaLojaTO item in ListaEtiquetaLojaCadastradas)
                 {
                     if (item.Codigo == balancaTo.CodEtiqueta3.ToString())

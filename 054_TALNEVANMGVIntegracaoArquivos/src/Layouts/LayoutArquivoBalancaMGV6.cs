@@ -90,19 +90,25 @@ namespace TALNEVAN.MGV.Integracao.Arquivos.Layouts
 			if (strMidiaAssociada.IndexOf('|') > -1)
 			{
 				// The search starts at index 1 so the opening bar is not taken as the closing one.
+				// With a single bar, an error is logged and the rest of the text is read.
 				int idxFechamento = strMidiaAssociada.IndexOf('|', 1);
+				if (idxFechamento < 0)
+				{
+					ValidaMidiaAssociada(strMidiaAssociada, TO.Codigo, regexInteiro);
+					idxFechamento = strMidiaAssociada.Length;
+				}
 				strMidiaAssociada = strMidiaAssociada.Substring(1, (idxFechamento - 1));
 				while (strMidiaAssociada.Length > 0)
 				{
 					// Media codes are read in chunks of six digits, so "000012000034" gives 12 and
-					// 34.
-					string codigoMidia = strMidiaAssociada.Substring(0, 6);
+					// 34. A remainder shorter than six is padded with spaces and logged as invalid.
+					string codigoMidia = strMidiaAssociada.PadRight(6, ' ').Substring(0, 6);
 					ValidaMidiaAssociada(codigoMidia, TO.Codigo, regexInteiro);
 					int IdMidia;
 					// A code that fails validation is logged but not added to the list.
 					if (int.TryParse(codigoMidia, out IdMidia))
                         lstMidiaAssociadas.Add(IdMidia);                    
-					strMidiaAssociada = strMidiaAssociada.Remove(0, 6).Trim();
+					strMidiaAssociada = strMidiaAssociada.Remove(0, Math.Min(6, strMidiaAssociada.Length)).Trim();
 				}
 			}
 			//FIM - tratamento do campo Midias Associadas
