@@ -680,6 +680,8 @@ namespace Alnolor.MGV6.Negocio.Importacao
 
       if (erroCampoCO_1)
       {
+        if (Convert.ToInt32(tipoDado) != 0)
+          FLinhasComTipoDeDados[token].Remove(tipoDado);
         return;
       }
 
@@ -1347,7 +1349,7 @@ namespace Alnolor.MGV6.Negocio.Importacao
       }
 
       string campo21 = Convert.ToInt32(configuracao.CargaRemotaArqSinalizacao).ToString();
-      string campo22 = string.Empty;
+      string campo22 = string.Empty.PadRight(5, ' ');
 
       string campo23 = Convert.ToInt32(configuracao.SalvarAssociacaoRealizacaManualmente).ToString();
       string campo24 = Convert.ToInt32(configuracao.UtilizaCadastroFornecedorLote).ToString();

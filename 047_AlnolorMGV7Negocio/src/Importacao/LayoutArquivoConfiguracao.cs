@@ -551,7 +551,12 @@ namespace Alnolor.MGV7.Negocio.Importacao
             }
 
             if (ERRO)
+            {
+                // The rejected line does not block a later corrected line of the same type.
+                if (Convert.ToInt32(tipoDado) != 0)
+                    FLinhasComTipoDeDados[RecuperaValor(linha, 1, 2)].Remove(tipoDado);
                 return;
+            }
 
             // Rows whose type resolves to 0 are not stored.
             if (Convert.ToInt32(tipoDado) == 0)
@@ -1186,7 +1191,7 @@ namespace Alnolor.MGV7.Negocio.Importacao
 
             string modoStatus = Convert.ToInt32(configuracao.CargaRemotaArqSinalizacao).ToString();
 
-            string reservado2 = string.Empty;
+            string reservado2 = string.Empty.PadRight(5, Caracter_Especial.ESPACO);
 
             string salvarAssociacaoRealizaManualmente = Convert.ToInt32(configuracao.SalvarAssociacaoRealizacaManualmente).ToString();
             string utilizaCadastroFornecedorLote = Convert.ToInt32(configuracao.UtilizaCadastroFornecedorLote).ToString();
