@@ -75,9 +75,11 @@ namespace Alnolor.MGV6.Negocio.Importacao
 
             if (ListaDeDepartamentos == null)
             {
-                DepartamentoNegocio depto = new DepartamentoNegocio(unidadeNegocio);
-                depto.Conexao = ConexaoBD;
-                ListaDeDepartamentos = depto.SelecionaDicionarioTOs();
+                using (DepartamentoNegocio depto = new DepartamentoNegocio(unidadeNegocio))
+                {
+                    depto.Conexao = ConexaoBD;
+                    ListaDeDepartamentos = depto.SelecionaDicionarioTOs();
+                }
             }
 
             Regex r = new Regex("^[0-9]+$");
@@ -106,11 +108,15 @@ namespace Alnolor.MGV6.Negocio.Importacao
                     throw new ImportarException("111503", linhaOriginal);
                 }
 
-                // Convert.ToInt32 strips leading zeros, so "03" becomes "3" to match dictionary
-                // keys; a non-digit pair throws FormatException, which the ImportarException catch
-                // does not handle.
-                string txtBalanca = Convert.ToInt32(linha.PadRight(2, ' ').Substring(0, 2)).ToString();
-                string txtDepto = Convert.ToInt32(linha.PadRight(4, ' ').Substring(2, 2)).ToString();
+                // Parsing strips leading zeros, so "03" becomes "3" to match dictionary
+                // keys; a non-digit pair is kept as read and rejected by the checks below.
+                string txtBalanca = linha.PadRight(2, ' ').Substring(0, 2);
+                string txtDepto = linha.PadRight(4, ' ').Substring(2, 2);
+                int valorCampo;
+                if (int.TryParse(txtBalanca, out valorCampo))
+                    txtBalanca = valorCampo.ToString();
+                if (int.TryParse(txtDepto, out valorCampo))
+                    txtDepto = valorCampo.ToString();
                 // Removes the department just read while keeping the scale prefix, e.g. "010305"
                 // becomes "0105".
                 linha = linha.PadRight(4, ' ').Remove(2, 2);

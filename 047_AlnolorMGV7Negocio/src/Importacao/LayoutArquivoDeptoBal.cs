@@ -59,9 +59,11 @@ namespace Alnolor.MGV7.Negocio.Importacao
             }
             if (ListaDeDepartamentos == null)
             {
-                DepartamentoNegocio departamentoBancoDadosNegocio = new DepartamentoNegocio(unidadeNegocio);
-                departamentoBancoDadosNegocio.Conexao = this.ConexaoBD;
-                ListaDeDepartamentos = departamentoBancoDadosNegocio.SelecionaDicionarioTOs();
+                using (DepartamentoNegocio departamentoBancoDadosNegocio = new DepartamentoNegocio(unidadeNegocio))
+                {
+                    departamentoBancoDadosNegocio.Conexao = this.ConexaoBD;
+                    ListaDeDepartamentos = departamentoBancoDadosNegocio.SelecionaDicionarioTOs();
+                }
             }
 
             Regex regex = new Regex("^[0-9]+$");
@@ -91,11 +93,16 @@ namespace Alnolor.MGV7.Negocio.Importacao
                     throw new ImportarException("111503", linhaTMP);
                 }
 
-                // Convert.ToInt32 drops leading zeros so the key matches the dictionary form, e.g.
-                // "05" becomes "5"; a non-numeric pair throws FormatException, which is not caught
-                // here. Example "050307": scale 5, department 3, remaining line "0507".
-                qtdRegistros = Convert.ToInt32(linha.PadRight(2, ' ').Substring(0, 2)).ToString();         //PadRight complementa com caracteres
-                valor = Convert.ToInt32(linha.PadRight(4, ' ').Substring(2, 2)).ToString();       //vazios caso segundo departamento não exista.
+                // Parsing drops leading zeros so the key matches the dictionary form, e.g. "05"
+                // becomes "5"; a non-numeric pair is kept as read and rejected by the checks
+                // below. Example "050307": scale 5, department 3, remaining line "0507".
+                qtdRegistros = linha.PadRight(2, ' ').Substring(0, 2);         //PadRight complementa com caracteres
+                valor = linha.PadRight(4, ' ').Substring(2, 2);       //vazios caso segundo departamento não exista.
+                int valorCampo;
+                if (int.TryParse(qtdRegistros, out valorCampo))
+                    qtdRegistros = valorCampo.ToString();
+                if (int.TryParse(valor, out valorCampo))
+                    valor = valorCampo.ToString();
                 // Removes only the department just read, keeping the scale code in front for the
                 // next call.
                 linha = linha.PadRight(4, ' ').Remove(2, 2);
