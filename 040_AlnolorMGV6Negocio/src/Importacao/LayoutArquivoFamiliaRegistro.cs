@@ -79,9 +79,9 @@ namespace Alnolor.MGV6.Negocio.Importacao
                     famReg.ImprimeRotulo = ObterInformacao<bool>(linha, ref startIndex, CamposLayout.ImprimeReispecionado);
 
                     // An old-layout line of 71 characters would make this read fail, so only "F"
-                    // lines read the second-line field.
+                    // lines read the second-line field. A shorter "F" line is padded with blanks.
                     if (indicador == CamposLayout.IndicadorNovaFamilia)
-                        famReg.Linha2 = ObterInformacao<string>(linha, ref startIndex, CamposLayout.Linha2);
+                        famReg.Linha2 = ObterInformacao<string>(linha.PadRight(CamposLayout.TotalCaracteresNovo), ref startIndex, CamposLayout.Linha2);
                     else
                         famReg.Linha2 = string.Empty;
                 }

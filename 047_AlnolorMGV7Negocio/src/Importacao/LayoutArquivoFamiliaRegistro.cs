@@ -86,7 +86,7 @@ namespace Alnolor.MGV7.Negocio.Importacao
                     familiaTO.ImprimeRotulo = ObterInformacao<bool>(linha, ref startIndex, CamposLayout.ImprimeReispecionado);
                     if (indicador == CamposLayout.IndicadorNovaFamilia)
                     {
-                        familiaTO.Linha2 = ObterInformacao<string>(linha, ref startIndex, CamposLayout.Linha2);
+                        familiaTO.Linha2 = ObterInformacao<string>(linha.PadRight(CamposLayout.TotalCaracteresNovo), ref startIndex, CamposLayout.Linha2);
                     }
                     else // Importando Familia formato ANTIGO
                     {
