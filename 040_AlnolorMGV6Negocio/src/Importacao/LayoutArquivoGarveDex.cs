@@ -261,6 +261,11 @@ namespace Alnolor.MGV6.Negocio.Importacao
                 this.LogErro.GravaLogErro(ie.Message, new string[] { ie.InfoAuxiliar });
                 return null;
             }
+            catch (Exception ex)
+            {
+                this.LogErro.GravaLogErro(ex.Message, new string[] { ex.Message });
+                return null;
+            }
 
             return precoTO;
         }
@@ -398,7 +403,7 @@ namespace Alnolor.MGV6.Negocio.Importacao
                     itemTO.Codigo = linha.Substring(35, 6).Trim();
 
 
-                    itemTO.CodEAN = temp.Substring(0,12);
+                    itemTO.CodEAN = temp.Substring(0, Math.Min(12, temp.Length));
                     itemTO.TipoVenda = TipoVendaEnum.Unidade;
                 }
                 posicaoAtual += 13;
@@ -431,6 +436,11 @@ namespace Alnolor.MGV6.Negocio.Importacao
             catch (ImportarException ie)
             {
                 this.LogErro.GravaLogErro(ie.Message, new string[] { ie.InfoAuxiliar });
+                return null;
+            }
+            catch (Exception ex)
+            {
+                this.LogErro.GravaLogErro(ex.Message, new string[] { ex.Message });
                 return null;
             }
 

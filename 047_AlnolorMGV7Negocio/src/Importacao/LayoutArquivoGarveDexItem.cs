@@ -96,7 +96,7 @@ namespace Alnolor.MGV7.Negocio.Importacao
                 {
                     itemTO.Codigo = linha.Substring(35, 6).Trim();
                     // The first 12 digits of the barcode are kept as the EAN.
-                    itemTO.CodEAN = codigo.Substring(0, 12);
+                    itemTO.CodEAN = codigo.Substring(0, Math.Min(12, codigo.Length));
                     itemTO.TipoVenda = TipoVendaEnum.tvUnidade;
                 }
                 posicao += 13;
@@ -125,6 +125,11 @@ namespace Alnolor.MGV7.Negocio.Importacao
             catch (ImportarException iEx)
             {
                 LogErro.GravaLogErro(iEx.Message, iEx.InfoAuxiliar);
+                return null;
+            }
+            catch (Exception ex)
+            {
+                LogErro.GravaLogErro(ex.Message, ex.Message);
                 return null;
             }
             return itemTO;

@@ -108,14 +108,19 @@ namespace Alnolor.MGV7.Negocio.Importacao
                 // The price field is nine characters wide, but the position only moves six
                 // further; it is not read again after this.
                 string preco = linha.Substring(posicao, 9).Trim();
-                // Only ImportarException is caught here, so a short line or a non-numeric tariff,
-                // store or supplier code leaves this method as an exception.
                 ValidaPreco(itemTO, preco);
                 posicao += 6;
             }
             catch (ImportarException iEx)
             {
                 LogErro.GravaLogErro(iEx.Message, iEx.InfoAuxiliar);
+                return null;
+            }
+            catch (Exception ex)
+            {
+                // A short line or a non-numeric tariff, store or supplier code is logged and the
+                // line is skipped.
+                LogErro.GravaLogErro(ex.Message, ex.Message);
                 return null;
             }
             return itemTO;
