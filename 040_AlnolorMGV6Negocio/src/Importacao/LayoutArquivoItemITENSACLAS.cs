@@ -196,10 +196,9 @@ namespace Alnolor.MGV6.Negocio.Importacao
 
             if (ConfiguracaoApp.FConfiguracaoAplicacaoTO.TrabalharCentavos)
             {
-                precoItem = to.Preco.ToString();
-                // In cents mode the normal price is written as stored while the promotional one is
-                // scaled and padded, e.g. 12.34 becomes "001234". Both only reach the file if the
-                // promotional price replaces the normal one below.
+                precoItem = (to.Preco * 100).ToString("000000");
+                // In cents mode both prices are scaled and padded, e.g. 12.34 becomes "001234".
+                // The promotional one only reaches the file if it replaces the normal one below.
                 precoPromocional = (to.PrecoPromocional * 100).ToString("000000");
             }
             else

@@ -182,11 +182,11 @@ namespace Alnolor.MGV7.Negocio.Importacao
             string precoTexto = "";
             string precoPromocTexto = "";
 
-            // With cents enabled the price is written as-is while the promotional price is scaled
-            // by 100 and zero-padded, e.g. 2.50 becomes "000250".
+            // With cents enabled both prices are scaled by 100 and zero-padded, e.g. 2.50 becomes
+            // "000250".
             if (ConfiguracaoApp.FConfiguracaoAplicacaoTO.TrabalharCentavos)
             {
-                precoTexto = lLinha.Preco.ToString();
+                precoTexto = (lLinha.Preco * 100).ToString("000000");
                 precoPromocTexto = (lLinha.PrecoPromocional * 100).ToString("000000");
             }
             else
