@@ -73,9 +73,8 @@ namespace Alnolor.MGV6.Negocio.Importacao
                 String departamentos;
                 try
                 {
-                    // Assumes the line is at least 156 long; a shorter one makes Substring throw
-                    // an ArgumentOutOfRangeException, which this catch does not handle.
-                    departamentos = linha.Substring(156, linha.Length - 156).Trim();
+                    // Padding to 156 lets a shorter line yield an empty tail instead of throwing.
+                    departamentos = linha.PadRight(CONSTANTES.TAMANHO, ' ').Substring(CONSTANTES.TAMANHO).Trim();
                     // Tail shape is "|dd dd ...|rest". The first character is assumed to be the
                     // opening pipe and is dropped, the text up to the next pipe is the department
                     // list, and everything after it becomes campoExtra.
@@ -113,13 +112,13 @@ namespace Alnolor.MGV6.Negocio.Importacao
                 if (campoExtra.Trim().Length > 0)
                 {
                     //Complemento de descricao
-                    ((ItemTO)itemTO).DescricaoExtra = campoExtra.PadRight(0, ' ').Substring(0, 35).Trim();
+                    ((ItemTO)itemTO).DescricaoExtra = campoExtra.PadRight(70, ' ').Substring(0, 35).Trim();
                     ((ItemTO)itemTO).DescricaoExtra += "$#$";
-                    ((ItemTO)itemTO).DescricaoExtra += campoExtra.PadRight(50, ' ').Substring(35, 35).Trim();
+                    ((ItemTO)itemTO).DescricaoExtra += campoExtra.PadRight(70, ' ').Substring(35, 35).Trim();
                     // Both description slices use Substring(0, 35) and Substring(35, 35) on the
-                    // raw text. campoExtra must therefore hold at least 70 characters here, or the
-                    // call throws outside any ImportarException catch.
-                    campoExtra = campoExtra.Remove(0, 70);
+                    // text padded to 70 characters, so a shorter tail yields blank text instead
+                    // of throwing.
+                    campoExtra = campoExtra.PadRight(70, ' ').Remove(0, 70);
                     //CampoExtra3
                     #region - CampoExtra3 -
                     try
@@ -199,11 +198,12 @@ namespace Alnolor.MGV6.Negocio.Importacao
                         try
                         {
                             ValidaSolicitacaoFonecedor(itemTO as ItemTO, solicitaFornecedor);
+                            campoExtra = campoExtra.Remove(0, 1);
 
-                            // Searches the whole remaining tail, not just the next column, so a
-                            // pipe left from a later section would also match here.
+                            // Only a pipe in the column right after the flag opens a supplier
+                            // list; a pipe from a later section does not match here.
                             int index = campoExtra.IndexOf('|');
-                            if (index > -1)
+                            if (index == 0)
                             {
                                 // listaFornecedores starts at the pipe, so the IndexOf check below
                                 // is always true.

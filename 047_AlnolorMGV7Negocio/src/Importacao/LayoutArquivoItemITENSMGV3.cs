@@ -67,7 +67,7 @@ namespace Alnolor.MGV7.Negocio.Importacao
                     // Everything past column 156 is variable length. The department list comes
                     // first and is framed as |codes|; what follows the closing bar is the rest of
                     // the record.
-                    string departamentos = linha.Substring(CONSTANTES.TAMANHO, linha.Length - CONSTANTES.TAMANHO).Trim();
+                    string departamentos = linha.PadRight(CONSTANTES.TAMANHO, ' ').Substring(CONSTANTES.TAMANHO).Trim();
                     if (departamentos.IndexOf('|') != -1)
                     {
                         // This drops the first character on the assumption that it is the opening
@@ -101,13 +101,13 @@ namespace Alnolor.MGV7.Negocio.Importacao
                 // width from campo. Reordering the blocks shifts every later field.
                 if (campo.Trim().Length > 0)
                 {
-                    ((ato as ItemTO).DescricaoExtra) = campo.PadRight(0, ' ').Substring(0, 35).Trim();
+                    ((ato as ItemTO).DescricaoExtra) = campo.PadRight(70, ' ').Substring(0, 35).Trim();
                     ((ato as ItemTO).DescricaoExtra) += "$#$";
-                    ((ato as ItemTO).DescricaoExtra) += campo.PadRight(50, ' ').Substring(35, 35).Trim();
+                    ((ato as ItemTO).DescricaoExtra) += campo.PadRight(70, ' ').Substring(35, 35).Trim();
                     // The extra description takes two 35-character lines, joined by the "$#$"
-                    // marker. This Remove throws if campo is shorter than 70 characters, because
-                    // the two reads above pad only local copies.
-                    campo = campo.Remove(0, 70);
+                    // marker. A campo shorter than 70 characters is padded, so it yields blank
+                    // text instead of throwing.
+                    campo = campo.PadRight(70, ' ').Remove(0, 70);
                     #endregion
                     #region Campo Extra 3
                     try
@@ -182,15 +182,13 @@ namespace Alnolor.MGV7.Negocio.Importacao
                         try
                         {
                             // A one-digit flag, 0 or 1, is followed by an optional supplier list
-                            // framed as |codes|. When the flag is read, campo is not shortened;
-                            // the next step moves past it by searching for the bar.
+                            // framed as |codes|, which opens only right after the flag.
                             string solicitaFornecedor = campo.PadRight(1, ' ').Substring(0, 1).Trim();
                             ValidaSolicitacaoFonecedor(ato as ItemTO, solicitaFornecedor);
+                            campo = campo.Remove(0, 1);
 
-                            // Without a bar, campo is left untouched, so the next block reads the
-                            // same leading flag character.
                             int separadorcomposto = campo.IndexOf('|');
-                            if (separadorcomposto > -1)
+                            if (separadorcomposto == 0)
                             {
                                 string fornecedores = campo.Substring(separadorcomposto);
                                 if (fornecedores.IndexOf('|') != -1)

@@ -28,7 +28,7 @@ namespace TALNEVAN.MGV.Integracao.Arquivos.Layouts {
                 resto = string.Empty;
                 string depto;
                 try {
-                    depto = linha.Substring(CONSTANTES.TAMANHO, linha.Length - CONSTANTES.TAMANHO).Trim();
+                    depto = linha.PadRight(CONSTANTES.TAMANHO, ' ').Substring(CONSTANTES.TAMANHO).Trim();
                     if (depto.IndexOf('|') != -1) {
                         depto = depto.Remove(0, 1);
                         if (depto.IndexOf('|') != -1) {
@@ -48,10 +48,10 @@ namespace TALNEVAN.MGV.Integracao.Arquivos.Layouts {
 
                 // campo de 70 caracteres referente a descricao extra
                 if (resto.Trim().Length > 0) {
-                    (item as ItemTO).Descritivo3aLinha = resto.PadRight(0, ' ').Substring(0, 35).Trim();
-                    (item as ItemTO).Descritivo4aLinha = resto.PadRight(50, ' ').Substring(35, 35).Trim();
+                    (item as ItemTO).Descritivo3aLinha = resto.PadRight(70, ' ').Substring(0, 35).Trim();
+                    (item as ItemTO).Descritivo4aLinha = resto.PadRight(70, ' ').Substring(35, 35).Trim();
                     (item as ItemTO).DescricaoExtra = (item as ItemTO).Descritivo3aLinha + "$#$" + (item as ItemTO).Descritivo4aLinha;
-                    resto = resto.Remove(0, 70);
+                    resto = resto.PadRight(70, ' ').Remove(0, 70);
 
                     try {
                         string ce3 = resto.PadRight(6, ' ').Substring(0, 6).Trim();
@@ -95,8 +95,9 @@ namespace TALNEVAN.MGV.Integracao.Arquivos.Layouts {
                         try {
                             string solicitaFornecedor = resto.PadRight(1, ' ').Substring(0, 1).Trim();
                             ValidaSolicitacaoFonecedor(item as ItemTO, solicitaFornecedor);
+                            resto = resto.Remove(0, 1);
                             int index = resto.IndexOf('|');
-                            if (index > -1) {
+                            if (index == 0) {
                                 string fornecedores = resto.Substring(index);
                                 if (fornecedores.IndexOf('|') != -1) {
                                     fornecedores = fornecedores.Remove(0, 1);
