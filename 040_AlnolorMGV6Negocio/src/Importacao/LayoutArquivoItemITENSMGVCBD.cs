@@ -559,7 +559,7 @@ namespace Alnolor.MGV6.Negocio.Importacao
                 ValidaConservacao(itemTO, conservacao);
 
                 // Código EAN
-                string codEAN = linha.Substring(132, 12).Trim();
+                string codEAN = linha.PadRight(144, ' ').Substring(132, 12).Trim();
                 ValidaCodigoEAN(itemTO, codEAN);
             }
             catch (ImportarException ex)

@@ -550,7 +550,7 @@ namespace Alnolor.MGV7.Negocio.Importacao
                 this.ValidaCampoExtra2(itemTO, campoExtra2);
                 string conservacao = linha.Substring(131, 1).Trim();
                 this.ValidaConservacao(itemTO, conservacao);
-                string codEAN = linha.Substring(132, 12).Trim();
+                string codEAN = linha.PadRight(144, ' ').Substring(132, 12).Trim();
                 this.ValidaCodigoEAN(itemTO, codEAN);
             }
             catch (ImportarException importException)

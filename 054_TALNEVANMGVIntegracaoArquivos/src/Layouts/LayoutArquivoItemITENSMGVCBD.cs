@@ -551,7 +551,7 @@ namespace TALNEVAN.MGV.Integracao.Arquivos.Layouts
                 string conservacao = linha.Substring(131, 1).Trim();
                 ValidaConservacao(itemTO, conservacao);
 
-                string codEAN = linha.Substring(132, 12).Trim();
+                string codEAN = linha.PadRight(144, ' ').Substring(132, 12).Trim();
                 ValidaCodigoEAN(itemTO, codEAN);
             }
             catch (ImportarException e)
