@@ -116,9 +116,11 @@ namespace Alnolor.MGV6.Negocio.Importacao
                 // on a short line, so a short line gives an empty or partial code instead.
                 itemTO.Codigo = (linha.PadRight(11, ' ')).Substring(5, 6).Trim();
                 // The code is normalized through int so that "000123" and "123" find the same
-                // registered item. A code that is not numeric throws a FormatException here, and
-                // the catch below does not handle it.
-                string codigoItem = Convert.ToInt32(itemTO.Codigo).ToString();
+                // registered item. A code that is not numeric is rejected here as an invalid code.
+                int codigoNumerico;
+                if (!int.TryParse(itemTO.Codigo, out codigoNumerico))
+                    throw new ImportarException("55501", itemTO.Codigo);
+                string codigoItem = codigoNumerico.ToString();
                 if (ListaItensCadastrados.ContainsKey(codigoItem))
                 {
                     // An item that is already registered starts from a copy of its stored data.
@@ -193,7 +195,8 @@ namespace Alnolor.MGV6.Negocio.Importacao
                     throw new ImportarException("55507", itemTO.Codigo);
 
                 itemTO.Preco = Convert.ToDecimal(precoUnitario);
-                itemTO.PrecoPromocional *= 100;
+                if (ConfiguracaoApp.FConfiguracaoAplicacaoTO.TrabalharCentavos)
+                    itemTO.PrecoPromocional *= 100;
 
 
                 //Verifica a quantidade de dias de validade do produto.
@@ -365,10 +368,9 @@ namespace Alnolor.MGV6.Negocio.Importacao
                 else
                 {
                     // The last line may be partial. It runs from its start to the end of the text.
-                    // Only padding is applied here, so text longer than 50 after trimming is not
-                    // cut.
+                    // Text longer than 50 after trimming is cut, and shorter text is padded.
                     atributoIETratado = infoExtra.InformacaoExtra.Substring(inicio).Trim();
-                    atributoIETratado = atributoIETratado.PadRight(50);
+                    atributoIETratado = (atributoIETratado.Length > 50 ? atributoIETratado.Substring(0, 50) : atributoIETratado).PadRight(50);
                 }
             }
             return atributoIETratado;

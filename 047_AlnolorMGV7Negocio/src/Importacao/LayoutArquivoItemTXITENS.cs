@@ -126,9 +126,11 @@ namespace Alnolor.MGV7.Negocio.Importacao
         item.Codigo = linha.PadRight(11, ' ').Substring(5, 6).Trim();  
 
         // Normalises the code to its numeric form, so "000123" finds key "123". A non-numeric code
-        // throws FormatException here, before the regex check below. That exception is not an
-        // ImportarException and is not caught by this method.
-        string codigoChave = Convert.ToInt32(item.Codigo).ToString();
+        // is rejected here as an invalid code.
+        int codigoNumerico;
+        if (!int.TryParse(item.Codigo, out codigoNumerico))
+          throw new ImportarException("55501", item.Codigo);
+        string codigoChave = codigoNumerico.ToString();
 
         // Existing records are copied instead of edited in place, so a line rejected further down
         // leaves the cached record untouched.
@@ -207,7 +209,8 @@ namespace Alnolor.MGV7.Negocio.Importacao
 
         item.Preco = Convert.ToDecimal(strPreco);
 
-        item.PrecoPromocional *= 100;        
+        if (ConfiguracaoApp.FConfiguracaoAplicacaoTO.TrabalharCentavos)
+          item.PrecoPromocional *= 100;
 
 
         string diasValidade = linha.PadRight(20, ' ').Substring(17, 3).Trim();
@@ -372,7 +375,7 @@ namespace Alnolor.MGV7.Negocio.Importacao
         {
           // Here the line is the last, partial slot and runs to the end of the text.
           linhaInfoExtra = infoExtra.InformacaoExtra.Substring(posicaoInicialLinha).Trim();
-          linhaInfoExtra = linhaInfoExtra.PadRight(50);
+          linhaInfoExtra = (linhaInfoExtra.Length > 50 ? linhaInfoExtra.Substring(0, 50) : linhaInfoExtra).PadRight(50);
         }
       }
       return linhaInfoExtra;

@@ -67,9 +67,11 @@ namespace TALNEVAN.MGV.Integracao.Arquivos.Layouts
                 // Padding to 11 before taking columns 5 to 10 keeps Substring from throwing on
                 // short lines; a short code then fails the numeric check instead.
                 itemTO.Codigo = linha.PadRight(11, ' ').Substring(5, 6).Trim();
-                // Convert.ToInt32 runs before the regex check, so a non-numeric code throws
-                // FormatException here, which the ImportarException handler below does not catch.
-                string code = Convert.ToInt32(itemTO.Codigo).ToString();
+                // A non-numeric code is rejected here as an invalid code.
+                int codigoNumerico;
+                if (!int.TryParse(itemTO.Codigo, out codigoNumerico))
+                    throw new ImportarException("55501", itemTO.Codigo);
+                string code = codigoNumerico.ToString();
                 itemTO.Ativo = true;
 
                 if (!regexNumerico.IsMatch(itemTO.Codigo))
@@ -259,7 +261,7 @@ namespace TALNEVAN.MGV.Integracao.Arquivos.Layouts
                 else
                 {
                     campo = infoExtra.InformacaoExtra.Substring(aux).Trim();
-                    campo = campo.PadRight(50);
+                    campo = (campo.Length > 50 ? campo.Substring(0, 50) : campo).PadRight(50);
                 }
             }
             return campo;
