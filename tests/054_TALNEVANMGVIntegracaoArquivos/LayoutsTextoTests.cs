@@ -103,5 +103,17 @@ namespace Tests
             Assert.Null(layout.LeLinha("N00121002000001500" + "POTE GRANDE".PadRight(20), 1));
             Assert.True(layout.LogErro.ExisteErro);
         }
+
+        [Fact]
+        public void MensagemComCorDeTresDigitosVoltaDaExportacao()
+        {
+            var layout = new LayoutArquivoMensagens { LogErro = new LogErroImportacao() };
+            var linha = new MensagemLinhaTO { Ativado = true, Descricao = "PAO FRANCES", MsgCorFonte = "FFFFFF", MsgCorFundo = "000" };
+            var mensagem = new MensagemPublicitariaTO { Codigo = "7", Observacao = "OFERTAS", ListaMensagemLinha = new List<MensagemLinhaTO> { linha } };
+
+            var lida = (MensagemPublicitariaTO)layout.LeLinha(Escreve(layout, mensagem), 1);
+
+            Assert.Equal("000", Assert.Single(lida.ListaMensagemLinha).MsgCorFundo);
+        }
     }
 }

@@ -191,11 +191,12 @@ namespace Alnolor.MGV6.Negocio.Importacao
             int qtdLinha;
 
             // Trailing spaces are trimmed first, so a last block with a blank background color is
-            // shorter than 163 and the Substring calls below may throw.
+            // shorter than 163 and is padded back to full width after counting.
             if (dadoMensagem.Length % 163 == 0)
                 qtdLinha = (int)dadoMensagem.Length / 163;
             else
                 qtdLinha = (int)(dadoMensagem.Length / 163) + 1;
+            dadoMensagem = dadoMensagem.PadRight(qtdLinha * 163, ' ');
 
             mensagemTO.ListaMensagemLinha = new List<MensagemLinhaTO>();
             for (int nroDaLinha = 0; nroDaLinha < qtdLinha; nroDaLinha++)
@@ -263,9 +264,9 @@ namespace Alnolor.MGV6.Negocio.Importacao
                 if (mensagemLinha != null)
                 {
                     status = mensagemLinha.Ativado ? "1" : "0";
-                    corFonte = string.IsNullOrEmpty(mensagemLinha.MsgCorFonte) ? "FFFFFF" : mensagemLinha.MsgCorFonte;
-                    corFundo = string.IsNullOrEmpty(mensagemLinha.MsgCorFundo) ? "000000" : mensagemLinha.MsgCorFundo;
-                    dados = dados + status + mensagemLinha.Descricao.PadRight(150, ' ') + corFonte + corFundo;
+                    corFonte = (string.IsNullOrEmpty(mensagemLinha.MsgCorFonte) ? "FFFFFF" : mensagemLinha.MsgCorFonte).PadRight(6, ' ');
+                    corFundo = (string.IsNullOrEmpty(mensagemLinha.MsgCorFundo) ? "000000" : mensagemLinha.MsgCorFundo).PadRight(6, ' ');
+                    dados = dados + status + mensagemLinha.Descricao.PadRight(150, ' ').Substring(0, 150) + corFonte + corFundo;
                 }
                 else
                 {

@@ -365,7 +365,7 @@ namespace Alnolor.MGV7.Negocio.Importacao
             int tamanhoLinha = (1 + C_MAXIMO_LENGTH_ABREVIADO_MSGPUB + 6 + 6);
 
             // Text beyond 1732 characters is ignored here, and trailing spaces are trimmed, so the
-            // last block may be shorter than 163.
+            // last block may be shorter than 163; it is padded back to full width after counting.
             string mensagem = linha.PadRight(1732, ' ').Substring(102, tamanhoDado).TrimEnd(' ');
 
             if (mensagem.Length < 1)
@@ -381,6 +381,7 @@ namespace Alnolor.MGV7.Negocio.Importacao
             {
                 qtdLinhas = (mensagem.Length / tamanhoLinha) + 1;
             }
+            mensagem = mensagem.PadRight(qtdLinhas * tamanhoLinha, ' ');
 
             #endregion
 
@@ -486,14 +487,13 @@ namespace Alnolor.MGV7.Negocio.Importacao
                 if (linhaMsg != null)
                 {
                     ativoString = linhaMsg.Ativado == true ? "1" : "0";
-                    corString = string.IsNullOrEmpty(linhaMsg.MsgCorFonte) ? "FFFFFF" : linhaMsg.MsgCorFonte;
+                    corString = (string.IsNullOrEmpty(linhaMsg.MsgCorFonte) ? "FFFFFF" : linhaMsg.MsgCorFonte).PadRight(6, ' ');
                     // Defaults are written when no colour is stored, so each block always keeps
                     // its 163-character width.
-                    corFundoString = string.IsNullOrEmpty(linhaMsg.MsgCorFundo) ? "000000" : linhaMsg.MsgCorFundo;
+                    corFundoString = (string.IsNullOrEmpty(linhaMsg.MsgCorFundo) ? "000000" : linhaMsg.MsgCorFundo).PadRight(6, ' ');
 
-                    // A description longer than 150 characters is not cut, so the block becomes
-                    // wider and the layout shifts.
-                    mensagem = mensagem + ativoString + linhaMsg.Descricao.PadRight(150, ' ') + corString + corFundoString;
+                    // A description longer than 150 characters is cut, so the block keeps its width.
+                    mensagem = mensagem + ativoString + linhaMsg.Descricao.PadRight(150, ' ').Substring(0, 150) + corString + corFundoString;
                     if(!string.IsNullOrEmpty(linhaMsg.DadosMensagemDinamica))
                     {
                         if (primeironodado)

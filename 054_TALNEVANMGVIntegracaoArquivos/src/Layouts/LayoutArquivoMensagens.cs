@@ -148,7 +148,7 @@ namespace TALNEVAN.MGV.Integracao.Arquivos.Layouts
             // LeLinha already guarantees at least 102 characters here.
             mensagemPublicitariaTO.Observacao = linha.Substring(2, 100).TrimEnd(new Char[] { ' ' });
             // Trailing spaces are trimmed, so a last block whose background colour ends in spaces
-            // becomes shorter than 163 and Substring below can go out of range.
+            // becomes shorter than 163 and is padded back to full width after counting.
             string msgFull = linha.PadRight(1732, ' ').Substring(102, 1630).TrimEnd(new Char[] { ' ' });
 
             if (msgFull.Length < 1)
@@ -160,6 +160,7 @@ namespace TALNEVAN.MGV.Integracao.Arquivos.Layouts
                 contadorLinhasPublicidade = msgFull.Length / 163;
             else
                 contadorLinhasPublicidade = (msgFull.Length / 163) + 1;
+            msgFull = msgFull.PadRight(contadorLinhasPublicidade * 163, ' ');
 
             mensagemPublicitariaTO.ListaMensagemLinha = new List<MensagemLinhaTO>();
 
@@ -223,9 +224,9 @@ namespace TALNEVAN.MGV.Integracao.Arquivos.Layouts
                 if (msg != null) // layout 16
                 {
                     ativado = (msg.Ativado ? "1" : "0");                    
-                    colorText = String.IsNullOrEmpty(msg.MsgCorFonte) ? "FFFFFF" : msg.MsgCorFonte;
-                    fgColor = String.IsNullOrEmpty(msg.MsgCorFundo) ? "000000" : msg.MsgCorFundo;
-                    mensagem = mensagem + ativado + msg.Descricao.PadRight(150, ' ') + colorText + fgColor;
+                    colorText = (String.IsNullOrEmpty(msg.MsgCorFonte) ? "FFFFFF" : msg.MsgCorFonte).PadRight(6, ' ');
+                    fgColor = (String.IsNullOrEmpty(msg.MsgCorFundo) ? "000000" : msg.MsgCorFundo).PadRight(6, ' ');
+                    mensagem = mensagem + ativado + msg.Descricao.PadRight(150, ' ').Substring(0, 150) + colorText + fgColor;
                 }
                 else
                 {
