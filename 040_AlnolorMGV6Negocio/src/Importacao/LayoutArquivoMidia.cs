@@ -216,8 +216,8 @@ namespace Alnolor.MGV6.Negocio.Importacao
                 #endregion
 
                 #region Ordem
-                // Ordem and cross-selling are optional trailing fields. Each one assumes 5 digits
-                // once present.
+                // Ordem and cross-selling are optional trailing fields. Ordem assumes 5 digits once
+                // present; cross-selling takes up to 6 digits.
                 if ((pos >= 0) && (linha.Length > pos))
                 {
                     midiaTO.Ordem = Convert.ToInt32(linha.Substring(pos, 5));
@@ -225,7 +225,7 @@ namespace Alnolor.MGV6.Negocio.Importacao
                     #region CodigoMidiaCrossSelling
                     if ((pos >= 0) && (linha.Length > pos))
                     {
-                        midiaTO.CodigoMidiaCrossSelling = Convert.ToInt32(linha.Substring(pos, 5));
+                        midiaTO.CodigoMidiaCrossSelling = Convert.ToInt32(linha.Substring(pos, Math.Min(6, linha.Length - pos)));
                         pos += 5;
                     }
                     #endregion
@@ -416,8 +416,8 @@ namespace Alnolor.MGV6.Negocio.Importacao
                     nomeArquivoMidia = Funcoes.NovaExtensaoArquivo(nomeArquivoMidia, ".bmp");
                 //Cross Selling
                 string codigoMidiaCrossSelling = "000000";
-                // Cross-selling is written with 6 digits here but is read back as 5 digits by
-                // LeLinha.
+                // Cross-selling is written with 6 digits here and is read back with up to 6 digits
+                // by LeLinha.
                 if (midiaTO.CodigoMidiaCrossSelling != null)
                     codigoMidiaCrossSelling = Convert.ToInt32(midiaTO.CodigoMidiaCrossSelling).ToString("000000");
 

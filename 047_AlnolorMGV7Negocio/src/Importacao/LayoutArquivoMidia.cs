@@ -163,7 +163,7 @@ namespace Alnolor.MGV7.Negocio.Importacao
                     PosInicialCampos += 5;
                     if (linha.Length > PosInicialCampos)
                     {
-                        string strMidiaCrossSelling = linha.Substring(PosInicialCampos, 5);
+                        string strMidiaCrossSelling = linha.Substring(PosInicialCampos, Math.Min(6, linha.Length - PosInicialCampos));
                         TOParaTransf.CodigoMidiaCrossSelling = Convert.ToInt32(strMidiaCrossSelling);
                         PosInicialCampos += 5;
                     }
@@ -328,7 +328,7 @@ namespace Alnolor.MGV7.Negocio.Importacao
                     strNomeArquivo = Funcoes.NovaExtensaoArquivo(strNomeArquivo, ".jpg");
                 }
 
-                // The code is written as 6 digits here, but LeLinha reads only 5 digits for
+                // The code is written as 6 digits here, and LeLinha reads up to 6 digits for
                 // cross-selling. An unset value is written as "000000".
                 string strMidiaCrossSelling = "000000";
                 if (TOParaExportar.CodigoMidiaCrossSelling.HasValue)
