@@ -68,10 +68,10 @@ namespace Alnolor.MGV6.Negocio.Importacao
                 // A line with any other indicator returns null without logging an error.
                 if (indicador == CamposLayout.Indicador || indicador == CamposLayout.IndicadorNovoOrgao)
                 {
-                    // The length check accepts both 155 and 156 for either indicator. An "I" line,
-                    // however, reads through position 156, and a "C" line reads only the first
+                    // The length check accepts 155 or 156 for a "C" line and requires 156 for an
+                    // "I" line, which reads through position 156. A "C" line reads only the first
                     // 155.
-                    if (linha.Length < CamposLayout.TotalCaracteresModeloAntigo || linha.Length > CamposLayout.TotalCaracteresModeloNovo)
+                    if (linha.Length < (indicador == CamposLayout.IndicadorNovoOrgao ? CamposLayout.TotalCaracteresModeloNovo : CamposLayout.TotalCaracteresModeloAntigo) || linha.Length > CamposLayout.TotalCaracteresModeloNovo)
                         throw new ImportarException("117150", string.Empty);
 
                     orgaoInspecaoEstadualTO = new OrgaoInspecaoEstadualTO();

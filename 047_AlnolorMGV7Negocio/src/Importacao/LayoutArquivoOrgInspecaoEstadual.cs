@@ -81,10 +81,9 @@ namespace Alnolor.MGV7.Negocio.Importacao
 				// and so are skipped silently.
 				if (indicador == CamposLayout.Indicador || indicador == CamposLayout.IndicadorNovoOrgao)
 				{
-					// Only the total length is checked, not which indicator goes with which
-					// length. A 156-character "C" line is read from offset 1 and ignores its last
-					// character.
-					if (linha.Length < CamposLayout.TotalCaracteresModeloAntigo || linha.Length > CamposLayout.TotalCaracteresModeloNovo)
+					// A "C" line may have 155 or 156 characters and an "I" line needs 156. A
+					// 156-character "C" line is read from offset 1 and ignores its last character.
+					if (linha.Length < (indicador == CamposLayout.IndicadorNovoOrgao ? CamposLayout.TotalCaracteresModeloNovo : CamposLayout.TotalCaracteresModeloAntigo) || linha.Length > CamposLayout.TotalCaracteresModeloNovo)
 						throw new ImportarException("117150", toParaTransformar?.Codigo);
 
 					toParaTransformar = new OrgaoInspecaoEstadualTO();
