@@ -134,7 +134,7 @@ namespace Alnolor.MGV6.Negocio.Importacao
             {
                 // Each pass takes the front of what is left and then cuts it off, so fields are
                 // consumed left to right.
-                string valor = linha.Substring(0, layout.Tamanho);
+                string valor = linha.PadRight(layout.Tamanho, ' ').Substring(0, layout.Tamanho);
                 try
                 {
                     layout.SetPropertyValue(_item, valor);

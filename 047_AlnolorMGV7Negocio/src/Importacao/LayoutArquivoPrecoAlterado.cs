@@ -135,7 +135,7 @@ namespace Alnolor.MGV7.Negocio.Importacao
             {
                 // Each field is always taken from the start because the consumed part is removed
                 // at the end of the loop.
-                var valor = linha.Substring(0, campoTela.Tamanho);
+                var valor = linha.PadRight(campoTela.Tamanho, ' ').Substring(0, campoTela.Tamanho);
                 try
                 {
                     campoTela.SetPropertyValue(_item, valor);
