@@ -105,6 +105,17 @@ namespace Tests
         }
 
         [Fact]
+        public void TaraFixaSemMaximoEhLida()
+        {
+            var layout = new LayoutArquivoTara { LogErro = new LogErroImportacao() };
+
+            var to = (TaraTO)layout.LeLinha("N00120001500" + "      " + "POTE PEQUENO".PadRight(20), 1);
+
+            Assert.Equal(EnumTipoTara.Fixa, to.TipoDeTara);
+            Assert.Equal(1.5m, to.Tara);
+        }
+
+        [Fact]
         public void MensagemComCorDeTresDigitosVoltaDaExportacao()
         {
             var layout = new LayoutArquivoMensagens { LogErro = new LogErroImportacao() };

@@ -120,6 +120,8 @@ namespace Alnolor.MGV6.Negocio.Importacao
             // The six digits are kilograms with three decimals: "001250" becomes "001,250" = 1.25
             // under a comma culture. The current culture's separator is inserted so that TryParse
             // reads it back as decimal.
+            if (tara.Length < 3)
+                throw new ImportarException("50510", objeto.Codigo);
             tara = tara.Insert(3, CultureInfo.CurrentCulture.NumberFormat.CurrencyDecimalSeparator);
             decimal tempTara = 0;
             if (!decimal.TryParse(tara, out tempTara))
@@ -130,7 +132,10 @@ namespace Alnolor.MGV6.Negocio.Importacao
             // The maximum is parsed only for interval tares; for other types TaraMaxima stays 0
             // whatever the field holds.
             taraMax = linha.PadRight(18, ' ').Substring(12, 6).Trim();
-            taraMax = taraMax.Insert(3, CultureInfo.CurrentCulture.NumberFormat.CurrencyDecimalSeparator);
+            if (taraMax.Length >= 3)
+                taraMax = taraMax.Insert(3, CultureInfo.CurrentCulture.NumberFormat.CurrencyDecimalSeparator);
+            else
+                taraMax = string.Empty;
             decimal tempTaraMax = 0;
             if (objeto.TipoDeTara == TipoDeTaraEnum.Intervalo)
             {
@@ -180,7 +185,7 @@ namespace Alnolor.MGV6.Negocio.Importacao
                 throw new ImportarException("50510", objeto.Codigo);
             }
             string tara = linha.PadRight(10, ' ').Substring(4, 6).TrimEnd(' ');
-            if (!regexInteiro.IsMatch(tara))
+            if (!regexInteiro.IsMatch(tara) || tara.Length < 3)
             {
                 throw new ImportarException("50508", objeto.Codigo);
             }

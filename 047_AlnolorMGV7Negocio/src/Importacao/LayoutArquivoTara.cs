@@ -104,6 +104,8 @@ namespace Alnolor.MGV7.Negocio.Importacao
             sTara = linha.PadRight(12, ' ').Substring(6, 6).Trim();
             // The six digits are read as kilograms with three decimals: "001250" becomes 001,250
             // or 001.250 in the current culture, i.e. 1.25.
+            if (sTara.Length < 3)
+                throw new ImportarException("50510", objeto.Codigo);
             sTara = sTara.Insert(3, System.Globalization.CultureInfo.CurrentCulture.NumberFormat.CurrencyDecimalSeparator);
             if (!Decimal.TryParse(sTara, out dTara))
                 throw new ImportarException("50510", objeto.Codigo);
@@ -113,7 +115,10 @@ namespace Alnolor.MGV7.Negocio.Importacao
             #region TARA MAXIMA
             var sTaraMaxima = string.Empty;
             sTaraMaxima = linha.PadRight(18, ' ').Substring(12, 6).Trim();
-            sTaraMaxima = sTaraMaxima.Insert(3, System.Globalization.CultureInfo.CurrentCulture.NumberFormat.CurrencyDecimalSeparator);
+            if (sTaraMaxima.Length >= 3)
+                sTaraMaxima = sTaraMaxima.Insert(3, System.Globalization.CultureInfo.CurrentCulture.NumberFormat.CurrencyDecimalSeparator);
+            else
+                sTaraMaxima = string.Empty;
             decimal dTaraMaxima = 0;
             // The maximum tare is parsed only for tare type TaraVariavel, and must then be
             // strictly above the tare; otherwise it is stored as 0.
@@ -160,9 +165,9 @@ namespace Alnolor.MGV7.Negocio.Importacao
 
             var sTara = string.Empty;
             sTara = linha.PadRight(10, ' ').Substring(4, 6).TrimEnd(' ');
-            // Trailing spaces are cut first, so a tare shorter than six digits is still accepted
+            // Trailing spaces are cut first, so a tare of three to five digits is still accepted
             // and the decimal separator is then placed after its third character.
-            if (!regexInteiro.IsMatch(sTara))
+            if (!regexInteiro.IsMatch(sTara) || sTara.Length < 3)
                 throw new ImportarException("50508", objeto.Codigo);
             objeto.Tara = Convert.ToDecimal(sTara.Insert(3, System.Globalization.CultureInfo.CurrentCulture.NumberFormat.CurrencyDecimalSeparator));
 

@@ -91,6 +91,8 @@ namespace TALNEVAN.MGV.Integracao.Arquivos.Layouts
             // Six digits are read as grams with three decimals: "001500" becomes "001.500", which
             // is 1.5. The current culture's currency separator is inserted so decimal.TryParse in
             // that same culture reads it back.
+            if (tara.Length < 3)
+                throw new ImportarException("50510", objeto.Codigo);
             tara = tara.Insert(3, CultureInfo.CurrentCulture.NumberFormat.CurrencyDecimalSeparator);
             if (!decimal.TryParse(tara, out decimal _tara))
                 throw new ImportarException("50510", objeto.Codigo);
@@ -98,7 +100,10 @@ namespace TALNEVAN.MGV.Integracao.Arquivos.Layouts
 
             string taraMaxima = string.Empty;
             taraMaxima = linha.PadRight(18, ' ').Substring(12, 6).Trim();
-            taraMaxima = taraMaxima.Insert(3, CultureInfo.CurrentCulture.NumberFormat.CurrencyDecimalSeparator);
+            if (taraMaxima.Length >= 3)
+                taraMaxima = taraMaxima.Insert(3, CultureInfo.CurrentCulture.NumberFormat.CurrencyDecimalSeparator);
+            else
+                taraMaxima = string.Empty;
             decimal taraMaxValor = 0;
             // The maximum is parsed and checked only for INTERVALO, where it must be strictly
             // greater than the tare; any other type stores 0.
@@ -141,10 +146,10 @@ namespace TALNEVAN.MGV.Integracao.Arquivos.Layouts
                 throw new ImportarException("50510", objeto.Codigo);
             }
 
-            // Only trailing blanks are removed, so a partly filled field such as "12" passes the
-            // regex and becomes "12" + separator, which reads as 12.
+            // Only trailing blanks are removed, so a partly filled field such as "1234" passes
+            // and becomes "123" + separator + "4"; a field shorter than 3 digits is rejected.
             string STara = linha.PadRight(10, ' ').Substring(4, 6).TrimEnd(' ');
-            if (!regexInteiro.IsMatch(STara))
+            if (!regexInteiro.IsMatch(STara) || STara.Length < 3)
                 throw new ImportarException("50508", objeto.Codigo);
 
             objeto.Tara = Convert.ToDecimal(STara.Insert(3, CultureInfo.CurrentCulture.NumberFormat.CurrencyDecimalSeparator));
