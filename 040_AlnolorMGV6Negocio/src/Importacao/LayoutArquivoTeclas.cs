@@ -77,7 +77,7 @@ namespace Alnolor.MGV6.Negocio.Importacao
                 {
                     // Used only as extra information in the error log. Note that the fields below
                     // read the keyboard from 0-1, the layer from 2 and the key from 3-4.
-                    codTecla = linha.Substring(0, 2);
+                    codTecla = linha.PadRight(2, ' ').Substring(0, 2);
                     if (regexInteiro.IsMatch(codTecla))
                     {
                         codTecla = Convert.ToInt32(codTecla).ToString();
@@ -98,8 +98,8 @@ namespace Alnolor.MGV6.Negocio.Importacao
         {
             Regex RegOnlyNumbers = new Regex("^[0-9]+$");
 
-            // Throws on lines shorter than 3 characters, and the caller does not catch it.
-            string indicadorObservacao = linha.Substring(0, 3);
+            // Lines shorter than 3 characters are padded, so they are not taken as "OBS".
+            string indicadorObservacao = linha.PadRight(3, ' ').Substring(0, 3);
             if (indicadorObservacao.Equals("OBS"))
             {
                 return true;

@@ -69,7 +69,7 @@ namespace Alnolor.MGV7.Negocio.Importacao
                 }
 
                 // CodTeclado no formato 2 caracteres --> XX
-                codTeclado = linha.Substring(0, 2);
+                codTeclado = linha.PadRight(2, ' ').Substring(0, 2);
                 // codTeclado here only feeds the error log, with leading zeros removed.
                 if (regexInteiro.IsMatch(codTeclado))
                 {
@@ -91,7 +91,7 @@ namespace Alnolor.MGV7.Negocio.Importacao
         private bool LinhaDeTeclado(string linha)
         {
             Regex regexInteiro = new Regex(@"^[0-9]+$");
-            if (linha.Substring(0, 3).Equals("OBS"))
+            if (linha.PadRight(3, ' ').Substring(0, 3).Equals("OBS"))
             {
                 return true;
             }

@@ -69,7 +69,7 @@ namespace TALNEVAN.MGV.Integracao.Arquivos.Layouts
                 {
                     // Only used for the error log, so a failing key line reports its keyboard code
                     // without leading zeros.
-                    codTeclado = linha.Substring(0, 2);
+                    codTeclado = linha.PadRight(2, ' ').Substring(0, 2);
 
                     if (regex.IsMatch(codTeclado))
                         codTeclado = Convert.ToInt32(codTeclado).ToString();
@@ -85,14 +85,13 @@ namespace TALNEVAN.MGV.Integracao.Arquivos.Layouts
         }
 
         /// <summary>
-        /// Needs at least three characters; a shorter line throws from Substring before any error
-        /// code is logged.
+        /// A line shorter than three characters is padded, so it is not taken as "OBS".
         /// </summary>
         private bool LinhaDeTeclado(string linha)
         {
             Regex regex = new Regex("^[0-9]+$");
 
-            string primeiroCaracter = linha.Substring(0, 3);
+            string primeiroCaracter = linha.PadRight(3, ' ').Substring(0, 3);
             if (primeiroCaracter.Equals("OBS"))
             {
                 return true;
