@@ -166,6 +166,7 @@ namespace Alnolor.MGV6.Negocio.Importacao
       registraLog.InfoAuxiliar = infoAuxiliar;
       registraLog.TagInfoMensagem = tagInfoMensagem;
       registraLog.Importado = importado;
+      registraLog.RegistraApenasEmMemoria = true;
       // The in-memory entry is recorded before the text is formatted here. RegistraLog writes its
       // own copy of the message to the file unless RegistraApenasEmMemoria is set.
       RegistraLog(registraLog);
@@ -331,7 +332,7 @@ namespace Alnolor.MGV6.Negocio.Importacao
         ERetornoImp retornoImp = new ERetornoImp();
         retornoImp.Codigo = infoLog.Codigo;
         retornoImp.Importado = infoLog.Importado;
-        retornoImp.Msg = msg;
+        retornoImp.Msg = msg + Environment.NewLine;
         // Codigo comes straight from infoLog, so a null code here would make Hashtable.Add throw.
         ListaErrosImpWS.Add(retornoImp.Codigo, retornoImp);
       }

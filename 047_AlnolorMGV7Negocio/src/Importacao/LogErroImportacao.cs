@@ -71,7 +71,8 @@ namespace Alnolor.MGV7.Negocio.Importacao
                 TagOuMensagem = tagMensagem,
                 InfoAuxiliar = infoAuxiliar,
                 TagInfoMensagem = tagInfoMensagem,
-                Importado = importado
+                Importado = importado,
+                RegistraApenasEmMemoria = true
             };
             RegistraLog(infoLog);
 
@@ -197,7 +198,7 @@ namespace Alnolor.MGV7.Negocio.Importacao
                 ERetornoImp eRetornoImp = new ERetornoImp();
                 eRetornoImp.Codigo = infoLog.Codigo;
                 eRetornoImp.Importado = infoLog.Importado;
-                eRetornoImp.Msg = log;
+                eRetornoImp.Msg = log + Environment.NewLine;
                 ListaErrosImpWS.Add(eRetornoImp.Codigo, eRetornoImp);
             }
 

@@ -197,7 +197,7 @@ namespace TALNEVAN.MGV.Integracao.Arquivos.Log
 				ERetornoImp erro = new ERetornoImp();
 				erro.Codigo = infoLog.Codigo;
 				erro.Importado = infoLog.Importado;
-				erro.Msg = mensagem;
+				erro.Msg = mensagem + Environment.NewLine;
 				ListaErrosImpWS.Add(erro.Codigo, erro);
 				
 			}
