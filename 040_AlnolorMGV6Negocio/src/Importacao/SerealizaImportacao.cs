@@ -49,8 +49,7 @@ namespace Alnolor.MGV6.Negocio.Importacao
                         importa.SalvaDiretorioDeImportacao();
                     }
 
-                    Serealiza(listaParaImportar, importa.Entidade.Diretorio, nomeDaEntidade);
-                    salvou = true;
+                    salvou = Serealiza(listaParaImportar, importa.Entidade.Diretorio, nomeDaEntidade);
                 }
             }
 

@@ -32,8 +32,7 @@ namespace Alnolor.MGV7.Negocio.Importacao
                         importa.Entidade.Diretorio = diretorio;
                         importa.SalvaDiretorioDeImportacao();
                     }
-                    Serealiza(listaParaImportar, importa.Entidade.Diretorio, nomeDaEntidade);
-                    retorno = true;
+                    retorno = Serealiza(listaParaImportar, importa.Entidade.Diretorio, nomeDaEntidade);
                 }
             }
             return retorno;
