@@ -27,16 +27,20 @@ namespace Alnolor.MGV6.Negocio.IoT
         public ConectorIoT() { }
 
         private static ConectorIoT _objeto;
+        private static readonly object _objetoLock = new object();
         public static ConectorIoT Objeto
         {
             get
             {
-                // The lazy singleton has no lock. Two threads that read it at the same moment can
-                // each build their own instance, and each instance has its own queue and device
-                // list.
+                // The lazy singleton is created under a lock, so threads that read it at the same
+                // moment share one instance, with one queue and one device list.
                 if (_objeto == null)
                 {
-                    _objeto = new ConectorIoT();
+                    lock (_objetoLock)
+                    {
+                        if (_objeto == null)
+                            _objeto = new ConectorIoT();
+                    }
                 }
                 return _objeto;
             }
