@@ -348,7 +348,10 @@ namespace Alnolor.MGV6.Negocio.Persistencia
             {
                 LoggerApp.GeraLog(Alnolor.Componentes.Logger.CategoriaLogAplicacao.ERRO, e, GetType().ToString(), MethodBase.GetCurrentMethod().Name, InformacoesMGV.CodigoUsuarioCorrente, null);
                 if (e is SqlException || e is ImpossivelAcessarBancoDeDadosException)
+                {
                     TrataErro(e);
+                    throw;
+                }
                 else
                 {
                     this.MensagemErroCadastro = e.Message;
@@ -431,7 +434,10 @@ namespace Alnolor.MGV6.Negocio.Persistencia
             {
                 LoggerApp.GeraLog(Alnolor.Componentes.Logger.CategoriaLogAplicacao.ERRO, e, GetType().ToString(), MethodBase.GetCurrentMethod().Name, InformacoesMGV.CodigoUsuarioCorrente, null);
                 if (e is SqlException || e is ImpossivelAcessarBancoDeDadosException)
+                {
                     TrataErro(e);
+                    throw;
+                }
                 else
                 {
                     this.MensagemErroCadastro = e.Message;
