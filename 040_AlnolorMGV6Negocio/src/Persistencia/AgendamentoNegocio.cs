@@ -345,9 +345,9 @@ namespace Alnolor.MGV6.Negocio.Persistencia
                         case TipoEnvioEnum.ListaDepartamentos:
                             this.Departamentos = neg.ConsultaCodigosDepartamentos(Convert.ToInt32(FConfComunicacaoTO.Codigo), dsDadosCfg);
 
-                            // This lookup is built with the logged-in store's code, not with this
-                            // object's business unit, unlike the other branches.
-                            using (BalancaNegocio balNeg = new BalancaNegocio(InformacoesMGV.LojaLogada.CodigoInt))
+                            // This lookup is built with this object's business unit, like the
+                            // other branches.
+                            using (BalancaNegocio balNeg = new BalancaNegocio(NumeroUnidadeNegocio))
                             {
                                 balNeg.Link(this);
                                 this.Balancas = balNeg.ConsultaCodigosPorDepartamentos(Departamentos);

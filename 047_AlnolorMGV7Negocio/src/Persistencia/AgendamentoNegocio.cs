@@ -342,9 +342,9 @@ namespace Alnolor.MGV7.Negocio.Persistencia
                         case TipoEnvioEnum.ListaDepartamentos:
                             Departamentos = negocioDeptoCfg.ConsultaCodigosDepartamentos(Convert.ToInt32(FConfComunicacaoTO.Codigo), dsDadosCfg);
 
-                            // This lookup uses the logged-in store's unit rather than
-                            // NumeroUnidadeNegocio.
-                            using (var negocioBalancaMaster = new BalancaNegocio(InformacoesMGV.LojaLogada.CodigoInt)) {
+                            // This lookup uses this object's NumeroUnidadeNegocio, like the other
+                            // branches.
+                            using (var negocioBalancaMaster = new BalancaNegocio(this.NumeroUnidadeNegocio)) {
                                 negocioBalancaMaster.Link(this);
                                 Balancas = negocioBalancaMaster.ConsultaCodigosPorDepartamentos(this.Departamentos);
                             }
