@@ -76,9 +76,8 @@ namespace Alnolor.MGV6.Negocio.Persistencia
 
                 Codigo = dr["BC1_CODIGO"].ToString();
                 CodBalanca = Convert.ToInt32(dr["BAL_CODIGO"]);
-                // Reads BC1_CODIGO, the same column as Codigo above, while MontaTO reads the field
-                // code from CE1_CODIGO.
-                CodCampoExtra1 = Convert.ToInt32(dr["BC1_CODIGO"]);
+                // Reads the field code from CE1_CODIGO, as MontaTO does.
+                CodCampoExtra1 = Convert.ToInt32(dr["CE1_CODIGO"]);
                 Estado = (EstadoBalancaEnum)Convert.ToInt32(dr["BC1_ESTADO"]);
                 // Convert.ToBoolean throws on DBNull, so BC1_MANUAL must hold a value in every row
                 // read here.
