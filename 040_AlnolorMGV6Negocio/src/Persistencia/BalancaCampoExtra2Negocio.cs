@@ -72,9 +72,8 @@ namespace Alnolor.MGV6.Negocio.Persistencia
 
                 Codigo = dr["BC2_CODIGO"].ToString();
                 CodBalanca = Convert.ToInt32(dr["BAL_CODIGO"]);
-                // Reads BC2_CODIGO, the same column as Codigo, while MontaTO reads the field code
-                // from CE2_CODIGO.
-                CodCampoExtra2 = Convert.ToInt32(dr["BC2_CODIGO"]);
+                // Reads the field code from CE2_CODIGO, as MontaTO does.
+                CodCampoExtra2 = Convert.ToInt32(dr["CE2_CODIGO"]);
                 Estado = (EstadoBalancaEnum)Convert.ToInt32(dr["BC2_ESTADO"]);
                 // Convert.ToBoolean throws on DBNull, so BC2_MANUAL must hold a value in every row
                 // read here.

@@ -75,7 +75,7 @@ namespace Alnolor.MGV7.Negocio.Persistencia
 
                 Codigo = dr["BC2_CODIGO"].ToString();
                 CodBalanca = Convert.ToInt32(dr["BAL_CODIGO"]);
-                CodCampoExtra2 = Convert.ToInt32(dr["BC2_CODIGO"]);
+                CodCampoExtra2 = Convert.ToInt32(dr["CE2_CODIGO"]);
                 Estado = (EstadoBalancaEnum)Convert.ToInt32(dr["BC2_ESTADO"]);
                 Manual = Convert.ToBoolean(dr["BC2_MANUAL"]);
             }
