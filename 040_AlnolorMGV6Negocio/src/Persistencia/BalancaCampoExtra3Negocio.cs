@@ -162,7 +162,10 @@ namespace Alnolor.MGV6.Negocio.Persistencia
         }
         public void ExcluiAssociacao(int codCampoExtra3, int codBalana)
         {
-            Executa("DELETE FROM tbBalCE3 WHERE BAL_CODIGO = @BAL_CODIGO AND CE3_CODIGO = @CE3_CODIGO", ObtemParametros(), false);
+            SqlParameter[] sqlparametros = new SqlParameter[2];
+            sqlparametros[0] = new SqlParameter(TabelaBase.GetParametro("BAL_CODIGO"), codBalana);
+            sqlparametros[1] = new SqlParameter(TabelaBase.GetParametro("CE3_CODIGO"), codCampoExtra3);
+            Executa("DELETE FROM tbBalCE3 WHERE BAL_CODIGO = @BAL_CODIGO AND CE3_CODIGO = @CE3_CODIGO", sqlparametros, false);
         }
         public void ExcluiAssociacao(BalancaCampoExtra2TO balancaCampoExtra2TO)
         {
