@@ -164,7 +164,10 @@ namespace Alnolor.MGV6.Negocio.Persistencia
         }
         public void ExcluiAssociacao(int codCampoExtra4, int codBalana)
         {
-            Executa("DELETE FROM tbBalCE4 WHERE BAL_CODIGO = @BAL_CODIGO AND CE4_CODIGO = @CE4_CODIGO", ObtemParametros(), false);
+            SqlParameter[] sqlparametros = new SqlParameter[2];
+            sqlparametros[0] = new SqlParameter(TabelaBase.GetParametro("BAL_CODIGO"), codBalana);
+            sqlparametros[1] = new SqlParameter(TabelaBase.GetParametro("CE4_CODIGO"), codCampoExtra4);
+            Executa("DELETE FROM tbBalCE4 WHERE BAL_CODIGO = @BAL_CODIGO AND CE4_CODIGO = @CE4_CODIGO", sqlparametros, false);
         }
         public void ExcluiAssociacao(BalancaCampoExtra2TO balancaCampoExtra2TO)
         {

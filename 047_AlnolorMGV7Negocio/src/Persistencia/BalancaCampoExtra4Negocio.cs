@@ -201,8 +201,13 @@ namespace Alnolor.MGV7.Negocio.Persistencia
 
         public void ExcluiAssociacao(int codCampoExtra4, int codBalana)
         {
+            SqlParameter[] parametros = new SqlParameter[]
+            {
+                new SqlParameter(TabelaBase.GetParametro("BAL_CODIGO"), codBalana),
+                new SqlParameter(TabelaBase.GetParametro("CE4_CODIGO"), codCampoExtra4)
+            };
             Executa(@"DELETE FROM tbBalCE4 WHERE BAL_CODIGO = @BAL_CODIGO AND CE4_CODIGO = @CE4_CODIGO"
-                   , ObtemParametros(), false);
+                   , parametros, false);
         }
 
         public void ExcluiAssociacao(BalancaCampoExtra2TO balancaCampoExtra2TO)
