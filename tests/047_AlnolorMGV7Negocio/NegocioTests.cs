@@ -135,6 +135,30 @@ namespace Tests
             Assert.Equal("Padaria", new DepartamentoNegocio(1).SelecionaPorCodigo(57).Descricao);
         }
 
+        /// <summary>A scale-media link found by its code and deleted leaves the scale's links.</summary>
+        [Fact]
+        public void BalancaMidia_ExcluiOVinculoAchadoPeloCodigo()
+        {
+            int vinculo;
+            using (var conexao = new SqlConnection(bancos.Loja))
+            {
+                conexao.Open();
+                vinculo = Convert.ToInt32(new SqlCommand("INSERT INTO tbBalMidia (BAL_CODIGO, MID_CODIGO, BMD_ESTADO, BMD_MANUAL) VALUES (3, 5, 0, 1); SELECT SCOPE_IDENTITY()", conexao).ExecuteScalar());
+            }
+
+            var negocio = new BalancaMidiaNegocio(1);
+            Assert.True(negocio.Localiza(vinculo), negocio.MensagemErroCadastro);
+            Assert.True(negocio.Exclui(), negocio.MensagemErroCadastro);
+
+            using (var conexao = new SqlConnection(bancos.Loja))
+            {
+                conexao.Open();
+                var conta = new SqlCommand("SELECT COUNT(*) FROM tbBalMidia WHERE BMD_CODIGO = @BMD_CODIGO", conexao);
+                conta.Parameters.AddWithValue("@BMD_CODIGO", vinculo);
+                Assert.Equal(0, Convert.ToInt32(conta.ExecuteScalar()));
+            }
+        }
+
         /// <summary>With no licence installed for the head office, the validation refuses.</summary>
         [Fact]
         public void Licenciamento_SemLicenca_Recusa()

@@ -30,7 +30,7 @@ namespace Alnolor.MGV6.Negocio.Persistencia
         private void ConstroiClasse()
         {
             FBalancaMidiaTO = new BalancaMidiaTO();
-            SQLObj = new tbMidias();
+            SQLObj = new tbBalMidia();
             Tabela = SQLObj.Nome;
             Chave = SQLObj.Identity;
         }
@@ -210,12 +210,17 @@ namespace Alnolor.MGV6.Negocio.Persistencia
         }
 
         /// <summary>
-        /// The SQL filters on BAL_CODIGO and MID_CODIGO taken from FBalancaMidiaTO through
-        /// ObtemParametros. The codMidia and codBalanca arguments do not enter the query.
+        /// The SQL filters on BAL_CODIGO and MID_CODIGO taken from the codBalanca and codMidia
+        /// arguments.
         /// </summary>
         public void ExcluiAssociacao( int codMidia, int codBalanca)
         {
-            Executa("DELETE FROM tbBalMidia WHERE BAL_CODIGO = @BAL_CODIGO AND MID_CODIGO = @MID_CODIGO", ObtemParametros(), false);        
+            var parametros = new SqlParameter[]
+            {
+                new SqlParameter(TabelaBase.GetParametro("BAL_CODIGO"), codBalanca),
+                new SqlParameter(TabelaBase.GetParametro("MID_CODIGO"), codMidia),
+            };
+            Executa("DELETE FROM tbBalMidia WHERE BAL_CODIGO = @BAL_CODIGO AND MID_CODIGO = @MID_CODIGO", parametros, false);        
         }
 
         /// <summary>
@@ -317,7 +322,7 @@ namespace Alnolor.MGV6.Negocio.Persistencia
             {
                 new SqlParameter(TabelaBase.GetParametro("BAL_CODIGO"), codigoBalanca),
                 new SqlParameter(TabelaBase.GetParametro("BMD_MANUAL"), tipoManual),
-                new SqlParameter(TabelaBase.GetParametro("MID_CODIGO"),codigoMidia)
+                new SqlParameter(TabelaBase.GetParametro("MID_CODIGO"),(object)codigoMidia ?? DBNull.Value)
             };
 
             Executa("UPDATE tbBalMIDIA SET BMD_MANUAL = @BMD_MANUAL WHERE MID_CODIGO = @MID_CODIGO AND BAL_CODIGO = @BAL_CODIGO", parametros, false);

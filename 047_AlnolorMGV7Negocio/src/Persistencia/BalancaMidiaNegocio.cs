@@ -24,12 +24,12 @@ namespace Alnolor.MGV7.Negocio.Persistencia
 
         /// <summary>
         /// Both constructors run this, so FBalancaMidiaTO is never null after construction. Tabela
-        /// and Chave are taken from tbMidias.
+        /// and Chave are taken from tbBalMidia.
         /// </summary>
         private void ConstroiClasse()
         {
             FBalancaMidiaTO = new BalancaMidiaTO();
-            SQLObj = new tbMidias();
+            SQLObj = new tbBalMidia();
             Tabela = SQLObj.Nome;
             Chave = SQLObj.Identity;
         }
@@ -363,7 +363,7 @@ namespace Alnolor.MGV7.Negocio.Persistencia
             SqlParameter[] parametros = new SqlParameter[] {
                 new SqlParameter(TabelaBase.GetParametro("BAL_CODIGO"), codigoBalanca),
                 new SqlParameter(TabelaBase.GetParametro("BMD_MANUAL"), tipoManual),                    
-                new SqlParameter(TabelaBase.GetParametro("MID_CODIGO"), codigoMidia), 
+                new SqlParameter(TabelaBase.GetParametro("MID_CODIGO"), (object)codigoMidia ?? DBNull.Value), 
                 
             };
             Executa("UPDATE tbBalMIDIA SET BMD_MANUAL = @BMD_MANUAL WHERE MID_CODIGO = @MID_CODIGO AND BAL_CODIGO = @BAL_CODIGO", parametros, false);
