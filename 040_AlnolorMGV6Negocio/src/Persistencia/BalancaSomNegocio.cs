@@ -218,8 +218,8 @@ namespace Alnolor.MGV6.Negocio.Persistencia
             parametros[3] = new SqlParameter("@BSM_ESTADO", Estado);
             parametros[4] = new SqlParameter("@BSM_SLOTINICIO", SlotInicio);
             parametros[5] = new SqlParameter("@BSM_SLOTFINAL", SlotFinal);
-            // This parameter reads Ordem, not the OrdemSom property filled from BSM_ORDEM.
-            parametros[6] = new SqlParameter("@BSM_ORDEM", Ordem);
+            // This parameter reads the OrdemSom property filled from BSM_ORDEM.
+            parametros[6] = new SqlParameter("@BSM_ORDEM", OrdemSom);
             parametros[7] = new SqlParameter("@BSM_MANUAL", Manual);
 
             return parametros;
