@@ -161,7 +161,7 @@ namespace Alnolor.MGV6.Negocio.Persistencia
         bool ValidaCamposObrigatorios()
         {
             return (FCampoExtra3TO.Codigo.Trim().Equals(string.Empty) ||
-                   FCampoExtra3TO.Dados.Trim().Equals(string.Empty)) ||
+                   FCampoExtra3TO.Dados == null || FCampoExtra3TO.Dados.Trim().Equals(string.Empty)) ||
                    (FCampoExtra3TO.NumeroLinhas <= 0);
         }
 

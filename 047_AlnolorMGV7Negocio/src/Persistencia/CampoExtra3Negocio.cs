@@ -126,8 +126,8 @@ namespace Alnolor.MGV7.Negocio.Persistencia
                 FCampoExtra3TO.NumeroLinhas = Formatacao.CalculaNumeroLinhas(56, FCampoExtra3TO.Dados);
             }
 
-            // ValidaCamposObrigatorios calls Trim on Codigo and Dados, so a null in either field
-            // throws NullReferenceException here rather than a validation exception. Remote loads
+            // ValidaCamposObrigatorios calls Trim on Codigo, so a null code throws
+            // NullReferenceException here rather than a validation exception. Remote loads
             // report error 14155 carrying the code, while the screen gets the generic
             // required-field error.
             if (this.ValidaCamposObrigatorios())
@@ -179,7 +179,7 @@ namespace Alnolor.MGV7.Negocio.Persistencia
         private bool ValidaCamposObrigatorios()
         {
             return this.FCampoExtra3TO.Codigo.Trim().Equals(String.Empty) ||
-                   this.FCampoExtra3TO.Dados.Trim().Equals(String.Empty) ||
+                   this.FCampoExtra3TO.Dados == null || this.FCampoExtra3TO.Dados.Trim().Equals(String.Empty) ||
                    this.FCampoExtra3TO.NumeroLinhas <= 0;
         }
 
