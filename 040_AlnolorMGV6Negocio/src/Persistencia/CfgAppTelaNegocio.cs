@@ -95,6 +95,8 @@ namespace Alnolor.MGV6.Negocio.Persistencia
                 }
 
                
+                AtribuiParaDataTable(dadosCfg, rowCfg);
+
                 // Errors are logged, not thrown, so callers cannot tell whether the save happened.
                 Salva(false);
             }
