@@ -285,9 +285,10 @@ namespace Alnolor.MGV7.Negocio.Persistencia
             {
                 // When requested, the Arquivos table is moved out before the backup so its rows
                 // are not included in the .BAK.
+                bool tabelaArquivosMovida = false;
                 if (apagaConteudoTabelaArquivos)
                 {
-                    MoveTabelaArquivosParaBancoTemp(loja.StringConexaoSenhaDesmascarada, loja.CodigoInt);
+                    tabelaArquivosMovida = MoveTabelaArquivosParaBancoTemp(loja.StringConexaoSenhaDesmascarada, loja.CodigoInt);
                 }
 
                 try
@@ -298,10 +299,11 @@ namespace Alnolor.MGV7.Negocio.Persistencia
                 finally
                 {
                     // The finally block copies the rows back even if the backup throws. A failed
-                    // move and a failed restore both only return false.
-                    if (apagaConteudoTabelaArquivos)
+                    // move skips the copy-back, and a failed copy-back stops the run with an error.
+                    if (tabelaArquivosMovida)
                     {
-                        CopiaTabelaArquivosParaBancoOficial(loja.StringConexaoSenhaDesmascarada, loja.CodigoInt);
+                        if (!CopiaTabelaArquivosParaBancoOficial(loja.StringConexaoSenhaDesmascarada, loja.CodigoInt))
+                            throw new InvalidOperationException("Falha ao restaurar a tabela Arquivos a partir de dbTempMGV6.dbo.ArquivosTMP.");
                     }
                 }
             }
@@ -471,8 +473,9 @@ namespace Alnolor.MGV7.Negocio.Persistencia
                     return true;
                 }
             }
-            catch
+            catch (Exception e)
             {
+                LoggerApp.GeraLog(CategoriaLogAplicacao.CategoriaErrosBalanca, e, GetType().Name, MethodBase.GetCurrentMethod().Name, InformacoesMGV.ModoCentral, true);
                 return false;
             }
         }
