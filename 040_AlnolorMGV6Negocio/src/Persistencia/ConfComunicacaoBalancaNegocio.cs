@@ -128,13 +128,14 @@ namespace Alnolor.MGV6.Negocio.Persistencia
         }
 
         /// <summary>
-        /// CodigoEstadoBalanca is not reset here, so after clearing it keeps the previous state.
+        /// CodigoEstadoBalanca is reset here too, so after clearing it holds no previous state.
         /// </summary>
         public override void LimpaCampos()
         {
             Codigo = String.Empty;
             CodConfComunicacao = 0;
             CodigoBalanca = 0;
+            CodigoEstadoBalanca = 0;
             NumeroTentativas = 0;
             PercentualProgresso = 0;
             // An empty array, not null, so readers of UltimaAtualizacao never need a null check.

@@ -165,6 +165,7 @@ namespace Alnolor.MGV7.Negocio.Persistencia
             Codigo = string.Empty;
             CodConfComunicacao = 0;
             CodigoBalanca = 0;
+            CodigoEstadoBalanca = 0;
             NumeroTentativas = 0;
             PercentualProgresso = 0;
             // An empty array is used instead of null, so code that reads the length of
