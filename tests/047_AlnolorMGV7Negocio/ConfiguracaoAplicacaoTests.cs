@@ -81,6 +81,32 @@ namespace Tests
             Assert.True(salvo.FConfiguracaoAplicacaoTO.UtilizaCadastroFornecedorLote);
         }
 
+        /// <summary>With no registration option stored for suppliers (a type the item options rule), the settings still save.</summary>
+        [Fact]
+        public void ConfiguracaoAplicacao_SalvaSemOpcaoDeCadastroGravadaParaFornecedor()
+        {
+            using (var conexao = new SqlConnection(bancos.Loja))
+            {
+                conexao.Open();
+                var comando = new SqlCommand("DELETE FROM tbCfgOpcoesCadastro WHERE TPD_CODIGO = @TPD_CODIGO", conexao);
+                comando.Parameters.AddWithValue("@TPD_CODIGO", (int)TipoDadoEnum.Fornecedor);
+                comando.ExecuteNonQuery();
+            }
+            CheckBanco.STRING_CONEXAO_TESTE = bancos.Central;
+            CheckBanco.DETERMINA_STRING_CONEXAO_TESTE = true;
+            try
+            {
+                var negocio = new ConfiguracaoAplicacaoNegocio(1);
+                negocio.CarregaConfiguracaoAtual();
+
+                Assert.True(negocio.Salva(), negocio.MensagemErroCadastro);
+            }
+            finally
+            {
+                CheckBanco.DETERMINA_STRING_CONEXAO_TESTE = false;
+            }
+        }
+
         /// <summary>An MGV5 settings file that takes the item price from the file only switches off typing it in, under the key the item screen reads.</summary>
         [Fact]
         public void ConfiguracaoMGV5_PrecoSoPorArquivoDesligaADigitacaoDoPreco()

@@ -658,7 +658,7 @@ namespace Alnolor.MGV6.Negocio.Persistencia
         }
         /// <summary>
         /// Unlike the manual list, no defaults are applied: types without a stored row are absent
-        /// here, and ValidaOpcaoCadastroItem indexes this dictionary directly.
+        /// here, and ValidaOpcaoCadastroItem treats them as false.
         /// </summary>
         public Dictionary<TipoDadoEnum, bool> RecuperaListaCadArquivoTexto(DataTable tabela)
         {
@@ -1955,6 +1955,7 @@ namespace Alnolor.MGV6.Negocio.Persistencia
             {
                 System.Drawing.Image imagem;
                 imagem = System.Drawing.Image.FromFile(caminho);
+                imagem.Dispose();
                 return Formatacao.ArquivoParaByte(caminho);
             }
             catch (Exception)
@@ -1973,8 +1974,8 @@ namespace Alnolor.MGV6.Negocio.Persistencia
             List<TipoDadoEnum> listaSub = ListaTipoDadoSubordinadoItem();
             foreach (TipoDadoEnum tipoDado in listaSub)
             {
-                if (FConfiguracaoAplicacaoTO.ListaCadArquivoTexto[tipoDado])
-                    if (FConfiguracaoAplicacaoTO.ListaCadManual[TipoDadoEnum.tpItens] && !FConfiguracaoAplicacaoTO.ListaCadArquivoTexto[TipoDadoEnum.tpItens])
+                if (FConfiguracaoAplicacaoTO.ListaCadArquivoTexto.ContainsKey(tipoDado) && FConfiguracaoAplicacaoTO.ListaCadArquivoTexto[tipoDado])
+                    if (FConfiguracaoAplicacaoTO.ListaCadManual[TipoDadoEnum.tpItens] && !(FConfiguracaoAplicacaoTO.ListaCadArquivoTexto.ContainsKey(TipoDadoEnum.tpItens) && FConfiguracaoAplicacaoTO.ListaCadArquivoTexto[TipoDadoEnum.tpItens]))
                         return false;
             }
             return true;

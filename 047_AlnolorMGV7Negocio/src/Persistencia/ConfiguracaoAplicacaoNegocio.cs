@@ -2460,9 +2460,9 @@ namespace Alnolor.MGV7.Negocio.Persistencia
         {
             foreach (TipoDadoEnum tipoDado in ListaTipoDadoSubordinadoItem())
             {
-                if(FConfiguracaoAplicacaoTO.ListaCadArquivoTexto[tipoDado]
+                if(FConfiguracaoAplicacaoTO.ListaCadArquivoTexto.ContainsKey(tipoDado) && FConfiguracaoAplicacaoTO.ListaCadArquivoTexto[tipoDado]
                     && FConfiguracaoAplicacaoTO.ListaCadManual[TipoDadoEnum.Item]
-                    && !FConfiguracaoAplicacaoTO.ListaCadArquivoTexto[TipoDadoEnum.Item])
+                    && !(FConfiguracaoAplicacaoTO.ListaCadArquivoTexto.ContainsKey(TipoDadoEnum.Item) && FConfiguracaoAplicacaoTO.ListaCadArquivoTexto[TipoDadoEnum.Item]))
                 {
                     return false;
                 }
