@@ -1408,10 +1408,14 @@ namespace Alnolor.MGV6.Negocio.Persistencia
             else
                 NovoRegistro = false;
 
-            // The boolean result of SolicitarComunicacao is dropped. When the save fails, the TO
-            // comes back unchanged and Codigo keeps whatever the last successful Salva or load
-            // left in it.
-            SolicitarComunicacao(configuracaoComunicacaoTO, incluiFila, codigoAgendamento, numeroCargaBalancaParaCargaAutomatica);
+            // When the save fails, the TO gets its original code back and Codigo is set to "0",
+            // so callers reading Codigo get 0, meaning no request was created.
+            String codigoOriginal = configuracaoComunicacaoTO.Codigo;
+            if (!SolicitarComunicacao(configuracaoComunicacaoTO, incluiFila, codigoAgendamento, numeroCargaBalancaParaCargaAutomatica))
+            {
+                configuracaoComunicacaoTO.Codigo = codigoOriginal;
+                Codigo = "0";
+            }
             return configuracaoComunicacaoTO;
         }
 

@@ -1564,7 +1564,7 @@ namespace Alnolor.MGV7.Negocio.Persistencia
                         ProcessaPedidoComunicacao(cfgComunic, true, null, balancaNumeroCarga);
 
                         // Codigo was set by SolicitarComunicacao during ProcessaPedidoComunicacao.
-                        // If that save failed, this returns whatever Codigo held beforehand.
+                        // If that save failed, this returns 0.
                         return Convert.ToInt32(Codigo);
                     }else
                     {
@@ -1707,7 +1707,14 @@ namespace Alnolor.MGV7.Negocio.Persistencia
             else
                 NovoRegistro = false;
             
-            SolicitarComunicacao(configuracaoComunicacaoTO, incluiFila, codigoAgendamento, numeroCargaBalancaParaCargaAutomatica);
+            // When the save fails, the TO gets its original code back and Codigo is set to "0",
+            // so callers reading Codigo get 0, meaning no request was created.
+            string codigoOriginal = configuracaoComunicacaoTO.Codigo;
+            if (!SolicitarComunicacao(configuracaoComunicacaoTO, incluiFila, codigoAgendamento, numeroCargaBalancaParaCargaAutomatica))
+            {
+                configuracaoComunicacaoTO.Codigo = codigoOriginal;
+                Codigo = "0";
+            }
             return configuracaoComunicacaoTO;
         }
 
