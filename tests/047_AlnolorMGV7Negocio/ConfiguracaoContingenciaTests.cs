@@ -37,5 +37,28 @@ namespace Tests
                 File.Delete(Funcoes.GetConfiguracaoContingenciaPath());
             }
         }
+
+        /// <summary>Saved twice, as the screen does after the first-run default, the FTP password and the logon user still read back.</summary>
+        [Fact]
+        public void SalvaDuasVezes_OConstrutorLeASenhaFtpEOUsuarioDeLogon()
+        {
+            var salva = (ConfiguracaoContingencia)System.Runtime.Serialization.FormatterServices.GetUninitializedObject(typeof(ConfiguracaoContingencia));
+            salva.SenhaFtp = "ftp";
+            salva.UsuarioLogon = "operador";
+            salva.InformacoesAdicionais = string.Empty;
+            salva.Salva();
+            salva.Salva();
+            try
+            {
+                var lida = new ConfiguracaoContingencia();
+
+                Assert.Equal("ftp", lida.SenhaFtp);
+                Assert.Equal("operador", lida.UsuarioLogon);
+            }
+            finally
+            {
+                File.Delete(Funcoes.GetConfiguracaoContingenciaPath());
+            }
+        }
     }
 }

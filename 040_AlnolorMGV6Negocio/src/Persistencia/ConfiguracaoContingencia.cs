@@ -372,6 +372,8 @@ namespace Alnolor.MGV6.Negocio.Persistencia
 						this.IPFtp = xpto.IPFtp;
 						this.UsuarioFtp = xpto.UsuarioFtp;
 						this.PortaFtp = xpto.PortaFtp;
+						this.UsuarioLogon = xpto.UsuarioLogon;
+						this.SenhaLogon = xpto.SenhaLogon;
 
 						// A password that cannot be decrypted becomes empty instead of failing the
 						// whole load.
@@ -566,13 +568,13 @@ namespace Alnolor.MGV6.Negocio.Persistencia
 		}
 
 		/// <summary>
-		/// Encrypts SenhaFtp in place before writing, so after Salva the property holds the
-		/// encrypted value until the next load. It uses the same five-attempt, 100 ms retry as
+		/// Writes SenhaFtp encrypted and then restores the plain value on the property. It uses
+		/// the same five-attempt, 100 ms retry as
 		/// loading.
 		/// </summary>
 		public void Salva()
 		{
-			SenhaFtp = CriptografiaMGV6.Criptografa(SenhaFtp);
+			var senhaOriginal = SenhaFtp;
 
 			int tentativas = 1;
 
@@ -580,6 +582,8 @@ namespace Alnolor.MGV6.Negocio.Persistencia
 			{
 				try
 				{
+					SenhaFtp = CriptografiaMGV6.Criptografa(senhaOriginal);
+
 					var areaDeSalvacao = InfoProduto.AreaSalvacaoDadosComum();
 
 					// File.Create truncates any existing file, so a failed Serialize can leave an
@@ -598,6 +602,10 @@ namespace Alnolor.MGV6.Negocio.Persistencia
 						throw (ex);
 
 					System.Threading.Thread.Sleep(100);
+				}
+				finally
+				{
+					SenhaFtp = senhaOriginal;
 				}
 
 				tentativas += 1;

@@ -309,8 +309,7 @@ namespace Alnolor.MGV7.Negocio.Persistencia
                         ConfiguracaoContingencia config = (ConfiguracaoContingencia)s.Deserialize(arq);
 
 
-                        // Only the listed members are copied. UsuarioLogon and SenhaLogon are not
-                        // taken from the file and stay null on this instance.
+                        // Only the listed members are copied.
                         this.IntervaloBackup = config.IntervaloBackup;
                         this.ModoCom = config.ModoCom;
                         this.ModoContingencia = config.ModoContingencia;
@@ -324,6 +323,8 @@ namespace Alnolor.MGV7.Negocio.Persistencia
                         this.IPFtp = config.IPFtp;
                         this.UsuarioFtp = config.UsuarioFtp;
                         this.PortaFtp = config.PortaFtp;
+                        this.UsuarioLogon = config.UsuarioLogon;
+                        this.SenhaLogon = config.SenhaLogon;
                         // An undecryptable FTP password becomes empty instead of failing the whole
                         // load.
                         try
@@ -459,8 +460,9 @@ namespace Alnolor.MGV7.Negocio.Persistencia
 
         public void Salva()
         {            
-            // The password is encrypted in the field itself before serializing. After this call
-            // SenhaFtp holds the encrypted text, which is the form CarregaCfg expects to decrypt.
+            // The password is encrypted in the field itself while serializing, the form CarregaCfg
+            // expects to decrypt; the plain value is put back afterwards.
+            string senhaOriginal = _SenhaFtp;
             _SenhaFtp = CriptografiaMGV7.Criptografa(_SenhaFtp);
 
             // File.Create truncates the file, so a failed attempt can leave it empty. CarregaCfg
@@ -480,6 +482,7 @@ namespace Alnolor.MGV7.Negocio.Persistencia
 	            {
                     if (i == 5)
                     {
+                        _SenhaFtp = senhaOriginal;
                         throw ex;
                     }
                     else
@@ -489,6 +492,7 @@ namespace Alnolor.MGV7.Negocio.Persistencia
                     }
 	            }
             }
+            _SenhaFtp = senhaOriginal;
         }
     }
 }
