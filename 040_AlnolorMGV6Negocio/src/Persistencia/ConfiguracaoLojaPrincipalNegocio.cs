@@ -118,8 +118,8 @@ namespace Alnolor.MGV6.Negocio.Persistencia
                 facade.BeginTransaction();
 
                 // The store rows need the configuration code, so the configuration is saved first.
-                // If it returns false, the store list is left untouched but the transaction is
-                // still committed.
+                // If it returns false, the store list is left untouched and the transaction is
+                // rolled back.
                 bool resultadoConfiguracao = base.Salva();
 
                 if(resultadoConfiguracao)
@@ -146,8 +146,11 @@ namespace Alnolor.MGV6.Negocio.Persistencia
                         }
                     }
 
-                facade.CommitTransaction();
-                retorno = true;
+                if (resultadoConfiguracao)
+                    facade.CommitTransaction();
+                else
+                    facade.RollBackTransaction();
+                retorno = resultadoConfiguracao;
             }
             catch (Exception ex)
             {

@@ -91,9 +91,10 @@ namespace Alnolor.MGV7.Negocio.Persistencia
                 tran.BeginTransaction();
 
                 // Child rows are rewritten only when the parent save reports success. If it
-                // returns false, nothing is thrown, the empty transaction is still committed, and
-                // the method returns true.
-                if (base.Salva())
+                // returns false, nothing is thrown, the transaction is rolled back, and the method
+                // returns false.
+                bool resultadoConfiguracao = base.Salva();
+                if (resultadoConfiguracao)
                 {                    
                     // The child business object is created from the same transaction, so deleting
                     // and reinserting the stores commits or rolls back together with the parent
@@ -122,8 +123,11 @@ namespace Alnolor.MGV7.Negocio.Persistencia
                     }
                 }
 
-                tran.CommitTransaction();
-                retorno = true;
+                if (resultadoConfiguracao)
+                    tran.CommitTransaction();
+                else
+                    tran.RollBackTransaction();
+                retorno = resultadoConfiguracao;
             }
             catch (Exception exc)
             {
