@@ -160,8 +160,9 @@ namespace Alnolor.MGV6.Negocio.Persistencia
             // cancellation record exists for the queue entry.
             if (codigoEstadoSolicitacao != 6)
             {
-                FilaComunicacaoNegocio negocio = new FilaComunicacaoNegocio(this.NumeroUnidadeNegocio);
-                FilaComunicacaoTO filaTo = negocio.SelecionaPorCodigoComunicacao(numeroSolicitacao);
+                FilaComunicacaoTO filaTo;
+                using (FilaComunicacaoNegocio negocio = new FilaComunicacaoNegocio(this.NumeroUnidadeNegocio))
+                    filaTo = negocio.SelecionaPorCodigoComunicacao(numeroSolicitacao);
                 
                 CancelaCargaNegocio neg = new CancelaCargaNegocio(this.NumeroUnidadeNegocio);
                 // filaTo is dereferenced here without a check, so a request with no queue entry

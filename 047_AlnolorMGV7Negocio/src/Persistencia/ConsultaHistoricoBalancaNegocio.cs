@@ -247,9 +247,9 @@ namespace Alnolor.MGV7.Negocio.Persistencia
             // state is checked against the manual cancellation records first.
             if (codigoEstadoSolicitacao != CodigoEstadoSemVerificacaoCancelamento)
             {
-                FilaComunicacaoNegocio filaCom = new FilaComunicacaoNegocio(NumeroUnidadeNegocio);
-
-                FilaComunicacaoTO filaTO = filaCom.SelecionaPorCodigoComunicacao(numeroSolicitacao);
+                FilaComunicacaoTO filaTO;
+                using (FilaComunicacaoNegocio filaCom = new FilaComunicacaoNegocio(NumeroUnidadeNegocio))
+                    filaTO = filaCom.SelecionaPorCodigoComunicacao(numeroSolicitacao);
 
                 CancelaCargaNegocio cancelaNeg = new CancelaCargaNegocio(NumeroUnidadeNegocio);
                 // A matching cancellation record means the load was cancelled by hand, so the
