@@ -106,6 +106,8 @@ namespace Alnolor.MGV6.Negocio.Persistencia
                 Descricao = departamentoTO.Descricao;
                 Data = departamentoTO.Data;
                 AtivaModoAuditoria = departamentoTO.AtivaModoAuditoria;
+
+                ChamaEventoDadoAtualizado();
             }
         }
 
