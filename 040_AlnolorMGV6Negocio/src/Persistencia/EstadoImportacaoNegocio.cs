@@ -98,7 +98,7 @@ namespace Alnolor.MGV6.Negocio.Persistencia
         public override void LimpaCampos()
         {
             Codigo = string.Empty;
-            ValorPadrao();
+            estadoImportacaoTO = ValorPadrao();
             ChamaEventoCadastroVazio();
         }
 
