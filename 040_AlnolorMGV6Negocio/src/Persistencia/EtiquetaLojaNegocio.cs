@@ -320,8 +320,8 @@ namespace Alnolor.MGV6.Negocio.Persistencia
         }
 
         /// <summary>
-        /// When the label already has image links, AssociaImagemEtiqueta is called for every pair
-        /// of registered image and existing link whose image codes differ. When it has none, every
+        /// When the label already has image links, AssociaImagemEtiqueta is called once for each
+        /// registered image that no existing link carries. When it has none, every
         /// registered image is linked.
         /// </summary>
         private void AssociaImagensNaoCadastradas(IList<AbstractTO> listaImagensCadastradas, ImagemEtiquetaNegocio imagemEtiquetaNegocio, EtiquetaTO etiqueta)
@@ -333,12 +333,17 @@ namespace Alnolor.MGV6.Negocio.Persistencia
                 foreach (AbstractTO imagemAbs in listaImagensCadastradas)
                 {
                     ImagemTO imagem = (ImagemTO)imagemAbs;
+                    bool imagemJaAssociada = false;
                     foreach (ImagemEtiquetaTO imgEtq in imagensEtiquetasPorEtiqueta)
                     {
-                        if (Convert.ToInt32(imagem.Codigo) != imgEtq.ImagemCodigo)
+                        if (Convert.ToInt32(imagem.Codigo) == imgEtq.ImagemCodigo)
                         {
-                          imagemEtiquetaNegocio.AssociaImagemEtiqueta(imagem, etiqueta);
+                            imagemJaAssociada = true;
                         }
+                    }
+                    if (!imagemJaAssociada)
+                    {
+                        imagemEtiquetaNegocio.AssociaImagemEtiqueta(imagem, etiqueta);
                     }
                 }
             }
@@ -492,6 +497,7 @@ namespace Alnolor.MGV6.Negocio.Persistencia
                         if (!encontrouEtiqueta)
                         {
                             listaEtiquetasLojaQueNaoPodemSerExcluidas.Add(etiquetaLojaAtual);
+                            break;
                         }
                     }
                 }

@@ -489,12 +489,17 @@ namespace Alnolor.MGV7.Negocio.Persistencia
             {
                 foreach (ImagemTO imagemNaoAssociada in listaImagensCadastradas)
                 {
+                    bool imagemJaAssociada = false;
                     foreach (var imagemCadastrada in imagemEtiquetaCadastrada )
                     {
-                        if (Convert.ToInt32(imagemNaoAssociada.Codigo) != imagemCadastrada.ImagemCodigo)
+                        if (Convert.ToInt32(imagemNaoAssociada.Codigo) == imagemCadastrada.ImagemCodigo)
                         {
-                            imagemEtiquetaNegocio.AssociaImagemEtiqueta(imagemNaoAssociada, etiqueta);
+                            imagemJaAssociada = true;
                         }
+                    }
+                    if (!imagemJaAssociada)
+                    {
+                        imagemEtiquetaNegocio.AssociaImagemEtiqueta(imagemNaoAssociada, etiqueta);
                     }
                 }
             }
@@ -654,14 +659,15 @@ namespace Alnolor.MGV7.Negocio.Persistencia
                         }
                     }
 
-                    // The add sits inside a loop over the snapshot, so with n snapshot entries and
-                    // no match the same entry is added n times; with an empty snapshot the branch
-                    // above handles the first add.
+                    // The add sits inside a loop over the snapshot and leaves it at once, so the
+                    // entry is added once; with an empty snapshot the branch above handles the
+                    // first add.
                     foreach (var etiquetaPossivelAdicionada in listaEtiquetasLojaQueNaoPodemSerExcluidasAux)
                     {
                         if (!inserir1)
                         {
                             listaEtiquetasLojaQueNaoPodemSerExcluidas.Add(etiquetaLojaAtual);
+                            break;
                         }
                     }
                 }
