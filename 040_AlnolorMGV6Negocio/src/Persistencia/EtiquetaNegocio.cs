@@ -303,7 +303,7 @@ namespace Alnolor.MGV6.Negocio.Persistencia
 
         internal override void ValidaInserir()
         {
-            EtiquetaTO to = SelecionaPorCodigo(etiquetaTO.Numero);
+            EtiquetaTO to = SelecionaEtqPorNumero(etiquetaTO.Numero);
             if (to != null)
             {
                 throw new DadosInvalidosException("70");
