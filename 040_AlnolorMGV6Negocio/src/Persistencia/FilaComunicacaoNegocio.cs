@@ -97,12 +97,13 @@ namespace Alnolor.MGV6.Negocio.Persistencia
 
         public override void LimpaCampos()
         {
-            // CodigoAgendamento is not reset here, so after an empty read it keeps the value from
-            // the previous record.
+            // CodigoAgendamento is reset here too, so an empty read leaves no value from the
+            // previous record.
             this.Codigo = string.Empty;
             this.CodigoConfComunicacao = 0;
             this.EstadoComunicacao = EstadoComunicacaoEnum.NaoExecutado;
             this.Data = DateTime.Now;
+            this.CodigoAgendamento = null;
             ChamaEventoCadastroVazio();
         }
 

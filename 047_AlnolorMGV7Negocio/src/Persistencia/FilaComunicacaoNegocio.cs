@@ -114,6 +114,7 @@ namespace Alnolor.MGV7.Negocio.Persistencia
             CodigoConfComunicacao = 0;
             EstadoComunicacao = EstadoComunicacaoEnum.emPendencia;
             Data = DateTime.Now;
+            CodigoAgendamento = null;
             ChamaEventoCadastroVazio();
         }
 
