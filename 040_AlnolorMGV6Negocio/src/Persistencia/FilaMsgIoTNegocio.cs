@@ -226,9 +226,9 @@ namespace Alnolor.MGV6.Negocio.Persistencia
                     {
                         foreach (DataRow dr in DS_LISTA.Tables[0].Rows)
                         {
-                            // A NULL sequence in this column makes Convert.ToInt32 return 0, so
+                            // A NULL sequence in this column is read as 0, so
                             // seqMsg 0 can match it.
-                            if (Convert.ToInt32(dr[0]) == seqMsg)
+                            if (Metodos.DBNullAsInt(dr[0], 0) == seqMsg)
                             {
                                 retorno = true;
                                 break;

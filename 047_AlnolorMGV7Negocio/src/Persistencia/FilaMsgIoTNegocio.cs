@@ -220,9 +220,8 @@ namespace Alnolor.MGV7.Negocio.Persistencia
                 {
                     foreach (var msg in lstMensagens.Tables[0].Rows)
                     {
-                        // Column 0 is fmi_seq_msg_bal. A row with a null sequence makes
-                        // Convert.ToInt32 throw, and that exception goes to the catch below.
-                        int nseqmsg = Convert.ToInt32( ((DataRow) msg)[0] );
+                        // Column 0 is fmi_seq_msg_bal. A row with a null sequence is read as 0.
+                        int nseqmsg = Alnolor.Componentes.Metodos.DBNullAsInt( ((DataRow) msg)[0], 0 );
                         if (nseqmsg == seqMsg)
                         {
                             mensagemJaEnviada = true;
