@@ -30,8 +30,9 @@ namespace Alnolor.MGV7.Negocio.Persistencia
             {
                 // The cache is reused only while it is loaded and under 30 seconds old; otherwise
                 // it is reloaded from the database.
+                List<FuncionalidadesMGVTO> lista = _ListaFuncionalidades;
                 if (!(
-                    (_ListaFuncionalidades != null) &&
+                    (lista != null) &&
                     (swCacheListaFuncionalidade.IsRunning &&
                         (swCacheListaFuncionalidade.Elapsed.TotalSeconds <= 30))
                     ))
@@ -46,11 +47,12 @@ namespace Alnolor.MGV7.Negocio.Persistencia
 
                         using (FuncionalidadesSistemaNegocio fsn = new FuncionalidadesSistemaNegocio(InformacoesMGV.CodigoLojaTabelasGerenciamento()))
                         {
-                            _ListaFuncionalidades = fsn.ListaTraduzida(TipoFuncionalidadeEnum.Funcionalidade);
+                            lista = fsn.ListaTraduzida(TipoFuncionalidadeEnum.Funcionalidade);
+                            _ListaFuncionalidades = lista;
                         }
                     }
                 }
-                return _ListaFuncionalidades;
+                return lista;
             }
             set
             {
@@ -67,17 +69,19 @@ namespace Alnolor.MGV7.Negocio.Persistencia
             {
                 // Unlike ListaFuncionalidades this cache has no expiry; it reloads only after
                 // being set to null, for example by CarregaListas or AtualizaListaFuncionalidades.
-                if (_ListaCadastros == null)
+                List<FuncionalidadesMGVTO> lista = _ListaCadastros;
+                if (lista == null)
                 {
                     lock (lock_ListaCadastros)
                     {
                         using (FuncionalidadesSistemaNegocio fsn = new FuncionalidadesSistemaNegocio(InformacoesMGV.CodigoLojaTabelasGerenciamento()))
                         {
-                            _ListaCadastros = fsn.ListaTraduzida(TipoFuncionalidadeEnum.Cadastro);
+                            lista = fsn.ListaTraduzida(TipoFuncionalidadeEnum.Cadastro);
+                            _ListaCadastros = lista;
                         }
                     }
                 }
-                return _ListaCadastros;
+                return lista;
             }
             set
             {
