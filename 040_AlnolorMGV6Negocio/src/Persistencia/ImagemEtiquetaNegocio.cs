@@ -203,6 +203,8 @@ namespace Alnolor.MGV6.Negocio.Persistencia
                     // size. It is disposed once its bytes are taken.
                     using (Bitmap imagemCorrigida = EditaImagemParaEtiqueta(imagem, etiqueta))
                     {
+                        if (imagemCorrigida == null)
+                            continue;
                         int tamanhoSlot = CalculaTamanhoSlot(imagemCorrigida);
 
                         // These fields are set on every pass so each save inserts a new link row.

@@ -200,6 +200,8 @@ namespace Alnolor.MGV7.Negocio.Persistencia
                     {
                         using (Bitmap bitmap = EditaImagemParaEtiqueta(imagem, etiqueta))
                         {
+                            if (bitmap == null)
+                                continue;
                             // The slot count is measured on the cropped monochrome bitmap, not on
                             // the source image. It is stored in Valor and read back by
                             // ConsultaValorTamanhoImagem.
