@@ -677,9 +677,9 @@ namespace Alnolor.MGV6.Negocio.Persistencia
 
                 string codImagem = item.CodigoDaImagemNaTabelaImagem.ToString("000000");
                 string tipoImagem;
-                // NaoUsado exports as the item type and Identificao as the identification type;
+                // Item exports as the item type and Identificao as the identification type;
                 // every other positioning exports as the PLU type.
-                if (item.TipoImagem == PosicionamentoImagemEnum.NaoUsado)
+                if (item.TipoImagem == PosicionamentoImagemEnum.Item)
                     tipoImagem = ((int)ImagemSubTipos_ArquivosFTP.ITEM_JPG_BMP).ToString("00");
                 else if (item.TipoImagem == PosicionamentoImagemEnum.Identificao)
                     tipoImagem = ((int)ImagemSubTipos_ArquivosFTP.IDENTIFICACAO_JPG_BMP).ToString("00");
