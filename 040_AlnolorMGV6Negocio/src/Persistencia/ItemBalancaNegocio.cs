@@ -324,7 +324,7 @@ namespace Alnolor.MGV6.Negocio.Persistencia
 
         /// <summary>
         /// Marks every piece of scale data linked to the item (image, extra info, tare, supplier,
-        /// sound, splitter, storage, extra fields and nutrition) as manually linked for this scale,
+        /// sound, splitter, storage, extra fields and nutrition) as manual or automatic for this scale,
         /// all in one transaction.
         /// </summary>
         public void AtualizaTipoAssociacaoEntidadesItem(bool manual, ItemBalancaTO itemBalanca)
@@ -359,52 +359,52 @@ namespace Alnolor.MGV6.Negocio.Persistencia
                 // row is touched for it.
                 if (item.CodImagem.HasValue)
                 {
-                    imagemNegocio.AtualizaTipoAssociacao(true, item.CodImagem, itemBalanca.CodigoBalanca);
+                    imagemNegocio.AtualizaTipoAssociacao(manual, item.CodImagem, itemBalanca.CodigoBalanca);
                 }
 
                 if (item.CodInfoExtra.HasValue)
                 {
-                    infoExtraNegocio.AtualizaTipoAssociacao(true, item.CodInfoExtra, itemBalanca.CodigoBalanca);
+                    infoExtraNegocio.AtualizaTipoAssociacao(manual, item.CodInfoExtra, itemBalanca.CodigoBalanca);
                 }
 
                 if (item.CodTara.HasValue)
                 {
-                    tara.AtualizaTipoAssociacao(true, item.CodTara, itemBalanca.CodigoBalanca);
+                    tara.AtualizaTipoAssociacao(manual, item.CodTara, itemBalanca.CodigoBalanca);
                 }
 
                 if (item.CodFornecedor.HasValue)
                 {
-                    fornecedor.AtualizaTipoAssociacao(true, item.CodFornecedor, itemBalanca.CodigoBalanca);
+                    fornecedor.AtualizaTipoAssociacao(manual, item.CodFornecedor, itemBalanca.CodigoBalanca);
                 }
 
                 if (item.CodSom.HasValue)
                 {
-                    som.AtualizaTipoAssociacao(true, item.CodSom, itemBalanca.CodigoBalanca);
+                    som.AtualizaTipoAssociacao(manual, item.CodSom, itemBalanca.CodigoBalanca);
                 }
 
                 if (item.CodFracionador.HasValue)
                 {
-                    fracionador.AtualizaTipoAssociacao(true, item.CodFracionador, itemBalanca.CodigoBalanca);
+                    fracionador.AtualizaTipoAssociacao(manual, item.CodFracionador, itemBalanca.CodigoBalanca);
                 }
 
                 if (item.CodConservacao.HasValue)
                 {
-                    conservacao.AtualizaTipoAssociacao(true, item.CodConservacao, itemBalanca.CodigoBalanca);
+                    conservacao.AtualizaTipoAssociacao(manual, item.CodConservacao, itemBalanca.CodigoBalanca);
                 }
 
                 if (item.CodCampoExtra1.HasValue)
                 {
-                    campoExtra1.AtualizaTipoAssociacao(true, item.CodCampoExtra1, itemBalanca.CodigoBalanca);
+                    campoExtra1.AtualizaTipoAssociacao(manual, item.CodCampoExtra1, itemBalanca.CodigoBalanca);
                 }
 
                 if (item.CodCampoExtra2.HasValue)
                 {
-                    campoExtra2.AtualizaTipoAssociacao(true, item.CodCampoExtra2, itemBalanca.CodigoBalanca);
+                    campoExtra2.AtualizaTipoAssociacao(manual, item.CodCampoExtra2, itemBalanca.CodigoBalanca);
                 }
 
                 if (item.CodInfoNutricional.HasValue)
                 {
-                    infoNutricional.AtualizaTipoAssociacao(true, item.CodInfoNutricional, itemBalanca.CodigoBalanca);
+                    infoNutricional.AtualizaTipoAssociacao(manual, item.CodInfoNutricional, itemBalanca.CodigoBalanca);
                 }
 
                 // The commit is reached only after all ten updates succeed; one failure anywhere

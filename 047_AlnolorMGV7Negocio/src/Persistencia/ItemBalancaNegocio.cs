@@ -508,25 +508,25 @@ namespace Alnolor.MGV7.Negocio.Persistencia
                 // record's code together with the scale code, so only this scale's link to that
                 // record changes.
                 if (itemTO.CodImagem != null)
-                    imagemNegocio.AtualizaTipoAssociacao(true, (int)itemTO.CodImagem, itemBalanca.CodigoBalanca);
+                    imagemNegocio.AtualizaTipoAssociacao(manual, (int)itemTO.CodImagem, itemBalanca.CodigoBalanca);
                 if (itemTO.CodInfoExtra != null)
-                    infoExtraNegocio.AtualizaTipoAssociacao(true, (int)itemTO.CodInfoExtra, itemBalanca.CodigoBalanca);
+                    infoExtraNegocio.AtualizaTipoAssociacao(manual, (int)itemTO.CodInfoExtra, itemBalanca.CodigoBalanca);
                 if (itemTO.CodTara != null)
-                    taraNegocio.AtualizaTipoAssociacao(true, (int)itemTO.CodTara, itemBalanca.CodigoBalanca);
+                    taraNegocio.AtualizaTipoAssociacao(manual, (int)itemTO.CodTara, itemBalanca.CodigoBalanca);
                 if (itemTO.CodFornecedor != null)
-                    fornecedorNegocio.AtualizaTipoAssociacao(true, (int)itemTO.CodFornecedor, itemBalanca.CodigoBalanca);
+                    fornecedorNegocio.AtualizaTipoAssociacao(manual, (int)itemTO.CodFornecedor, itemBalanca.CodigoBalanca);
                 if (itemTO.CodSom != null)
-                    somNegocio.AtualizaTipoAssociacao(true, (int)itemTO.CodSom, itemBalanca.CodigoBalanca);
+                    somNegocio.AtualizaTipoAssociacao(manual, (int)itemTO.CodSom, itemBalanca.CodigoBalanca);
                 if (itemTO.CodFracionador != null)
-                    fracionadorNegocio.AtualizaTipoAssociacao(true, (int)itemTO.CodFracionador, itemBalanca.CodigoBalanca);
+                    fracionadorNegocio.AtualizaTipoAssociacao(manual, (int)itemTO.CodFracionador, itemBalanca.CodigoBalanca);
                 if (itemTO.CodConservacao != null)
-                    conservacaoNegocio.AtualizaTipoAssociacao(true, (int)itemTO.CodConservacao, itemBalanca.CodigoBalanca);
+                    conservacaoNegocio.AtualizaTipoAssociacao(manual, (int)itemTO.CodConservacao, itemBalanca.CodigoBalanca);
                 if (itemTO.CodCampoExtra1 != null)
-                    campoExtra1Negocio.AtualizaTipoAssociacao(true, (int)itemTO.CodCampoExtra1, itemBalanca.CodigoBalanca);
+                    campoExtra1Negocio.AtualizaTipoAssociacao(manual, (int)itemTO.CodCampoExtra1, itemBalanca.CodigoBalanca);
                 if (itemTO.CodCampoExtra2 != null)
-                    campoExtra2Negocio.AtualizaTipoAssociacao(true, (int)itemTO.CodCampoExtra2, itemBalanca.CodigoBalanca);
+                    campoExtra2Negocio.AtualizaTipoAssociacao(manual, (int)itemTO.CodCampoExtra2, itemBalanca.CodigoBalanca);
                 if (itemTO.CodInfoNutricional != null)
-                    infoNutricionalNegocio.AtualizaTipoAssociacao(true, (int)itemTO.CodInfoNutricional, itemBalanca.CodigoBalanca);
+                    infoNutricionalNegocio.AtualizaTipoAssociacao(manual, (int)itemTO.CodInfoNutricional, itemBalanca.CodigoBalanca);
                 // The commit happens only after every related table has been updated. If any
                 // single update throws, none of them stay applied.
                 transactionFacade.CommitTransaction();
