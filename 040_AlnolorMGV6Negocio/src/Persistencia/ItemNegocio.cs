@@ -882,11 +882,10 @@ namespace Alnolor.MGV6.Negocio.Persistencia
                 Data = Convert.ToDateTime(dr["ITN_DATA"]);
 
                 // When the security policy disables scale-side shelf life, a stored 999 days or an
-                // active scale validity is reset to zero instead of being loaded. Note that
-                // DiasValidade still holds its previous value at this point, because the row value
-                // is only read in the else branch.
+                // active scale validity is reset to zero instead of being loaded. The stored
+                // shelf life is read from the row for this check.
                 if (PoliticaSegurancaTOCached.SolicitacaoValidadeP4FlexP5 == false &&
-                    (this.DiasValidade == 999 || this.AtivaValidadeBalanca))
+                    (Convert.ToInt32(dr["ITN_VALIDADE"]) == 999 || this.AtivaValidadeBalanca))
                 {
                     this.AtivaValidadeBalanca = false;
                     this.DiasValidade = 0;
@@ -2113,9 +2112,9 @@ namespace Alnolor.MGV6.Negocio.Persistencia
             {
                 itemBalancaNegocio.AtualizaTipoAssociacao(false,
                                                           Convert.ToInt32(itemBalanca.Codigo));
-                // Existing Preparado associations become Atualizado here, and the scale load
+                // Associations not already Preparado become Atualizado here, and the scale load
                 // number is bumped for every associated scale.
-                if (itemBalanca.Estado == EstadoItemBalancaEnum.Preparado)
+                if (itemBalanca.Estado != EstadoItemBalancaEnum.Preparado)
                 {
                     itemBalancaNegocio.AtualizaEstado(EstadoItemBalancaEnum.Atualizado,
                                                       Convert.ToInt32(itemBalanca.Codigo));
@@ -2315,8 +2314,7 @@ namespace Alnolor.MGV6.Negocio.Persistencia
                 }
 
                 // A base delete that returns false is rolled back and reported as false.
-                // Exceptions are only reported through the error event, and the method still
-                // returns true.
+                // Exceptions are reported through the error event and also return false.
                 if (!base.Exclui())
                 {
                     transacao.RollBackTransaction();
@@ -2354,6 +2352,7 @@ namespace Alnolor.MGV6.Negocio.Persistencia
                     MensagemErroCadastro = ex.Message;
 
                 ChamaErroEvento();
+                return false;
             }
             finally
             {
@@ -2792,11 +2791,11 @@ namespace Alnolor.MGV6.Negocio.Persistencia
             itemTO.InfoPlu1 = dr["ITN_INFO_PLU"].DBNullAsString();
             itemTO.InfoPlu2 = dr["ITN_INFO_PLU2"].DBNullAsString();
 
-            // This is the same policy rule as in AtualizaDados(DataSet), but here the sentinel
-            // checked is 990. DiasValidade is compared before it is read from the row, so only
-            // AtivaValidadeBalanca can trigger the reset in practice.
+            // This is the same policy rule as in AtualizaDados(DataSet), with the sentinel 999
+            // (shelf life shown by the scale); 990 is a valid number of days. The stored shelf
+            // life is read from the row for this check.
             if (PoliticaSegurancaTOCached.SolicitacaoValidadeP4FlexP5 == false
-                  && (itemTO.DiasValidade == 990 || itemTO.AtivaValidadeBalanca))
+                  && (Convert.ToInt32(dr["ITN_VALIDADE"]) == 999 || itemTO.AtivaValidadeBalanca))
             {
                 itemTO.DiasValidade = 0;
                 itemTO.AtivaValidadeBalanca = false;
@@ -3075,15 +3074,22 @@ namespace Alnolor.MGV6.Negocio.Persistencia
 
         public void ImportaExclusaoItens(StreamReader stream, int qtdeLinhas, EstadoImportacaoNegocio estadoImportacaoNegocio)
         {
-            // The connection is opened and left attached. There is no finally here to restore
-            // disconnected mode.
-            base.AbreConexao();
-            base.TrabalharDesconectado = false;
-            ImportacaoExclusaoItens importaExclusaoItens =
-                    new ImportacaoExclusaoItens(new LayoutArquivoExclusaoItens(NumeroUnidadeNegocio), NumeroUnidadeNegocio);
-            importaExclusaoItens.EstadoImportNegocio = estadoImportacaoNegocio;
-            importaExclusaoItens.ConexaoBD = base.Conexao;
-            importaExclusaoItens.Importa(stream, qtdeLinhas);
+            // The connection is released and disconnected mode restored in the finally block.
+            try
+            {
+                base.AbreConexao();
+                base.TrabalharDesconectado = false;
+                ImportacaoExclusaoItens importaExclusaoItens =
+                        new ImportacaoExclusaoItens(new LayoutArquivoExclusaoItens(NumeroUnidadeNegocio), NumeroUnidadeNegocio);
+                importaExclusaoItens.EstadoImportNegocio = estadoImportacaoNegocio;
+                importaExclusaoItens.ConexaoBD = base.Conexao;
+                importaExclusaoItens.Importa(stream, qtdeLinhas);
+            }
+            finally
+            {
+                base.TrabalharDesconectado = true;
+                FinalizaConexao();
+            }
         }
 
         /// <summary>

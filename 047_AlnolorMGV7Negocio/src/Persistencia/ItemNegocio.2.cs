@@ -143,7 +143,7 @@ namespace Alnolor.MGV7.Negocio.Persistencia
                     // When the security policy does not enable validity requests, a value of 999
                     // or an active scale-validity flag turns scale validity off and sets the days
                     // to zero. Only otherwise are the days read from ITN_VALIDADE.
-                    if (DiasValidade == 999 
+                    if (Convert.ToInt32(objDr["ITN_VALIDADE"]) == 999 
                     ||  AtivaValidadeBalanca)
                     {
                         AtivaValidadeBalanca = false;

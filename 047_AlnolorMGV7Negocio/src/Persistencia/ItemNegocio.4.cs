@@ -399,7 +399,7 @@ namespace Alnolor.MGV7.Negocio.Persistencia
 
     /// <summary>
     /// Department plus price changed. Every link gets association type false and its scale's load
-    /// number is bumped. Only links currently in AlteradoReferenciaBase have their state set, to
+    /// number is bumped. Links not already in AlteradoReferenciaBase have their state set to
     /// AlteradoPreco.
     /// </summary>
     private void AlteraComMudancaDeptEPreco()
@@ -412,7 +412,7 @@ namespace Alnolor.MGV7.Negocio.Persistencia
       foreach (ItemBalancaTO itemBalancaTo in abstractTOList1)
       {
         itemBalancaNegocio.AtualizaTipoAssociacao(false, Convert.ToInt32(itemBalancaTo.Codigo));
-        if (itemBalancaTo.Estado == EstadoItemBalancaEnum.AlteradoReferenciaBase)
+        if (itemBalancaTo.Estado != EstadoItemBalancaEnum.AlteradoReferenciaBase)
           itemBalancaNegocio.AtualizaEstado(EstadoItemBalancaEnum.AlteradoPreco, Convert.ToInt32(itemBalancaTo.Codigo));
         transactionFacade.Fabrica<BalancaNegocio>(this.NumeroUnidadeNegocio).AtualizaNumeroCargaPrograma(itemBalancaTo.CodigoBalanca);
       }

@@ -190,18 +190,26 @@ namespace Alnolor.MGV7.Negocio.Persistencia
         public void ImportaExclusaoItens(StreamReader stream, int qtdeLinhas, IEstadoImportacaoNegocio estadoImportacaoNegocio)
         {
             // Abre a conexão desconectada
-            AbreConexao();
-            // The connection opened here is handed to the importer through ConexaoBD, and it stays
-            // open after the import returns.
-            TrabalharDesconectado = false;
-            ImportacaoExclusaoItens importacao = new ImportacaoExclusaoItens(new LayoutArquivoExclusaoItens(NumeroUnidadeNegocio),
-                NumeroUnidadeNegocio)
+            try
             {
-                EstadoImportNegocio = estadoImportacaoNegocio,
-                ConexaoBD = Conexao
-            };
+                AbreConexao();
+                // The connection opened here is handed to the importer through ConexaoBD. The
+                // finally block restores disconnected mode and closes it.
+                TrabalharDesconectado = false;
+                ImportacaoExclusaoItens importacao = new ImportacaoExclusaoItens(new LayoutArquivoExclusaoItens(NumeroUnidadeNegocio),
+                    NumeroUnidadeNegocio)
+                {
+                    EstadoImportNegocio = estadoImportacaoNegocio,
+                    ConexaoBD = Conexao
+                };
 
-            importacao.Importa(stream, qtdeLinhas);
+                importacao.Importa(stream, qtdeLinhas);
+            }
+            finally
+            {
+                TrabalharDesconectado = true;
+                FinalizaConexao();
+            }
         }
 
         /// <summary>

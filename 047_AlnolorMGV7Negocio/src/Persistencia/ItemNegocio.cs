@@ -1230,11 +1230,11 @@ namespace Alnolor.MGV7.Negocio.Persistencia
             itemTO.InfoPlu1 = dr["ITN_INFO_PLU"].DBNullAsString();
             itemTO.InfoPlu2 = dr["ITN_INFO_PLU2"].DBNullAsString();
 
-            // This is the same policy rule as in AtualizaDados(DataSet), but here the sentinel
-            // checked is 990. DiasValidade is compared before it is read from the row, so only
-            // AtivaValidadeBalanca can trigger the reset in practice.
+            // This is the same policy rule as in AtualizaDados(DataSet), with the sentinel 999
+            // (shelf life shown by the scale); 990 is a valid number of days. The stored shelf
+            // life is read from the row for this check.
             if (PoliticaSegurancaTOCached.SolicitacaoValidadeP4FlexP5 == false
-                  && (itemTO.DiasValidade == 990 || itemTO.AtivaValidadeBalanca))
+                  && (Convert.ToInt32(dr["ITN_VALIDADE"]) == 999 || itemTO.AtivaValidadeBalanca))
             {
                 itemTO.DiasValidade = 0;
                 itemTO.AtivaValidadeBalanca = false;
