@@ -1217,7 +1217,7 @@ namespace Alnolor.MGV6.Negocio.Persistencia
                     continue;
                 }
 
-                if (limiteDadoTO.Fornecedor != PossuiInformacaoEnum.NaoAplicavel && limiteDadoTO.Fornecedor == PossuiInformacaoEnum.Possui & utilizaCadFornLote)
+                if (limiteDadoTO.Fornecedor != PossuiInformacaoEnum.NaoAplicavel && (limiteDadoTO.Fornecedor == PossuiInformacaoEnum.Possui) != utilizaCadFornLote)
                 {
                     limiteDados.RemoveAt(index);
                     index -= 1;
@@ -1225,8 +1225,8 @@ namespace Alnolor.MGV6.Negocio.Persistencia
                     continue;
                 }
 
-                // This assumes etiquetaTO is not null whenever a row names a label.
-                if (limiteDadoTO.CodEtiqueta != null && limiteDadoTO.CodEtiqueta != Convert.ToInt32(etiquetaTO.CodigoEtiqueta))
+                // A row that names a label is kept only when the scale has that same label.
+                if (limiteDadoTO.CodEtiqueta != null && (etiquetaTO == null || limiteDadoTO.CodEtiqueta != Convert.ToInt32(etiquetaTO.CodigoEtiqueta)))
                 {
                     limiteDados.RemoveAt(index);
                     index -= 1;

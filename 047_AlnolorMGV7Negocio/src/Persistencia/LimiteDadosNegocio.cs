@@ -1207,10 +1207,10 @@ namespace Alnolor.MGV7.Negocio.Persistencia
                     continue;
                 }
 
-                // A rule marked Sim for the supplier-lot register is dropped when the application
-                // uses that register.
+                // A rule for the supplier-lot register is dropped when it disagrees with the
+                // application's use of that register.
                 if (limiteDadosTO.Fornecedor != PossuiInformacaoEnum.DesconsiderarOpcao &&
-                    limiteDadosTO.Fornecedor == PossuiInformacaoEnum.Sim &&
+                    (limiteDadosTO.Fornecedor == PossuiInformacaoEnum.Sim) !=
                     utilizaCadFornLote)
                 {
                     limiteDados.RemoveAt(i);
