@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Data;
+using System.Globalization;
 using Alnolor.Componentes.Logger;
 using Alnolor.MGV6.Comuns.EntidadesImportacao;
 using Alnolor.MGV6.Comuns.TOs;
@@ -21,9 +22,10 @@ namespace Alnolor.MGV6.Negocio.Persistencia
             List<ERetornoLog> retorno = null;
 
             long codigoAlerta = tipoLogExportacao;
-            // The dates are placed as text and read with style 103 (dd/mm/yyyy), so this only
-            // works when the current culture formats dates day first.
-            string query = string.Format("CLG_SEQUENCIAL = {0} AND LAP_DATA BETWEEN CONVERT(DATETIME,'{1}', 103) AND CONVERT(DATETIME,'{2}', 103)", codigoAlerta, intervaloInicial, intervaloFinal);
+            // The dates are placed as text in dd/MM/yyyy form and read with style 103 (dd/mm/yyyy).
+            string query = string.Format("CLG_SEQUENCIAL = {0} AND LAP_DATA BETWEEN CONVERT(DATETIME,'{1}', 103) AND CONVERT(DATETIME,'{2}', 103)", codigoAlerta,
+                intervaloInicial.ToString("dd/MM/yyyy HH:mm:ss", CultureInfo.InvariantCulture),
+                intervaloFinal.ToString("dd/MM/yyyy HH:mm:ss", CultureInfo.InvariantCulture));
 
             this.Filtro = query;
 
