@@ -215,7 +215,7 @@ namespace Alnolor.MGV6.Negocio.Persistencia
             int qtdeInseridos = 0;
             if (this.TabelaRegistrosEmLote != null && this.TabelaRegistrosEmLote.Rows.Count > 0)
             {
-                // The count is taken before the copy, so it is returned even when the copy fails
+                // The count is taken before the copy and reset to zero when the copy fails
                 // and is rolled back.
                 qtdeInseridos = TabelaRegistrosEmLote.Rows.Count;
                 TransactionFacade gerenciadorTransacao = TransactionFacade.ObtemInstancia(this);
@@ -242,6 +242,7 @@ namespace Alnolor.MGV6.Negocio.Persistencia
                     // On failure the error goes to the log and MensagemErroCadastro; the caller
                     // gets no exception.
                     gerenciadorTransacao.RollBackTransaction();
+                    qtdeInseridos = 0;
                     LoggerApp.GeraLog(CategoriaLogAplicacao.Erro, e, this.GetType().ToString(), MethodBase.GetCurrentMethod().Name, InformacoesMGV.CodigoUsuarioCorrente);
                     this.MensagemErroCadastro = e.Message;
                 }

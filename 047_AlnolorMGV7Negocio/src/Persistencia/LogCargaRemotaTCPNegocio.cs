@@ -226,8 +226,8 @@ namespace Alnolor.MGV7.Negocio.Persistencia
         }
 
         /// <summary>
-        /// This returns the number of rows queued, even when the bulk copy fails and is rolled
-        /// back. Callers should check MensagemErroCadastro rather than trust the count alone.
+        /// This returns the number of rows queued, or zero when the bulk copy fails and is rolled
+        /// back; MensagemErroCadastro then holds the error.
         /// </summary>
         public override int SalvaEmLote()
         {
@@ -258,6 +258,7 @@ namespace Alnolor.MGV7.Negocio.Persistencia
                 catch (Exception ex)
                 {
                     transaction.RollBackTransaction();
+                    quantidadeInserida = 0;
 
                     LoggerApp.GeraLog(TCLHEXA.Logger.CategoriaLogAplicacao.CadastroNegocio, ex, this.GetType().ToString(), System.Reflection.MethodBase.GetCurrentMethod().Name, InformacoesMGV.CodigoUsuarioCorrente, null);
                     this.MensagemErroCadastro = ex.Message;
