@@ -190,6 +190,7 @@ namespace Alnolor.MGV7.Negocio.Persistencia
                     {
                         try
                         {
+                            dsLojas = new DataSet();
                             dsLojas.ReadXml(nomeArquivo);
                             // The cache and its timestamp are updated together inside the lock, so
                             // a reader never pairs new data with an old timestamp.
@@ -1067,7 +1068,7 @@ namespace Alnolor.MGV7.Negocio.Persistencia
                                 }
                                 else
                                 {
-                                    lstLog.Add(lojaEnum, String.Format("110026", codBalanca));
+                                    lstLog[lojaEnum] = String.Format("110026", codBalanca);
                                 }
                             }
                         }
@@ -1085,7 +1086,7 @@ namespace Alnolor.MGV7.Negocio.Persistencia
             }
             catch (Exception ex)
             {
-                lstLog.Add(lojaEnum, ex.Message);
+                lstLog[lojaEnum] = ex.Message;
                 LoggerApp.GeraLog(this.GetType().Name + " - " + MethodBase.GetCurrentMethod().Name + " - " + ex.ToString(), CategoriaLogAplicacao.ERRO, false, true);
             }
         }
