@@ -104,8 +104,8 @@ namespace Alnolor.MGV7.Negocio.Persistencia
                 {
                     inlcuiLinha = true;
                     // A supplied table may hold lines of several messages, so rows are filtered by
-                    // MSG_CODIGO when that column exists; without it every row is taken, yet
-                    // reading MSG_CODIGO below would then throw.
+                    // MSG_CODIGO when that column exists; without it every row is taken, with the
+                    // requested message code.
                     if (Row.Table.Columns.Contains("MSG_CODIGO"))
                     {
                         // Both sides are converted to int, so a DBNull MSG_CODIGO throws
@@ -120,7 +120,7 @@ namespace Alnolor.MGV7.Negocio.Persistencia
                         messagemLinha.Descricao = Convert.ToString(Row["LMS_DESCRICAO"]);
                         messagemLinha.NumeroDaLinha = Convert.ToInt32(Row["LMS_NUM_LINHA"]);
                         messagemLinha.Ativado = Convert.ToBoolean(Row["LMS_ATIVADO"]);
-                        messagemLinha.CodMsgPublicitaria = Convert.ToInt32(Row["MSG_CODIGO"]);
+                        messagemLinha.CodMsgPublicitaria = Row.Table.Columns.Contains("MSG_CODIGO") ? Convert.ToInt32(Row["MSG_CODIGO"]) : Convert.ToInt32(codigoMsgPublicitaria);
                         messagemLinha.MsgCorFonte = Convert.ToString(Row["LMS_COR_FONTE"]);
                         messagemLinha.MsgCorFundo = Convert.ToString(Row["LMS_COR_FUNDO"]);
                         messagemLinha.DadosMensagemDinamica = Row["LMS_DADOS_MENSAGEM_DINAMICA"].ToString();
