@@ -274,7 +274,7 @@ namespace Alnolor.MGV6.Negocio.Persistencia
 
            // The length is read from the file on disk. When FileBase64 supplies the content, the
            // stream length replaces it.
-           if (fi != null)
+           if (fi != null && fi.Exists)
                fileSize = fi.Length;
 
            Image imagem = null;
@@ -360,6 +360,8 @@ namespace Alnolor.MGV6.Negocio.Persistencia
            if (ValidaExtensaoArquivo(ext, CONSTANTES.VetorExtensoesValidasVideo))
            {
                IMediaDet md = (IMediaDet)new MediaDet();
+               try
+               {
                DsError.ThrowExceptionForHR(md.put_Filename(Entidade.MidiaPath));
 
                int maxWidth = 640;
@@ -414,6 +416,11 @@ namespace Alnolor.MGV6.Negocio.Persistencia
                TimeSpan maxTime = new TimeSpan(0, 5, 0);
                if (duration > maxTime)
                    throw new DadosInvalidosException(String.Format(TraducaoAlnolor.TraduzTagCache(117072), 5));
+               }
+               finally
+               {
+                   Marshal.ReleaseComObject(md);
+               }
            }
            else
            {

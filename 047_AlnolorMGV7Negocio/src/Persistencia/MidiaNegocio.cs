@@ -343,10 +343,10 @@ namespace Alnolor.MGV7.Negocio.Persistencia
                 path = Entidade.MidiaPath;
             }
 
-            // FileInfo.Length throws FileNotFoundException when the file does not exist, so the
-            // path must point to an existing file.
+            // FileInfo.Length throws FileNotFoundException when the file does not exist, so it is
+            // read only for an existing file.
             FileInfo fileInfo = new FileInfo(path);
-            if (fileInfo != null)
+            if (fileInfo != null && fileInfo.Exists)
             {
                 fileSize = fileInfo.Length;
             }
