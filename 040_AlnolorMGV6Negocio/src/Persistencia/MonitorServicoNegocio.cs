@@ -130,6 +130,8 @@ namespace Alnolor.MGV6.Negocio.Persistencia
 
         private Hashtable htServicos = new Hashtable();
 
+        private Boolean _falhaVerificacaoResponsabilidade = false;
+
         #region Eventos Construtores
 
         /// <summary>
@@ -397,7 +399,7 @@ namespace Alnolor.MGV6.Negocio.Persistencia
                         Salva();
                     }
                     else // se não estou responsavel por esse serviço, garanto que está registro não existirá no sistema.
-                        if (registroMonitorServiceoTO != null)
+                        if (registroMonitorServiceoTO != null && !_falhaVerificacaoResponsabilidade)
                     {
                         // Only the key is copied into Entidade, which still holds the station,
                         // name and task set by ConsultaServico; Exclui then works on that key.
@@ -412,6 +414,7 @@ namespace Alnolor.MGV6.Negocio.Persistencia
         private bool VerificaResponsabilidadeExecucaoServico(EnumServicosWindows servico, EnumTarefaServico tarefa, ref Boolean emExecucao)
         {
             String ipAVerificar = String.Empty;
+            _falhaVerificacaoResponsabilidade = false;
             Boolean retorno = false;
             try
             {
@@ -523,6 +526,7 @@ namespace Alnolor.MGV6.Negocio.Persistencia
             }
             catch (Exception ex)
             {
+                _falhaVerificacaoResponsabilidade = true;
                 LoggerApp.GeraLog(CategoriaLogAplicacao.Erro, ex, this.GetType().ToString(), System.Reflection.MethodBase.GetCurrentMethod().Name);
             }
             return retorno;
@@ -578,6 +582,8 @@ namespace Alnolor.MGV6.Negocio.Persistencia
 
             // SelecionaTOs can return null when the query yields no tables.
             List<AbstractTO> servicos = SelecionaTOs();
+            if (servicos == null)
+                return;
             foreach (var servicoAtual in servicos)
             {
                 if ((servicoAtual as MonitorServicoTO).SituacaoServico == EnumSituacaoServicoWindows.Desconhecida)

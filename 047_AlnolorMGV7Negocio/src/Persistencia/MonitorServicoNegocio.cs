@@ -25,6 +25,7 @@ namespace Alnolor.MGV7.Negocio.Persistencia
         #region Atributos
 
         private Hashtable htServicos = new Hashtable();
+        private bool _falhaVerificacaoResponsabilidade = false;
         private ConfiguracaoSistemaNegocio _cfgSistema;
         private List<LojaTO> _listaDeLojasCached;
         private List<string> _enderecos = new List<string>();
@@ -518,7 +519,7 @@ namespace Alnolor.MGV7.Negocio.Persistencia
                         Entidade = mstAtual;
                         Salva();
                     }
-                    else if (mstAtual != null)
+                    else if (mstAtual != null && !_falhaVerificacaoResponsabilidade)
                     {
                         // Entidade still holds the name, host and task set by ConsultaServico.
                         // Only the key is taken from the found row before deleting.
@@ -536,12 +537,13 @@ namespace Alnolor.MGV7.Negocio.Persistencia
         {
             string enderecoIp = string.Empty;
             bool salva = false;
+            _falhaVerificacaoResponsabilidade = false;
 
             try
             {
-                // Any exception in this method is logged and swallowed. The result is then
-                // whatever salva held at that point, which is false unless a match was already
-                // found.
+                // Any exception in this method is logged and marked as a failed check. The result
+                // is then whatever salva held at that point, which is false unless a match was
+                // already found.
                 switch (servico)
                 {
                     case EnumServicosWindows.AutoManager:
@@ -666,6 +668,7 @@ namespace Alnolor.MGV7.Negocio.Persistencia
             }
             catch (Exception ex)
             {
+                _falhaVerificacaoResponsabilidade = true;
                 LoggerApp.GeraLog(Alnolor.Componentes.Logger.CategoriaLogAplicacao.Aplicacao, ex, GetType().ToString(), MethodInfo.GetCurrentMethod().Name);
             }
 
@@ -732,6 +735,8 @@ namespace Alnolor.MGV7.Negocio.Persistencia
             // Because MontaTO maps stale rows to ServicoNaoInstalado, this also deletes every
             // record not refreshed in the last 10 minutes, from any host.
             IEnumerable<AbstractTO> tos = SelecionaTOs();
+            if (tos == null)
+                return;
 
             foreach (var item in tos)
             {
