@@ -243,6 +243,7 @@ namespace Alnolor.MGV6.Negocio.Persistencia
             {
                 opcaoCargaSelecionada = OpcoesComunicacaoEnum.CargaAutomatica;
             }
+            cfgNegocio.Dispose();
 
             // carrega os dados para transmissão
             var lista = new Dictionary<TipoDadoEnum, OpcoesComunicacaoEnum>();

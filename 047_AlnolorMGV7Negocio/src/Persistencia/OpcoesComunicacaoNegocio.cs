@@ -323,6 +323,7 @@ namespace Alnolor.MGV7.Negocio.Persistencia
             {
                 opcao = OpcoesComunicacaoEnum.SoAlterados;
             }
+            configuracaoAplicacaoNegocio.Dispose();
 
             var opcoes = new Dictionary<TipoDadoEnum, OpcoesComunicacaoEnum>();
             // The cast through int does not change the value, because the list already holds
