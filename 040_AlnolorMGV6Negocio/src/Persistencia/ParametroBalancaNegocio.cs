@@ -1303,8 +1303,8 @@ namespace Alnolor.MGV6.Negocio.Persistencia
             ParametroBalancaTO parametroBalancaTO = new ParametroBalancaTO();
             parametroBalancaTO = AtribuiValoresParaTO(parametroBalancaTO, dados);
             // AtualizaDados does not refresh the *Atual snapshots. For an existing record they
-            // keep whatever values this object already held, and Salva's detach decision compares
-            // against those values.
+            // are taken from the stored row below, and Salva's detach decision compares against
+            // those values.
             AtualizaDados(parametroBalancaTO);
 
             int codigoNumerico;
@@ -1312,7 +1312,15 @@ namespace Alnolor.MGV6.Negocio.Persistencia
             DataSet dsConsultaBanco = ListaRegistros(Chave, Tabela, "PBL_CODIGO = " + codigoNumerico, Chave, Transaction, false);
 
             if (dsConsultaBanco.Tables.Count > 0 && dsConsultaBanco.Tables[0].Rows.Count > 0)
+            {
                 NovoRegistro = false;
+                ParametroBalancaTO parametroArmazenado = SelecionaPorCodigo(codigoNumerico);
+                if (parametroArmazenado != null)
+                {
+                    TipoDescritivoAtual = parametroArmazenado.TipoDescritivo;
+                    AtivaAcumuladosAtual = parametroArmazenado.AtivaAcumulados;
+                }
+            }
             else
                 NovoRegistro = true;
 

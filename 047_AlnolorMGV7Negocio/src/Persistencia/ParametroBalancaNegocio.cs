@@ -2113,9 +2113,17 @@ namespace Alnolor.MGV7.Negocio.Persistencia
             int.TryParse(Codigo, out codigoFiltro);
             DataSet ds = base.ListaRegistros(Chave, Tabela, string.Format("PBL_CODIGO = {0}", codigoFiltro), Chave, Transaction, false);
             // The insert-or-update decision is made from whether a row with this code already
-            // exists. The save then takes the matching path.
+            // exists. The save then takes the matching path, comparing against the stored row.
             if (ds.Tables.Count > 0 && ds.Tables[0].Rows.Count > 0)
+            {
                 NovoRegistro = false;
+                ParametroBalancaTO parametroArmazenado = SelecionaPorCodigo(codigoFiltro);
+                if (parametroArmazenado != null)
+                {
+                    TipoDescritivoAtual = parametroArmazenado.TipoDescritivo;
+                    AtivaAcumuladosAtual = parametroArmazenado.AtivaAcumulados;
+                }
+            }
             else
                 NovoRegistro = true;
 
