@@ -269,9 +269,10 @@ namespace Alnolor.MGV7.Negocio.Persistencia
         {
             // The cache is used only in central mode, for at most 10 seconds after the last load.
             // Every other case reads the database.
+            PoliticaSegurancaTO cached = _PoliticaSegurancaCached;
             if (!InformacoesMGV.ModoCentral 
                     || swPoliticasSeguranca.Elapsed.TotalSeconds > 10 
-                    || _PoliticaSegurancaCached == null)
+                    || cached == null)
             {
                 DataSet dsDados = Seleciona("selecionarTodosNoLock", null);
                 // When no row exists, FPoliticaSegurancaTO keeps its current values (defaults
@@ -287,7 +288,7 @@ namespace Alnolor.MGV7.Negocio.Persistencia
             {
                 // Shares the cached object by reference, so changes made to FPoliticaSegurancaTO
                 // also change the cached value.
-                FPoliticaSegurancaTO = _PoliticaSegurancaCached;
+                FPoliticaSegurancaTO = cached;
             }
 
             return FPoliticaSegurancaTO;
