@@ -58,6 +58,17 @@ namespace Tests
             Assert.Equal("Frios", lido.Descricao);
         }
 
+        // A password policy with no restricted names is saved and reported as saved.
+        [Fact]
+        public void PoliticaSemNomesRestritos_SalvaEInformaSucesso()
+        {
+            var negocio = new PoliticaSegurancaUserNegocio(1);
+            negocio.ValorPadrao();
+            negocio.FPoliticaSegurancaUserTO.Descricao = "Caixas";
+            negocio.NovoRegistro = true;
+            Assert.True(negocio.Salva());
+        }
+
         /// <summary>A DEPTO.TXT file (code, 40-column name, active flag) imported through ImportarArquivo lands in the register.</summary>
         [Fact]
         public void ImportacaoDepartamentos_GravaOsDepartamentosDoArquivo()

@@ -207,11 +207,9 @@ namespace Alnolor.MGV6.Negocio.Persistencia
 			try
 			{
 				// Restricted names are deleted first and reinserted after the main save, so the
-				// stored list always mirrors the TO. A new policy has no code yet, and the
-				// deletion is skipped.
+				// stored list always mirrors the TO. For a new policy the deletion is skipped.
 				sucesso = ExcluiNomesRestritos();
-				// The && short-circuits, so a failed step skips the later ones. With an empty name
-				// list the result is false even though the policy itself was saved.
+				// The && short-circuits, so a failed step skips the later ones.
 				sucesso = sucesso && base.Salva();
 				sucesso = sucesso && SalvaNomeRestrito();
 				// The event fires even when sucesso is false. Exceptions are logged with the
@@ -235,7 +233,7 @@ namespace Alnolor.MGV6.Negocio.Persistencia
 				int codPoliticha;
 				// A non-numeric or empty code parses to 0 and skips the deletion.
 				int.TryParse(this.FPoliticaSegurancaUserTO.Codigo, out codPoliticha);
-				if (codPoliticha > 0)
+				if (codPoliticha > 0 && !NovoRegistro)
 				{
 					var NomesRestritos = nomeRestritoNegocio.SelecionaTOsPorPoliticaDeSegurancaDoUsuario(codPoliticha);
 					foreach (NomeRestritoTO item in NomesRestritos)
@@ -251,7 +249,7 @@ namespace Alnolor.MGV6.Negocio.Persistencia
 
 		private bool SalvaNomeRestrito()
 		{
-			bool retorno = false;
+			bool retorno = true;
 			if (FPoliticaSegurancaUserTO.NomesRestritos != null && FPoliticaSegurancaUserTO.NomesRestritos.Any())
 			{
 				using (NomeRestritoNegocio nomeRestritoNegocio = new NomeRestritoNegocio(NumeroUnidadeNegocio))

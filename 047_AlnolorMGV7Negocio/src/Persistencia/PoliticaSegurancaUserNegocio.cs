@@ -260,9 +260,6 @@ namespace Alnolor.MGV7.Negocio.Persistencia
                 // The && short-circuits, so if deleting the old names reports failure the policy
                 // row is never written and no names are inserted.
                 salvouComSucesso = salvouComSucesso && base.Salva();
-                // SalvaNomeRestrito returns false when the policy has no restricted names, so a
-                // successful save of a policy with an empty or null list still makes Salva return
-                // false even though the row was written.
                 salvouComSucesso = salvouComSucesso && this.SalvaNomeRestrito();
                 InvocaDadoAtualizado();                
             }
@@ -369,11 +366,11 @@ namespace Alnolor.MGV7.Negocio.Persistencia
             using (var negocio = new NomeRestritoNegocio(NumeroUnidadeNegocio))
             {
                 int idPoliticaAtual;
-                // A new policy has an empty or non-numeric Codigo, TryParse then leaves 0, and the
-                // deletion is skipped because no names can be stored under it yet.
+                // A new policy has no names stored under it yet, so the deletion is skipped, also
+                // when an imported row still carries a code from elsewhere.
                 int.TryParse(FPoliticaSegurancaUserTO.Codigo, out idPoliticaAtual);
 
-                if (idPoliticaAtual > 0)
+                if (idPoliticaAtual > 0 && !NovoRegistro)
                 {
                     foreach (NomeRestritoTO nomeRestrito in negocio.SelecionaTOsPorPoliticaDeSegurancaDoUsuario(idPoliticaAtual))
                     {
@@ -392,7 +389,7 @@ namespace Alnolor.MGV7.Negocio.Persistencia
 
         private bool SalvaNomeRestrito()
         {
-            bool salvou = false;
+            bool salvou = true;
 
             if (this.FPoliticaSegurancaUserTO.NomesRestritos != null && this.FPoliticaSegurancaUserTO.NomesRestritos.Any())
             {
