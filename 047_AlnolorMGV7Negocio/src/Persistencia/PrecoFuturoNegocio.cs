@@ -198,12 +198,12 @@ namespace Alnolor.MGV7.Negocio.Persistencia
             SqlParameter[] parms = new SqlParameter[2];
 
             DateTime dtInicioDia = data.Date;
-            DateTime dtFimDia = data.Date.AddHours(23).AddMinutes(59).AddSeconds(59).AddMilliseconds(999);
+            DateTime dtFimDia = data.Date.AddDays(1);
 
             parms[0] = new SqlParameter("@INICIO_DIA", dtInicioDia);
             parms[1] = new SqlParameter("@FIM_DIA", dtFimDia);
             
-            DataSet ds = this.Seleciona("SELECT * FROM tbPrecoFuturo WHERE PFT_DT_VIGENCIA BETWEEN @INICIO_DIA and @FIM_DIA", parms);
+            DataSet ds = this.Seleciona("SELECT * FROM tbPrecoFuturo WHERE PFT_DT_VIGENCIA >= @INICIO_DIA and PFT_DT_VIGENCIA < @FIM_DIA", parms);
 
             if (ds.Tables.Count > 0)
             {
