@@ -170,6 +170,16 @@ namespace Tests
             }
         }
 
+        /// <summary>A password change that gives a wrong current password is refused.</summary>
+        [Fact]
+        public void TrocaDeSenha_ComSenhaAtualErrada_Recusa()
+        {
+            var senha = new SenhaNegocio(1) { Login = "ADMING", SenhaAtual = "errada", NovaSenha = "Nova1234", ConfirmacaoNovaSenha = "Nova1234" };
+
+            var erro = Assert.Throws<Alnolor.MGV7.Comuns.Exceptions.SenhaInvalidaException>(() => senha.ValidaSalvar());
+            Assert.Equal(TraducaoAlnolor.ObtemInstancia().TraduzTag(40998), erro.Message);
+        }
+
         /// <summary>With no licence installed for the head office, the validation refuses.</summary>
         [Fact]
         public void Licenciamento_SemLicenca_Recusa()
