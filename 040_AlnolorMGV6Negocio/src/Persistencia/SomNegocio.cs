@@ -369,9 +369,10 @@ namespace Alnolor.MGV6.Negocio.Persistencia
             // Extension
             foreach (OrigemSomTO osTO in ListaOrigemSom)
             {
-                // Every origin file must carry an MP3 extension, compared in upper case.
-                if (!".MP3"
-                        .Contains(new FileInfo(osTO.Arquivo).Extension.ToUpper()))
+                // Every origin file must carry an MP3 extension, compared in upper case. The item
+                // import names only the folder, with no extension, and that is let through.
+                if (new FileInfo(osTO.Arquivo).Extension != string.Empty && !".MP3"
+                        .Equals(new FileInfo(osTO.Arquivo).Extension.ToUpper()))
                     throw new DadosInvalidosException("7502");
             }
             // Som não é válido

@@ -402,7 +402,8 @@ namespace Alnolor.MGV7.Negocio.Persistencia
         {
             foreach (OrigemSomTO item in ListaOrigemSom)
             {
-                if (!".MP3".Contains(new FileInfo(item.Arquivo).Extension.ToUpper()))
+                // The item import names only the folder, with no extension, and that is let through.
+                if (new FileInfo(item.Arquivo).Extension != string.Empty && !".MP3".Equals(new FileInfo(item.Arquivo).Extension.ToUpper()))
                 {
                     throw new DadosInvalidosException("7502");
                 }
