@@ -273,6 +273,7 @@ namespace Alnolor.MGV7.Negocio.Persistencia
 
             using (InfLayerTecladoNegocio infLayerTecladoNegocio = new InfLayerTecladoNegocio(this.NumeroUnidadeNegocio))
             {
+                infLayerTecladoNegocio.Link(this);
                 infLayerTecladoNegocio.DesassociaTodasMidias();
             }
         }
