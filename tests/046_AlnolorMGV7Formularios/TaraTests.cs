@@ -77,5 +77,19 @@ namespace Tests
 
             Assert.Equal(0, System.Convert.ToInt32(Le("SELECT COUNT(*) FROM tbTara WHERE TAR_CODIGO = 72")));
         }
+
+        // A variable tare whose maximum is above 99,995 is refused, though the tare itself is in range.
+        [Fact]
+        public void CadastroTara_RecusaTaraVariavelComMaximaForaDoLimite()
+        {
+            using (var form = new frCadTara())
+            {
+                form.Show();
+                Preenche(form, "73", "0,500", "Caixa", TipoDeTaraEnum.TaraVariavel, "120,000");
+                form.navGeral.FazSalvar();
+            }
+
+            Assert.Equal(0, System.Convert.ToInt32(Le("SELECT COUNT(*) FROM tbTara WHERE TAR_CODIGO = 73")));
+        }
     }
 }

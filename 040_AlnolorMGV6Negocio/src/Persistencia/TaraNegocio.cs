@@ -99,7 +99,7 @@ namespace Alnolor.MGV6.Negocio.Persistencia
 			if(FTaraTO.TipoDeTara != TipoDeTaraEnum.Fixo && FTaraTO.Tara >= FTaraTO.TaraMaxima)
 				throw new DadosInvalidosException("116756");
 
-			if(FTaraTO.TipoDeTara != TipoDeTaraEnum.Fixo && !Validador.ValidaIntervalo(FTaraTO.Tara, 0.002M, 99.995M) && !Validador.ValidaIntervalo(FTaraTO.TaraMaxima, 0.002M, 99.995M))
+			if(FTaraTO.TipoDeTara != TipoDeTaraEnum.Fixo && (!Validador.ValidaIntervalo(FTaraTO.Tara, 0.002M, 99.995M) || !Validador.ValidaIntervalo(FTaraTO.TaraMaxima, 0.002M, 99.995M)))
 				throw new DadosInvalidosException("16502");
 
 			// Stamped on every save that passes validation, overwriting any loaded date.

@@ -94,8 +94,8 @@ namespace Alnolor.MGV7.Negocio.Persistencia
                 throw new DadosInvalidosException("16502");
             if (FTaraTO.TipoDeTara != TipoDeTaraEnum.TaraFixa && FTaraTO.Tara >= FTaraTO.TaraMaxima)
                 throw new DadosInvalidosException("116756");
-            if (FTaraTO.TipoDeTara != TipoDeTaraEnum.TaraFixa && !Validador.ValidaIntervalo(FTaraTO.Tara, 0.002M, 99.995M)
-                    && !Validador.ValidaIntervalo(FTaraTO.TaraMaxima, 0.002M, 99.995M))
+            if (FTaraTO.TipoDeTara != TipoDeTaraEnum.TaraFixa && (!Validador.ValidaIntervalo(FTaraTO.Tara, 0.002M, 99.995M)
+                    || !Validador.ValidaIntervalo(FTaraTO.TaraMaxima, 0.002M, 99.995M)))
                 throw new DadosInvalidosException("16502");
 
             // The date is set here, after every check has passed, so each save stamps the current

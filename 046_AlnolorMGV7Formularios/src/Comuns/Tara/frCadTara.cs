@@ -162,10 +162,9 @@ namespace Alnolor.MGV7.Formularios.Comuns.Tara
                 this.navGeral.CancelaProximaAcao = true;
             }
             
-            // Reached only when the maximum already exceeds the tare. It rejects only when both
-            // values fall outside 0.002 to 99.995; a tare of 0,001 with a maximum of 10,000
-            // passes.
-            if(taraVariavelValida && valor != TipoDeTaraEnum.TaraFixa && !Validador.ValidaIntervalo(tara, new decimal(0.002), new decimal(99.995)) && !Validador.ValidaIntervalo(taraMaxima, new decimal(0.002), new decimal(99.995)))
+            // Reached only when the maximum already exceeds the tare. It rejects when either
+            // value falls outside 0.002 to 99.995.
+            if(taraVariavelValida && valor != TipoDeTaraEnum.TaraFixa && (!Validador.ValidaIntervalo(tara, new decimal(0.002), new decimal(99.995)) || !Validador.ValidaIntervalo(taraMaxima, new decimal(0.002), new decimal(99.995))))
             {
                 taraVariavelValida = false;
                 ErrorProviderCad.SetError((System.Windows.Forms.Control)txtTara, TraducaoAlnolor.ObtemInstancia().PegaMensagem(Convert.ToInt32(16502)));
