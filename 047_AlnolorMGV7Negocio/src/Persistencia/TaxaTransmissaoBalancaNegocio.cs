@@ -45,10 +45,14 @@ namespace Alnolor.MGV7.Negocio.Persistencia
         /// <returns></returns>
         public override bool Salva()
         {
-            BalancaNegocio oBalanca = new BalancaNegocio(NumeroUnidadeNegocio);
-            oBalanca.Codigo = FTaxaTransmissaoBalancaTO.CodBalanca.ToString();
+            bool balancaExiste;
+            using (BalancaNegocio oBalanca = new BalancaNegocio(NumeroUnidadeNegocio))
+            {
+                oBalanca.Codigo = FTaxaTransmissaoBalancaTO.CodBalanca.ToString();
+                balancaExiste = (FTaxaTransmissaoBalancaTO.Bytes > 0) && oBalanca.EntidadeExiste();
+            }
 
-            if ((FTaxaTransmissaoBalancaTO.Bytes > 0) && oBalanca.EntidadeExiste())
+            if (balancaExiste)
             {
                 bool gravarRegistro = false;
                 DataSet dsBalanca = this.ListaRegistros(Tabela, "BAL_CODIGO = " + FTaxaTransmissaoBalancaTO.CodBalanca.ToString(), false);
