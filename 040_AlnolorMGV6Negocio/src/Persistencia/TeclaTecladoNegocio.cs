@@ -53,9 +53,9 @@ namespace Alnolor.MGV6.Negocio.Persistencia
         private string FTexto2 = string.Empty;
         private string FTexto3 = string.Empty;
         /// <summary>
-        /// Starts as a one-byte array, not null. LimpaCampos and AtualizaDados set it to null.
+        /// Starts as null, meaning no image. LimpaCampos and AtualizaDados set it to null.
         /// </summary>
-        private byte[] FImagem = new byte[1];
+        private byte[] FImagem = null;
 
         public TeclaTecladoNegocio()
             : base()
@@ -290,9 +290,11 @@ namespace Alnolor.MGV6.Negocio.Persistencia
             {
                 if (imagemBytes != null)
                 {
-                    MemoryStream ms = new MemoryStream(imagemBytes);
-                    Image image1 = Image.FromStream(ms);
-                    return (image1.RawFormat.Equals(System.Drawing.Imaging.ImageFormat.Bmp) || image1.RawFormat.Equals(System.Drawing.Imaging.ImageFormat.Jpeg));
+                    using (MemoryStream ms = new MemoryStream(imagemBytes))
+                    using (Image image1 = Image.FromStream(ms))
+                    {
+                        return (image1.RawFormat.Equals(System.Drawing.Imaging.ImageFormat.Bmp) || image1.RawFormat.Equals(System.Drawing.Imaging.ImageFormat.Jpeg));
+                    }
                 }
 
             }

@@ -30,10 +30,9 @@ namespace Alnolor.MGV7.Negocio.Persistencia
         private string FTexto2 = string.Empty;
         private string FTexto3 = string.Empty;
         /// <summary>
-        /// Starts as a one-byte array, not null, so a fresh instance differs from one that went
-        /// through LimpaCampos or a load with a null image.
+        /// Starts as null, meaning no image, as after LimpaCampos or a load with a null image.
         /// </summary>
-        private byte[] FImagem = new byte[1];
+        private byte[] FImagem = null;
         private ItemNegocio FItemNegocio;
 
         /// <summary>
