@@ -526,6 +526,8 @@ namespace Alnolor.MGV6.Negocio.Persistencia
 			int idTeclado = Convert.ToInt32(row["TCL_CODIGO"].ToString());
 
 			BalancaNegocio balancaNegocio = new BalancaNegocio(NumeroUnidadeNegocio);
+			try
+			{
 			balancaNegocio.Link(this);
 			// The scales using this keyboard are captured before Exclui unlinks them, so they can
 			// be relinked at the end.
@@ -578,7 +580,7 @@ namespace Alnolor.MGV6.Negocio.Persistencia
 							infLayerTecladoNegocio.AtualizaDados(infLayerTecladoTO);
 							infLayerTecladoNegocio.NovoRegistro = true;
 							if(!infLayerTecladoNegocio.Salva())
-								throw new Exception(MensagemErroCadastro);
+								throw new Exception(infLayerTecladoNegocio.MensagemErroCadastro);
 						}
 					}
 				}
@@ -606,7 +608,7 @@ namespace Alnolor.MGV6.Negocio.Persistencia
 									teclaTecladoNegocio.AtualizaDados(TecladoTO);
 									teclaTecladoNegocio.NovoRegistro = true;
 									if(!teclaTecladoNegocio.Salva())
-										throw new Exception(MensagemErroCadastro);
+										throw new Exception(teclaTecladoNegocio.MensagemErroCadastro);
 								}
 							}
 						}
@@ -622,7 +624,11 @@ namespace Alnolor.MGV6.Negocio.Persistencia
 				balancaNegocio.NovoRegistro = false;
 				balancaNegocio.Salva();
 			}
-			balancaNegocio.Dispose();
+			}
+			finally
+			{
+				balancaNegocio.Dispose();
+			}
 		}
         #endregion
     }

@@ -450,6 +450,8 @@ namespace Alnolor.MGV7.Negocio.Persistencia
             Int32 idTeclado = Convert.ToInt32(row["TCL_CODIGO"].ToString());
 
             BalancaNegocio _balancaNegocio = new BalancaNegocio(this.NumeroUnidadeNegocio);
+            try
+            {
             _balancaNegocio.Link(this);
 
             //obtém as balanças associadas com este teclado
@@ -513,9 +515,7 @@ namespace Alnolor.MGV7.Negocio.Persistencia
 
                             if (!_layerTeclado.Salva())
                             {
-                                // The message raised is this object's MensagemErroCadastro, not
-                                // the one set by the layer object.
-                                throw new Exception(MensagemErroCadastro);
+                                throw new Exception(_layerTeclado.MensagemErroCadastro);
                             }
                         }
                     }
@@ -549,7 +549,7 @@ namespace Alnolor.MGV7.Negocio.Persistencia
 
                                     if (!_teclaTeclado.Salva())
                                     {
-                                        throw new Exception(MensagemErroCadastro);
+                                        throw new Exception(_teclaTeclado.MensagemErroCadastro);
                                     }
                                 }
                             }
@@ -568,8 +568,11 @@ namespace Alnolor.MGV7.Negocio.Persistencia
                 _balancaNegocio.NovoRegistro = false;
                 _balancaNegocio.Salva();
             }
-
-            _balancaNegocio.Dispose();
+            }
+            finally
+            {
+                _balancaNegocio.Dispose();
+            }
         }
         #endregion
     }
