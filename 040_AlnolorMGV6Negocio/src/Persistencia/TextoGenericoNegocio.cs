@@ -108,9 +108,13 @@ namespace Alnolor.MGV6.Negocio.Persistencia
             {
                 return FTextoGenDetalhado[codigo];
             }
-            // A non-numeric code throws here; a missing record gives a null TO, and reading
-            // TextoGenerico then throws.
+            // A non-numeric code throws here; a missing record gives a null TO and an empty
+            // text is returned.
             TextoGenericoTO TO = SelecionaPorCodigo(Convert.ToInt32(codigo));
+            if (TO == null)
+            {
+                return string.Empty;
+            }
             string textoConstruido;
             // Wraps the text to at most 6 lines of 56 characters, the layout the display template
             // expects.

@@ -68,6 +68,9 @@ namespace Alnolor.MGV7.Negocio.Persistencia
                 return (string)FTextoGenDetalhado[codigo];
 
             TextoGenericoTO textoGenericoTO = SelecionaPorCodigo(Convert.ToInt32(codigo));
+            // A missing record gives a null TO and an empty text is returned.
+            if (textoGenericoTO == null)
+                return string.Empty;
             string tmpConsultaTextoImpr;
 
             // The text is split into at most six lines of 56 characters; when fewer come back, the
