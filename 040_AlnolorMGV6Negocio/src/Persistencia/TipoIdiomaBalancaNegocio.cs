@@ -86,10 +86,10 @@ namespace Alnolor.MGV6.Negocio.Persistencia
         protected override SqlParameter[] ObtemParametros()
         {
             List<SqlParameter> param = new List<SqlParameter>();
-            // TPB_CODIGO is filled from Codigo, and both ITB_CODIGO and IDM_CODIGO carry the
-            // language code.
-            param.Add(new SqlParameter("TPB_CODIGO", Codigo));
-            param.Add(new SqlParameter("ITB_CODIGO", _tipoIdiomaBalanca.CodigoDoIdioma));
+            // TPB_CODIGO carries the scale type code, ITB_CODIGO is filled from Codigo and
+            // IDM_CODIGO carries the language code.
+            param.Add(new SqlParameter("TPB_CODIGO", _tipoIdiomaBalanca.CodigoDoTipoDaBalanca));
+            param.Add(new SqlParameter("ITB_CODIGO", Codigo));
             param.Add(new SqlParameter("IDM_CODIGO", _tipoIdiomaBalanca.CodigoDoIdioma));
             return param.ToArray();
         }

@@ -71,15 +71,15 @@ namespace Alnolor.MGV7.Negocio.Persistencia
         }
 
         /// <summary>
-        /// The link code and the language code parameters both carry the language code, and the
-        /// scale type parameter carries Codigo.
+        /// The scale type parameter carries the scale type code, the link code parameter carries
+        /// Codigo and the language code parameter carries the language code.
         /// </summary>
         protected override SqlParameter[] ObtemParametros()
         {
             var parametros = new List<SqlParameter>
                 {
-                    new SqlParameter(tbIdiomaTipoBalanca.Campos.TPB_CODIGO.ToString(), Codigo),
-                    new SqlParameter(tbIdiomaTipoBalanca.Campos.ITB_CODIGO.ToString(), _tipoIdiomaBalanca.CodigoDoIdioma),
+                    new SqlParameter(tbIdiomaTipoBalanca.Campos.TPB_CODIGO.ToString(), _tipoIdiomaBalanca.CodigoDoTipoDaBalanca),
+                    new SqlParameter(tbIdiomaTipoBalanca.Campos.ITB_CODIGO.ToString(), Codigo),
                     new SqlParameter(tbIdiomaTipoBalanca.Campos.IDM_CODIGO.ToString(), _tipoIdiomaBalanca.CodigoDoIdioma)
                 };
 
