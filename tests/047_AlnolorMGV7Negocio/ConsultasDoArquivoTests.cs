@@ -118,6 +118,19 @@ namespace Tests
             Assert.Equal("3", Assert.Single(fornecedores.ConsultaInformacaoAExcluir(81, "selecionarFornecedoresExcluidosTX")).Codigo);
         }
 
+        // The hourly view by day keeps one row a date, also for dates of different months with the same day.
+        [Fact]
+        public void TransacoesPorHoraDiaria_DaUmaLinhaPorData()
+        {
+            Executa("INSERT INTO tbTransacoes (BAL_CODIGO, TRN_TRANSACOES, TRN_DATA, TRN_HORA) VALUES (91, 3, '2024-01-05', 10);" +
+                    "INSERT INTO tbTransacoes (BAL_CODIGO, TRN_TRANSACOES, TRN_DATA, TRN_HORA) VALUES (91, 4, '2024-02-05', 10)");
+
+            DataTable porHora = new TransacoesNegocio(1).RealizaConsulta(new FiltroRelatorioTO { TodasBalancas = true, TodosItens = true,
+                DataInicio = new DateTime(2024, 1, 1), DataFim = new DateTime(2024, 2, 29), Visualizacao = VisualizacaoEnum.DiarioHora });
+
+            Assert.Equal(new[] { 3, 4 }, porHora.Rows.Cast<DataRow>().Select(r => Convert.ToInt32(r["Hora_10_11"])).ToArray());
+        }
+
         [Fact]
         public void CadastroOpcional_SoEntraNaImportacaoDepoisQueOAssistenteOAtiva()
         {

@@ -246,13 +246,13 @@ namespace Alnolor.MGV6.Negocio.Persistencia
                 // Caso seja visualização diária
                 if (visualizacao == VisualizacaoEnum.HoraDiaria)
                 {
-                    mesConsulta = dataConsulta.Day;
+                    mesConsulta = (dataConsulta.Year * 10000) + (dataConsulta.Month * 100) + dataConsulta.Day;
                 }
 
                 // Caso seja mensal
                 if (visualizacao == VisualizacaoEnum.HoraMensal)
                 {
-                    mesConsulta = dataConsulta.Month;
+                    mesConsulta = (dataConsulta.Year * 100) + dataConsulta.Month;
                 }
 
                 // Caso seja diferente do mês atual cria um datarow novo

@@ -231,15 +231,13 @@ namespace Alnolor.MGV7.Negocio.Persistencia
                 DateTime data = Convert.ToDateTime( dr[ "TRN_DATA" ] );
 
                 if(visualizacao == VisualizacaoEnum.DiarioHora)
-                    diaMesAComparar = data.Day;
+                    diaMesAComparar = (data.Year * 10000) + (data.Month * 100) + data.Day;
 
                 if(visualizacao == VisualizacaoEnum.MensalHora)
-                    diaMesAComparar = data.Month;
+                    diaMesAComparar = (data.Year * 100) + data.Month;
 
                 // Rows must arrive grouped by date, since a new output row starts only when the
-                // day (or month) number changes from the previous row. The key is the day or month
-                // number alone, so two adjacent groups sharing that number, e.g. 05/01 and 05/02
-                // in DiarioHora, fold into one row labelled with the first date.
+                // date (or month of the year) changes from the previous row.
                 if (diaMesAtual != diaMesAComparar)
                 {
                     diaMesAtual = diaMesAComparar;
