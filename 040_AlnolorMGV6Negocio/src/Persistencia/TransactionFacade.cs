@@ -125,6 +125,7 @@ namespace Alnolor.MGV6.Negocio.Persistencia {
             } catch (Exception ex) {
                 LoggerApp.GeraLog(Alnolor.Componentes.Logger.CategoriaLogAplicacao.Exception, ex,
                      this.GetType().ToString(), MethodInfo.GetCurrentMethod().Name, false, true);
+                throw;
             }
         }
 
@@ -147,6 +148,9 @@ namespace Alnolor.MGV6.Negocio.Persistencia {
             } catch (Exception ex) {
                 LoggerApp.GeraLog(Alnolor.Componentes.Logger.CategoriaLogAplicacao.Exception, ex,
                         this.GetType().ToString(), MethodInfo.GetCurrentMethod().Name, false, true);
+                if (FSqlTransaction != null && FTransactionStack.Count == 0)
+                    LimpaTransacao();
+                throw;
             }
         }
 

@@ -130,6 +130,7 @@ namespace Alnolor.MGV7.Comuns.Utils
             catch (Exception e)
             {
                 LoggerApp.GeraLog(Componentes.Logger.CategoriaLogAplicacao.Erro, e, GetType().ToString(), MethodInfo.GetCurrentMethod().Name);
+                throw;
             }
         }
         public void CommitTransaction()
@@ -151,6 +152,9 @@ namespace Alnolor.MGV7.Comuns.Utils
             catch (Exception e)
             {
                 LoggerApp.GeraLog(Componentes.Logger.CategoriaLogAplicacao.Erro, e, GetType().ToString(), MethodInfo.GetCurrentMethod().Name);
+                if (FSqlTransaction != null && FTransactionStack.Count == 0)
+                    LimpaTransacao();
+                throw;
             }
         }
 
