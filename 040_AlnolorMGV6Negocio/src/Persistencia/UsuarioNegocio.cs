@@ -298,10 +298,10 @@ namespace Alnolor.MGV6.Negocio.Persistencia {
         /*Retorna as políticas de segurança do usuário informado ou, se vazio, do usuário logado.
         */
         public PoliticaSegurancaUserTO ConsultaPoliticasUsuarioLogado(string login) {
-            // An empty login means the logged-in user. If no user is found, user is null and the
-            // next line throws.
+            // An empty login means the logged-in user. If no user is found, it is treated as a
+            // user with no security policy.
             var user = login.Equals(string.Empty) ? ConsultaUsuarioPorLogin(InformacoesMGV.UsuarioLogado) : ConsultaUsuarioPorLogin(login);
-            if (user.CodigoPoliticaSeguranca == null) {
+            if (user == null || user.CodigoPoliticaSeguranca == null) {
                 // A user with no security policy is reported as business error "996".
                 throw new NegocioException("996");
             }
@@ -414,10 +414,12 @@ namespace Alnolor.MGV6.Negocio.Persistencia {
             sqlWhere = string.Format(sqlWhere, "PSU_CODIGO", codigoPolitica);
             var dsUsuarios = this.ListaRegistros(Tabela, sqlWhere, false);
             if (dsUsuarios != null && dsUsuarios.Tables != null && dsUsuarios.Tables.Count > 0 && dsUsuarios.Tables[0].Rows.Count > 0) {
+                string codigoAtual = Codigo;
                 foreach (DataRow dr in dsUsuarios.Tables[0].Rows) {
                     UsuarioTO to = this.MontaTo(dr);
                     listaTemp.Add(to);
                 }
+                Codigo = codigoAtual;
                 retorno = true;
             }
             usuarios = listaTemp;

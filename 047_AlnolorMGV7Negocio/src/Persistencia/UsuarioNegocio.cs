@@ -550,11 +550,13 @@ namespace Alnolor.MGV7.Negocio.Persistencia
 
             if (tabelaUsuarios != null && tabelaUsuarios.Tables != null && tabelaUsuarios.Tables.Count > 0 && tabelaUsuarios.Tables[0].Rows.Count > 0)
             {
+                string codigoAtual = Codigo;
                 foreach (DataRow registroAtual in tabelaUsuarios.Tables[0].Rows)
                 {
                     var usuario = MontaTo(registroAtual);
                     lista.Add(usuario);
                 }
+                Codigo = codigoAtual;
                 ret = true;
             }
             usuarios = lista;
