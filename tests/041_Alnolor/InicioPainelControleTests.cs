@@ -105,5 +105,45 @@ namespace Tests
             Assert.Equal(new[] { "frSplash", "frPrincipal" }, janelas.Where(j => j != "MessageBoxForm").Distinct());
             Assert.Equal("ADMING", InformacoesMGV.UsuarioLogado);
         }
+
+        /// <summary>The built-in user with a wrong password on the command line gets the login form, not the main window.</summary>
+        [Fact]
+        public void AutenticadoComSenhaErrada_MostraOLogin()
+        {
+            string lojas = Path.Combine(InfoProduto.AreaSalvacaoDadosComum(), "LOJAS.LST");
+            var central = new SqlConnectionStringBuilder(bancos.Central);
+            central.DataSource = @"127.0.0.1\srvhomolog.example," + central.DataSource.Split(',')[1];
+            InformacoesMGV.ModoCentral = true;
+            LojaNegocio.Salva(new List<LojaTO> { new LojaTO { Codigo = "-1", Nome = "Central", StringConexaoSenhaDesmascarada = central.ConnectionString } }, DateTime.Now, true, true);
+            var janelas = new List<string>();
+            using (var relogio = new Timer { Interval = 200 })
+            {
+                relogio.Tick += (s, e) =>
+                {
+                    foreach (Form aberta in Application.OpenForms.Cast<Form>().Where(f => f.Visible).ToList())
+                    {
+                        janelas.Add(aberta.GetType().Name);
+                        if (aberta.GetType().Name != "frSplash")
+                            aberta.Close();
+                    }
+                };
+                relogio.Start();
+                try
+                {
+                    LacoDoPrograma.NestaThread();
+                    typeof(PainelControle.frPrincipal).Assembly.EntryPoint.Invoke(null, new object[] { new[] { "CENTRAL", "AUTENTICADO", "USER=ADMING", "SENHA=ERRADA" } });
+                }
+                finally
+                {
+                    relogio.Stop();
+                    InformacoesMGV.AutenticacaoAutomatica = false;
+                    InformacoesMGV.ModoCentral = false;
+                    ControleConexoesBancos.Objeto.GerarExcecaoSeFaltarBancoControlado = false;
+                    File.Delete(lojas);
+                }
+            }
+
+            Assert.Equal(new[] { "frSplash", "frLogin" }, janelas.Where(j => j != "MessageBoxForm").Distinct());
+        }
     }
 }

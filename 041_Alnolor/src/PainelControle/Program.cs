@@ -62,6 +62,7 @@ namespace PainelControle
                 }
 
                 frWizard.ShowDialog();
+                frWizard.Dispose();
 
                 // The wizard counts as run whatever the dialog returned, so it is not offered
                 // again in this process.
@@ -96,11 +97,15 @@ namespace PainelControle
                     AcessoSistemaNegocio negocioAcesso = new AcessoSistemaNegocio(InformacoesMGV.CodigoLojaOuMatriz());
 
                     UsuarioTO usuario = new UsuarioNegocio(InformacoesMGV.CodigoLojaOuMatriz()).ConsultaUsuarioPorLogin(InformacoesMGV.UsuarioLogin);
-                    // If the password check fails, AutenticacaoAutomatica stays true, so the login
-                    // form is skipped and None is returned. Main treats None as not cancelled.
+                    // If the password check fails, AutenticacaoAutomatica is cleared, so the login
+                    // form is shown.
                     if (negocioAcesso.VerificaSenha(InformacoesMGV.UsuarioLogin, InformacoesMGV.SenhaLogin, usuario))
                     {
                         negocioAcesso.DefiniAcessoUsuario(InformacoesMGV.UsuarioLogin);
+                    }
+                    else
+                    {
+                        InformacoesMGV.AutenticacaoAutomatica = false;
                     }
                 }
             }
@@ -332,12 +337,25 @@ namespace PainelControle
                         string strVersaoBanco = Funcoes.VersaoBanco(lj.StringConexaoSenhaDesmascarada);
                         string strVersaoUpdate = InformacoesMGV.VersaoParaTestar;
 
-                        // Dots are stripped and the remaining strings are compared as text. Only a
+                        // Versions are compared part by part when both can be parsed; otherwise dots
+                        // are stripped and the remaining strings are compared as text. Only a
                         // database version greater than the update version stops the update.
                         string strVersaoBancoOrig = strVersaoBanco.Replace(".", "");
                         string strVersaoUpdateOrig = strVersaoUpdate.Replace(".", "");
 
-                        if (strVersaoBancoOrig.CompareTo(strVersaoUpdateOrig) > 0)
+                        Version versaoBanco;
+                        Version versaoUpdate;
+                        bool versaoBancoMaior;
+                        if (Version.TryParse(strVersaoBanco, out versaoBanco) && Version.TryParse(strVersaoUpdate, out versaoUpdate))
+                        {
+                            versaoBancoMaior = versaoBanco > versaoUpdate;
+                        }
+                        else
+                        {
+                            versaoBancoMaior = strVersaoBancoOrig.CompareTo(strVersaoUpdateOrig) > 0;
+                        }
+
+                        if (versaoBancoMaior)
                         {
                             ExibeMsg(String.Format(traducao.PegaTexto("116516", "A versão do MGV 7 instalada ({0}) é maior que a versão do update ({1}).  Não será possível continuar o update."), strVersaoBanco, strVersaoUpdate), mgvDir);
                         }
