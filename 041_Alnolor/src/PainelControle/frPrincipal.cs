@@ -252,6 +252,8 @@ namespace PainelControle
 
                 CriaItem(CONSTANTES.TAG_INFO_BD, 25, TipoAcessoEnum.CONSULTALOG);
 
+                FConsultaLogApp = FuncoesAcesso.TemPermisao(TipoAcessoEnum.CONSULTALOG);
+
                 if (InformacoesMGV.ModoCentralLoja)
                 {
                     // configuração dos Hardwares 
@@ -314,8 +316,6 @@ namespace PainelControle
 
                     // Recebe Backup Balanca
                     CriaItem(CONSTANTES.TAG_RECEBE_BKP_BALANCA, 36, TipoAcessoEnum.RECEBEBACKUPBALANCA);
-
-                    FConsultaLogApp = FuncoesAcesso.TemPermisao(TipoAcessoEnum.CONSULTALOG);
                 }
                 
                 // Adiciona opção de Ativar e configurar o LMP
@@ -454,6 +454,11 @@ namespace PainelControle
         /// </summary>
         private void listView1_DoubleClick(object sender, EventArgs e)
         {
+            if ((sender as ListView).FocusedItem == null)
+            {
+                return;
+            }
+
             switch ((sender as ListView).FocusedItem.Tag.ToString())
             {
                 #region CONSTANTES.TAG_CFG_HARDWARE
@@ -1051,8 +1056,8 @@ namespace PainelControle
             }
             else
             {
-                // Outside store-server mode, CriaListView never updates this flag. It keeps its
-                // earlier value, which starts as true.
+                // CriaListView sets this flag from the log query permission in every mode. It
+                // starts as true.
                 if (FConsultaLogApp)
                 {
                     try
@@ -1107,8 +1112,10 @@ namespace PainelControle
             else
             {
                 notifyIcon.Visible = false;
-                FrConsultaLogAplicacao consultaLog = new FrConsultaLogAplicacao(Funcoes.CriaCamposTraducaoFormConsultaLog(), null, InformacoesMGV.CodigoLojaOuMatriz());
-                consultaLog.ShowDialog(this);
+                using (FrConsultaLogAplicacao consultaLog = new FrConsultaLogAplicacao(Funcoes.CriaCamposTraducaoFormConsultaLog(), null, InformacoesMGV.CodigoLojaOuMatriz()))
+                {
+                    consultaLog.ShowDialog(this);
+                }
             }
         }
 
