@@ -84,7 +84,7 @@ namespace SRV_PCLINK7.ConexaoEthernet
                 // and reopen.
                 try
                 {
-                    while (conectou)
+                    while (conectou && this.threadLeituraAtiva)
                     {
                         // Listeners are raised only after a successful read.
                         if (LerPeso()) this.OnLeituraPeso?.Invoke(this, new EventArgs());
