@@ -28,7 +28,7 @@ namespace SRV_PCLINK7.ConexaoFirex
         /// </summary>
         public int Conexao { get; private set; }
 
-        private bool threadLeituraAtiva;
+        private volatile bool threadLeituraAtiva;
         private Thread threadLeitura;
 
         /// <summary>
@@ -176,11 +176,18 @@ namespace SRV_PCLINK7.ConexaoFirex
         }
 
         /// <summary>
-        /// The previous thread is never stopped, so each call adds one more reading thread looping
-        /// on the same connection.
+        /// The previous reading thread is stopped and awaited before the channel is closed and a
+        /// new reading thread is started.
         /// </summary>
         internal void Reconecta()
         {
+            this.threadLeituraAtiva = false;
+
+            if (this.threadLeitura != null && this.threadLeitura != Thread.CurrentThread)
+            {
+                this.threadLeitura.Join();
+            }
+
             this.EncerraCanalFirex(this.Canal);
 
             this.Inicializa();
