@@ -104,5 +104,31 @@ namespace Tests
             Assert.True(conexoesRecebidas > 0);
             Assert.Equal("{\"Balanca\":1,\"Bruto\":\"12\",\"Liquido\":\"10\",\"Tara\":\"2\"}", File.ReadAllText(ArquivoPeso()));
         }
+
+        /// <summary>A reading of scale 1 is saved for scale 1 only, not also under a second scale that never answered.</summary>
+        [Fact]
+        public void LeituraDeUmaBalancaNaoEGravadaEmOutra()
+        {
+            File.AppendAllText(arquivo, "[Sessao@Balanca2]\r\nID=2\r\nTipoComunicacao=Ethernet\r\nModeloBalanca=TI400\r\nAtivo=True\r\nIP_Balanca=127.0.0.2"
+                + "\r\nPortaCOM=COM1\r\nTipoGravacao=JSON\r\nSobrepor=True\r\nLocalGravacao=END_REDE\r\nEnderecoRede=" + pasta
+                + "\r\nNomeArquivo=pesagem2\r\nPesoMinimo=5\r\nNumeroConsecutiveisEstaveis=0\r\n");
+            FuncoesPCLink7.WInicializa(0, ((IPEndPoint)balanca.LocalEndpoint).Port, 4000, "127.0.0.1", "0000");
+            Type tipo = typeof(ServicePCLINK7).Assembly.GetType("SRV_PCLINK7.Controlador.ControllerService");
+            object controlador = Activator.CreateInstance(tipo);
+            try
+            {
+                tipo.GetMethod("CarregaBalancasDoArquivo", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(controlador, null);
+                for (int i = 0; i < 160 && !File.Exists(ArquivoPeso()); i++)
+                    Thread.Sleep(250);
+                Thread.Sleep(1000);
+            }
+            finally
+            {
+                tipo.GetMethod("EncerarConexoes", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(controlador, null);
+            }
+
+            Assert.True(File.Exists(ArquivoPeso()));
+            Assert.False(File.Exists(Path.Combine(pasta, "pesagem2.json")) || File.Exists(pasta + "\\pesagem2.json"));
+        }
     }
 }

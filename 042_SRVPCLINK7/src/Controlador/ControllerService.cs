@@ -396,7 +396,10 @@ namespace SRV_PCLINK7.Controlador
         {
             foreach (EBalanca balanca in ListaBalancaEthernet)
             {
-                VerificarDadosPesagem(balanca, sender);
+                string chave = string.Format("{0}_{1}_{2}", balanca.IP_Balanca, (int)balanca.ModeloBalancaEthernet, balanca.ID);
+                ConexaoBalancaEthernet conexao;
+                if (conexoesBalancaEthernet.TryGetValue(chave, out conexao) && ReferenceEquals(conexao, sender))
+                    VerificarDadosPesagem(balanca, sender);
             }
         }
 
@@ -404,7 +407,10 @@ namespace SRV_PCLINK7.Controlador
         {
             foreach (EBalanca balanca in ListaBalancaSerial)
             {
-                VerificarDadosPesagem(balanca, sender);
+                string chave = string.Format("{0}_{1}_{2}", (int)balanca.ModeloBalancaSerialFirex, (int)balanca.PortaCOM, balanca.ID);
+                ConexaoBalancaSerial conexao;
+                if (conexoesBalancaSerial.TryGetValue(chave, out conexao) && ReferenceEquals(conexao, sender))
+                    VerificarDadosPesagem(balanca, sender);
             }
         }
 
@@ -412,7 +418,12 @@ namespace SRV_PCLINK7.Controlador
         {
             foreach (EBalanca balanca in ListaBalancaFirex)
             {
-                VerificarDadosPesagem(balanca, sender);
+                if (!balanca.BalancaCanalA.HasValue)
+                    continue;
+                string chave = string.Format("{0}_{1}_{2}", balanca.IP_Firex, (int)balanca.BalancaCanalA.Value, balanca.ID);
+                ConexaoBalancaFirex conexao;
+                if (conexoesBalancaFirex.TryGetValue(chave, out conexao) && ReferenceEquals(conexao, sender))
+                    VerificarDadosPesagem(balanca, sender);
             }
         }
 
