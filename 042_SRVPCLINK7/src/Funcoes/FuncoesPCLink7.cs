@@ -61,8 +61,13 @@ namespace SRV_PCLINK7.Funcoes
         /// </summary>
         /// <param name="canal"></param>
         /// <returns></returns>
-        [DllImport("PCLink7.DLL", SetLastError = true)]
-        public static extern string Estado_EmMovimento(int canal);
+        public static string Estado_EmMovimento(int canal)
+        {
+            return Marshal.PtrToStringAnsi(Estado_EmMovimentoPtr(canal));
+        }
+
+        [DllImport("PCLink7.DLL", EntryPoint = "Estado_EmMovimento", SetLastError = true)]
+        private static extern IntPtr Estado_EmMovimentoPtr(int canal);
 
         /// <summary>
         /// Descrição: Lê o peso da balança W9091 Serial.
