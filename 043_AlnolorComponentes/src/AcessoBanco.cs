@@ -138,7 +138,7 @@ namespace Alnolor.Componentes
             {
                 strConexao = ControleConexoesBancos.Objeto.StringConexaoMatriz;
             }
-            else if (NumeroUnidadeNegocio > 0)
+            else if (NumeroUnidadeNegocio > 0 && ControleConexoesBancos.Objeto != null)
             {
                 strConexao = ControleConexoesBancos.Objeto.ObtemConexaoUN(NumeroUnidadeNegocio);
             }
@@ -171,7 +171,7 @@ namespace Alnolor.Componentes
                 //...se a string estiver vazia
                 if (String.IsNullOrEmpty(_connString))
                 {
-                    if (ControleConexoesBancos.Objeto.GerarExcecaoSeFaltarBancoControlado)
+                    if (ControleConexoesBancos.Objeto != null && ControleConexoesBancos.Objeto.GerarExcecaoSeFaltarBancoControlado)
                         throw new Exception("String de conexão vazia. Impossível conectar ao banco.");
                     else
                     {
@@ -589,7 +589,7 @@ namespace Alnolor.Componentes
                 disposed = true;
 
                 // Call base class implementation.
-                base.Dispose();
+                base.Dispose(disposing);
             }
         }
         #endregion

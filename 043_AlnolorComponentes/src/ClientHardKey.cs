@@ -784,7 +784,7 @@ namespace Alnolor.Componentes
 				_disposed = true;
 
 				// Call base class implementation.
-				base.Dispose();
+				base.Dispose(disposing);
 			}
 		}
 		#endregion

@@ -110,9 +110,8 @@ namespace Alnolor.Componentes
                     }
                 }
                 disposed = true;
-                // The base cleanup runs only on the first call, and it runs even when called from
-                // a finalizer path.
-                base.Dispose();
+                // The base cleanup runs only on the first call, with the same disposing flag.
+                base.Dispose(disposing);
             }
         }
 

@@ -281,7 +281,7 @@ namespace Alnolor.Componentes
                 }
                 
                 this.msgRec = null;
-                base.Dispose();
+                base.Dispose(disposing);
             }
             catch
             {

@@ -771,7 +771,7 @@ namespace Alnolor.Componentes
                     SetClienteTCP(null);
                 }
                 this.initialized = true;
-                base.Dispose();
+                base.Dispose(disposing);
             }
             return;
         }

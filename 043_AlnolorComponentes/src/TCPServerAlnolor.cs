@@ -1306,7 +1306,7 @@ namespace Alnolor.Componentes
                 _tKeepAlive?.Stop();
                 _tKeepAlive?.Dispose();
                 disposed = true;
-                base.Dispose();
+                base.Dispose(disposing);
             }
         }
 

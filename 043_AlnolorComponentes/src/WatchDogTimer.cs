@@ -150,7 +150,7 @@ namespace Alnolor.Componentes
                     this.timer.Dispose();
                 }
                 this.fDisposed = true;
-                base.Dispose();
+                base.Dispose(disposing);
             }
         }
 
