@@ -92,6 +92,7 @@ namespace Alnolor.Componentes
                         "                        INNER JOIN tbIdioma             ON tbIdioma.IDM_CODIGO              = tbTextoIdioma.IDM_CODIGO\r\n" +
                         "                    WHERE \r\n" +
                         "                        tbPerfisDoUsuario.USR_SEQUENCIAL = @USR_SEQUENCIAL AND \r\n" +
+                        "                        tbTextoIdioma.TID_REF <> tbTextoIdioma.TID_NUM AND\r\n" +
                         "                        tbTipoAcesso.TAC_MENU = 1 AND\r\n" +
 						"\t\t\t\t\t\ttbIdioma.IDM_CODIGO = @IDM_CODIGO)\r\n" +
 						"\r\n" +
