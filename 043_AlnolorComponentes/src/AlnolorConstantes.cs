@@ -407,9 +407,9 @@ namespace Alnolor.Componentes {
         /// </summary>
         public const string REGEX_CEP = @"^\d{5}\-\d{3}$";
         /// <summary>
-        /// Only the first \d is escaped; each later d matches the letter d itself, not a digit.
+        /// Accepts only the punctuated form, with the two check digits after the hyphen.
         /// </summary>
-        public const string REGEX_CNPJ = @"^\d{2}\.d{3}\.d{3}/d{4}$";
+        public const string REGEX_CNPJ = @"^\d{2}\.\d{3}\.\d{3}/\d{4}\-\d{2}$";
         /// <summary>
         /// Requires at least one digit, so an empty string does not match.
         /// </summary>

@@ -85,7 +85,7 @@ namespace Alnolor.MGV6.Formularios.Controles
 
 		public const string REGEX_CEP = "^\\d{5}\\-\\d{3}$";
 
-		public const string REGEX_CNPJ = "^\\d{2}\\.d{3}\\.d{3}/d{4}$";
+		public const string REGEX_CNPJ = "^\\d{2}\\.\\d{3}\\.\\d{3}/\\d{4}\\-\\d{2}$";
 
 		public const string REGEX_INTEIROS = "^[0-9]+$";
 
