@@ -65,9 +65,9 @@ namespace Alnolor.Componentes {
         /// Deserializar XML para objeto.
         /// </summary>
         public T Deserializar<T>(string xml) {
-            // GetTypes receives a Type here, so the scan looks at System.Type and not at T. The
-            // key then differs from the one Serializar builds for the same type.
-            string key = string.Format("{0}{1}", typeof(T).AssemblyQualifiedName, GetTypes(typeof(T)).ToArray());
+            // GetTypes receives a Type here, so the scan looks at System.Type and not at T. A
+            // suffix keeps the key apart from the one Serializar builds for the same type.
+            string key = string.Format("{0}{1}{2}", typeof(T).AssemblyQualifiedName, GetTypes(typeof(T)).ToArray(), "|Deserializar");
 
             XmlSerializer xmlSerializer;
             if (!dictionaryXmlSerializer.TryGetValue(key, out xmlSerializer)) {
