@@ -127,17 +127,23 @@ namespace Alnolor.Componentes {
                     carregaMensagens = ObtemInstancia(null).CarregaTodasAsMensagens();
                 }
             }
-            // The cache is read and written outside the lock here.
-            if (cache.ContainsKey(tag)) {
-                return cache[tag];
+            // The cache is read and written under the lock here.
+            lock (lockObject) {
+                if (cache.ContainsKey(tag)) {
+                    return cache[tag];
+                }
             }
 
             string mensagem = ObtemInstancia(null).PegaTexto(tag.ToString(), textoDefault);
 
             // A missing tag is not cached, so it is looked up again in the database next time; a
             // real translation is cached.
-            if (mensagem.StartsWith(string.Format(AlnolorConstantes.MENSAGEM_SEM_TRADUCAO_PADRAO, tag)) == false) {
-                cache.Add(tag, mensagem);
+            if (mensagem.StartsWith(string.Format(AlnolorConstantes.MENSAGEM_SEM_TRADUCAO_PADRAO, tag)) == false
+                && mensagem != AlnolorConstantes.MENSAGEM_BANCO_INVALIDO
+                && (string.IsNullOrEmpty(textoDefault) || mensagem != textoDefault)) {
+                lock (lockObject) {
+                    cache[tag] = mensagem;
+                }
             }
 
             return mensagem;
