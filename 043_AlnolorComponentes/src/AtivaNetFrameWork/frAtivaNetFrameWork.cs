@@ -133,7 +133,7 @@ namespace Alnolor.Componentes.AtivaNetFrameWork
                     fonte += @"Sources\";
                 }
 
-                string comando = string.Format(@" /Online /Enable-Feature /FeatureName:NetFx3 /All /source:{0}", fonte);
+                string comando = string.Format(@" /Online /Enable-Feature /FeatureName:NetFx3 /All /source:""{0}""", fonte.TrimEnd('\\'));
                 log = Metodos.ExecutaCmd(_Dism, comando, false, string.Empty);
             }
 
