@@ -73,7 +73,7 @@ namespace Alnolor.Componentes.Atributos.ProvedoresValidacao
             lsBaseMontada += (Convert.ToString(liResto)).Trim();
             lsBase = bt.xx(-742170140);
           }
-          if (lsBaseMontada != lsCNPJ)
+          if (lsCNPJ.Length == 2 && lsBaseMontada == lsCNPJ)
           {
             return true;
           }
