@@ -31,6 +31,8 @@ namespace Alnolor.Componentes.Atributos.ProvedoresValidacao
                 // parsed as digits.
                 cpf = cpf.Replace(bt.xx(-742170159), String.Empty);
                 cpf = cpf.Replace(bt.xx(-742170151), String.Empty);
+                if (!TestaCPFRepetidos(cpf))
+                    return false;
 
                 for (var i = 0; i < 11; i++)
                     digitos[i] = int.Parse(cpf[i].ToString());
