@@ -389,7 +389,7 @@ namespace Alnolor.Componentes.AuditoriaAlnolor
                 }
                 if (valor.GetType() == typeof(Boolean) || valor.GetType() == typeof(bool))
                 {
-                    return Convert.ToBoolean(valor) ? TraducaoSim : TraducaoNao;
+                    return Convert.ToBoolean(valor) ? (TraducaoSim ?? valor.ToString()) : (TraducaoNao ?? valor.ToString());
                 }
                 if (valor.GetType() == typeof(byte[]) || valor.GetType() == typeof(Byte[]))
                 {
@@ -404,7 +404,7 @@ namespace Alnolor.Componentes.AuditoriaAlnolor
         private bool DeterminaTipoComplexo(Type tipo)
         {
             if (tipo.IsPrimitive || tipo == typeof(decimal) || tipo == typeof(string) || tipo == typeof(double) || tipo == typeof(decimal) ||
-                tipo == typeof(string) || tipo == typeof(Double))
+                tipo == typeof(string) || tipo == typeof(Double) || tipo == typeof(DateTime) || tipo == typeof(Guid) || tipo.IsEnum)
             {
                 return true;
             }
@@ -509,8 +509,10 @@ namespace Alnolor.Componentes.AuditoriaAlnolor
                         }
 
                         // The text that is compared is the display value after the handler, unlike
-                        // top-level simple properties, which are compared raw.
-                        sb.AppendLine(Metodos.NullAsString(((DadosAuditoriaEntidadeVO) dados).ValorPropriedade));
+                        // top-level simple properties, which are compared raw. Byte arrays are
+                        // compared by their content.
+                        var valorBruto = prop.GetValue(obj, null) as byte[];
+                        sb.AppendLine(valorBruto != null ? Convert.ToBase64String(valorBruto) : Metodos.NullAsString(((DadosAuditoriaEntidadeVO) dados).ValorPropriedade));
                     }
 
                     lista.Add(dados);
