@@ -220,8 +220,8 @@ namespace Alnolor.Componentes
 
         /// <summary>
         /// The version is read from the last 4 payload bytes, so the payload must hold at least 4
-        /// bytes or BlockCopy throws. Versions that sort below the threshold leave the state
-        /// unchanged, and ObtemVersaoMGR4000 then returns it unknown.
+        /// bytes or BlockCopy throws. Versions that sort below the threshold are taken as the
+        /// initial protocol.
         /// </summary>
         private void DefineVersaoProtocoloMGR(byte[] dados)
         {
@@ -233,6 +233,10 @@ namespace Alnolor.Componentes
             if (Metodos.ConvertByteListToString(dadosVersao).CompareTo(bt.xx(-742167416)) >= 0)
             {
                 ModificarVersaoProtocolo(VersoesProtocoloMGR4000.VERSAO_07_XX);
+            }
+            else
+            {
+                ModificarVersaoProtocolo(VersoesProtocoloMGR4000.VERSAO_INICIAL);
             }
 
             // Set on any reply, so the wait ends even when the version is not changed.
