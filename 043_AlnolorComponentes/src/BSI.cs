@@ -173,8 +173,12 @@ namespace Alnolor.Componentes
         {
             // Throws if the list is empty; callers reach this only after a Count check or right
             // after a command was queued.
-            string comando = mensagensPendentes[0];
-            mensagensPendentes.RemoveAt(0);
+            string comando;
+            lock (mensagensPendentes)
+            {
+                comando = mensagensPendentes[0];
+                mensagensPendentes.RemoveAt(0);
+            }
             EnviaImediatamente(comando);
         }
 
@@ -233,9 +237,12 @@ namespace Alnolor.Componentes
 
         private void EnviaPendente(string mensagem)
         {
-            // The list is not locked; it is written from caller threads and read on the timer
+            // The list is locked; it is written from caller threads and read on the timer
             // thread.
-            mensagensPendentes.Add(mensagem);
+            lock (mensagensPendentes)
+            {
+                mensagensPendentes.Add(mensagem);
+            }
         }
 
         private void EnviaImediatamente(string mensagem)
