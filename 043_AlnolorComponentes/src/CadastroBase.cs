@@ -402,8 +402,7 @@ namespace Alnolor.Componentes
 				//inicia uma transação, caso seja a primeira chamad0 Begin Transaction
 				//todos os métodos de seleção, inserção, exclusão e alteração que usam
 				//essa transação atual
-				if (BeginTransaction(transacao) && SalvaEntidade() && SalvaEntidadesFilhas()) {
-					CommitTransaction();
+				if (BeginTransaction(transacao) && SalvaEntidade() && SalvaEntidadesFilhas() && CommitTransaction()) {
 					//Atualiza o estado do objeto para um não novo registro
 					NovoRegistro = false;
 					AtualizaIndiceAtual();
@@ -676,8 +675,7 @@ namespace Alnolor.Componentes
 				// error.
 				if (BeginTransaction(null) && EntidadeExiste(entidade)) {
 					if (base.Exclui(Transacao)) {
-						retorno = true;
-						CommitTransaction();
+						retorno = CommitTransaction();
 					} else {
 						// The tag number is sent as the exception text so GeraErroCadastro can
 						// translate it.

@@ -307,9 +307,8 @@ namespace Alnolor.Componentes.SQLite
                 // The three steps short-circuit in order: if the transaction cannot be started,
                 // neither the record nor its children are written; if the record fails, the
                 // children are not written. Any false result rolls back.
-                if (BeginTransaction(transacao) && SalvaEntidade() && SalvaEntidadesFilhas())
+                if (BeginTransaction(transacao) && SalvaEntidade() && SalvaEntidadesFilhas() && CommitTransaction())
                 {
-                    CommitTransaction();
                     NovoRegistro = false;
                     AtualizaIndiceAtual();
                     Retorno = true;
@@ -618,8 +617,7 @@ namespace Alnolor.Componentes.SQLite
                     // transaction is committed only on success.
                     if (base.Exclui(Transacao))
                     {
-                        Retorno = true;
-                        CommitTransaction();
+                        Retorno = CommitTransaction();
                     }
                     else
                     {
