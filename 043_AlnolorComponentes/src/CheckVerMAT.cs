@@ -247,21 +247,27 @@ namespace Alnolor.Componentes {
     {
       int igualdade = 0;
       VersaoMat versaoMat = new VersaoMat(numeroUnidadeNegocio);
+      try
+      {
+        if (this.Conexao != null)
+          versaoMat.Conexao = this.Conexao;
 
-      if (this.Conexao != null)
-        versaoMat.Conexao = this.Conexao;
-
-      // This assignment goes through the property setter, so versaobd is parsed again before the
-      // comparison below.
-      VersaoBD = versaoMat.GetVersaoAtualizar();
+        // This assignment goes through the property setter, so versaobd is parsed again before the
+        // comparison below.
+        VersaoBD = versaoMat.GetVersaoAtualizar();
+      }
+      finally
+      {
+        versaoMat.Dispose();
+      }
 
       if (VersaoBD == String.Empty)
         igualdade = -1;
       else
       {
         // Only indexes 0 to 2 are compared, even in variable-length mode, so a fourth part never
-        // decides the result on its own. Fewer than three parts in variable mode would index out
-        // of range.
+        // decides the result on its own. Variable mode always has at least three slots, so missing
+        // parts count as 0.
         if (versaobd[0] >= versaoPrograma[0])
         {
           if (versaobd[0] == versaoPrograma[0])
@@ -318,12 +324,12 @@ namespace Alnolor.Componentes {
     {
       int ct_int, ct_2;
       string aux;
-      // Variable mode: one slot per dot-separated part. If any part is not numeric, every slot is
+      // Variable mode: one slot per dot-separated part, at least three. If any part is not numeric, every slot is
       // reset to 0. A null strTag throws here, because only the fixed branch checks for null.
       if (VersaoTamanhoVariavel)
       {
         string[] strVersao = strTag.Split('.');
-        vet_int = new int[strVersao.Length];
+        vet_int = new int[Math.Max(3, strVersao.Length)];
         try
         {
           for (int i = 0; i < strVersao.Length; i++)
@@ -375,6 +381,12 @@ namespace Alnolor.Componentes {
                 // A part that does not parse, such as "a" or the empty part in "1..2", is stored
                 // as 0 and parsing continues with the next part.
                 vet_int[ct_int] = 0;
+                if (strTag[ct_2] == '.')
+                {
+                  aux = string.Empty;
+                  if (ct_int < 3)
+                    ct_int++;
+                }
               }
             }
           }
