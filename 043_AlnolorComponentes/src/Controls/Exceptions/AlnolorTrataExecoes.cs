@@ -136,6 +136,11 @@ namespace Alnolor.Componentes.Controls.Exceptions
         static int TrataExcecoes(SqlException sqle)
         {
             AlnolorTrataExecoes.TagErro = 0;
+            if (HshTable == null)
+            {
+                HshTable = new Hashtable();
+                MontaHashTable();
+            }
             
             switch(sqle.Number)
             {
@@ -169,6 +174,10 @@ namespace Alnolor.Componentes.Controls.Exceptions
                 break;
                 case (int)ErrosEnum.DBChaveEstrangeira:
                     AlnolorTrataExecoes.TagErro = Convert.ToInt32(HshTable[ErrosEnum.DBChaveEstrangeira]);
+                    AlnolorTrataExecoes.ExcecaoNaoTratada = sqle.Message.ToString();
+                break;
+                case (int)ErrosEnum.DBErroChavePrimariaDuplicada:
+                    AlnolorTrataExecoes.TagErro = Convert.ToInt32(HshTable[ErrosEnum.DBErroChavePrimariaDuplicada]);
                     AlnolorTrataExecoes.ExcecaoNaoTratada = sqle.Message.ToString();
                 break;
                 case (int)ErrosEnum.DBErroSalvarRegistro:
