@@ -324,7 +324,7 @@ namespace Alnolor.Componentes
                     arqIniEmMemoria = arqIniEmMemoria.Remove(0, (arqIniEmMemoria.IndexOf('=') + 1));
                     string strUserID = arqIniEmMemoria.Substring(0, arqIniEmMemoria.IndexOf(";"));
                     //extrai a senha do usuario
-                    if (arqIniEmMemoria.Contains(";"))
+                    if (arqIniEmMemoria.Substring(arqIniEmMemoria.IndexOf('=') + 1).Contains(";"))
                     {
                         arqIniEmMemoria = arqIniEmMemoria.Remove(0, (arqIniEmMemoria.IndexOf('=') + 1));
                         Senha = arqIniEmMemoria.Substring(0, arqIniEmMemoria.IndexOf(";"));
