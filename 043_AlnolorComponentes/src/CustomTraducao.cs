@@ -169,6 +169,7 @@ namespace Alnolor.Componentes
             {
                 using (Traducao t = new Alnolor.Componentes.Traducao())
                 {
+                    t.Idioma = IdiomaPadrao;
                     Ds.ReadXml(Xml);
                     return t.FazTraducaoDataSet(Ds);
                 }
