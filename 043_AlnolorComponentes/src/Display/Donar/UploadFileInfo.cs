@@ -34,7 +34,8 @@ namespace Alnolor.Componentes.Display.Donar {
         public void Dispose() {
 
             if(this.disposed) return;
-            this.disposed = false;
+            this.disposed = true;
+            System.GC.SuppressFinalize(this);
             // fs stays null until a stream is assigned, so there may be nothing to close.
             if(this.fs != null) {
                 this.fs.Close();
