@@ -219,11 +219,14 @@ namespace Alnolor.Componentes
             SmtpClient smtpClient = new SmtpClient(serverSmtp);
             try
             {
-                // The credential is assigned even when userDefaultCredentials is true; the order
-                // of the two assignments decides which of them SmtpClient ends up using.
+                // The credential is assigned only when userDefaultCredentials is false, since
+                // assigning it would replace the default credentials SmtpClient uses.
                 NetworkCredential credential = new NetworkCredential(userName, password, domain);
                 smtpClient.UseDefaultCredentials = userDefaultCredentials;
-                smtpClient.Credentials = credential;
+                if (!userDefaultCredentials)
+                {
+                    smtpClient.Credentials = credential;
+                }
                 // OnSuccess asks the server for a delivery receipt; None clears any option already
                 // set on the message.
                 if (notificacaoDeEntrega)
@@ -347,7 +350,7 @@ namespace Alnolor.Componentes
             }
             // If the TEMP variable is missing, GetEnvironmentVariable returns null and
             // Path.Combine throws.
-            nomeArquivo = System.IO.Path.Combine(Environment.GetEnvironmentVariable("TEMP"), nomeArquivo);
+            nomeArquivo = System.IO.Path.Combine(Environment.GetEnvironmentVariable("TEMP"), System.IO.Path.GetFileName(nomeArquivo));
 
             //Gravando dados no arquivo temporario
             File.WriteAllBytes(nomeArquivo, dadosArquivo);
