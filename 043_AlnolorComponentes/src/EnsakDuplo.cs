@@ -221,11 +221,12 @@ namespace Alnolor.Componentes
             ErroProtocoloEventArgs arguments = new ErroProtocoloEventArgs();
             arguments.TipoErro = TipoErroProtocolo.Desconhecido;
 
-            // The field is read twice, so an unsubscribe on another thread between the check and
-            // the call could leave it null.
-            if (this.erroProtocolo != null)
+            // The field is read once into a local, so an unsubscribe on another thread cannot
+            // leave it null between the check and the call.
+            ErroProtocoloEventHandler handler = this.erroProtocolo;
+            if (handler != null)
             {
-                this.erroProtocolo(this, arguments);
+                handler(this, arguments);
             }
         }
         /// <summary>
@@ -236,9 +237,10 @@ namespace Alnolor.Componentes
         private void OnPesoProntoRec(object sender, DadosDePesagemGenerico e)
         {
             // The args are passed on unchanged; only the sender is replaced with this component.
-            if (this.pesoPronto != null)
+            PesoProntoGenericoEventHandler handler = this.pesoPronto;
+            if (handler != null)
             {
-                this.pesoPronto(this, e);
+                handler(this, e);
             }
         }
 
