@@ -14,7 +14,7 @@ public enum EnumAlnolorPesquisaMascaraCampo
     Customizado,
     [Mascara("^\\d{5}\\-\\d{3}$")]
     CEP,
-    [Mascara("^\\d{2}\\.d{3}\\.d{3}/d{4}$")]
+    [Mascara("^\\d{2}\\.\\d{3}\\.\\d{3}/\\d{4}\\-\\d{2}$")]
     [ProvedorValidacao(typeof (CNPJProvedorValidacao))]
     CNPJ,
     [Mascara("^\\d{3}\\.\\d{3}\\.\\d{3}\\-\\d{2}$")]
@@ -23,7 +23,7 @@ public enum EnumAlnolorPesquisaMascaraCampo
     [Mascara("^[0-9]+$")]
     [ProvedorValidacao(typeof (InteirosProvedorValidacao))]
     Inteiros,
-    [Mascara("^[0-3][0-9]/[0-1][0-2]/[0-9][0-9][0-9][0-9]$")]
+    [Mascara("^[0-3][0-9]/(0[1-9]|1[0-2])/[0-9][0-9][0-9][0-9]$")]
     [ProvedorValidacao(typeof (DataProvedorValidacao))]
     Data,
     [Mascara("^[0-2][0-9]:[0-5][0-9]$")]

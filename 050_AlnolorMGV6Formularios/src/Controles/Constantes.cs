@@ -89,7 +89,7 @@ namespace Alnolor.MGV6.Formularios.Controles
 
 		public const string REGEX_INTEIROS = "^[0-9]+$";
 
-		public const string REGEX_DATA = "^[0-3][0-9]/[0-1][0-2]/[0-9][0-9][0-9][0-9]$";
+		public const string REGEX_DATA = "^[0-3][0-9]/(0[1-9]|1[0-2])/[0-9][0-9][0-9][0-9]$";
 
 		public const string REGEX_HORA = "^[0-2][0-9]:[0-5][0-9]$";
 

@@ -17,7 +17,7 @@ namespace Alnolor.MGV7.Formularios.Controles.Enums
 		Customizado,
 		[ExpressaoRegular("^\\d{5}\\-\\d{3}$")]
 		CEP,
-		[ExpressaoRegular("^\\d{2}\\.d{3}\\.d{3}/d{4}$")]
+		[ExpressaoRegular("^[0-9A-Z]{2}\\.[0-9A-Z]{3}\\.[0-9A-Z]{3}/[0-9A-Z]{4}-[0-9A-Z]{2}$")]
 		[ProvedorValidacao(typeof(CNPJProvedorValidacao))]
 		CNPJ,
 		[ExpressaoRegular("^\\d{3}\\.\\d{3}\\.\\d{3}\\-\\d{2}$")]
@@ -26,7 +26,7 @@ namespace Alnolor.MGV7.Formularios.Controles.Enums
 		[ExpressaoRegular("^[0-9]+$")]
 		[ProvedorValidacao(typeof(InteirosProvedorValidacao))]
 		Inteiros,
-		[ExpressaoRegular("^[0-3][0-9]/[0-1][0-2]/[0-9][0-9][0-9][0-9]$")]
+		[ExpressaoRegular("^[0-3][0-9]/(0[1-9]|1[0-2])/[0-9][0-9][0-9][0-9]$")]
 		[ProvedorValidacao(typeof(DataProvedorValidacao))]
 		Data,
 		[ExpressaoRegular("^[0-2][0-9]:[0-5][0-9]$")]
