@@ -1,10 +1,12 @@
 using System;
+using System.Collections.Generic;
 using System.Data;
 using System.Data.SqlClient;
 using System.IO;
 using System.Linq;
 using System.Text.RegularExpressions;
 using Alnolor.Componentes;
+using Alnolor.Componentes.GeradorScript;
 using Alnolor.Componentes.Mail;
 using Xunit;
 
@@ -169,6 +171,33 @@ namespace Tests
             Assert.Equal(0, Conta("tbAnexoMail", antigo));
             Assert.Equal(1, Conta("tbFilaMail", recente));
             Assert.Equal(1, Conta("tbAnexoMail", recente));
+        }
+    }
+
+    /// <summary>O script da exportação de etiquetas (GeraScript), rodado lote a lote, grava de novo as linhas da tabela.</summary>
+    public class GeraScriptTests : IClassFixture<BancoLoja043>
+    {
+        private readonly BancoLoja043 banco;
+
+        public GeraScriptTests(BancoLoja043 banco) { this.banco = banco; }
+
+        [Fact]
+        public void ScriptGeradoRegravaAsLinhasDaTabela()
+        {
+            banco.Escalar("INSERT INTO idiomas (ididioma, descricao, padrao) VALUES (@v, 'Espanol', 0)", 2);
+            var tabelas = new List<GeraScript.DadosTabela> { new GeraScript.DadosTabela { Tabela = "idiomas" } };
+            string script = new GeraScript().GerarDados(tabelas, banco.Conexao, null);
+
+            // The label import cuts tables out of the script by these marker lines.
+            Assert.Contains("--START#IDIOMAS", script);
+            Assert.Contains("--END#IDIOMAS", script);
+            banco.Escalar("DELETE FROM idiomas WHERE ididioma <= @v", 2);
+            foreach (string lote in Regex.Split(script, @"^\s*GO\s*$", RegexOptions.Multiline))
+                if (lote.Trim().Length > 0)
+                    banco.Escalar(lote, 0);
+
+            Assert.Equal(2, Convert.ToInt32(banco.Escalar("SELECT COUNT(*) FROM idiomas WHERE ididioma <= @v", 2)));
+            Assert.Equal("Espanol", banco.Escalar("SELECT descricao FROM idiomas WHERE ididioma = @v", 2));
         }
     }
 }

@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Data;
 using System.Data.SqlClient;
+using System.Globalization;
 using System.Linq;
 using System.Text;
 
@@ -123,7 +124,6 @@ namespace Alnolor.Componentes.GeradorScript
             DataSet ds = GetTables(tabelasNOME, stringConnection);
 
             script.AppendLine("GO");
-            script.AppendLine("USE");
             script.AppendLine("GO");
             script.AppendLine("GO");
 
@@ -198,11 +198,11 @@ namespace Alnolor.Componentes.GeradorScript
         void BuildSqlUpdate(DadosTabela dados, DataTable tabela,
             ref System.Text.StringBuilder script)
         {
-            string tags = "INSERT [dbo].[" + tabela.TableName + "] ";
+            string tags = string.Empty;
 
             script.AppendLine("GO");
-            script.AppendLine("USE" + tabela.TableName.ToUpper());
-            script.AppendLine("GO" + tabela.TableName.ToUpper());
+            script.AppendLine("--START#" + tabela.TableName.ToUpper());
+            script.AppendLine("GO");
             script.AppendLine("GO");
             script.AppendLine(String.Empty);
             if (dados.AceitaIdentityInsert)
@@ -255,7 +255,7 @@ namespace Alnolor.Componentes.GeradorScript
                         if (dados.ExportaDatasComoGetDate)
                             tags += "GETDATE(), ";
                         else
-                            tags += "'" + ((DateTime)objeto).ToString("yyyyMMdd hh:mm:ss:fff") + "', ";
+                            tags += "'" + ((DateTime)objeto).ToString("yyyyMMdd HH:mm:ss:fff") + "', ";
                     }
                     else if (t.FullName == "System.DBNull")
                     {
@@ -277,12 +277,12 @@ namespace Alnolor.Componentes.GeradorScript
                         tags += ByteArrayToString((byte[])objeto) + ", ";
 
                     else
-                        tags += objeto.ToString() + ", ";
+                        tags += (objeto is Guid ? "'" + objeto + "'" : Convert.ToString(objeto, CultureInfo.InvariantCulture)) + ", ";
                 }
-                tags = tags.Remove(tags.LastIndexOf(","));
+                tags = tags.Remove(tags.LastIndexOf(",")) + ")";
                 script.AppendLine(tags);
                 // tags is reset to the same prefix it was declared with for the next row.
-                tags = "INSERT [dbo].[" + tabela.TableName + "] ";
+                tags = string.Empty;
             }
             script.AppendLine(CONSTANTES.GO);
 
@@ -293,7 +293,7 @@ namespace Alnolor.Componentes.GeradorScript
             }
 
             script.AppendLine(string.Empty);
-            script.AppendLine(CONSTANTES.USE_COMMAND + tabela.TableName.ToUpper());
+            script.AppendLine("--END#" + tabela.TableName.ToUpper());
             script.AppendLine(string.Empty);
             script.AppendLine(string.Empty);
 
@@ -318,8 +318,8 @@ namespace Alnolor.Componentes.GeradorScript
             bool insereDadoUpdate;
 
             script.AppendLine(CONSTANTES.GO);
-            script.AppendLine("USE" + tabela.TableName.ToUpper());
-            script.AppendLine(CONSTANTES.GO + tabela.TableName.ToUpper());
+            script.AppendLine("--START#" + tabela.TableName.ToUpper());
+            script.AppendLine(CONSTANTES.GO);
             script.AppendLine(CONSTANTES.GO);
             script.AppendLine(String.Empty);
             if (dados.AceitaIdentityInsert)
@@ -363,7 +363,7 @@ namespace Alnolor.Componentes.GeradorScript
                     iteradorDeColunaDataRow++;
                     insereDadoUpdate = false; //inicializando
                     if (UpdateSeExistir)
-                        if (!dados.CamposParaIgnorarNoUpdate.Contains("|" + tabela.Columns[iteradorDeColunaDataRow].ColumnName.ToUpper() + "|"))
+                        if (dados.CamposParaIgnorarNoUpdate == null || !dados.CamposParaIgnorarNoUpdate.Contains("|" + tabela.Columns[iteradorDeColunaDataRow].ColumnName.ToUpper() + "|"))
                         {
                             valuesupdate += tabela.Columns[iteradorDeColunaDataRow].ColumnName + " = ";
                             insereDadoUpdate = true;
@@ -385,14 +385,14 @@ namespace Alnolor.Componentes.GeradorScript
                         if (dados.ExportaDatasComoGetDate)
                             values += "GETDATE(), ";
                         else
-                            values += "'" + ((DateTime)objeto).ToString("yyyyMMdd hh:mm:ss:fff") + "', ";
+                            values += "'" + ((DateTime)objeto).ToString("yyyyMMdd HH:mm:ss:fff") + "', ";
 
                         if (insereDadoUpdate)
                         {
                             if (dados.ExportaDatasComoGetDate)
                                 valuesupdate += "GETDATE(), ";
                             else
-                                valuesupdate += "'" + ((DateTime)objeto).ToString("yyyyMMdd hh:mm:ss:fff") + "', ";
+                                valuesupdate += "'" + ((DateTime)objeto).ToString("yyyyMMdd HH:mm:ss:fff") + "', ";
                         }
                     }
                     else if (t.FullName == "System.DBNull")
@@ -437,10 +437,10 @@ namespace Alnolor.Componentes.GeradorScript
                     }
                     else
                     {
-                        values += objeto.ToString() + ", ";
+                        values += (objeto is Guid ? "'" + objeto + "'" : Convert.ToString(objeto, CultureInfo.InvariantCulture)) + ", ";
 
                         if (insereDadoUpdate)
-                            valuesupdate += objeto.ToString() + ", ";
+                            valuesupdate += (objeto is Guid ? "'" + objeto + "'" : Convert.ToString(objeto, CultureInfo.InvariantCulture)) + ", ";
                     }
                 }
                 values = values.Remove(values.LastIndexOf(",")) + ") ";
@@ -474,7 +474,7 @@ namespace Alnolor.Componentes.GeradorScript
 
 
             script.AppendLine(string.Empty);
-            script.AppendLine(CONSTANTES.USE_COMMAND + tabela.TableName.ToUpper());
+            script.AppendLine("--END#" + tabela.TableName.ToUpper());
             script.AppendLine(string.Empty);
             script.AppendLine(string.Empty);
         }
@@ -522,7 +522,7 @@ namespace Alnolor.Componentes.GeradorScript
                 }
                 else if (t.FullName == "System.DateTime")
                 {
-                    CheckExistence += "'" + linha[campo].ToString().Replace("'", "''") + "' ";
+                    CheckExistence += "'" + ((DateTime)linha[campo]).ToString("yyyyMMdd HH:mm:ss:fff", CultureInfo.InvariantCulture) + "' ";
                 }
                 else if (t.FullName == "System.DBNull")
                 {
@@ -542,7 +542,7 @@ namespace Alnolor.Componentes.GeradorScript
                     CheckExistence += "'" + linha[campo].ToString().Replace(',', '.') + "' ";
                 }
                 else if (t.FullName == "System.Byte[]")
-                    CheckExistence += "'" + ByteArrayToString((byte[])linha[campo]) + ", ";
+                    CheckExistence += ByteArrayToString((byte[])linha[campo]) + " ";
 
                 else
                     CheckExistence += "'" + linha[campo].ToString() + "' ";
