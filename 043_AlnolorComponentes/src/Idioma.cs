@@ -125,10 +125,11 @@ namespace Alnolor.Componentes
                 }
                 else
                 {
-                    // Moving to the last record and converting its code throws on a non-numeric
-                    // code, which sends the method to the catch and makes it return 0.
+                    // Moving to the last record and converting a non-empty code throws when it is
+                    // not numeric, which sends the method to the catch and makes it return 0.
                     this.Ultimo(null);
-                    Convert.ToInt32(this.Codigo);
+                    if (this.Codigo != string.Empty)
+                        Convert.ToInt32(this.Codigo);
                     this.Novo();
                     // The new language always gets code 1, whatever codes already exist.
                     this.Codigo = "1";
@@ -223,6 +224,7 @@ namespace Alnolor.Componentes
             {
                 DataSet dtsetIdiomas = new DataSet();
                 dtsetIdiomas.ReadXml(PastaComIdiomas + str.xmlIdiomasDef);
+                byte[] textosIdiomas = File.Exists(PastaComIdiomas + str.xmlIdiomas) ? File.ReadAllBytes(PastaComIdiomas + str.xmlIdiomas) : null;
                 foreach (DataRow regIdiomas in dtsetIdiomas.Tables[0].Rows)
                 {
                     int idid = Convert.ToInt32(regIdiomas["ididioma"].ToString());
@@ -236,8 +238,10 @@ namespace Alnolor.Componentes
                     this.Descricao = regIdiomas["descricao"].ToString();
                     this.IdiomaPadrao = Convert.ToBoolean(regIdiomas["padrao"].ToString());
                     this.Salva();
-                    // Texts are imported inside the loop, so the texts file is deleted while the
-                    // first language is handled, and later languages in the list find no file.
+                    // Texts are imported inside the loop; each import deletes the texts file, so
+                    // its contents are written back before every language is handled.
+                    if (textosIdiomas != null)
+                        File.WriteAllBytes(PastaComIdiomas + str.xmlIdiomas, textosIdiomas);
                     this.ChecaNovosTextosIdiomas(PastaComIdiomas, Convert.ToInt32(this.Codigo));
                 }
                 // Both files are deleted only when no exception occurred; a bad row leaves them in
