@@ -35,6 +35,7 @@ namespace Alnolor.Componentes
             // throws outside the try block.
             SizeF size = this._imageList.ImageSize;
             Rectangle bounds = ea.Bounds;
+            SolidBrush brush = new SolidBrush(ea.ForeColor);
 
             // Draw the Image and Text; if error,
             // simply draw the text		
@@ -53,7 +54,7 @@ namespace Alnolor.Componentes
                     ea.Graphics.DrawString(
                         item.Text,
                         ea.Font,
-                        new SolidBrush(ea.ForeColor),
+                        brush,
                         bounds.Left + size.Width,
                         bounds.Top);
                 }
@@ -62,7 +63,7 @@ namespace Alnolor.Componentes
                     ea.Graphics.DrawString(
                         item.Text,
                         ea.Font,
-                        new SolidBrush(ea.ForeColor),
+                        brush,
                         bounds.Left,
                         bounds.Top);
                 }
@@ -74,7 +75,7 @@ namespace Alnolor.Componentes
                     ea.Graphics.DrawString(
                         this.Items[ea.Index].ToString(),
                         ea.Font,
-                        new SolidBrush(ea.ForeColor),
+                        brush,
                         bounds.Left,
                         bounds.Top);
                 }
@@ -83,10 +84,14 @@ namespace Alnolor.Componentes
                     ea.Graphics.DrawString(
                         this.Text,
                         ea.Font,
-                        new SolidBrush(ea.ForeColor),
+                        brush,
                         bounds.Left,
                         bounds.Top);
                 }
+            }
+            finally
+            {
+                brush.Dispose();
             }
             // Raises the DrawItem event after the default drawing, so external handlers can paint
             // on top of it.
