@@ -55,9 +55,9 @@ namespace Alnolor.Componentes
                 Array.Resize<byte>(ref Retorno, temp.Length + 1);
                 Retorno[0] = 0x02;
                 Buffer.BlockCopy(temp, 0, Retorno, 1, temp.Length);
-                // A message shorter than 2 bytes after expansion throws here, and the error event
-                // then gets a return of 0.
-                if (temp[temp.Length - 2] != '\r' || temp[temp.Length - 1] != '\n')
+                // A message shorter than 2 bytes after expansion cannot end in CR LF, so it gets
+                // one added.
+                if (temp.Length < 2 || temp[temp.Length - 2] != '\r' || temp[temp.Length - 1] != '\n')
                 {
                     // Example: "AB" becomes STX, 'A', 'B', CR, LF, a length of 5.
                     Array.Resize<byte>(ref Retorno, Retorno.Length + 2);
