@@ -9,7 +9,7 @@ namespace Alnolor.Componentes
 	public class ImpressorIDEALPAD : Protocolo
 	{
 		private byte baudrateMaquina;
-		private string frase;
+		private string frase = string.Empty;
 		private readonly Dictionary<string, string> dic = new Dictionary<string, string>();
 		private ErroProtocoloEventHandler errpro;
 		private EventHandler statusDisponivel;
