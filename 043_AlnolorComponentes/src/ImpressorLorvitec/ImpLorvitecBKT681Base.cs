@@ -452,11 +452,11 @@ namespace Alnolor.Componentes.ImpressorLorvitec
 						}
 						else if (text[0] == '[' && text.Length == 7 && text[text.Length - 1] == ']')
 						{
-							string k = text.Substring(1, 2);
+							string k = "[" + text.Substring(1, 2) + "]";
 							string s = text.Substring(3, 3);
 							if (dicFormatacoes.ContainsKey(k))
 							{
-								array = dicFormatacoes[k];
+								array = (byte[])dicFormatacoes[k].Clone();
 								array[array.Length - 1] = (byte)Convert.ToInt32(s);
 							}
 							else
@@ -491,7 +491,11 @@ namespace Alnolor.Componentes.ImpressorLorvitec
 			// longer than three characters and starts with "[NN".
 			if (Pointer + 1 < Strings.Length && !string.IsNullOrWhiteSpace(Strings[Pointer + 1]) && Strings[Pointer + 1].Replace('\u0003', '|').Replace("\\n", string.Empty).Length > 3 && Strings[Pointer + 1].Replace('\u0003', '|').Replace("\\n", string.Empty).Substring(0, 3).Equals("[NN"))
 			{
-				Ajuste = dicComandos[Strings[Pointer + 1].Replace('\u0003'.ToString(), "\\n")][0];
+				byte[] ajuste;
+				if (dicComandos.TryGetValue(Strings[Pointer + 1].Replace('\u0003'.ToString(), "\\n"), out ajuste))
+				{
+					Ajuste = ajuste[0];
+				}
 				Pointer++;
 			}
 		}
@@ -501,7 +505,7 @@ namespace Alnolor.Componentes.ImpressorLorvitec
 			byte b = 0;
 			if (Pointer + 1 < Strings.Length && !string.IsNullOrWhiteSpace(Strings[Pointer + 1]))
 			{
-				b = Convert.ToByte(Strings[Pointer + 1].Replace('\u0003'.ToString(), "\\n").Length + 3);
+				b = Convert.ToByte(Strings[Pointer + 1].Length + 3);
 			}
 			return b;
 		}
