@@ -94,9 +94,9 @@ namespace CargaRemota.Controller
                         if (total > 0)
                         {
                             ERetornoImp iniciaImportacao = client.IniciaImportacao(detalhe.CodiogoDaLoja, parametros.PalavraChaveDestino, total, (int)TipoDeImportacaoEnum.SincronizacaoGlobal);
-                            if (iniciaImportacao.Importado) retorno = true; else falhou = true;
                             if (iniciaImportacao.Importado)
                             {
+                                retorno = true;
                                 SincronizacaoDeLojaArgument paramSincGv = new SincronizacaoDeLojaArgument();
                                 paramSincGv.Detalhe = detalhe;
                                 paramSincGv.NumeroDaImportacao = Convert.ToInt32(iniciaImportacao.Codigo);
@@ -115,6 +115,7 @@ namespace CargaRemota.Controller
                             }
                             else
                             {
+                                falhou = true;
                                 detalhe.Mensagem = iniciaImportacao.Msg;
                                 string nomeDoMetodo = System.Reflection.MethodBase.GetCurrentMethod().Name;
                                 TrataErro(new Exception(iniciaImportacao.Msg), nomeDoMetodo);
@@ -203,20 +204,13 @@ namespace CargaRemota.Controller
         }
 
         /// <summary>
-        /// On a store's first visit it is added with every type dated MinValue, and the recursive
-        /// call then finds it. Because any recorded change is later than MinValue, every type
-        /// present in the store's table is sent the first time.
+        /// On a store's first visit it is added with every type dated MinValue. Because any
+        /// recorded change is later than MinValue, every type present in the store's table is
+        /// sent the first time.
         /// </summary>
         private static IEnumerable<AbstractTO> ObtemTiposDeDadosPorLoja(int CodigoLoja)
         {
-            lock (_htLojaTipoDadosCacheLock)
-            {
-                if (!htLojaTipoDadosCache.ContainsKey(CodigoLoja))
-                {
-                    AddLojaEmCache(CodigoLoja);
-                    return ObtemTiposDeDadosPorLoja(CodigoLoja);
-                }
-            }
+            AddLojaEmCache(CodigoLoja);
             return ObtemTiposDeDadosPorData(CodigoLoja);
         }
 

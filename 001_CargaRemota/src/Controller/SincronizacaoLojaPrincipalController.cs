@@ -129,11 +129,6 @@ namespace CargaRemota.Controller
                         total,
                         (int)TipoDeImportacaoEnum.ReplicacaoDeLojaPrincipal);
 
-                    if (!loRetIniImp.Importado)
-                    {
-                        retorno = false;
-                    }
-
                     if (loRetIniImp.Importado)
                     {
                         SincronizacaoDeLojaArgument sincronizacaoDeLojaArgument = new SincronizacaoDeLojaArgument();
@@ -153,6 +148,7 @@ namespace CargaRemota.Controller
                     {
                         // When the service refuses the import, nothing is synchronised and its
                         // message is stored on the branch detail.
+                        retorno = false;
                         detalhe.Mensagem = loRetIniImp.Msg;
                     }
                 }

@@ -45,11 +45,7 @@ namespace cloud.zalvivik.comuns.portable.TO
             date = date.AddMinutes(now.Minute);
             _dataInicioPeriodo = date.AddDays( -5 );
 
-            // The end date is rebuilt the same way from the same clock reading.
-            date = now;
-            date = date.Date;
-            date = date.AddHours(now.Hour);
-            date = date.AddMinutes(now.Minute);
+            // The end date comes from the same clock reading.
             _dataFimPeriodo = date.AddDays( 5 );
 
         }

@@ -681,8 +681,6 @@ namespace Alnolor.MGV7.Comunicacao.Impressor
                 // The stream is built over the array itself.
                 using (var m = new MemoryStream(data, 0, data.Length))
                 {
-                    m.Write(data, 0, data.Length);
-                    m.Position = 0;
                     // Image.FromStream needs its stream to stay open for the image's lifetime. A
                     // copy of the image is returned, so it stays valid after the stream is disposed.
                     using (var origem = Image.FromStream(m, true)) //true aquí es para utilizar la corrección de color ICC integrada

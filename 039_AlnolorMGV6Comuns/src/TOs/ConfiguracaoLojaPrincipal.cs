@@ -67,10 +67,6 @@ namespace Alnolor.MGV6.Comuns.TOs
                         && x.IntevaloEstaFixo == y.IntevaloEstaFixo;
                 }
             }
-            else
-            {
-                iguais = (Object)x == null && (Object)y == null;
-            }
 
             return iguais;
         }

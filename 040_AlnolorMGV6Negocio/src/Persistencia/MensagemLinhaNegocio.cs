@@ -117,7 +117,7 @@ namespace Alnolor.MGV6.Negocio.Persistencia
                         TO.Descricao = Convert.ToString(dr["LMS_DESCRICAO"]);
                         TO.NumeroDaLinha = Convert.ToInt32(dr["LMS_NUM_LINHA"]);
                         TO.Ativado = Convert.ToBoolean(dr["LMS_ATIVADO"]);
-                        TO.CodMsgPublicitaria = dr.Table.Columns.Contains("MSG_CODIGO") ? Convert.ToInt32(dr["MSG_CODIGO"]) : Convert.ToInt32(codigoMsgPublicitaria);
+                        TO.CodMsgPublicitaria = Convert.ToInt32(codigoMsgPublicitaria);
                         TO.MsgCorFonte = Convert.ToString(dr["LMS_COR_FONTE"]);
                         TO.MsgCorFundo = Convert.ToString(dr["LMS_COR_FUNDO"]);
                         // LMS_NUM_LINHA must be from 0 to 9, or this throws. If two rows share a

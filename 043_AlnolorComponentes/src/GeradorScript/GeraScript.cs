@@ -437,10 +437,11 @@ namespace Alnolor.Componentes.GeradorScript
                     }
                     else
                     {
-                        values += (objeto is Guid ? "'" + objeto + "'" : Convert.ToString(objeto, CultureInfo.InvariantCulture)) + ", ";
+                        string valor = objeto is Guid ? "'" + objeto + "'" : Convert.ToString(objeto, CultureInfo.InvariantCulture);
+                        values += valor + ", ";
 
                         if (insereDadoUpdate)
-                            valuesupdate += (objeto is Guid ? "'" + objeto + "'" : Convert.ToString(objeto, CultureInfo.InvariantCulture)) + ", ";
+                            valuesupdate += valor + ", ";
                     }
                 }
                 values = values.Remove(values.LastIndexOf(",")) + ") ";

@@ -79,12 +79,13 @@ namespace Alnolor.MGV7.Comuns.Criptografia
             using (Alnolor.Componentes.Criptografia criptografa = new Alnolor.Componentes.Criptografia())
             {
                 criptografa.Chave = "CHAVE_OPERADOR";
-                criptografa.DadoOperacao = new byte[dado.Trim().Length / 2];
+                dado = dado.Trim();
+                criptografa.DadoOperacao = new byte[dado.Length / 2];
 
                 int inc = 0;
                 for (int i = 0; i < criptografa.DadoOperacao.Length; i++)
                 {
-                    criptografa.DadoOperacao[i] = Convert.ToByte(dado.Trim().Substring(inc, 2), 16);
+                    criptografa.DadoOperacao[i] = Convert.ToByte(dado.Substring(inc, 2), 16);
                     inc = inc + 2;
                 }
                 if (!criptografa.Descriptografa())
@@ -101,12 +102,13 @@ namespace Alnolor.MGV7.Comuns.Criptografia
             using (Alnolor.Componentes.Criptografia criptografa = new Alnolor.Componentes.Criptografia())
             {
                 criptografa.Chave = "CHAVE_OPERADOR";
-                criptografa.DadoOperacao = new byte[dado.Trim().Length / 2];
+                dado = dado.Trim();
+                criptografa.DadoOperacao = new byte[dado.Length / 2];
 
                 int inc = 0;
                 for (int i = 0; i < criptografa.DadoOperacao.Length; i++)
                 {
-                    criptografa.DadoOperacao[i] = Convert.ToByte(dado.Trim().Substring(inc, 2), 16);
+                    criptografa.DadoOperacao[i] = Convert.ToByte(dado.Substring(inc, 2), 16);
                     inc = inc + 2;
                 }
                 if (!criptografa.Descriptografa())

@@ -105,11 +105,12 @@ namespace Alnolor.MGV7.Comuns.Criptografia
             using (Alnolor.Componentes.Criptografia criptografiaMGV = new Alnolor.Componentes.Criptografia())
             {
                 criptografiaMGV.Chave = "<CHAVE_OPERADOR>";
-                criptografiaMGV.DadoOperacao = new byte[dado.Trim().Length / 2];
+                dado = dado.Trim();
+                criptografiaMGV.DadoOperacao = new byte[dado.Length / 2];
                 int indiceCorrente = 0;
                 for (int i = 0; i < criptografiaMGV.DadoOperacao.Length; i++)
                 {
-                    criptografiaMGV.DadoOperacao[i] = Convert.ToByte(dado.Trim().Substring(indiceCorrente, 2), 16);
+                    criptografiaMGV.DadoOperacao[i] = Convert.ToByte(dado.Substring(indiceCorrente, 2), 16);
                     indiceCorrente += 2;
                 }
                 if (!criptografiaMGV.Descriptografa())
@@ -129,11 +130,12 @@ namespace Alnolor.MGV7.Comuns.Criptografia
             using (Alnolor.Componentes.Criptografia criptografiaMGV = new Alnolor.Componentes.Criptografia())
             {
                 criptografiaMGV.Chave = "<CHAVE_OPERADOR>";
-                criptografiaMGV.DadoOperacao = new byte[dado.Trim().Length / 2];
+                dado = dado.Trim();
+                criptografiaMGV.DadoOperacao = new byte[dado.Length / 2];
                 int indiceCorrente = 0;
                 for (int i = 0; i < criptografiaMGV.DadoOperacao.Length; i++)
                 {
-                    criptografiaMGV.DadoOperacao[i] = Convert.ToByte(dado.Trim().Substring(indiceCorrente, 2), 16);
+                    criptografiaMGV.DadoOperacao[i] = Convert.ToByte(dado.Substring(indiceCorrente, 2), 16);
                     indiceCorrente += 2;
                 }
                 criptografiaMGV.Descriptografa();

@@ -357,14 +357,7 @@ namespace Alnolor.MGV7.Negocio.Importacao
             // All reused codes are collected before any new code is handed out, so new codes never
             // collide with them.
             HashSet<int> chavesUsadas = new HashSet<int>();
-            foreach (FornecedorTO entidade in ListaFornecedorCadastrados.Values)
-            {
-                if ((entidade.Codigo) != null)
-                {
-                    chavesUsadas.Add(Convert.ToInt32(entidade.Codigo));
-                }
-            }
-            foreach (FornecedorTO entidade in listaRegistroSemDuplicidade.Values)
+            foreach (FornecedorTO entidade in ListaFornecedorCadastrados.Values.Concat(listaRegistroSemDuplicidade.Values))
             {
                 if ((entidade.Codigo) != null)
                 {

@@ -207,10 +207,7 @@ namespace Alnolor.MGV7.Negocio.Importacao
             // Atualiza o log de erro do novo leiaute
             if (leiauteAtual != null && leiaute != null && leiauteAtual.GetType().Name != leiaute.GetType().Name)
             {
-                if (leiaute != null)
-                {
-                    leiaute.LogErro = LogErro;
-                }
+                leiaute.LogErro = LogErro;
 
                 return leiaute;
             }

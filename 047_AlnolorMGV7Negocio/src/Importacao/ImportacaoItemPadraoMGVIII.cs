@@ -220,7 +220,6 @@ namespace Alnolor.MGV7.Negocio.Importacao
 		private void Salva(List<AbstractTO> lista)
 		{
 			this.EstadoImportNegocio.IniciaNovoArquivo(this.DescricaoEntidade(), lista.Count, "56514");
-            ItemNegocio ItemNegocio = new ItemNegocio(this.NumeroUnidadeNegocio);
             FOmitirInformacaoExtra = !ListaCadastros[CadastrosSistemaEnum.InformacaoExtra];
 
             foreach (AbstractTO al in lista)
@@ -230,7 +229,6 @@ namespace Alnolor.MGV7.Negocio.Importacao
 				this.SalvaItem(al);
 
 			}
-            ItemNegocio.Dispose();
 		}
 
         private void SalvaItem (AbstractTO item)
@@ -611,9 +609,7 @@ namespace Alnolor.MGV7.Negocio.Importacao
             int numero;
             if (codigo.Length < tamanhoSemDV || !int.TryParse(codigo.Substring(0, tamanhoSemDV), out numero))
                 return false;
-            int DV;
-            using (ItemNegocio ItemNegocio = new ItemNegocio(this.NumeroUnidadeNegocio))
-                DV = ItemNegocio.CalculaDigitoVerificador(numero);
+            int DV = this.Negocio.CalculaDigitoVerificador(numero);
             if (!codigo.Substring(codigo.Length - 1, 1).Equals(DV.ToString()))
                 return false;
 

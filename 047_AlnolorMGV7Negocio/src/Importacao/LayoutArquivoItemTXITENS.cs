@@ -375,7 +375,7 @@ namespace Alnolor.MGV7.Negocio.Importacao
         {
           // Here the line is the last, partial slot and runs to the end of the text.
           linhaInfoExtra = infoExtra.InformacaoExtra.Substring(posicaoInicialLinha).Trim();
-          linhaInfoExtra = (linhaInfoExtra.Length > 50 ? linhaInfoExtra.Substring(0, 50) : linhaInfoExtra).PadRight(50);
+          linhaInfoExtra = linhaInfoExtra.PadRight(CONSTANTES.TOTAL_BYTES_LINHA_IE, ' ').Substring(0, CONSTANTES.TOTAL_BYTES_LINHA_IE);
         }
       }
       return linhaInfoExtra;

@@ -659,16 +659,11 @@ namespace Alnolor.MGV7.Negocio.Persistencia
                         }
                     }
 
-                    // The add sits inside a loop over the snapshot and leaves it at once, so the
-                    // entry is added once; with an empty snapshot the branch above handles the
+                    // The entry is added once; with an empty snapshot the branch above handles the
                     // first add.
-                    foreach (var etiquetaPossivelAdicionada in listaEtiquetasLojaQueNaoPodemSerExcluidasAux)
+                    if (!inserir1)
                     {
-                        if (!inserir1)
-                        {
-                            listaEtiquetasLojaQueNaoPodemSerExcluidas.Add(etiquetaLojaAtual);
-                            break;
-                        }
+                        listaEtiquetasLojaQueNaoPodemSerExcluidas.Add(etiquetaLojaAtual);
                     }
                 }
             }

@@ -120,7 +120,7 @@ namespace Alnolor.MGV7.Negocio.Persistencia
                         messagemLinha.Descricao = Convert.ToString(Row["LMS_DESCRICAO"]);
                         messagemLinha.NumeroDaLinha = Convert.ToInt32(Row["LMS_NUM_LINHA"]);
                         messagemLinha.Ativado = Convert.ToBoolean(Row["LMS_ATIVADO"]);
-                        messagemLinha.CodMsgPublicitaria = Row.Table.Columns.Contains("MSG_CODIGO") ? Convert.ToInt32(Row["MSG_CODIGO"]) : Convert.ToInt32(codigoMsgPublicitaria);
+                        messagemLinha.CodMsgPublicitaria = Convert.ToInt32(codigoMsgPublicitaria);
                         messagemLinha.MsgCorFonte = Convert.ToString(Row["LMS_COR_FONTE"]);
                         messagemLinha.MsgCorFundo = Convert.ToString(Row["LMS_COR_FUNDO"]);
                         messagemLinha.DadosMensagemDinamica = Row["LMS_DADOS_MENSAGEM_DINAMICA"].ToString();

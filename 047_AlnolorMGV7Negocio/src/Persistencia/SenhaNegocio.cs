@@ -209,11 +209,12 @@ namespace Alnolor.MGV7.Negocio.Persistencia
             if (!ValidaCamposObrigatorios())
                 throw new CampoObrigatorioException("998");
 
-            // The current password is compared as the login compares it: ignoring case unless the
-            // user's policy tells upper and lower case apart.
-            var politicaUsuario = negocioUsuario.ConsultaPoliticasUsuarioLogado(Login);
-            if (politicaUsuario.CaractereMaisculoMinusculo ? !senhaAntiga.Equals(SenhaAtual) : !senhaAntiga.ToUpper().Equals(SenhaAtual.ToUpper()))
-                throw new SenhaInvalidaException(TraducaoAlnolor.ObtemInstancia().TraduzTag(40998));
+            // The current password is checked as the login checks it.
+            using (AcessoSistemaNegocio acessoSistema = new AcessoSistemaNegocio(NumeroUnidadeNegocio))
+            {
+                if (!acessoSistema.VerificaSenha(Login, SenhaAtual, to))
+                    throw new SenhaInvalidaException(TraducaoAlnolor.ObtemInstancia().TraduzTag(40998));
+            }
 
             int tag;
 

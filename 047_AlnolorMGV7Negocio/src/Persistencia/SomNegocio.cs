@@ -403,7 +403,8 @@ namespace Alnolor.MGV7.Negocio.Persistencia
             foreach (OrigemSomTO item in ListaOrigemSom)
             {
                 // The item import names only the folder, with no extension, and that is let through.
-                if (new FileInfo(item.Arquivo).Extension != string.Empty && !".MP3".Equals(new FileInfo(item.Arquivo).Extension.ToUpper()))
+                string extensao = new FileInfo(item.Arquivo).Extension;
+                if (extensao != string.Empty && !".MP3".Equals(extensao.ToUpper()))
                 {
                     throw new DadosInvalidosException("7502");
                 }
