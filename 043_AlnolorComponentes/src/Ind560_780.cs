@@ -165,9 +165,9 @@ namespace Alnolor.Componentes
 
 			TempoOperacao.Stop();
 
-			// The result is decided by the status alone. After a timeout it still holds the
-			// previous reply's status.
-			return UltimoEstadoComunicao == EnumRetornosIND560_780.AcessoLiberado;
+			// The result needs a reply within the wait and its status. After a timeout the status
+			// still holds the previous reply's value.
+			return _AguardadoRetornoLogin && UltimoEstadoComunicao == EnumRetornosIND560_780.AcessoLiberado;
 		}
 
 		private void EnvioDadosIndicador(string CodigoDeAcesso, string[] parametros)
