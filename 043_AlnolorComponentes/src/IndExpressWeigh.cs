@@ -69,9 +69,10 @@ namespace Alnolor.Componentes
 
 		private void TrataDadosProtocolo(object sender, DadosProtocoloEventArgs e)
 		{
-			if (_OnDadosExpressWeigh != null)
+			var handler = _OnDadosExpressWeigh;
+			if (handler != null)
 			{
-				_OnDadosExpressWeigh(this, e);
+				handler(this, e);
 			}
 		}
 
@@ -104,9 +105,9 @@ namespace Alnolor.Componentes
 
 		public override bool Fecha()
 		{
-			// Because || short-circuits, the base terminal is closed only when closing this
-			// connection returns false.
-			return base.Fecha() || IndicadorBase.Fecha();
+			// Because | does not short-circuit, the base terminal is closed whatever closing this
+			// connection returns.
+			return base.Fecha() | IndicadorBase.Fecha();
 		}
 	}
 }
