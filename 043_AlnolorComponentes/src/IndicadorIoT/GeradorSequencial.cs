@@ -23,9 +23,11 @@ namespace Alnolor.Componentes.IndicadorIoT
             {
                 try
                 {
-                    var sr = new StreamReader(path: TextosCifrados.Obter(-742172623));
-                    slot = int.Parse(s: sr.ReadLine());
-                    sr.Close();
+                    using (var sr = new StreamReader(path: TextosCifrados.Obter(-742172623)))
+                    {
+                        slot = int.Parse(s: sr.ReadLine());
+                        sr.Close();
+                    }
                 }
                 catch (Exception ex)
                 {
@@ -53,7 +55,7 @@ namespace Alnolor.Componentes.IndicadorIoT
             {
                 slotInicializar();                
             }
-            else if (slot <= 0 || slot == int.MaxValue)
+            if (slot <= 0 || slot == int.MaxValue)
             {
                 // Guards values loaded from a file that are out of range.
                 slot = 1;
