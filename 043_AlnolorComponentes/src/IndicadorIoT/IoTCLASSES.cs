@@ -54,6 +54,7 @@ namespace Alnolor.Componentes.IndicadorIoT
         private DateTime dataUltimaRecepcao;
         private bool executando;
         private Thread threadExecucao;
+        private volatile bool reiniciaConexao;
         /// <summary>
         /// The next two fields, with confirmacaoRecebida, hold the confirmation EnviaPacoteConteudo
         /// is waiting for. They are written by the sending thread and read by the receive handler.
@@ -466,8 +467,8 @@ namespace Alnolor.Componentes.IndicadorIoT
 
         /// <summary>
         /// Compares the old and new parameters by their JSON serialization, so any changed
-        /// serialized field forces a reconnect. Closing the link makes the device thread reconnect
-        /// using the new parameters.
+        /// serialized field forces a reconnect. The device thread closes the link on its next
+        /// iteration and reconnects using the new parameters.
         /// </summary>
         public virtual void VerificaModificacaoConfiguracaoDevice(EParametrosDeviceIndustrialIoT parametros)
         {
@@ -484,7 +485,7 @@ namespace Alnolor.Componentes.IndicadorIoT
                                                    .Name, null,
                                          string.Format("ThreadId({0}) Configuração do device atualizada, reset na conexão",
                                                        Thread.CurrentThread.ManagedThreadId));
-                Conectado = !FechaConexao();
+                reiniciaConexao = true;
             }
         }
 
@@ -719,6 +720,12 @@ namespace Alnolor.Componentes.IndicadorIoT
                 {
                     try
                     {
+                        if (reiniciaConexao)
+                        {
+                            reiniciaConexao = false;
+                            Conectado = !FechaConexao();
+                        }
+
                         if (parametrosDevice.Ativo)
                         {
                             // The || short-circuits, so the connection check, which may close the
