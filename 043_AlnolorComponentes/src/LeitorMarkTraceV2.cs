@@ -136,7 +136,8 @@ namespace Alnolor.Componentes
         {
             // Without subscribers nothing is recorded, so the duplicate window starts only once
             // someone listens.
-            if (this.onLeituraPronta != null)
+            LeitorEventHandler handler = this.onLeituraPronta;
+            if (handler != null)
             {
                 bool gerarNovoEvento = true;
                 // Only an identical tag is held back; a different tag is always reported and
@@ -149,7 +150,7 @@ namespace Alnolor.Componentes
                 if (gerarNovoEvento)
                 {
                     ultimaMensagemLida = mensLida.DadoLido;
-                    this.onLeituraPronta.Invoke(this, mensLida);
+                    handler.Invoke(this, mensLida);
                     // The timestamp is taken after the handlers return, so slow handlers push the
                     // next allowed repeat further out.
                     ultimaMensagemLidaHora = DateTime.Now;
@@ -424,6 +425,11 @@ namespace Alnolor.Componentes
         #region IDisposable Support
         protected override void Dispose(bool disposing)
         {
+            if (disposing)
+            {
+                _polling.Stop();
+                _polling.Dispose();
+            }
             if (disposing && (components != null))
             {
                 components.Dispose();
