@@ -9,6 +9,8 @@ namespace Alnolor.Componentes
     {
         private System.Timers.Timer _reinicia;
         private int timeoutReinicializa = 8000;
+        private readonly object _travaTimer = new object();
+        private bool _aguardandoResposta;
 
         public LeitorZebraUSB()
         {
@@ -23,12 +25,21 @@ namespace Alnolor.Componentes
         public override bool Fecha()
         {
             bool retorno = base.Fecha();
-            _reinicia.Enabled = false;
+            lock (_travaTimer)
+            {
+                _aguardandoResposta = false;
+                _reinicia.Enabled = false;
+            }
             return retorno;
         }
 
         private void ConfiguraTimerReinicializa()
         {
+            if (_reinicia != null)
+            {
+                _reinicia.Elapsed -= new ElapsedEventHandler(ReinicializaTimerVerificaPermissao);
+                _reinicia.Dispose();
+            }
             _reinicia = new System.Timers.Timer();
             _reinicia.Interval = 10;
             _reinicia.Elapsed -= new ElapsedEventHandler(ReinicializaTimerVerificaPermissao);
@@ -41,19 +52,31 @@ namespace Alnolor.Componentes
             // Reading is switched off until the result is confirmed or rejected; the timer checks
             // every 10 ms for a timeout.
             DesligaLeitura(); //Desabilitando o Leitor
-            _reinicia.Enabled = true;
+            lock (_travaTimer)
+            {
+                _aguardandoResposta = true;
+                _reinicia.Enabled = true;
+            }
         }
 
         public override void ConfirmarLeitura()
         {
             // Stopping the timer first keeps a late tick from sending a reject after the confirm.
-            _reinicia.Enabled = false;
+            lock (_travaTimer)
+            {
+                _aguardandoResposta = false;
+                _reinicia.Enabled = false;
+            }
             LigaLeitura();
         }
 
         public override void NegarLeitura()
         {
-            _reinicia.Enabled = false;
+            lock (_travaTimer)
+            {
+                _aguardandoResposta = false;
+                _reinicia.Enabled = false;
+            }
             // Reject is signalled before reading is switched back on.
             EnviaMensagemNegado();
             LigaLeitura();
@@ -100,17 +123,23 @@ namespace Alnolor.Componentes
         private void ReinicializaTimerVerificaPermissao(object sender, ElapsedEventArgs e)
         {
             // One-shot check: disabled on entry and re-armed only while still within the timeout.
-            _reinicia.Enabled = false;
-            TimeSpan tsEntreEventos = DateTime.Now.Subtract(ultimaMensagemLidoEnviada);
-            // With 8000 ms, a read left unanswered for over 8 s is rejected automatically and
-            // reading is restored.
-            if (tsEntreEventos.TotalMilliseconds > timeoutReinicializa)
+            lock (_travaTimer)
             {
-                EnviaMensagemNegado();
-                LigaLeitura();
-                return;
+                if (!_aguardandoResposta)
+                    return;
+                _reinicia.Enabled = false;
+                TimeSpan tsEntreEventos = DateTime.Now.Subtract(ultimaMensagemLidoEnviada);
+                // With 8000 ms, a read left unanswered for over 8 s is rejected automatically and
+                // reading is restored.
+                if (tsEntreEventos.TotalMilliseconds > timeoutReinicializa)
+                {
+                    _aguardandoResposta = false;
+                    EnviaMensagemNegado();
+                    LigaLeitura();
+                    return;
+                }
+                _reinicia.Enabled = true;
             }
-            _reinicia.Enabled = true;
         }
     }
 }
