@@ -23,6 +23,8 @@ namespace Alnolor.Componentes.Leitores.Tag.MarkTraceV3
         private List<byte> ultimoBufferResposta;
         private int tentativasReenvioResposta = 0;
         private readonly System.Timers.Timer _polling;
+        private readonly object _sincronia = new object();
+        private bool _descartado = false;
         private int portaLeitura;
         private bool novaMensagemRecebida = false;
         private int segundosProximoEnvio = 0;
@@ -177,18 +179,26 @@ namespace Alnolor.Componentes.Leitores.Tag.MarkTraceV3
 
         private void Polling(Object source, EventArgs e)
         {
-            _polling.Enabled = false;
-            try
+            lock (_sincronia)
             {
-                TimeSpan tsEntreEventos = DateTime.Now.Subtract(ultimoEnvio);
-                if (tsEntreEventos.TotalMilliseconds > 2000)
+                if (_descartado)
                 {
-                    InicializarMaquinaGeral();
+                    return;
                 }
-            }
-            finally
-            {
-                _polling.Enabled = true;
+
+                _polling.Enabled = false;
+                try
+                {
+                    TimeSpan tsEntreEventos = DateTime.Now.Subtract(ultimoEnvio);
+                    if (tsEntreEventos.TotalMilliseconds > 2000)
+                    {
+                        InicializarMaquinaGeral();
+                    }
+                }
+                finally
+                {
+                    _polling.Enabled = true;
+                }
             }
         }
 
@@ -422,28 +432,31 @@ namespace Alnolor.Componentes.Leitores.Tag.MarkTraceV3
 
         public void LeitorMarkTraceV3SerialOnLeituraPronta(object sender, MarkTraceV3EventArgs e)
         {
-            if (e.Estado != 0)
+            lock (_sincronia)
             {
-                // After 10 resends in a row the whole setup restarts and the counter is cleared.
-                if(tentativasReenvioResposta >= 10)
+                if (e.Estado != 0)
                 {
-                    tentativasReenvioResposta = 0;
-                    InicializarMaquinaGeral();
+                    // After 10 resends in a row the whole setup restarts and the counter is cleared.
+                    if(tentativasReenvioResposta >= 10)
+                    {
+                        tentativasReenvioResposta = 0;
+                        InicializarMaquinaGeral();
+                        return;
+                    }
+
+                    tentativasReenvioResposta += 1;
+
+                    EnviaMensagemPeriferico(ultimoBufferResposta.ToArray());
+
                     return;
                 }
 
-                tentativasReenvioResposta += 1;
-
-                EnviaMensagemPeriferico(ultimoBufferResposta.ToArray());
-
-                return;
+                // A good reply clears the resend count so later errors get a full 10 tries.
+                tentativasReenvioResposta = 0;
+                byte[] dado = new byte[e.Tamanho];
+                Buffer.BlockCopy(e.Dado, 0, dado, 0, e.Tamanho);
+                maquinaResposta(dado);
             }
-
-            // A good reply clears the resend count so later errors get a full 10 tries.
-            tentativasReenvioResposta = 0;
-            byte[] dado = new byte[e.Tamanho];
-            Buffer.BlockCopy(e.Dado, 0, dado, 0, e.Tamanho);
-            maquinaResposta(dado);
         }
 
         private void PassaPorTodasAsFazesGeral()
@@ -469,6 +482,15 @@ namespace Alnolor.Componentes.Leitores.Tag.MarkTraceV3
 
         protected override void Dispose(bool disposing)
         {
+            if (disposing)
+            {
+                lock (_sincronia)
+                {
+                    _descartado = true;
+                    _polling.Stop();
+                    _polling.Dispose();
+                }
+            }
             if (disposing && components != null)
             {
                 components.Dispose();
