@@ -136,7 +136,7 @@ namespace Alnolor.Componentes
         private void WaitForCheckSum(byte valByte)
         {
             Byte checkSum;
-            checkSum = FuncoesCalculo.CalculaCheckSum(msgRec, QtdBytesRec-1);
+            checkSum = FuncoesCalculo.CalculaCheckSum(msgRec, QtdBytesRec);
 
             LeituraPronta(checkSum == valByte);
             maquina = new FuncaoMaquinaEstado(WaitForHead);

@@ -230,7 +230,7 @@ public class MarkTraceSerial : Protocolo
 	{
 		try
 		{
-			byte checkSum = FuncoesCalculo.CalculaCheckSum(msgRec, indice - 1);
+			byte checkSum = FuncoesCalculo.CalculaCheckSum(msgRec, indice);
 			DisparaLeituraPronta(checkSum == valor);
 			// After every checksum byte the machine waits for a new start, whether the check
 			// passed or failed.

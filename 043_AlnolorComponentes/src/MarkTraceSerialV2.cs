@@ -247,7 +247,7 @@ public class MarkTraceSerialV2 : Protocolo
 	{
 		try
 		{
-			byte checkSum = FuncoesCalculo.CalculaCheckSum(msgRec, indice - 1);
+			byte checkSum = FuncoesCalculo.CalculaCheckSum(msgRec, indice);
 			DisparaLeituraPronta(checkSum == valor);
 			maquina = EstadoAguardaInicio;
 		}

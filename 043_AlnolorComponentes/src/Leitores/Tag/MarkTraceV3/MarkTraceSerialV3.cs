@@ -309,7 +309,7 @@ namespace Alnolor.Componentes.Leitores.Tag.MarkTraceV3
 		{
 			try
 			{
-				byte b = FuncoesCalculo.CalculaCheckSum(msgRec, posicao - 1);
+				byte b = FuncoesCalculo.CalculaCheckSum(msgRec, posicao);
 				NotificarLeituraPronta(b == d);
 				maquina = new FuncaoMaquinaEstado(AguardarInicio);
 			}
