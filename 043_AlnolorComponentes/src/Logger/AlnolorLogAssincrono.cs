@@ -32,11 +32,15 @@ namespace Alnolor.Componentes.Logger
         private static readonly object lockt = new object();
         protected static AlnolorLogAssincrono ObtemObjeto<T>() where T : AlnolorLogAssincrono
         {
-            if (AlnolorLogAssincrono.LoggerController == null)
+            lock (lockt)
             {
-                Type tipoobj = typeof(T);
-                AlnolorLogAssincrono.LoggerController = (AlnolorLogAssincrono)(T)tipoobj.Assembly.CreateInstance(tipoobj.FullName);
-                AlnolorLogAssincrono.LoggerController.Pausada = false;
+                if (AlnolorLogAssincrono.LoggerController == null)
+                {
+                    Type tipoobj = typeof(T);
+                    AlnolorLogAssincrono controller = (AlnolorLogAssincrono)(T)tipoobj.Assembly.CreateInstance(tipoobj.FullName);
+                    controller.Pausada = false;
+                    AlnolorLogAssincrono.LoggerController = controller;
+                }
             }
 
             return AlnolorLogAssincrono.LoggerController;
@@ -125,7 +129,15 @@ namespace Alnolor.Componentes.Logger
                 }
             }
 
-            ThreadInciada = false;
+            lock (lockt)
+            {
+                ThreadInciada = false;
+            }
+
+            if (FilaLogAbstrato.Count > 0 && !Pausada)
+            {
+                IniciaThread();
+            }
         }
     }
 }
