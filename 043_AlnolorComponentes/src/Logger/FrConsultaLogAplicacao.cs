@@ -292,7 +292,7 @@ namespace Alnolor.Componentes.Logger
             }
             if (!this.rdbFiltroPorData_Todos.Checked)
                 stringBuilder.Append("AND (1=1) ");
-            if (!this.rdbFiltroPorPeriferico_Todos.Checked)
+            if (!this.rdbFiltroPorPeriferico_Todos.Checked && this.cbPerifericos.SelectedValue != null)
                 stringBuilder.Append("AND NumeroPerifericoOrigem=" + this.cbPerifericos.SelectedValue.ToString());
             return stringBuilder.ToString();
         }
