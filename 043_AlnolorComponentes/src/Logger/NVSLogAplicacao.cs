@@ -259,9 +259,11 @@ namespace Alnolor.Componentes.Logger
 
                     if (ValidarInfoLogAPP)
                     {
-                        SQL += Environment.NewLine + "IF Len(@Log_Info) > @TamInfoLog";
+                        string sqlInsert = SQL;
+                        SQL = "IF Len(@Log_Info) > @TamInfoLog";
                         SQL += Environment.NewLine + "BEGIN	Set @Log_Info = '[INFO [LOG CORTADO - LIMITE DE CARACTERES ULTRAPASSADO]] ' + LEFT(@Log_Info,@TamInfoLog) + '[INFO [FIM DO LOG CORTADO ** FIM DO LOG CORTADO FIM DO LOG CORTADO]]'";
                         SQL += Environment.NewLine + "END";
+                        SQL += Environment.NewLine + sqlInsert;
 
                         funcao.Parameters.AddWithValue("@TamInfoLog", TamanhoMaximoLogInfo);
                     }
@@ -368,7 +370,7 @@ namespace Alnolor.Componentes.Logger
 
         public DataTable PossuiLogParaExibicao(DateTime data)
         {
-            string sql = string.Format("select distinct Log_Sequencial, Log_Info, Log_Categoria, Log_Data, RIGHT ('0' + CAST(DATEPART(hh, Log_Data) AS VARCHAR(2)),2) + ':' + RIGHT ('0' + CAST(DATEPART(mi, Log_Data) AS VARCHAR(2)),2) + ':' + RIGHT ('0' + CAST(DATEPART(ss, Log_Data) AS VARCHAR(2)),2) + '.' +  CAST(DATEPART(ms, Log_Data) AS VARCHAR(10)) as Hora_Log_Formato from Log_Aplicacao with(nolock) where Log_Data between '{0}' and '{0} 23:59:59.000' order by Log_Data desc", data.ToString("yyyyMMdd"));
+            string sql = string.Format("select distinct Log_Sequencial, Log_Info, Log_Categoria, Log_Data, RIGHT ('0' + CAST(DATEPART(hh, Log_Data) AS VARCHAR(2)),2) + ':' + RIGHT ('0' + CAST(DATEPART(mi, Log_Data) AS VARCHAR(2)),2) + ':' + RIGHT ('0' + CAST(DATEPART(ss, Log_Data) AS VARCHAR(2)),2) + '.' +  CAST(DATEPART(ms, Log_Data) AS VARCHAR(10)) as Hora_Log_Formato from Log_Aplicacao with(nolock) where Log_Data >= '{0}' and Log_Data < DATEADD(day, 1, '{0}') order by Log_Data desc", data.ToString("yyyyMMdd"));
 
             DataTable dataTable = new DataTable();
 
@@ -472,6 +474,7 @@ DECLARE @qtde_dia_remover int
 DECLARE @datacorrente datetime
 
 SET @dia_corrente = 0
+SET @qtde_dia_remover = 0
 
 SET @datacorrente = CAST(CONVERT(varchar(8),@Data,112) AS datetime)
 
@@ -505,6 +508,7 @@ BEGIN
 	set @rowcnt2 = 0
 
 	SET @C3 = CURSOR FAST_FORWARD FOR
+	select Log_Sequencial from Log_Aplicacao where Log_Data > @datacorrente and Log_Data <= @datacorrente + '23:59:59.998'
 	select @rowcnt2 = count(*) from Log_Aplicacao where Log_Data > @datacorrente and Log_Data <= @datacorrente + '23:59:59.998'
 
 	WHILE @rowcnt2 > 0
