@@ -227,7 +227,8 @@ namespace Alnolor.Componentes.Logger
                 try
                 {
                     int indexUN = nomeThead.LastIndexOf("_");
-                    int.TryParse(nomeThead.Substring(indexUN + 1, nomeThead.Length - indexUN - 1), out numeroUn);
+                    if (!int.TryParse(nomeThead.Substring(indexUN + 1, nomeThead.Length - indexUN - 1), out numeroUn))
+                        numeroUn = -1;
                 }
                 catch
                 {
@@ -417,6 +418,8 @@ namespace Alnolor.Componentes.Logger
                 }
                 else
                 {
+                    try
+                    {
                     if (Logger.TestaConexaoDB())
                     {
                         Traducao tradutor = new Traducao();
@@ -456,6 +459,11 @@ namespace Alnolor.Componentes.Logger
                         {
                             tradutor.Dispose();
                         }
+                    }
+                    }
+                    catch (Exception err)
+                    {
+                        RetornaExcecao(err);
                     }
                 }
             }
@@ -508,7 +516,8 @@ namespace Alnolor.Componentes.Logger
                     if (GravaNoBD)
                     {
                         //Tentar gravar no banco
-                        NVSLogAplicacao VLogAplicacao = RetornaNegocioLog();
+                        using (NVSLogAplicacao VLogAplicacao = RetornaNegocioLog())
+                        {
                         VLogAplicacao.Novo();
                         VLogAplicacao.Entidade.Categoria = (int)categoria;
                         // The database text is prefixed with the host and process id. The
@@ -529,6 +538,7 @@ namespace Alnolor.Componentes.Logger
                         else
                         {
                             SequencialRetorno = VLogAplicacao.Entidade.Sequencial;
+                        }
                         }
                     }
                     else
@@ -898,7 +908,8 @@ namespace Alnolor.Componentes.Logger
 
             if (fazLimpezaAoIniciar)
                 //Faz limpeza de Log na inicialização            
-                ApagaLogs(RetornaNegocioLog(), QtdeMaximaRegistrosManterLog);
+                using (NVSLogAplicacao logNegocio = RetornaNegocioLog())
+                    ApagaLogs(logNegocio, QtdeMaximaRegistrosManterLog);
         }
 
         /// <summary>
@@ -961,7 +972,9 @@ namespace Alnolor.Componentes.Logger
                 {
                     // Moves _dataUltimaMsgEx forward to the "Registro" of the first row, so the
                     // same entries do not notify again. This relies on the rows being ordered.
-                    DataTable tabela = RetornaNegocioLog().PossuiLogParaExibicao(this._dataUltimaMsgEx);
+                    DataTable tabela;
+                    using (NVSLogAplicacao logNegocio = RetornaNegocioLog())
+                        tabela = logNegocio.PossuiLogParaExibicao(this._dataUltimaMsgEx);
                     retorno = tabela.Rows.Count > 0;
                     _ticksNotificacao = DateTime.Now.Ticks;
 
