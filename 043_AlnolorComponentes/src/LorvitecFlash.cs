@@ -87,7 +87,8 @@ namespace Alnolor.Componentes
         {
             // An empty frame (STX immediately followed by 0x03) raises no event, and neither does
             // a frame with no subscriber.
-            if (OnDadosProntos != null && bytesMsgRec > 0)
+            LeitorEventHandler sinaleiro = OnDadosProntos;
+            if (sinaleiro != null && bytesMsgRec > 0)
             {
                 LeitorEventArgs resposta = new LeitorEventArgs();
                 // The first stored byte is taken as a prefix and left out, e.g. 5 stored bytes
@@ -108,7 +109,7 @@ namespace Alnolor.Componentes
                 	resposta.DadoLido = System.Text.Encoding.ASCII.GetString(msgRec, 0, bytesMsgRec);
                 }
                 
-                OnDadosProntos(this, resposta);
+                sinaleiro(this, resposta);
             }
           }
 
