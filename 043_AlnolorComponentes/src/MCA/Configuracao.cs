@@ -414,7 +414,7 @@ namespace Alnolor.Componentes.MCA
             {       
                 if (Geral.TimeoutValidacaoGuardianService > 99)        
                 {
-                    tempoRetornado = tempoRetornado + 99;
+                    tempoRetornado = 99;
                 }
             }
             else
