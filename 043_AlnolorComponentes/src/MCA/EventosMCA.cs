@@ -227,10 +227,9 @@ namespace Alnolor.Componentes.MCA
         ConfirmacaoAcessoLadoA = 0x29,
 
         /// <summary>
-        /// This member has no VersaoMCA8 attribute, and it shares its translation key with the next
-        /// member.
+        /// This member has no VersaoMCA8 attribute.
         /// </summary>
-        [TraducaoEventoMCA(304218)]
+        [TraducaoEventoMCA(304217)]
         [VersaoMCA("3.00")]
         ConfirmacaoAcessoLadoB = 0x2A,
 
