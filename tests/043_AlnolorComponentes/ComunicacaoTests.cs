@@ -57,6 +57,19 @@ namespace Tests
         }
 
         [Fact]
+        public void SinoticoMcaLeUltimoEventoDepoisDaImpressora()
+        {
+            char[] sinotico = new string('0', 517).ToCharArray();
+            sinotico[118] = '2';
+            sinotico[119] = 'A';
+
+            Alnolor.Componentes.MCA.InfoSinoticoBasis info = new Alnolor.Componentes.MCA.InfoSinoticoBasis();
+            info.CarregaDadosSinotico(new string(sinotico));
+
+            Assert.Equal("2A", info.UltimoEventoOcorrido);
+        }
+
+        [Fact]
         public void ClienteTcpEnviaAoServidorPeloLoopback()
         {
             TcpListener livre = new TcpListener(IPAddress.Loopback, 0);

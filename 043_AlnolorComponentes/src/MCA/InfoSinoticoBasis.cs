@@ -614,7 +614,7 @@ namespace Alnolor.Componentes.MCA
             // gives true.
             TimeoutSensoresExcedido = Convert.ToBoolean(dadosSinotico[146] - 48);
             PesoProntoParaPesar = Convert.ToBoolean(dadosSinotico[147] - 48);
-            UltimoEventoOcorrido = dadosSinotico.Substring(117, 2);
+            UltimoEventoOcorrido = dadosSinotico.Substring(118, 2);
             ModoTeste = Convert.ToBoolean(dadosSinotico[148] - 48);
             VeiculoIdentificado = (EstadoVeiculoIdentificado)(Convert.ToInt32(dadosSinotico[149]) - 48);
             // The plates take 20 characters each and the ticket takes 30. None is trimmed.
