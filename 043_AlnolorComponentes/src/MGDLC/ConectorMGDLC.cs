@@ -392,9 +392,10 @@ namespace Alnolor.Componentes.MGDLC
 
             // Raised for every processed response whose address is a known cell, not only for the
             // opcodes that change cell data.
-            if (celulaAtualizada != null && CelulasDisponiveis.ContainsKey(e.EnderecoCelula))
+            InfoCelulaPrix celulaInfo;
+            if (celulaAtualizada != null && CelulasDisponiveis.TryGetValue(e.EnderecoCelula, out celulaInfo))
             {
-                celulaAtualizada.Invoke(this, CelulasDisponiveis[e.EnderecoCelula]);
+                celulaAtualizada.Invoke(this, celulaInfo);
             }
         }
 
@@ -1161,10 +1162,11 @@ namespace Alnolor.Componentes.MGDLC
         /// </summary>
         public void EncerraVarredura()
         {
+            bool servicosEstavamAtivos = _servicoComunicacaoEstaAtivo || _servicoVarreduraMGDLCEstaAtivo;
             _servicoComunicacaoEstaAtivo = false;
             _servicoVarreduraMGDLCEstaAtivo = false;
 
-            if (_servicoComunicacaoEstaAtivo || _servicoVarreduraMGDLCEstaAtivo)
+            if (servicosEstavamAtivos)
             {
                 //Aguarda a finalização dos sistemas.
                 if (!_threadVarreduraMGDLC.Join(5000))
@@ -1174,7 +1176,7 @@ namespace Alnolor.Componentes.MGDLC
                         _threadVarreduraMGDLC.Abort();
                     }
                 }
-                if (_threadComunicacaoMGDLC.Join(5000))
+                if (!_threadComunicacaoMGDLC.Join(5000))
                 {
                     if (StaticSettings.USE_THREAD_ABORT)
                     {
