@@ -16,6 +16,7 @@ namespace Alnolor.Componentes
 		private Timer timerProcessaComandos;
 		private bool emProcessoDeLeitura;
 		private List<string> filaDeComandos = new List<string>();
+		private readonly object travaFila = new object();
 
 		#endregion
 
@@ -47,14 +48,20 @@ namespace Alnolor.Componentes
 		/// </summary>
 		public void IniciaLeitura()
 		{
-			emProcessoDeLeitura = true;
-			timerProcessaComandos.Start();
+			lock (travaFila)
+			{
+				emProcessoDeLeitura = true;
+				timerProcessaComandos.Start();
+			}
 		}
 
 		public void ParaLeitura()
 		{
-			emProcessoDeLeitura = false;
-			timerProcessaComandos.Stop();
+			lock (travaFila)
+			{
+				emProcessoDeLeitura = false;
+				timerProcessaComandos.Stop();
+			}
 		}
 
 		#endregion
@@ -95,7 +102,7 @@ namespace Alnolor.Componentes
 		private void TimerProcessaComandosOnElapsed(object sender, ElapsedEventArgs e)
 		{
 			// The timer is disabled while the tick runs so that ticks do not overlap. The finally
-			// block re-enables it even if sending throws.
+			// block re-enables it, even if sending throws, while reading is still on.
 			timerProcessaComandos.Enabled = false;
 
 			try
@@ -108,14 +115,17 @@ namespace Alnolor.Componentes
 					return;
 				}
 
-				// Reading is on here, so ObtemPesoBalanca queues "S" and the next line sends it at
+				// If reading is on, ObtemPesoBalanca queues "S" and the next line sends it at
 				// once.
 				ObtemPesoBalanca();
 				ProcessaComandoDaFila();
 			}
 			finally
 			{
-				timerProcessaComandos.Enabled = true;
+				lock (travaFila)
+				{
+					timerProcessaComandos.Enabled = emProcessoDeLeitura;
+				}
 			}
 		}
 
@@ -151,14 +161,25 @@ namespace Alnolor.Componentes
 
 		private void AdicionaComandoNaFila(string comando)
 		{
-			filaDeComandos.Add(comando);
+			lock (travaFila)
+			{
+				filaDeComandos.Add(comando);
+			}
 		}
 
 		private void ProcessaComandoDaFila()
 		{
-			// The queue is FIFO. It must hold at least one item here, or indexing throws.
-			string comando = filaDeComandos[0];
-			filaDeComandos.RemoveAt(0);
+			// The queue is FIFO. If it is empty, nothing is sent.
+			string comando;
+			lock (travaFila)
+			{
+				if (filaDeComandos.Count == 0)
+				{
+					return;
+				}
+				comando = filaDeComandos[0];
+				filaDeComandos.RemoveAt(0);
+			}
 			EnviaComandoPorta(comando);
 		}
 
