@@ -90,7 +90,7 @@ namespace Alnolor.Componentes
 		private void TimerProcessaComandosOnElapsed(object sender, ElapsedEventArgs e)
 		{
 			// The timer is disabled while the tick runs so that ticks do not overlap. The finally
-			// block re-enables it even if sending throws.
+			// block re-enables it while reading is on, even if sending throws.
 			timerProcessaComandos.Enabled = false;
 
 			try
@@ -103,14 +103,14 @@ namespace Alnolor.Componentes
 					return;
 				}
 
-				// Reading is on here, so the weight command is queued and the next line sends it
+				// If reading is on, the weight command is queued and the next line sends it
 				// at once.
 				ObtemPesoBalanca();
 				ProcessaComandoDaFila();
 			}
 			finally
 			{
-				timerProcessaComandos.Enabled = true;
+				timerProcessaComandos.Enabled = emProcessoDeLeitura;
 			}
 		}
 
@@ -137,7 +137,11 @@ namespace Alnolor.Componentes
 
 		private void ProcessaComandoDaFila()
 		{
-			// The queue is FIFO. It must hold at least one item here, or indexing throws.
+			// The queue is FIFO. If it is empty, nothing is sent.
+			if (filaDeComandos.Count == 0)
+			{
+				return;
+			}
 			string comando = filaDeComandos[0];
 			filaDeComandos.RemoveAt(0);
 			EnviaComandoPorta(comando);
