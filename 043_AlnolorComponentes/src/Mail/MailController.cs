@@ -24,11 +24,13 @@ public class MailController
 
 	private string stringConexao;
 
-	private bool isBodyHtml;
+	private bool isBodyHtml = true;
 
 	private bool iniciado;
 
 	private string mensagemErro = string.Empty;
+
+	private readonly object travaFila = new object();
 
 	public bool Iniciado => iniciado;
 
@@ -152,11 +154,14 @@ public class MailController
 	private void ExecutaLoop()
 	{
 		Stopwatch stopwatch = new Stopwatch();
-		while (executando)
+		while (executando && threadEnvio == Thread.CurrentThread)
 		{
-			ProcessaFila();
+			lock (travaFila)
+			{
+				ProcessaFila();
+			}
 			stopwatch.Restart();
-			while (stopwatch.ElapsedMilliseconds <= 10000 && executando)
+			while (stopwatch.ElapsedMilliseconds <= 10000 && executando && threadEnvio == Thread.CurrentThread)
 			{
 				Thread.Sleep(100);
 			}
@@ -170,8 +175,11 @@ public class MailController
 	/// </summary>
 	public bool AvaliaPedidosEMail(int numeroUnidadeNegocio)
 	{
-		unidadeNegocioAtual = numeroUnidadeNegocio;
-		return ProcessaFila();
+		lock (travaFila)
+		{
+			unidadeNegocioAtual = numeroUnidadeNegocio;
+			return ProcessaFila();
+		}
 	}
 
 	private bool ProcessaFila()
@@ -257,7 +265,7 @@ public class MailController
 			{
 				mailMessage.Attachments.Add(Email.PreparaAnexo(item.NomeArquivo, item.Arquivo));
 			}
-			mailMessage.IsBodyHtml = true;
+			mailMessage.IsBodyHtml = isBodyHtml;
 			Email.EnviaEmail(mailMessage, ent.SmtpServer, ent.SmtpServerUser, ent.SmtpServerPassword, ent.SmtpServerDomain, ent.SmtpUserDefaultCredentials, ent.SmtpSsl, ent.NotificaEntrega, ent.SmtpServerPort);
 			// The attachments hold the files open, so they are disposed before the files are
 			// deleted.
