@@ -82,6 +82,9 @@ namespace Alnolor.Componentes.Monitoramento_Performance
 
         private int interacoesChecagemPeriodica;
 
+        private readonly object travaMonitoramento = new object();
+        private Task tarefaMonitoramento;
+
         #endregion
 
         #region --> Construtores
@@ -120,11 +123,14 @@ namespace Alnolor.Componentes.Monitoramento_Performance
             }
 
             // The loop only checks the flag once per pass, so after ParaMonitoramento a report
-            // already in progress still completes.
-            Task.Factory.StartNew(() =>
+            // already in progress still completes. A new loop only starts after the previous one
+            // has ended.
+            lock (this.travaMonitoramento)
             {
-                this.LoopMonitoramento();
-            });
+                this.tarefaMonitoramento = this.tarefaMonitoramento == null
+                    ? Task.Factory.StartNew(() => { this.LoopMonitoramento(); })
+                    : this.tarefaMonitoramento.ContinueWith(t => { this.LoopMonitoramento(); });
+            }
         }
 
         public void ParaMonitoramento()
@@ -140,23 +146,30 @@ namespace Alnolor.Componentes.Monitoramento_Performance
         {
             while (this.MonitoramentoAtivo)
             {
-                // The newest file's creation time is the schedule, so after a restart no extra
-                // report is written if a recent one exists, while an empty folder yields MinValue
-                // and an immediate report.
-                var dataUltimaExecucao = this.PegaDataUltimaExecucao();
-
-                if(DateTime.Now > dataUltimaExecucao.AddMinutes(this.IntervaloMonitoramentoMinutos))
+                try
                 {
-                    this.GeraRelatorioPerformance();
+                    // The newest file's creation time is the schedule, so after a restart no extra
+                    // report is written if a recent one exists, while an empty folder yields MinValue
+                    // and an immediate report.
+                    var dataUltimaExecucao = this.PegaDataUltimaExecucao();
+
+                    if(DateTime.Now > dataUltimaExecucao.AddMinutes(this.IntervaloMonitoramentoMinutos))
+                    {
+                        this.GeraRelatorioPerformance();
+                    }
+
+                    // With a 1 s sleep plus report time, cleanup runs about every 101 passes, roughly
+                    // every 100 s or more.
+                    this.interacoesChecagemPeriodica++;
+                    if(this.interacoesChecagemPeriodica > 100)
+                    {
+                        this.LimpaLogsAntigos();
+                        this.interacoesChecagemPeriodica = 0;
+                    }
                 }
-
-                // With a 1 s sleep plus report time, cleanup runs about every 101 passes, roughly
-                // every 100 s or more.
-                this.interacoesChecagemPeriodica++;
-                if(this.interacoesChecagemPeriodica > 100)
+                catch (Exception e)
                 {
-                    this.LimpaLogsAntigos();
-                    this.interacoesChecagemPeriodica = 0;
+                    Trace.TraceError($"Falha no monitoramento de performance: {e}");
                 }
 
                 Thread.Sleep(1000);
@@ -301,9 +314,8 @@ namespace Alnolor.Componentes.Monitoramento_Performance
 
                                 if (!string.IsNullOrEmpty(nomeClasse))
                                 {
-                                    // Add throws if two instances report the same id, which drops
-                                    // all the following stack traces into the catch.
-                                    nomeInstanciasClasse.Add((uint)osThreadId, nomeClasse);
+                                    // If two instances report the same id, the last one read is kept.
+                                    nomeInstanciasClasse[(uint)osThreadId] = nomeClasse;
                                 }
                             }
                         }
@@ -329,9 +341,9 @@ namespace Alnolor.Componentes.Monitoramento_Performance
                                 idThreadStackTrace.Add(thread.OSThreadId, logThread.ToString());
                             }
 
-                            // The map is keyed by the SO_IdThread value but looked up with
-                            // ManagedThreadId; matches occur only where those two numbers agree.
-                            if (nomeInstanciasClasse.TryGetValue((uint)thread.ManagedThreadId, out string nomeInstanciaClasse))
+                            // The map is keyed by the SO_IdThread value and looked up with the
+                            // thread's OS id.
+                            if (nomeInstanciasClasse.TryGetValue(thread.OSThreadId, out string nomeInstanciaClasse))
                             {
                                 idThreadNomeClasse.Add(thread.OSThreadId, nomeInstanciaClasse);
                             }
@@ -352,12 +364,14 @@ namespace Alnolor.Componentes.Monitoramento_Performance
         private double PegaUsoProcessador()
         {
             // Pegando porcentagem de processamento
-            PerformanceCounter cpu = new PerformanceCounter("Processor", "% Processor Time", "_Total");
-            // The first NextValue of a rate counter always returns 0; the second read after the
-            // 500 ms gap gives the usage over that window.
-            cpu.NextValue();
-            System.Threading.Thread.Sleep(500);
-            return cpu.NextValue();
+            using (PerformanceCounter cpu = new PerformanceCounter("Processor", "% Processor Time", "_Total"))
+            {
+                // The first NextValue of a rate counter always returns 0; the second read after the
+                // 500 ms gap gives the usage over that window.
+                cpu.NextValue();
+                System.Threading.Thread.Sleep(500);
+                return cpu.NextValue();
+            }
         }
 
         // Pega a porcentagem de processamento do processo informado
@@ -365,10 +379,12 @@ namespace Alnolor.Componentes.Monitoramento_Performance
         {
             // The instance name is the process name, so with several processes of the same name
             // the counter may describe another instance.
-            PerformanceCounter process_cpu_counter = new PerformanceCounter("Process", "% Processor Time", nomeProcesso);
-            process_cpu_counter.NextValue();
-            System.Threading.Thread.Sleep(500);
-            return process_cpu_counter.NextValue();
+            using (PerformanceCounter process_cpu_counter = new PerformanceCounter("Process", "% Processor Time", nomeProcesso))
+            {
+                process_cpu_counter.NextValue();
+                System.Threading.Thread.Sleep(500);
+                return process_cpu_counter.NextValue();
+            }
         }
 
         private void LimpaLogsAntigos()
