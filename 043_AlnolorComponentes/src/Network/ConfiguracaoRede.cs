@@ -722,10 +722,15 @@ namespace Alnolor.Componentes.Network
                                   <authEncryption>
                                     <authentication>{0}</authentication> 
                                     <encryption>{1}</encryption> 
-                                    {2} <keyIndex>0</keyIndex> </keyMaterial> 
+                                    {3}
                                   </authEncryption>
+                                  <sharedKey>
+                                    <keyType>{4}</keyType>
+                                    <protected>false</protected>
+                                    <keyMaterial>{2}</keyMaterial>
+                                  </sharedKey>
                                 </security> 
-                                {3}", "WPAPSK", "AES", senha, @" <useOneX>false</useOneX> ",string.Empty);
+                                ", "WPAPSK", "AES", System.Security.SecurityElement.Escape(senha), @" <useOneX>false</useOneX> ", PASSPhrase);
                                 break;
 
                             case EnumTipoSegurancaWiFi.WPA_PSK_TKIP:
@@ -735,10 +740,15 @@ namespace Alnolor.Componentes.Network
                                   <authEncryption>
                                     <authentication>{0}</authentication> 
                                     <encryption>{1}</encryption> 
-                                    {2} <keyIndex>0</keyIndex> </keyMaterial> 
+                                    {3}
                                   </authEncryption>
+                                  <sharedKey>
+                                    <keyType>{4}</keyType>
+                                    <protected>false</protected>
+                                    <keyMaterial>{2}</keyMaterial>
+                                  </sharedKey>
                                 </security> 
-                                {3}", "WPAPSK", "TKIP", senha, @" <useOneX>false</useOneX> ",string.Empty);
+                                ", "WPAPSK", "TKIP", System.Security.SecurityElement.Escape(senha), @" <useOneX>false</useOneX> ", PASSPhrase);
                                 break;
 
                             case EnumTipoSegurancaWiFi.WPA2_PSK_AES:
@@ -748,10 +758,15 @@ namespace Alnolor.Componentes.Network
                                   <authEncryption>
                                     <authentication>{0}</authentication> 
                                     <encryption>{1}</encryption> 
-                                    {2} <keyIndex>0</keyIndex> </keyMaterial> 
+                                    {3}
                                   </authEncryption>
+                                  <sharedKey>
+                                    <keyType>{4}</keyType>
+                                    <protected>false</protected>
+                                    <keyMaterial>{2}</keyMaterial>
+                                  </sharedKey>
                                 </security> 
-                                {3}", "WPA2PSK", "AES", senha, @" <useOneX>false</useOneX> ",string.Empty);
+                                ", "WPA2PSK", "AES", System.Security.SecurityElement.Escape(senha), @" <useOneX>false</useOneX> ", PASSPhrase);
                                 break;
 
                             case EnumTipoSegurancaWiFi.WPA2_PSK_TKIP:
@@ -761,10 +776,15 @@ namespace Alnolor.Componentes.Network
                                   <authEncryption>
                                     <authentication>{0}</authentication> 
                                     <encryption>{1}</encryption> 
-                                    {2} <keyIndex>0</keyIndex> </keyMaterial> 
+                                    {3}
                                   </authEncryption>
+                                  <sharedKey>
+                                    <keyType>{4}</keyType>
+                                    <protected>false</protected>
+                                    <keyMaterial>{2}</keyMaterial>
+                                  </sharedKey>
                                 </security> 
-                                {3}", "WPA2PSK", "TKIP", senha, @" <useOneX>false</useOneX> ",string.Empty);
+                                ", "WPA2PSK", "TKIP", System.Security.SecurityElement.Escape(senha), @" <useOneX>false</useOneX> ", PASSPhrase);
                                 break;
 
                             case EnumTipoSegurancaWiFi.WEP64:
@@ -774,18 +794,23 @@ namespace Alnolor.Componentes.Network
                                   <authEncryption>
                                     <authentication>{0}</authentication> 
                                     <encryption>{1}</encryption> 
-                                    {2} <keyIndex>0</keyIndex> </keyMaterial> 
+                                    {3}
                                   </authEncryption>
+                                  <sharedKey>
+                                    <keyType>{4}</keyType>
+                                    <protected>false</protected>
+                                    <keyMaterial>{2}</keyMaterial>
+                                  </sharedKey>
+                                  <keyIndex>0</keyIndex>
                                 </security> 
-                                {3}", "open", "WEP", senha, @" <useOneX>false</useOneX> ", "sharedKey");
+                                ", "open", "WEP", System.Security.SecurityElement.Escape(senha), @" <useOneX>false</useOneX> ", NETWORKKey);
                                 break;
                         }
 
                         // The ssid is used both as the profile name and as the SSID, so later
                         // calls for the same network address the same profile.
                         profile = string.Format(
-                              @"  
-                            <?xml version=""1.0""?>
+                              @"<?xml version=""1.0""?>
                             <WLANProfile xmlns=""http://www.microsoft.com/networking/WLAN/profile/v1"">
                             <name>{0}</name>
                             <SSIDConfig>
@@ -797,7 +822,7 @@ namespace Alnolor.Componentes.Network
                             <MSM>
                                 {1}
                             </MSM>           
-                      </WLANProfile>", ssid, key);
+                      </WLANProfile>", System.Security.SecurityElement.Escape(ssid), key);
 
                         // AllUser stores the profile for every user of the machine.
                         wlanIface.SetProfile(WlanProfileFlags.AllUser, profile, true);
