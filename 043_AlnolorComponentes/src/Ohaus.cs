@@ -132,8 +132,8 @@ namespace Alnolor.Componentes
         }
         /// <summary>
         /// Elapsed runs on a thread-pool thread. The timer is disabled while a tick is handled so a
-        /// slow send cannot overlap the next tick, and finally turns it back on even when sending
-        /// throws.
+        /// slow send cannot overlap the next tick, and finally turns it back on, even when sending
+        /// throws, while reading is on.
         /// </summary>
         private void TimerLeitura_Elapsed(Object d, ElapsedEventArgs e)
         {
@@ -155,7 +155,7 @@ namespace Alnolor.Componentes
             }
             finally
             {
-                timerLeitura.Enabled = true;
+                timerLeitura.Enabled = leituraAtiva;
             }
         }
         #endregion

@@ -125,7 +125,7 @@ namespace Alnolor.Componentes
         }
         /// <summary>
         /// The timer is disabled while the tick runs so two ticks never send at once. The finally
-        /// block turns it back on even if the send throws.
+        /// block turns it back on, even if the send throws, unless reading has been stopped.
         /// </summary>
         private void TimerLeitura_Elapsed(Object d, ElapsedEventArgs e)
         {
@@ -146,7 +146,7 @@ namespace Alnolor.Componentes
             }
             finally
             {
-                timerLeitura.Enabled = true;
+                timerLeitura.Enabled = leituraAtiva;
             }
         }
         #endregion
@@ -160,21 +160,21 @@ namespace Alnolor.Componentes
 
         #region Metodos Publicos
         /// <summary>
-        /// Decimal.ToString uses the current culture, so the decimal separator sent to the scale
-        /// depends on the machine's regional settings. The value is followed by a fixed suffix.
+        /// The value is formatted with the invariant culture, so the decimal separator sent to the
+        /// scale is always a point. The value is followed by a fixed suffix.
         /// </summary>
         public void Tara(decimal Valor)
         {
-            string comando = Valor.ToString() + bt.xx(-742167229);
+            string comando = Valor.ToString(System.Globalization.CultureInfo.InvariantCulture) + bt.xx(-742167229);
             EnviaComando(comando);
         }
         /// <summary>
-        /// Formatted like Tara, a culture-dependent number followed by a different fixed suffix.
+        /// Formatted like Tara, an invariant-culture number followed by a different fixed suffix.
         /// While reading is active it waits behind any earlier commands.
         /// </summary>
         public void EnviaPMP(decimal Valor)
         {
-            string comando = Valor.ToString() + bt.xx(-742173412);
+            string comando = Valor.ToString(System.Globalization.CultureInfo.InvariantCulture) + bt.xx(-742173412);
             EnviaComando(comando);
         }
         #endregion
@@ -195,14 +195,24 @@ namespace Alnolor.Componentes
         }
         private void EnfileiraComando(string comando)
         {
-            filaComandos.Add(comando);
+            lock (filaComandos)
+            {
+                filaComandos.Add(comando);
+            }
         }
         private void EnviaProximoComando()
         {
-            if (filaComandos.Count > 0)
+            string str = null;
+            lock (filaComandos)
             {
-                string str = filaComandos[0];
-                filaComandos.RemoveAt(0);
+                if (filaComandos.Count > 0)
+                {
+                    str = filaComandos[0];
+                    filaComandos.RemoveAt(0);
+                }
+            }
+            if (str != null)
+            {
                 TransmiteComando(str);
             }
         }
