@@ -19,7 +19,7 @@ namespace Alnolor.Componentes
         //conects and logs into the server
         public void Connect(string server, string username, string password)
         {
-            this.Connect(server, username, password, 110);
+            this.Connect(server, username, password, 995);
         }
 
         //as above, but with option of choosing the port
@@ -32,8 +32,8 @@ namespace Alnolor.Componentes
             if (mySslStream == null)
             {
                 // The stream is wrapped in TLS before the greeting is read, so the server must
-                // speak TLS from the first byte; the default port 110 passed by the three-argument
-                // overload is used the same way.
+                // speak TLS from the first byte; the three-argument overload therefore uses the
+                // implicit-TLS port 995.
                 mySslStream = new SslStream(base.GetStream());
                 mySslStream.AuthenticateAsClient(server);
             }
@@ -146,6 +146,10 @@ namespace Alnolor.Componentes
             while (true)
             {
                 retval = ReceiveData();
+                if (retval.Length == 0)
+                {
+                    throw new POP3Exception(retval);
+                }
                 if (retval == ".\r\n")
                 {
                     break;
