@@ -40,6 +40,8 @@ namespace Alnolor.Componentes
         private DadosDePesagem dadosRCCP;
         private DadosDePesagemGenerico ultimoPesoBSI;
         private bool processandoRCCP;
+        private bool leituraAtiva;
+        private readonly object lockLeitura = new object();
         private readonly TiposBalancas tipo;
         private string ip;
         private System.IO.Ports.Parity paridade;
@@ -991,6 +993,10 @@ namespace Alnolor.Componentes
             // Every setting is copied to the device before it is opened, so properties changed
             // after Abre take effect only on the next call to Abre.
             result = this.periferico.Abre();
+            lock (this.lockLeitura)
+            {
+                this.leituraAtiva = true;
+            }
             switch (this.Tipo)
             {
                 // BSI
@@ -1055,9 +1061,9 @@ namespace Alnolor.Componentes
         }
 
         /// <summary>
-        /// The handler turns its own timer off on entry and back on in finally, so ticks never
-        /// overlap even when a read takes longer than the 150 ms interval; any failure restarts
-        /// reading on the device and polling goes on.
+        /// The handler turns its own timer off on entry and back on in finally while the link is
+        /// open, so ticks never overlap even when a read takes longer than the 150 ms interval;
+        /// any failure restarts reading on the device and polling goes on.
         /// </summary>
         private void TimerRCCPElapsed(object d, System.Timers.ElapsedEventArgs e)
         {
@@ -1076,7 +1082,13 @@ namespace Alnolor.Componentes
             }
             finally
             {
-                this.timerRCCP.Enabled = true;
+                lock (this.lockLeitura)
+                {
+                    if (this.leituraAtiva)
+                    {
+                        this.timerRCCP.Enabled = true;
+                    }
+                }
             }
         }
 
@@ -1147,7 +1159,8 @@ namespace Alnolor.Componentes
 
         /// <summary>
         /// Same pattern as the RCCP poll: the timer is off while LePesoBSI runs and is turned back
-        /// on in finally, so ticks never overlap; any exception restarts reading on the device.
+        /// on in finally while the link is open, so ticks never overlap; any exception restarts
+        /// reading on the device.
         /// </summary>
         private void TimerBSIElapsed(object d, System.Timers.ElapsedEventArgs e)
         {
@@ -1163,7 +1176,13 @@ namespace Alnolor.Componentes
             }
             finally
             {
-                this.timerBSI.Enabled = true;
+                lock (this.lockLeitura)
+                {
+                    if (this.leituraAtiva)
+                    {
+                        this.timerBSI.Enabled = true;
+                    }
+                }
             }
         }
 
@@ -1197,6 +1216,10 @@ namespace Alnolor.Componentes
 
         public bool Fecha()
         {
+            lock (this.lockLeitura)
+            {
+                this.leituraAtiva = false;
+            }
             switch (this.Tipo)
             {
                 case TiposBalancas.BSI:
@@ -1395,7 +1418,7 @@ namespace Alnolor.Componentes
             switch (this.Tipo)
             {
                 case TiposBalancas.Easylink9091AC:
-                    ((TT400Easylink)this.periferico).SolicitaZerarPeso();
+                    ((T9091ACEasyLink)this.periferico).SolicitaZerarPeso();
                     break;
                 case TiposBalancas.EasylinkTI400:
                     this.easylinkTI.SolicitaZerarPeso();
@@ -1472,7 +1495,7 @@ namespace Alnolor.Componentes
             switch (this.Tipo)
             {
                 case TiposBalancas.Easylink9091AC:
-                    this.easylinkTI.SolicitaMacAdressEVersao();
+                    this.easylink9091AC.SolicitaMacAdressEVersao();
                     result = true;
                     break;
                 case TiposBalancas.EasylinkTI400:
@@ -1581,6 +1604,11 @@ namespace Alnolor.Componentes
                     this.ensakDuplo.RemoveTodosEventos();
                     this.ensakDuplo.Dispose();
                     break;
+                // T9700Granel
+                case TiposBalancas.T9700Granel:
+                    this.t9700Granel.RemoveTodosEventos();
+                    this.t9700Granel.Dispose();
+                    break;
                 // OhausAV
                 case TiposBalancas.OhausAV:
                     this.ohausAV.RemoveTodosEventos();
@@ -1619,7 +1647,7 @@ namespace Alnolor.Componentes
                     break;
                 case TiposBalancas.T9700Granel:
                     System.Threading.Thread.Sleep(2000);
-                    this.ensakDuplo.ForcaZeroBalanca();
+                    this.t9700Granel.ForcaZeroBalanca();
                     break;
                 default:
                     // nada faz
