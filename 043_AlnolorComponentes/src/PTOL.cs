@@ -117,6 +117,7 @@ namespace Alnolor.Componentes
         {            
             Exception exc = new Exception("Tamanho da Mensagem excedeu o permitido: " + this.bytesMsgRec.ToString() + " BYTES");
             this.bytesMsgRec = 0;
+            maquina = new FuncaoMaquinaEstado(EstadoChecksum);
             OnErroProtocolo(exc);
         }
 
@@ -251,16 +252,16 @@ namespace Alnolor.Componentes
                 return;
             }
 
+            if (bytesMsgRec >= msgRec.Length)
+            {
+                ReinicializaTratamento();
+                return;
+            }
             if ((isPossuiDadosBinarios) && (dado == DLE))
             {
                 maquina = new FuncaoMaquinaEstado(ValorBinario);
                 msgRec[bytesMsgRec] = DLE;
                 bytesMsgRec++;
-                return;
-            }
-            if (bytesMsgRec >= msgRec.Length)
-            {
-                ReinicializaTratamento();
                 return;
             }
             msgRec[bytesMsgRec] = dado;
