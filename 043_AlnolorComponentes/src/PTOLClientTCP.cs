@@ -43,6 +43,7 @@ namespace Alnolor.Componentes
             }
 
 
+            this.PTOL.Remetente = e.EnderecoRemetente;
             this.PTOL.TrataDados(e.Dado);
         }
         public void NaMensagemPTOLValida(object sender, DadosProntosPTOLEventArgs e)
@@ -64,7 +65,9 @@ namespace Alnolor.Componentes
         public override bool Envia(byte[] Dado,int Qtd, bool quebraPacote = false, int maxBuffer = 1024)
         {
             byte[] tx;
-            int sizetx = this.PTOL.GeraMensagem(Dado, out tx);
+            byte[] dadoEnvio = new byte[Qtd];
+            Array.Copy(Dado, dadoEnvio, Qtd);
+            int sizetx = this.PTOL.GeraMensagem(dadoEnvio, out tx);
             if (ClienteTCP.Connected)
             {
                 FazEnvioPacote(tx, sizetx, quebraPacote, maxBuffer);
