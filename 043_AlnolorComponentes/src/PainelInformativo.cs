@@ -215,10 +215,9 @@ namespace Alnolor.Componentes
                         (ProtocoloComunicacao as SpiderARM).MontaDados(dados, out bytes);
 
                         // The framed bytes are turned into a string only because
-                        // EnviaMensagemPeriferico takes chars here; UTF-7 decoding of arbitrary
-                        // bytes can change or expand them, so the chars sent may differ from the
-                        // framed bytes.
-                        string bytesEmString = System.Text.Encoding.UTF7.GetString(bytes, 0, bytes.Length);
+                        // EnviaMensagemPeriferico takes chars here; Latin-1 maps each byte to one
+                        // char of the same value, so the chars sent match the framed bytes.
+                        string bytesEmString = System.Text.Encoding.GetEncoding(28591).GetString(bytes, 0, bytes.Length);
 
                         retorno = EnviaMensagemPeriferico(bytesEmString.ToCharArray());
                         break;
@@ -235,7 +234,7 @@ namespace Alnolor.Componentes
 
                         (ProtocoloComunicacao as SpiderARMMF).MontaDados(dados, out bytes);
 
-                        string bytesEmString = System.Text.Encoding.UTF7.GetString(bytes, 0, bytes.Length);
+                        string bytesEmString = System.Text.Encoding.GetEncoding(28591).GetString(bytes, 0, bytes.Length);
 
                         retorno = EnviaMensagemPeriferico(bytesEmString.ToCharArray());
                         break;
@@ -292,8 +291,7 @@ namespace Alnolor.Componentes
                 pacoteEnvio[pInsercao] = comando;
                 pInsercao++;
 
-                EnviaMensagemPeriferico(pacoteEnvio, false, 1024);
-                retorno = true;
+                retorno = EnviaMensagemPeriferico(pacoteEnvio, false, 1024);
             }
 
             return retorno;
