@@ -27,6 +27,8 @@ namespace Alnolor.Componentes
 
         private TCPClientAlnolor tcpclient;
 
+        private int geracaoTemporizador;
+
         private int portaLeitura;
         /// <summary>
         /// Atributo de configuração
@@ -135,8 +137,8 @@ namespace Alnolor.Componentes
         {
             Byte[] mensagemLigaLampada;
 
-            // Any state other than Vermelho, including Falha, is sent as green ('1') here.
-            if (EstadoLampada == EstadoLampadaPainelLeitor.Vermelho)
+            // Vermelho and Falha are sent as red ('2'); any other state is sent as green ('1') here.
+            if (EstadoLampada == EstadoLampadaPainelLeitor.Vermelho || EstadoLampada == EstadoLampadaPainelLeitor.Falha)
             {
                 // The same path serves AIMCodeId and SymbolCodeId, so their protocol classes must
                 // be usable as LCB_Light or the cast yields null and this call throws.
@@ -240,8 +242,8 @@ namespace Alnolor.Componentes
 
         public override bool Fecha()
         {
-            // Short-circuit: if the base close fails, the TCP client is not closed.
-            return (base.Fecha() && (tcpclient == null || tcpclient.Fecha()));
+            // Both connections are always closed; the result is true only if both closes succeed.
+            return (base.Fecha() & (tcpclient == null || tcpclient.Fecha()));
         }
 
         /// <summary>
@@ -253,12 +255,18 @@ namespace Alnolor.Componentes
         /// <param name="tempo">Tempo em milisegundos para a lâmpada permanecer verde.</param>
         public void AcenderLampadaVerdePorTempo(int tempo)
         {
-            // A new timer per call; an earlier timer still running will also turn the lamp red
-            // when it fires, possibly cutting a later green period short.
+            // A new timer per call; only the most recent timer turns the lamp red when it fires.
+            int geracao = ++geracaoTemporizador;
             TemporizadorLampada temporizador = new TemporizadorLampada();
             EstadoLampada = EstadoLampadaPainelLeitor.Verde;
             temporizador.RemoveTick(new EventHandler(timer_Tick));
-            temporizador.AddTick(new EventHandler(timer_Tick));
+            temporizador.AddTick(new EventHandler(delegate(object s, EventArgs ev)
+            {
+                if (geracao == geracaoTemporizador)
+                {
+                    timer_Tick(s, ev);
+                }
+            }));
             temporizador.Inicia(tempo);
         }
 
