@@ -81,7 +81,7 @@ namespace Alnolor.Componentes
                 // at the first byte equal to 3.
                 st[i = i + 1] = this.CalcBcc;
                 // Replies are then handled by AguardaResp.
-                this.Mensagem = Encoding.UTF7.GetString(st, 0, i = i + 1);
+                this.Mensagem = Encoding.GetEncoding("iso-8859-1").GetString(st, 0, i = i + 1);
 
                 this.maquina = new FuncaoMaquinaEstado(this.AguardaResp);
                 return Mensagem;
