@@ -109,8 +109,15 @@ namespace Alnolor.Componentes
                     {
                         // With this option the worker ends after draining the queue, and clearing
                         // _thread lets the next TrataDados start a new one.
-                        this._stopThread = true;
-                        this._thread = null;
+                        lock (locker)
+                        {
+                            if (MsgDados == null || MsgDados.Count == 0)
+                            {
+                                this._stopThread = true;
+                                this._thread = null;
+                                return;
+                            }
+                        }
                     }
                     else
                     {
@@ -168,19 +175,25 @@ namespace Alnolor.Componentes
             int r = 0;
             try
             {
-                MsgDados.Enqueue(Dados);
-                // The worker is started lazily by the first chunk; later chunks only enqueue.
-                if (this._thread == null)
+                Thread anterior = this._thread;
+                if (anterior != null && this._stopThread)
+                    anterior.Join();
+                lock (locker)
                 {
-                    this._thread = new Thread(new ThreadStart(this.TrataMensagem));
-                    this._thread.IsBackground = true;
-                    this._thread.Name = string.Format("Thread Protocolo Peso - {0}", this.Remetente);
-                    this._stopThread = false;
-                    _thread.Start();
-                    // Removing before adding keeps a single Disposed handler even when the worker
-                    // is restarted repeatedly.
-                    this.Disposed -= Periferico_Disposed;
-                    this.Disposed += Periferico_Disposed;
+                    MsgDados.Enqueue(Dados);
+                    // The worker is started lazily by the first chunk; later chunks only enqueue.
+                    if (this._thread == null || !this._thread.IsAlive)
+                    {
+                        this._thread = new Thread(new ThreadStart(this.TrataMensagem));
+                        this._thread.IsBackground = true;
+                        this._thread.Name = string.Format("Thread Protocolo Peso - {0}", this.Remetente);
+                        this._stopThread = false;
+                        _thread.Start();
+                        // Removing before adding keeps a single Disposed handler even when the worker
+                        // is restarted repeatedly.
+                        this.Disposed -= Periferico_Disposed;
+                        this.Disposed += Periferico_Disposed;
+                    }
                 }
                 r = Dados.Length;
             }
@@ -235,9 +248,10 @@ namespace Alnolor.Componentes
                             this._thread.Abort();//Forca o termino da Thread
                     }
                 }
-                // Cleared even if the thread is still running, so a later TrataDados can start a
-                // second worker alongside it.
-                this._thread = null;
+                // Cleared only once the thread has ended; a later TrataDados waits for a stopping
+                // worker before starting a new one.
+                if (this._thread != null && !this._thread.IsAlive)
+                    this._thread = null;
             }
         }
 
