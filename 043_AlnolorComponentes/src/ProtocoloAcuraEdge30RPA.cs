@@ -97,11 +97,12 @@ namespace Alnolor.Componentes
 
 		private void FazTratamentoKeepAlive()
 		{
-			if(this._OnLeituraPronta != null)
+			AntenaRFEventHandler? handler = this._OnLeituraPronta;
+			if(handler != null)
 			{
 				AntenaRFEventArgs args = default(AntenaRFEventArgs);
 				args.Evento = EnumEventoOcorridoLeitor.KeepAlive;
-				this._OnLeituraPronta(this, args);
+				handler(this, args);
 			}
 		}
 
@@ -163,31 +164,36 @@ namespace Alnolor.Componentes
 						args.R96 = args.R96.Substring(1, args.R96.Length - 1);
 						args.AES128 = s[2];
 						args.AES128 = args.AES128.Substring(1, args.AES128.Length - 1);
-						// RSSI and antenna conversions use the current culture and throw on
-						// non-numeric text.
-						args.RSSI = System.Convert.ToDecimal(s[3]);
+						// RSSI is read with the invariant culture, the antenna with the current
+						// culture; both throw on non-numeric text.
+						args.RSSI = System.Convert.ToDecimal(s[3], System.Globalization.CultureInfo.InvariantCulture);
 						args.IdAntena = Convert.ToInt32(s[4]);
 					}
 
 					args.Evento = EnumEventoOcorridoLeitor.TAG;
 
-					this._OnLeituraPronta(this, args);
+					this._OnLeituraPronta?.Invoke(this, args);
 				}
 			}
 		}
 
 		/// <summary>
-		/// Every byte up to the carriage return is stored with no length check, so a line longer
-		/// than msgRec overflows the buffer and throws.
+		/// Every byte up to the carriage return is stored; a line longer than msgRec is dropped
+		/// and the parser starts over.
 		/// </summary>
 		private void SearchForEndOfLine(byte d)
 		{
 			if(d == System.Convert.ToByte(((char) 13)))
 				this.maquina = new FuncaoMaquinaEstado(this.SearchForRetorno);
-			else
+			else if(this.bytesMsgRec < this.msgRec.Length)
 			{
 				this.msgRec[this.bytesMsgRec] = d;
 				this.bytesMsgRec ++;
+			}
+			else
+			{
+				this.maquina = new FuncaoMaquinaEstado(this.Start);
+				this.LimpaMsgRec();
 			}
 		}
 
