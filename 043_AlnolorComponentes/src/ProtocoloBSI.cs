@@ -329,6 +329,9 @@ namespace Alnolor.Componentes
             // Kept for ProcessaMensagem, where 'S' means stable and '+' overload.
             bStatus = d;
             this.vContLimpa = 0;
+            this.peso = string.Empty;
+            this.tara = string.Empty;
+            this.rssi = string.Empty;
             maquina = new FuncaoMaquinaEstado(TrataRetornoComando_Peso);
         }
 
@@ -336,8 +339,8 @@ namespace Alnolor.Componentes
         {
             listaBytesMensagem.Add(d);
             vContLimpa++;
-            // Weight, tare and third field are 9 characters each; the fields accumulate because
-            // Inicializa only runs on error or after processing.
+            // Weight, tare and third field are 9 characters each; they are restarted when a
+            // weight reply begins.
             this.peso += System.Convert.ToChar(d);
             if (vContLimpa >= 9)
             {
@@ -490,6 +493,7 @@ namespace Alnolor.Componentes
             // a protocol error and stays here, so the next 'A' resumes.
             if (d == Convert.ToByte('A'))
             {
+                this.pmp = string.Empty;
                 this.maquina = new FuncaoMaquinaEstado(TrataRetornoComandoReadAPW_PMP);
             }
             else

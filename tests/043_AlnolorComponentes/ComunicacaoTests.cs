@@ -120,5 +120,25 @@ namespace Tests
             Assert.False(pesagem.Movimento);
             Assert.False(pesagem.PesoNegativo);
         }
+
+        [Fact]
+        public void BsiDuasLeiturasDePesoAntesDaQuantidadeDaoAUltima()
+        {
+            ProtocoloBSI protocolo = new ProtocoloBSI();
+            DadosDePesagemGenerico pesagem = default(DadosDePesagemGenerico);
+            using (ManualResetEventSlim pronto = new ManualResetEventSlim())
+            {
+                protocolo.OnDadosProntos += (s, e) => { pesagem = e; pronto.Set(); };
+                string tara = "0.500".PadLeft(9) + "0".PadLeft(9);
+                foreach (string resposta in new[] { "AS" + "12.000".PadLeft(9) + tara, "AS" + "12.345".PadLeft(9) + tara, "DNA" + "0.010".PadLeft(12), "DCA" + "5".PadLeft(8) })
+                {
+                    byte[] quadro;
+                    protocolo.GeraMensagem(Encoding.ASCII.GetBytes(resposta), out quadro);
+                    protocolo.TrataDados(quadro);
+                }
+                Assert.True(pronto.Wait(5000));
+            }
+            Assert.Equal(12.345m, pesagem.Peso);
+        }
     }
 }
