@@ -150,8 +150,12 @@ namespace Alnolor.Componentes
                     }
                     args.Evento = EnumEventoOcorridoLeitor.TAG;
                     args.TipoTAG = EnumTipoTAG.GEN2;//alterado tipo de TAG para tratar como o leitor Wireless CONEXÃO
-                    // Fields 3 and 4 are read without a length check past 3, so a short ERROR line
-                    // throws out of the handler.
+                    // Fields 3 and 4 hold antenna and RSSI; a shorter ERROR line is a protocol error.
+                    if (separado.Length < 5)
+                    {
+                        Mapa1();
+                        return;
+                    }
                     args.IdAntena = Convert.ToInt32(separado[3]);
                     args.RSSI = Convert.ToDecimal(separado[4]);
                     OnLeituraPronta(this, args);
