@@ -73,14 +73,14 @@ namespace Alnolor.Componentes.Protocolos.CameraAnaliseJanela
                     int imagemMaisBaixa = tempList.Min(x => x.Velocidade);
                     // The speed threshold is checked only against the lowest speed, so if that
                     // image is below it, no image is chosen even when faster ones qualify; two
-                    // images tied at the minimum make SingleOrDefault throw.
-                    SetImagem(tempList.Where(x => x.Velocidade == imagemMaisBaixa && x.Velocidade >= velocidade).SingleOrDefault());
+                    // images tied at the minimum yield the first of them.
+                    SetImagem(tempList.Where(x => x.Velocidade == imagemMaisBaixa && x.Velocidade >= velocidade).FirstOrDefault());
                     break;
                 case CameraTipoDeDisparo.Traseiro:
                     int imagemMaisAlta = tempList.Max(x => x.Velocidade);
                     // Same rule for the rear trigger: only the highest speed is tested, and a tie
-                    // at the maximum throws instead of picking one.
-                    SetImagem(tempList.Where(x => x.Velocidade == imagemMaisAlta && x.Velocidade >= velocidade).SingleOrDefault());
+                    // at the maximum picks the first one.
+                    SetImagem(tempList.Where(x => x.Velocidade == imagemMaisAlta && x.Velocidade >= velocidade).FirstOrDefault());
                     break;
             }
 
