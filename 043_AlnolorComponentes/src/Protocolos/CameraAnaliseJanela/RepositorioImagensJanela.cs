@@ -166,10 +166,9 @@ namespace Alnolor.Componentes.Protocolos.CameraAnaliseJanela
         /// <param name="dataFimDaJanela">Data/Hora final da janela</param>
         public void MoverImagensParaPastaDoDia(DateTime dataFimDaJanela)
         {
-            // Month and day are appended without zero padding, so 5 Nov 2019 gives
-            // "Imagens_2019115" and 15 Jan 2019 gives the same name; the date is taken from the
-            // clock, not from dataFimDaJanela.
-            string nomePasta = this.DiretorioParaMonitorar + "\\" + "Imagens_" + DateTime.Now.Year + DateTime.Now.Month + DateTime.Now.Day;
+            // Month and day are appended with zero padding, so 5 Nov 2019 gives
+            // "Imagens_20191105"; the date is taken from dataFimDaJanela.
+            string nomePasta = this.DiretorioParaMonitorar + "\\" + "Imagens_" + dataFimDaJanela.Year + dataFimDaJanela.Month.ToString("00") + dataFimDaJanela.Day.ToString("00");
             
             if (!Directory.Exists(nomePasta))
             {
