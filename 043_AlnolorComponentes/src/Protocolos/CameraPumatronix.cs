@@ -206,7 +206,10 @@ namespace Alnolor.Componentes.Protocolos
 
                             // The file name is drawn in white, 10 pt, 10 px from the top-left
                             // corner of the image.
-                            graph.DrawString(fileName, new Font("Microsoft Sans Serif", 10), Brushes.White, new Point(10, 10));
+                            using (Font font = new Font("Microsoft Sans Serif", 10))
+                            {
+                                graph.DrawString(fileName, font, Brushes.White, new Point(10, 10));
+                            }
                             
                             using (Bitmap saveImg = new Bitmap(img))
                             {
