@@ -75,7 +75,7 @@ namespace Alnolor.Componentes {
 
 			try {
 
-				WebClient objWC = new WebClient();
+				using ( WebClient objWC = new WebClient() ) {
 
 				if (this.UtilizaProxy) {
 					WebProxy theProxy = new WebProxy(this.ProxyServer, this.ProxyPort);
@@ -102,6 +102,7 @@ namespace Alnolor.Componentes {
 							}
 						}
 					}
+				}
 				}
 			}
 			catch(Exception exp) {
