@@ -304,7 +304,7 @@ namespace Alnolor.Componentes
 
                 try
                 {
-                    using (SqlDataAdapter DataAdapter = new SqlDataAdapter(String.Format(Consts.QUERY_SELECT_PAGINACAO, Campos, Ordem, Tabela, Filtro, IndiceInicial, IndiceFinal), Conexao))
+                    using (SqlDataAdapter DataAdapter = new SqlDataAdapter(String.Format(Consts.QUERY_SELECT_PAGINACAO, Campos, Ordem, Tabela, string.IsNullOrEmpty(Filtro) ? "1=1" : Filtro, IndiceInicial, IndiceFinal), Conexao))
                     {
                         DataAdapter.Fill(resposta);
                     }

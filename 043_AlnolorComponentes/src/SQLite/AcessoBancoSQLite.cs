@@ -178,12 +178,12 @@ namespace Alnolor.Componentes.SQLite {
             try {
                 string Valor = string.Format(@"SELECT * FROM ( 
                                          SELECT {0}, ROW_NUMBER() OVER(ORDER BY {1}) AS RowNumber 
-                                         FROM {2} WHERE {3}) 
+                                         FROM {2} {3}) 
                                          AS [Registros] WHERE Registros.RowNumber BETWEEN {4} AND {5}",
                                         Campos,
                                         Ordem,
                                         Tabela,
-                                        Filtro,
+                                        string.IsNullOrEmpty(Filtro) ? string.Empty : "WHERE " + Filtro,
                                         IndiceInicial,
                                         IndiceFinal);
 
