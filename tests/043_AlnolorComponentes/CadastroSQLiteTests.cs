@@ -101,5 +101,24 @@ namespace Tests
                 Assert.False(busca.ValidaChave(1));
             }
         }
+
+        [Fact]
+        public void LocalizaComTransacaoMantemATransacaoAberta()
+        {
+            using (ProdutoCadastro cadastro = new ProdutoCadastro(Conexao))
+            {
+                cadastro.AbreConexao();
+                SQLiteTransaction transacao = cadastro.Conexao.BeginTransaction();
+                using (SQLiteCommand cmd = new SQLiteCommand("INSERT INTO tbProduto (PRD_CODIGO, PRD_DESCRICAO) VALUES (1, 'Queijo prato')", cadastro.Conexao, transacao))
+                    cmd.ExecuteNonQuery();
+
+                Assert.True(cadastro.Localiza(1, transacao), cadastro.UltimaExcecao?.ToString());
+                Assert.False(cadastro.Localiza(2, transacao));
+                transacao.Commit();
+            }
+
+            using (ProdutoCadastro busca = new ProdutoCadastro(Conexao))
+                Assert.True(busca.Localiza(1), busca.UltimaExcecao?.ToString());
+        }
     }
 }

@@ -254,7 +254,8 @@ namespace Alnolor.Componentes.SQLite
 		{
 			try
 			{
-				this.AbreConexao();
+				if (transacao == null)
+					this.AbreConexao();
 
 				using (DataSet resultLocaliza = Localiza(SELECT, valorPesquisa, transacao, blnPadraoPrimeiro))
 					return (resultLocaliza.Tables.Count == 1 && resultLocaliza.Tables[0].Rows.Count == 1);
@@ -267,7 +268,8 @@ namespace Alnolor.Componentes.SQLite
 			}
 			finally
 			{
-				this.FechaConexao();
+				if (transacao == null)
+					this.FechaConexao();
 			}
 		}
 
@@ -315,7 +317,8 @@ namespace Alnolor.Componentes.SQLite
 		{
 			try
 			{
-				this.AbreConexao();
+				if (transacao == null)
+					this.AbreConexao();
 				using (DataSet retornoSelect = new DataSet())
 				{
 					using (SQLiteDataAdapter comandoSelect = new SQLiteDataAdapter(SELECTSQL, this.Conexao))
@@ -372,7 +375,8 @@ namespace Alnolor.Componentes.SQLite
 			}
 			finally
 			{
-				this.FechaConexao();
+				if (transacao == null)
+					this.FechaConexao();
 			}
 		}
 
@@ -651,7 +655,8 @@ namespace Alnolor.Componentes.SQLite
 		{
 			try
 			{
-				this.AbreConexao();
+				if (transaction == null)
+					this.AbreConexao();
 
 				using (DataSet resultado = new DataSet())
 				{
@@ -687,7 +692,8 @@ namespace Alnolor.Componentes.SQLite
 			}
 			finally
 			{
-				this.FechaConexao();
+				if (transaction == null)
+					this.FechaConexao();
 			}
 		}
 
