@@ -79,7 +79,7 @@ namespace Alnolor.Componentes
                 {
                         // Pads with spaces until the text is at least as wide as the control, so
                         // the loop shows a gap and the text reappears from the right.
-                        sScrollText = " " + TextToScroll.Replace('\n', ' ');
+                        sScrollText = " " + (TextToScroll ?? string.Empty).Replace('\n', ' ');
                         Font f = new Font(Font.Name, Font.Size, Font.Style, GraphicsUnit.Pixel);
 
                         if (TextRenderer.MeasureText(sScrollText, f).Width < Width)
@@ -91,12 +91,17 @@ namespace Alnolor.Componentes
                        {
                             sScrollText += " "; // add spaces to text to scroll
                          }
+                        f.Dispose();
                 }
 
                 // scroll text
-                sScrollText = sScrollText.Substring(1, sScrollText.Length - 1)
-                    + sScrollText.Substring(0, 1);
-                this.SetAtualiza(sScrollText);
+                string sAtual = sScrollText;
+                if (sAtual == null)
+                    continue;
+                string sRodado = sAtual.Substring(1, sAtual.Length - 1)
+                    + sAtual.Substring(0, 1);
+                Interlocked.CompareExchange(ref sScrollText, sRodado, sAtual);
+                this.SetAtualiza(sRodado);
                 Thread.Sleep(IntervaloRefresh);
             }
 
