@@ -81,10 +81,17 @@ namespace Alnolor.Componentes
                 maquina = recebeBarcode;
                 FazTratamentoDadoRecebido();
             }
+            else if (recebido == 2)
+            {
+                recebeBarcode(recebido);
+            }
+            else if (bytesMsgRec >= msgRec.Length)
+            {
+                // A frame longer than msgRec is discarded.
+                maquina = recebeBarcode;
+            }
             else
             {
-                // There is no length check. A frame longer than msgRec overruns the array with an
-                // exception.
                 msgRec[bytesMsgRec] = recebido;
                 bytesMsgRec++;
             }

@@ -140,5 +140,20 @@ namespace Tests
             }
             Assert.Equal(12.345m, pesagem.Peso);
         }
+
+        [Fact]
+        public void SickLeQuadroSeguinteAUmQuadroSemFim()
+        {
+            Sick leitor = new Sick();
+            string lido = null;
+            using (ManualResetEventSlim pronto = new ManualResetEventSlim())
+            {
+                leitor.OnLeituraPronta += (s, e) => { lido = e.DadoLido; pronto.Set(); };
+                leitor.TrataDados(new byte[] { 2 }.Concat(Enumerable.Repeat((byte)'7', 5000)).ToArray());
+                leitor.TrataDados(Encoding.ASCII.GetBytes("\u00027891234567895\r"));
+                Assert.True(pronto.Wait(5000));
+            }
+            Assert.Equal("7891234567895", lido);
+        }
     }
 }
