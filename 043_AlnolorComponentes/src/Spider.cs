@@ -84,7 +84,7 @@ namespace Alnolor.Componentes
 
                 // The final ++i turns the last index into a count, so the string covers the frame
                 // up to and including the BCC.
-                Mensagem = System.Text.Encoding.UTF7.GetString(tempData, 0, ++i);
+                Mensagem = System.Text.Encoding.GetEncoding(28591).GetString(tempData, 0, ++i);
                 maquina = AguardaResp;
                 return Mensagem;
             }
