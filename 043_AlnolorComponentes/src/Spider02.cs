@@ -96,7 +96,7 @@ namespace Alnolor.Componentes
 
                 tempData[++i] = this.CalculaBCC(tempData);
 
-                Mensagem = System.Text.Encoding.UTF7.GetString(tempData, 0, ++i);
+                Mensagem = System.Text.Encoding.GetEncoding(28591).GetString(tempData, 0, ++i);
                 maquina = AguardaResp;
                 return Mensagem;
             }
