@@ -15,13 +15,13 @@ namespace Alnolor.Componentes
 
         /// <summary>
         /// Frame: SOH, STX, six fixed header bytes, text, ETX, then the CRC16 high byte followed by
-        /// the low byte. The result is Mensagem.Length + 11 bytes.
+        /// the low byte. The result is Mensagem.Length + 10 bytes.
         /// </summary>
         public override Int32 GeraMensagem(Byte[] Mensagem, out Byte[] Retorno)
         {
             Int32 tam = 0;
 
-            Retorno = new byte[Mensagem.Length + 11];
+            Retorno = new byte[Mensagem.Length + 10];
 
             Retorno[tam] = 0x01;
             tam += 1;
