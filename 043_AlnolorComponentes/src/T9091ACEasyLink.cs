@@ -256,24 +256,24 @@ namespace Alnolor.Componentes
                 // Verifica o estado da balança
                 dadosPesagem.CaixaPosicionada = (StatusPesagem & 0x01) != 0;
                 // Masks 0x03, 0x05, 0x06 and 0x07 test more than one bit, so each of these flags
-                // is true whenever any of its bits is set.
+                // is true only when all of its bits are set.
                 dadosPesagem.EsperandoResposta = (StatusPesagem & 0x02) != 0;
-                dadosPesagem.CaixaEntrando = (StatusPesagem & 0x03) != 0;
+                dadosPesagem.CaixaEntrando = (StatusPesagem & 0x03) == 0x03;
                 dadosPesagem.CaixaSaindo = (StatusPesagem & 0x04) != 0;
-                dadosPesagem.BalancaVazia = (StatusPesagem & 0x05) != 0;
-                dadosPesagem.EsperandoRetirada = (StatusPesagem & 0x06) != 0;
-                dadosPesagem.EconomiaEnergia = (StatusPesagem & 0x07) != 0;
+                dadosPesagem.BalancaVazia = (StatusPesagem & 0x05) == 0x05;
+                dadosPesagem.EsperandoRetirada = (StatusPesagem & 0x06) == 0x06;
+                dadosPesagem.EconomiaEnergia = (StatusPesagem & 0x07) == 0x07;
 
 
 
                 // Verifica o estado da máquina
                 dadosPesagem.SistemaPausado = (StatusMaquina & 0x01) != 0;
                 dadosPesagem.CaixasProximas = (StatusMaquina & 0x02) != 0;
-                dadosPesagem.CaixaMaiorBalanca = (StatusMaquina & 0x03) != 0;
+                dadosPesagem.CaixaMaiorBalanca = (StatusMaquina & 0x03) == 0x03;
                 dadosPesagem.ErroSensor = (StatusMaquina & 0x04) != 0;
-                dadosPesagem.ErroMotor = (StatusMaquina & 0x05) != 0;
-                dadosPesagem.ErroRolete = (StatusMaquina & 0x06) != 0;
-                dadosPesagem.EmergencaPressionada = (StatusMaquina & 0x07) != 0;
+                dadosPesagem.ErroMotor = (StatusMaquina & 0x05) == 0x05;
+                dadosPesagem.ErroRolete = (StatusMaquina & 0x06) == 0x06;
+                dadosPesagem.EmergencaPressionada = (StatusMaquina & 0x07) == 0x07;
 
                 if (e.DadoPronto.Length > 56)
                 {
