@@ -20,10 +20,10 @@ namespace Alnolor.Componentes
         private bool _inserindoMensagem;
 
         /// <summary>
-        /// Static, but replaced by each constructor call. EnviaTCP takes it again while the worker
+        /// One per instance, set by the constructor. EnviaTCP takes it again while the worker
         /// already holds it, which works because Monitor locks are re-entrant on the same thread.
         /// </summary>
-        private static Object _lockOperacao;
+        private readonly Object _lockOperacao;
         public TCPMessageManager(int tempoEntreTentativas)
         {
             _lockOperacao = new Object();
@@ -76,9 +76,9 @@ namespace Alnolor.Componentes
                         {
                             //aqui tratar exclusão de mensagens
                             DadosMensagemTCP dados = (DadosMensagemTCP)enumerator.Value;
-                            // TentativasEfetuadas starts at 1 and rises after each send. With
-                            // Tentativas = 3 the message is sent on two passes and dropped on the
-                            // third.
+                            // TentativasEfetuadas starts at 0 and rises after each send. With
+                            // Tentativas = 3 the message is sent on three passes and dropped on the
+                            // fourth.
                             if (dados.TentativasEfetuadas >= dados.Tentativas)
                             {
                                 mensagensRetirarDaFila.Add(enumerator.Key.ToString());
@@ -158,12 +158,17 @@ namespace Alnolor.Componentes
                 d.Porta = porta;
                 d.ChaveCriptografia = chaveCripto;
                 d.Tag = tag;
-                d.TentativasEfetuadas = 1;
+                d.TentativasEfetuadas = 0;
                 d.Tentativas = tentativas;
                 // opCode is parsed as a decimal integer and written as lowercase hex, e.g. "26"
                 // becomes "0x1a". A non-numeric opCode throws here.
                 d.OpCode = string.Format("0x{0:x2}", Convert.ToInt32(opCode));
                 string hashCode = GeraHashCode();
+                while (this._mensagens_transito.ContainsKey(hashCode))
+                {
+                    Thread.Sleep(1);
+                    hashCode = GeraHashCode();
+                }
                 d.HashCode = hashCode;
                 // The code goes at the very end so PegaHashCode can find it by taking the last 14
                 // characters of a reply.
@@ -248,9 +253,23 @@ namespace Alnolor.Componentes
             lock (_lockOperacao)
             {
                 bool enviado = false;
-                System.Net.NetworkInformation.Ping pingSender = new Ping();
-                //Testa se a maquina está funcionando.
-                if (pingSender.Send(d.IP.Trim(), 10).Status == IPStatus.Success)
+                bool maquinaAtiva = false;
+                using (System.Net.NetworkInformation.Ping pingSender = new Ping())
+                {
+                    try
+                    {
+                        //Testa se a maquina está funcionando.
+                        maquinaAtiva = pingSender.Send(d.IP.Trim(), 10).Status == IPStatus.Success;
+                    }
+                    catch (System.Exception ex)
+                    {
+                        if (this.onErro != null)
+                        {
+                            this.onErro.Invoke(this, new EventoPadrao(ex.Message, d));
+                        }
+                    }
+                }
+                if (maquinaAtiva)
                 {
                     //Converte a Mensagem em bytes
                     byte[] mensagem_original = new byte[d.Mensagem.Length];
