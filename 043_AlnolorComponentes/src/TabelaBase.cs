@@ -436,14 +436,14 @@ namespace Alnolor.Componentes
                 if (typeof(T) == typeof(string)) {
                     str.Append('\'');
                 }
-                str.Append(valores[i]);
+                str.Append(typeof(T) == typeof(string) ? (object)Convert.ToString(valores[i]).Replace("'", "''") : valores[i]);
                 if (typeof(T) == typeof(string)) {
                     str.Append('\'');
                 }
                 str.Append(' ');
                 if (i != (parametros.Count - 1))
                 {
-                    str.Append("and");
+                    str.Append("and ");
                 }
             }
             // Trim removes the space left after the last value.
@@ -468,11 +468,11 @@ namespace Alnolor.Componentes
                 {
                     if (i > 0)
                     {
-                        where = where + "and" + _camposDaPesquisa[i] + " = " + _camposDaPesquisa[i];
+                        where = where + " and " + _camposDaPesquisa[i] + " = " + GetParametro(_camposDaPesquisa[i]);
                     }
                     else
                     {
-                        where = _camposDaPesquisa[i] + " = " + _camposDaPesquisa[i];
+                        where = _camposDaPesquisa[i] + " = " + GetParametro(_camposDaPesquisa[i]);
                     }
                 }
                 where = "WHERE " + where;
