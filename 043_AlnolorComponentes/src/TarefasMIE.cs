@@ -25,11 +25,12 @@ namespace Alnolor.Componentes
             {
                 this.AbreConexao();
                 // The task number is an int, so formatting it into the SQL adds only digits. Any
-                // error is swallowed and an empty DataSet is returned.
+                // error is passed on to the caller.
                 new System.Data.SqlClient.SqlDataAdapter(string.Format("Select [param1],[qtdParam1],[param2],[qtdParam2],[param3],[qtdParam3],[param4],[qtdParam4] FROM tbTarefa WHERE tarefa = {0}", tarefa), this.Conexao).Fill(ds);
             }
             catch (Exception)
             {
+                throw;
             }
             finally
             {
@@ -119,7 +120,7 @@ namespace Alnolor.Componentes
             {
                 // Needs NomeDoComputadorComMIE set; a null machine name throws, and the catch
                 // below still reports true.
-                var mieService = new ServiceController("MIE_Server", this.NomeDoComputadorComMIE);
+                using (var mieService = new ServiceController("MIE_Server", this.NomeDoComputadorComMIE))
                 if (mieService.Status != ServiceControllerStatus.Running)
                 {
                     mieService.Start();
