@@ -250,15 +250,15 @@ namespace Alnolor.Componentes
                         da.Fill(ds);
                     }
                 }
-                catch (System.Exception) { }
+                catch (System.Exception) { throw; }
                 finally
                 {
                     this.FechaConexao();
                 }
 
-                // Returns MAX(numero) as read, with no increment here. A language with no texts
-                // gives NULL, which becomes an empty string and makes Convert.ToInt32 throw.
-                return Convert.ToInt32(ds.Tables[0].Rows[0]["ultimo"].ToString());
+                // Returns MAX(numero) + 1. A language with no texts gives NULL, which counts as 0.
+                object ultimo = ds.Tables[0].Rows[0]["ultimo"];
+                return (ultimo == DBNull.Value ? 0 : Convert.ToInt32(ultimo)) + 1;
             }
         }
 
