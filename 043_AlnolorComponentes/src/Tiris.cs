@@ -64,21 +64,22 @@ namespace Alnolor.Componentes
 
                     // The tag digits start at offset 8 of the frame, so a frame shorter than 8
                     // bytes cannot be decoded here.
-                    if (this._ponteiro > 2)
+                    if (this._ponteiro > 8)
                     {
 
                         e.DadoLido = System.Text.Encoding.UTF7.GetString(msgRec, 8, (this._ponteiro - 8));
 
                         // The same data as the previous frame is ignored until a short or empty
                         // frame clears _dadoAnterior.
-                        if (this._dadoAnterior != e.DadoLido)
+                        long valor;
+                        if (this._dadoAnterior != e.DadoLido && Int64.TryParse(e.DadoLido, out valor))
                         {
 
                             this._dadoAnterior = e.DadoLido;
 
                             // Pads to 13 digits. Example: "12345" gives "0000000012345".
-                            // Non-numeric data makes the conversion throw.
-                            e.DadoLido = String.Format("{0:0000000000000}", Convert.ToInt64(this._dadoAnterior));
+                            // Non-numeric data is not converted and is not sent.
+                            e.DadoLido = String.Format("{0:0000000000000}", valor);
 
                             Boolean enviaLeitura = false;
 
