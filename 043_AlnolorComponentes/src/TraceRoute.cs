@@ -72,7 +72,7 @@ namespace Alnolor.Componentes {
         }
 
         /// <summary>
-        /// Success ends the recursion; TtlExpired always goes to the next hop with no limit from
+        /// Success ends the recursion; TtlExpired goes to the next hop only while ttl is below
         /// maximoSaltos, and other statuses continue only while ttl is at most maximoSaltos.
         /// </summary>
         private IEnumerable<IPAddress> RastreiaSaltos(string hostNameOrAddress, int ttl) {
@@ -92,13 +92,18 @@ namespace Alnolor.Componentes {
             }
 
             if (ProcessoCancelado) {
+                pinger.Dispose();
                 return null;
             }
 
 
             // Timeout is 5000 ms per hop; with dontFragment set to true, the packet must not be
             // split.
-            reply = pinger.Send(hostNameOrAddress, 5000, buffer, pingerOptions);
+            try {
+                reply = pinger.Send(hostNameOrAddress, 5000, buffer, pingerOptions);
+            } finally {
+                pinger.Dispose();
+            }
 
             // An unreachable status counts as a failure of the whole trace only on the first hop.
             // Later hops just record the address and go on.
@@ -117,7 +122,9 @@ namespace Alnolor.Componentes {
             } else if (reply.Status == IPStatus.TtlExpired) {
                 addresses.Add(reply.Address);
                 IEnumerable<IPAddress> nextAddresses = null;
-                nextAddresses = RastreiaSaltos(hostNameOrAddress, ttl + 1);
+                if (ttl < maximoSaltos) {
+                    nextAddresses = RastreiaSaltos(hostNameOrAddress, ttl + 1);
+                }
                 if (nextAddresses != null) {
                     addresses.AddRange(nextAddresses);
                 }
