@@ -136,6 +136,7 @@ namespace Alnolor.Componentes.Utils
                         parent.SetValue("Level", 0);
                     }
                 }
+            if (parent != null) { parent.Close(); }
 
             //http://msdn.microsoft.com/en-us/library/dd317115(VS.85).aspx
             Avi.AVISTREAMINFOW avs = new Avi.AVISTREAMINFOW();
@@ -217,15 +218,17 @@ namespace Alnolor.Componentes.Utils
             Int32 abStride = m_Stride;
             // Points at the last bitmap row; rows are copied upward to turn the top-down bitmap
             // into a bottom-up DIB.
-            Int32 npStride = bmpd.Scan0.ToInt32() + wpStride * (m_Height - 1);
-            Int32 abUseage = m_FrameBuffer.ToInt32();
+            IntPtr npStride = new IntPtr(bmpd.Scan0.ToInt64() + (long)wpStride * (m_Height - 1));
+            IntPtr abUseage = m_FrameBuffer;
+            byte[] linha = new byte[abStride];
             for (int ii = 0; ii < m_Height; ii++)
             {
                 // Copies abStride bytes per row, the padded DIB stride, from the locked bitmap
                 // rows.
-                Avi.CopyMemory(abUseage, npStride, abStride);
-                abUseage += abStride;
-                npStride -= wpStride;
+                Marshal.Copy(npStride, linha, 0, abStride);
+                Marshal.Copy(linha, 0, abUseage, abStride);
+                abUseage = new IntPtr(abUseage.ToInt64() + abStride);
+                npStride = new IntPtr(npStride.ToInt64() - wpStride);
             }
 
             novoQuadro.UnlockBits(bmpd);
