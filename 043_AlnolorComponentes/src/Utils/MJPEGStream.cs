@@ -265,6 +265,7 @@ namespace Alnolor.Componentes.Utils
                             possivelEspacoDisponivelNoBufferParaBoundary = 0;
                             bytesUltimoBoundary = 0;
                             bytesDisponiveisNoBuffer = 0;
+                            buscaInicioDoJPG = true;
                         }
 
                         // Lê os bytes do stream
