@@ -155,5 +155,17 @@ namespace Tests
             }
             Assert.Equal("7891234567895", lido);
         }
+
+        [Fact]
+        public void Csn810DoisQuadrosNaMesmaLeituraDaoUmAvisoCadaUm()
+        {
+            // STX, sequencial, 'D', 6 de status, 'M', comprimento, largura e altura, ETX, checksum errado ("ZZ") e CR: 32 bytes.
+            byte[] quadro = Encoding.ASCII.GetBytes("\u00021D000000M001000000500000300\u0003ZZ\r");
+            Alnolor.Componentes.WIM.GIP.ProtocoloCSN810 protocolo = new Alnolor.Componentes.WIM.GIP.ProtocoloCSN810();
+            int avisos = 0;
+            protocolo.OnDadosCSN810Erro += (s, e) => avisos++;
+            protocolo.TrataDados(quadro.Concat(quadro).ToArray());
+            Assert.Equal(2, avisos);
+        }
     }
 }

@@ -78,15 +78,15 @@ namespace Alnolor.Componentes.WIM.GIP
 
         /// <summary>
         /// Any STX restarts the frame, even halfway through a frame or during error recovery. A
-        /// pending error is then dropped without its event. Bytes past index 32 of a single buffer
-        /// force the state back to waiting for STX before each one is handled. The return value
+        /// pending error is then dropped without its event. Every other byte is handed to the
+        /// current state, wherever it lies in the buffer. The return value
         /// always equals the whole buffer length.
         /// </summary>
         public override int TrataDados(byte[] Dados)
         {
             for (int i = 0; i < Dados.Length; i++)
             {
-                if (Dados[i] == 2 || i > 32)
+                if (Dados[i] == 2)
                 {
                     maquina = new FuncaoMaquinaEstado(AguardarSTX);
                 }
