@@ -219,7 +219,7 @@ namespace Alnolor.Componentes.WIM.TSR4000
 
             lock (_locker)
             {
-                if (EstadoAtualMaquina == EnumTSR4000Estados.Repouso)
+                if (EstadoAtualMaquina == EnumTSR4000Estados.Repouso || EstadoAtualMaquina == EnumTSR4000Estados.ProntoPesagem)
                 {
                     AtualizaEstadoMaquina(EnumTSR4000Estados.Pesagem);
                 }
