@@ -121,11 +121,24 @@ namespace Alnolor.Componentes.WiFi
 
         private void MaquinaEstadosFinal(Byte dado)
         {
-            // After CR, any byte other than LF is dropped and the state stays waiting for LF.
+            // After CR, any byte other than LF is kept as data together with the CR.
             if (dado == 0x0A)
             {
                 //executa o processamento do quadro recebido
                 this.FazTratamentoDadoRecebido();
+            }
+            else if (this.bytesMsgRec < this.msgRec.Length)
+            {
+                //CR isolado faz parte do dado: recoloca e continua a leitura
+                this.msgRec[this.bytesMsgRec] = 0x0D;
+                bytesMsgRec++;
+                this.maquina = MaquinaEstadosLeitura;
+                this.MaquinaEstadosLeitura(dado);
+            }
+            else
+            {
+                //quadro maior que o buffer: descarta
+                this.ResetaMaquinaEstado();
             }
         }
         #endregion
