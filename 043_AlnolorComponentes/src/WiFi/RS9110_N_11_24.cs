@@ -467,7 +467,7 @@ namespace Alnolor.Componentes.WiFi
         }
 
         /// <summary>
-        /// Only queues the closes; the entries stay in the list.
+        /// Sends the closes directly; the entries stay in the list.
         /// </summary>
         private void FechaConexoes(EnumTipoconexao tipo)
         {
@@ -475,7 +475,7 @@ namespace Alnolor.Componentes.WiFi
             {
                 if (clientesTCP[count].TipoConexao == tipo)
                 {
-                    this.FechaSocket(clientesTCP[count].Handle, true);
+                    this.FechaSocket(clientesTCP[count].Handle, false);
                 }
             }
 
@@ -1163,6 +1163,7 @@ namespace Alnolor.Componentes.WiFi
         {
 
             var dados = "CONN_TCP=" + ip + "," + porta.ToString() + "," + tcpIDAux++.ToString();
+            tcpHandle = -1;
             if (this.EnviaComandoAguardaResposta(EnumCmdRS9110_N_11_24.OPEN_CLIENT_TCP, dados, out foundOpenClientTCP, 3, 2000))
             {
                 var dadosTCP = new DadosClienteTCP(tcpHandle, EnumTipoconexao.cliente);
@@ -1182,12 +1183,12 @@ namespace Alnolor.Componentes.WiFi
         }
         
         /// <summary>
-        /// The entry is removed at once while the close waits in the queue, so a later +INCOMING
-        /// for that handle finds nothing.
+        /// The close is queued while the server runs and sent at once otherwise. The entry is
+        /// removed at once, so a later +INCOMING for that handle finds nothing.
         /// </summary>
         public void DesconectaCliente(int handle)
         {
-            this.FechaSocket(handle, true);
+            this.FechaSocket(handle, this.ServidorTCPIniciado);
             this.RemoveCliente(handle);
         }
 
@@ -1206,7 +1207,7 @@ namespace Alnolor.Componentes.WiFi
 
             int countAux = 0;
 
-            byte[] dados2 = new byte[1460];
+            byte[] dados2 = new byte[dados.Length * 2];
 
             for (int count = 0; count < dados.Length; count++)
             {
@@ -1339,7 +1340,7 @@ namespace Alnolor.Componentes.WiFi
 
         /// <summary>
         /// Order matters. It leaves the network while still initialized, then marks the board not
-        /// initialized so the administrator loop ends. It then queues socket closes, closes the
+        /// initialized so the administrator loop ends. It then sends socket closes, closes the
         /// port and drops the singleton so that Instancia builds a fresh object.
         /// </summary>
         public bool EncerraPlaca()
@@ -1396,8 +1397,10 @@ namespace Alnolor.Componentes.WiFi
                 this.DisconnectAP();
             }
 
-            if ((result) && this.Join(SSID, tipoSegurancaWiFi, senha, tipoAuth))
+            result = result && this.Join(SSID, tipoSegurancaWiFi, senha, tipoAuth);
+            if (result)
             {
+                result = false;
                 if (this.ConfiguraIP(dhcpMode, ip, mascara, gateway) == true)
                 {
                     result = true;
@@ -1484,7 +1487,7 @@ namespace Alnolor.Componentes.WiFi
 
         #region FinalizaServidorTCP
         /// <summary>
-        /// Queues close commands, waits 200 ms, then clears the port, which ends the administrator
+        /// Sends close commands, waits 200 ms, then clears the port, which ends the administrator
         /// loop. Only entries not connected are purged; connected ones stay listed.
         /// </summary>
         public void FinalizaServidorTCP()
