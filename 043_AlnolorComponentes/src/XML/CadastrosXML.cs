@@ -354,7 +354,7 @@ namespace Alnolor.Componentes.XML
   }
 
   /// <summary>
-  /// Registry of translated texts, stored in TextoIdioma.xml and keyed by the TAG column name.
+  /// Registry of translated texts, stored in TextoIdioma.xml and keyed by the Tag column name.
   /// </summary>
   public class TextoIdiomaXML : CadastroBaseXML
   {
@@ -365,10 +365,9 @@ namespace Alnolor.Componentes.XML
     {
       Dados = new Hashtable();
       EntidadeAtual = new ETextoIdioma();
-      // This differs in case from the property Tag, and MontaDadosEmLista compares the names with
-      // ==. The key found there therefore stays null, and the first row then makes Dados.Add
-      // throw.
-      CampoChave = "TAG";
+      // This must match the property Tag exactly, because MontaDadosEmLista compares the names
+      // with ==.
+      CampoChave = "Tag";
       ArquivoXML = "TextoIdioma.xml";
     }
 
