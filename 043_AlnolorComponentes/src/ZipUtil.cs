@@ -350,7 +350,12 @@ namespace Alnolor.Componentes
 
 
             folderName = folderName.Replace("/", @"\");
+            bool caminhoUnc = StrippedFolder.Replace("/", @"\").StartsWith(@"\\");
             folderName = folderName.Replace(@"\\", @"\");
+            if (caminhoUnc)
+            {
+              folderName = @"\" + folderName;
+            }
 
 
             // Entries whose normalised path resolves outside the output folder, for example
