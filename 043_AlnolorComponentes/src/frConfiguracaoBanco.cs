@@ -280,8 +280,9 @@ namespace Alnolor.Componentes
                 }
                 
              }
-             catch (Exception)
+             catch (Exception ex)
              {
+                 MessageBox.Show(ex.Message, this.Text);
              }
             finally
             {
@@ -367,7 +368,6 @@ namespace Alnolor.Componentes
             if ((!ModoObtemStringConexao) || (FPermiteCriarNovaBaseDeDados))
             {
                 Criptografia pCrip = new Criptografia();
-                FClickOK = true;
                 // Compared by text, so a real database whose name equals InstrucaoNovaBase would
                 // also be taken as a request to create one.
                 if (cbBancos.Text == InstrucaoNovaBase)
@@ -392,6 +392,8 @@ namespace Alnolor.Componentes
                     // Valida no ComboBox a nova base
                     CarregaBancos();
                     cbBancos.SelectedIndex = cbBancos.FindStringExact(txtNomeBaseSugestao.Text);
+                    if (cbBancos.SelectedIndex == -1)
+                        return;
                 }
 
                 // Capta e armazena as informações na Config do Banco
@@ -433,6 +435,7 @@ namespace Alnolor.Componentes
                         return;
                     }
                 }
+                FClickOK = true;
             }
             DialogResult = DialogResult.OK;
             Close();
