@@ -629,6 +629,10 @@ internal sealed class frmConfiguraBanco : Form
 			}
 			catch (Exception)
 			{
+				if (exibirMensagem)
+				{
+					MessageBox.Show(GetMsgErroConexao(), Text);
+				}
 			}
 			finally
 			{
@@ -767,7 +771,6 @@ internal sealed class frmConfiguraBanco : Form
 			if (!GetExibirParaRetornarConexao() || permitirCriacaoBanco)
 			{
 				Criptografia criptografia = new Criptografia();
-				confirmado = true;
 				InfoBanco infoBanco;
 				if (comboBoxBancos.Text == GetOpcaoNovoBanco())
 				{
@@ -838,6 +841,10 @@ internal sealed class frmConfiguraBanco : Form
 					}
 					CarregaBancos(true);
 					comboBoxBancos.SelectedIndex = comboBoxBancos.FindStringExact(txtNomeNovoBanco.Text);
+					if (comboBoxBancos.SelectedIndex == -1)
+					{
+						return;
+					}
 				}
 				else
 				{
@@ -894,6 +901,7 @@ internal sealed class frmConfiguraBanco : Form
 					MessageBox.Show(GetMsgErroConexao(), Text);
 					return;
 				}
+				confirmado = true;
 			}
 			DialogResult = DialogResult.OK;
 			Close();
