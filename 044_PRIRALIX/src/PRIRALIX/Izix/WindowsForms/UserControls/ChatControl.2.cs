@@ -162,7 +162,7 @@ namespace PRIRALIX.Izix.WindowsForms.UserControls
             string htmlSourceDocument = "";
             if (ragUtilizado)
             {
-                htmlSourceDocument = $"<div class=\"{classeDislike}\" id=\"btnFonte_{id}\"  onclick=\"showSource('{id}')\" >\r\n                                    <img src=\"{this._imgSourceDocumentPath}\" />\r\n                               </div>";
+                htmlSourceDocument = $"<div class=\"btnDislike\" id=\"btnFonte_{id}\"  onclick=\"showSource('{id}')\" >\r\n                                    <img src=\"{this._imgSourceDocumentPath}\" />\r\n                               </div>";
             }
 
             return htmlLike + htmlDislike + htmlSourceDocument;
