@@ -273,7 +273,7 @@ namespace PRIRALIX.Izix.WindowsForms.UserControls
                                                 <hr />
                                                 <div class=""input-izix-usuario-barraVertical""></div>
                                                 <div class=""izix-area-input-btn"">
-                                                    <img class=""izix-input-btn-sendPrompt"" src=""{ImagemSendPromptBase64Default}"" onclick=""promptSubmit()"" />
+                                                    <img class=""izix-input-btn-sendPrompt"" src=""{_imgSendPromptIconPath}"" onclick=""promptSubmit()"" />
                                                 </div>
                                             </div>
                                         </div>
@@ -292,7 +292,7 @@ namespace PRIRALIX.Izix.WindowsForms.UserControls
                                             <textarea id=""promptUserIzix"" placeholder=""{_stringPlaceHolderTextArea}"" maxlength=""{_LimiteMaximoCaracteresInputUsuario}""></textarea>
                                             <div class=""input-izix-usuario-barraVertical""></div>
                                             <div class=""izix-area-input-btn"">
-                                                <img class=""izix-input-btn-sendPrompt"" src=""{ImagemSendPromptBase64Default}"" onclick=""promptSubmit()"" />
+                                                <img class=""izix-input-btn-sendPrompt"" src=""{_imgSendPromptIconPath}"" onclick=""promptSubmit()"" />
                                             </div>
                                         </div>
                                     </div>
