@@ -167,6 +167,7 @@ option:hover {
         private bool _isWebView2Initialized = false;
         private string _css;
         private string _stringBotaoFechar = "FecharXX";
+        private JsInteropFonteDocumento _interop;
 
         public FonteDocumentoChatControl(string fonteDocumento)
         {
@@ -244,13 +245,20 @@ option:hover {
 
             _isWebView2Initialized = true;
 
+            _interop = new JsInteropFonteDocumento();
             JsInteropFonteDocumento.OnFecharAvaliacao += JsInteropFonteDocumento_OnFecharAvaliacao;
-            webView21.CoreWebView2.AddHostObjectToScript("interop", new JsInteropFonteDocumento());
+            this.Disposed += (s, e) => JsInteropFonteDocumento.OnFecharAvaliacao -= JsInteropFonteDocumento_OnFecharAvaliacao;
+            webView21.CoreWebView2.AddHostObjectToScript("interop", _interop);
             webView21.NavigateToString(MontaHTMLInicial());
         }
 
         private void JsInteropFonteDocumento_OnFecharAvaliacao(object sender, EventArgs e)
         {
+            if (sender is JsInteropFonteDocumento && !ReferenceEquals(sender, _interop))
+            {
+                return;
+            }
+
             OnFecharAvaliacao?.Invoke(this, e);
         }
 
