@@ -107,11 +107,10 @@ function enviarMotivoDislike() {
             motivoInput = null;
         }
         else {
-            motivoInput = motivoInput.value.trim();
-            window.chrome.webview.hostObjects.interop.HandleEnviarAvaliacao(motivoInput, selectedValue);
+            window.chrome.webview.hostObjects.interop.HandleEnviarAvaliacao(motivoInput.value.trim(), selectedValue);
         }
             
-        motivoInput.value = ''; // Clear the input after submission
+        if (motivoInput) motivoInput.value = ''; // Clear the input after submission
     }
 
 
@@ -686,6 +685,12 @@ option:hover {
         /// </summary>
         protected override void Dispose(bool disposing)
         {
+            if (disposing)
+            {
+                JsInteropAvaliacao.OnFecharAvaliacao -= JsInteropAvaliacao_OnFecharAvaliacao;
+                JsInteropAvaliacao.OnEnviarAvaliacao -= JsInteropAvaliacao_OnEnviarAvaliacao;
+            }
+
             if (disposing && components != null)
             {
                 components.Dispose();
