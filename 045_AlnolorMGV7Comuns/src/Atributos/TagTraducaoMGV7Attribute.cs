@@ -43,7 +43,7 @@ namespace Alnolor.MGV7.Comuns.Atributos
 				}
 				return attributes[0].Texto;
 			}
-			return attributes[0].Texto;
+			return null;
 		}
 	}
 }
