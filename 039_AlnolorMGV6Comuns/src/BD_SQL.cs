@@ -1995,6 +1995,12 @@ order by 2 ";
 	                                  tbBalMidia.Mid_codigo = tbMidias.MID_COD_MIDIA_CROSSSELLING and tbBalMidia.bal_codigo = #tbMidiasItens.BAL_CODIGO
                             );
 
+                            delete from tbBalMidia 
+                            where exists(
+                                select 'x' from #tbMidiasItens
+                                where tbBalMidia.MID_CODIGO = #tbMidiasItens.MID_CODIGO and tbBalMidia.BAL_CODIGO = #tbMidiasItens.BAL_CODIGO
+                            );
+
                             drop table #tbMidiasItens;
 
                             --balanças que não suportam mídia

@@ -242,7 +242,7 @@ namespace Alnolor.MGV7.Comuns
                 {
                     get
                     {
-                        // Runs as one batch of four statements in this order. The first collects
+                        // Runs as one batch of five statements in this order. The first collects
                         // the type 0 media associations that are due for removal: manual ones when
                         // @BMD_MANUAL is 0, and automatic ones whose media no item on that scale
                         // still uses.
@@ -273,6 +273,12 @@ namespace Alnolor.MGV7.Comuns
 	                            inner join tbmidias on #tbMidiasItens.MID_CODIGO = tbMidias.MID_CODIGO
 	                            where isnull(tbMidias.MID_COD_MIDIA_CROSSSELLING,0) > 0 and 
 	                                  tbBalMidia.Mid_codigo = tbMidias.MID_COD_MIDIA_CROSSSELLING and tbBalMidia.bal_codigo = #tbMidiasItens.BAL_CODIGO
+                            );
+
+                            delete from tbBalMidia 
+                            where exists(
+                                select 'x' from #tbMidiasItens
+                                where tbBalMidia.MID_CODIGO = #tbMidiasItens.MID_CODIGO and tbBalMidia.BAL_CODIGO = #tbMidiasItens.BAL_CODIGO
                             );
 
                             drop table #tbMidiasItens;

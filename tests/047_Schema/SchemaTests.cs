@@ -275,6 +275,22 @@ namespace Tests
             Assert.Equal(0, Convert.ToInt32(Escalar(bancos.Loja, "SELECT COUNT(*) FROM tbExclusaoBalMidia WHERE BAL_CODIGO = 53")));
         }
 
+        /// <summary>
+        /// The automatic disassociation (045 tbBalMidia.DesassociacaoAutomatica) takes off a scale that shows media the type 0
+        /// media that it associated automatically and that no item on that scale uses any more.
+        /// </summary>
+        [Fact]
+        public void DesassociacaoAutomatica_TiraAMidiaQueNenhumItemDaBalancaUsa()
+        {
+            Executa(bancos.Loja, "INSERT INTO tbLimiteDados (TPD_CODIGO, TPB_CODIGO, LMD_LIMITE) VALUES (36, 950, 10)");
+            Executa(bancos.Loja, "INSERT INTO tbBalanca (BAL_CODIGO, BAL_ATIVA, TPB_CODIGO) VALUES (54, 1, 950)");
+            Executa(bancos.Loja, "INSERT INTO tbMidias (MID_CODIGO, MID_TIPO) VALUES (1041, 0)");
+            Executa(bancos.Loja, "INSERT INTO tbBalMidia (MID_CODIGO, BAL_CODIGO, BMD_MANUAL) VALUES (1041, 54, 0)");
+
+            Executa(bancos.Loja, new Alnolor.MGV7.Comuns.BD_SQL.Tabela.tbBalMidia().DesassociacaoAutomatica, new SqlParameter("@BMD_MANUAL", true));
+            Assert.Equal(0, Convert.ToInt32(Escalar(bancos.Loja, "SELECT COUNT(*) FROM tbBalMidia WHERE BAL_CODIGO = 54")));
+        }
+
         private void Procedure(string nome, params SqlParameter[] parametros)
         {
             using (var conexao = new SqlConnection(bancos.Loja))
