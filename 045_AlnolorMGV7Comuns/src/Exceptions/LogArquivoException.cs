@@ -20,7 +20,9 @@ namespace Alnolor.MGV7.Comuns.Exceptions
 
         public LogArquivoException(string codigo, string caminho, Exception innerException)
             : base(codigo, innerException)
-        { }
+        {
+            CaminhoArquivoLog = caminho;
+        }
 
     }
 }
