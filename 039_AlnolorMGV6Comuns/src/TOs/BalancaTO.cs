@@ -350,10 +350,9 @@ namespace Alnolor.MGV6.Comuns.TOs
                     {
                         var depto = new DeptosBalancaTO();
                         depto.CodigoDepto = p;
-                        // Prefixing "0" turns an empty Codigo into 0 instead of an exception. A
-                        // Codigo such as "-1" gives "0-1", which does not parse. The value must
-                        // fit in Int16.
-                        depto.CodigoBalanca = Convert.ToInt16("0" + this.Codigo);
+                        // An empty Codigo gives 0 instead of an exception; a group code such as
+                        // "-1" converts as it is. The value must fit in Int16.
+                        depto.CodigoBalanca = Convert.ToInt16(string.IsNullOrWhiteSpace(this.Codigo) ? "0" : this.Codigo);
                         this.ListaDeptosAssociados.Add(depto);
                     });
                 }

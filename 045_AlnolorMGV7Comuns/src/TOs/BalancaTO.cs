@@ -283,10 +283,10 @@ namespace Alnolor.MGV7.Comuns.TOs
 						DeptosBalancaTO item = new DeptosBalancaTO();
 						item.CodigoDepto = p;
 
-						// Putting "0" in front lets an empty Codigo convert to 0. For example,
-						// Codigo "5" gives "05", which is 5. A value above 32767 or a non-numeric
+						// An empty Codigo converts to 0, and other codes, including the negative
+						// group codes, convert as they are. A value above 32767 or a non-numeric
 						// code throws an exception.
-						item.CodigoBalanca = Convert.ToInt16("0" + this.Codigo);
+						item.CodigoBalanca = Convert.ToInt16(string.IsNullOrWhiteSpace(this.Codigo) ? "0" : this.Codigo);
 
 						this.ListaDeptosAssociados.Add(item);
 					}
