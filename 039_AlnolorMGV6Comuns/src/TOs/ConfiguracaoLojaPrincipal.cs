@@ -343,8 +343,8 @@ namespace Alnolor.MGV6.Comuns.TOs
         }
 
         /// <summary>
-        /// Codes joined by ';', so codes 3 and 7 give "3;7". Setting appends to the current list
-        /// rather than replacing it; assign TipoDeDados first to start over.
+        /// Codes joined by ';', so codes 3 and 7 give "3;7". Setting replaces the current list, so
+        /// an empty string clears it.
         /// </summary>
         public string TipoDeDadosString
         {
@@ -373,6 +373,8 @@ namespace Alnolor.MGV6.Comuns.TOs
 
         private void ConverteStringParaTipoDeDados(string value)
         {
+            _tipoDeDados = new List<AbstractTO>();
+
             if (!string.IsNullOrEmpty(value))
             {
                 var codigos = value.Split(';');

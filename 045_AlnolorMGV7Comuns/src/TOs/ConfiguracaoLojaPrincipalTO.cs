@@ -284,12 +284,13 @@ namespace Alnolor.MGV7.Comuns.TOs
         }
 
         /// <summary>
-        /// Appends to the current list rather than replacing it, so setting the same string twice
-        /// duplicates entries. Tokens that are not numbers, or not defined in TipoDadoEnum, are
-        /// silently dropped.
+        /// Replaces the current list, so an empty string clears it. Tokens that are not numbers,
+        /// or not defined in TipoDadoEnum, are silently dropped.
         /// </summary>
         private void ConverteStringParaTipoDeDados(string value)
         {
+            _tipoDeDados = new List<AbstractTO>();
+
             if (!string.IsNullOrEmpty(value))
             {
                 var arquivos = value.Split(';');
