@@ -136,9 +136,10 @@ namespace Alnolor.MGV6.Comuns.TOs
         /// </summary>
         public override bool Equals(Object obj)
         {
-            TeclaTecladoTO _TeclaTecladoTO = (TeclaTecladoTO)obj;
+            TeclaTecladoTO _TeclaTecladoTO = obj as TeclaTecladoTO;
 
-            if ((this.CodTeclado == _TeclaTecladoTO.CodTeclado) &&
+            if ((_TeclaTecladoTO != null) &&
+                (this.CodTeclado == _TeclaTecladoTO.CodTeclado) &&
                 (this.LayerTeclado == _TeclaTecladoTO.LayerTeclado) &&
                 (this.Tecla == _TeclaTecladoTO.Tecla))
             {

@@ -242,8 +242,8 @@ namespace Alnolor.MGV7.Comuns.TOs
         /// </summary>
         public override bool Equals(object obj)
         {
-            TeclaTecladoTO tecla2 = (TeclaTecladoTO)obj;
-            if (this.CodTeclado == tecla2.CodTeclado && this.LayerTeclado == tecla2.LayerTeclado && this.Tecla == tecla2.Tecla)
+            TeclaTecladoTO tecla2 = obj as TeclaTecladoTO;
+            if (tecla2 != null && this.CodTeclado == tecla2.CodTeclado && this.LayerTeclado == tecla2.LayerTeclado && this.Tecla == tecla2.Tecla)
             {
                 return true;
             }
