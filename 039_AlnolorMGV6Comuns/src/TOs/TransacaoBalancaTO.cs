@@ -87,10 +87,10 @@ namespace Alnolor.MGV6.Comuns.TOs
         public String Operador { get; set; }
 
         /// <summary>
-        /// The field is skipped by binary serialization while the property stays in the data
-        /// contract, so the scale number survives only data contract round trips.
+        /// Kept by binary serialization and by the data contract, so the scale number survives
+        /// both round trips.
         /// </summary>
-        [NonSerialized]
+        [OptionalField]
         private int _Balanca;
         [DataMember]
         public int Balanca

@@ -30,10 +30,10 @@ namespace Alnolor.MGV7.Comuns.TOs
         private decimal _PrecoTotal;
         private string _DescricaoTO;
         /// <summary>
-        /// Dropped in binary form but still sent as the Balanca data member, so the two formats
-        /// differ.
+        /// Kept in binary form and also sent as the Balanca data member, so the two formats
+        /// agree.
         /// </summary>
-        [NonSerialized]
+        [OptionalField]
         private int _Balanca;
         private int _Item;
         private string _nomeOperador;
