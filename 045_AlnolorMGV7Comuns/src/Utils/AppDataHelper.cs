@@ -151,7 +151,11 @@ namespace Alnolor.MGV7.Comuns.Utils
                 return;
             }
 
-            Directory.CreateDirectory(path);
+            var dirInfo = Directory.CreateDirectory(path);
+            if (hidden)
+            {
+                dirInfo.Attributes |= FileAttributes.Hidden;
+            }
         }
 
     }
