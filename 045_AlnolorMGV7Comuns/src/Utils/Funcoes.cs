@@ -41,6 +41,11 @@ namespace Alnolor.MGV7.Comuns.Utils
         private static Hashtable listaTabelasSupervisao;
 
         /// <summary>
+        /// Gerador de números aleatórios compartilhado
+        /// </summary>
+        private static readonly Random randMaior = new Random();
+
+        /// <summary>
         /// Nome da base master
         /// </summary>
         public const string BaseMaster = "master";
@@ -780,6 +785,17 @@ namespace Alnolor.MGV7.Comuns.Utils
                     break;
                 }
             }
+            if (!portaControleEstaSendoUtilizada)
+            {
+                foreach (IPEndPoint listener in ipGlobalPro.GetActiveTcpListeners())
+                {
+                    if (listener.Port == porta)
+                    {
+                        portaControleEstaSendoUtilizada = true;
+                        break;
+                    }
+                }
+            }
             return portaControleEstaSendoUtilizada;
         }
 
@@ -794,7 +810,7 @@ namespace Alnolor.MGV7.Comuns.Utils
             List<string> listaEnd = Metodos.PegaEnderecoIP();
             if (!incluirIPV6)
             {
-                listaEnd.RemoveAll(e => e.Split(':').Length >= 5);
+                listaEnd.RemoveAll(e => e.Contains(":"));
             }
             if (incluiNomeComputador)
             {
@@ -1193,13 +1209,18 @@ namespace Alnolor.MGV7.Comuns.Utils
             process.Start();
 
             string strSaida = process.StandardOutput.ReadToEnd();
+            process.WaitForExit();
+            process.Dispose();
 
             const string padraoTexto = @"\s*(?<protocolo>\S*)\s*(?<local>\S*)\s*(?<foreign>\S*)\s*(?<state>\S*)\s*(?<pid>\S*)\s*";
-            Match match = Regex.Match(strSaida, padraoTexto);
             int pid;
-            if (!string.IsNullOrEmpty(strSaida) && match.Success && int.TryParse(match.Groups["pid"].Value, out pid))
+            foreach (string linha in strSaida.Split(new[] { '\r', '\n' }, StringSplitOptions.RemoveEmptyEntries))
             {
-                return pid;
+                Match match = Regex.Match(linha, padraoTexto);
+                if (match.Success && match.Groups["local"].Value.EndsWith(":" + porta) && int.TryParse(match.Groups["pid"].Value, out pid))
+                {
+                    return pid;
+                }
             }
             return null;
         }
@@ -1627,9 +1648,14 @@ namespace Alnolor.MGV7.Comuns.Utils
             try
             {
                 Process currentProcess = Process.GetCurrentProcess();
-                ManagementObjectSearcher win32Proc = new ManagementObjectSearcher(string.Format("Select * From Win32_Process Where Name = '{0}'", currentProcess.MainModule.ModuleName));
+                int quantidadeProcessos;
+                using (ManagementObjectSearcher win32Proc = new ManagementObjectSearcher(string.Format("Select * From Win32_Process Where Name = '{0}'", currentProcess.MainModule.ModuleName)))
+                using (ManagementObjectCollection processos = win32Proc.Get())
+                {
+                    quantidadeProcessos = processos.Count;
+                }
 
-                if (win32Proc.Get().Count > 1)
+                if (quantidadeProcessos > 1)
                 {
                     retorno = false;
 
@@ -1674,7 +1700,7 @@ namespace Alnolor.MGV7.Comuns.Utils
             {
                 if (p.ProcessName.ToUpper() == nomeProcessoFormatado)
                 {
-                    return p.Handle;
+                    return p.MainWindowHandle;
                 }
             }
             return new IntPtr(0);
@@ -2577,14 +2603,15 @@ namespace Alnolor.MGV7.Comuns.Utils
         /// </summary>
         public static void AjustaVersaoDoInstalador()
         {
-            Microsoft.Win32.RegistryKey xKey = Microsoft.Win32.RegistryKey.OpenBaseKey(Microsoft.Win32.RegistryHive.LocalMachine, Microsoft.Win32.RegistryView.Registry32);
-            xKey = xKey.OpenSubKey(@"SOFTWARE\Microsoft\Windows\CurrentVersion\Uninstall\" + RetornaNomeRegistroKey(), Microsoft.Win32.RegistryKeyPermissionCheck.ReadWriteSubTree);
-
-            object displayVersion = xKey.GetValue("DisplayVersion");
-            if (displayVersion != null && displayVersion.ToString().Trim() != InformacoesMGV.VERSAO_MGV.Trim())
+            using (Microsoft.Win32.RegistryKey baseKey = Microsoft.Win32.RegistryKey.OpenBaseKey(Microsoft.Win32.RegistryHive.LocalMachine, Microsoft.Win32.RegistryView.Registry32))
+            using (Microsoft.Win32.RegistryKey xKey = baseKey.OpenSubKey(@"SOFTWARE\Microsoft\Windows\CurrentVersion\Uninstall\" + RetornaNomeRegistroKey(), Microsoft.Win32.RegistryKeyPermissionCheck.ReadWriteSubTree))
             {
-                xKey.DeleteValue("DisplayVersion");
-                xKey.SetValue("DisplayVersion", InformacoesMGV.VERSAO_MGV);
+                object displayVersion = xKey?.GetValue("DisplayVersion");
+                if (displayVersion != null && displayVersion.ToString().Trim() != InformacoesMGV.VERSAO_MGV.Trim())
+                {
+                    xKey.DeleteValue("DisplayVersion");
+                    xKey.SetValue("DisplayVersion", InformacoesMGV.VERSAO_MGV);
+                }
             }
         }
 
@@ -2706,8 +2733,10 @@ namespace Alnolor.MGV7.Comuns.Utils
             {
                 maximo++;
             }
-            Random randMaior = new Random();
-            return randMaior.Next(minimo, maximo);
+            lock (randMaior)
+            {
+                return randMaior.Next(minimo, maximo);
+            }
         }
 
         /// <summary>
