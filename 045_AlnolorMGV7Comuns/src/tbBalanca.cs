@@ -41,20 +41,18 @@ namespace Alnolor.MGV7.Comuns
                     public const string RAM_CODIGO = "RAM_CODIGO";
                     public const string MCM_CODIGO = "MCM_CODIGO";
                     /// <summary>
-                    /// Several constants in this struct begin with a tab, and
-                    /// BAL_DMP_TEMPERATURA_CPU ends with two. Matching a column name against these
-                    /// exact strings will fail unless the whitespace is trimmed first.
+                    /// The constants in this struct hold the exact column names of the table.
                     /// </summary>
-                    public const string BAL_NUMERO_CARGA_PROG = "\tBAL_NUMERO_CARGA_PROG";
-                    public const string BAL_NUMERO_CARGA_ATUAL = "\tBAL_NUMERO_CARGA_ATUAL";
+                    public const string BAL_NUMERO_CARGA_PROG = "BAL_NUMERO_CARGA_PROG";
+                    public const string BAL_NUMERO_CARGA_ATUAL = "BAL_NUMERO_CARGA_ATUAL";
                     public const string BAL_VERSAO = "BAL_VERSAO";
                     public const string TCL_CODIGO = "TCL_CODIGO";
-                    public const string BAL_ENDERECO_IP = "\tBAL_ENDERECO_IP";
+                    public const string BAL_ENDERECO_IP = "BAL_ENDERECO_IP";
                     public const string DPT_CODIGO = "DPT_CODIGO";
                     public const string TCR_CODIGO = "TCR_CODIGO";
-                    public const string BAL_UTILIZA_GEN_CODIGO = "\tBAL_UTILIZA_GEN_CODIGO";
-                    public const string BAL_UTILIZA_MSG_CODIGO = "\tBAL_UTILIZA_MSG_CODIGO";
-                    public const string BAL_UTILIZA_TCL_CODIGO = "\tBAL_UTILIZA_TCL_CODIGO";
+                    public const string BAL_UTILIZA_GEN_CODIGO = "BAL_UTILIZA_GEN_CODIGO";
+                    public const string BAL_UTILIZA_MSG_CODIGO = "BAL_UTILIZA_MSG_CODIGO";
+                    public const string BAL_UTILIZA_TCL_CODIGO = "BAL_UTILIZA_TCL_CODIGO";
                     public const string CTS_CODIGO = "CTS_CODIGO";
                     public const string BAL_DATA = "BAL_DATA";
                     public const string BAL_ESTADO = "BAL_ESTADO";
@@ -63,7 +61,7 @@ namespace Alnolor.MGV7.Comuns
                     public const string BAL_NUM_ETQS_IMPRESSAS = "BAL_NUM_ETQS_IMPRESSAS";
                     public const string BAL_ATIVA = "BAL_ATIVA";
                     public const string BAL_ORDEM_TRANSMISSAO = "BAL_ORDEM_TRANSMISSAO";
-                    public const string BAL_SITUACAO_LOGIN = "\tBAL_SITUACAO_LOGIN";
+                    public const string BAL_SITUACAO_LOGIN = "BAL_SITUACAO_LOGIN";
                     public const string BAL_DMP_POSSUI_DADOS = "BAL_DMP_POSSUI_DADOS";
                     public const string BAL_DMP_TIPO_BALANCA = "BAL_DMP_TIPO_BALANCA";
                     public const string BAL_DMP_VERSAO_BALANCA = "BAL_DMP_VERSAO_BALANCA";
@@ -71,7 +69,7 @@ namespace Alnolor.MGV7.Comuns
                     public const string BAL_DMP_VERSAO_WIFIWEB = "BAL_DMP_VERSAO_WIFIWEB";
                     public const string BAL_DMP_VERSAO_SO = "BAL_DMP_VERSAO_SO";
                     public const string BAL_DMP_BAL_IDIOMA = "BAL_DMP_BAL_IDIOMA";
-                    public const string BAL_DMP_TIPO_EXPORTACAO = "\tBAL_DMP_TIPO_EXPORTACAO";
+                    public const string BAL_DMP_TIPO_EXPORTACAO = "BAL_DMP_TIPO_EXPORTACAO";
                     public const string BAL_DMP_END_REDE = "BAL_DMP_END_REDE";
                     public const string BAL_DMP_DEPTO = "BAL_DMP_DEPTO";
                     public const string BAL_DMP_NUM_CARGA = "BAL_DMP_NUM_CARGA";
@@ -90,7 +88,7 @@ namespace Alnolor.MGV7.Comuns
                     public const string BAL_DMP_IP_PORTA_MIT = "BAL_DMP_IP_PORTA_MIT";
                     public const string BAL_DMP_DT_ULTIMA_MANUTENCAO = "BAL_DMP_DT_ULTIMA_MANUTENCAO";
                     public const string BAL_DMP_DT_ULTIMA_CALIBRACAO = "BAL_DMP_DT_ULTIMA_CALIBRACAO";
-                    public const string BAL_DMP_TEMPERATURA_CPU = "BAL_DMP_TEMPERATURA_CPU\t\t";
+                    public const string BAL_DMP_TEMPERATURA_CPU = "BAL_DMP_TEMPERATURA_CPU";
                     public const string BAL_DMP_PROCESSAMENTO_CPU = "BAL_DMP_PROCESSAMENTO_CPU";
                     public const string BAL_DMP_ERROS_INTEGRIDADE = "BAL_DMP_ERROS_INTEGRIDADE";
                     public const string BAL_DMP_ERROS_GERAIS = "BAL_DMP_ERROS_GERAIS";
