@@ -26,8 +26,10 @@ namespace Alnolor.MGV7.Formularios.Acesso
             {
                 if (this.FPoliticaSeguranca == null)
                 {
-                    global::Alnolor.MGV7.Negocio.Persistencia.UsuarioNegocio usuarioNegocio = new global::Alnolor.MGV7.Negocio.Persistencia.UsuarioNegocio(global::Alnolor.MGV7.Comuns.Utils.InformacoesMGV.CodigoLojaOuMatriz());
-                    this.FPoliticaSeguranca = usuarioNegocio.ConsultaPoliticasUsuarioLogado(this.txtLogin.Text);
+                    using (global::Alnolor.MGV7.Negocio.Persistencia.UsuarioNegocio usuarioNegocio = new global::Alnolor.MGV7.Negocio.Persistencia.UsuarioNegocio(global::Alnolor.MGV7.Comuns.Utils.InformacoesMGV.CodigoLojaOuMatriz()))
+                    {
+                        this.FPoliticaSeguranca = usuarioNegocio.ConsultaPoliticasUsuarioLogado(this.txtLogin.Text);
+                    }
                 }
                 return this.FPoliticaSeguranca;
             }
@@ -133,10 +135,16 @@ namespace Alnolor.MGV7.Formularios.Acesso
                             this.MontaErroProvider(this.Senha_Negocio.MensagemErroCadastro);
                             this.MostraMensagem(this.Senha_Negocio.MensagemErroCadastro);
                         }
+                        else
+                        {
+                            global::Alnolor.MGV7.Comuns.Mensagem.Erro(this, global::Alnolor.MGV7.Comuns.Utils.Funcoes.TrataErro(ex));
+                        }
                     }
                     else
                     {
                         this.FProvedorErros.SetError(this.txtSenhaAtual, ex.Message);
+                        global::Alnolor.MGV7.Comuns.LoggerApp.GeraLog(global::Alnolor.Componentes.Logger.CategoriaLogAplicacao.Erro, ex, base.GetType().ToString(), global::System.Reflection.MethodBase.GetCurrentMethod().Name, global::Alnolor.MGV7.Comuns.Utils.InformacoesMGV.CodigoUsuarioCorrente, null);
+                        global::Alnolor.MGV7.Comuns.Mensagem.Erro(this, global::Alnolor.MGV7.Comuns.Utils.Funcoes.TrataErro(ex));
                     }
                 }
             }
