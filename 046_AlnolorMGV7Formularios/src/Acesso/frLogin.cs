@@ -59,6 +59,11 @@ using Logger = Alnolor.Componentes.Logger;
         {
             try
             {
+                if (FAcessoSistemaNegocio == null)
+                {
+                    DialogResult = DialogResult.Cancel;
+                    return;
+                }
                 txtLogin.Clear();
                 txtSenha.Clear();
                 int vCodMenu;
@@ -252,6 +257,7 @@ using Logger = Alnolor.Componentes.Logger;
 
                 vUsuarioNegocio.AtualizaDataUltimoAcesso();
             }
+            vAltSenha.Dispose();
 
             // Retry is the outcome whether or not the password was changed, so the caller can show
             // the login again. The password box is cleared so the new password has to be typed.
@@ -327,6 +333,7 @@ using Logger = Alnolor.Componentes.Logger;
             // shown again once that dialog closes.
             this.Hide();
             dadosEsqueciSenhaFrame.ShowDialog();
+            dadosEsqueciSenhaFrame.Dispose();
             this.Show();
         }
         #endregion
