@@ -128,7 +128,8 @@ namespace Alnolor.MGV7.Formularios
             DateTime ultimaVerificacao = DateTime.Now.AddMinutes(-1);
             // Encerra stops the loop by setting the state to Inativa; a later Inicia then starts a
             // new thread.
-            while (estadoThread != EnumEstadoThreadContingencia.Inativa)
+            while (estadoThread != EnumEstadoThreadContingencia.Inativa &&
+                   Thread.CurrentThread == threadMonitoraContigencia)
             {
                 // Verifica se está no estado ativo e já passou o tempo definido.
                 if (estadoThread == EnumEstadoThreadContingencia.Ativa &&
