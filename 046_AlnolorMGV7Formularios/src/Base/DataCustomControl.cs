@@ -62,6 +62,8 @@ namespace Alnolor.MGV7.Formularios.Base
             if (disposing)
                 if (FComponents != null)
                     FComponents.Dispose();
+            if (disposing && components != null)
+                components.Dispose();
 
             base.Dispose(disposing);
         }
