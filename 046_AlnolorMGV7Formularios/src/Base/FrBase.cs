@@ -241,8 +241,8 @@ namespace Alnolor.MGV7.Formularios.Base
         /// <returns>Resultado de qual botão foi pressionado antes da caixa de mensagem fechar</returns>
         public DialogResult ExibeMensagemPersonalizada(int segundos, string mensagem, string titulo, bool erro)
         {
-            frMensagemComTempo frMensagemComTempo = new frMensagemComTempo(segundos, mensagem, titulo, erro);
-            return frMensagemComTempo.ShowDialog();
+            using (frMensagemComTempo frMensagemComTempo = new frMensagemComTempo(segundos, mensagem, titulo, erro))
+                return frMensagemComTempo.ShowDialog();
         }
 
         /// <summary>
@@ -260,8 +260,8 @@ namespace Alnolor.MGV7.Formularios.Base
             string mensagem = traducao.TraduzTag(tagMensagem);
             string titulo = traducao.TraduzTag(tagTitulo);
 
-            frMensagemComTempo frMensagemComTempo = new frMensagemComTempo(segundos, mensagem, titulo, erro);
-            return frMensagemComTempo.ShowDialog();
+            using (frMensagemComTempo frMensagemComTempo = new frMensagemComTempo(segundos, mensagem, titulo, erro))
+                return frMensagemComTempo.ShowDialog();
         }
 
         /// <summary>
@@ -277,12 +277,14 @@ namespace Alnolor.MGV7.Formularios.Base
         {
             string titulo = TraducaoAlnolor.ObtemInstancia().TraduzTag(tagTitulo);
 
-            frMensagemComTempo frMensagemComTempo = new frMensagemComTempo(segundos, mensagem, titulo, erro, exibeBotaoAlternativo, textoBotaoAlternativo);
-            DialogResult resultado = frMensagemComTempo.ShowDialog();
-            // The alternative-button flag is read once the dialog has closed, so it reflects what
-            // the user actually pressed.
-            botaoAlternativoPressionado = frMensagemComTempo.BotaoAlternativoPressionado;
-            return resultado;
+            using (frMensagemComTempo frMensagemComTempo = new frMensagemComTempo(segundos, mensagem, titulo, erro, exibeBotaoAlternativo, textoBotaoAlternativo))
+            {
+                DialogResult resultado = frMensagemComTempo.ShowDialog();
+                // The alternative-button flag is read once the dialog has closed, so it reflects what
+                // the user actually pressed.
+                botaoAlternativoPressionado = frMensagemComTempo.BotaoAlternativoPressionado;
+                return resultado;
+            }
 
         }
         private void frBase_Load(object sender, EventArgs e)
@@ -299,8 +301,9 @@ namespace Alnolor.MGV7.Formularios.Base
         public bool AssociacaoManual(bool testaExistenciaBalanca)
         {
             if (testaExistenciaBalanca)
-                if (new BalancaNegocio(InformacoesMGV.LojaLogada.CodigoInt).ContaRegistros() <= 0)
-                    return false;
+                using (BalancaNegocio balancaContagem = new BalancaNegocio(InformacoesMGV.LojaLogada.CodigoInt))
+                    if (balancaContagem.ContaRegistros() <= 0)
+                        return false;
 
             using (BalancaNegocio balancaNegocio = new BalancaNegocio(InformacoesMGV.LojaLogada.CodigoInt))
             {
@@ -332,6 +335,8 @@ namespace Alnolor.MGV7.Formularios.Base
 
         protected override void Dispose(bool disposing)
         {
+            if (disposing)
+                FFormularios.Remove(this);
             if (disposing && (Fcomponents != null))
             {
                 Fcomponents.Dispose();
