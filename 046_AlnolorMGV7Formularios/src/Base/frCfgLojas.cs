@@ -112,10 +112,11 @@ namespace Alnolor.MGV7.Formularios.Base
 
                 // With no store configured, the add dialog opens straight away and the grid form
                 // is never shown. The result is Cancel when AdicionaLoja returns null, which
-                // happens when the save fails.
+                // happens when the save fails, or a store with an empty code.
                 if (qtdLojasDbAuxiliar == 0)
                 {
-                    if (AdicionaLoja() == null)
+                    LojaTO lojaAdicionada = AdicionaLoja();
+                    if (lojaAdicionada == null || lojaAdicionada.Codigo == string.Empty)
                     {
                         return DialogResult.Cancel;
                     }
@@ -208,10 +209,13 @@ namespace Alnolor.MGV7.Formularios.Base
                     dgLojas.Refresh();
                     lbQtd.Text = dgLojas.Rows.Count.ToString();
 
-                    // The row is added to the grid before the store is written; the profile dialog
-                    // and the follow-up steps run only after a successful insert.
+                    // The row is added to the grid before the store is written and removed again if
+                    // the insert fails; the profile dialog and the follow-up steps run only after a
+                    // successful insert.
                     if (!Salva(loja, true))
                     {
+                        dgLojas.Rows.RemoveAt(dgLojas.Rows.Count - 1);
+                        lbQtd.Text = dgLojas.Rows.Count.ToString();
                         return null;
                     }
 
@@ -655,8 +659,10 @@ namespace Alnolor.MGV7.Formularios.Base
 
         private void btnAlterarConexao_Click(object sender, EventArgs e)
         {
-            frTrocaServidor frTrocaServidor = new frTrocaServidor();
-            frTrocaServidor.ShowDialog();
+            using (frTrocaServidor frTrocaServidor = new frTrocaServidor())
+            {
+                frTrocaServidor.ShowDialog();
+            }
         }
         #endregion
         #endregion
