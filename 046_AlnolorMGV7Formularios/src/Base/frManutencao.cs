@@ -270,6 +270,7 @@ namespace Alnolor.MGV7.Formularios.Base
                         localiza.Localiza(Key, frPA.CodigoSelecionado, null);
                         navGeral.EstadoNavegacao();
                     }
+                    frPA.Dispose();
                 }
             }
             catch (Exception ex)

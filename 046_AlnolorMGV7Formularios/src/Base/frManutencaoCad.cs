@@ -159,6 +159,7 @@ namespace Alnolor.MGV7.Formularios.Base
                     {
                         codigoSelecionado = telaPesquisa.CodigoSelecionado;
                     }
+                    telaPesquisa.Dispose();
 
                 }
             }
