@@ -238,7 +238,7 @@ namespace Alnolor.MGV7.Formularios.Base
                     }
                     // First pass: collects the databases of stores that are already on the
                     // destination server. Their catalogs are upper-cased. DataSource is compared
-                    // as stored against the upper-cased destination name.
+                    // upper-cased, raw and normalized, against the upper-cased destination name.
                     if (testeConexaoOk)
                     {
                         System.Collections.Generic.List<string> listaContemSenha = new System.Collections.Generic.List<string>();
@@ -247,7 +247,7 @@ namespace Alnolor.MGV7.Formularios.Base
                             SqlConnectionStringBuilder conectionLoja = new SqlConnectionStringBuilder();
                             conectionLoja.ConnectionString = itemLoja.StringConexaoSenhaDesmascarada;
 
-                            if (servidorDestino == conectionLoja.DataSource)
+                            if (servidorDestino == conectionLoja.DataSource.ToUpper() || servidorDestino == this.AlteraDominioConexao(conectionLoja.DataSource).ToUpper())
                             {
                                 listaContemSenha.Add(conectionLoja.InitialCatalog.ToUpper());
                             }
@@ -273,7 +273,7 @@ namespace Alnolor.MGV7.Formularios.Base
                                     // Compares both the raw name and the normalized name, so a
                                     // store saved as "." or "localhost" matches an origin that was
                                     // typed as the machine name.
-                                    if (conectionLoja.DataSource.ToUpper() == this.servidorOrigem || (this.AlteraDominioConexao(conectionLoja.DataSource) == servidorOrigem))
+                                    if (conectionLoja.DataSource.ToUpper() == this.servidorOrigem || (this.AlteraDominioConexao(conectionLoja.DataSource).ToUpper() == servidorOrigem))
                                     {
                                         if (!listaContemSenha.Contains(conectionlojaAlterado.InitialCatalog.ToUpper()))
                                         {
@@ -324,7 +324,7 @@ namespace Alnolor.MGV7.Formularios.Base
                             conectionCentral1.ConnectionString = lojaCentralTO.StringConexaoSenhaDesmascarada;
                             // The central database must be on the origin server. Otherwise no
                             // change is made.
-                            if (conectionCentral1.DataSource.ToUpper() == this.servidorOrigem || (this.AlteraDominioConexao(conectionCentral1.DataSource) == servidorOrigem))
+                            if (conectionCentral1.DataSource.ToUpper() == this.servidorOrigem || (this.AlteraDominioConexao(conectionCentral1.DataSource).ToUpper() == servidorOrigem))
                             {
 
                                 // conectionCentral already points at the destination since the
@@ -358,9 +358,11 @@ namespace Alnolor.MGV7.Formularios.Base
                         }
                         catch (Exception ex)
                         {
-                            // Only the log records this failure, and no message is shown. Nothing
+                            // The failure is logged and the user is told. Nothing
                             // here undoes a save that finished before the error.
                             LoggerApp.GeraLog($"Ocorreu um erro ao salvar as alterações de servidores Origem: {this.servidorOrigem} Destino: {this.servidorDestino} com o modo de autenticação {(TipoConexaoEnum)this.tipoConexao} " + "" + ex.ToString(), CategoriaLogAplicacao.TrocarServidorAlterarBase, null, null, InformacoesMGV.CodigoUsuarioCorrente, true, false);
+                            BarraProgresso.FinalizaProgresso();
+                            MessageBox.Show(ErroAlteraBancoDados);
                             return;
                         }
                     }
