@@ -85,12 +85,13 @@ namespace Alnolor.MGV7.Formularios.Comuns.CentralDiagnostico
                     }
 
                     // Assigned only after every row has been added. If the load throws, the
-                    // previous list stays as the baseline for the timer.
+                    // baseline is cleared so the timer requests a new load.
                     PedidosEmTela = pedidos;
                 }
             }
             catch (Exception ex)
             {
+                PedidosEmTela = null;
                 LoggerApp.GeraLog(Componentes.Logger.CategoriaLogAplicacao.ERRO, ex, this.GetType().ToString(),
                        System.Reflection.MethodBase.GetCurrentMethod().Name, InformacoesMGV.CodigoUsuarioCorrente, null);
             }
@@ -109,12 +110,11 @@ namespace Alnolor.MGV7.Formularios.Comuns.CentralDiagnostico
             // reload.
             int numeroDePedidosASeremConferidos = 10;
 
-            // This is null only when the first load threw before filling PedidosEmTela. The fresh
-            // list then becomes the baseline and nothing is reloaded.
+            // This is null only when the last load threw before filling PedidosEmTela. A reload is
+            // then requested so the grid is filled.
             if (PedidosEmTela == null)
             {
-                PedidosEmTela = listaNovosPedidos;
-                return false;
+                return true;
             }
 
             foreach (var pedido in listaNovosPedidos.Take(numeroDePedidosASeremConferidos))
@@ -204,7 +204,7 @@ namespace Alnolor.MGV7.Formularios.Comuns.CentralDiagnostico
 
         private void grdPedidosDiagnostico_CellFormatting(object sender, DataGridViewCellFormattingEventArgs e)
         {
-            if (grdPedidosDiagnostico.Columns[e.ColumnIndex].Name != Col_Acoes.Name)
+            if (e.RowIndex < 0 || grdPedidosDiagnostico.Columns[e.ColumnIndex].Name != Col_Acoes.Name)
                 return;
 
             var row = grdPedidosDiagnostico.Rows[e.RowIndex];
