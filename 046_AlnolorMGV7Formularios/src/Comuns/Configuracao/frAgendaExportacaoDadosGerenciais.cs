@@ -140,14 +140,16 @@ namespace Alnolor.MGV7.Formularios.Comuns.Configuracao
         {
             try
             {
-                FolderBrowserDialog folderDialog = new FolderBrowserDialog();
-                if ((string.IsNullOrEmpty(this.txtPasta.Text) == false))
+                using (FolderBrowserDialog folderDialog = new FolderBrowserDialog())
                 {
-                    folderDialog.SelectedPath = this.txtPasta.Text;
-                }
-                if (folderDialog.ShowDialog() == DialogResult.OK)
-                {
-                    this.txtPasta.Text = folderDialog.SelectedPath;
+                    if ((string.IsNullOrEmpty(this.txtPasta.Text) == false))
+                    {
+                        folderDialog.SelectedPath = this.txtPasta.Text;
+                    }
+                    if (folderDialog.ShowDialog() == DialogResult.OK)
+                    {
+                        this.txtPasta.Text = folderDialog.SelectedPath;
+                    }
                 }
             }
             catch (Exception ex)
