@@ -68,10 +68,11 @@ namespace Alnolor.MGV7.Formularios.Comuns.Configuracao
                 bounds = new System.Drawing.Rectangle(bounds.X, bounds.Y, bounds.Width, bounds.Height + 2);
             }
 
-            // The background brush is created on every paint and not disposed, so each redraw
-            // allocates a new GDI brush.
+            // The background brush is created on every paint and released as soon as the tab
+            // background is filled.
             backBrush = new SolidBrush(tcEntidades.TabPages[e.Index].BackColor);
             e.Graphics.FillRectangle(backBrush, bounds);
+            backBrush.Dispose();
             float stringwidth = e.Graphics.MeasureString(tcEntidades.TabPages[e.Index].Text, tcEntidades.Font).Width;
             // Centres the caption horizontally: for a tab 100 wide and text 60 wide, drawing
             // starts 20 from the tab's left edge.
@@ -441,7 +442,23 @@ namespace Alnolor.MGV7.Formularios.Comuns.Configuracao
                     if (cbBalanca.SelectedIndex != -1)
                     {
                         BalancaNegocio balancaNegocio = new BalancaNegocio(InformacoesMGV.LojaLogada.CodigoInt);
-                        FBalancaTO = balancaNegocio.SelecionaPorCodigo(Convert.ToInt32(FCodBalanca), true);
+                        int codigoBalancaInt;
+                        if (int.TryParse(FCodBalanca, out codigoBalancaInt))
+                        {
+                            FBalancaTO = balancaNegocio.SelecionaPorCodigo(codigoBalancaInt, true);
+                        }
+                        else
+                        {
+                            FBalancaTO = new BalancaTO();
+                            if (FCodBalanca == "2090/2124/2180")
+                            {
+                                FBalancaTO.CodTipoBalanca = 12;
+                            }
+                            else
+                            {
+                                FBalancaTO.CodTipoBalanca = 10;
+                            }
+                        }
                     }
                 }
             }
