@@ -323,6 +323,7 @@ namespace Alnolor.MGV7.Formularios.Comuns.Configuracao
                 gvItensDisponiveis.DataSource = new BindingList<ItemTO>();
                 gvItensAssociados.DataSource = new BindingList<ItemTO>();
                 gvDepartamentos.DataSource = new BindingList<DepartamentoTO>();
+                gvItensInativos.DataSource = new BindingList<ItemTO>();
                 txtQuantidadePermitida.Text = string.Empty;
                 txtQuantidadeUtilizada.Text = string.Empty;
                 txtEspacoLivre.Text = string.Empty;
@@ -621,6 +622,7 @@ namespace Alnolor.MGV7.Formularios.Comuns.Configuracao
                     // The dialog can dispose itself while it is being built, in which case nothing
                     // is shown or refreshed.
                     frmAssociacaoTroca = new frAssociaDesassociaBalanca(false, dadosADesassociar, FAbaEntidade[pAbaCorrente], FBalancaTO);
+                    using (frmAssociacaoTroca)
                     if (!frmAssociacaoTroca.IsDisposed)
                     {
                         if (frmAssociacaoTroca.ShowDialog() != DialogResult.Abort)
