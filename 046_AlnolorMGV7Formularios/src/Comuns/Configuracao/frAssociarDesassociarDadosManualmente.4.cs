@@ -160,7 +160,6 @@ namespace Alnolor.MGV7.Formularios.Comuns.Configuracao
                     CampoExtra1Negocio campoExtra1Negocio = new CampoExtra1Negocio(InformacoesMGV.LojaLogada.CodigoInt);
                     List<AbstractTO> listaCamposExtra1 = campoExtra1Negocio.SelecionaTOs();
                     CapacidadeTO capacidade = new CapacidadeTO();
-                    LimiteDadosNegocio LimiteDadosNegocio = new LimiteDadosNegocio(InformacoesMGV.LojaLogada.CodigoInt);
 
                     // Every item from SelectionaTOs must be a CampoExtra1TO. Any other type throws
                     // InvalidCastException, which the catch below logs and shows. In that case the
@@ -192,7 +191,10 @@ namespace Alnolor.MGV7.Formularios.Comuns.Configuracao
                     // The quantity, used and free boxes are shared by every tab. They always show
                     // the figures of the last tab that was built, here the CampoExtra1 limits for
                     // this scale.
-                    capacidade = LimiteDadosNegocio.ConsultaCapacidade(TipoDadoEnum.CampoExtra1, balancaTO);
+                    using (LimiteDadosNegocio LimiteDadosNegocio = new LimiteDadosNegocio(InformacoesMGV.LojaLogada.CodigoInt))
+                    {
+                        capacidade = LimiteDadosNegocio.ConsultaCapacidade(TipoDadoEnum.CampoExtra1, balancaTO);
+                    }
                     txtQuantidadePermitida.Text = capacidade.QtdPermitida.ToString();
                     txtQuantidadeUtilizada.Text = capacidade.QtdUtilizada.ToString();
                     txtEspacoLivre.Text = capacidade.EspacoLivre.ToString();
@@ -231,7 +233,6 @@ namespace Alnolor.MGV7.Formularios.Comuns.Configuracao
                     CampoExtra2Negocio campoExtra2Negocio = new CampoExtra2Negocio(InformacoesMGV.LojaLogada.CodigoInt);
                     List<AbstractTO> listaCamposExtra2 = campoExtra2Negocio.SelecionaTOs();
                     CapacidadeTO capacidade = new CapacidadeTO();
-                    LimiteDadosNegocio LimiteDadosNegocio = new LimiteDadosNegocio(InformacoesMGV.LojaLogada.CodigoInt);
 
                     // Each item must be a CampoExtra2TO, or the cast throws into the catch block.
                     foreach (var item in listaCamposExtra2)
@@ -255,7 +256,10 @@ namespace Alnolor.MGV7.Formularios.Comuns.Configuracao
                     this.gvCamposExtra2Associados.ClearSelection();
 
                     // This overwrites the shared capacity boxes with the CampoExtra2 limits.
-                    capacidade = LimiteDadosNegocio.ConsultaCapacidade(TipoDadoEnum.CampoExtra2, balancaTO);
+                    using (LimiteDadosNegocio LimiteDadosNegocio = new LimiteDadosNegocio(InformacoesMGV.LojaLogada.CodigoInt))
+                    {
+                        capacidade = LimiteDadosNegocio.ConsultaCapacidade(TipoDadoEnum.CampoExtra2, balancaTO);
+                    }
                     txtQuantidadePermitida.Text = capacidade.QtdPermitida.ToString();
                     txtQuantidadeUtilizada.Text = capacidade.QtdUtilizada.ToString();
                     txtEspacoLivre.Text = capacidade.EspacoLivre.ToString();
@@ -294,7 +298,6 @@ namespace Alnolor.MGV7.Formularios.Comuns.Configuracao
                     CampoExtra3Negocio campoExtra3Negocio = new CampoExtra3Negocio(InformacoesMGV.LojaLogada.CodigoInt);
                     List<AbstractTO> listaCamposExtra3 = campoExtra3Negocio.SelecionaTOs();
                     CapacidadeTO capacidade = new CapacidadeTO();
-                    LimiteDadosNegocio LimiteDadosNegocio = new LimiteDadosNegocio(InformacoesMGV.LojaLogada.CodigoInt);
 
                     // The cast happens inside the foreach. An item of another type throws
                     // InvalidCastException on that iteration, and the items before it are already
@@ -319,7 +322,10 @@ namespace Alnolor.MGV7.Formularios.Comuns.Configuracao
                     this.gvCamposExtra3Associados.ClearSelection();
 
                     // This overwrites the shared capacity boxes with the CampoExtra3 limits.
-                    capacidade = LimiteDadosNegocio.ConsultaCapacidade(TipoDadoEnum.CampoExtra3, balancaTO);
+                    using (LimiteDadosNegocio LimiteDadosNegocio = new LimiteDadosNegocio(InformacoesMGV.LojaLogada.CodigoInt))
+                    {
+                        capacidade = LimiteDadosNegocio.ConsultaCapacidade(TipoDadoEnum.CampoExtra3, balancaTO);
+                    }
                     txtQuantidadePermitida.Text = capacidade.QtdPermitida.ToString();
                     txtQuantidadeUtilizada.Text = capacidade.QtdUtilizada.ToString();
                     txtEspacoLivre.Text = capacidade.EspacoLivre.ToString();
@@ -358,7 +364,6 @@ namespace Alnolor.MGV7.Formularios.Comuns.Configuracao
                     CampoExtra4Negocio campoExtra4Negocio = new CampoExtra4Negocio(InformacoesMGV.LojaLogada.CodigoInt);
                     List<AbstractTO> listaCamposExtra4 = campoExtra4Negocio.SelecionaTOs();
                     CapacidadeTO capacidade = new CapacidadeTO();
-                    LimiteDadosNegocio LimiteDadosNegocio = new LimiteDadosNegocio(InformacoesMGV.LojaLogada.CodigoInt);
 
                     // The cast happens inside the foreach, so any item that is not a CampoExtra4TO
                     // throws into the catch block.
@@ -381,7 +386,10 @@ namespace Alnolor.MGV7.Formularios.Comuns.Configuracao
                     this.gvCamposExtra4Associados.ClearSelection();
 
                     // This overwrites the shared capacity boxes with the CampoExtra4 limits.
-                    capacidade = LimiteDadosNegocio.ConsultaCapacidade(TipoDadoEnum.CampoExtra4, balancaTO);
+                    using (LimiteDadosNegocio LimiteDadosNegocio = new LimiteDadosNegocio(InformacoesMGV.LojaLogada.CodigoInt))
+                    {
+                        capacidade = LimiteDadosNegocio.ConsultaCapacidade(TipoDadoEnum.CampoExtra4, balancaTO);
+                    }
                     txtQuantidadePermitida.Text = capacidade.QtdPermitida.ToString();
                     txtQuantidadeUtilizada.Text = capacidade.QtdUtilizada.ToString();
                     txtEspacoLivre.Text = capacidade.EspacoLivre.ToString();
@@ -482,10 +490,14 @@ namespace Alnolor.MGV7.Formularios.Comuns.Configuracao
                 }
                 else
                 {
-                    // When no scale is chosen, only the available grid and the general associated
-                    // grid are cleared here.
+                    // When no scale is chosen, the available grid and every associated grid are
+                    // cleared here.
                     this.gvMidiasDisponiveis.DataSource = new List<MidiaTO>();
                     this.gvMidiasAssociadas.DataSource = new List<MidiaTO>();
+                    this.gvMidiasAssociadasVideosEImagens.DataSource = new List<MidiaTO>();
+                    this.gvMidiasAssociadasImagensPromocionais.DataSource = new List<MidiaTO>();
+                    this.gvMidiasAssociadasImagensPromocionaisAA.DataSource = new List<MidiaTO>();
+                    this.gvMidiasAssociadasImagensBotaoAA.DataSource = new List<MidiaTO>();
 
                     txtQuantidadePermitida.Text = String.Empty;
                     txtQuantidadeUtilizada.Text = String.Empty;
@@ -517,7 +529,6 @@ namespace Alnolor.MGV7.Formularios.Comuns.Configuracao
                     ConservacaoNegocio conservacaoNegocio = new ConservacaoNegocio(InformacoesMGV.LojaLogada.CodigoInt);
                     List<AbstractTO> listaConservacoes = conservacaoNegocio.SelecionaTOs();
                     CapacidadeTO capacidade = new CapacidadeTO();
-                    LimiteDadosNegocio LimiteDadosNegocio = new LimiteDadosNegocio(InformacoesMGV.LojaLogada.CodigoInt);
 
                     // Each item must be a ConservacaoTO. Any other type throws
                     // InvalidCastException into the catch block.
@@ -544,7 +555,10 @@ namespace Alnolor.MGV7.Formularios.Comuns.Configuracao
 
                     // This overwrites the shared capacity boxes with the storage-instruction
                     // limits for this scale.
-                    capacidade = LimiteDadosNegocio.ConsultaCapacidade(TipoDadoEnum.Conservacao, balancaTO);
+                    using (LimiteDadosNegocio LimiteDadosNegocio = new LimiteDadosNegocio(InformacoesMGV.LojaLogada.CodigoInt))
+                    {
+                        capacidade = LimiteDadosNegocio.ConsultaCapacidade(TipoDadoEnum.Conservacao, balancaTO);
+                    }
                     txtQuantidadePermitida.Text = capacidade.QtdPermitida.ToString();
                     txtQuantidadeUtilizada.Text = capacidade.QtdUtilizada.ToString();
                     txtEspacoLivre.Text = capacidade.EspacoLivre.ToString();
