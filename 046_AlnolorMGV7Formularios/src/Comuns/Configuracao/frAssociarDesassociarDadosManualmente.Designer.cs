@@ -203,6 +203,10 @@ namespace Alnolor.MGV7.Formularios.Comuns.Configuracao
             {
                 LoggerApp.GeraLog(CategoriaLogAplicacao.ERROR, ex, this.GetType().ToString(), System.Reflection.MethodBase.GetCurrentMethod().Name, InformacoesMGV.CodigoUsuarioCorrente);
                 TrataException(ex);
+                if (grid.Name == this.gvDepartamentos.Name)
+                {
+                    listaDadosDesassociar.Clear();
+                }
             }
             return listaDadosDesassociar;
         }
