@@ -272,6 +272,7 @@ namespace Alnolor.MGV7.Formularios.Comuns.Configuracao
                             navGeral.EstadoInsercaoEdicao();
                         }
                     }
+                    lFrDepartamentos.Dispose();
                 }
                 else
                 {
@@ -292,6 +293,7 @@ namespace Alnolor.MGV7.Formularios.Comuns.Configuracao
                             navGeral.EstadoInsercaoEdicao();
                         }
                     }
+                    lFrBalancas.Dispose();
                 }
             }
             catch (Exception ex)
