@@ -81,11 +81,18 @@ namespace Alnolor.MGV7.Formularios.Comuns.Configuracao
             {
                 FAgendamentoNegocio.TipoAgendamento = EnumTipoAgendamento.DiasEspecificos;
             }
-            btnSelecionarDias.Visible = true;
+            btnSelecionarDias.Visible = rbPeriodoDiasEspecificos.Checked;
         }
 
         private void btnSelecionarDias_Click(object sender, EventArgs e)
         {
+            // The drop-down is built anew with the current record's days, and the previous one
+            // is released.
+            if (dropDownForm != null)
+            {
+                dropDownForm.Deactivate -= DropDownForm_Deactivate;
+                dropDownForm.Dispose();
+            }
             dropDownForm = new frSelecionarDiasEspecificos(dataInicial, dataFinal, diasEspecificosSelecionados);
             dropDownForm.FormBorderStyle = FormBorderStyle.None;
             dropDownForm.StartPosition = FormStartPosition.Manual;
@@ -145,6 +152,12 @@ namespace Alnolor.MGV7.Formularios.Comuns.Configuracao
 
         protected override void Dispose(bool disposing)
         {
+            if (disposing && dropDownForm != null)
+            {
+                dropDownForm.Deactivate -= DropDownForm_Deactivate;
+                dropDownForm.Dispose();
+                dropDownForm = null;
+            }
             if (disposing && components != null)
             {
                 components.Dispose();
