@@ -655,6 +655,25 @@ namespace Tests
             Conecta(bancos);
         }
 
+        /// <summary>A schedule for specific days whose days were never chosen is refused on save, and nothing is saved.</summary>
+        [Fact]
+        public void AgendamentoDeCarga_DiasEspecificosSemDiasNaoSalva()
+        {
+            int antes = new AgendamentoNegocio(1).SelecionaTOs().Count;
+            using (var janelas = new Janelas(typeof(frCadAgendamentoCargas)))
+            using (var form = new frCadAgendamentoCargas())
+            {
+                form.Show();
+                Application.DoEvents();
+                var navegacao = Campo<Navegacao>(form, "navGeral");
+                navegacao.FazNovo();
+                Janelas.Texto(form, "txtDescricao", "SEM DIAS");
+                Campo<RadioButton>(form, "rbPeriodoDiasEspecificos").Checked = true;
+                navegacao.FazSalvar();
+            }
+            Assert.Equal(antes, new AgendamentoNegocio(1).SelecionaTOs().Count);
+        }
+
         /// <summary>
         /// A store made by the program with scale 58 in department 31 and scale 59 in department 32, taken by 001's folder
         /// import: on the load schedule screen, a schedule saved for the scale list with scale 59 and one saved for department

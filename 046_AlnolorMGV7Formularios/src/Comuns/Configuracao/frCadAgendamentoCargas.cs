@@ -376,11 +376,11 @@ namespace Alnolor.MGV7.Formularios.Comuns.Configuracao
                 {
 
                     // A default DateTime (year 1, the minimum) means the day picker was never
-                    // confirmed. The save is abandoned here without setting CancelaProximaAcao,
-                    // unlike the other early returns.
+                    // confirmed. The save is cancelled here, like the other early returns.
                     if (dataInicial <= new DateTime())
                     {
                         MostraMensagemExclamacao("0017532");
+                        navGeral.CancelaProximaAcao = true;
                         return;
                     }
 
