@@ -496,11 +496,13 @@ namespace Alnolor.MGV7.Formularios.Comuns.Configuracao
         {
             try
             {
-                // This form is not disposed, unlike the other dialogs that are wrapped in using.
-                frCadMensagemPublicitaria frCadMensagemPublicitaria = new frCadMensagemPublicitaria();
-                frCadMensagemPublicitaria.FormClosed += new FormClosedEventHandler(this.frCadBalanca_OnRecarregaMsgPublicitaria);
-                frCadMensagemPublicitaria.ShowDialog();
-                this._Alteracao = true;
+                // This form is wrapped in using, like the other dialogs.
+                using (frCadMensagemPublicitaria frCadMensagemPublicitaria = new frCadMensagemPublicitaria())
+                {
+                    frCadMensagemPublicitaria.FormClosed += new FormClosedEventHandler(this.frCadBalanca_OnRecarregaMsgPublicitaria);
+                    frCadMensagemPublicitaria.ShowDialog();
+                    this._Alteracao = true;
+                }
             }
             catch (Exception ex)
             {
@@ -525,10 +527,12 @@ namespace Alnolor.MGV7.Formularios.Comuns.Configuracao
         {
             try
             {
-                frCadTextoGenerico frCadTextoGenerico = new frCadTextoGenerico();
-                frCadTextoGenerico.FormClosed += new FormClosedEventHandler(this.frCadBalanca_OnRecarregaTextoGenerico);
-                frCadTextoGenerico.ShowDialog();
-                this._Alteracao = true;
+                using (frCadTextoGenerico frCadTextoGenerico = new frCadTextoGenerico())
+                {
+                    frCadTextoGenerico.FormClosed += new FormClosedEventHandler(this.frCadBalanca_OnRecarregaTextoGenerico);
+                    frCadTextoGenerico.ShowDialog();
+                    this._Alteracao = true;
+                }
             }
             catch (Exception ex)
             {
