@@ -444,7 +444,7 @@ namespace Alnolor.MGV7.Formularios.Comuns.Configuracao
 			// 
 			this.txtEnderecoDeComunicacao.ControleNavegacao = this.navGeral;
 			this.txtEnderecoDeComunicacao.ExpressaoRegular = "";
-			this.txtEnderecoDeComunicacao.ImeMode = System.Windows.Forms.ImeMode.Katakana;
+			this.txtEnderecoDeComunicacao.ImeMode = System.Windows.Forms.ImeMode.Disable;
 			this.txtEnderecoDeComunicacao.Location = new System.Drawing.Point(180, 125);
 			this.txtEnderecoDeComunicacao.MaxLength = 15;
 			this.txtEnderecoDeComunicacao.Name = "txtEnderecoDeComunicacao";
