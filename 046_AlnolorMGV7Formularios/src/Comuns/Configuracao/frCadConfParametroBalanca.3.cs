@@ -65,7 +65,7 @@ namespace Alnolor.MGV7.Formularios.Comuns.Configuracao
             pControleSupervisao.BackColor = Color.White;
             pControleSupervisao.ColumnCount = 1;
             pControleSupervisao.ColumnStyles.Add(new System.Windows.Forms.ColumnStyle(System.Windows.Forms.SizeType.Percent, 100F));
-            pControleSupervisao.Controls.Add(this.cbToleranciaMinutosFalhaConexao, 1, 4);
+            pControleSupervisao.Controls.Add(this.cbToleranciaMinutosFalhaConexao, 0, 5);
             pControleSupervisao.Controls.Add(this.lbToleranciaMinutosFalhaConexao, 0, 4);
             pControleSupervisao.Controls.Add(this.rbControleSupervisaoAutomatica, 0, 3);
             pControleSupervisao.Controls.Add(this.rbControleSupervisaoSenha, 0, 2);
