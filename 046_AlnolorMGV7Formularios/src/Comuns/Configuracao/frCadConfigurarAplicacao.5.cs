@@ -230,12 +230,12 @@ namespace Alnolor.MGV7.Formularios.Comuns.Configuracao
                 }
             }
 
-            if (ckTransmissaoSimultaneaCargaAutomatica.Checked && configuracaoAtual.TransmissaoSimultaneaCargaAutomatica != ckTransmissaoSimultaneaCargaAutomatica.Checked)
+            if (configuracaoAtual.TransmissaoSimultaneaCargaAutomatica != ckTransmissaoSimultaneaCargaAutomatica.Checked)
             {
                 return true;
             }
 
-            if (ckAgruparBalancasMesmaCargaAutomatica.Checked && configuracaoAtual.AgruparBalancasMesmaCargaAutomatica != ckAgruparBalancasMesmaCargaAutomatica.Checked)
+            if (configuracaoAtual.AgruparBalancasMesmaCargaAutomatica != ckAgruparBalancasMesmaCargaAutomatica.Checked)
             {
                 return true;
             }
@@ -414,7 +414,10 @@ namespace Alnolor.MGV7.Formularios.Comuns.Configuracao
                 return true;
             }
 
-            ucCfgTpCodigoBarras.AlterouCamposUC(configuracaoAtual);
+            if (ucCfgTpCodigoBarras.AlterouCamposUC(configuracaoAtual))
+            {
+                return true;
+            }
 
             return false;
         }
