@@ -175,7 +175,7 @@ namespace Alnolor.Componentes
             if (OnSucessoNaImpressao != null)
                 OnSucessoNaImpressao(this, new EventArgs());
 
-            // When DesconectarAposImpressao is set, the port is closed after each successful send
+            // When DesconectarAposImpressao is set, the port is closed after each successful job
             // and after each error, so the next job must open it again.
             TentaDesconectarImpressora();
         }
@@ -794,9 +794,9 @@ namespace Alnolor.Componentes
                     {
                         if (dados[i] != '\r')
                             retorno += dados[i];
-                        // Column restarts at 0 here but at 1 for the first line, so the first line
-                        // holds one character fewer than later lines.
-                        coluna = 0;
+                        // Column restarts at 1, as for the first line, so every line holds the
+                        // same number of characters.
+                        coluna = 1;
                         // The "\n" of a "\r\n" pair is skipped so the pair does not give two
                         // breaks.
                         if (i + 1 < dados.Length && dados[i + 1] == '\n')
@@ -900,20 +900,32 @@ namespace Alnolor.Componentes
                 // The IdealPad job is split into up to three messages, each queued and then sent
                 // at once: template, then footer if there is one, then the print trigger. The
                 // order must stay template, footer, trigger.
-                dadosParaApagarImpressora.Add(((ImpressorIDEALPAD)ProtocoloComunicacao).GetTemplate());
-
-                //enviando mensagem 1
-                Protocolo_OnProntoParaEnviar(this, new EventArgs());
-                var sFooter = ((ImpressorIDEALPAD)ProtocoloComunicacao).GetFooter();
-                if (0 < sFooter.Length)
+                bool desconectar = DesconectarAposImpressao;
+                DesconectarAposImpressao = false;
+                try
                 {
-                    //caso tenha Footer -> mensagem 2
-                    dadosParaApagarImpressora.Add(sFooter);
+                    lock (dadosParaApagarImpressora)
+                        dadosParaApagarImpressora.Add(((ImpressorIDEALPAD)ProtocoloComunicacao).GetTemplate());
+
+                    //enviando mensagem 1
                     Protocolo_OnProntoParaEnviar(this, new EventArgs());
+                    var sFooter = ((ImpressorIDEALPAD)ProtocoloComunicacao).GetFooter();
+                    if (0 < sFooter.Length)
+                    {
+                        //caso tenha Footer -> mensagem 2
+                        lock (dadosParaApagarImpressora)
+                            dadosParaApagarImpressora.Add(sFooter);
+                        Protocolo_OnProntoParaEnviar(this, new EventArgs());
+                    }
+                }
+                finally
+                {
+                    DesconectarAposImpressao = desconectar;
                 }
 
                 //trigger para imprimir (mensagem 3)
-                dadosParaApagarImpressora.Add(((ImpressorIDEALPAD)ProtocoloComunicacao).GetTrigger());
+                lock (dadosParaApagarImpressora)
+                    dadosParaApagarImpressora.Add(((ImpressorIDEALPAD)ProtocoloComunicacao).GetTrigger());
                 Protocolo_OnProntoParaEnviar(this, new EventArgs());
             }
         }
@@ -932,7 +944,8 @@ namespace Alnolor.Componentes
 
             // The label is queued and a status query is sent first; the label only goes out when
             // the protocol signals ready from the reply.
-            dadosParaApagarImpressora.Add(dados);
+            lock (dadosParaApagarImpressora)
+                dadosParaApagarImpressora.Add(dados);
             // Zebra passes true and Datamax passes false as the second argument to the same send
             // call; keep each protocol's value.
             if (!EnviaMensagemSemProtocolo(ImpressorZebra.CheckStatus, true, 1024))
@@ -961,7 +974,8 @@ namespace Alnolor.Componentes
                 return;
             }
 
-            dadosParaApagarImpressora.Add(dados);
+            lock (dadosParaApagarImpressora)
+                dadosParaApagarImpressora.Add(dados);
             if (!EnviaMensagemSemProtocolo(ImpressorDatamax.CheckStatus, false, 1024))
             {
                 TimerProtocolo.Enabled = false;
@@ -1062,7 +1076,8 @@ namespace Alnolor.Componentes
                 // goes out later, when the protocol raises its ready-to-send event or
                 // IndicaQueImpressorPodeImprimir is called. If nothing arrives within 30 s, the
                 // queue is dropped and a Timeout error is raised.
-                dadosParaApagarImpressora.Add(TrataLimiteLinha(dados));
+                lock (dadosParaApagarImpressora)
+                    dadosParaApagarImpressora.Add(TrataLimiteLinha(dados));
                 return;
             }
             if (EnviaMensagemPeriferico(TrataLimiteLinha(dados), false, 1024))
@@ -1116,7 +1131,8 @@ namespace Alnolor.Componentes
             TimerProtocolo.Enabled = false;
             // Any error discards every queued job, so a later ready signal sends nothing left over
             // from the failed job.
-            dadosParaApagarImpressora.Clear();
+            lock (dadosParaApagarImpressora)
+                dadosParaApagarImpressora.Clear();
             if (OnErroImpressao != null)
             {
                 ErroImpressaoEventArgs erro = new ErroImpressaoEventArgs();
@@ -1129,7 +1145,8 @@ namespace Alnolor.Componentes
         private void TrataErroImpressao(TipoErroProtocolo Erro, Exception ExcecaoGerada)
         {
             TimerProtocolo.Enabled = false;
-            dadosParaApagarImpressora.Clear();
+            lock (dadosParaApagarImpressora)
+                dadosParaApagarImpressora.Clear();
             if (OnErroImpressaoExcecao != null)
             {
                 ErroImpressaoExcexaoEventArgs erro = new ErroImpressaoExcexaoEventArgs();
@@ -1156,8 +1173,13 @@ namespace Alnolor.Componentes
 
                 // Entries go out in FIFO order, one per ready signal; each signal sends at most
                 // one entry, so a queue of three needs three signals.
-                Dadosaenviar = dadosParaApagarImpressora[0];
-                dadosParaApagarImpressora.RemoveAt(0);
+                lock (dadosParaApagarImpressora)
+                {
+                    if (dadosParaApagarImpressora.Count == 0)
+                        return;
+                    Dadosaenviar = dadosParaApagarImpressora[0];
+                    dadosParaApagarImpressora.RemoveAt(0);
+                }
 
                 if (EnviaMensagemPeriferico(Dadosaenviar.ToCharArray(), true, 512))
                 {
