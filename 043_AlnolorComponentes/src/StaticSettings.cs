@@ -24,7 +24,7 @@ namespace Alnolor.Componentes
 
         public static bool DEBUG_ON_CONSOLE = false;
 
-        /// <summary>Verdadeiro sob Mono no Linux (ali SO_DEBUG só é permitido ao root).</summary>
+        /// <summary>Verdadeiro sob Mono no Linux.</summary>
         public static bool LINUX_OS = Environment.OSVersion.Platform == PlatformID.Unix;
 
         public static bool LINUX_NO_DELAY = false;

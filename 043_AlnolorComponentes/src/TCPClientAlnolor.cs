@@ -293,8 +293,8 @@ namespace Alnolor.Componentes
 
                     try
                     {
-                        // This connect blocks with no timeout of its own. Unlike the asynchronous
-                        // Abre, it does not call Fecha when it fails.
+                        // This connect blocks with no timeout of its own. Like the asynchronous
+                        // Abre, it calls Fecha when it fails.
                         ClienteTCP.Connect(IP, Porta);
 
                         //testa
@@ -308,6 +308,7 @@ namespace Alnolor.Componentes
                     catch (Exception e)
                     {
                         ErroNaComunicacaoClient("Conexão Local TCP Falhou: Tente reiniciar ativar o balcão na tela Inicial." + e.Message, e);
+                        Fecha();
                         abriu = false;
                     }
                 }
@@ -321,18 +322,18 @@ namespace Alnolor.Componentes
 
         private void InicializaThreadClient(bool pServerClient)
         {
-            // SocketOptionName.Debug is always set on Windows. On Linux it is set only when
+            // SocketOptionName.NoDelay is always set on Windows. On Linux it is set only when
             // LINUX_NO_DELAY is enabled.
             if (StaticSettings.LINUX_OS)
             {
                 if (StaticSettings.LINUX_NO_DELAY)
                 {
-                    ClienteTCP.Client.SetSocketOption(SocketOptionLevel.Socket, SocketOptionName.Debug, true);
+                    ClienteTCP.Client.SetSocketOption(SocketOptionLevel.Tcp, SocketOptionName.NoDelay, true);
                 }
             }
             else
             {
-                ClienteTCP.Client.SetSocketOption(SocketOptionLevel.Socket, SocketOptionName.Debug, true);
+                ClienteTCP.Client.SetSocketOption(SocketOptionLevel.Tcp, SocketOptionName.NoDelay, true);
             }
             // The guard means only one receive thread runs per instance. A second call leaves the
             // existing thread as it is.
@@ -510,6 +511,16 @@ namespace Alnolor.Componentes
                             }
                         }
                     }
+                    else
+                    {
+                        try
+                        {
+                            ClienteTCP.Close();
+                        }
+                        catch
+                        {
+                        }
+                    }
 
                     // After Close, Client is normally null, and that counts as closed.
                     if (ClienteTCP.Client != null)
@@ -685,12 +696,13 @@ namespace Alnolor.Componentes
         {
             try
             {
-                while (RecepcaoAtiva && ClienteTCP != null)
+                while (RecepcaoAtiva && ClienteTCP != null && recepcaoThread == Thread.CurrentThread)
                 {
                     bool recebeu = false;
                     // Reads only what Available reports, so Receive does not block. The loop keeps
                     // draining until the buffer is empty.
                     while (RecepcaoAtiva &&
+                        recepcaoThread == Thread.CurrentThread &&
                         ClienteTCP != null &&
                         ClienteTCP.Connected &&
                         ClienteTCP.Available > 0)
