@@ -36,6 +36,8 @@ namespace Alnolor.Componentes
         private Stopwatch tempoTimeOutEncerramentoConexoesClients = new Stopwatch();
 
         private bool Transmitindo;
+        private int enviosEmAndamento;
+        private int aceitePendente;
 
         private bool utilizaTimeoutConexaoClienteHabilitado = true;
 
@@ -112,7 +114,7 @@ namespace Alnolor.Componentes
         public bool ServerTransmitindo
         {
             set => Transmitindo = value;
-            get => Transmitindo;
+            get => Transmitindo || Volatile.Read(ref enviosEmAndamento) > 0;
         }
 
         /// <summary>
@@ -280,6 +282,7 @@ namespace Alnolor.Componentes
             TCPServer = new TcpListener(IPAddress.Any, Porta);
             TCPServer.Start();
             Waitforsocket = true;
+            aceitePendente = 0;
 
             if (VerificarConexoesFechadasEmBackGround)
             {
@@ -309,10 +312,11 @@ namespace Alnolor.Componentes
         /// </summary>
         private void OntKeepAliveTimerElapsed(object sender, System.Timers.ElapsedEventArgs e)
         {
+            var utilizaKeepAlive = UtilizaKeepAlive;
             _tKeepAlive.Enabled = false;
             try
             {
-                if (UtilizaKeepAlive)
+                if (utilizaKeepAlive)
                 {
                     // The payload is ASCII-encoded, but ValorKeepAlive.Length is passed as the
                     // count. Both agree only while the string is pure ASCII. The default is the
@@ -671,13 +675,12 @@ namespace Alnolor.Componentes
                         }
 
                     // Pending does not block, so the loop keeps its checks running while no one
-                    // connects. In async mode a new BeginAccept can be issued on every pass until
-                    // the accept completes.
+                    // connects. In async mode only one BeginAccept is outstanding at a time.
                     if (TCPServer.Pending())
                     {
                         if (EstabelecimentoDeClientsSincrono)
                             AdicionaClientTCPServer(TCPServer.AcceptTcpClient());
-                        else
+                        else if (Interlocked.CompareExchange(ref aceitePendente, 1, 0) == 0)
                             TCPServer.BeginAcceptTcpClient(DoAcceptTcpClientCallback, TCPServer);
                     }
                 }
@@ -745,6 +748,7 @@ namespace Alnolor.Componentes
             else
             {
                 OnErroServ("TCPClients.TryAdd(tClass.Hadle(), tClass), falhou!");
+                TCPClientCreated.Fecha();
             }
         }
 
@@ -767,6 +771,10 @@ namespace Alnolor.Componentes
             catch (Exception e)
             {
                 OnErroServ(e.ToString());
+            }
+            finally
+            {
+                Interlocked.Exchange(ref aceitePendente, 0);
             }
         }
 
@@ -911,9 +919,9 @@ namespace Alnolor.Componentes
             if (UtilizaVerificaoConexoesFechadas)
                 VerificaConexoesFechadas(false);
 
-            // ServerTransmitindo is a single flag shared by all send paths. When one send
-            // finishes, it clears the flag even while another send is still running.
-            ServerTransmitindo = true;
+            // Each send path is counted, so ServerTransmitindo stays true while any send is
+            // still running.
+            Interlocked.Increment(ref enviosEmAndamento);
             var retornaParaChamadaMetodoTRUE = false;
 
             try
@@ -952,7 +960,7 @@ namespace Alnolor.Componentes
             }
             finally
             {
-                ServerTransmitindo = false;
+                Interlocked.Decrement(ref enviosEmAndamento);
             }
 
             return retornaParaChamadaMetodoTRUE;
@@ -999,7 +1007,7 @@ namespace Alnolor.Componentes
             if (UtilizaVerificaoConexoesFechadas)
                 VerificaConexoesFechadas(false);
 
-            ServerTransmitindo = true;
+            Interlocked.Increment(ref enviosEmAndamento);
             var ret = RetornoTCPServer.ClienteNaoEncontrado;
             try
             {
@@ -1007,18 +1015,17 @@ namespace Alnolor.Componentes
                 {
                     if (!Waitforsocket)
                         break;
-                    // A skipped record turns the result into ClienteDesconectou only if an earlier
-                    // record already changed it from ClienteNaoEncontrado. So the result depends
-                    // on the order in which records are visited.
+                    // A skipped record with the target IP turns the result into
+                    // ClienteDesconectou unless a send has already succeeded.
                     if (tempClass == null || tempClass.Client.ClienteTCP == null || !tempClass.Client.ClienteTCP.Connected)
                     {
-                        if (ret != RetornoTCPServer.ClienteNaoEncontrado)
+                        if (tempClass != null && tempClass.IP == Destino && ret != RetornoTCPServer.SucessoNoEnvio)
                             ret = RetornoTCPServer.ClienteDesconectou;
                         continue;
                     }
 
-                    // All connections with this IP are sent to. A later success or failure
-                    // overwrites the earlier result.
+                    // All connections with this IP are sent to. A success is kept even if a
+                    // later send fails.
                     if (tempClass.IP != Destino) continue;
                     if (tempClass.Client.Envia(Dado, Qtd))
                     {
@@ -1027,7 +1034,7 @@ namespace Alnolor.Componentes
                         continue;
                     }
 
-                    if (ret != RetornoTCPServer.ClienteNaoEncontrado)
+                    if (ret != RetornoTCPServer.SucessoNoEnvio)
                         ret = RetornoTCPServer.ClienteNaoConectado;
                 }
             }
@@ -1038,7 +1045,7 @@ namespace Alnolor.Componentes
             }
             finally
             {
-                ServerTransmitindo = false;
+                Interlocked.Decrement(ref enviosEmAndamento);
             }
 
             return ret;
@@ -1080,7 +1087,7 @@ namespace Alnolor.Componentes
             if (UtilizaVerificaoConexoesFechadas)
                 VerificaConexoesFechadas(false);
 
-            ServerTransmitindo = true;
+            Interlocked.Increment(ref enviosEmAndamento);
             var ret = RetornoTCPServer.ClienteNaoEncontrado;
             try
             {
@@ -1111,7 +1118,7 @@ namespace Alnolor.Componentes
             }
             finally
             {
-                ServerTransmitindo = false;
+                Interlocked.Decrement(ref enviosEmAndamento);
             }
 
             return ret;
@@ -1122,7 +1129,7 @@ namespace Alnolor.Componentes
             if (UtilizaVerificaoConexoesFechadas)
                 VerificaConexoesFechadas(false);
 
-            ServerTransmitindo = true;
+            Interlocked.Increment(ref enviosEmAndamento);
             var ret = RetornoTCPServer.ClienteNaoEncontrado;
             try
             {
@@ -1152,7 +1159,7 @@ namespace Alnolor.Componentes
             }
             finally
             {
-                ServerTransmitindo = false;
+                Interlocked.Decrement(ref enviosEmAndamento);
             }
 
             return ret;
@@ -1169,7 +1176,7 @@ namespace Alnolor.Componentes
             if (UtilizaVerificaoConexoesFechadas)
                 VerificaConexoesFechadas(false);
 
-            ServerTransmitindo = true;
+            Interlocked.Increment(ref enviosEmAndamento);
             var flagEnviou = RetornoTCPServer.ClienteNaoEncontrado;
             try
             {
@@ -1179,9 +1186,8 @@ namespace Alnolor.Componentes
                         break;
                     if (tempClass == null || tempClass.Client.ClienteTCP == null || !tempClass.Client.ClienteTCP.Connected)
                     {
-                        // The same rule as in the IP overload: the result changes only once a
-                        // match has set it.
-                        if (flagEnviou != RetornoTCPServer.ClienteNaoEncontrado)
+                        // Only the target record can turn the result into ClienteDesconectou.
+                        if (tempClass != null && tempClass.IP == Destino && tempClass.Hadle == HandleDestino)
                             flagEnviou = RetornoTCPServer.ClienteDesconectou;
                     }
                     else if (tempClass.IP == Destino && tempClass.Hadle == HandleDestino)
@@ -1209,7 +1215,7 @@ namespace Alnolor.Componentes
             }
             finally
             {
-                ServerTransmitindo = false;
+                Interlocked.Decrement(ref enviosEmAndamento);
             }
 
             return flagEnviou;
@@ -1236,7 +1242,7 @@ namespace Alnolor.Componentes
             if (UtilizaVerificaoConexoesFechadas)
                 VerificaConexoesFechadas(false);
 
-            ServerTransmitindo = true;
+            Interlocked.Increment(ref enviosEmAndamento);
             var retorna = true;
 
             try
@@ -1246,11 +1252,11 @@ namespace Alnolor.Componentes
                     {
                         if (!Waitforsocket)
                             break;
-                        // The & operator keeps every client's send running, while retorna holds
-                        // whether all sends so far succeeded. After the first failure, later
-                        // successful sends no longer refresh their timestamps.
-                        retorna = tempClass.Client.Envia(Dado, Qtd, quebraPacote, maxBuffer) & retorna;
-                        if (retorna) tempClass.UltimoTempoTimeout = DateTime.Now;
+                        // Every client's send runs, while retorna holds whether all sends so far
+                        // succeeded. Each successful send refreshes its own timestamp.
+                        var enviou = tempClass.Client.Envia(Dado, Qtd, quebraPacote, maxBuffer);
+                        retorna = enviou & retorna;
+                        if (enviou) tempClass.UltimoTempoTimeout = DateTime.Now;
                     }
                     catch (Exception exc)
                     {
@@ -1269,7 +1275,7 @@ namespace Alnolor.Componentes
             }
             finally
             {
-                ServerTransmitindo = false;
+                Interlocked.Decrement(ref enviosEmAndamento);
             }
 
             return retorna;
