@@ -227,9 +227,10 @@ namespace Alnolor.Componentes
             // EmTimeout is true only while handlers run, letting them detect they are inside a
             // timeout notification.
             this.SetEmTimeout(true);
-            if (this.evOnTimeout != null)
+            EventHandler handler = this.evOnTimeout;
+            if (handler != null)
             {
-                this.evOnTimeout(this, new EventArgs());
+                handler(this, new EventArgs());
             }
             this.SetEmTimeout(false);
         }
@@ -240,7 +241,7 @@ namespace Alnolor.Componentes
         public void NotificaAtividade()
         {
             // Restarts the count; call at least every TempoTimeOut seconds to avoid a timeout.
-            this.emTO = 0;
+            System.Threading.Interlocked.Exchange(ref this.emTO, 0);
         }
 
         /// <summary>
@@ -259,10 +260,10 @@ namespace Alnolor.Componentes
                 // the counter stays frozen.
                 if (this.Ativo && this.TempoTimeOut > 0)
                 {
-                    this.emTO++;
+                    int contagem = System.Threading.Interlocked.Increment(ref this.emTO);
                     // Fires on the tick after the limit: with TempoTimeOut 5 the event comes on
                     // the 6th silent second.
-                    if (this.emTO > this.TempoTimeOut)
+                    if (contagem > this.TempoTimeOut)
                     {
                         // Counter reset before raising so the next timeout needs another full
                         // period.
