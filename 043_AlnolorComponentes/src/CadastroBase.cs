@@ -676,6 +676,9 @@ namespace Alnolor.Componentes
 				if (BeginTransaction(null) && EntidadeExiste(entidade)) {
 					if (base.Exclui(Transacao)) {
 						retorno = CommitTransaction();
+						if (!retorno) {
+							RoolbackTransaction();
+						}
 					} else {
 						// The tag number is sent as the exception text so GeraErroCadastro can
 						// translate it.
@@ -771,14 +774,17 @@ namespace Alnolor.Componentes
 					sqlComando.Parameters.AddWithValue(TabelaBase.GetParametro(campoSequencial), sequencial);
 					sqlComando.ExecuteNonQuery();
 					// Commits only on request, for callers that handed in their own transaction.
-					// The transaction object stays assigned afterward.
 					if (Transacao != null && confirmaTransacao) {
 						Transacao.Commit();
+						Transacao = null;
+						transacaoIniciadaLocalmente = false;
 					}
 				}
 			} catch (System.Exception err) {
 				if (Transacao != null && confirmaTransacao) {
 					Transacao.Rollback();
+					Transacao = null;
+					transacaoIniciadaLocalmente = false;
 				}
 				GeraErroCadastro(err);
 				// DEMANDA: #363888

@@ -618,6 +618,10 @@ namespace Alnolor.Componentes.SQLite
                     if (base.Exclui(Transacao))
                     {
                         Retorno = CommitTransaction();
+                        if (!Retorno)
+                        {
+                            RoolbackTransaction();
+                        }
                     }
                     else
                     {
@@ -669,13 +673,21 @@ namespace Alnolor.Componentes.SQLite
                     OComando.ExecuteNonQuery();
 
                     if(Transacao != null && confirmaTransacao)
+                    {
                         Transacao.Commit();
+                        Transacao = null;
+                        this._TransacaoIniciadaLocalmente = false;
+                    }
                 }
             }
             catch (Exception err)
             {
                 if (Transacao != null && confirmaTransacao)
+                {
                     Transacao.Rollback();
+                    Transacao = null;
+                    this._TransacaoIniciadaLocalmente = false;
+                }
                 GeraErroCadastro(err);
             }
             finally
