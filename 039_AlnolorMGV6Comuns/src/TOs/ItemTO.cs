@@ -695,6 +695,12 @@ namespace Alnolor.MGV6.Comuns.TOs
             set { TipoVenda = (TipoVendaEnum)value; FTipoVendaInt = value; }
         }
 
+        [OnDeserialized]
+        private void AoDesserializar(StreamingContext context)
+        {
+            FTipoVenda = (TipoVendaEnum)FTipoVendaInt;
+        }
+
         [DataMember]
         public string Descritivo1aLinha { get; set; }
         [DataMember]

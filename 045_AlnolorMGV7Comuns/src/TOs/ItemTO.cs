@@ -834,6 +834,12 @@ namespace Alnolor.MGV7.Comuns.TOs
 			}
 		}
 
+		[OnDeserialized]
+		private void AoDesserializar(StreamingContext context)
+		{
+			FTipoVenda = (TipoVendaEnum)FTipoVendaInt;
+		}
+
 		[DataMember]
 		public string Descritivo1aLinha { get; set; }
 
