@@ -30,6 +30,9 @@ namespace Tests
             Assert.True(Validador.VerificaSeFracaoIrredutivel(3, 4));
             Assert.False(Validador.VerificaSeFracaoIrredutivel(2, 4));
             Assert.False(Validador.VerificaSeFracaoIrredutivel(5, 5));
+            // A negative numerator (an import field out of range) is answered, not looped on forever.
+            var negativo = System.Threading.Tasks.Task.Run(() => Validador.VerificaSeFracaoIrredutivel(-3, 4));
+            Assert.True(negativo.Wait(5000) && negativo.Result);
         }
     }
 }

@@ -252,6 +252,8 @@ namespace Alnolor.MGV7.Comuns.Utils
         public static int CalculaMaiorDivisorComum(int a, int b)
         {
             //Implementação usando algoritmo de euclides para MDC
+            a = Math.Abs(a);
+            b = Math.Abs(b);
             while (a != 0 && b != 0)
             {
                 if (a > b)
