@@ -686,7 +686,7 @@ namespace Alnolor.MGV7.Formularios.Comuns.Configuracao
                 {
                     this.txtNomeCliente.Focus();
                 }
-                else if (this.ckUtilizaLogotipo.Checked == false && UtilString.PreencheBranco(this.txtCaminhoLogotipo.Text) == false)
+                else if (this.ckUtilizaLogotipo.Checked == true && UtilString.PreencheBranco(this.txtCaminhoLogotipo.Text) == true)
                 {
                     string msg = UtilTraducao.TraduzirTexto(this.acoesTraducao, "O valor informado no campo [{0}] é inválido.", this.lbLogotipo.Text);
                     // The translated text carries a {0} placeholder, which is filled here with the
@@ -750,18 +750,21 @@ namespace Alnolor.MGV7.Formularios.Comuns.Configuracao
                         // e.g. "08:30" becomes 830 and "17:45" becomes 1745. Because the minutes
                         // are always two digits and below 60, comparing these numbers matches
                         // comparing the times.
-                        int intHoraInicio = Convert.ToInt32(this.FListaTextBoxAgendamentoInicio[i].Text.Replace(":", ""));
-                        int intHoraFim = Convert.ToInt32(this.FListaTextBoxAgendamentoTermino[i].Text.Replace(":", ""));
+                        int intHoraInicio;
+                        int intHoraFim;
 
-                        // A schedule whose start equals its end passes; only a start later than
-                        // the end is rejected, e.g. 1800 to 0600 fails, because a window that
-                        // crosses midnight is not accepted.
-                        if (intHoraInicio > intHoraFim)
+                        // A schedule whose start equals its end passes; a blank time or a start
+                        // later than the end is rejected, e.g. 1800 to 0600 fails, because a
+                        // window that crosses midnight is not accepted.
+                        if (!int.TryParse(this.FListaTextBoxAgendamentoInicio[i].Text.Replace(":", ""), out intHoraInicio) ||
+                            !int.TryParse(this.FListaTextBoxAgendamentoTermino[i].Text.Replace(":", ""), out intHoraFim) ||
+                            intHoraInicio > intHoraFim)
                         {
                             OkMessageBox.Informar(UtilTraducao.TraduzirTexto(this.acoesTraducao,
                             "Agendamento {0} possui um intervalo inválido de horários.", (i + 1)));
                             // The first invalid schedule stops validation, and its 1-based number
                             // is shown in the message.
+                            this._CarregandoDados = false;
                             return;
                         }
                     }
@@ -772,6 +775,7 @@ namespace Alnolor.MGV7.Formularios.Comuns.Configuracao
                 {
                     OkMessageBox.Informar(UtilTraducao.TraduzirTexto(this.acoesTraducao, "Para a Carga Automática em 'Modo Manual' \n [{0}]\n a [{1}] deve estar Desmarcada!",
                         lbCAManualDadosCadastrais.Text, ckInibirCR.Text));
+                    this._CarregandoDados = false;
                     return;
                 }
                 //FIM [ Validação: 'Permitir Con‡ com frente de loja em execuçao'# ]
