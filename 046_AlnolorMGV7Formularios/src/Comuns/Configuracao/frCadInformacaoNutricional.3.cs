@@ -385,6 +385,7 @@ namespace Alnolor.MGV7.Formularios.Comuns.Configuracao
             (sender as ucCampoAdicional).onLeave -= CampoAdicional_onLeave;
 
             this.pnCamposAdicionais.Controls.Remove(sender as Control);
+            (sender as Control).Dispose();
             this.countCamposAdc--;
 
             if (this.countCamposAdc == 1)
