@@ -141,6 +141,7 @@ namespace Alnolor.MGV7.Formularios.Comuns.Configuracao
             txtPorcoes.Text = "0";
             cbUnidadePorcao.SelectedValue = UnidadePorcaoEnum.Nenhum;
             txtPorcoesPorEmbalagem.Text = 0.ToString();
+            ckPorcaoAproximada.Checked = false;
             ckCalculaPorcoesEmbalagem.Checked = false;
             txtMedidaCaseira.Text = 0.ToString();
             // A cleared record gets the fraction 1/2. The designer default is 1/1.
