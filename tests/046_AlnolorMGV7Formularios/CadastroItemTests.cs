@@ -963,5 +963,19 @@ namespace Tests
             var pedido = new FilaComunicacaoNegocio(1).SelecionaPendencias().Cast<FilaComunicacaoTO>().OrderBy(fila => fila.CodigoConfComunicacao).Last();
             return new ConfiguracaoComunicacaoNegocio(1).SelecionaPorCodigo(pedido.CodigoConfComunicacao).ListaOpcoesComunicacao;
         }
+
+        /// <summary>The future-price button with the price field left empty shows its message; the screen does not fail.</summary>
+        [Fact]
+        public void CadastroItem_PrecoFuturoComPrecoVazioNaoFalha()
+        {
+            using (FechaMensagens())
+            using (var form = new frCadItem())
+            {
+                form.Show();
+                Application.DoEvents();
+                Campo<Control>(form, "txtPreco").Text = "";
+                typeof(frCadItem).GetMethod("btnPrecoFuturo_Click", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(form, new object[] { null, EventArgs.Empty });
+            }
+        }
     }
 }

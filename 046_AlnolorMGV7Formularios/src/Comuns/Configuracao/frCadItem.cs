@@ -141,15 +141,25 @@ namespace Alnolor.MGV7.Formularios.Comuns.Configuracao
         /// </summary>
         private void btnPrecoFuturo_Click(object sender, EventArgs e)
         {
-            using (frPrecoFuturo tela = new frPrecoFuturo())
+            try
             {
-                tela.CodigoItem = txtCodigoItem.Text;
-                tela.Descritivo1Item = txtLinhaDescritivo1.Text;
-                tela.Descritivo2Item = txtLinhaDescritivo2.Text;
-                // Convert.ToDecimal throws on an empty or non-numeric price, and the exception
-                // isn't caught here.
-                tela.PrecoVigente = Convert.ToDecimal(txtPreco.Text);
-                tela.ShowDialog();
+                using (frPrecoFuturo tela = new frPrecoFuturo())
+                {
+                    tela.CodigoItem = txtCodigoItem.Text;
+                    tela.Descritivo1Item = txtLinhaDescritivo1.Text;
+                    tela.Descritivo2Item = txtLinhaDescritivo2.Text;
+                    // Convert.ToDecimal throws on an empty or non-numeric price; the exception
+                    // is logged and handed to TrataException below.
+                    tela.PrecoVigente = Convert.ToDecimal(txtPreco.Text);
+                    tela.ShowDialog();
+                }
+            }
+            catch (Exception excecao)
+            {
+                LoggerApp.GeraLog(CategoriaLogAplicacao.FormularioEvento, excecao, GetType().ToString(),
+                    System.Reflection.MethodBase.GetCurrentMethod().Name, InformacoesMGV.CodigoUsuarioCorrente);
+
+                TrataException(excecao);
             }
         }
 
