@@ -725,7 +725,7 @@ namespace Alnolor.MGV7.Formularios.Comuns.Configuracao
                 bool promocao = FuncionalidadesSistemaNegocio.FuncionalidadeAtiva(FuncionalidadesSistemaEnum.PRECO_PROMOCIONAL);
                 return new Dictionary<PrecoPromocionalEnum, Boolean>
                 {
-                    { PrecoPromocionalEnum.Preco3, promocao && precoPromocional == PrecoPromocionalEnum.ListaPrecoPromocional || precoPromocional == PrecoPromocionalEnum.Mensagem },
+                    { PrecoPromocionalEnum.Preco3, promocao && (precoPromocional == PrecoPromocionalEnum.ListaPrecoPromocional || precoPromocional == PrecoPromocionalEnum.Mensagem) },
                     { PrecoPromocionalEnum.Preco4, promocao && precoPromocional == PrecoPromocionalEnum.ListasPromocionais }
                 };
             }

@@ -204,6 +204,7 @@ namespace Alnolor.MGV7.Formularios.Comuns.Configuracao
 
             if (temPermissao == false)
             {
+                tmAtualizacaoLabelSincronizacao.Enabled = false;
                 btn_SincronizarEtiquetas.Visible = false;
                 lbVersaoBancoEtiqueta.Visible = false;
                 lbDataUltimaSincronia.Visible = false;
@@ -296,14 +297,15 @@ namespace Alnolor.MGV7.Formularios.Comuns.Configuracao
                     etiquetasParaDesassociar = DesassociaEtiquetasDesMarcadas(FEtiquetasAssociadasALoja, etiquetasParaDesassociar);
 
                     //Realiza o gerenciamento das etiquetas Loja.
-                    EtiquetaLojaNegocio etiquetaLojaNegocio = new EtiquetaLojaNegocio(InformacoesMGV.LojaLogada.CodigoInt);
+                    using (EtiquetaLojaNegocio etiquetaLojaNegocio = new EtiquetaLojaNegocio(InformacoesMGV.LojaLogada.CodigoInt))
+                    {
+                        // Labels used by printers go to ManipulaEtiquetaLoja so they stay linked. The
+                        // ones it refuses to unlink come back and are listed to the user.
+                        List<EtiquetaLojaTO> etqQueNaoPodemSerDesassociadas = RetornaEtiquetasLojasUsadasImpressor();
 
-                    // Labels used by printers go to ManipulaEtiquetaLoja so they stay linked. The
-                    // ones it refuses to unlink come back and are listed to the user.
-                    List<EtiquetaLojaTO> etqQueNaoPodemSerDesassociadas = RetornaEtiquetasLojasUsadasImpressor();
-
-                    etiquetasNaoDesassociadas = etiquetaLojaNegocio.ManipulaEtiquetaLoja(etiquetasParaAssociar, etiquetasParaDesassociar
-                        , etqQueNaoPodemSerDesassociadas);
+                        etiquetasNaoDesassociadas = etiquetaLojaNegocio.ManipulaEtiquetaLoja(etiquetasParaAssociar, etiquetasParaDesassociar
+                            , etqQueNaoPodemSerDesassociadas);
+                    }
 
                     using (EtiquetaLojaNegocio etiquetaLojaNegocioRetornaTOPorEtiq = new EtiquetaLojaNegocio(InformacoesMGV.CodigoLojaLogada))
                     {
@@ -525,6 +527,7 @@ namespace Alnolor.MGV7.Formularios.Comuns.Configuracao
                         ucvisualizaEtiquetas.Inicializa(null);
                         Funcoes.MostraImagem(new Byte[] { }, imgEtq);
                     }
+                    ContaEtiquetasDisponíveis();
                     return;
                 }
                 // If the selected item is not a TipoBalancaTO, the list keeps its previous
@@ -549,8 +552,8 @@ namespace Alnolor.MGV7.Formularios.Comuns.Configuracao
                               configuracaoAplicacaoNegocio.FConfiguracaoAplicacaoTO.OpcaoSelecaoEtiqueta != OpcaoSelecaoEtiquetaEnum.Todos && !ModoExportacao;
 
                         bool funcionalidadePromocao1Preco = FuncionalidadesSistemaNegocio.FuncionalidadeAtiva(FuncionalidadesSistemaEnum.PRECO_PROMOCIONAL)
-                            && configuracaoAplicacaoNegocio.FConfiguracaoAplicacaoTO.PrecoPromocional == PrecoPromocionalEnum.ListaPrecoPromocional
-                            || configuracaoAplicacaoNegocio.FConfiguracaoAplicacaoTO.PrecoPromocional == PrecoPromocionalEnum.Mensagem;
+                            && (configuracaoAplicacaoNegocio.FConfiguracaoAplicacaoTO.PrecoPromocional == PrecoPromocionalEnum.ListaPrecoPromocional
+                            || configuracaoAplicacaoNegocio.FConfiguracaoAplicacaoTO.PrecoPromocional == PrecoPromocionalEnum.Mensagem);
 
                         bool funcionalidadePromocaoTodosPrecos = FuncionalidadesSistemaNegocio.FuncionalidadeAtiva(FuncionalidadesSistemaEnum.PRECO_PROMOCIONAL)
                             && configuracaoAplicacaoNegocio.FConfiguracaoAplicacaoTO.PrecoPromocional == PrecoPromocionalEnum.ListasPromocionais;
@@ -1004,8 +1007,8 @@ namespace Alnolor.MGV7.Formularios.Comuns.Configuracao
 
         private void lbDataUltimaSincronia_Click(object sender, EventArgs e)
         {
-            frConsultaHistoricoSincronia frConHistórico = new frConsultaHistoricoSincronia();
-            frConHistórico.ShowDialog();
+            using (frConsultaHistoricoSincronia frConHistórico = new frConsultaHistoricoSincronia())
+                frConHistórico.ShowDialog();
         }
 
         //Labels avisando quantas etiquetas pedidas para atualizar foram atualizadas.

@@ -157,7 +157,6 @@ namespace Alnolor.MGV6.Formularios.Comuns.Configuracao
                 {
                     List<EtiquetaTO> etiquetasParaAssociar = new List<EtiquetaTO>();
                     List<EtiquetaLojaTO> etiquetasParaDesassociar = new List<EtiquetaLojaTO>();
-                    EtiquetaLojaNegocio etiquetaLojaNegocio;
                     List<EtiquetaLojaTO> etiquetasNaoDesassociadas;
 
                     etiquetasParaAssociar = AssociaEtiquetasMarcadas(FEtiquetasAssociadasALoja,
@@ -166,10 +165,11 @@ namespace Alnolor.MGV6.Formularios.Comuns.Configuracao
                     etiquetasParaDesassociar = DesassociaEtiquetasDesMarcadas(FEtiquetasAssociadasALoja,
                                                                            etiquetasParaDesassociar);
 
-                    etiquetaLojaNegocio = new EtiquetaLojaNegocio(InformacoesMGV.LojaLogada.CodigoInt);
-
-                    etiquetasNaoDesassociadas = etiquetaLojaNegocio
-                        .ManipulaEtiquetaLoja(etiquetasParaAssociar, etiquetasParaDesassociar);
+                    using (EtiquetaLojaNegocio etiquetaLojaNegocio = new EtiquetaLojaNegocio(InformacoesMGV.LojaLogada.CodigoInt))
+                    {
+                        etiquetasNaoDesassociadas = etiquetaLojaNegocio
+                            .ManipulaEtiquetaLoja(etiquetasParaAssociar, etiquetasParaDesassociar);
+                    }
 
                     // The labels reported back are those the store still holds after the request.
                     MensagemEtiquetasNaoDesassociadas(etiquetasNaoDesassociadas);
