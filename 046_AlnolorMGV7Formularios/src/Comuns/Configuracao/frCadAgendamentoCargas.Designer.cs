@@ -1035,7 +1035,7 @@ namespace Alnolor.MGV7.Formularios.Comuns.Configuracao
             // txtNumeroTentativas
             // 
             txtNumeroTentativas.ControleNavegacao = navGeral;
-            txtNumeroTentativas.ExpressaoRegular = "^([1-9]|[0]\\d|10)$";
+            txtNumeroTentativas.ExpressaoRegular = "^([1-9]|[0][1-9]|10)$";
             txtNumeroTentativas.Location = new System.Drawing.Point(353, 20);
             txtNumeroTentativas.Margin = new System.Windows.Forms.Padding(4, 4, 4, 4);
             txtNumeroTentativas.MaxLength = 2;

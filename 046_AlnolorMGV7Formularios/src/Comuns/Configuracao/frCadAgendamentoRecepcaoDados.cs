@@ -333,7 +333,7 @@ namespace Alnolor.MGV7.Formularios.Comuns.Configuracao
                     FAgendamentoNegocio.Ativado = ckAtivado.Checked;
                     FAgendamentoNegocio.DataExecucao = FDataExecucao.Value;
                     // Relies on ValidaDados having accepted the text. The pattern allows 1–9, 10,
-                    // or two digits starting with 0.
+                    // or 01 to 09.
                     FAgendamentoNegocio.NumeroTentativas = Convert.ToInt32(txtNumeroTentativas.Text);
                     FAgendamentoNegocio.Simultaneo = ckSimultaneidade.Checked;
                     // The stored start time takes the day from the date picker, or today for daily
@@ -1198,7 +1198,7 @@ namespace Alnolor.MGV7.Formularios.Comuns.Configuracao
             // txtNumeroTentativas
             // 
             this.txtNumeroTentativas.ControleNavegacao = null;
-            this.txtNumeroTentativas.ExpressaoRegular = "^([1-9]|[0]\\d|10)$";
+            this.txtNumeroTentativas.ExpressaoRegular = "^([1-9]|[0][1-9]|10)$";
             this.txtNumeroTentativas.Location = new System.Drawing.Point(265, 17);
             this.txtNumeroTentativas.MaxLength = 2;
             this.txtNumeroTentativas.Name = "txtNumeroTentativas";
