@@ -1802,7 +1802,7 @@ namespace Alnolor.MGV7.Formularios.Comuns.Configuracao
             // txtNumeroTentativas
             // 
             this.txtNumeroTentativas.ControleNavegacao = null;
-            this.txtNumeroTentativas.ExpressaoRegular = "^([1-9]|[0]\\d|10)$";
+            this.txtNumeroTentativas.ExpressaoRegular = "^([1-9]|[0][1-9]|10)$";
             this.txtNumeroTentativas.Location = new System.Drawing.Point(267, 16);
             this.txtNumeroTentativas.MaxLength = 2;
             this.txtNumeroTentativas.Name = "txtNumeroTentativas";
