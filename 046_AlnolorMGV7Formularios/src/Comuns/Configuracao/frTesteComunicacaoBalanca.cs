@@ -227,6 +227,7 @@ namespace Alnolor.MGV7.Formularios.Comuns.Configuracao
 
 		private void bgworker_DoWork(object sender, System.ComponentModel.DoWorkEventArgs e)
 		{
+			bool etapa1Exibida = false;
 			try
 			{
 				bool testeOK;
@@ -237,6 +238,7 @@ namespace Alnolor.MGV7.Formularios.Comuns.Configuracao
 				// One progress step for the status test, whatever its result.
 				this.AtualizaStatus(null);
 				this.AtualizaTela(1, testeOK, null, null, null, msgErro);
+				etapa1Exibida = true;
 
 				// A close requested during status polling skips the trace route.
 				if (!this.processoCancelado)
@@ -253,6 +255,8 @@ namespace Alnolor.MGV7.Formularios.Comuns.Configuracao
 			}
 			catch (Exception ex)
 			{
+				if (!etapa1Exibida)
+					this.AtualizaTela(1, false, null, null, null, "");
 				this.AtualizaTela(4, false, null, ex, null);
 			}
 			finally

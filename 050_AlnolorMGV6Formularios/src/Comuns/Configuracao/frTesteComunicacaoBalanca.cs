@@ -230,12 +230,14 @@ namespace Alnolor.MGV6.Formularios.Comuns.Configuracao
         /// </summary>
         private void bgworker_DoWork(object sender, DoWorkEventArgs e)
         {
+            bool etapa1Exibida = false;
             try
             {
                 string msgErro;
                 bool testeComunicacao = TestaComunicacao(out msgErro);
                 AtualizaStatus(null);
                 AtualizaTela(1, testeComunicacao, null, null, null, msgErro);
+                etapa1Exibida = true;
 
                 // When a close was requested, the network test is skipped.
                 if ((processoCancelado) )
@@ -251,8 +253,10 @@ namespace Alnolor.MGV6.Formularios.Comuns.Configuracao
             }
             catch (Exception ex)
             {
-                // Any exception from either test lands here. It is always shown on the network
-                // tab, even when the communication test is the one that threw.
+                // Any exception from either test lands here. It is shown on the network tab; when
+                // the communication test is the one that threw, the status tab shows a failure too.
+                if (!etapa1Exibida)
+                    AtualizaTela(1, false, null, null, null, "");
                 AtualizaTela(4, false, null, ex, null);
             }
             finally
