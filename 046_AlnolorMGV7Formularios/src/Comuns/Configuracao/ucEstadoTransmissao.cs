@@ -283,6 +283,7 @@ namespace Alnolor.MGV7.Formularios.Comuns.Configuracao
                 {
                     codigoSolicitacao = novoCodigoSolicitacao;
                     dtDados = PreencheDados(dtDados);
+                    dtDadosTemp = PreencheDados(dtDadosTemp);
 
                     if (dtDados.Rows.Count != 0)
                     {

@@ -287,8 +287,8 @@ namespace Alnolor.MGV6.Formularios.Comuns.Configuracao
                     novoCodigoSolicitacao = -1;
                 }
 
-                // Filled with the code still in effect. A switch made below reaches dtDadosTemp
-                // only on the next tick.
+                // Filled with the code still in effect. A switch made below refills it for the
+                // new code.
                 dtDadosTemp = PreencheDados(dtDadosTemp);
 
                 // Caso o código seja diferente do anterior, atualiza a table
@@ -296,6 +296,7 @@ namespace Alnolor.MGV6.Formularios.Comuns.Configuracao
                 {
                     codigoSolicitacao = novoCodigoSolicitacao;
                     dtDados = PreencheDados(dtDados);
+                    dtDadosTemp = PreencheDados(dtDadosTemp);
                     if (dtDados.Rows.Count != 0)
                     {
                         if (onIniciaEstadoTransmissao != null)
