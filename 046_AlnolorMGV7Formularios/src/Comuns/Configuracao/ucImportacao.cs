@@ -182,12 +182,12 @@ namespace Alnolor.MGV7.Formularios.Comuns.Configuracao
         {
             // Runs on the polling thread. It refreshes dtDadosTemp, then copies into the grid's
             // table only the rows whose values changed. It repeats every 3 seconds until
-            // FParaThread is set.
-            while (!FParaThread)
+            // FParaThread is set or another polling thread takes its place.
+            while (!FParaThread && mainThread == Thread.CurrentThread)
             {
                 try
                 {
-                    dtDadosTemp = PreecheDadosDT(dtDadosTemp);
+                    PreecheDadosDT(dtDadosTemp);
                     foreach (DataRow Row in dtDados.Rows)
                     {
                         // Both tables come from the same store list, so each code should match
@@ -203,13 +203,13 @@ namespace Alnolor.MGV7.Formularios.Comuns.Configuracao
                                 // Raised once for each changed row in each pass. Handlers run on
                                 // the polling thread, not the UI thread.
                                 onIniciaMonitoramento?.Invoke(this, new EventArgs());
-                                lock (dgvProgresso.DataSource)
+                                dgvProgresso.Invoke((MethodInvoker)delegate
                                 {
                                     Row["Atividade"] = arrRow[0]["Atividade"];
                                     Row["ProgressoParcial"] = arrRow[0]["ProgressoParcial"];
                                     Row["ProgressoTotal"] = arrRow[0]["ProgressoTotal"];
                                     VerificaImportacaoFinalizada(Row);
-                                }
+                                });
                             }
                         }
                     }
@@ -221,7 +221,11 @@ namespace Alnolor.MGV7.Formularios.Comuns.Configuracao
                 }
             }
             // Clearing the reference lets the next IniciaMonitoramento start a new polling thread.
-            mainThread = null;
+            lock (locker)
+            {
+                if (mainThread == Thread.CurrentThread)
+                    mainThread = null;
+            }
         }
 
         /// <summary>
@@ -282,18 +286,21 @@ namespace Alnolor.MGV7.Formularios.Comuns.Configuracao
             dgvProgresso.DataSource = dtDados;
             dgvProgresso.ClearSelection();
             // Only one polling thread exists at a time. A repeated call rebuilds the tables but
-            // keeps the thread that is already running.
-            if (mainThread == null)
+            // keeps the thread that is already running unless it has been told to stop.
+            lock (locker)
             {
-                // Resetting the flag lets monitoring restart after EncerraMonitoramento has been
-                // called.
-                FParaThread = false;
-                mainThread = new Thread(IncrementarPorcentagem);
-                mainThread.Name = "threadIncrementarPorcentagem";
-                // As a background thread, it does not keep the process alive when the application
-                // closes.
-                mainThread.IsBackground = true;
-                mainThread.Start();
+                if (mainThread == null || FParaThread)
+                {
+                    // Resetting the flag lets monitoring restart after EncerraMonitoramento has been
+                    // called.
+                    FParaThread = false;
+                    mainThread = new Thread(IncrementarPorcentagem);
+                    mainThread.Name = "threadIncrementarPorcentagem";
+                    // As a background thread, it does not keep the process alive when the application
+                    // closes.
+                    mainThread.IsBackground = true;
+                    mainThread.Start();
+                }
             }
         }
 

@@ -174,11 +174,11 @@ namespace Alnolor.MGV6.Formularios.Comuns.Configuracao
 
         private void IncrementarPorcentagem()
         {
-            while (!FParaThread)
+            while (!FParaThread && mainThread == System.Threading.Thread.CurrentThread)
             {
                 try
                 {
-                    dtDadosTemp = PreecheDadosDT(dtDadosTemp);
+                    PreecheDadosDT(dtDadosTemp);
 
                     foreach (DataRow row in dtDados.Rows)
                     {
@@ -201,14 +201,14 @@ namespace Alnolor.MGV6.Formularios.Comuns.Configuracao
                                 if (onIniciaMonitoramento != null)
                                     onIniciaMonitoramento(this, new EventArgs());
 
-                                lock (dgvProgresso.DataSource)
+                                dgvProgresso.Invoke((MethodInvoker)delegate
                                 {
                                     row["Atividade"] = dr[0]["Atividade"];
                                     row["ProgressoParcial"] = dr[0]["ProgressoParcial"];
                                     row["ProgressoTotal"] = dr[0]["ProgressoTotal"];
 
                                     VerificaImportacaoFinalizada(row);
-                                }
+                                });
                             }
                         }
                     }
@@ -221,7 +221,11 @@ namespace Alnolor.MGV6.Formularios.Comuns.Configuracao
                 }
             }
             // Clearing this lets a later IniciaMonitoramento start a new thread.
-            mainThread = null;
+            lock (locker)
+            {
+                if (mainThread == System.Threading.Thread.CurrentThread)
+                    mainThread = null;
+            }
         }
 
         public void EncerraMonitoramento()
@@ -272,14 +276,18 @@ namespace Alnolor.MGV6.Formularios.Comuns.Configuracao
             dgvProgresso.DataSource = dtDados;
             dgvProgresso.ClearSelection();
 
-            // A running thread is reused. It reads dtDados and dtDadosTemp anew on each pass.
-            if (mainThread == null)
+            // A running thread is reused unless it has been told to stop. It reads dtDados and
+            // dtDadosTemp anew on each pass.
+            lock (locker)
             {
-                this.FParaThread = false;
-                mainThread = new System.Threading.Thread(IncrementarPorcentagem);
-                mainThread.Name = "threadIncrementarPorcentagem";
-                mainThread.IsBackground = true;
-                mainThread.Start();
+                if (mainThread == null || FParaThread)
+                {
+                    this.FParaThread = false;
+                    mainThread = new System.Threading.Thread(IncrementarPorcentagem);
+                    mainThread.Name = "threadIncrementarPorcentagem";
+                    mainThread.IsBackground = true;
+                    mainThread.Start();
+                }
             }
         }
 
