@@ -138,11 +138,13 @@ namespace Alnolor.MGV7.Formularios.Comuns.ContigenciaRede
         private void AtualizaContagem()
         {
             // Invoke blocks the counter thread until the UI thread has written the label.
-            if (this.ckHabilitaContingecia.InvokeRequired && isActive)
+            if (this.ckHabilitaContingecia.InvokeRequired)
             {
-                AtualizaContagemHandler clickHandler = new AtualizaContagemHandler(AtualizaContagem);
-                this.ckHabilitaContingecia.Invoke(clickHandler);
-              
+                if (isActive)
+                {
+                    AtualizaContagemHandler clickHandler = new AtualizaContagemHandler(AtualizaContagem);
+                    this.ckHabilitaContingecia.Invoke(clickHandler);
+                }
             }
             else
             {
@@ -265,8 +267,9 @@ namespace Alnolor.MGV7.Formularios.Comuns.ContigenciaRede
         {
             if (tContagemRegressiva != null)
             {
-                // Waits up to 2 seconds for the counter thread before the form closes.
-                if (tContagemRegressiva.Join(2000))
+                // Stops the counter thread before the form closes.
+                isActive = false;
+                if (tContagemRegressiva.IsAlive)
                     tContagemRegressiva.Abort();
             }
         }

@@ -138,10 +138,11 @@ namespace Alnolor.MGV6.Formularios.Comuns.ContigenciaRede
         private void AtualizaContagem()
         {
             // Invoke blocks this thread until the UI thread has applied the text.
-            if (ckHabilitaContingecia.InvokeRequired && isActive)
+            if (ckHabilitaContingecia.InvokeRequired)
             {
                 var d = new AtualizaContagemHandler(AtualizaContagem);
-                ckHabilitaContingecia.Invoke(d);
+                if (isActive)
+                    ckHabilitaContingecia.Invoke(d);
             }
             else
             {
@@ -275,8 +276,11 @@ namespace Alnolor.MGV6.Formularios.Comuns.ContigenciaRede
         private void frAvisoContingencia_FormClosing(object sender, FormClosingEventArgs e)
         {
             if (tContagemRegressiva != null)
-                if(tContagemRegressiva.Join(2000))
+            {
+                isActive = false;
+                if (tContagemRegressiva.IsAlive)
                     tContagemRegressiva.Abort();
+            }
         }
 
         protected override void Dispose(bool disposing)
