@@ -55,9 +55,9 @@ namespace Alnolor.MGV7.Formularios.Comuns.Etiqueta
 
             objNeg.Salva();
 
-            // Only the label moves to the saved version. The text box still holds the exported
-            // number, so another export in the same session proposes it again.
+            // The label moves to the saved version and the text box proposes the next one.
             lblVersaoAtualValor.Text = entNumBcoTo.Versao.ToString();
+            txtVersaoBanco.Text = (entNumBcoTo.Versao + 1).ToString();
         }
 
         private void button1_Click(object sender, EventArgs e)
@@ -205,19 +205,21 @@ namespace Alnolor.MGV7.Formularios.Comuns.Etiqueta
 
                         System.IO.Directory.CreateDirectory(path);
 
+                        List<EtiquetaTO> listaExportar = listaEtiquetasSelecionadas;
+
                         if (ckExportaTodasEtqs.Checked)
                         {
-                            //Seleciona todas as etiquetas aqui, e coloca na listaEtiquetasSelecionadas.
+                            //Seleciona todas as etiquetas aqui, e coloca na listaExportar.
                             using (EtiquetaNegocio objNegocio = new EtiquetaNegocio(InformacoesMGV.LojaLogada.CodigoInt))
                             {
-                                // This replaces the manual selection with every label of the
-                                // store, and the field keeps that full list after the export.
-                                listaEtiquetasSelecionadas = objNegocio.SelecionaApenasCamposPrincipais();
+                                // This export uses every label of the store. The manual
+                                // selection field is left as it was.
+                                listaExportar = objNegocio.SelecionaApenasCamposPrincipais();
                             }
                         }
 
                         List<String> listaPath = new List<string>();
-                        foreach (EtiquetaTO item in listaEtiquetasSelecionadas)
+                        foreach (EtiquetaTO item in listaExportar)
                         {
                             var imgPreview = objImgPreviewNegocio.RecuperaImagemPreviewEtiqueta(item.Numero);
 

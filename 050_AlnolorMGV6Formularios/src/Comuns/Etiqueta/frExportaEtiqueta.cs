@@ -75,6 +75,7 @@ namespace Alnolor.MGV6.Formularios.Comuns.Etiqueta
             db.Entidade = entNumBcoTo;
             db.Salva();
             lblVersaoAtualValor.Text = entNumBcoTo.Versao.ToString(); ;
+            txtVersaoBanco.Text = (entNumBcoTo.Versao + 1).ToString();
         }
 
         private void button1_Click(object sender, EventArgs e)
@@ -220,18 +221,20 @@ namespace Alnolor.MGV6.Formularios.Comuns.Etiqueta
                     Funcoes.TentaApagarPasta(tempDir);
                     Directory.CreateDirectory(tempDir);
 
+                    List<EtiquetaTO> listaExportar = listaEtiquetasSelecionadas;
+
                     if (ckExportaTodasEtqs.Checked)
                     {
                         using (var obj = new EtiquetaNegocio(InformacoesMGV.LojaLogada.CodigoInt))
                         {
-                            // When every label is exported, the selection field is replaced by the
-                            // full list read from the database.
-                            listaEtiquetasSelecionadas = obj.SelecionaApenasCamposPrincipais();
+                            // When every label is exported, the full list read from the database
+                            // is used. The selection field is left as it was.
+                            listaExportar = obj.SelecionaApenasCamposPrincipais();
                         }
                     }
 
                     List<string> listaArquivos = new List<string>();
-                    foreach (EtiquetaTO item in listaEtiquetasSelecionadas)
+                    foreach (EtiquetaTO item in listaExportar)
                     {
                         string nomeImg = EtiquetaTO.ObtemNomeArqImagemETQ(item.Numero);
                         // Labels with an empty image name add no file to the package.
