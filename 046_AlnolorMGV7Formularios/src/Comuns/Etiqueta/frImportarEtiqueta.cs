@@ -354,7 +354,7 @@ namespace Alnolor.MGV7.Formularios.Comuns.Etiqueta
                     }
                 }
 
-                if (cancelar && listaLojas.Count >= 2)
+                if (cancelar)
                 {
                     Alnolor.MGV7.Comuns.Mensagem.Alerta(this, "Processo cancelado.");
                 }
@@ -381,6 +381,8 @@ namespace Alnolor.MGV7.Formularios.Comuns.Etiqueta
                 // This runs even on failure, so the extracted script and images never outlive the
                 // import. The shown version is then read again.
                 Funcoes.TentaApagarPasta(pasta);
+                btnImportarArquivo.Enabled = true;
+                btnSelecionarArquivo.Enabled = true;
                 ObtemVersaoAtualBancoEtiquetas();
                 System.Windows.Forms.Cursor.Current = System.Windows.Forms.Cursors.Default;
             }

@@ -359,9 +359,7 @@ namespace Alnolor.MGV6.Formularios.Comuns.Etiqueta
                     }
                 }
 
-                // The cancel message appears only with more than one store; a cancelled
-                // single-store run falls through to the error or success report.
-                if (cancelar && listaLojasTO.Count > 1) Mensagem.Alerta(this, "Processo cancelado.");
+                if (cancelar) Mensagem.Alerta(this, "Processo cancelado.");
                 else
                 {
                     if (lojasComErro.Length > 0)
@@ -388,6 +386,8 @@ namespace Alnolor.MGV6.Formularios.Comuns.Etiqueta
                 // Runs on success or failure, so TEMP is removed and the shown version reflects
                 // whatever was applied.
                 Funcoes.TentaApagarPasta(dir);
+                btnImportarArquivo.Enabled = true;
+                btnSelecionarArquivo.Enabled = true;
                 ObtemVersaoAtualBancoEtiquetas();
                 Cursor.Current = Cursors.Default;
             }
