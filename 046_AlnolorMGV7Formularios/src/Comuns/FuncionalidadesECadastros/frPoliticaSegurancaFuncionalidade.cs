@@ -21,6 +21,7 @@ namespace Alnolor.MGV7.Formularios.Comuns.FuncionalidadesECadastros
         private FuncionalidadesMGVTO _funcionalidade;
         private int _indexFuncionalidade;
         private bool _termoAceito;
+        private bool _rejeicaoInformada;
 
         public frPoliticaSegurancaFuncionalidade(string url, FuncionalidadesMGVTO funcionalidade, int indexFuncionalidade)
         {
@@ -56,6 +57,7 @@ namespace Alnolor.MGV7.Formularios.Comuns.FuncionalidadesECadastros
 
         private void btnRejeitar_Click(object sender, EventArgs e)
         {
+            _rejeicaoInformada = true;
             OnRejeitar?.Invoke(_funcionalidade.CodigoFenleLor);
             this.Close();
         }
@@ -71,11 +73,12 @@ namespace Alnolor.MGV7.Formularios.Comuns.FuncionalidadesECadastros
         protected override void OnFormClosing(FormClosingEventArgs e)
         {
             base.OnFormClosing(e);
-            // Rejection is reported only while _termoAceito is false. The success path sets it
+            // Rejection is reported only while _termoAceito is false and no rejection was reported yet. The success path sets it
             // before calling Close(), so an accepted term is not also reported as rejected.
-            if (e.CloseReason == CloseReason.UserClosing && !_termoAceito)
+            if (e.CloseReason == CloseReason.UserClosing && !_termoAceito && !_rejeicaoInformada)
             {
-                OnRejeitar?.Invoke(_indexFuncionalidade);
+                _rejeicaoInformada = true;
+                OnRejeitar?.Invoke(_funcionalidade.CodigoFenleLor);
             }
         }
 
@@ -144,6 +147,7 @@ namespace Alnolor.MGV7.Formularios.Comuns.FuncionalidadesECadastros
             }
             
             MessageBox.Show(TraducaoAlnolor.TraduzTagCache(2002498), TraducaoAlnolor.TraduzTagCache(27517), MessageBoxButtons.OK, MessageBoxIcon.Error);
+            _rejeicaoInformada = true;
             OnRejeitar?.Invoke(_funcionalidade.CodigoFenleLor);
 
             // Resets the bar before hiding it.
