@@ -1395,6 +1395,11 @@ namespace Alnolor.MGV6.Formularios.Comuns.Global
             // nudPortaFTP
             // 
             this.nudPortaFTP.Location = new System.Drawing.Point(328, 32);
+            this.nudPortaFTP.Maximum = new decimal(new int[] {
+            65535,
+            0,
+            0,
+            0});
             this.nudPortaFTP.Name = "nudPortaFTP";
             this.nudPortaFTP.Size = new System.Drawing.Size(60, 20);
             this.nudPortaFTP.TabIndex = 27;
