@@ -1,12 +1,16 @@
 using System;
 using System.Data.SqlClient;
+using System.IO;
+using System.Runtime.Serialization;
 using System.Windows.Forms;
 using Alnolor.Componentes;
 using Alnolor.MGV7.Comuns.TOs;
 using Alnolor.MGV7.Comuns.Utils;
 using Alnolor.MGV7.Formularios.Comuns.Configuracao;
+using Alnolor.MGV7.Formularios.Comuns.Global;
 using Alnolor.MGV7.Formularios.Controles;
 using Alnolor.MGV7.Formularios.UserControlsDadosGerenciais;
+using Alnolor.MGV7.Negocio.Persistencia;
 using Xunit;
 
 namespace Tests
@@ -71,6 +75,35 @@ namespace Tests
 
                 Campo<DateTimePicker>(consulta, "FdtTab1PeriodoFim").Value = new DateTime(2024, 5, 3);
                 Assert.Equal(0, consulta.Validar());
+            }
+        }
+
+        // The contingency screen shows a stored FTP mode under its own name, with its port above 100.
+        [Fact]
+        public void ConfigurarContingencia_MostraModoFtpEPortaGuardados()
+        {
+            var salva = (ConfiguracaoContingencia)FormatterServices.GetUninitializedObject(typeof(ConfiguracaoContingencia));
+            salva.ModoCom = "F";
+            salva.PortaFtp = 2121;
+            salva.SenhaFtp = "ftp";
+            salva.IntervaloBackup = 60;
+            salva.PastaDados = "/tmp";
+            salva.UltimoBackup = new DateTime(2024, 5, 6);
+            salva.UltimoRestore = new DateTime(2024, 5, 6);
+            salva.InformacoesAdicionais = string.Empty;
+            salva.Salva();
+            try
+            {
+                using (var form = new frConfigurarContingencia())
+                {
+                    form.Show();
+                    Assert.Equal("FTP", Campo<ComboBox>(form, "cbModoCom").Text);
+                    Assert.Equal(2121, Campo<NumericUpDown>(form, "nudPortaFTP").Value);
+                }
+            }
+            finally
+            {
+                File.Delete(Funcoes.GetConfiguracaoContingenciaPath());
             }
         }
     }

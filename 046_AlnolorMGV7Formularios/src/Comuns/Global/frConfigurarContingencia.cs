@@ -55,8 +55,8 @@ namespace Alnolor.MGV7.Formularios.Comuns.Global
             // The items are rebuilt after translation. Their order is what the "F"/"P" index
             // mapping relies on, so it must not change.
             cbModoCom.Items.Clear();
-            cbModoCom.Items.Add(TraducaoAlnolor.ObtemInstancia().PegaTexto("119019", "Pasta compartilhada"));
             cbModoCom.Items.Add(TraducaoAlnolor.ObtemInstancia().PegaTexto("119020", "FTP"));
+            cbModoCom.Items.Add(TraducaoAlnolor.ObtemInstancia().PegaTexto("119019", "Pasta compartilhada"));
 
 
             RedimensionaTela();
@@ -564,6 +564,7 @@ namespace Alnolor.MGV7.Formularios.Comuns.Global
 
         private void btnCancelar_Click(object sender, EventArgs e)
         {
+            _Configuracao = new ConfiguracaoContingencia();
             CarregaCampos();
         }
 

@@ -107,14 +107,14 @@ namespace Alnolor.MGV6.Formularios.Comuns.Global
 			// recupera as configurações
 			string areaDados = InfoProduto.AreaSalvacaoDadosComum();	
 			// All loading and saving on this screen goes through this one instance, so any edit
-			// made to it stays in memory until the form closes.
+			// made to it stays in memory until Cancel reloads it or the form closes.
 			_Configuracao = new ConfiguracaoContingencia(areaDados);
 
             objTrad.RealizaTraducao(this);
 
             cbModoCom.Items.Clear();
-            cbModoCom.Items.Add(TraducaoAlnolor.ObtemInstancia().PegaTexto("119019", "Pasta compartilhada"));
             cbModoCom.Items.Add(TraducaoAlnolor.ObtemInstancia().PegaTexto("119020", "FTP"));
+            cbModoCom.Items.Add(TraducaoAlnolor.ObtemInstancia().PegaTexto("119019", "Pasta compartilhada"));
 		    // Sizes the form before Load with whatever mode the radio buttons hold at this point.
 		    // Load sizes it again once the stored mode is applied.
 		    RedimensionaTela();
@@ -608,11 +608,12 @@ namespace Alnolor.MGV6.Formularios.Comuns.Global
         }
 
         /// <summary>
-        /// Reloads from the in-memory _Configuracao. Values assigned during a save that stopped at
-        /// a validation check therefore appear here too.
+        /// Reloads the stored configuration, so values assigned during a save that stopped at a
+        /// validation check are discarded.
         /// </summary>
         private void btnCancelar_Click(object sender, EventArgs e)
 		{
+			_Configuracao = new ConfiguracaoContingencia(InfoProduto.AreaSalvacaoDadosComum());
 			CarregaCampos ();
 		}
 
