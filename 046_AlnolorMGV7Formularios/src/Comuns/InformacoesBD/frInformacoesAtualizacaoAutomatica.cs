@@ -265,7 +265,7 @@ namespace Alnolor.MGV7.Formularios.Comuns.InformacoesBD
             public const Int32 Versao = 2002374;
             public const Int32 IdVersao = 2002375;
             public const Int32 Data = 2002361;
-            public const Int32 CRC = 2002361;
+            public const Int32 CRC = 2002376;
             public const Int32 Produto = 2002360;
             public const Int32 NomeArquivo = 2002377;
             public const Int32 DataImplantacao = 2002378;
