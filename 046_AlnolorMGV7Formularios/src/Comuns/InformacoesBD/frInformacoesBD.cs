@@ -74,8 +74,8 @@ namespace Alnolor.MGV7.Formularios.Comuns.InformacoesBD
 							DataTable dtBDInfo = metodosBD.RetornaDadosBD(lojaTO.StringConexaoSenhaDesmascarada);
 							
 							// Each lookup expects at least one row per Type ('Log', 'Data',
-							// 'Total'). A missing type throws, and the catch below ends the whole
-							// load.
+							// 'Total'). A missing type throws, and the catch below skips this
+							// store.
 							DataRow[] drLog = dtBDInfo.Select("Type = 'Log'");
 							row["tamArqLog"] = drLog[0]["FileSizeMB"];
 
@@ -94,9 +94,8 @@ namespace Alnolor.MGV7.Formularios.Comuns.InformacoesBD
 						catch (Exception ex)
 						{
 							this.TrataException(ex);
-							// Returning here leaves later stores unlisted and the grids unbound
-							// and untranslated.
-							return;
+							// This store is left out; later stores are still listed.
+							continue;
 						}
 					}
 				}

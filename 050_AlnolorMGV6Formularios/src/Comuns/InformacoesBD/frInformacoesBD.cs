@@ -125,10 +125,8 @@ namespace Alnolor.MGV6.Formularios.Comuns.InformacoesBD
                         catch (Exception ex)
                         {
                             TrataException(ex);
-                            // On the first failure the load stops here: later stores are not
-                            // listed, and the grids are neither bound nor given translated
-                            // headers.
-                            return;
+                            // This store is left out; later stores are still listed.
+                            continue;
                         }                        
                     }
                 }
