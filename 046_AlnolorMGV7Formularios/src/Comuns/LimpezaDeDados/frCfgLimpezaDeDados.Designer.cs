@@ -109,7 +109,7 @@ namespace Alnolor.MGV7.Formularios.Comuns.LimpezaDeDados
          // 
          // txtQtdeDias
          // 
-         this.txtQtdeDias.Enabled = false;
+         this.txtQtdeDias.Enabled = true;
          this.txtQtdeDias.Location = new System.Drawing.Point(12, 64);
          this.txtQtdeDias.Margin = new System.Windows.Forms.Padding(4);
          this.txtQtdeDias.Maximum = new decimal(new int[] {
