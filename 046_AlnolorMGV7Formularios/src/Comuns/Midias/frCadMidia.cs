@@ -272,7 +272,7 @@ namespace Alnolor.MGV7.Formularios.Comuns.Midias
 
                 if (cbTipoMidia.SelectedIndex == -1)
                 {
-                    this.ErrorProviderCad.SetError(this.txtMidia, TraducaoAlnolor.ObtemInstancia().TraduzTag(CONSTANTES.TAG_CAMPO_OBRIGATORIO));
+                    this.ErrorProviderCad.SetError(this.cbTipoMidia, TraducaoAlnolor.ObtemInstancia().TraduzTag(CONSTANTES.TAG_CAMPO_OBRIGATORIO));
                     this.navGeral.CancelaProximaAcao = true;
                     error = false;
                 }

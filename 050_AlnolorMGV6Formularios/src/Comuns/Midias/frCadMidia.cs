@@ -278,7 +278,7 @@ namespace Alnolor.MGV6.Formularios.Comuns.Midias
 
                 if(this.cbTipoMidia.SelectedIndex == -1)
                 {
-                    this.ErrorProviderCad.SetError(this.txtMidia, TraducaoAlnolor.ObtemInstancia().TraduzTag(7505));
+                    this.ErrorProviderCad.SetError(this.cbTipoMidia, TraducaoAlnolor.ObtemInstancia().TraduzTag(7505));
                     this.navGeral.CancelaProximaAcao = true;
                     ehValido = false;
                 }
