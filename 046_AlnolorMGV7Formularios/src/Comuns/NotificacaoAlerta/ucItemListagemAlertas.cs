@@ -93,9 +93,9 @@ namespace Alnolor.MGV7.Formularios.Comuns.NotificacaoAlerta
 
             using (Pen p = new Pen(color, tamanhoColorBorda))
             {
-                // The line is drawn at Height - 1 because that is the last pixel row inside the
-                // control. Drawing at Height would fall outside the control.
-                e.Graphics.DrawLine(p, new Point(0, this.Height - 1), new Point(this.Width, this.Height - 1));
+                // The line is drawn at ClientSize.Height - 1 because that is the last pixel row inside the
+                // client area. Drawing at ClientSize.Height would fall outside the client area.
+                e.Graphics.DrawLine(p, new Point(0, this.ClientSize.Height - 1), new Point(this.ClientSize.Width, this.ClientSize.Height - 1));
             }
         }
 
