@@ -118,7 +118,11 @@ namespace Alnolor.MGV7.Formularios.Comuns.OrgaoInspecaoEstadual.UserControls
                     // The stream is not closed, because an Image made by FromStream needs its
                     // stream for as long as the image is used.
                     Image imagem = Image.FromStream(new MemoryStream(ImgTO.Imagem));
+                    Image imagemAnterior = pbImage.Image;
                     pbImage.Image = imagem;
+                    if (imagemAnterior != null) {
+                        imagemAnterior.Dispose();
+                    }
                 } else {
                     // When there is no image for that code, the box is left empty.
                     pbImage.Image = null;
@@ -153,6 +157,7 @@ namespace Alnolor.MGV7.Formularios.Comuns.OrgaoInspecaoEstadual.UserControls
             // built is skipped. ShowDialog blocks until the form closes.
             if (!formulario.IsDisposed) {
                 formulario.ShowDialog();
+                formulario.Dispose();
             }
         }
         protected void HabilitarCadastroImagem(Panel pnlCadImage) {

@@ -92,7 +92,9 @@ namespace Alnolor.MGV6.Formularios.Comuns.OrgaoInspecaoEstadual.UserControls
                     // built with FromStream.
                     ms = new System.IO.MemoryStream(Imagem.Imagem);
                     System.Drawing.Image img = System.Drawing.Image.FromStream(ms);
+                    System.Drawing.Image imgAnterior = pbImage.Image;
                     pbImage.Image = img;
+                    if (imgAnterior != null) imgAnterior.Dispose();
                 }
                 else
                 {
@@ -127,6 +129,7 @@ namespace Alnolor.MGV6.Formularios.Comuns.OrgaoInspecaoEstadual.UserControls
 
             // A form that disposed itself during construction is not shown.
             if (!frAbrir.IsDisposed) frAbrir.ShowDialog();
+            frAbrir.Dispose();
         }
 
         protected void HabilitarCadastroImagem(Panel pnlCadImage)
