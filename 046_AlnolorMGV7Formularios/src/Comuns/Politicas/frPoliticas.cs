@@ -405,7 +405,7 @@ namespace Alnolor.MGV7.Formularios.Comuns.Politicas
                 (!ckPermiteSolicitacaoFornecedorBalanca.Enabled || ckPermiteSolicitacaoFornecedorBalanca.Checked == politicaAtual.PermiteSolicitacaoFornecedorBalanca) &&
                 (!ckPermiteSolicitacaoTara.Enabled || ckPermiteSolicitacaoTara.Checked == politicaAtual.PermiteSolicitacaoTara))
             {
-                if (((TipoCriptografiaEnum) cbTipoIntegracao.SelectedValue == algoritimoCriptografiaLocalAEnviar) && (txtChaveCripto.Text.Equals(politicaAtual.ChaveCriptografia)) && (txtPastaChaveCripto.Text.Equals(politicaAtual.LocalChaveCriptografia)) && (ckAtivaCargaRemotaTCP.Checked == politicaAtual.AtivaCargaRemotaTCP) && ckAtivaModoAuditoriaPorDepartamento.Checked == politicaAtual.AtivaModoAuditoriaPorDepartamento)
+                if (((TipoCriptografiaEnum) cbTipoIntegracao.SelectedValue == algoritimoCriptografiaLocalAEnviar) && (txtChaveCripto.Text.Equals(politicaAtual.ChaveCriptografia)) && (txtPastaChaveCripto.Text.Equals(politicaAtual.LocalChaveCriptografia)) && (ckAtivaCargaRemotaTCP.Checked == politicaAtual.AtivaCargaRemotaTCP) && (!ckAtivaModoAuditoriaPorDepartamento.Enabled || ckAtivaModoAuditoriaPorDepartamento.Checked == politicaAtual.AtivaModoAuditoriaPorDepartamento))
                 {
                     if (politicaAtual.CargaRemotaPortaTcp.ToString() == txtPortaTCP.Text && politicaAtual.TempoEsperaItensIndividuais == (int)edTempoEsperaItensIndividuais.Value && politicaAtual.LocalArquivoAtualizacao == txtPastaAtualizacao.Text && ckPermitePrecoNoEAN13.Checked == politicaAtual.PermitePrecoNoEAN13 && ckPermiteAttAutomatica.Checked == politicaAtual.PermiteATTAutomaticaFirmware && (FHoraExecucao.Value == politicaAtual.HoraInicialATTAutomaticaFirmware) &&
                         ckBloqueiaIntegracaoWebService.Checked == politicaAtual.BloqueiaIntegracaoViaWebService && cbBloqueiaUpdateEmMassa.Checked == politicaAtual.BloqueiaUpdateEmMassa && ckPermiteCadastroOperadorBalanca.Checked == politicaAtual.PermiteCadastroOperadorBalanca && ckPermiteConfigFrParamBal.Checked == politicaAtual.HabilitaConfiguracaoCodigoBarrasEmParamBal)
@@ -1570,6 +1570,7 @@ namespace Alnolor.MGV7.Formularios.Comuns.Politicas
             ckPermiteConfigFrParamBal.Tag = "37025";
             ckPermiteConfigFrParamBal.Text = "Permite configuração de código de barras nos parâmetros da balançaXX";
             ckPermiteConfigFrParamBal.UseVisualStyleBackColor = true;
+            ckPermiteConfigFrParamBal.CheckedChanged += new EventHandler(CkPermiteConfigFrParamBal_CheckedChanged);
             // 
             // frPoliticas
             // 
