@@ -140,9 +140,11 @@ namespace Alnolor.MGV7.Formularios.Comuns.RecepcaoBackupBalanca
 
             // The folder path itself is started; with the .NET Framework default of
             // UseShellExecute, the Windows shell opens it.
-            System.Diagnostics.Process pr = new System.Diagnostics.Process();
-            pr.StartInfo.FileName = pasta;
-            pr.Start();
+            using (System.Diagnostics.Process pr = new System.Diagnostics.Process())
+            {
+                pr.StartInfo.FileName = pasta;
+                pr.Start();
+            }
         }
 
         /// <summary>

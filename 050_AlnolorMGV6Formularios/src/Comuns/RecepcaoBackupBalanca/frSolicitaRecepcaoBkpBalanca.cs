@@ -160,6 +160,7 @@ namespace Alnolor.MGV6.Formularios.Comuns.RecepcaoBackupBalanca
             prc.StartInfo.FileName = pasta;
 
             prc.Start();
+            prc.Dispose();
         }
 
         protected override void Dispose(bool disposing)
