@@ -77,8 +77,7 @@ namespace Alnolor.MGV7.Formularios.Comuns.SincronizacaoDeLoja
                 {
                     this.ucConfiguracao.ConfiguracaoEspelhoLoja = (ConfiguracaoBasicaDeContingenciaTO)negocio.Entidade.ConfiguracaoBasicaDeContingencia;
                     // Setting the selected value raises SelectedIndexChanged, which rebinds the
-                    // store list and drops its check marks, so the stores must be ticked after
-                    // this line.
+                    // store list, so the stored stores must be ticked after this line.
                     this.cbLojaPrincipal.SelectedValue = negocio.Entidade.CodigoDaLojaPrincipal.ToString();
                     this.ckHabilitaReplicacaoViaLojaPrincipal.Checked = negocio.Entidade.HabilitaReplicacaoViaLojaPrincipal;
                     // Ticks are matched by Codigo against the rebound list, which never contains
@@ -132,13 +131,14 @@ namespace Alnolor.MGV7.Formularios.Comuns.SincronizacaoDeLoja
             if (lojas != null && lojas.Any())
             {
                 // The store chosen as main is left out of the participating stores; every change
-                // of main store rebuilds this list and clears all ticks.
+                // of main store rebuilds this list and ticks the stores that were ticked before.
                 lojas = lojas.Where(p => !this.VerificaSeLojaEstaMarcadaComoPrincipal(p.Codigo)).ToList();
             }
           
             this.ckLojas.DataSource = lojas.OrderBy(p => p.Nome).ToList();
             this.ckLojas.DisplayMember = "NomeECodigo";
             this.ckLojas.ValueMember = "Codigo";
+            this.SelecionaLojas(lojasSelecionadas);
         }
 
         private bool VerificaSeLojaEstaSelecionada(IEnumerable<LojaTO> lojasSelecionadas, string codigo)

@@ -54,7 +54,7 @@ namespace Alnolor.MGV6.Formularios.Comuns.SincronizacaoDeLoja
                     ucConfiguracao.ConfiguracaoEspelhoLoja = config.Entidade.ConfiguracaoBasicaDeContingencia;
                     // Setting the main store fires SelectedIndexChanged, which rebinds ckLojas
                     // without that store. The saved receiving stores must be ticked after this
-                    // line, or the rebinding would clear the ticks.
+                    // line.
                     cbLojaPrincipal.SelectedValue = config.Entidade.CodigoDaLojaPrincipal.ToString();
                     ckHabilitaReplicacaoViaLojaPrincipal.Checked = config.Entidade.HabilitaReplicacaoViaLojaPrincipal;
                     SelecionaLojas(config.Entidade.Lojas);
@@ -103,8 +103,8 @@ namespace Alnolor.MGV6.Formularios.Comuns.SincronizacaoDeLoja
 
         private void PreencherLojasDoGlobal()
         {
-            // Binding a new DataSource replaces the items, so any ticks made before a main-store
-            // change are not carried over.
+            // Binding a new DataSource replaces the items, so the ticks made before a main-store
+            // change are applied again after it.
             IEnumerable<LojaTO> lojasSelecionadas = ObtemLojasSelecionadas();
             List<LojaTO> lojas = LojaNegocio.RetornaListaSomenteLojas(string.Empty);
 
@@ -115,6 +115,7 @@ namespace Alnolor.MGV6.Formularios.Comuns.SincronizacaoDeLoja
             ckLojas.DataSource = lojas.OrderBy(p => p.Nome).ToList();
             ckLojas.DisplayMember = "NomeECodigo";
             ckLojas.ValueMember = "Codigo";
+            SelecionaLojas(lojasSelecionadas);
         }
 
         private bool VerificaSeLojaEstaSelecionada(IEnumerable<LojaTO> lojasSelecionadas, string codigo)
