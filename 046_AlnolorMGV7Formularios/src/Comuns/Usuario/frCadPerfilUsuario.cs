@@ -93,6 +93,7 @@ namespace Alnolor.MGV7.Formularios.Comuns.Usuario
                 EstadoBotoesNavegacao estado = new EstadoBotoesNavegacao();
                 navGeral.ConfigBotoesNavegacao = estado;
                 navGeral.ModoReadOnly = false;
+                navGeral.EstadoNavegacao();
             }
 
             // For ADM01 the access lists, the API grid, the name and the mark-all controls are
@@ -219,7 +220,7 @@ namespace Alnolor.MGV7.Formularios.Comuns.Usuario
             }
             else
             {
-                tcPerfil.TabPages.Remove(tpAcessosLoja);
+                tcPerfil.TabPages.Remove(tpAcessosAPIs);
             }
 
         }
