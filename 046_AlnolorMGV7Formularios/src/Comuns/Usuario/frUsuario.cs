@@ -279,7 +279,7 @@ namespace Alnolor.MGV7.Formularios.Comuns.Usuario
             Alnolor.MGV7.Formularios.Comuns.Politicas.frPoliticasUser frPoliticasUser = new Alnolor.MGV7.Formularios.Comuns.Politicas.frPoliticasUser();
             frPoliticasUser.ShowDialog();
             PreenchePoliticasUser();
-            if (cbPolitica.Items.Count > 0)
+            if (cbPolitica.Items.Count > 0 && selectedIndex < cbPolitica.Items.Count)
             {
                 cbPolitica.SelectedIndex = selectedIndex;
             }
