@@ -230,10 +230,16 @@ namespace Alnolor.MGV7.Formularios.Comuns.VisualizadorBalancas
         private void tmAtualiza_Tick(object sender, EventArgs e)
         {
             // Ticks are stopped while the grid reloads so they cannot pile up behind a slow store
-            // query. They restart only after the reload returns.
+            // query. They restart only after the reload finishes, even if it fails.
             tmAtualiza.Enabled = false;
-            AtualizaGrid();
-            tmAtualiza.Enabled = true;
+            try
+            {
+                AtualizaGrid();
+            }
+            finally
+            {
+                tmAtualiza.Enabled = true;
+            }
         }
     }
 }
