@@ -276,8 +276,8 @@ namespace Alnolor.MGV7.Formularios.Comuns.WizardConfigMgv
                 lblArquivoCarregado.Text = openFileDialog1.FileName;
                 if (ds != null)
                 {
-                    PreencheObs(ds, Path.GetFileName(openFileDialog1.FileName));
                     arqCfgCarregado = openFileDialog1.FileName;
+                    PreencheObs(ds, Path.GetFileName(openFileDialog1.FileName));
                 }
                 else
                 {
@@ -306,6 +306,7 @@ namespace Alnolor.MGV7.Formularios.Comuns.WizardConfigMgv
             }
             catch
             {
+                arqCfgCarregado = string.Empty;
                 string msg = string.Format(traducao.TraduzTag(C_MensagemArqInvalido), arquivo);
                 Mensagem.Exclamacao(this, msg);
             }
@@ -320,10 +321,10 @@ namespace Alnolor.MGV7.Formularios.Comuns.WizardConfigMgv
             {
                 GenericTO gen = cbPreconfig.Items[cbPreconfig.SelectedIndex] as GenericTO;
                 DataSet ds = ListaDatasets[gen.Codigo];
-                PreencheObs(ds, gen.Codigo);
                 // Pre-configurations in the list are keyed by file name within the default folder,
                 // so the full path is rebuilt from that folder.
                 arqCfgCarregado = Funcoes.GetPreConfigPath() + gen.Codigo;
+                PreencheObs(ds, gen.Codigo);
             }
         }
         #endregion
