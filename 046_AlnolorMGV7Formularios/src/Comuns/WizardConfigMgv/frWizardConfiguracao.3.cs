@@ -160,15 +160,18 @@ namespace Alnolor.MGV7.Formularios.Comuns.WizardConfigMgv
                 senhaNegocio.ConfirmacaoNovaSenha = this.txtConfirmacaoNovaSenha.Text.Trim();
                 senhaSalva = senhaNegocio.Salva();
             }
-            catch
+            catch (Exception ex)
             {
-                // The exception is swallowed; the method reports failure through the return value
-                // and shows the business object's message only when it has one.
-                if (!senhaSalva && senhaNegocio.MensagemErroCadastro != null)
-                {
-                    MontaErroProvider(senhaNegocio.MensagemErroCadastro);
-                    MostraMensagem(senhaNegocio.MensagemErroCadastro);
-                }
+                // An exception without a business message is handled as an unexpected error; the
+                // method reports failure through the return value and shows the business object's
+                // message when it has one.
+                if (senhaNegocio.MensagemErroCadastro == null)
+                    TrataException(ex);
+            }
+            if (!senhaSalva && senhaNegocio.MensagemErroCadastro != null)
+            {
+                MontaErroProvider(senhaNegocio.MensagemErroCadastro);
+                MostraMensagem(senhaNegocio.MensagemErroCadastro);
             }
             return senhaSalva;
         }
@@ -183,13 +186,15 @@ namespace Alnolor.MGV7.Formularios.Comuns.WizardConfigMgv
             // always returns false.
             if (politicaSegurancaAtual.FPoliticaSegurancaTO.UtilizaControleAcesso)
             {
-                UsuarioNegocio usuarioNegocio = new UsuarioNegocio(InformacoesMGV.CodigoLojaOuMatriz());
-                // The stored password is compared case-insensitively against the login name
-                // itself.
-                if (usuarioNegocio.Localiza("USR_LOGIN", "ADMING", null) &&
-                    usuarioNegocio.FUsuarioTO.Senha.ToUpper() == "ADMING")
+                using (UsuarioNegocio usuarioNegocio = new UsuarioNegocio(InformacoesMGV.CodigoLojaOuMatriz()))
                 {
-                    senhaFraca = true;
+                    // The stored password is compared case-insensitively against the login name
+                    // itself.
+                    if (usuarioNegocio.Localiza("USR_LOGIN", "ADMING", null) &&
+                        usuarioNegocio.FUsuarioTO.Senha.ToUpper() == "ADMING")
+                    {
+                        senhaFraca = true;
+                    }
                 }
             }
             return senhaFraca;
