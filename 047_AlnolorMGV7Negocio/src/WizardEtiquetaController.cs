@@ -29,6 +29,7 @@ namespace Alnolor.MGV7.Negocio
                 dados.Tables["tbEtiqueta"].Columns.Add(dataColunaNovoCodigo);
                 ConfCampoEtiquetaNegocio confCampoNegocio = transactionFacade.Fabrica<ConfCampoEtiquetaNegocio>(InformacoesMGV.CodigoLojaOuMatriz());
                 DataTable tabelaCampoEtiqueta = dados.Tables["tbConfCampo"];
+                HashSet<DataRow> camposImportados = new HashSet<DataRow>();
 
                 foreach (DataRow dr in dados.Tables["tbEtiqueta"].Rows)
                 {
@@ -48,6 +49,9 @@ namespace Alnolor.MGV7.Negocio
                     // numeric for the filter to parse.
                     foreach (DataRow campoEtiqueta in tabelaCampoEtiqueta.Select("ETQ_CODIGO = " + codigoAntigo))
                     {
+                        if (!camposImportados.Add(campoEtiqueta))
+                            continue;
+
                         // Each field row is re-keyed to the new label code before it is imported.
                         campoEtiqueta["ETQ_CODIGO"] = dr["col_novo_codigo"].ToString();
                         confCampoNegocio.ImportaDataRow(campoEtiqueta, true);

@@ -28,6 +28,7 @@ namespace Alnolor.MGV7.Negocio
                 dataColunaNovoCodigo = new DataColumn("col_novo_codigo", typeof(string));
                 tabelaPolitica.Columns.Add(dataColunaNovoCodigo);
                 DataTable tabelaUsuario = dados.Tables["tbUsuario"];
+                HashSet<DataRow> remapeados = new HashSet<DataRow>();
 
                 foreach (DataRow dr in tabelaPolitica.Rows)
                 {
@@ -40,7 +41,7 @@ namespace Alnolor.MGV7.Negocio
                     {
                         foreach (DataRow dr2 in tabelaUsuario.Rows)
                         {
-                            if (Convert.ToInt32(dr2["PSU_CODIGO"]) == codigoAntigo)
+                            if (Convert.ToInt32(dr2["PSU_CODIGO"]) == codigoAntigo && remapeados.Add(dr2))
                             {
                                 dr2["PSU_CODIGO"] = Convert.ToInt32(dr["col_novo_codigo"]); ;
                             }
@@ -98,7 +99,7 @@ namespace Alnolor.MGV7.Negocio
                     {
                         foreach (DataRow dr2 in tabelaPerfisUsuario.Rows)
                         {
-                            if (Convert.ToInt32(dr2["PRF_SEQUENCIAL"]) == codigoAntigo)
+                            if (Convert.ToInt32(dr2["PRF_SEQUENCIAL"]) == codigoAntigo && remapeados.Add(dr2))
                             {
                                 dr2["PRF_SEQUENCIAL"] = Convert.ToInt32(dr["col_novo_codigo"]); ;
                             }
@@ -109,6 +110,7 @@ namespace Alnolor.MGV7.Negocio
                 UsuarioNegocio usuarioNegocio = transactionFacade.Fabrica<UsuarioNegocio>(InformacoesMGV.CodigoLojaOuMatriz());
                 dataColunaNovoCodigo = new DataColumn("col_novo_codigo", typeof(string));
                 tabelaUsuario.Columns.Add(dataColunaNovoCodigo);
+                HashSet<DataRow> usuariosRemapeados = new HashSet<DataRow>();
                 foreach (DataRow dr in tabelaUsuario.Rows)
                 {
                     int codigoAntigo = Convert.ToInt32(dr["USR_SEQUENCIAL"]);
@@ -118,6 +120,9 @@ namespace Alnolor.MGV7.Negocio
                     // rewritten only after this user is saved.
                     foreach (DataRow perfilNegTO in tabelaPerfisUsuario.Select("USR_SEQUENCIAL = " + codigoAntigo.ToString()))
                     {
+                        if (usuariosRemapeados.Contains(perfilNegTO))
+                            continue;
+
                         PerfilUsuarioTO perfilUsuarioTO = new PerfilUsuarioTO();
                         perfilUsuarioTO.Codigo = perfilNegTO["PRF_SEQUENCIAL"].ToString();
                         // The profile is read back by its possibly new code. This requires the
@@ -135,7 +140,7 @@ namespace Alnolor.MGV7.Negocio
                     {
                         foreach (DataRow dr2 in dados.Tables["tbPerfisDoUsuario"].Rows)
                         {
-                            if (Convert.ToInt32(dr2["USR_SEQUENCIAL"]) == codigoAntigo)
+                            if (Convert.ToInt32(dr2["USR_SEQUENCIAL"]) == codigoAntigo && usuariosRemapeados.Add(dr2))
                             {
                                 dr2["USR_SEQUENCIAL"] = Convert.ToInt32(dr["col_novo_codigo"]); ;
                             }

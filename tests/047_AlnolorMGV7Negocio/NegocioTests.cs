@@ -190,5 +190,43 @@ namespace Tests
 
             Assert.False(retorno.LicencaValida);
         }
+
+        /// <summary>A label that takes the code another label of the file had keeps only its own fields, and the other label gets its own.</summary>
+        [Fact]
+        public void WizardDeConfiguracao_CadaEtiquetaLevaSoOsSeusCampos()
+        {
+            int existente;
+            using (var conexao = new SqlConnection(bancos.Loja))
+            {
+                conexao.Open();
+                existente = Convert.ToInt32(new SqlCommand("INSERT INTO tbEtiqueta (ETQ_NUMERO, ETQ_DESCRICAO) VALUES (601, 'Antiga'); SELECT SCOPE_IDENTITY()", conexao).ExecuteScalar());
+            }
+            var dados = new DataSet();
+            // label 601 is in the store under another code; label 602 comes with the code 601 takes
+            DataTable etiquetas = TabelaDaLoja("tbEtiqueta", linha => { linha["ETQ_CODIGO"] = existente + 1000; linha["ETQ_NUMERO"] = 601; linha["ETQ_DESCRICAO"] = "Pesados"; });
+            DataTable campos = TabelaDaLoja("tbConfCampo", linha => { linha["ETQ_CODIGO"] = existente + 1000; linha["CFC_TEXTO"] = "Preco"; });
+            // as read from the wizard's file: the codes are plain values
+            foreach (DataTable tabela in new[] { etiquetas, campos })
+                foreach (DataColumn coluna in tabela.Columns)
+                    coluna.ReadOnly = coluna.AutoIncrement = false;
+            etiquetas.Rows.Add(etiquetas.Rows[0].ItemArray);
+            etiquetas.Rows[1]["ETQ_CODIGO"] = existente;
+            etiquetas.Rows[1]["ETQ_NUMERO"] = 602;
+            campos.Rows.Add(campos.Rows[0].ItemArray);
+            campos.Rows[1]["ETQ_CODIGO"] = existente;
+            campos.Rows[1]["CFC_TEXTO"] = "Validade";
+            dados.Tables.Add(etiquetas);
+            dados.Tables.Add(campos);
+
+            new WizardController().Importa(dados);
+
+            using (var conexao = new SqlConnection(bancos.Loja))
+            {
+                var campo = new SqlDataAdapter("SELECT e.ETQ_NUMERO, c.CFC_TEXTO FROM tbConfCampo c JOIN tbEtiqueta e ON e.ETQ_CODIGO = c.ETQ_CODIGO WHERE e.ETQ_NUMERO IN (601, 602) ORDER BY e.ETQ_NUMERO", conexao);
+                var tabela = new DataTable();
+                campo.Fill(tabela);
+                Assert.Equal(new[] { "601:Preco", "602:Validade" }, tabela.Rows.Cast<DataRow>().Select(r => r[0] + ":" + r[1]).ToArray());
+            }
+        }
     }
 }

@@ -680,6 +680,7 @@ namespace Alnolor.MGV7.Formularios.Comuns.WizardConfigMgv
                 InformacoesMGV.CodigoLojaOuMatriz());
 
             DataTable tbConfCampo = dsDados.Tables["tbConfCampo"];
+            HashSet<DataRow> camposImportados = new HashSet<DataRow>();
 
             List<EtiquetaTO> etiquetaTOs = new List<EtiquetaTO>();
 
@@ -703,6 +704,11 @@ namespace Alnolor.MGV7.Formularios.Comuns.WizardConfigMgv
                 foreach (DataRow selRow in tbConfCampo.Select(
                   "ETQ_CODIGO = " + codigoCh))
                 {
+                    if (!camposImportados.Add(selRow))
+                    {
+                        continue;
+                    }
+
                     // Each field row is moved to the label's new code before it is saved. For
                     // example, file label 3 saved as 12 gets its fields under 12.
                     selRow["ETQ_CODIGO"] = row["col_novo_codigo"].ToString();
@@ -742,6 +748,7 @@ namespace Alnolor.MGV7.Formularios.Comuns.WizardConfigMgv
             dsDados.Tables["tbPoliticaSegurancaUser"].Columns.Add(colunaCodigoPolitica);
 
             DataTable tbUsuario = dsDados.Tables["tbUsuario"];
+            HashSet<DataRow> politicasRemapeadas = new HashSet<DataRow>();
 
             foreach (DataRow rw in dsDados.Tables["tbPoliticaSegurancaUser"].Rows)
             {
@@ -761,7 +768,7 @@ namespace Alnolor.MGV7.Formularios.Comuns.WizardConfigMgv
                     foreach (DataRow rowUsuario in tbUsuario.Rows)
                     {
                         if (Convert.ToInt32(rowUsuario["PSU_CODIGO"]) ==
-                          codigoChanteAntiga)
+                          codigoChanteAntiga && politicasRemapeadas.Add(rowUsuario))
                         {
                             rowUsuario["PSU_CODIGO"] = Convert.ToInt32(rw["col_novo_codigo"]);
                         }
@@ -773,7 +780,7 @@ namespace Alnolor.MGV7.Formularios.Comuns.WizardConfigMgv
                         foreach (DataRow rwNomeRestrito in dsDados.Tables[tb.Nome].Rows)
                         {
                             if (Convert.ToInt32(rwNomeRestrito["PSU_CODIGO"]) ==
-                              codigoChanteAntiga)
+                              codigoChanteAntiga && politicasRemapeadas.Add(rwNomeRestrito))
                             {
                                 rwNomeRestrito["PSU_CODIGO"] = Convert.ToInt32(rw["col_novo_codigo"]);
                             }
@@ -797,6 +804,7 @@ namespace Alnolor.MGV7.Formularios.Comuns.WizardConfigMgv
             DataTable tbAcessosPerfil = dsDados.Tables["tbAcessosPerfil"];
             DataTable tbPerfisDoUsuario = dsDados.Tables["tbPerfisDoUsuario"];
             DataTable tbAcessosPerfilLoja = dsDados.Tables["tbAcessosLojaPerfil"];
+            HashSet<DataRow> perfisRemapeados = new HashSet<DataRow>();
 
             foreach (DataRow rwusr in dsDados.Tables["tbPerfilUsuario"].Rows)
             {
@@ -848,7 +856,7 @@ namespace Alnolor.MGV7.Formularios.Comuns.WizardConfigMgv
                     foreach (DataRow rowPPerfil in tbPerfisDoUsuario.Rows)
                     {
                         if (Convert.ToInt32(rowPPerfil["PRF_SEQUENCIAL"]) ==
-                          codigoChanteAntiga)
+                          codigoChanteAntiga && perfisRemapeados.Add(rowPPerfil))
                         {
                             rowPPerfil["PRF_SEQUENCIAL"] = Convert.ToInt32(rwusr["col_novo_codigo"]);
                         }
@@ -868,6 +876,7 @@ namespace Alnolor.MGV7.Formularios.Comuns.WizardConfigMgv
               typeof(string));
 
             tbUsuario.Columns.Add(colunaCodigoPolitica);
+            HashSet<DataRow> usuariosRemapeados = new HashSet<DataRow>();
 
             foreach (DataRow rwusr in tbUsuario.Rows)
             {
@@ -876,6 +885,11 @@ namespace Alnolor.MGV7.Formularios.Comuns.WizardConfigMgv
                 foreach (DataRow rowPerfisUsuario in tbPerfisDoUsuario.Select(
                   "USR_SEQUENCIAL = " + codigoChanteAntiga.ToString()))
                 {
+                    if (usuariosRemapeados.Contains(rowPerfisUsuario))
+                    {
+                        continue;
+                    }
+
                     PerfilUsuarioTO _perfilTo = new PerfilUsuarioTO();
 
                     _perfilTo.Codigo = 
@@ -902,7 +916,7 @@ namespace Alnolor.MGV7.Formularios.Comuns.WizardConfigMgv
                     foreach (DataRow rowPPerfil in dsDados.Tables["tbPerfisDoUsuario"].Rows)
                     {
                         if (Convert.ToInt32(rowPPerfil["USR_SEQUENCIAL"]) ==
-                          codigoChanteAntiga)
+                          codigoChanteAntiga && usuariosRemapeados.Add(rowPPerfil))
                         {
                             rowPPerfil["USR_SEQUENCIAL"] = Convert.ToInt32(rwusr["col_novo_codigo"]);
                         }
