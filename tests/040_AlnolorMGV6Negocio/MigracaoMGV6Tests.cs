@@ -131,5 +131,18 @@ namespace Tests
             // only bytes that make a bitmap are written
             Assert.Equal(new[] { "300:logo.bmp" }, Linhas(destino, "SELECT IMG_CODIGO, IMG_NOME FROM tbImagem WHERE IMG_CODIGO >= 300"));
         }
+
+        [Fact]
+        public void LayersDoTecladoMGV6SaoGravadosNaLojaMGV7()
+        {
+            Consulta(origem,
+                "INSERT INTO tbTeclado (TCL_CODIGO, TCL_OBSERVACAO, TCL_DATA_HORA) VALUES (23, 'Padaria', GETDATE()); " +
+                "INSERT INTO tbInfLayerTeclado (TCL_CODIGO, TTC_LAYER_TECLADO, LTC_DESCRICAO, LTC_MAIS_VENDIDOS, LTC_QTDE_TECLAS) VALUES (23, 2, 'Paes', 'False', 60)");
+
+            Migracao.RealizaMigracaoTeclados = true;
+            Migracao.ProcessaColetaDados(origem, LojaDestino);
+
+            Assert.Equal(new[] { "23:2:Paes:60" }, Linhas(destino, "SELECT TCL_CODIGO, TTC_LAYER_TECLADO, LTC_DESCRICAO, LTC_QTDE_TECLAS FROM tbInfLayerTeclado WHERE TCL_CODIGO = 23"));
+        }
     }
 }

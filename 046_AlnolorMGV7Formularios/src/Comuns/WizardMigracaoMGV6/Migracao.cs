@@ -110,11 +110,11 @@ namespace Alnolor.MGV7.Formularios.Comuns.WizardMigracaoMGV6
 
 
                         // A target store code that is not yet configured gets its database created
-                        // first. If that creation fails, the steps below still clear and fill
-                        // tables for the code.
+                        // first. If that creation fails, the store is skipped.
                         if (!lojas_mgv7.Any(l => Convert.ToInt32(l.Codigo) == infoLojas.Value))
                         {
-                            CriaNovaLojaMGV7(infoLojas.Value, caminhoMGV7, lojasMGV6EDescricao);
+                            if (!CriaNovaLojaMGV7(infoLojas.Value, caminhoMGV7, lojasMGV6EDescricao))
+                                continue;
                         }
 
                         string connMGV6 = conexoesStringLojasMGV6[lojaOrigem];
@@ -966,8 +966,10 @@ namespace Alnolor.MGV7.Formularios.Comuns.WizardMigracaoMGV6
                                                 else
                                                     infLayerNegocioMgv7.NovoRegistro = false;
 
-                                                // This loop copies the layer fields and sets
-                                                // NovoRegistro but never calls Salva on
+                                                infLayerNegocioMgv7.Salva();
+
+                                                // This loop copies the layer fields, sets
+                                                // NovoRegistro and calls Salva on
                                                 // infLayerNegocioMgv7. layersMgv6 is a deferred
                                                 // Cast, so every Count() here enumerates the source
                                                 // again.
