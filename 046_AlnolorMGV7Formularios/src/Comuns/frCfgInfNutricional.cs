@@ -60,6 +60,7 @@ namespace Alnolor.MGV7.Formularios.Comuns
 
             if (true == !form.IsDisposed)
                 form.ShowDialog();
+            form.Dispose();
         }
 
         private void frCfgInfNutricional_Load(object sender, EventArgs e)
@@ -208,7 +209,10 @@ namespace Alnolor.MGV7.Formularios.Comuns
                         // The MemoryStream is not disposed because GDI+ needs the stream open for
                         // the whole life of the Image.
                         Image img = Image.FromStream(new MemoryStream(TO.Imagem));
+                        Image anterior = pbImage.Image;
                         pbImage.Image = img;
+                        if (anterior != null)
+                            anterior.Dispose();
                     }
                     else
                     {
