@@ -141,6 +141,8 @@ namespace Alnolor.MGV7.Formularios.Controles.Teclado
 
 
                 }
+                p.Dispose();
+                b.Dispose();
             }
         }
     }
