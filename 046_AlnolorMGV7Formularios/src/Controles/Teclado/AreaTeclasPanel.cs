@@ -74,6 +74,7 @@ namespace Alnolor.MGV7.Formularios.Controles.Teclado
                                  new PointF(this.Left + label.Left, this.Top + label.Top));
                 }
             }
+            b.Dispose();
         }
 
 
@@ -209,7 +210,11 @@ namespace Alnolor.MGV7.Formularios.Controles.Teclado
 
             // Clearing first is required because inicializa adds controls without removing the old
             // ones.
+            Control[] antigos = new Control[this.Controls.Count];
+            this.Controls.CopyTo(antigos, 0);
             this.Controls.Clear();
+            foreach (Control antigo in antigos)
+                antigo.Dispose();
             inicializa();
         }
     }
