@@ -82,13 +82,14 @@ namespace Alnolor.MGV7.Formularios.Controles.Teclado
             if (pintaBorda)
             {
                 objG.DrawPath(xPen, xGp);
-                objG.FillPath(new SolidBrush(CorTeclado), xGp);
+                using (var xBrush = new SolidBrush(CorTeclado)) objG.FillPath(xBrush, xGp);
             }
             else
             {
-                objG.FillPath(new SolidBrush(CorTeclado), xGp);
+                using (var xBrush = new SolidBrush(CorTeclado)) objG.FillPath(xBrush, xGp);
             }
             xGp.Dispose();
+            xPen.Dispose();
         }
 
         /// <summary>
@@ -131,7 +132,7 @@ namespace Alnolor.MGV7.Formularios.Controles.Teclado
             if (xConsideraDistancia)
             {
                 //Conexão esquerda
-                xGpBorda.AddLine(x, y + xAltura, x, y + (conexaoEsquerda ? distanciaEntreTeclas : 0));
+                xGpBorda.AddLine(x, y + xAltura - raio, x, y + (conexaoEsquerda ? distanciaEntreTeclas : 0));
             }
             if (raio != 0)
             {
@@ -148,28 +149,29 @@ namespace Alnolor.MGV7.Formularios.Controles.Teclado
 
             xGpBorda.CloseFigure();
 
-            objG.FillPath(new SolidBrush(corTeclado), xGpBorda);
+            using (var xBrush = new SolidBrush(corTeclado)) objG.FillPath(xBrush, xGpBorda);
             objG.DrawPath(xPenBorda, xGpBorda);
 
             xGpBorda.Dispose();
+            xPenBorda.Dispose();
 
             // Paints over part of the top-left quarter with the keyboard colour, starting 2 px
             // outside the key, which covers that part of the border drawn above.
             var xGpBackGround = new GraphicsPath();
             xGpBackGround.AddRectangle(new RectangleF(x - 2, y - 2, xLargura / 2 - espessuraBorda, xAltura / 2 - espessuraBorda));
-            objG.FillPath(new SolidBrush(corTeclado), xGpBackGround);
+            using (var xBrush = new SolidBrush(corTeclado)) objG.FillPath(xBrush, xGpBackGround);
             xGpBackGround.Dispose();
         }
 
         public void DesenhaLinha(Graphics objG, Color cor, SizeF inicio, SizeF fim)
         {
             objG.SmoothingMode = SmoothingMode.AntiAlias;
-            var xPen = new Pen(cor);
+            using (var xPen = new Pen(cor))
             using (var xGp = new GraphicsPath())
             {
                 xGp.AddLine(inicio.Width, inicio.Height, fim.Width, fim.Height);               
                 objG.DrawPath(xPen, xGp);
-                objG.FillPath(new SolidBrush(cor), xGp);
+                using (var xBrush = new SolidBrush(cor)) objG.FillPath(xBrush, xGp);
             }
         }
     }
