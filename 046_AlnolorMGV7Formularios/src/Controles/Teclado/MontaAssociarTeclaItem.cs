@@ -30,6 +30,7 @@ namespace Alnolor.MGV7.Formularios.Controles.Teclado
             {
                 xForm.ShowDialog();
             }
+            xForm.Dispose();
             // FTeclaTO is still null only when the close handler never ran; the fallback keeps the
             // key's position with no text or image.
             if (FTeclaTO == null)
