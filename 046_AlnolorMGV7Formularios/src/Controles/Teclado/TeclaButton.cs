@@ -278,9 +278,15 @@ namespace Alnolor.MGV7.Formularios.Controles.Teclado
             if (FTecla.Imagem != null)
             {
                 // The stored bytes are decoded again on every paint.
-                Image x2 = Image.FromStream(new MemoryStream(FTecla.Imagem));
-                g.DrawImage(x2, new RectangleF(xDeslocamentoX + 12, xDeslocamentoY + 12, this.Width / 2, this.Height / 2));
+                using (var xStream = new MemoryStream(FTecla.Imagem))
+                using (Image x2 = Image.FromStream(xStream))
+                {
+                    g.DrawImage(x2, new RectangleF(xDeslocamentoX + 12, xDeslocamentoY + 12, this.Width / 2, this.Height / 2));
+                }
             }
+            xFillBrush.Dispose();
+            xBrushFundoTexto.Dispose();
+            xFormatoTexto.Dispose();
         }
 
         /// <summary>
@@ -336,6 +342,10 @@ namespace Alnolor.MGV7.Formularios.Controles.Teclado
                 {
                     if (texto.Length > 7)
                     {
+                        if (FFonteBotao != null && FFonteBotao != FConfiguracao.FonteBotaoReservado)
+                        {
+                            FFonteBotao.Dispose();
+                        }
                         FFonteBotao = new Font("Arial Narrow", 08 * FConfiguracao.FatorTamanho, FontStyle.Bold, GraphicsUnit.Pixel);
                     }
                 }
@@ -361,13 +371,19 @@ namespace Alnolor.MGV7.Formularios.Controles.Teclado
             xPonto = new Point(x, y);
             xRetangulo = new RectangleF(xPonto, xMedidaTexto);
             // Desenha a descriação na tecla
-            g.DrawString(FTecla.Descricao?.TrimEnd(), FFonteBotao, new SolidBrush(FConfiguracao.CorNumeracao),
-                            xRetangulo, xFormatoTexto);
+            using (var xBrushNumeracao = new SolidBrush(FConfiguracao.CorNumeracao))
+            {
+                g.DrawString(FTecla.Descricao?.TrimEnd(), FFonteBotao, xBrushNumeracao,
+                                xRetangulo, xFormatoTexto);
+            }
 
             if (FTecla.Imagem != null)
             {
-                Image x2 = Image.FromStream(new MemoryStream(FTecla.Imagem));
-                g.DrawImage(x2, new RectangleF(xDeslocamentoX + xConfig.EspessuraDaBorda + 1, xDeslocamentoY + xConfig.EspessuraDaBorda + 1, this.Width / 1.5f, this.Height / 1.5f));
+                using (var xStream = new MemoryStream(FTecla.Imagem))
+                using (Image x2 = Image.FromStream(xStream))
+                {
+                    g.DrawImage(x2, new RectangleF(xDeslocamentoX + xConfig.EspessuraDaBorda + 1, xDeslocamentoY + xConfig.EspessuraDaBorda + 1, this.Width / 1.5f, this.Height / 1.5f));
+                }
             }
         }
 
@@ -390,7 +406,7 @@ namespace Alnolor.MGV7.Formularios.Controles.Teclado
                 }
             }
             
-            base.OnMouseHover(e);
+            base.OnMouseMove(e);
         }
 
         /// <summary>
