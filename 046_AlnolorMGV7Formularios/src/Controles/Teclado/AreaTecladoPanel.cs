@@ -89,6 +89,7 @@ namespace Alnolor.MGV7.Formularios.Controles.Teclado
                     Location = new Point(x, y);
                 }
             }
+            ResumeLayout();
         }
 
         protected override void OnPaint(PaintEventArgs pevent)

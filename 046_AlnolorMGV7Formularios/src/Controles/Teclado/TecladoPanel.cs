@@ -81,6 +81,7 @@ namespace Alnolor.MGV7.Formularios.Controles.Teclado
                             break;
                         }
                 }
+                this.ResumeLayout();
             }
         }
 
@@ -88,9 +89,10 @@ namespace Alnolor.MGV7.Formularios.Controles.Teclado
         {
             base.OnPaint(pevent);
             var xUtilitario = new DesenhoUtils();
-            // 2 px are taken from the size so the outline fits inside the control. This reads
-            // FConfiguracao before the null check below.
-            xUtilitario.MontaRetangulo(pevent.Graphics, FConfiguracao.CorTeclado, FConfiguracao.RaioTeclado, new SizeF(FConfiguracao.TamanhoTeclado.Width - 2, FConfiguracao.TamanhoTeclado.Height - 2), 0, 0, true);
+            // 2 px are taken from the size so the outline fits inside the control. It is drawn
+            // only when a configuration is set.
+            if (FConfiguracao != null)
+                xUtilitario.MontaRetangulo(pevent.Graphics, FConfiguracao.CorTeclado, FConfiguracao.RaioTeclado, new SizeF(FConfiguracao.TamanhoTeclado.Width - 2, FConfiguracao.TamanhoTeclado.Height - 2), 0, 0, true);
 
             if (FConfiguracao != null)
             {
@@ -135,6 +137,8 @@ namespace Alnolor.MGV7.Formularios.Controles.Teclado
                     g.DrawLine(xPen, new PointF(x, y), new PointF(x + FConfiguracao.RaioAba * 2, y));
                     break;
             }
+            xPen.Dispose();
+            xFillBrush.Dispose();
         }
     }
 }
