@@ -345,7 +345,7 @@ namespace Alnolor.MGV7.Formularios.Controles.Utils
 		}
 
 		/// <summary>
-		/// Tries this assembly first. The wider search runs only when creation throws.
+		/// Tries this assembly first. The wider search runs when creation throws or yields no provider.
 		/// </summary>
 		private void DefineProvedorValidacao(CampoVO campo, string nomeCompletoTipo)
 		{
@@ -356,6 +356,10 @@ namespace Alnolor.MGV7.Formularios.Controles.Utils
 				if (objeto is AbstractProvedorValidacao)
 				{
 					campo.ProvedorValidacao = (AbstractProvedorValidacao)objeto;
+				}
+				else
+				{
+					DefineProvedorValidacaoBuscaAssembly(campo, nomeCompletoTipo);
 				}
 
 			}

@@ -343,12 +343,16 @@ namespace Alnolor.MGV6.Formularios.Controles.Utils
             {
                 object objeto;
                 Assembly assembly = GetType().Assembly;
-                // CreateInstance returns null for a type name it cannot find. The is check then
-                // fails, so no provider is set and no error is raised.
+                // CreateInstance returns null for a type name it cannot find. The wider search
+                // then runs.
                 objeto = assembly.CreateInstance(nomeCompletoTipo);
                 if (objeto is AbstractProvedorValidacao)
                 {
                     campo.ProvedorValidacao = (AbstractProvedorValidacao)objeto;
+                }
+                else
+                {
+                    DefineProvedorValidacaoBuscaAssembly(campo, nomeCompletoTipo);
                 }
             }
             catch (XmlFormatoInvalidoException)
