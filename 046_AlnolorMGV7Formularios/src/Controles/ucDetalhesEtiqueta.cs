@@ -391,6 +391,7 @@ namespace Alnolor.MGV7.Formularios.Controles
         private List<string> FormataDetalhesSemLinha(EtiquetaTO etiquetaTO, List<int> listaCodigoDetalhes)
         {
             EtiquetaNegocio etiquetaNegocio = new EtiquetaNegocio(InformacoesMGV.LojaLogada.CodigoInt);
+            etiquetaNegocio.Dispose();
 
             // The order of the returned items is Hora, Departamento, Endereco, InfoNutricional,
             // Lote. PopulaCampos assigns them by index in that order, which differs from the row
@@ -451,6 +452,7 @@ namespace Alnolor.MGV7.Formularios.Controles
         private List<int> ContaLinhasDetalhesEtiqueta(EtiquetaTO etiquetaTO, List<int> listaCodigoDetalhes)
         {
             EtiquetaNegocio etiquetaNegocio = new EtiquetaNegocio(InformacoesMGV.LojaLogada.CodigoInt);
+            etiquetaNegocio.Dispose();
 
             int contadorIdFornecedor = 0;
             int contadorRtFracionador = 0;

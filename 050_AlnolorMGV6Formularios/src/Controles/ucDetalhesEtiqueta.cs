@@ -87,6 +87,7 @@ namespace Alnolor.MGV6.Formularios.Controles
             // The label code is parsed as an integer here, so a non-numeric Codigo throws before
             // any label is filled.
             List<int> lstDetalhesEtiqueta = etiquetaControlador.SelecionaDetalhesEtiquetaPorEtiqueta(Convert.ToInt32(etiquetaTO.Codigo));
+            etiquetaControlador.Dispose();
             List<int> listaContadorLinhas = new List<int>();
             List<string> listaDetalhesComLinha = new List<string>();
             List<string> listaDetalhesSemLinha = new List<string>();
@@ -274,6 +275,7 @@ namespace Alnolor.MGV6.Formularios.Controles
         private List<string> FormataDetalhesSemLinha(EtiquetaTO etiquetaTO, List<int> listaCodigoDetalhes)
         {
             EtiquetaNegocio etiquetaControlador = new EtiquetaNegocio(InformacoesMGV.LojaLogada.CodigoInt);
+            etiquetaControlador.Dispose();
             List<string> listaDetalhes = new List<string>();
             string textoSim = FtextoTraduzidoSIM;
             string textoNao = FtextoTraduzidoNAO;
@@ -311,6 +313,7 @@ namespace Alnolor.MGV6.Formularios.Controles
         private List<int> ContaLinhasDetalhesEtiqueta(EtiquetaTO etiquetaTO, List<int> listaCodigoDetalhes)
         {
             EtiquetaNegocio etiquetaControlador = new EtiquetaNegocio(InformacoesMGV.LojaLogada.CodigoInt);
+            etiquetaControlador.Dispose();
             int contadorFornecedor = 0;
             int contadorCampoExtra1 = 0;
             int contadorCampoExtra2 = 0;
