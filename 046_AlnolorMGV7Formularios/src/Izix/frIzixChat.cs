@@ -196,8 +196,6 @@ namespace Alnolor.MGV7.Formularios.Izix
 
                 chatControl1.OnRecarregarConversa -= this.ChatControl1_OnRecarregarConversa;
                 chatControl1.OnRecarregarConversa += this.ChatControl1_OnRecarregarConversa;
-
-                this.chatControl1.AddMessageBot("teste", Guid.NewGuid().ToString());
             }
             catch (Exception ex)
             {
