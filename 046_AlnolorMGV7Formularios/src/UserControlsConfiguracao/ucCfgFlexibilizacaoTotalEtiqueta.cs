@@ -78,9 +78,8 @@ namespace Alnolor.MGV7.Formularios.UserControlsConfiguracao
             }
 
             // Carregando os campos adicionados na lista de campos adicionados.
-            if (listaCamposAdicionados.Count > 0)
-                ConfiguraOrdemCamposNoListBox(listaCamposAdicionados, lbCamposAdicionadosFlexibilizacao,
-                    "CampoTraduzido");
+            ConfiguraOrdemCamposNoListBox(listaCamposAdicionados, lbCamposAdicionadosFlexibilizacao,
+                "CampoTraduzido");
         }
 
         private void PreencheCamposDisponiveis()
@@ -231,13 +230,16 @@ namespace Alnolor.MGV7.Formularios.UserControlsConfiguracao
 
         private void btnAdicionarTodosCampos_Click(object sender, EventArgs e)
         {
-            // Moved fields still carry a null Ordem at this point. The box is rebound before
-            // renumbering, so the display uses the order sorted at that moment.
+            // Moved fields get an Ordem after the existing ones, in enum order. The boxes are
+            // rebound after renumbering, so the display matches the saved order.
+            var proximaOrdem = listaCamposAdicionados.Count;
+            foreach (var campo in listaCamposDisponiveis.OrderBy(c => (int)c.Campo))
+                campo.Ordem = proximaOrdem++;
             listaCamposAdicionados.AddRange(listaCamposDisponiveis);
             listaCamposDisponiveis.Clear();
 
-            ConfiguraCamposNaTela();
             AtualizaOrdemCampos();
+            ConfiguraCamposNaTela();
         }
 
         private void btnRemoverTodosCampos_Click(object sender, EventArgs e)
