@@ -80,10 +80,12 @@ namespace Alnolor.MGV7.Formularios.UserControlsConfiguracao
 
     private void btnSelecionaIP_Click(object sender, EventArgs e)
     {
-      frConsultaIps tela = new frConsultaIps(true);
-      tela.ShowDialog();
-      if (tela.SelectedIp.Length > 0)
-        this.txtEnderecoIP.Text = tela.SelectedIp;
+      using (frConsultaIps tela = new frConsultaIps(true))
+      {
+        tela.ShowDialog();
+        if (tela.SelectedIp.Length > 0)
+          this.txtEnderecoIP.Text = tela.SelectedIp;
+      }
     }
 
     private void ckAtualizaAutomaticamenteIGePorta_CheckedChanged(object sender, EventArgs e)
@@ -124,7 +126,7 @@ namespace Alnolor.MGV7.Formularios.UserControlsConfiguracao
       var traducao = Alnolor.MGV7.Comuns.Utils.TraducaoAlnolor.ObtemInstancia();
 
       bool ret = true;
-      if (!IPValido(txtEnderecoIP.Text)) {
+      if (!HostnameIGBalanca && !IPValido(txtEnderecoIP.Text)) {
         FProvedorErros.SetError(this.txtEnderecoIP, traducao.TraduzTag(CONSTANTES.TAG_ERRO_ENDERECO_IP));
         ret = false;
       }

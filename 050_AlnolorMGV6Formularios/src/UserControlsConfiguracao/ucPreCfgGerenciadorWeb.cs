@@ -70,10 +70,12 @@ namespace Alnolor.MGV6.Formularios.UserControlsConfiguracao
 
         private void btnSelecionaIP_Click(object sender, EventArgs e)
         {
-            frConsultaIps consultaIps = new frConsultaIps(false);
-            consultaIps.ShowDialog();
-            // An empty selection leaves the current address as it was.
-            if (consultaIps.SelectedIp.Length > 0) txtEnderecoIP.Text = consultaIps.SelectedIp;
+            using (frConsultaIps consultaIps = new frConsultaIps(false))
+            {
+                consultaIps.ShowDialog();
+                // An empty selection leaves the current address as it was.
+                if (consultaIps.SelectedIp.Length > 0) txtEnderecoIP.Text = consultaIps.SelectedIp;
+            }
         }
 
         private void ckAtualizaAutomaticamenteIGePorta_CheckedChanged(object sender, EventArgs e)

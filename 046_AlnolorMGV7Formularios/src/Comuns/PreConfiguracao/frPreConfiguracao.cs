@@ -463,19 +463,23 @@ namespace Alnolor.MGV7.Formularios.Comuns.PreConfiguracao
 
         private void btnIpsControle_Click(object sender, EventArgs e)
         {
-            frConsultaIps frIps = new frConsultaIps();
-            frIps.ShowDialog();
-            // An empty SelectedIp means nothing was chosen, and the current address is kept.
-            if (frIps.SelectedIp.Length > 0)
-                txtEndIpControle.Text = frIps.SelectedIp;
+            using (frConsultaIps frIps = new frConsultaIps())
+            {
+                frIps.ShowDialog();
+                // An empty SelectedIp means nothing was chosen, and the current address is kept.
+                if (frIps.SelectedIp.Length > 0)
+                    txtEndIpControle.Text = frIps.SelectedIp;
+            }
         }
 
         private void btnIpsGW_Click(object sender, EventArgs e)
         {
-            frConsultaIps frIps = new frConsultaIps();
-            frIps.ShowDialog();
-            if (frIps.SelectedIp.Length > 0)
-                txtEndIpComGerencWeb.Text = frIps.SelectedIp;
+            using (frConsultaIps frIps = new frConsultaIps())
+            {
+                frIps.ShowDialog();
+                if (frIps.SelectedIp.Length > 0)
+                    txtEndIpComGerencWeb.Text = frIps.SelectedIp;
+            }
         }
 
         private void btnTesteGR_Click(object sender, EventArgs e)
