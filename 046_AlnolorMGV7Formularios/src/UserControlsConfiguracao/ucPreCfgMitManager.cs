@@ -63,10 +63,12 @@ namespace Alnolor.MGV7.Formularios.UserControlsConfiguracao
 
         private void btnSelecionaIP_Click(object sender, EventArgs e)
         {
-            frConsultaIps tela = new frConsultaIps(false);
-            tela.ShowDialog();
-            if (tela.SelectedIp.Length > 0)
-                this.txtEnderecoIP.Text = tela.SelectedIp;
+            using (frConsultaIps tela = new frConsultaIps(false))
+            {
+                tela.ShowDialog();
+                if (tela.SelectedIp.Length > 0)
+                    this.txtEnderecoIP.Text = tela.SelectedIp;
+            }
         }
 
         private void ckAtualizaAutomaticamenteMitManager_CheckedChanged(object sender, EventArgs e)
@@ -108,6 +110,7 @@ namespace Alnolor.MGV7.Formularios.UserControlsConfiguracao
         {
             TraducaoAlnolor traducao = TraducaoAlnolor.ObtemInstancia();
             bool ret = true;
+            FProvedorErros.Clear();
 
             // Empty text passes because the whole address group is optional.
             if (!Regex.Match(txtEnderecoIP.Text, @"^(\b(25[0-5]|2[0-4][0-9]|[01]?[0-9][0-9]?)\.(25[0-5]|2[0-4][0-9]|[01]?[0-9][0-9]?)\.(25[0-5]|2[0-4][0-9]|[01]?[0-9][0-9]?)\.(25[0-5]|2[0-4][0-9]|[01]?[0-9][0-9]?)\b)?$").Success)
@@ -126,8 +129,8 @@ namespace Alnolor.MGV7.Formularios.UserControlsConfiguracao
                     ret = false;
                 }
             }
-            // Errors are cleared only when both fields pass. After a failure, an error set earlier
-            // on the other field stays shown.
+            // Errors are cleared at the start, so after a failure only the fields that failed
+            // this check show a marker.
             if (ret)
                 FProvedorErros.Clear();
 

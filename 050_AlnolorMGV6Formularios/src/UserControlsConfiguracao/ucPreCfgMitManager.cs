@@ -67,9 +67,11 @@ namespace Alnolor.MGV6.Formularios.UserControlsConfiguracao
 
         private void btnSelecionaIP_Click(object sender, EventArgs e)
         {
-            frConsultaIps consultaIps = new frConsultaIps(false);
-            consultaIps.ShowDialog();
-            if (consultaIps.SelectedIp.Length > 0) txtEnderecoIP.Text = consultaIps.SelectedIp;
+            using (frConsultaIps consultaIps = new frConsultaIps(false))
+            {
+                consultaIps.ShowDialog();
+                if (consultaIps.SelectedIp.Length > 0) txtEnderecoIP.Text = consultaIps.SelectedIp;
+            }
         }
 
         private void ckAtualizaAutomaticamenteMitManager_CheckedChanged(object sender, EventArgs e)
@@ -118,6 +120,7 @@ namespace Alnolor.MGV6.Formularios.UserControlsConfiguracao
         {
             TraducaoAlnolor t = TraducaoAlnolor.ObtemInstancia();
             bool pRetorno = true;
+            FProvedorErros.Clear();
             Match m = Regex.Match(txtEnderecoIP.Text, @"^(\b(25[0-5]|2[0-4][0-9]|[01]?[0-9][0-9]?)\.(25[0-5]|2[0-4][0-9]|[01]?[0-9][0-9]?)\.(25[0-5]|2[0-4][0-9]|[01]?[0-9][0-9]?)\.(25[0-5]|2[0-4][0-9]|[01]?[0-9][0-9]?)\b)?$");
             if (!m.Success)
             {
@@ -138,8 +141,8 @@ namespace Alnolor.MGV6.Formularios.UserControlsConfiguracao
                 }
             }
             
-            // Errors are cleared only when both checks pass. Until then, every message set in this
-            // run stays shown.
+            // Errors are cleared at the start, so after a failure only the fields that failed
+            // this check show a marker.
             if (pRetorno) FProvedorErros.Clear();
 
             return pRetorno;
