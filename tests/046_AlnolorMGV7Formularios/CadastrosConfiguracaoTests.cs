@@ -106,5 +106,27 @@ namespace Tests
                 File.Delete(Funcoes.GetConfiguracaoContingenciaPath());
             }
         }
+
+        // The break-mode query shows one transaction per row, a weighed sale as well as a counted one.
+        [Fact]
+        public void ConsultaModoQuebra_ContaUmaTransacaoPorLinha()
+        {
+            var resultado = new System.Data.DataTable();
+            new SqlDataAdapter("SELECT * FROM tbTransacoesBalanca WHERE 1 = 0", bancos.Loja).Fill(resultado);
+            foreach (var venda in new[] { new { Quantidade = 0, Peso = 1.5 }, new { Quantidade = 3, Peso = 0.0 } })
+            {
+                var linha = resultado.NewRow();
+                linha["TRB_QUANTIDADE"] = venda.Quantidade;
+                linha["TRB_PESO"] = venda.Peso;
+                linha["TRB_PRECO_TOTAL"] = 10;
+                resultado.Rows.Add(linha);
+            }
+
+            using (var consulta = new ucConsultaDadosGerenciais_ModoQuebra())
+            {
+                consulta.VisualizaResultado(resultado);
+                Assert.Equal("2", Campo<Label>(consulta, "lblTransacoesTotais").Text);
+            }
+        }
     }
 }

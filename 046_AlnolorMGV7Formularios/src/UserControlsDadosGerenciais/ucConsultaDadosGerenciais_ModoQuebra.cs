@@ -209,7 +209,7 @@ namespace Alnolor.MGV7.Formularios.UserControlsDadosGerenciais
 
             foreach (DataRow Linha in resultado.Rows)
             {
-                FQtdeTotal += Metodos.DBNullAsDouble(Linha["TRB_QUANTIDADE"], 0d);
+                FQtdeTotal += 1;
                 FValorTotal += Metodos.DBNullAsDouble(Linha["TRB_PRECO_TOTAL"], 0d);
                 FQuantidadeTotal += Metodos.DBNullAsDouble(Linha["TRB_QUANTIDADE"], 0d);
                 FPesoTotal += Metodos.DBNullAsDouble(Linha["TRB_PESO"], 0d);

@@ -181,9 +181,8 @@ namespace Alnolor.MGV6.Formularios.UserControlsDadosGerenciais
             // Faz as somas referente a quantidade total de transações e venda total.
             foreach (DataRow r in resultado.Rows)
             {
-                // Both this sum and auxQtde add TRB_QUANTIDADE, so the transaction label and the
-                // quantity label show the same number. DBNull counts as 0.
-                qtdeTransacoes += Metodos.DBNullAsDouble(r[TransacaoBalancaTO.TRB_QUANTIDADE], 0.0);
+                // Each row is one transaction. DBNull counts as 0 in the sums.
+                qtdeTransacoes += 1;
 
                 totalVenda += (Metodos.DBNullAsDouble(r[TransacaoBalancaTO.TRB_PRECO_TOTAL], 0.0));
                 auxQtde += Metodos.DBNullAsDouble(r[TransacaoBalancaTO.TRB_QUANTIDADE], 0.0);
