@@ -556,7 +556,7 @@ namespace Alnolor.MGV7.Formularios.UserControlsDadosGerenciais
             // in only when it is not already shown.
             if (!coluna[indice].Caption.Contains("(" + FSimboloUnidadePeso + ")"))
             {
-                coluna[indice].Caption = coluna[indice].Caption.Replace("()", "(" + FSimboloUnidadePeso);
+                coluna[indice].Caption = coluna[indice].Caption.Replace("()", "(" + FSimboloUnidadePeso + ")");
             }
 
             if (trabalhaComCentavos)
