@@ -175,7 +175,7 @@ namespace Alnolor.MGV7.Formularios.UserControlsMonitor
         /// </summary>
         private void ExecutaMonitoramento()
         {
-            while (Enabled)
+            while (Enabled && threadMonitorPedidoSinc == Thread.CurrentThread)
             {
                 try
                 {
@@ -413,16 +413,19 @@ namespace Alnolor.MGV7.Formularios.UserControlsMonitor
             try
             {
                 Stopwatch swGeral = new Stopwatch();
+                bool iniciado = false;
+                swGeral.Start();
                 // This loop runs on the UI thread and pumps messages until the check thread clears
-                // pesquisando or 6000 ms pass. If a check is already running, no new one starts
-                // and the loop waits for that flag.
+                // pesquisando or 6000 ms pass. If a check is already running, this check starts
+                // once that flag clears.
                 do
                 {
                     Cursor.Current = Cursors.WaitCursor;
 
-                    if (!pesquisando)
+                    if (!pesquisando && !iniciado)
                     {
                         pesquisando = true;
+                        iniciado = true;
                         swGeral.Start();
                    
                         VerificaWebServiceAssincrono(loja);
@@ -430,7 +433,13 @@ namespace Alnolor.MGV7.Formularios.UserControlsMonitor
 
                     Application.DoEvents();
 
-                } while (pesquisando && swGeral.ElapsedMilliseconds < CONSTANTES.TIME_OUT_VERIFICA_WS);
+                } while ((pesquisando || !iniciado) && swGeral.ElapsedMilliseconds < CONSTANTES.TIME_OUT_VERIFICA_WS);
+
+                if (!iniciado)
+                {
+                    this.lblEstadoWS.Text = CONSTANTES.SEM_INFORMACAO;
+                    this.lblVersaoMGV7.Text = CONSTANTES.SEM_INFORMACAO;
+                }
 
                 // After a timeout the flag is cleared here. A late answer still reaches the labels
                 // if the same store remains selected.
@@ -462,30 +471,38 @@ namespace Alnolor.MGV7.Formularios.UserControlsMonitor
 
         private void VerificaWebServiceAsincMethod(LojaTO loja)
         {
-            while (pesquisando)
+            try
             {
-                EnumProtocolo protocolo = EnumProtocolo.Http;
-
-                // Any protocol value other than TCP is checked over HTTP.
-                if (loja.Protocolo.Value == (int)EnumProtocolo.TCP)
-                    protocolo = EnumProtocolo.TCP;
-
-                string versao = string.Empty;
-
-                if (WebServiceController.VerificaConexao(loja.UrlDoWebService, loja.Porta.Value, protocolo, out versao, false))
+                while (pesquisando)
                 {
-                    // Both outcomes clear the flag, so the loop body runs once per check and
-                    // releases the waiting UI loop.
-                    pesquisando = false;
-                    this.AtualizaEstadoWebService(versao, TraducaoAlnolor.TraduzTagCache(CONSTANTES.TAG_WS_ATIVO), loja.CodigoInt);
+                    EnumProtocolo protocolo = EnumProtocolo.Http;
+
+                    // Any protocol value other than TCP is checked over HTTP.
+                    if (loja.Protocolo.Value == (int)EnumProtocolo.TCP)
+                        protocolo = EnumProtocolo.TCP;
+
+                    string versao = string.Empty;
+
+                    if (WebServiceController.VerificaConexao(loja.UrlDoWebService, loja.Porta.Value, protocolo, out versao, false))
+                    {
+                        // Both outcomes clear the flag, so the loop body runs once per check and
+                        // releases the waiting UI loop.
+                        pesquisando = false;
+                        this.AtualizaEstadoWebService(versao, TraducaoAlnolor.TraduzTagCache(CONSTANTES.TAG_WS_ATIVO), loja.CodigoInt);
+                    }
+                    else
+                    {
+                        pesquisando = false;
+                        this.AtualizaEstadoWebService(CONSTANTES.SEM_INFORMACAO,
+                                                      TraducaoAlnolor.TraduzTagCache(CONSTANTES.TAG_WS_DESATIVADO),
+                                                      loja.CodigoInt);
+                    }
                 }
-                else
-                {
-                    pesquisando = false;
-                    this.AtualizaEstadoWebService(CONSTANTES.SEM_INFORMACAO,
-                                                  TraducaoAlnolor.TraduzTagCache(CONSTANTES.TAG_WS_DESATIVADO),
-                                                  loja.CodigoInt);
-                }
+            }
+            catch (Exception ex)
+            {
+                pesquisando = false;
+                LoggerApp.GeraLog(CategoriaLogAplicacao.Erro, ex, this.GetType().ToString(), MethodBase.GetCurrentMethod().Name, InformacoesMGV.CodigoUsuarioCorrente, null);
             }
         }
         /// <summary>

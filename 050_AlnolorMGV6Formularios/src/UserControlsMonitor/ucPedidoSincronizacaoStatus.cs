@@ -69,7 +69,7 @@ namespace Alnolor.MGV6.Formularios.UserControlsMonitor
 
         private void ExecutaMonitoramento()
         {
-            while (Enabled)
+            while (Enabled && threadMonitorPedidoSinc == Thread.CurrentThread)
             {
                 try
                 {
@@ -303,23 +303,31 @@ namespace Alnolor.MGV6.Formularios.UserControlsMonitor
             try
             {
                 Stopwatch timeInicial = new Stopwatch();
+                bool iniciado = false;
+                timeInicial.Start();
                 
                 // The UI thread pumps messages until the probe thread clears pesquisando or
-                // TIME_OUT_VERIFICA_WS (6000 ms) passes. The timer only starts when a probe is
-                // launched. If pesquisando is already true, no second probe is started.
+                // TIME_OUT_VERIFICA_WS (6000 ms) passes. If pesquisando is already true, this
+                // probe starts once that flag clears.
                 do
                 {
                     Cursor.Current = Cursors.WaitCursor;
                     
-                    if (!pesquisando)
+                    if (!pesquisando && !iniciado)
                     {
                         pesquisando = true;
-                        timeInicial.Start();
+                        iniciado = true;
                         VerificaWebServiceAssincrono(loja);
                     }                       
                        
                     Application.DoEvents();
-                } while(pesquisando && timeInicial.ElapsedMilliseconds < CONSTANTES.TIME_OUT_VERIFICA_WS);
+                } while((pesquisando || !iniciado) && timeInicial.ElapsedMilliseconds < CONSTANTES.TIME_OUT_VERIFICA_WS);
+
+                if (!iniciado)
+                {
+                    lblEstadoWS.Text = "---";
+                    lblVersaoMGV6.Text = "---";
+                }
 
                 pesquisando = false;
                 Cursor.Current = Cursors.Arrow;
@@ -356,27 +364,35 @@ namespace Alnolor.MGV6.Formularios.UserControlsMonitor
 
         private void VerificaWebServiceAsincMethod(LojaTO loja)
         {
-            // Both branches clear pesquisando, so the body runs once per probe.
-            while (pesquisando)
+            try
             {
-
-                EnumProtocolo enumProtocolo = EnumProtocolo.HTTP;
-                // Only a Protocolo equal to TCP uses TCP; every other value uses HTTP.
-                if (loja.Protocolo.Value == (int)EnumProtocolo.TCP)
-                    enumProtocolo = EnumProtocolo.TCP;
-
-                string versao = string.Empty;
-                if (WebServiceController.VerificaConexao(loja.UrlDoWebService, loja.Porta.Value, enumProtocolo, out versao, false))
+                // Both branches clear pesquisando, so the body runs once per probe.
+                while (pesquisando)
                 {
-                    pesquisando = false;
-                    // 120203 and 120204 are the same tags as TAG_WS_ATIVO and TAG_WS_DESATIVADO.
-                    AtualizaEstadoWebService(versao, TraducaoAlnolor.TraduzTagCache(120203), loja.CodigoInt);
+
+                    EnumProtocolo enumProtocolo = EnumProtocolo.HTTP;
+                    // Only a Protocolo equal to TCP uses TCP; every other value uses HTTP.
+                    if (loja.Protocolo.Value == (int)EnumProtocolo.TCP)
+                        enumProtocolo = EnumProtocolo.TCP;
+
+                    string versao = string.Empty;
+                    if (WebServiceController.VerificaConexao(loja.UrlDoWebService, loja.Porta.Value, enumProtocolo, out versao, false))
+                    {
+                        pesquisando = false;
+                        // 120203 and 120204 are the same tags as TAG_WS_ATIVO and TAG_WS_DESATIVADO.
+                        AtualizaEstadoWebService(versao, TraducaoAlnolor.TraduzTagCache(120203), loja.CodigoInt);
+                    }
+                    else
+                    {
+                        pesquisando = false;
+                        AtualizaEstadoWebService("---", TraducaoAlnolor.TraduzTagCache(120204), loja.CodigoInt);
+                    }
                 }
-                else
-                {
-                    pesquisando = false;
-                    AtualizaEstadoWebService("---", TraducaoAlnolor.TraduzTagCache(120204), loja.CodigoInt);
-                }
+            }
+            catch (Exception e)
+            {
+                pesquisando = false;
+                LoggerApp.GeraLog(CategoriaLogAplicacao.ErroSistema, e, this.GetType().ToString(), MethodBase.GetCurrentMethod().Name, InformacoesMGV.CodigoUsuarioCorrente);
             }
         }
 
