@@ -235,8 +235,8 @@ namespace CargaRemota.Controller
                                     if (!iniciouTodosOsServicos)
                                     {
                                         NotificacaoAlertaNegocio.InsereNotificacao(
-                                            TraducaoAlnolor.TraduzTagCache(2002422, "Não foi possível iniciar os seguintes serviços de forma automática: XX") +
-                                            string.Join(", ", servicosQueNaoIniciaram),
+                                            TraducaoAlnolor.TraduzTagCache(2002422, "Não foi possível iniciar os seguintes serviços de forma automática: XX").Replace("XX",
+                                            string.Join(", ", servicosQueNaoIniciaram)),
                                             "Carga Remota",
                                             CriticidadeNotificacaoAlertaEnum.Alta,
                                             CategoriaNotificacaoAlertaEnum.Licenciamento);

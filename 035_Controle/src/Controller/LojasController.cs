@@ -239,7 +239,7 @@ namespace Controle.Controller
                                     bool monitorouOk = Funcoes.MonitoraServicosMGV7(ref threadsAtivas, monitorTO.TempoAlertaServicos, out lstServicosParados);
                                     if (monitorouOk == false)
                                     {
-                                        NotificacaoAlertaNegocio.InsereNotificacao(TraducaoAlnolor.TraduzTagCache(2002422, "Não foi possível iniciar os seguintes serviços de forma automática: XX")+string.Join(", ", lstServicosParados), "Controle", CriticidadeNotificacaoAlertaEnum.Alta, CategoriaNotificacaoAlertaEnum.Software);
+                                        NotificacaoAlertaNegocio.InsereNotificacao(TraducaoAlnolor.TraduzTagCache(2002422, "Não foi possível iniciar os seguintes serviços de forma automática: XX").Replace("XX", string.Join(", ", lstServicosParados)), "Controle", CriticidadeNotificacaoAlertaEnum.Alta, CategoriaNotificacaoAlertaEnum.Software);
                                     }
 
                                 }

@@ -108,6 +108,7 @@ namespace Alnolor.MGV7.Formularios.UserControlsMonitor
             // The thread is marked as background so it does not keep the process alive on exit.
             thReadMonitor = new Thread(new ThreadStart(Processa));
             thReadMonitor.IsBackground = true;
+            threadAtiva = true;
             thReadMonitor.Start();
         }
 
@@ -123,8 +124,6 @@ namespace Alnolor.MGV7.Formularios.UserControlsMonitor
             dgvServicos.AutoGenerateColumns = false;
 
             MonitorServicoNegocio monitorServicoNegocio = new MonitorServicoNegocio(RetornaCodigoLoja());
-
-            threadAtiva = true;
 
             Stopwatch swLoopPrincipal = new Stopwatch();
 
@@ -179,12 +178,6 @@ namespace Alnolor.MGV7.Formularios.UserControlsMonitor
 
 
                     MonitoraServicos(ref threadAtiva);
-                    // The loop waits until 10 seconds have passed since the round began. It polls
-                    // every 100 ms so that Finaliza is noticed quickly.
-                    while (swLoopPrincipal.Elapsed.TotalSeconds < 10 && threadAtiva)
-                    {
-                        Thread.Sleep(100);
-                    }
                 }
                 catch (Exception ex)
                 {
@@ -192,6 +185,12 @@ namespace Alnolor.MGV7.Formularios.UserControlsMonitor
                 }
                 finally
                 {
+                    // The loop waits until 10 seconds have passed since the round began. It polls
+                    // every 100 ms so that Finaliza is noticed quickly.
+                    while (swLoopPrincipal.Elapsed.TotalSeconds < 10 && threadAtiva)
+                    {
+                        Thread.Sleep(100);
+                    }
                     swLoopPrincipal.Restart();
                 }
             }
@@ -258,7 +257,7 @@ namespace Alnolor.MGV7.Formularios.UserControlsMonitor
                 {
                     // A new alert is inserted on every round in which the check fails. The alert
                     // text is the translated tag followed by the comma-joined service names.
-                    NotificacaoAlertaNegocio.InsereNotificacao(TraducaoAlnolor.TraduzTagCache(2002422, "Não foi possível iniciar os seguintes serviços de forma automática: XX") + string.Join(", ", listaErrors), "Monitor", CriticidadeNotificacaoAlertaEnum.Critico, CategoriaNotificacaoAlertaEnum.Servicos);
+                    NotificacaoAlertaNegocio.InsereNotificacao(TraducaoAlnolor.TraduzTagCache(2002422, "Não foi possível iniciar os seguintes serviços de forma automática: XX").Replace("XX", string.Join(", ", listaErrors)), "Monitor", CriticidadeNotificacaoAlertaEnum.Critico, CategoriaNotificacaoAlertaEnum.Servicos);
                 }
             }
 

@@ -135,6 +135,8 @@ namespace Alnolor.MGV6.Formularios.UserControlsMonitor
             // A background thread does not keep the process alive when the form closes.
             thReadMonitor = new Thread(Processa);
             thReadMonitor.IsBackground = true;
+            // This flag is cleared by Finaliza to end the loop.
+            threadAtiva = true;
             thReadMonitor.Start();
         }
 
@@ -159,8 +161,6 @@ namespace Alnolor.MGV6.Formularios.UserControlsMonitor
             dgvServicos.AutoGenerateColumns = false;
             int codigoLoja = RetornaCodigoLoja();
             MonitorServicoNegocio monitorServicoNegocio = new MonitorServicoNegocio(codigoLoja);
-            // This flag is cleared by Finaliza to end the loop.
-            threadAtiva = true;
             Stopwatch loopTime = new Stopwatch();
             loopTime.Restart();
             // Alerts stay off until TempoAlertaServicos minutes after the thread starts. This
@@ -207,9 +207,6 @@ namespace Alnolor.MGV6.Formularios.UserControlsMonitor
                     }
                     // Passed by ref so the callee sees the flag turn false while it runs.
                     MonitoraServicos(ref threadAtiva);
-
-                    //deixa a thread em execução para consumir menos CPU
-                    while (loopTime.Elapsed.TotalSeconds < 10 && threadAtiva) Thread.Sleep(100);
                 }
                 catch (Exception ex)
                 {
@@ -217,6 +214,8 @@ namespace Alnolor.MGV6.Formularios.UserControlsMonitor
                 }
                 finally
                 {
+                    //deixa a thread em execução para consumir menos CPU
+                    while (loopTime.Elapsed.TotalSeconds < 10 && threadAtiva) Thread.Sleep(100);
                     loopTime.Restart();
                 }
             }
