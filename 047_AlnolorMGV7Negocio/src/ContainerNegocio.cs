@@ -25,10 +25,11 @@ namespace Alnolor.MGV7.Negocio
         /// </summary>
         public static Dictionary<Type, Type> TiposNegocio { get; private set; }
         /// <summary>
-        /// Every object returned by GetInstanceOfNegocio, across all containers, until Dispose
-        /// clears the list.
+        /// Every object returned by GetInstanceOfNegocio, across all containers, until the
+        /// container that created it is disposed.
         /// </summary>
         public static List<object> Instancias { get; private set; }
+        private readonly List<object> instanciasProprias = new List<object>();
         public ContainerNegocio()
         {
             // Reflection over two assemblies is costly, so the map is built only when no earlier
@@ -162,18 +163,19 @@ namespace Alnolor.MGV7.Negocio
 
             // Every result is recorded, including null, so that Dispose can release it later.
             ContainerNegocio.Instancias.Add(retorno);
+            instanciasProprias.Add(retorno);
 
             return retorno;
         }
 
         /// <summary>
-        /// Disposes every tracked instance from all containers, not only those this one created,
-        /// and then empties the shared list. A failure while disposing one instance is logged and
+        /// Disposes the tracked instances this container created and removes them from the shared
+        /// list. A failure while disposing one instance is logged and
         /// does not stop the others from being disposed.
         /// </summary>
         public void Dispose()
         {
-            foreach (var instancia in ContainerNegocio.Instancias)
+            foreach (var instancia in instanciasProprias)
             {
                 try
                 {
@@ -197,7 +199,8 @@ namespace Alnolor.MGV7.Negocio
                         true);
                 }
             }
-            Instancias.Clear();
+            Instancias.RemoveAll(o => instanciasProprias.Any(p => ReferenceEquals(p, o)));
+            instanciasProprias.Clear();
         }
 
         /// <summary>
