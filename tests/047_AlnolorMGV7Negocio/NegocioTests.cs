@@ -191,6 +191,19 @@ namespace Tests
             Assert.False(retorno.LicencaValida);
         }
 
+        /// <summary>A storage note with a line break is still written 100 characters wide, so the data starts at 104 as the importer reads it.</summary>
+        [Fact]
+        public void ExportacaoConservacao_ObservacaoComQuebraDeLinhaMantemOLayout()
+        {
+            string pasta = Directory.CreateDirectory(Path.Combine(Path.GetTempPath(), "exp047_" + Guid.NewGuid().ToString("N"), "CONSERVA")).FullName;
+            var lista = new System.Collections.Generic.List<AbstractTO> { new ConservacaoTO { Codigo = "41", Observacao = "Frios\r\nLaticinios", Dados = "Manter refrigerado" } };
+
+            new ConservacaoNegocio(1).ExportaConservacao(lista, new ExportaArquivoTO { EntidadeExportacao = EntidadeExportacaoEnum.Conservacao, CaminhoArquivo = pasta.Substring(0, pasta.Length - 9) + "\\CONSERVA/CONSERVA.TXT" }, EnumTipoExportacao.TXT);
+
+            string linha = File.ReadAllLines(Directory.GetFiles(pasta, "*", SearchOption.AllDirectories).Single()).Last();
+            Assert.Equal("0041" + "Frios Laticinios".PadRight(100) + "Manter refrigerado".PadRight(560), linha);
+        }
+
         /// <summary>A label that takes the code another label of the file had keeps only its own fields, and the other label gets its own.</summary>
         [Fact]
         public void WizardDeConfiguracao_CadaEtiquetaLevaSoOsSeusCampos()

@@ -92,10 +92,9 @@ namespace Alnolor.MGV7.Negocio.Exportacao {
             string linhaEscrita = string.Empty;
             ConservacaoTO conservacao = (ConservacaoTO)TOParaTransformar;
             string codigo = System.Convert.ToInt32(conservacao.Codigo).ToString("0000");
-            // The CRLF replacement runs after truncation to 100 characters, and since it swaps two
-            // characters for one, a note containing line breaks comes out shorter than 100 and
-            // shifts the data field left.
-            string observacao = conservacao.Observacao.PadRight(100, ' ').Substring(0, 100).Replace("\r\n", " ");
+            // The CRLF replacement runs before padding and truncation to 100 characters, so the
+            // note field is always exactly 100 characters long.
+            string observacao = conservacao.Observacao.Replace("\r\n", " ").PadRight(100, ' ').Substring(0, 100);
             // Data is padded or cut to exactly 560 characters, so every line written is 664
             // characters long.
             string dados = conservacao.Dados.PadRight(560, ' ').Substring(0, 560);
