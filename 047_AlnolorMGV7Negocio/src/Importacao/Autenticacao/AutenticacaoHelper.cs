@@ -111,7 +111,9 @@ namespace Alnolor.MGV7.Negocio.Importacao.Autenticacao
                         List<LojaTO> lojas = lojaNegocio.SelecionaLojasNoBD(false, false, true);
                                foreach (var acessoLoja in listaAcessosPerfilLoja)
                                {
-                                   return (!lojas.Any(loja => loja.Codigo != acessoLoja.Loja.Codigo));
+                                   if (Convert.ToString(acessoLoja.Loja.Codigo) == codigoLoja &&
+                                       lojas.Any(loja => loja.Codigo == acessoLoja.Loja.Codigo))
+                                       return true;
                                }
                     }
                 }
