@@ -232,14 +232,6 @@ namespace Alnolor.MGV6.Negocio.Importacao
                 // below runs only when there was no error to throw.
                 BarraProgresso.FinalizaProgresso();
 
-                if (this.LogErro.ExisteErro)
-			    {
-                    // Every exception above is logged and then surfaced here as one error. Because
-                    // this throws, the stream close and policy Dispose below do not run when an
-                    // error occurred.
-                    this.LogErro.LancaErro();
-			    }
-                BarraProgresso.FinalizaProgresso();
                 if (!exportouArquivo && arquivoExportacao != null)
                 {
                     arquivoExportacao.Flush();
@@ -247,6 +239,14 @@ namespace Alnolor.MGV6.Negocio.Importacao
                 }
                 
                 politicaSegurancaNegocio.Dispose();
+
+                if (this.LogErro.ExisteErro)
+			    {
+                    // Every exception above is logged and then surfaced here as one error, after
+                    // the stream is closed and the policy disposed.
+                    this.LogErro.LancaErro();
+			    }
+                BarraProgresso.FinalizaProgresso();
             }
             
         }

@@ -232,13 +232,6 @@ namespace Alnolor.MGV7.Negocio.Importacao
                 // The progress bar is closed before LancaErro throws, and closed again afterwards.
                 BarraProgresso.FinalizaProgresso();
 
-                if (LogErro.ExisteErro)
-                {
-                    LogErro.LancaErro();
-                }
-
-                BarraProgresso.FinalizaProgresso();
-
                 /// Nunca fecha o ArquivoAberto caso eh finalizado. Isto ocorre pq a gravacao 
                 /// eh diferida e o dispose elimina o que estah no stream escrita antes da gravacao ser efetuada.
                 /// No caso de arquivos com menos de 2kb eh quase certo que o arquivo sera perdido 
@@ -251,9 +244,15 @@ namespace Alnolor.MGV7.Negocio.Importacao
                     }                   
                 }
 
-                // The policy object is disposed last. Because it runs in finally, it is skipped if
-                // LancaErro throws.
+                // The policy object is disposed before LancaErro runs.
                 oPolitica.Dispose();
+
+                if (LogErro.ExisteErro)
+                {
+                    LogErro.LancaErro();
+                }
+
+                BarraProgresso.FinalizaProgresso();
             }
         }
 
@@ -559,11 +558,10 @@ namespace Alnolor.MGV7.Negocio.Importacao
 
                     foreach (KeyValuePair<string, System.Type> item in colunasPropriedadeNaoPrimitiva)
                     {
-                        cell = new Cell();
-                        cell.DataType = CellValues.InlineString;
-                        cell.CellValue = new CellValue(item.Key);
-                        newRowCabecalhoComplexo.AppendChild(cell);
-                        cell = new Cell();
+                        Cell subCell = new Cell();
+                        subCell.DataType = CellValues.InlineString;
+                        subCell.CellValue = new CellValue(item.Key);
+                        newRowCabecalhoComplexo.AppendChild(subCell);
                     }
 
                     // Merges the parent header across its sub-columns on row 1. For example, with
