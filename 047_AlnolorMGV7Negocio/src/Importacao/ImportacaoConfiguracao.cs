@@ -112,11 +112,11 @@ namespace Alnolor.MGV7.Negocio.Importacao
                             transaction.RollBackTransaction();
                             InformacoesLog info = new InformacoesLog();
                             info.TagOuMensagem = ex.Message;
-                            // The exception message is treated as a numeric message tag. A message
-                            // that is not numeric makes Convert.ToInt32 throw a FormatException
-                            // out of this catch, after the rollback. That exception is not one of
-                            // the types caught below.
-                            info.TagInfoMensagem = Convert.ToInt32(ex.Message);
+                            // A numeric exception message is treated as a message tag. Any other
+                            // message is recorded as text, after the rollback.
+                            int tagInfoMensagem;
+                            if (int.TryParse(ex.Message, out tagInfoMensagem))
+                                info.TagInfoMensagem = tagInfoMensagem;
                             LogErro.RegistraLog(info);
                         }
                         finally
