@@ -313,24 +313,37 @@ namespace Alnolor.MGV7.Negocio.Importacao
 
             Dictionary<int, int> localizaEntidadesDuplicadas = new Dictionary<int, int>();
 
+            int contadorDeLinhasDaTela = 0;
+
             foreach (FornecedorTO entidade in lstAbstractTO)
             {
-                //EFEITO COLATERAL na variavel global
-                EstadoImportNegocio.IncrementaProcesso();
-                BarraProgresso.IncrementaProgresso();
-
-                if (dicionarioDeCodigosDuplicados.ContainsKey(entidade.Codigo))
+                contadorDeLinhasDaTela++;
+                try
                 {
-                    // This path has no per-line try/catch. A non-numeric code makes
-                    // Convert.ToInt32 throw and ends the whole import.
-                    if (!localizaEntidadesDuplicadas.ContainsKey(Convert.ToInt32(entidade.Codigo)))
+                    //EFEITO COLATERAL na variavel global
+                    EstadoImportNegocio.IncrementaProcesso();
+                    BarraProgresso.IncrementaProgresso();
+
+                    if (dicionarioDeCodigosDuplicados.ContainsKey(entidade.Codigo))
                     {
-                        localizaEntidadesDuplicadas.Add(Convert.ToInt32(entidade.Codigo), 0);
-                        LogErro.GravaLogErro("51505", new string[] { entidade.Codigo });
+                        // A non-numeric code makes Convert.ToInt32 throw; the line is logged
+                        // and skipped by the catch below.
+                        if (!localizaEntidadesDuplicadas.ContainsKey(Convert.ToInt32(entidade.Codigo)))
+                        {
+                            localizaEntidadesDuplicadas.Add(Convert.ToInt32(entidade.Codigo), 0);
+                            LogErro.GravaLogErro("51505", new string[] { entidade.Codigo });
+                        }
                     }
+                    else
+                        listaRegistroSemDuplicidade.Add(Convert.ToInt32(entidade.Codigo), entidade);
                 }
-                else
-                    listaRegistroSemDuplicidade.Add(Convert.ToInt32(entidade.Codigo), entidade);
+                catch (Exception ex)
+                {
+                    InformacoesLog informacoesLog = new InformacoesLog();
+                    informacoesLog.Codigo = "-1";
+                    informacoesLog.TagOuMensagem = "Erro ao importar a linha nº " + contadorDeLinhasDaTela + " - " + ex.Message;
+                    LogErro.RegistraLog(informacoesLog);
+                }
             }
 
             // An existing supplier with the same file code keeps its system code. Records without
