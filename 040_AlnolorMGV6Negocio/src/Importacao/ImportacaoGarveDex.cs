@@ -465,6 +465,8 @@ namespace Alnolor.MGV6.Negocio.Importacao
                                 (obj as PrecoFuturoTO).DataVigencia < novo.DataVigencia);
                             if (datamaisantiga != null)
                                 itensImportados.Remove(datamaisantiga);
+                            else if (itensImportados.Exists(obj => (obj as PrecoFuturoTO).CodigoLoja == novo.CodigoLoja && (obj as PrecoFuturoTO).CodigoTarifa == novo.CodigoTarifa && (obj as PrecoFuturoTO).DataVigencia > novo.DataVigencia))
+                                continue;
                         }
                         itensImportados.Add(abstractTO);
                     }

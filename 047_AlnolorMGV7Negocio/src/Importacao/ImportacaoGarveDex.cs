@@ -424,6 +424,8 @@ namespace Alnolor.MGV7.Negocio.Importacao
                             AbstractTO old = retorno.Find(obj => (obj as PrecoFuturoTO).CodigoLoja == novo.CodigoLoja && (obj as PrecoFuturoTO).CodigoTarifa == novo.CodigoTarifa && (obj as PrecoFuturoTO).DataVigencia < novo.DataVigencia);
                             if (old != null)
                                 retorno.Remove(old);
+                            else if (retorno.Exists(obj => (obj as PrecoFuturoTO).CodigoLoja == novo.CodigoLoja && (obj as PrecoFuturoTO).CodigoTarifa == novo.CodigoTarifa && (obj as PrecoFuturoTO).DataVigencia > novo.DataVigencia))
+                                continue;
                      
                         }
                         retorno.Add(aux);
