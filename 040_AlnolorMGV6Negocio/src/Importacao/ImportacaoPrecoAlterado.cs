@@ -81,6 +81,10 @@ namespace Alnolor.MGV6.Negocio.Importacao
                 // the key "123"; a non-numeric code throws and is logged as a generic failure.
                 if (ListaItensCadastrados.ContainsKey(Convert.ToInt32(itemTO.Codigo).ToString()))
                 {
+                    if (!ItemAlterado((ItemTO)ListaItensCadastrados[Convert.ToInt32(itemTO.Codigo).ToString()], itemTO))
+                    {
+                        return;
+                    }
                     Negocio.Codigo = itemTO.Codigo;
                     Negocio.NovoRegistro = false;
 

@@ -105,6 +105,10 @@ namespace Alnolor.MGV7.Negocio.Importacao
                 // handler below.
                 if (ListaItensCadastrados.ContainsKey(Convert.ToInt32(itemTO.Codigo).ToString()))
                 {
+                    if (!ItemAlterado((ItemTO)ListaItensCadastrados[Convert.ToInt32(itemTO.Codigo).ToString()], itemTO))
+                    {
+                        return;
+                    }
                     this.Negocio.Codigo = itemTO.Codigo;
                     this.Negocio.NovoRegistro = false;
 
