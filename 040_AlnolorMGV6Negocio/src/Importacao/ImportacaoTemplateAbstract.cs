@@ -274,7 +274,7 @@ namespace Alnolor.MGV6.Negocio.Importacao
                 //removeu o 0 do código na key da hash de importação
                 if (negocio is ItemNegocio)
                 {
-                    codigoEntidade = itemJaCadastrado.Codigo.TrimStart('0');
+                    codigoEntidade = itemJaCadastrado.Codigo.TrimStart('0').Length > 0 ? itemJaCadastrado.Codigo.TrimStart('0') : "0";
                 }
                 else if (negocio is FornecedorNegocio)
                 {

@@ -281,7 +281,7 @@ namespace Alnolor.MGV7.Negocio.Importacao
                 // Item codes lose leading zeros before comparison; other entities use their code
                 // as stored, and suppliers use CodigoArqTxt when the text-file mode applies.
                 if (negocio is ItemNegocio)
-                    codigoEntidade = itemCadastrado.Codigo.TrimStart('0');
+                    codigoEntidade = itemCadastrado.Codigo.TrimStart('0').Length > 0 ? itemCadastrado.Codigo.TrimStart('0') : "0";
                 else if (negocio is FornecedorNegocio)
                 {
                     FornecedorNegocio fornecedorNegocio = (FornecedorNegocio)negocio;
