@@ -25,7 +25,7 @@ namespace Alnolor.MGV7.Negocio.Importacao
       // Registers this file with the import state using the translated entity description and the
       // total record count, so each processed record can advance the counter below.
       EstadoImportNegocio.IniciaNovoArquivo(this.DescricaoEntidade(), lista.Count, "460636");
-      TransacaoBalancaNegocio transacaoNeg = new TransacaoBalancaNegocio(this.NumeroUnidadeNegocio);
+      using (TransacaoBalancaNegocio transacaoNeg = new TransacaoBalancaNegocio(this.NumeroUnidadeNegocio))
       // Every element of the list is cast to ExportaTransacoesPendentesTO; any other TO type in
       // the list throws InvalidCastException.
       foreach (ExportaTransacoesPendentesTO transacao in lista)
