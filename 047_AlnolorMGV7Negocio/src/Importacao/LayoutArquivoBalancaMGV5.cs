@@ -412,10 +412,10 @@ namespace Alnolor.MGV7.Negocio.Importacao
       if (!regexInteiro.IsMatch(objeto.Codigo))
       { GravaLogErro("60503", new string[] { objeto.Codigo }); }
       
-      // If the code is not numeric, Convert.ToInt32 throws here, because the earlier checks only
-      // log and do not stop execution. The range is 1 to 64, and the out-of-range case reuses tag
+      // The range check runs only for numeric codes, because the earlier checks only log and do
+      // not stop execution. The range is 1 to 64, and the out-of-range case reuses tag
       // 60502.
-      if (Convert.ToInt32(objeto.Codigo) < 1 || Convert.ToInt32(objeto.Codigo) > 64)
+      if (regexInteiro.IsMatch(objeto.Codigo) && (Convert.ToInt32(objeto.Codigo) < 1 || Convert.ToInt32(objeto.Codigo) > 64))
       { GravaLogErro("60502", new string[] { objeto.Codigo }); }
     }
     #endregion Validações
