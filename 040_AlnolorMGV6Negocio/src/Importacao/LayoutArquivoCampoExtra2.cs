@@ -102,7 +102,7 @@ namespace Alnolor.MGV6.Negocio.Importacao
             string codigo = (Convert.ToInt32(campoExtra2.Codigo)).ToString("0000");
             // Line breaks in the notes become spaces so the record stays on one line. The data
             // field keeps its line breaks as they are.
-            string observacao = campoExtra2.Observacao.Replace("\r\n", " ").PadRight(100);
+            string observacao = campoExtra2.Observacao.Replace("\r\n", " ").Replace('\r', ' ').Replace('\n', ' ').PadRight(100);
             string dados = campoExtra2.Dados.PadRight(280, ' ');
 
             exportacao = codigo + observacao + dados;

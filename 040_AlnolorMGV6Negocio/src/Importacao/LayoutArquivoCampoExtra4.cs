@@ -106,7 +106,7 @@ namespace Alnolor.MGV6.Negocio.Importacao
             CampoExtra4TO objeto = (CampoExtra4TO)TOParaTransformar;
 
             string Codigo = Convert.ToInt32(objeto.Codigo).ToString("000000");
-            string Observacao = objeto.Observacao.Replace("\r\n", " ").PadRight(100);
+            string Observacao = objeto.Observacao.Replace("\r\n", " ").Replace('\r', ' ').Replace('\n', ' ').PadRight(100);
             string Dados = objeto.Dados.PadRight(280, ' ');
 
             strLinha = Codigo + Observacao + Dados;

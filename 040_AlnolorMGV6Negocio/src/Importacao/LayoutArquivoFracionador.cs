@@ -100,7 +100,7 @@ namespace Alnolor.MGV6.Negocio.Importacao
             // Writes the code back zero-padded to 4, e.g. "12" becomes "0012".
             string codigo = Convert.ToInt32(fracionador.Codigo).ToString("0000");
             // Line breaks are flattened so each record stays on one output line.
-            string observacao = fracionador.Observacao.Replace("\r\n", " ").PadRight(100);
+            string observacao = fracionador.Observacao.Replace("\r\n", " ").Replace('\r', ' ').Replace('\n', ' ').PadRight(100);
             string dados = fracionador.Dados.PadRight(280);
 
             linha = codigo + observacao + dados;

@@ -105,8 +105,8 @@ namespace Alnolor.MGV6.Negocio.Importacao
             // Codigo must be numeric here. A code longer than 4 digits, which can come from the
             // note, widens the line.
             string codFornecedor = Convert.ToInt32(FornecedorTO.Codigo).ToString("0000");
-            string obsFornecedor = FornecedorTO.Observacao.Replace("\r\n", " ").PadRight(100, ' ').Substring(0, 100);
-            string dadosFornecedor = FornecedorTO.Dados.Replace("\r\n", " ").PadRight(280, ' ').Substring(0, 280);
+            string obsFornecedor = FornecedorTO.Observacao.Replace("\r\n", " ").Replace('\r', ' ').Replace('\n', ' ').PadRight(100, ' ').Substring(0, 100);
+            string dadosFornecedor = FornecedorTO.Dados.Replace("\r\n", " ").Replace('\r', ' ').Replace('\n', ' ').PadRight(280, ' ').Substring(0, 280);
 
             linhaSerEscrita = codFornecedor + obsFornecedor + dadosFornecedor;
             arquivoExportacao.WriteLine(linhaSerEscrita);

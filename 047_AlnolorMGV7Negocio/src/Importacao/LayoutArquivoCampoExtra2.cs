@@ -108,7 +108,7 @@ namespace Alnolor.MGV7.Negocio.Importacao
       string codigo = Convert.ToInt32(campoExtra2_TO.Codigo).ToString("0000");
       // Line breaks in the observation are replaced with spaces, so the record stays on one output
       // line.
-      string observacao = campoExtra2_TO.Observacao.Replace("\r\n", " ").PadRight(100);
+      string observacao = campoExtra2_TO.Observacao.Replace("\r\n", " ").Replace('\r', ' ').Replace('\n', ' ').PadRight(100);
       string dados = campoExtra2_TO.Dados.PadRight(280, ' ');
 
       linhaAEscrever = codigo + observacao + dados;

@@ -86,7 +86,7 @@ namespace Alnolor.MGV7.Negocio.Importacao
             // Export restores the zero-padded code and turns line breaks in the note into spaces.
             // Values longer than their width are not cut and would widen the line.
             string codigo = Convert.ToInt32(CampoExtra3TO.Codigo).ToString("000000");
-            string observacao = CampoExtra3TO.Observacao.Replace("\r\n", " ").PadRight(100);
+            string observacao = CampoExtra3TO.Observacao.Replace("\r\n", " ").Replace('\r', ' ').Replace('\n', ' ').PadRight(100);
             string dados = CampoExtra3TO.Dados.PadRight(280, ' ');
 
             linha = (codigo + observacao + dados);

@@ -87,7 +87,7 @@ namespace Alnolor.MGV7.Negocio.Importacao
             // record stays on one line. Values longer than their width are not cut and would widen
             // the line.
             string codigo = Convert.ToInt32(CampoExtra4TO.Codigo).ToString("000000");
-            string observacao = CampoExtra4TO.Observacao.Replace("\r\n", " ").PadRight(100);
+            string observacao = CampoExtra4TO.Observacao.Replace("\r\n", " ").Replace('\r', ' ').Replace('\n', ' ').PadRight(100);
             string dados = CampoExtra4TO.Dados.PadRight(280, ' ');
 
             linha = (codigo + observacao + dados);

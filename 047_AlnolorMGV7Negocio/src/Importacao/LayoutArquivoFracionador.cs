@@ -137,7 +137,7 @@ namespace Alnolor.MGV7.Negocio.Importacao
             string codigo = Convert.ToInt32(fracionador.Codigo).ToString("0000");
 
             // observacao 
-            string observacao = fracionador.Observacao.Replace("\r\n", " ").PadRight(100);
+            string observacao = fracionador.Observacao.Replace("\r\n", " ").Replace('\r', ' ').Replace('\n', ' ').PadRight(100);
 
             // dados
             string dados = fracionador.Dados.PadRight(280);

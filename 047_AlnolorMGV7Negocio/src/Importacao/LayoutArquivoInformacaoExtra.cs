@@ -88,7 +88,7 @@ namespace Alnolor.MGV7.Negocio.Importacao
             // Restores the six-digit code, so "42" is written as "000042".
             string codigo = Convert.ToInt32(info.Codigo).ToString("000000");
 
-            string observaocao = info.Observacao.Replace("\r\n", " ").PadRight(100);
+            string observaocao = info.Observacao.Replace("\r\n", " ").Replace('\r', ' ').Replace('\n', ' ').PadRight(100);
 
             int tamanhoLinha = 1120;
             string informacaoExtra = info.InformacaoExtra.PadRight(tamanhoLinha);

@@ -108,8 +108,8 @@ namespace Alnolor.MGV7.Negocio.Importacao
             string codigo = Convert.ToInt32(fornecedorTO.Codigo).ToString("0000");
             // Line breaks are turned into spaces so each record stays on one output line, and the
             // text is cut or padded to the exact field width.
-            string observacao = fornecedorTO.Observacao.Replace("\r\n", " ").PadRight(100, ' ').Substring(0, 100);
-            string dados = fornecedorTO.Dados.Replace("\r\n", " ").PadRight(280, ' ').Substring(0, 280);
+            string observacao = fornecedorTO.Observacao.Replace("\r\n", " ").Replace('\r', ' ').Replace('\n', ' ').PadRight(100, ' ').Substring(0, 100);
+            string dados = fornecedorTO.Dados.Replace("\r\n", " ").Replace('\r', ' ').Replace('\n', ' ').PadRight(280, ' ').Substring(0, 280);
             
             linha = codigo + observacao + dados;
 

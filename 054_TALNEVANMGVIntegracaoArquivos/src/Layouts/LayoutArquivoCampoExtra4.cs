@@ -107,7 +107,7 @@ namespace TALNEVAN.MGV.Integracao.Arquivos.Layouts
             string obs = string.Empty;
 
             if (campoTo.Observacao != null)
-                obs = campoTo.Observacao.Replace("\r\n", " ").PadRight(100);
+                obs = campoTo.Observacao.Replace("\r\n", " ").Replace('\r', ' ').Replace('\n', ' ').PadRight(100);
             else obs = obs.PadRight(100, ' ');
 
             string dados = campoTo.Dados.PadRight(280, ' ');

@@ -121,7 +121,7 @@ namespace TALNEVAN.MGV.Integracao.Arquivos.Layouts
             string observacao = string.Empty;
             
             if (fracionador.Observacao != null)
-                observacao = fracionador.Observacao.Replace("\r\n", " ").PadRight(100);
+                observacao = fracionador.Observacao.Replace("\r\n", " ").Replace('\r', ' ').Replace('\n', ' ').PadRight(100);
             else
                 observacao = observacao.PadRight(100, ' ');
 

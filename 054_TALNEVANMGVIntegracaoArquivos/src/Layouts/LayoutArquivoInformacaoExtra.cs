@@ -143,7 +143,7 @@ namespace TALNEVAN.MGV.Integracao.Arquivos.Layouts
             string observacao = string.Empty;
             
             if (informacaoExtra.Observacao != null)
-                observacao = informacaoExtra.Observacao.Replace("\r\n", " ").PadRight(100);
+                observacao = informacaoExtra.Observacao.Replace("\r\n", " ").Replace('\r', ' ').Replace('\n', ' ').PadRight(100);
             else
                 observacao = observacao.PadRight(100, ' ');
 
