@@ -333,6 +333,17 @@ namespace Tests
         {
             typeof(CargaRemota.Controller.LojaController).GetMethod(metodo, System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).Invoke(loja, null);
         }
+
+        /// <summary>An INFNUTRI.TXT line that sets only the first excess flag (the others blank, cut from the line's end) comes in with it.</summary>
+        [Fact]
+        public void InformacaoNutricional_SoComOPrimeiroExcesso_EntraComEle()
+        {
+            CargaRemotaTests.MarcaCadastro(bancos, CadastrosSistemaEnum.InformacaoNutricional);
+            string pasta = CargaRemotaTests.PastaDaLoja();
+            File.WriteAllText(pasta + "INFNUTRI.TXT", "N000052" + "0" + "100" + "0" + "01" + "0" + "00" + "0250" + "0125" + "010" + "020" + "005" + "000" + "010" + "00500" + "1   " + "\r\n");
+            CargaRemotaTests.ImportaDaPasta(bancos, pasta);
+            Assert.True(new InformacaoNutricionalNegocio(1).SelecionaPorCodigo(52).ExcessoGordura);
+        }
     }
 
     /// <summary>001's folder import of a new store in the item standards chosen on the settings screen.</summary>

@@ -200,7 +200,7 @@ namespace Alnolor.MGV7.Negocio.Importacao
                 // Offsets 45 to 48 hold the four excess flags. They are only read when the first
                 // segment is longer than the basic table.
                 if (dr[0].Length > 45)
-                    this.LeCamposPadraoINUruguai(linha, informacaoNutricional, out excessoGorduras, out excessoGordurasSaturadas,
+                    this.LeCamposPadraoINUruguai(dr[0].PadRight(49, ' '), informacaoNutricional, out excessoGorduras, out excessoGordurasSaturadas,
                                                                         out excessoSodio, out excessoAcucares);
 
                 // The RDC429 segment is only read when the line has at least one '|'.
@@ -671,6 +671,10 @@ namespace Alnolor.MGV7.Negocio.Importacao
                 catch (ImportarException error)
                 {
                     LogErro.GravaLogErro(error.Message, error.InfoAuxiliar);
+                }
+                catch (FormatException)
+                {
+                    throw new ImportarException("52506", objeto.Codigo);
                 }
             }
         }
