@@ -175,7 +175,7 @@ namespace Alnolor.MGV7.Negocio.Importacao
                 if (linha.Length >= 65)
                 {
                     int tempoEmSegundos;
-                    if (int.TryParse(linha.PadRight(65, ' ').Substring(64, 2).Trim(), out tempoEmSegundos))
+                    if (int.TryParse(linha.PadRight(66, ' ').Substring(64, 2).Trim(), out tempoEmSegundos))
                     {
                         objeto.TempoEmSegundosParaRetornarTelaPrincipal = tempoEmSegundos;
                     }
@@ -248,7 +248,7 @@ namespace Alnolor.MGV7.Negocio.Importacao
                 if (linha.Length >= 76)
                 {
                     int pesoMinimoParaImpressaoConvertido;
-                    if (int.TryParse(linha.PadRight(76, ' ').Substring(75, 5).Trim(),
+                    if (int.TryParse(linha.PadRight(80, ' ').Substring(75, 5).Trim(),
                         out pesoMinimoParaImpressaoConvertido))
                     {
                         objeto.PesoMinimoParaImpressao = pesoMinimoParaImpressaoConvertido;
@@ -318,10 +318,9 @@ namespace Alnolor.MGV7.Negocio.Importacao
                 // is stored as it stands after Trim.
                 if (linha.Length >= 87)
                 {
-                    // PadRight(87) does not cover Substring(86, 6). A line of 87 to 91 characters
-                    // would make Substring throw ArgumentOutOfRangeException, which the
-                    // ImportarException handler does not catch.
-                    objeto.CorFrisoLED = linha.PadRight(87, ' ').Substring(86, 6).Trim();
+                    // PadRight(92) covers Substring(86, 6). A line of 87 to 91 characters reads a
+                    // partly blank value, which is then trimmed.
+                    objeto.CorFrisoLED = linha.PadRight(92, ' ').Substring(86, 6).Trim();
                 }
                 else
                 {
@@ -352,7 +351,7 @@ namespace Alnolor.MGV7.Negocio.Importacao
                 if (linha.Length >= 96)
                 {
                     objeto.ToleranciaMinutosFalhaConexaoMGV =
-                        Alnolor.Componentes.Metodos.TryConvert(linha.PadRight(96, ' ').Substring(95, 2), 0);
+                        Alnolor.Componentes.Metodos.TryConvert(linha.PadRight(97, ' ').Substring(95, 2), 0);
                 }
 
                 // Column 97 follows the two-digit tolerance field.
