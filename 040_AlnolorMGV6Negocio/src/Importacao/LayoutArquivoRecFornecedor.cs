@@ -68,14 +68,12 @@ namespace Alnolor.MGV6.Negocio.Importacao
                 }
 
                 //A partir do layout 015 agora o checksum com o codIntra e codIntraFornecedor se tornou obrigatório
+                linha = linha.TrimEnd(new char[] { ' ' });
                 if (linha.Substring(linha.Length - 1, 1) != "@")
                 {
                     throw new ImportarException("51510", codigoArqTxt);
                 }
 
-                // The cut uses the untrimmed length. Once trailing spaces are trimmed, this
-                // removes the last character before them, and it throws if the trimmed text is
-                // shorter than that length less one.
                 linha = linha.TrimEnd(new char[] { ' ' }).Substring(0, linha.Length - 1);
 
                 // Without the "@", at most 304 characters: 24 of header plus 280 of data.

@@ -61,10 +61,10 @@ namespace Alnolor.MGV7.Negocio.Importacao
                 if (CodigoFornecedor.Length < 6)
                     throw new ImportarException("51502", CodigoFornecedor);
                 //verificar se o ultimo caracter eh (@)
+                linha = linha.TrimEnd(' ');
                 if (linha.Substring(linha.Length - 1, 1) != "@")
                     throw new ImportarException("51510", CodigoFornecedor);
                 //removo a @ (arroba que ocupa 1 caracter)
-                linha = linha.TrimEnd(' ');
                 // Drops the '@' so the length check measures only the 304 data columns.
                 linha = linha.Substring(0, linha.Length - 1);
                 if (linha.TrimEnd(' ').Length > 304)
