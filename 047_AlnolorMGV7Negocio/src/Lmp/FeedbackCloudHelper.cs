@@ -96,6 +96,7 @@ namespace Alnolor.MGV7.Negocio.Lmp
 
             DataEnvio = dataMinimaFeedback;
             OpCodeEsperado = opCodeEsperadoParaResposta;
+            TentativaAtual = 0;
 
             // If the queue cannot be switched on, polling never starts and failure is reported at
             // once.
