@@ -895,7 +895,7 @@ namespace Alnolor.MGV7.Negocio.Lmp
         /// <returns>A versão do LMP</returns>
         private string RecuperaVersaoLMPAPartirDoArquivoVersao(string caminho)
         {
-            return Path.GetFileNameWithoutExtension(Directory.GetFiles(caminho, "*.versao").FirstOrDefault()).TrimStart('v');
+            return Path.GetFileNameWithoutExtension(Directory.GetFiles(caminho, "*.versao").FirstOrDefault())?.TrimStart('v');
         }
 
         /// <summary>
@@ -1024,6 +1024,7 @@ namespace Alnolor.MGV7.Negocio.Lmp
             {
                 Logger.GeraLog("Ocorreu um erro ao realizar a atualização do LMP. Consulte o log do update para mais informações.",
                         CategoriaLogAplicacao.ERRO);
+                TentaIniciarServico();
             }
         }
         #endregion
