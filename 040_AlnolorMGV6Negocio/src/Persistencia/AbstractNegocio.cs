@@ -837,6 +837,7 @@ namespace Alnolor.MGV6.Negocio.Persistencia
         public override Boolean Salva()
         {
             Boolean salvo = false;
+            Boolean inserido = false;
 
             try
             {
@@ -846,6 +847,7 @@ namespace Alnolor.MGV6.Negocio.Persistencia
                 {
                     ValidaInserir();
                     Insere();
+                    inserido = true;
                     if (onAposIncluir != null)
                         onAposIncluir(this, new EventArgs());
                 }
@@ -871,6 +873,9 @@ namespace Alnolor.MGV6.Negocio.Persistencia
             }
             catch (Exception e)
             {
+                if (inserido && FSqlTransaction == null)
+                    NovoRegistro = false;
+
                 MensagemErroCadastro = e.Message;
                 if (!(e is SqlException
                     || e is DadosInvalidosException
@@ -897,8 +902,8 @@ namespace Alnolor.MGV6.Negocio.Persistencia
                                 if (mensagemErro.Contains("{0}"))
                                 {
                                     mensagemErro = String.Format(mensagemErro, this.Codigo);
-                                    MensagemErroCadastro = mensagemErro;
                                 }
+                                MensagemErroCadastro = mensagemErro;
                             }
                         }
 

@@ -858,6 +858,7 @@ namespace Alnolor.MGV7.Negocio.Persistencia
         public override bool Salva()
         {
             bool retorno = false;
+            bool inserido = false;
 
             try
             {
@@ -868,6 +869,7 @@ namespace Alnolor.MGV7.Negocio.Persistencia
                 {
                     ValidaInserir();
                     Insere();
+                    inserido = true;
                     if (onAposIncluir != null)
                         onAposIncluir(this, new EventArgs());
                 }
@@ -881,8 +883,8 @@ namespace Alnolor.MGV7.Negocio.Persistencia
 
                 if (onSalvaEntidadeAssociada != null)
                     onSalvaEntidadeAssociada(this, new EventArgs());
-                // NovoRegistro is cleared only after the insert and all post-save events succeed,
-                // so a failure leaves the record marked as new and a retry inserts again.
+                // NovoRegistro is cleared after the insert and all post-save events succeed; outside
+                // a transaction it is also cleared on a later failure once the insert has run.
                 AtualizaIndiceAtual();
                 base.NovoRegistro = false;
 
@@ -893,6 +895,9 @@ namespace Alnolor.MGV7.Negocio.Persistencia
             }
             catch (Exception e)
             {
+                if (inserido && this.Transaction == null)
+                    base.NovoRegistro = false;
+
                 MensagemErroCadastro = e.Message;
 
                 // Validation and password errors are expected user errors and are not logged as
@@ -919,8 +924,8 @@ namespace Alnolor.MGV7.Negocio.Persistencia
                         if (msg.Contains("{0}"))
                         {
                             msg = string.Format(msg, Codigo);
-                            MensagemErroCadastro = msg;
                         }
+                        MensagemErroCadastro = msg;
                     }
 
                     if (!ChamaErroEvento())
