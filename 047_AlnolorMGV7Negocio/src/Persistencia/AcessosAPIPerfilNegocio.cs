@@ -80,8 +80,8 @@ namespace Alnolor.MGV7.Negocio.Persistencia
 
             acessoPerfil.Codigo = drAtual["AAP_SEQUENCIAL"].ToString();
             acessoPerfil.SequencialPerfil = Convert.ToInt32(drAtual["PRF_SEQUENCIAL"]);
-            acessoPerfil.API = Convert.ToInt32(drAtual["TAC_SEQUENCIAL"]);
-            acessoPerfil.Data = Convert.ToDateTime(drAtual["APR_DATA"]);
+            acessoPerfil.API = Convert.ToInt32(drAtual["AAP_API"]);
+            acessoPerfil.Data = Convert.ToDateTime(drAtual["AAP_DATA"]);
 
             return acessoPerfil;
         }
