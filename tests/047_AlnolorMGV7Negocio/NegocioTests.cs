@@ -241,5 +241,14 @@ namespace Tests
                 Assert.Equal(new[] { "601:Preco", "602:Validade" }, tabela.Rows.Cast<DataRow>().Select(r => r[0] + ":" + r[1]).ToArray());
             }
         }
+
+        /// <summary>An extra field 3 linked to a scale through AssociaBalanca is found linked to that scale.</summary>
+        [Fact]
+        public void BalancaCampoExtra3_AssociaBalancaGravaOVinculo()
+        {
+            new BalancaCampoExtra3Negocio(1).AssociaBalanca(new EntidadeAssociavelTO { CodBalanca = 4, CodEntidade = 9, Manual = true });
+
+            Assert.NotNull(new BalancaCampoExtra3Negocio(1).ConsultaPorCodEntidadeCodBalanca(9, 4));
+        }
     }
 }

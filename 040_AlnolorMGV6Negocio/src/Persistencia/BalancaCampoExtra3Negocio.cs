@@ -20,7 +20,7 @@ namespace Alnolor.MGV6.Negocio.Persistencia
         private void ConstroiClasse()
         {
             FBalancaCampoExtra3TO = new BalancaCampoExtra3TO();
-            SQLObj = new tbCE3();
+            SQLObj = new tbBalCE3();
             Tabela = SQLObj.Nome;
             Chave = SQLObj.Identity;
         }
@@ -68,12 +68,13 @@ namespace Alnolor.MGV6.Negocio.Persistencia
         }
         protected override SqlParameter[] ObtemParametros()
         {
-            SqlParameter[] sqlparametros = new SqlParameter[5];
+            SqlParameter[] sqlparametros = new SqlParameter[6];
             sqlparametros[0] = new SqlParameter(TabelaBase.GetParametro("BC3_CODIGO"), FBalancaCampoExtra3TO.Codigo);
             sqlparametros[1] = new SqlParameter(TabelaBase.GetParametro("BAL_CODIGO"), FBalancaCampoExtra3TO.CodBalanca);
             sqlparametros[2] = new SqlParameter(TabelaBase.GetParametro("CE3_CODIGO"), FBalancaCampoExtra3TO.CodEntidade);
             sqlparametros[3] = new SqlParameter(TabelaBase.GetParametro("BC3_ESTADO"), FBalancaCampoExtra3TO.Estado);
             sqlparametros[4] = new SqlParameter(TabelaBase.GetParametro("BC3_MANUAL"), FBalancaCampoExtra3TO.Manual);
+            sqlparametros[5] = new SqlParameter(TabelaBase.GetParametro("BC3_DATA"), DateTime.Now);
             return sqlparametros;
         }
         public override void ValidaSalvar()

@@ -20,7 +20,7 @@ namespace Alnolor.MGV6.Negocio.Persistencia
         private void ConstroiClasse()
         {
             FBalancaCampoExtra4TO = new BalancaCampoExtra4TO();
-            SQLObj = new tbCE4();
+            SQLObj = new tbBalCE4();
             Tabela = SQLObj.Nome;
             Chave = SQLObj.Identity;
         }
@@ -69,12 +69,13 @@ namespace Alnolor.MGV6.Negocio.Persistencia
         }
         protected override SqlParameter[] ObtemParametros()
         {
-            SqlParameter[] sqlparametros = new SqlParameter[5];
+            SqlParameter[] sqlparametros = new SqlParameter[6];
             sqlparametros[0] = new SqlParameter(TabelaBase.GetParametro("BC4_CODIGO"), FBalancaCampoExtra4TO.Codigo);
             sqlparametros[1] = new SqlParameter(TabelaBase.GetParametro("BAL_CODIGO"), FBalancaCampoExtra4TO.CodBalanca);
             sqlparametros[2] = new SqlParameter(TabelaBase.GetParametro("CE4_CODIGO"), FBalancaCampoExtra4TO.CodEntidade);
             sqlparametros[3] = new SqlParameter(TabelaBase.GetParametro("BC4_ESTADO"), FBalancaCampoExtra4TO.Estado);
             sqlparametros[4] = new SqlParameter(TabelaBase.GetParametro("BC4_MANUAL"), FBalancaCampoExtra4TO.Manual);
+            sqlparametros[5] = new SqlParameter(TabelaBase.GetParametro("BC4_DATA"), DateTime.Now);
             return sqlparametros;
         }
         public override void ValidaSalvar()

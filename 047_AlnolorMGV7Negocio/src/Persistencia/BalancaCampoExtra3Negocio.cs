@@ -34,9 +34,9 @@ namespace Alnolor.MGV7.Negocio.Persistencia
             // The TO is created before any load, so FBalancaCampoExtra3TO is never null after
             // construction.
             this.FBalancaCampoExtra3TO = new BalancaCampoExtra3TO();
-            // Tabela and Chave come from the tbCE3 definition. The base class's own queries use
-            // those values, while the hand-written SQL in this class targets tbBalCE3.
-            this.SQLObj = new Alnolor.MGV7.Comuns.BD_SQL.Tabela.tbCE3();
+            // Tabela and Chave come from the tbBalCE3 definition. The base class's own queries use
+            // those values, and the hand-written SQL in this class targets tbBalCE3 as well.
+            this.SQLObj = new Alnolor.MGV7.Comuns.BD_SQL.Tabela.tbBalCE3();
             this.Tabela = this.SQLObj.Nome;
             this.Chave = this.SQLObj.Identity;
         }
@@ -128,7 +128,8 @@ namespace Alnolor.MGV7.Negocio.Persistencia
                 new SqlParameter(TabelaBase.GetParametro("BAL_CODIGO"), this.FBalancaCampoExtra3TO.CodBalanca),
                 new SqlParameter(TabelaBase.GetParametro("CE3_CODIGO"), this.FBalancaCampoExtra3TO.CodEntidade),
                 new SqlParameter(TabelaBase.GetParametro("BC3_ESTADO"), this.FBalancaCampoExtra3TO.Estado),
-                new SqlParameter(TabelaBase.GetParametro("BC3_MANUAL"), this.FBalancaCampoExtra3TO.Manual)
+                new SqlParameter(TabelaBase.GetParametro("BC3_MANUAL"), this.FBalancaCampoExtra3TO.Manual),
+                new SqlParameter(TabelaBase.GetParametro("BC3_DATA"), DateTime.Now)
             };
         }
 

@@ -25,7 +25,7 @@ namespace Alnolor.MGV7.Negocio.Persistencia
             // The TO is created here so AtualizaDados(BalancaCampoExtra4TO) and ObtemParametros
             // never find it null.
             this.FBalancaCampoExtra4TO = new BalancaCampoExtra4TO();
-            this.SQLObj = new Comuns.BD_SQL.Tabela.tbCE4();
+            this.SQLObj = new Comuns.BD_SQL.Tabela.tbBalCE4();
 
             Tabela = SQLObj.Nome;
             this.Chave = SQLObj.Identity;
@@ -98,6 +98,7 @@ namespace Alnolor.MGV7.Negocio.Persistencia
                                 new SqlParameter(TabelaBase.GetParametro("CE4_CODIGO"),this.FBalancaCampoExtra4TO.CodEntidade),
                                 new SqlParameter(TabelaBase.GetParametro("BC4_ESTADO"),this.FBalancaCampoExtra4TO.Estado),
                                 new SqlParameter(TabelaBase.GetParametro("BC4_MANUAL"),this.FBalancaCampoExtra4TO.Manual),
+                                new SqlParameter(TabelaBase.GetParametro("BC4_DATA"),DateTime.Now),
             };
         }
         public override void ValidaSalvar()
