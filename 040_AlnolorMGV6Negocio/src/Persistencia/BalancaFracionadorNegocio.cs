@@ -208,13 +208,11 @@ namespace Alnolor.MGV6.Negocio.Persistencia
         /// <param name="codigoBalanca">id da balanca</param>
         internal void AtualizaTipoAssociacao(bool tipoManual, int? codigoFracionador, int codigoBalanca)
         {
-                // A null codigoFracionador is passed to SqlParameter as a CLR null. ADO.NET then
-                // treats the parameter as not supplied rather than as DBNull, so the procedure
-                // sees it as missing, or uses its default if it declares one.
+                // A null codigoFracionador is passed to the procedure as DBNull.
                 SqlParameter[] parametros = {
                                      new SqlParameter("@BAL_CODIGO",codigoBalanca),
                                      new SqlParameter("@BFR_MANUAL",tipoManual),
-                                     new SqlParameter("@FRC_CODIGO",codigoFracionador),
+                                     new SqlParameter("@FRC_CODIGO",(object)codigoFracionador ?? DBNull.Value),
                                  };
 
                 // The third argument is passed as false on every call in these files.

@@ -160,9 +160,9 @@ namespace Alnolor.MGV7.Negocio.Persistencia
             SqlParameter[] parametros = new SqlParameter[3];
             parametros[0] = new SqlParameter("@BAL_CODIGO", codigoBalanca);
             parametros[1] = new SqlParameter("@BFR_MANUAL", tipoManual);
-            // The portioner code is nullable. A null is passed to the procedure as the parameter
-            // value unchanged.
-            parametros[2] = new SqlParameter("@FRC_CODIGO", codigoFracionador);
+            // The portioner code is nullable. A null is passed to the procedure as a database null
+            // value.
+            parametros[2] = new SqlParameter("@FRC_CODIGO", (object)codigoFracionador ?? DBNull.Value);
             Executa("atualizarTipoAssociacao", parametros, false);
         }
         public void AssociaBalanca(EntidadeAssociavelTO entidadeAssociavelTO)
