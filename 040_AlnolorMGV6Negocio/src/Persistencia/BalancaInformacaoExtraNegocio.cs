@@ -188,7 +188,7 @@ namespace Alnolor.MGV6.Negocio.Persistencia
             SqlParameter[] parametros = new SqlParameter[3];
             parametros[0] = new SqlParameter("@BAL_CODIGO", codigoBalanca);
             parametros[1] = new SqlParameter("@BIE_MANUAL", tipoManual);
-            parametros[2] = new SqlParameter("@IET_CODIGO", codigoInfoExtra);
+            parametros[2] = new SqlParameter("@IET_CODIGO", (object)codigoInfoExtra ?? DBNull.Value);
 
             Executa("atualizarTipoAssociacao", parametros, false);
         }

@@ -166,8 +166,8 @@ namespace Alnolor.MGV7.Negocio.Persistencia
             SqlParameter[] vetor = new SqlParameter[3];
             vetor[0] = new SqlParameter("@BAL_CODIGO", codigoBalanca);
             vetor[1] = new SqlParameter("@BIE_MANUAL", tipoManual);
-            // codigoInfoExtra may be null; the parameter is built with that value as given.
-            vetor[2] = new SqlParameter("@IET_CODIGO", codigoInfoExtra);
+            // codigoInfoExtra may be null; a null value is sent to the procedure as a database NULL.
+            vetor[2] = new SqlParameter("@IET_CODIGO", (object)codigoInfoExtra ?? DBNull.Value);
             this.Executa("atualizarTipoAssociacao", vetor, false);
         }
 
