@@ -264,7 +264,7 @@ namespace Alnolor.MGV7.Negocio.Persistencia
                     // Filtra os resultados da consulta
                     comando.Parameters.AddRange(parametros);
                     // Returns null when no scale has this code.
-                    retorno = (DateTime?)comando.ExecuteScalar();
+                    retorno = comando.ExecuteScalar() as DateTime?;
                 }
             }
             finally
