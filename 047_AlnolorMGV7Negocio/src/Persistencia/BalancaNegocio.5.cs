@@ -190,8 +190,8 @@ namespace Alnolor.MGV7.Negocio.Persistencia
                 // it is replaced.
                 if (FListaEtiquetasCadastradas == null)
                 {
-                    EtiquetaNegocio neg = new EtiquetaNegocio(this.NumeroUnidadeNegocio);
-                    FListaEtiquetasCadastradas = neg.SelecionaEtiquetasPorLoja();
+                    using (EtiquetaNegocio neg = new EtiquetaNegocio(this.NumeroUnidadeNegocio))
+                        FListaEtiquetasCadastradas = neg.SelecionaEtiquetasPorLoja();
                 }
                 return FListaEtiquetasCadastradas;
             }
