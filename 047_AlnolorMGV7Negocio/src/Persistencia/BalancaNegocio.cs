@@ -1714,8 +1714,9 @@ namespace Alnolor.MGV7.Negocio.Persistencia
         }
 
         /// <summary>
-        /// listaCodigoBalanca and listaTipoBalanca are never filled here, so the Count &gt; 0
-        /// guards always fail and no unlink runs. Only the capacity queries take effect.
+        /// listaCodigoBalanca holds this scale's code, and the unlink targets this scale alone. The
+        /// types that SalvaComMudancaConfiguracao targets by family leave it empty, so the
+        /// Count &gt; 0 guards skip them and their links stay.
         /// </summary>
         private void SalvaComMudancaEtiqueta(int codEtiqueta)
         {
@@ -1727,6 +1728,9 @@ namespace Alnolor.MGV7.Negocio.Persistencia
             List<int> listaCodigoEntidade;
             var listaCodigoBalanca = new List<int>();
             var listaTipoBalanca = new List<FamiliaBalancaMGV3Enum>();
+
+            if (!new[] { TipoBalancaEnum.BalancaGenerica, TipoBalancaEnum.MVForceSemChave, TipoBalancaEnum.DP, TipoBalancaEnum.Neogrid, TipoBalancaEnum.AS2EKLIPSE }.Contains((TipoBalancaEnum)this.CodTipoBalanca))
+                listaCodigoBalanca.Add(Convert.ToInt32(Codigo));
 
             if (VerificaEtiquetaAfetaCapacidadeBalanca(TipoDadoEnum.ItemBalanca, codEtiqueta))
             {
