@@ -2108,7 +2108,7 @@ namespace Alnolor.MGV7.Negocio.Persistencia
             }
             catch(Exception erro)
             {
-                paramenter[78] = new SqlParameter("@CFG_OPCOES_EXPORTACAO_ACUMULADOS", string.Empty);
+                paramenter[i++] = new SqlParameter("@CFG_OPCOES_EXPORTACAO_ACUMULADOS", string.Empty);
 
                 LoggerApp.GeraLog(CategoriaLogAplicacao.Erro, erro, GetType().ToString(), MethodBase.GetCurrentMethod().Name, InformacoesMGV.CodigoUsuarioCorrente, null);
             }
