@@ -383,20 +383,21 @@ namespace Alnolor.MGV6.Negocio.Persistencia
 			parametros[0] = new SqlParameter("@BAL_CODIGO", codigoBalanca);
 			DataSet dsConservacoes = Seleciona(query, parametros);
 			if (dsConservacoes.Tables.Count > 0)
-				listaConservacaoTO = new List<AbstractTO>();
-			// The loop runs even when there are no tables; in that case Tables[0] throws.
-			foreach (DataRow drAtual in dsConservacoes.Tables[0].Rows)
 			{
-				ConservacaoTO conservacaoTO = new ConservacaoTO();
-				conservacaoTO.Codigo = drAtual["CNS_CODIGO"].ToString();
-				conservacaoTO.Dados = Convert.ToString(drAtual["CNS_DADOS"]);
-				if (drAtual["CNS_OBSERVACAO"] != null)
+				listaConservacaoTO = new List<AbstractTO>();
+				foreach (DataRow drAtual in dsConservacoes.Tables[0].Rows)
 				{
-					conservacaoTO.Observacao = Convert.ToString(drAtual["CNS_OBSERVACAO"]);
+					ConservacaoTO conservacaoTO = new ConservacaoTO();
+					conservacaoTO.Codigo = drAtual["CNS_CODIGO"].ToString();
+					conservacaoTO.Dados = Convert.ToString(drAtual["CNS_DADOS"]);
+					if (drAtual["CNS_OBSERVACAO"] != null)
+					{
+						conservacaoTO.Observacao = Convert.ToString(drAtual["CNS_OBSERVACAO"]);
+					}
+					conservacaoTO.Data = Convert.ToDateTime(drAtual["CND_DATA"]);
+					conservacaoTO.NumeroLinhas = Convert.ToInt32(drAtual["CNS_NUMERO_LINHAS"]);
+					listaConservacaoTO.Add(conservacaoTO);
 				}
-				conservacaoTO.Data = Convert.ToDateTime(drAtual["CND_DATA"]);
-				conservacaoTO.NumeroLinhas = Convert.ToInt32(drAtual["CNS_NUMERO_LINHAS"]);
-				listaConservacaoTO.Add(conservacaoTO);
 			}
 			return listaConservacaoTO;
 		}

@@ -388,9 +388,6 @@ namespace Alnolor.MGV7.Negocio.Persistencia
             if (retornoBD.Tables.Count > 0)
             {                
                 retorno = new List<AbstractTO>();
-            }
-
-            {
                 foreach (DataRow linha in retornoBD.Tables[0].Rows)
                 {
                     var conservacaoTO = new ConservacaoTO();
