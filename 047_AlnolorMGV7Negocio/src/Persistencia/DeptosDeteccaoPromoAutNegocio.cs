@@ -75,11 +75,13 @@ namespace Alnolor.MGV7.Negocio.Persistencia
         }
 
         /// <summary>
-        /// This resets the existing object in place and returns it, so
-        /// FDeptosConfDeteccaoPromocaoTO must already be set.
+        /// This resets the existing object in place and returns it, creating
+        /// FDeptosConfDeteccaoPromocaoTO first when it is not set yet.
         /// </summary>
         public DeptosDeteccaoPromoAutTO ValorPadrao()
         {
+            if (FDeptosConfDeteccaoPromocaoTO == null)
+                FDeptosConfDeteccaoPromocaoTO = new DeptosDeteccaoPromoAutTO();
             FDeptosConfDeteccaoPromocaoTO.Codigo = string.Empty;
             FDeptosConfDeteccaoPromocaoTO.CodigoConfDeteccaoAutomaticaPromocao = 0;
             FDeptosConfDeteccaoPromocaoTO.CodigoDepto = 0;
@@ -147,6 +149,8 @@ namespace Alnolor.MGV7.Negocio.Persistencia
             List<DeptosDeteccaoPromoAutTO> lista = new List<DeptosDeteccaoPromoAutTO>();
             using (DataSet ds = new DataSet())
             {
+                try
+                {
                 AbreConexaoParaMetodo();
                 string query = LeitorQuery.ObtemInstancia().ObtemQuery("selecionarTodosDepartamentosDaConfiguracao", Tipo);
                 if (query != string.Empty)
@@ -169,6 +173,11 @@ namespace Alnolor.MGV7.Negocio.Persistencia
                         }
                     }
                 }
+                }
+                finally
+                {
+                    FinalizaConexao();
+                }
             }
             return lista;
         }
@@ -178,6 +187,8 @@ namespace Alnolor.MGV7.Negocio.Persistencia
             DeptosDeteccaoPromoAutTO TOUnico = null;            
             using (DataSet ds = new DataSet())
             {
+                try
+                {
                 AbreConexaoParaMetodo();
                 string query = LeitorQuery.ObtemInstancia().ObtemQuery("selecionarConfDoDepartamento", Tipo);
                 if (query != string.Empty)
@@ -201,6 +212,11 @@ namespace Alnolor.MGV7.Negocio.Persistencia
                             TOUnico = MontaTO(ds.Tables[0].Rows[0]);
                         }
                     }
+                }
+                }
+                finally
+                {
+                    FinalizaConexao();
                 }
             }
             return TOUnico;
@@ -264,7 +280,7 @@ namespace Alnolor.MGV7.Negocio.Persistencia
         {
             // The target table is cleared before the rows are copied in, so the import replaces
             // its contents entirely.
-            Executa("delete tbDeptosBalanca", null, true);
+            Executa("delete " + Tabela, null, true);
             foreach (DataRow dr in tabela.Rows)
             {
                 // Each row keeps its own key value, and Codigo is set from it before the row is
