@@ -134,9 +134,11 @@ namespace Alnolor.MGV7.Negocio.Persistencia
             else
             {
                 // The code must parse as an integer, or Convert.ToInt32 throws. SelecionaPorCodigo
-                // returns null when no row matches, so the next line dereferences null for a
+                // returns null when no row matches, so an empty text is returned for a
                 // missing code.
                 DeteccaoPromoAutTO DeteccaoPromoAutTO = this.SelecionaPorCodigo(Convert.ToInt32(codigo));
+                if (DeteccaoPromoAutTO == null)
+                    return String.Empty;
 
                 // The translated pattern receives the code as {0}, a line break as {1} and the
                 // description as {2}.
