@@ -81,10 +81,9 @@ namespace Alnolor.MGV7.Negocio.Persistencia
             {
                 foreach (DataRow r in regs.Tables[0].Rows)
                 {
-                    // Substring match, not equality: a DIP_ID that merely contains the argument
-                    // also matches, and an empty argument matches every row. When several rows
-                    // match, the last one in result order wins.
-                    if (r["DIP_ID"].ToString().Contains(dispositivo))
+                    // DIP_ID is made of parts joined by '_', and the argument must equal one whole
+                    // part. When several rows match, the last one in result order wins.
+                    if (Array.IndexOf(r["DIP_ID"].ToString().Split('_'), dispositivo) >= 0)
                     {
                         // Convert.ToInt32 throws on a DBNull DIP_SEQUENCIAL. Unlike
                         // LimpaInformacoesLicenca, this method catches nothing, so that exception
