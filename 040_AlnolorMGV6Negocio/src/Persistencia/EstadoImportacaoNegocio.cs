@@ -208,8 +208,9 @@ namespace Alnolor.MGV6.Negocio.Persistencia
             else
                 estadoImportacaoTO.IndiceArquivoAtual++;
 
-            // E.g. 3 of 4 files done gives 75. Expects TotalArquivos above zero.
-            estadoImportacaoTO.PorcentTotalConcluido =(int)(((double)estadoImportacaoTO.IndiceArquivoAtual / (double)estadoImportacaoTO.TotalArquivos) * 100);
+            // E.g. 3 of 4 files done gives 75.
+            if (estadoImportacaoTO.TotalArquivos > 0)
+                estadoImportacaoTO.PorcentTotalConcluido =(int)(((double)estadoImportacaoTO.IndiceArquivoAtual / (double)estadoImportacaoTO.TotalArquivos) * 100);
             
 
             this.NovoRegistro = false;

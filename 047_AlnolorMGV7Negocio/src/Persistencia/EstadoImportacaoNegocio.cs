@@ -219,7 +219,8 @@ namespace Alnolor.MGV7.Negocio.Persistencia {
 
             // Total progress counts finished files only. Example: 3 of 4 files gives 75, and 1 of
             // 3 gives 33 after truncation.
-            this.estadoImportacaoTO.PorcentTotalConcluido = (int)((double)this.estadoImportacaoTO.IndiceArquivoAtual / (double)this.estadoImportacaoTO.TotalArquivos * 100);
+            if (this.estadoImportacaoTO.TotalArquivos > 0)
+                this.estadoImportacaoTO.PorcentTotalConcluido = (int)((double)this.estadoImportacaoTO.IndiceArquivoAtual / (double)this.estadoImportacaoTO.TotalArquivos * 100);
             this.NovoRegistro = false;
             this.Salva();
         }
