@@ -643,7 +643,11 @@ namespace Alnolor.MGV6.Negocio.Persistencia
                        
             if (balancaTO.CodEtiquetLoja != null)
             {
-                return SelecionaPorCodigo(Convert.ToInt32(balancaTO.CodEtiquetLoja), true);
+                SqlParameter[] parametros = { new SqlParameter("@ETL_CODIGO", Convert.ToInt32(balancaTO.CodEtiquetLoja)) };
+                DataSet ds = Seleciona("selecionarEtiquetaPorCodigoEtiquetaLoja", parametros);
+                if (ds.Tables.Count == 0 || ds.Tables[0].Rows.Count == 0)
+                    return null;
+                return SelecionaPorCodigo(Convert.ToInt32(ds.Tables[0].Rows[0]["ETQ_CODIGO"]), true);
             }
             
             return null;

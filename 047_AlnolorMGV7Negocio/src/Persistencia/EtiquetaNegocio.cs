@@ -690,11 +690,15 @@ namespace Alnolor.MGV7.Negocio.Persistencia
 
             BalancaNegocio balNegocio = new BalancaNegocio(NumeroUnidadeNegocio);
             BalancaTO balTO = balNegocio.SelecionaPorCodigo(codBalanca);
-            // A scale with no store label gives null. SelecionaPorCodigo is called with the
-            // store-label code.
+            // A scale with no store label gives null. The store-label code is resolved to the
+            // label code before SelecionaPorCodigo is called.
             if (balTO.CodEtiquetLoja != null)
             {
-                etiquetaTO = SelecionaPorCodigo(Convert.ToInt32(balTO.CodEtiquetLoja));
+                SqlParameter[] param = new SqlParameter[] { new SqlParameter("@ETL_CODIGO", Convert.ToInt32(balTO.CodEtiquetLoja)) };
+                DataSet dsEtqLoja = Seleciona("selecionarEtiquetaPorCodigoEtiquetaLoja", param);
+                if (dsEtqLoja.Tables.Count == 0 || dsEtqLoja.Tables[0].Rows.Count == 0)
+                    return null;
+                etiquetaTO = SelecionaPorCodigo(Convert.ToInt32(dsEtqLoja.Tables[0].Rows[0]["ETQ_CODIGO"]));
                 return etiquetaTO;
             }
             return null;
