@@ -117,7 +117,7 @@ namespace Alnolor.MGV7.Negocio.Persistencia
             lstSqlParameter[indice++] = new SqlParameter(TabelaBase.GetParametro("HPI_PRECO_ALTERADO_3PRECO"), FHistPrecoTO.PrecoAlteradoPorPreco3);
             lstSqlParameter[indice++] = new SqlParameter(TabelaBase.GetParametro("HPI_PERCENTUAL_VARIACAO"), FHistPrecoTO.PercentualVariacao);
             lstSqlParameter[indice++] = new SqlParameter(TabelaBase.GetParametro("HPI_DESC_PRECO_FUTURO"), descricaoPrecoFuturo);
-            lstSqlParameter[indice++] = new SqlParameter(TabelaBase.GetParametro("HPI_DESC_PRECO"), FHistPrecoTO.DescricaoPreco);
+            lstSqlParameter[indice++] = new SqlParameter(TabelaBase.GetParametro("HPI_DESC_PRECO"), (object)FHistPrecoTO.DescricaoPreco ?? DBNull.Value);
 
             return lstSqlParameter;
         }
