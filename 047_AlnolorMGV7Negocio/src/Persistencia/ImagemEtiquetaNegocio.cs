@@ -158,6 +158,7 @@ namespace Alnolor.MGV7.Negocio.Persistencia
             // nothing is saved and the method returns false.
             using (EtiquetaNegocio etiquetaNegocio = new EtiquetaNegocio(NumeroUnidadeNegocio))
             {
+                etiquetaNegocio.StringConexao = StringConexao;
                 List<EtiquetaTO> etiquetas = new List<EtiquetaTO>();
                 bool associada = false;
 
@@ -174,9 +175,7 @@ namespace Alnolor.MGV7.Negocio.Persistencia
                 //loop de todas as etiquetas que receberám a imagem vinculada a ela
                 foreach (EtiquetaTO etiqueta in etiquetas)
                 {
-                    // Reset for every label, so the return value reflects only the last label in
-                    // the list. An earlier successful save does not make the method return true.
-                    associada = false;
+                    // associada stays true once any label in the list has been saved.
                     bool verifica = false;
 
                     // A label is processed only when the image's position is printed on that
