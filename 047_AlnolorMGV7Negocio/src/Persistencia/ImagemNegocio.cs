@@ -381,9 +381,9 @@ public class ImagemNegocio : AbstractNegocio, IImagemNegocio
 
     internal override void ValidaExcluir()
     {
-        // Deletion is refused only for the first built-in range (1..21); codes 190..260 are not
-        // checked here.
-        if (Validador.ValidaIntervalo(Convert.ToInt32(Codigo), 1, FIM_FAIXA1_IMAGEM_PADRAO))
+        // Deletion is refused for both built-in ranges (1..21 and 190..260).
+        if (Validador.ValidaIntervalo(Convert.ToInt32(Codigo), 1, FIM_FAIXA1_IMAGEM_PADRAO) ||
+            Validador.ValidaIntervalo(Convert.ToInt32(Codigo), INICIO_FAIXA2_IMAGEM_PADRAO, FIM_FAIXA2_IMAGEM_PADRAO))
             throw new DadosInvalidosException("6998");
 
         base.ValidaExcluir();
