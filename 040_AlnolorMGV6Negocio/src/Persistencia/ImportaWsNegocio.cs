@@ -238,14 +238,16 @@ namespace Alnolor.MGV6.Negocio.Persistencia
         /// <returns>Retorna o resultado do falso/verdadeiro.</returns>
         public override bool Salva()
         {
-            // Cancela qualquer execução que estaja em estado de espera...
-            if (Entidade.StatusDaImportacao == EnumStatusImportacao.Iniciada) CancelaImportacoes(Entidade.LojaId);
+            // The base save runs only when no stored row has this code, or when the stored row is
+            // still in the Iniciada status. A session that has already finished or been cancelled
+            // is left unchanged and the method returns false.
+            if (!VerificaSeNovaOuIniciada())
+                return false;
 
-            // Short-circuit order matters here. The base save runs only when no stored row has
-            // this code, or when the stored row is still in the Iniciada status. A session that
-            // has already finished or been cancelled is left unchanged and the method returns
-            // false.
-            return VerificaSeNovaOuIniciada() && base.Salva();
+            // Cancela qualquer execução que estaja em estado de espera...
+            if (!ValidaCampos() && Entidade.StatusDaImportacao == EnumStatusImportacao.Iniciada) CancelaImportacoes(Entidade.LojaId);
+
+            return base.Salva();
         }
 
         /// <summary>
@@ -323,7 +325,7 @@ namespace Alnolor.MGV6.Negocio.Persistencia
                     // directory column is written; the rest of the row is left as it was.
                     command.Parameters.Clear();
 
-                    command.Parameters.AddWithValue("@IMP_DIRETORIO", Entidade.Diretorio);
+                    command.Parameters.AddWithValue("@IMP_DIRETORIO", (object)Entidade.Diretorio ?? DBNull.Value);
                     command.Parameters.AddWithValue("@IMP_SEQUENCIAL", Entidade.Codigo);
 
                     // Returns true only when a row with the current code exists and was updated.

@@ -183,17 +183,19 @@ namespace Alnolor.MGV7.Negocio.Persistencia
 
         public override bool Salva()
         {
+            // VerificaSeNovaOuIniciada runs before CancelaImportacoes, so a stored record still
+            // in status Nova passes the check before it is touched.
+            if (!VerificaSeNovaOuIniciada())
+                return false;
+
             // Starting a new import first cancels every import of the same store still in status
             // Nova and stamps its end date, so a store keeps at most one open import.
-            if (Entidade.StatusDaImportacao == EnumStatusImportacao.Nova)
+            if (!ValidaCampos() && Entidade.StatusDaImportacao == EnumStatusImportacao.Nova)
             {
                 CancelaImportacoes(Entidade.LojaId);
             }
 
-            // VerificaSeNovaOuIniciada runs after CancelaImportacoes, so saving a record that
-            // already exists with status Nova cancels it first, finds it Cancelada, and the save
-            // returns false without writing.
-            return VerificaSeNovaOuIniciada() && base.Salva();
+            return base.Salva();
         }
 
         /// <summary>
@@ -249,7 +251,7 @@ namespace Alnolor.MGV7.Negocio.Persistencia
                 {
                     comando.CommandType = CommandType.Text;
                     comando.Parameters.Clear();
-                    comando.Parameters.AddWithValue("@IMP_DIRETORIO", Entidade.Diretorio);
+                    comando.Parameters.AddWithValue("@IMP_DIRETORIO", (object)Entidade.Diretorio ?? DBNull.Value);
                     comando.Parameters.AddWithValue("@IMP_SEQUENCIAL", Entidade.Codigo);
 
                     sucesso = comando.ExecuteNonQuery() > 0;
