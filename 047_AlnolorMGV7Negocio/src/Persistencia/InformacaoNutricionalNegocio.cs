@@ -283,7 +283,8 @@ namespace Alnolor.MGV7.Negocio.Persistencia
         }
 
         /// <summary>
-        /// Loads the first row only. The JSON columns are kept as text and not deserialised. Excess
+        /// Loads the first row only. The RDC429, additional-field and Chile JSON columns are also
+        /// parsed into their objects. Excess
         /// flags, the additional-field flag and the Chile auto-calculation flag keep their previous
         /// values when their column is null. No row means LimpaCampos, which raises the
         /// empty-record event instead of this one. The updated-data event is raised in both cases.
@@ -394,6 +395,7 @@ namespace Alnolor.MGV7.Negocio.Persistencia
                 if (drRow["IN_RDC429_DATA"] != DBNull.Value)
                 {
                     RDC429Data = drRow["IN_RDC429_DATA"].ToString();
+                    RDC429 = JsonConvert.DeserializeObject<InformacaoNutricionalRDC429TO>(RDC429Data);
                 }
                 else
                 {
@@ -411,6 +413,7 @@ namespace Alnolor.MGV7.Negocio.Persistencia
                 if (drRow["IN_RDC429_CAMPOS_ADC"] != DBNull.Value)
                 {
                     RDC429CamposAdicional = drRow["IN_RDC429_CAMPOS_ADC"].ToString();
+                    CamposAdicionaisRDC429 = JsonConvert.DeserializeObject<List<CampoAdicionalRDC429>>(RDC429CamposAdicional);
                 }
                 else
                 {
@@ -443,6 +446,7 @@ namespace Alnolor.MGV7.Negocio.Persistencia
                 if (drRow["IN_CHILE_DATA"] != DBNull.Value)
                 {
                     ChileData = drRow["IN_CHILE_DATA"].ToString();
+                    InformacaoNutricionalChile = JsonConvert.DeserializeObject<InformacaoNutricionalChile20606>(ChileData);
                 }
                 else
                 {
