@@ -183,9 +183,8 @@ namespace Alnolor.MGV6.Negocio.Persistencia
 
                     if (validaImportacao)
                     {
-                        // Same object as in lstTarifas, so an item in two groups keeps the last
-                        // date assigned.
-                        PrecoFuturoTO to = preco;
+                        // A copy, so an item in two groups keeps each group's date.
+                        PrecoFuturoTO to = (PrecoFuturoTO)preco.Clone();
                         to.DataVigencia = vigencia.DataVigencia;
                         listaPreco.Add(to);
                     }

@@ -180,7 +180,7 @@ namespace Alnolor.MGV7.Negocio.Persistencia
                     if (adiciona)
                     {
                         // adiciona a tarifa quando não existe outra para o item com a loja igual
-                        PrecoFuturoTO precoVigente = preco;
+                        PrecoFuturoTO precoVigente = (PrecoFuturoTO)preco.Clone();
                         precoVigente.DataVigencia = vigencia.DataVigencia;
                         precos.Add(precoVigente);
                     }
