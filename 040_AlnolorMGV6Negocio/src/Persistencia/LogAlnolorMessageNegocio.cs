@@ -73,12 +73,13 @@ namespace Alnolor.MGV6.Negocio.Persistencia
                 // time HHmmss status(1) return description and scale(6). Example: process 11,
                 // event 5, scale 42, success at 09:07:03 gives "011005" + date + "090703" + "S" +
                 // description + "000042".
-                var dataLog = String.Format("{0:00}{1:00}{2}", DateTime.Now.Day, DateTime.Now.Month, DateTime.Now.Year);
+                var agora = DateTime.Now;
+                var dataLog = String.Format("{0:00}{1:00}{2}", agora.Day, agora.Month, agora.Year);
 
                 var strLog = ((int)processo).ToString("000");
                 strLog += evento.ToString("000");
                 strLog += dataLog;
-                strLog += DateTime.Now.ToString("HHmmss");
+                strLog += agora.ToString("HHmmss");
                 strLog += (char)situacao;
                 strLog += LeitorAtributo.RecuperaDescriptionAttribute(retorno);
                 // A scale number longer than six digits widens the field and breaks the fixed

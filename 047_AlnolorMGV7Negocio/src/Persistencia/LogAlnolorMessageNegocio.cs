@@ -68,11 +68,11 @@ namespace Alnolor.MGV7.Negocio.Persistencia
             // nothing back.
             if (ExportacaoAtiva() && NumeroUnidadeNegocio != -1)
             {
-                // DateTime.Now is read separately for day, month and year here and again for the
-                // time on the next line. A call right at midnight can therefore mix values from
-                // two different days. The year is not padded, so it is four digits only for years
-                // 1000 to 9999.
-                String Data = String.Format("{0:00}{1:00}{2}", DateTime.Now.Day, DateTime.Now.Month, DateTime.Now.Year);
+                // DateTime.Now is read once here and that single value supplies day, month, year
+                // and the time on the next line. The year is not padded, so it is four digits only
+                // for years 1000 to 9999.
+                DateTime agora = DateTime.Now;
+                String Data = String.Format("{0:00}{1:00}{2}", agora.Day, agora.Month, agora.Year);
                 // The message is a fixed-width string built in this order: process (3 digits),
                 // event (3 digits), date as day and month padded to 2 digits plus the year
                 // unpadded, time as HHmmss, the situation as one character, the return code's
@@ -80,7 +80,7 @@ namespace Alnolor.MGV7.Negocio.Persistencia
                 // 11, event 2 and scale 45 give "011002" + date + time + situation character +
                 // return text + "000045". Any change to widths or order changes the layout that
                 // readers of the exported message rely on.
-                String Log = ((int)processo).ToString("000") + evento.ToString("000") + Data + DateTime.Now.ToString("HHmmss") + ((char)situacao) + retorno.RecuperaDescriptionAttribute() + codigoBalanca.ToString("000000");
+                String Log = ((int)processo).ToString("000") + evento.ToString("000") + Data + agora.ToString("HHmmss") + ((char)situacao) + retorno.RecuperaDescriptionAttribute() + codigoBalanca.ToString("000000");
                 // Trim removes only leading and trailing whitespace, such as trailing spaces in
                 // the return code's Description. Spaces inside the string are kept. Every process
                 // is registered with the same message type.
