@@ -456,7 +456,7 @@ namespace Alnolor.MGV7.Negocio.Persistencia
             }
             else
             {
-                throw new DadosInvalidosException(String.Format(TraducaoAlnolor.TraduzTagCache(TagCacheConst.M0117076), MidiaNegocio.CONSTANTES.VetorExtensoesValidasVideo));
+                throw new DadosInvalidosException(String.Format(TraducaoAlnolor.TraduzTagCache(TagCacheConst.M0117076), string.Join(";", MidiaNegocio.CONSTANTES.VetorExtensoesValidasVideo)));
             }
         }
 
@@ -872,8 +872,8 @@ namespace Alnolor.MGV7.Negocio.Persistencia
                 layout.ConverteImgMidiaItemParaJpeg = ((BalancaPrixRedeFast)exportaArquivoTO.Balanca).DadosFast.ConverteImgMidiaItemParaJpeg;
             }
 
-            if (exportaArquivoTO.Balanca != null && ((BalancaPrix)(exportaArquivoTO.Balanca as BalancaPrixRedeFast)).InformacoesBalanca.VersaoParaCarga != null
-                && exportaArquivoTO.Balanca is BalancaPrixTransferenciaArquivo)
+            if (exportaArquivoTO.Balanca is BalancaPrixTransferenciaArquivo
+                && (exportaArquivoTO.Balanca as BalancaPrix).InformacoesBalanca.VersaoParaCarga != null)
             {
                 layout.EnviaMidiaComIntervalo = (exportaArquivoTO.Balanca as BalancaPrixTransferenciaArquivo).EnviaMidiaComIntervalo();
             }
@@ -1337,7 +1337,10 @@ namespace Alnolor.MGV7.Negocio.Persistencia
                             // Exclui and ExcluiArquivo then use.
                             if (this.Localiza(p.Codigo))
                             {
-                                this.Exclui();
+                                if (!this.Exclui())
+                                {
+                                    throw new Exception(MensagemErroCadastro);
+                                }
                                 if(p.ExcluiArquivoFisico)
                                 {
                                     ExcluiArquivo();
