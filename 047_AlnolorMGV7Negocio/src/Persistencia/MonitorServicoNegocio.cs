@@ -570,7 +570,8 @@ namespace Alnolor.MGV7.Negocio.Persistencia
                                     // Returning false while the flag is cleared also means the row
                                     // is not saved, so an existing row for this host is deleted.
                                     if (!emExecucao) return false;
-                                    enderecoIp = Metodos.NullAsString(ObtemConfiguracaoPainelControle(loja.CodigoInt).EndIpControle).ToUpper();
+                                    var cfgPainel = ObtemConfiguracaoPainelControle(loja.CodigoInt);
+                                    enderecoIp = cfgPainel == null ? string.Empty : Metodos.NullAsString(cfgPainel.EndIpControle).ToUpper();
                                     // Stores with no address configured are skipped instead of
                                     // being compared.
                                     if (enderecoIp != string.Empty)
@@ -612,7 +613,8 @@ namespace Alnolor.MGV7.Negocio.Persistencia
                             foreach (LojaTO loja in ListaDeLojasCached)
                             {
                                 if (!emExecucao) return false;
-                                enderecoIp = Metodos.NullAsString(ObtemConfiguracaoPainelControle(loja.CodigoInt).EndIpComGerencWeb).ToUpper();
+                                var cfgPainel = ObtemConfiguracaoPainelControle(loja.CodigoInt);
+                                enderecoIp = cfgPainel == null ? string.Empty : Metodos.NullAsString(cfgPainel.EndIpComGerencWeb).ToUpper();
                                 if (enderecoIp != string.Empty)
                                 {
                                     if (EnderecosIPCached.Contains(enderecoIp))
