@@ -90,9 +90,8 @@ namespace Alnolor.MGV7.Negocio.Persistencia
             if (dados.Tables[0].Rows.Count > 0)
             {
                 var linha = dados.Tables[0].Rows[0];
-                // The key is read from column PSU_CODIGO, not from PSD_SEQUENCIAL as Chave names
-                // it, so the row must carry that column or this throws.
-                Codigo = linha["PSU_CODIGO"].ToString();
+                // The key is read from column PSD_SEQUENCIAL, the same column Chave names.
+                Codigo = linha[tbPedidoSincronizacaoDetalhe.PSD_SEQUENCIAL].ToString();
                 Entidade = MontaTO(linha);
             }
             else
