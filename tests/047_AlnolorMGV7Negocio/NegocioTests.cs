@@ -204,6 +204,23 @@ namespace Tests
             Assert.Equal("0041" + "Frios Laticinios".PadRight(100) + "Manter refrigerado".PadRight(560), linha);
         }
 
+        /// <summary>A user profile saved on a store (not the head office) is kept in the store's register.</summary>
+        [Fact]
+        public void PerfilUsuarioNaLoja_SalvaEFicaGravado()
+        {
+            var negocio = new PerfilUsuarioNegocio(1);
+            negocio.ValorPadrao();
+            negocio.FPerfilUsuarioTO.CodigoPerfil = "GER87";
+            negocio.FPerfilUsuarioTO.Descricao = "Gerente";
+            negocio.FListaAcessosPerfilTO = new System.Collections.Generic.List<AcessosPerfilTO>();
+            negocio.FListaAcessosPerfilLojaTO = new System.Collections.Generic.List<AcessosPerfilLojaTO>();
+            negocio.FListaAcessosPerfilAPITO = new System.Collections.Generic.List<AcessosPerfilAPITO>();
+            negocio.NovoRegistro = true;
+            Assert.True(negocio.Salva(), negocio.MensagemErroCadastro);
+
+            Assert.NotNull(new PerfilUsuarioNegocio(1).SelecionaPorCodigoPerfil("GER87"));
+        }
+
         /// <summary>A label that takes the code another label of the file had keeps only its own fields, and the other label gets its own.</summary>
         [Fact]
         public void WizardDeConfiguracao_CadaEtiquetaLevaSoOsSeusCampos()

@@ -235,11 +235,7 @@ namespace Alnolor.MGV7.Negocio.Persistencia
                                         FAcessosPerfilLojaNegocio.NovoRegistro = true;
                                         FAcessosPerfilLojaNegocio.Salva();
                                     }
-									RealizaLogInclusaoEAlteracao(inclusao, houveAlteracao);
-                                    retorno = true;
                                 }
-                                else
-                                    transactionFacade.RollBackTransaction();
 
                                 FAcessosAPIPerfilNegocio.Conexao = base.Conexao;
                                 transactionFacade.Adiciona(FAcessosAPIPerfilNegocio);
@@ -270,6 +266,8 @@ namespace Alnolor.MGV7.Negocio.Persistencia
 								RealizaLogInclusaoEAlteracao(inclusao, houveAlteracao);
 								retorno = true;
                             }
+                            else
+                                transactionFacade.RollBackTransaction();
                         }
                     }
                 }
@@ -389,9 +387,10 @@ namespace Alnolor.MGV7.Negocio.Persistencia
         private bool ComparaAcessosAPIPerfilAnterioresEAtuais(ref bool houveAlteracao, 
             AcessosAPIPerfilNegocio FAcessosAPIPerfilNegocio)
         {
-            // The incoming API list sorts by Codigo while the stored list sorts by CodigoInt, so
-            // both sides agree only while the codes sort the same way as text and as numbers.
-            var sequenciaAcessosAPIPerfilNovo = FListaAcessosPerfilAPITO.OrderBy(a => a.Codigo)
+            // Both lists keep only entries with Acesso set and sort by CodigoInt, so they are
+            // compared in the same order.
+            var sequenciaAcessosAPIPerfilNovo = FListaAcessosPerfilAPITO.Where(a => a.Acesso)
+                                                                        .OrderBy(a => a.CodigoInt)
                                                                         .Select(a => a.Codigo)
                                                                         .ToList();
             // Only stored API rows with Acesso set count as granted.
