@@ -235,18 +235,20 @@ namespace Alnolor.MGV7.Negocio.Persistencia
         }
 
         /// <summary>
-        /// Deletes inactive sessions that have no messages left. Only the first limiteDados
-        /// inactive sessions are examined per call. An inactive session that still has messages
+        /// Deletes inactive sessions already sent to the cloud that have no messages left. Only
+        /// the first limiteDados such sessions are examined per call. One that still has messages
         /// stays, and can take up a place in each later batch.
         /// </summary>
         public void ApagarSessoesJaEnviadasSemMensagensNoBanco(int limiteDados = 50)
         {
             List<string> lstConversas = new List<string>();
 
-            SqlParameter[] parameters = new SqlParameter[1];
+            SqlParameter[] parameters = new SqlParameter[2];
             parameters[0] = new SqlParameter(GetParametro(SessaoIzixConversaTO.eTags.SIC_CONVERSA_ATIVA.ToString()), false);
+            parameters[1] = new SqlParameter(GetParametro(SessaoIzixConversaTO.eTags.SIC_ENVIADOFENLELOR.ToString()), true);
 
-            DataSet ds = Seleciona("Select top " + limiteDados + " " + SessaoIzixConversaTO.eTags.SIC_GUID_CONVERSA +" from " + Tabela + " where " + SessaoIzixConversaTO.eTags.SIC_CONVERSA_ATIVA + " = 0", parameters);
+            DataSet ds = Seleciona("Select top " + limiteDados + " " + SessaoIzixConversaTO.eTags.SIC_GUID_CONVERSA +" from " + Tabela + " where " + SessaoIzixConversaTO.eTags.SIC_CONVERSA_ATIVA + " = 0" +
+                " AND " + SessaoIzixConversaTO.eTags.SIC_ENVIADOFENLELOR + " = @" + SessaoIzixConversaTO.eTags.SIC_ENVIADOFENLELOR, parameters);
 
             if (ds.Tables.Count > 0 && ds.Tables[0].Rows.Count > 0)
             {
