@@ -148,7 +148,13 @@ namespace Alnolor.MGV7.Negocio.Persistencia
             {
                 AbreConexao();
 
-                // Commits only after the connection has opened without error.
+                if (!base.Exclui())
+                {
+                    trans.RollBackTransaction();
+                    return false;
+                }
+
+                // Commits only after the connection has opened and the delete ran without error.
                 trans.CommitTransaction();
             }
             catch (Exception ex)
