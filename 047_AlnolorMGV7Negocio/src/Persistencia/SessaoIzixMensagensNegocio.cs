@@ -41,8 +41,8 @@ namespace Alnolor.MGV7.Negocio.Persistencia
             {
                 DataRow linha = dados.Tables[0].Rows[0];
 
-                // Codigo is taken from the TAR_CODIGO column of the row passed in.
-                Codigo = linha["TAR_CODIGO"].ToString();
+                // Codigo is taken from the SIM_CODIGO column of the row passed in.
+                Codigo = linha["SIM_CODIGO"].ToString();
                 FSessaoIzixMensagemTO = MontaTO(linha);
             }
             else
