@@ -378,8 +378,8 @@ namespace Alnolor.MGV7.Negocio.Persistencia
                 LayoutArquivoTara layOutArquivoTara = new LayoutArquivoTara();
                 layOutArquivoTara.EnvioDeTaraComIntervalo = true;
 
-                if (((BalancaPrix)(exportaArquivoTO.Balanca as BalancaPrixRedeFast)).InformacoesBalanca.VersaoParaCarga != null &&
-                    exportaArquivoTO.Balanca is BalancaPrixTransferenciaArquivo)
+                if (exportaArquivoTO.Balanca is BalancaPrixTransferenciaArquivo &&
+                    ((BalancaPrix)exportaArquivoTO.Balanca).InformacoesBalanca.VersaoParaCarga != null)
                 {
                     layOutArquivoTara.EnvioDeTaraComIntervalo = (exportaArquivoTO.Balanca as BalancaPrixTransferenciaArquivo).EnvioDeTaraComIntervalo();
                 }
