@@ -352,11 +352,15 @@ namespace Alnolor.MGV6.Negocio.Persistencia
                 foreach (string parte in textoQuebrado)
                 {
                     // A word longer than a line is cut to its first caracteresPorLinha characters
-                    // and takes a line of its own. It overwrites whatever that line already held,
-                    // so a long word after short ones replaces them. Example with 10 per line: "A
-                    // ABCDEFGHIJKL" leaves only "ABCDEFGHIJ" on the first line.
+                    // and takes a line of its own, after the words already placed. Example with 10
+                    // per line: "A ABCDEFGHIJKL" gives "A" and then "ABCDEFGHIJ".
                     if (parte.Length > caracteresPorLinha)
                     {
+                        if (linhas[indexLinha].Length > 0)
+                        {
+                            indexLinha++;
+                            if (indexLinha == numLinhas) break;
+                        }
                         linhas[indexLinha] = parte.Substring(0, caracteresPorLinha);
                         indexLinha++;
                         if (indexLinha == numLinhas) break;

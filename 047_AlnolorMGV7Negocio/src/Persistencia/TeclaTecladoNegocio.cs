@@ -494,6 +494,14 @@ namespace Alnolor.MGV7.Negocio.Persistencia
                     // lost.
                     if (pal.Length > caracteresPorLinha)
                     {
+                        if (linhas[linha].Length > 0)
+                        {
+                            linha++;
+                            if (linha == numLinhas)
+                            {
+                                break;
+                            }
+                        }
                         linhas[linha] = pal.Substring(0, caracteresPorLinha);
                         linha++;
                         // Stops once every line is used, so the index never goes past the array.
