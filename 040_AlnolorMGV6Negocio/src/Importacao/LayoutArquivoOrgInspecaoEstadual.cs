@@ -115,14 +115,19 @@ namespace Alnolor.MGV6.Negocio.Importacao
                 LogErro.GravaLogErro(ex.Message, ex.InfoAuxiliar);
                 return null;
             }
+            catch (FormatException)
+            {
+                LogErro.GravaLogErro("900");
+                return null;
+            }
 
             return orgaoInspecaoEstadualTO;
         }
 
         /// <summary>
         /// The cursor advances before conversion, so the caller's index already points past this
-        /// field if conversion throws. A non-numeric field raises FormatException, which LeLinha's
-        /// catch does not handle.
+        /// field if conversion throws. A non-numeric field raises FormatException, which LeLinha
+        /// logs before skipping the line.
         /// </summary>
         private T ObterInformacao<T>(string linha, ref int startIndex, int lenght)
         {

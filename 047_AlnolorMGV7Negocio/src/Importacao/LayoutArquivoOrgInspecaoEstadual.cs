@@ -93,8 +93,8 @@ namespace Alnolor.MGV7.Negocio.Importacao
 
 					if (indicador == CamposLayout.IndicadorNovoOrgao)
 					{
-						// A non-digit composition character throws FormatException, which is not
-						// caught here. The value is cast without checking that it is defined in
+						// A non-digit composition character throws FormatException, which is
+						// logged below. The value is cast without checking that it is defined in
 						// EnumComposicaoFamProd.
 						toParaTransformar.ComposicaoFamProd = (EnumComposicaoFamProd)Convert.ToInt32(linha.Substring(prefix, CamposLayout.Composicao));
 						prefix++;
@@ -128,6 +128,11 @@ namespace Alnolor.MGV7.Negocio.Importacao
 				LogErro.GravaLogErro(ex.Message, ex.InfoAuxiliar);
 				return null;
 			}
+			catch (FormatException ex)
+			{
+				LogErro.GravaLogErro(Alnolor.MGV7.Comuns.Utils.TraducaoAlnolor.TraduzTagCache("900") + " " + ex.Message + " " + linha);
+				return null;
+			}
 
 			return toParaTransformar;
 		}
@@ -149,7 +154,7 @@ namespace Alnolor.MGV7.Negocio.Importacao
 			startIndex += lenght;
 
 			// For int, the text goes to Convert.ChangeType. A field that is blank or contains
-			// non-digits throws FormatException, which LeLinha does not catch.
+			// non-digits throws FormatException, which LeLinha logs before skipping the line.
 			return (T)Convert.ChangeType(linha.Substring(posInicial, lenght), typeof(T));
 		}
 
