@@ -157,7 +157,7 @@ namespace Alnolor.MGV6.Negocio.Importacao
                 #endregion
 
                 #region Descrição
-                if (linha.Length < MidiaNegocio.CONSTANTES.MAX_DESCRICAO + 8)
+                if (linha.Length < MidiaNegocio.CONSTANTES.MAX_DESCRICAO + 8 + 8 + 8 + 7 + 1)
                 {
                     throw new ImportarException("117208", midiaTO.Codigo);
                 }

@@ -110,10 +110,10 @@ namespace Alnolor.MGV7.Negocio.Importacao
 
 				TOParaTransf.Tipo = (TipoMidiaEnum)Convert.ToInt16(tipoMidia);
 
-				// The description is the last field this method checks the length of. From here
-				// on, Substring calls on a short line throw ArgumentOutOfRangeException, which the
-				// ImportarException handler does not catch.
-				if (linha.Length < MidiaNegocio.CONSTANTES.MAX_DESCRICAO + 8)
+				// The description, dates, days and play flag are the last fields this method checks
+				// the length of. From the file name on, Substring calls on a short line throw
+				// ArgumentOutOfRangeException, which the ImportarException handler does not catch.
+				if (linha.Length < MidiaNegocio.CONSTANTES.MAX_DESCRICAO + 8 + 8 + 8 + 7 + 1)
 					throw new ImportarException(CodMensagem.MIDIA_TAMANHO_DESCRICAO_INVALIDO, ((AbstractTO)TOParaTransf).Codigo);
 
 				TOParaTransf.Descricao = linha.Substring(8, MidiaNegocio.CONSTANTES.MAX_DESCRICAO).Trim();

@@ -115,12 +115,10 @@ namespace TALNEVAN.MGV.Integracao.Arquivos.Layouts
                 loMidiaTO.Tipo = (EnumTipoMidia)Convert.ToInt16(lsValidaMidia);
 
                 //Verifica o tamanho da linha para saber se os proximos campos existem
-                if (linha.Length < 108)
+                if (linha.Length < 108 + 8 + 8 + 7 + 1)
                 {
-                    // A line of 108 characters or more passes this check, but the dates, weekdays
-                    // and play flag are then read with fixed lengths up to position 132, so a
-                    // shorter line throws ArgumentOutOfRangeException, which the ImportarException
-                    // handler does not catch.
+                    // The description, dates, weekdays and play flag are read with fixed lengths
+                    // up to position 132, so a shorter line is refused here.
                     throw new ImportarException("117208", loMidiaTO.Codigo);
                 }
 
