@@ -280,9 +280,17 @@ namespace Alnolor.MGV7.Negocio.Importacao
 
             //Remove os parametros dinamicos com o split no final da linha que é |
             string parametrosdinamicos;
-            // The first "|" splits the line, so a "|" inside the text or remark would cut the
-            // message there.
+            // The opening "|" stands where a 163-character block would start after the
+            // 102-character header, so a "|" inside the text or remark does not cut the message.
             int iniSplit = linha.IndexOf("|");
+            for (int inicioBloco = 102; inicioBloco < linha.Length; inicioBloco += 163)
+            {
+                if (linha[inicioBloco] == '|')
+                {
+                    iniSplit = inicioBloco;
+                    break;
+                }
+            }
             if (iniSplit >= 0)
             {
                 parametrosdinamicos = linha.Substring(iniSplit);
@@ -316,12 +324,17 @@ namespace Alnolor.MGV7.Negocio.Importacao
                 objeto.MensagemDinamica = mensagemdinamica;
 
                 // Each block separated by "{:}" is matched by position to a message line, so there
-                // must be no more blocks than lines, or the indexing throws.
-                string[] msgParsers = dadosmensagemdinamica.Split(new string[] { "{:}" }, StringSplitOptions.RemoveEmptyEntries);
+                // must be no more blocks than lines, or the indexing throws. An empty block is a
+                // line without dynamic data.
+                string[] msgParsers = dadosmensagemdinamica.Split(new string[] { "{:}" }, StringSplitOptions.None);
                 bool mensagemOK = false;
                 string nome = "";
                 for (int i = 0; i < msgParsers.Count(); i++)
                 {
+                    if (string.IsNullOrEmpty(msgParsers[i]))
+                    {
+                        continue;
+                    }
                     //O construtor do Parser, já valida a estrutura da string como ... {0:@var}{str}{0:@ica} ...
                     ParserMensagemDinamica.StringMensagemDinamica(msgParsers[i], C_MAXIMO_LENGTH_ABREVIADO_MSGPUB, ref mensagemOK, ref nome);
                     
@@ -481,7 +494,9 @@ namespace Alnolor.MGV7.Negocio.Importacao
             string ativarMsgDinamica = string.Empty;
 
             string dadosmsgDinamica = string.Empty;
-            bool primeironodado = true;
+            // Lines passed since the last dynamic data: each gets an empty block, so the data
+            // keeps the position of its line.
+            int blocosVazios = 0;
             foreach (MensagemLinhaTO linhaMsg in objTO.ListaMensagemLinha)
             {
                 if (linhaMsg != null)
@@ -496,15 +511,8 @@ namespace Alnolor.MGV7.Negocio.Importacao
                     mensagem = mensagem + ativoString + linhaMsg.Descricao.PadRight(150, ' ').Substring(0, 150) + corString + corFundoString;
                     if(!string.IsNullOrEmpty(linhaMsg.DadosMensagemDinamica))
                     {
-                        if (primeironodado)
-                        {
-                            primeironodado = false;
-                            dadosmsgDinamica += (linhaMsg.DadosMensagemDinamica);
-                        }
-                        else
-                        {
-                            dadosmsgDinamica = dadosmsgDinamica + C_TAG_MULTIPLA_MSGDINAMICA + (linhaMsg.DadosMensagemDinamica);
-                        }
+                        dadosmsgDinamica += string.Concat(Enumerable.Repeat(C_TAG_MULTIPLA_MSGDINAMICA, blocosVazios)) + linhaMsg.DadosMensagemDinamica;
+                        blocosVazios = 0;
                     }
                 }
                 else
@@ -517,6 +525,7 @@ namespace Alnolor.MGV7.Negocio.Importacao
                     mensagem = mensagem + ativoString + "".PadRight(150, ' ') + corString + corFundoString;
 
                 }
+                blocosVazios++;
             }
 
             // The dynamic suffix is written only when the flag is set and at least one line has
