@@ -102,6 +102,7 @@ namespace Alnolor.MGV6.Negocio.Importacao
                             registroTO.NumeroRegistro = item.NumeroRegistro.Trim();
                             registroTO.ImprimeRotulo = item.ImprimeRotulo;
                             negocio.NovoRegistro = true;
+                            ListaBanco.Add(registroTO);
                         }
 
                         negocio.Codigo = registroTO.Codigo;

@@ -105,6 +105,7 @@ namespace Alnolor.MGV7.Negocio.Importacao
                             familia.NumeroRegistro = item.NumeroRegistro.Trim();
                             familia.ImprimeRotulo = item.ImprimeRotulo;
                             negocio.NovoRegistro = true;
+                            to.Add(familia);
                         }
                         negocio.Codigo = familia.Codigo;
                         negocio.Entidade = familia;
