@@ -49,7 +49,8 @@ namespace Alnolor.MGV6.Negocio.Importacao
                     {
                         IDictionary<string, AbstractTO> fornecedoresCadastrados = fornecedorNegocio.SelecionaDicionarioTOs();
                         foreach (FornecedorTO fornecedorTO in fornecedoresCadastrados.Values)
-                            fornecedoresComCodigoNaObs.Add(fornecedorTO.CodigoArqTxt, fornecedorTO);
+                            if (!fornecedoresComCodigoNaObs.ContainsKey(fornecedorTO.CodigoArqTxt))
+                                fornecedoresComCodigoNaObs.Add(fornecedorTO.CodigoArqTxt, fornecedorTO);
                     }
                 }
                 return fornecedoresComCodigoNaObs;
@@ -1045,8 +1046,7 @@ namespace Alnolor.MGV6.Negocio.Importacao
 
         /// <summary>
         /// Returns 0 when no BMP file is found and otherwise imports the file with the given
-        /// position. It does not add the code to imgsExistentes, so a later item with the same code
-        /// looks for the file again.
+        /// position and adds the code to imgsExistentes, so a later item with the same code finds it.
         /// </summary>
         private int VerificaImagem(ImagemNegocio imagemNegocio, PosicionamentoImagemEnum posicionamento, int codImagem)
         {
@@ -1078,6 +1078,8 @@ namespace Alnolor.MGV6.Negocio.Importacao
                 imagemNegocio.NovoRegistro = true;
                 imagemNegocio.Imagem = File.ReadAllBytes(arquivo);
                 imagemNegocio.Salva();
+                imgsExistentes.Add(codImagem);
+                imgsExistentes.Sort();
             }
             else
             {

@@ -28,8 +28,9 @@ namespace Alnolor.MGV7.Negocio.Importacao
                     {
                         foreach (FornecedorTO value in fornecedorNegocio.SelecionaDicionarioTOs().Values)
                         {
-                            // Add throws if two suppliers share the same CodigoArqTxt.
-                            fornecedoresComCodigoNaObs.Add(value.CodigoArqTxt, value);
+                            // When two suppliers share the same CodigoArqTxt, the first one read wins.
+                            if (!fornecedoresComCodigoNaObs.ContainsKey(value.CodigoArqTxt))
+                                fornecedoresComCodigoNaObs.Add(value.CodigoArqTxt, value);
                         }
                     }
                 }
@@ -1168,6 +1169,8 @@ namespace Alnolor.MGV7.Negocio.Importacao
                 byte[] imagem = System.IO.File.ReadAllBytes(caminhoImagem);
                 imagemNegocio.Imagem = imagem;
                 imagemNegocio.Salva();
+                imgsExistentes.Add(codImagem);
+                imgsExistentes.Sort();
             }
             else
             {
@@ -2012,7 +2015,7 @@ namespace Alnolor.MGV7.Negocio.Importacao
                 itemTO.CodImagem = itemCadastrado.CodImagem;
             }
             // TIPO SOM - TipoDadoEnum.Som
-            if (ListaIgnorar.ContainsKey(TipoDadoEnum.Som) && !ImportacaoTxItens)
+            if (ListaIgnorar.ContainsKey(TipoDadoEnum.Som) && ListaIgnorar[TipoDadoEnum.Som] && !ImportacaoTxItens)
             {
                 itemTO.CodSom = itemCadastrado.CodSom;
             }
