@@ -434,12 +434,6 @@ namespace Alnolor.MGV6.Negocio.Importacao
                     EstadoImportNegocio.IncrementaProcesso();
                     BarraProgresso.IncrementaProgresso();
 
-                    MidiaTO midiaTO = (MidiaTO)midia;
-
-                    // The file is copied before the record is saved. If the copy throws, the
-                    // exception leaves Salva and the remaining media are not processed.
-                    CopiaArquivoMidia(midiaTO);
-
                     SalvaMidia(midia, midiaNegocio);
                 }
             }
@@ -451,6 +445,10 @@ namespace Alnolor.MGV6.Negocio.Importacao
             try
             {
                 MidiaTO midiaTO = (MidiaTO)midia;
+
+                // The file is copied before the record is saved. A failed copy is logged below
+                // and the media is not saved.
+                CopiaArquivoMidia(midiaTO);
 
                 bool midiaAlterada = true;
                 

@@ -369,9 +369,6 @@ namespace Alnolor.MGV7.Negocio.Importacao
                     EstadoImportNegocio.IncrementaProcesso();
                     BarraProgresso.IncrementaProgresso();
 
-                    MidiaTO midia = (MidiaTO)midiaTO;
-
-                    CopiaArquivoMidia(midia);                    
                     SalvaMidia(midiaTO, midiaNegocio);
                 }
             }
@@ -384,6 +381,8 @@ namespace Alnolor.MGV7.Negocio.Importacao
             try
             {
                 MidiaTO midiaTO = (MidiaTO)midia;
+
+                CopiaArquivoMidia(midiaTO);
 
                 bool deveSalvar = true;
 
