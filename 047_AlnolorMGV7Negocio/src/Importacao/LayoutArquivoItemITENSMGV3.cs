@@ -351,11 +351,14 @@ namespace Alnolor.MGV7.Negocio.Importacao
                                     ((ItemTO)ato).ItemIndustrializado = itemIndReal;
                                 }
                             }
+                            catch (ImportarException)
+                            {
+                                throw;
+                            }
                             catch
                             {
-                                // This catch also wraps the 2002787 feature error, so a disabled
-                                // feature is reported as 2002786 with the flag character. The
-                                // exception reaches the caller unlogged.
+                                // Any other failure is reported as 2002786 with the flag
+                                // character. The exception reaches the caller unlogged.
                                 throw new ImportarException("2002786", tem);
                             }
                         }
