@@ -164,19 +164,21 @@ namespace Alnolor.MGV6.Negocio.Persistencia
                 using (FilaComunicacaoNegocio negocio = new FilaComunicacaoNegocio(this.NumeroUnidadeNegocio))
                     filaTo = negocio.SelecionaPorCodigoComunicacao(numeroSolicitacao);
                 
-                CancelaCargaNegocio neg = new CancelaCargaNegocio(this.NumeroUnidadeNegocio);
+                CancelaCargaTO retorno;
                 // filaTo is dereferenced here without a check, so a request with no queue entry
                 // throws.
-                CancelaCargaTO retorno = neg.SelecionaPorCodigo(Convert.ToInt32(filaTo.Codigo));
+                using (CancelaCargaNegocio neg = new CancelaCargaNegocio(this.NumeroUnidadeNegocio))
+                    retorno = neg.SelecionaPorCodigo(Convert.ToInt32(filaTo.Codigo));
 
                 if (retorno != null)
                     codigoEstadoSolicitacao = 5;
             }
             string descricao = string.Empty;
-            EstadoComunicacaoNegocio estCom = new EstadoComunicacaoNegocio(this.NumeroUnidadeNegocio);
+            object descricaoEstado;
             // The state row is loaded from the database, and its Codigo is parsed back into
             // EstadoComunicacaoEnum to find the tag to translate.
-            object descricaoEstado = LeitorAtributo.RecuperaTraducaoTagAttribute((EstadoComunicacaoEnum)(int.Parse(estCom.SelecionaPorCodigo(codigoEstadoSolicitacao).Codigo)));
+            using (EstadoComunicacaoNegocio estCom = new EstadoComunicacaoNegocio(this.NumeroUnidadeNegocio))
+                descricaoEstado = LeitorAtributo.RecuperaTraducaoTagAttribute((EstadoComunicacaoEnum)(int.Parse(estCom.SelecionaPorCodigo(codigoEstadoSolicitacao).Codigo)));
             return TraducaoAlnolor.ObtemInstancia().TraduzTag(descricaoEstado.ToString());
         }
 

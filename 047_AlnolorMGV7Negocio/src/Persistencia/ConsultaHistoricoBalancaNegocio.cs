@@ -251,20 +251,21 @@ namespace Alnolor.MGV7.Negocio.Persistencia
                 using (FilaComunicacaoNegocio filaCom = new FilaComunicacaoNegocio(NumeroUnidadeNegocio))
                     filaTO = filaCom.SelecionaPorCodigoComunicacao(numeroSolicitacao);
 
-                CancelaCargaNegocio cancelaNeg = new CancelaCargaNegocio(NumeroUnidadeNegocio);
+                CancelaCargaTO cancelaTO;
+                using (CancelaCargaNegocio cancelaNeg = new CancelaCargaNegocio(NumeroUnidadeNegocio))
+                    cancelaTO = cancelaNeg.SelecionaPorCodigo(Convert.ToInt32(filaTO.Codigo));
                 // A matching cancellation record means the load was cancelled by hand, so the
                 // state is forced to 5 (cancelled) and is not shown as a failure.
-                CancelaCargaTO cancelaTO = cancelaNeg.SelecionaPorCodigo(Convert.ToInt32(filaTO.Codigo));
                 if (cancelaTO != null)
                     codigoEstadoSolicitacao = CodigoEstadoCancelada;
             }
 
-            EstadoComunicacaoNegocio estadoCom = new EstadoComunicacaoNegocio(NumeroUnidadeNegocio);
-
             // The stored state code is read back, parsed as an integer, cast to
             // EstadoComunicacaoEnum, and its translation tag attribute gives the tag passed to
             // TraduzTag.
-            object estado = ((EstadoComunicacaoEnum)int.Parse(estadoCom.SelecionaPorCodigo(codigoEstadoSolicitacao).Codigo)).RecuperaTraducaoTagAttribute();
+            object estado;
+            using (EstadoComunicacaoNegocio estadoCom = new EstadoComunicacaoNegocio(NumeroUnidadeNegocio))
+                estado = ((EstadoComunicacaoEnum)int.Parse(estadoCom.SelecionaPorCodigo(codigoEstadoSolicitacao).Codigo)).RecuperaTraducaoTagAttribute();
             return TraducaoAlnolor.ObtemInstancia().TraduzTag(estado.ToString()); ;
         }
 
