@@ -254,8 +254,8 @@ namespace Alnolor.MGV6.Negocio.Persistencia
                 AbreConexao();
                 transaction.BeginTransaction();
 
-                // This call and the next catch their own exceptions and raise the error event
-                // themselves, so a failure inside them does not reach the catch below.
+                // This call and the next raise the error event themselves and rethrow, so a
+                // failure inside them rolls back the whole outer transaction.
                 AssociaImagensAsEtiquetas(etiquetasParaAssociar);
                 AssociaEtiquetasLoja(etiquetasParaAssociar);
                 // This step rethrows through ExcluiEtiquetasAssociadaALoja, so a failed delete
@@ -316,6 +316,7 @@ namespace Alnolor.MGV6.Negocio.Persistencia
                 LoggerApp.GeraLog(Alnolor.Componentes.Logger.CategoriaLogAplicacao.CATEGORIA_4_PERSISTENCIA, ex, this.GetType().ToString(), System.Reflection.MethodBase.GetCurrentMethod().Name, InformacoesMGV.CodigoUsuarioCorrente);
                 MensagemErroCadastro = ex.Message;
                 ChamaErroEvento();
+                throw;
             }
         }
 
@@ -420,6 +421,7 @@ namespace Alnolor.MGV6.Negocio.Persistencia
                 LoggerApp.GeraLog(Alnolor.Componentes.Logger.CategoriaLogAplicacao.CATEGORIA_4_PERSISTENCIA, ex, this.GetType().ToString(), System.Reflection.MethodBase.GetCurrentMethod().Name, InformacoesMGV.CodigoUsuarioCorrente);
                 MensagemErroCadastro = ex.Message;
                 ChamaErroEvento();
+                throw;
             }
         }
 

@@ -467,19 +467,20 @@ namespace Alnolor.MGV7.Negocio.Persistencia
             }
             catch (Exception excecao)
             {
-                // Errors are logged and reported by event but not rethrown, so the outer
-                // transaction in ManipulaEtiquetaLoja still goes on to commit.
+                // Errors are logged, reported by event and rethrown, so ManipulaEtiquetaLoja stops
+                // and commits none of its later steps.
                 facade.RollBackTransaction();
                 LoggerApp.GeraLog(CategoriaLogAplicacao.Excecao, excecao, GetType().ToString(), MethodBase.GetCurrentMethod().Name, InformacoesMGV.CodigoUsuarioCorrente);
                 MensagemErroCadastro = excecao.Message;
                 ChamaErroEvento();
+                throw;
             }
         }
 
         /// <summary>
-        /// With no existing image links, every registered image is linked. Otherwise an image is
-        /// linked once for each existing link whose image code differs, so with images {1,2} and
-        /// existing links {1,3}, image 1 is linked once (differs from 3) and image 2 twice.
+        /// With no existing image links, every registered image is linked. Otherwise only the
+        /// images with no existing link are, so with images {1,2} and existing links {1,3}, only
+        /// image 2 is linked.
         /// </summary>
         private void AssociaImagensNaoCadastradas(IList<AbstractTO> listaImagensCadastradas, ImagemEtiquetaNegocio imagemEtiquetaNegocio, EtiquetaTO etiqueta)
         {
@@ -569,6 +570,7 @@ namespace Alnolor.MGV7.Negocio.Persistencia
                 LoggerApp.GeraLog(CategoriaLogAplicacao.Excecao, excecao, GetType().ToString(), MethodBase.GetCurrentMethod().Name, InformacoesMGV.CodigoUsuarioCorrente);
                 MensagemErroCadastro = excecao.Message;
                 ChamaErroEvento();
+                throw;
             }
         }
 
