@@ -156,7 +156,7 @@ namespace Alnolor.MGV6.Negocio.Persistencia
         public List<AbstractTO> SelecionaPorBalanca(int? codBalanca)
         {
             SqlParameter[] arParms = new SqlParameter[1];
-            arParms[0] = new SqlParameter("@BAL_CODIGO", codBalanca);
+            arParms[0] = new SqlParameter("@BAL_CODIGO", codBalanca ?? (object)DBNull.Value);
             DataSet ds = Seleciona("selecionaPorBalanca", arParms);
             List<AbstractTO> lstRetorno = new List<AbstractTO>();
             if ((ds.Tables.Count > 0) && (ds.Tables[0].Rows.Count > 0))

@@ -168,12 +168,12 @@ namespace Alnolor.MGV7.Negocio.Persistencia
         }
 
         /// <summary>
-        /// A null scale code is handed to the query as the parameter value unchanged.
+        /// A null scale code is handed to the query as a database null.
         /// </summary>
         public List<AbstractTO> SelecionaPorBalanca(int? codBalanca)
         {
             SqlParameter[] parametros = new SqlParameter[1];
-            parametros[0] = new SqlParameter("@BAL_CODIGO", codBalanca);
+            parametros[0] = new SqlParameter("@BAL_CODIGO", codBalanca ?? (object)DBNull.Value);
             DataSet dsTraduzido = Seleciona("selecionaPorBalanca", parametros);
             List<AbstractTO> retorno = new List<AbstractTO>();
 
