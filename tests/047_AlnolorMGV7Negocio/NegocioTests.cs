@@ -267,5 +267,24 @@ namespace Tests
 
             Assert.NotNull(new BalancaCampoExtra3Negocio(1).ConsultaPorCodEntidadeCodBalanca(9, 4));
         }
+
+        /// <summary>An item found with Localiza reads its glazing flag from its own column, and one set from a TO takes the TO's PLU texts.</summary>
+        [Fact]
+        public void Item_CarregaOGlaciamentoEAInfoPluQueLheCabem()
+        {
+            using (var conexao = new SqlConnection(bancos.Loja))
+            {
+                conexao.Open();
+                new SqlCommand("INSERT INTO tbItens (ITN_CODIGO, ITN_DESCRITIVO, ITN_UTILIZA_CNS_CODIGO, ITN_UTILIZA_PGL_CODIGO) VALUES (778, 'PESCADA', 0, 1)", conexao).ExecuteNonQuery();
+            }
+
+            var negocio = new ItemNegocio(1);
+            Assert.True(negocio.Localiza(778));
+            Assert.True(negocio.UtilizaGlaciamento);
+
+            negocio.AtualizaDados(new ItemTO { Codigo = "778", InfoPlu1 = "CONGELADO", InfoPlu2 = "-18 C" });
+            Assert.Equal("CONGELADO", negocio.InfoPlu1);
+            Assert.Equal("-18 C", negocio.InfoPlu2);
+        }
     }
 }

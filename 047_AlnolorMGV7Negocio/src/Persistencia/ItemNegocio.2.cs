@@ -91,7 +91,7 @@ namespace Alnolor.MGV7.Negocio.Persistencia
                 UtilizaSom = Convert.ToBoolean(objDr["ITN_UTILIZA_SOM_CODIGO"]);
                 UtilizaFracionador = Convert.ToBoolean(objDr["ITN_UTILIZA_FRC_CODIGO"]);
                 UtilizaConservacao = Convert.ToBoolean(objDr["ITN_UTILIZA_CNS_CODIGO"]);
-                UtilizaGlaciamento = Convert.ToBoolean(objDr["ITN_UTILIZA_CNS_CODIGO"]);
+                UtilizaGlaciamento = Convert.ToBoolean(objDr["ITN_UTILIZA_PGL_CODIGO"]);
                 UtilizaCampoExtra1 = Convert.ToBoolean(objDr["ITN_UTILIZA_CE1_CODIGO"]);
                 UtilizaCampoExtra2 = Convert.ToBoolean(objDr["ITN_UTILIZA_CE2_CODIGO"]);
                 UtilizaCampoExtra3 = Convert.ToBoolean(objDr["ITN_UTILIZA_CE3_CODIGO"]);
@@ -241,8 +241,8 @@ namespace Alnolor.MGV7.Negocio.Persistencia
             FListaTarasAssociadas = itemTO.ListaTarassAssociadas;
             FlistaBalancasDesativadas = itemTO.ListaBalancaItemDesativado;
             FSolicitaTaraOpereracao = itemTO.SolicitaTaraOpereracao;
-            InfoPlu1 = InfoPlu1;
-            InfoPlu2 = InfoPlu2;
+            InfoPlu1 = itemTO.InfoPlu1;
+            InfoPlu2 = itemTO.InfoPlu2;
             ItemIndustrializado = itemTO.ItemIndustrializado;
         }
 
