@@ -426,7 +426,6 @@ namespace Alnolor.MGV7.Formularios.UserControlsMonitor
                     {
                         pesquisando = true;
                         iniciado = true;
-                        swGeral.Start();
                    
                         VerificaWebServiceAssincrono(loja);
                     }

@@ -92,10 +92,9 @@ namespace Alnolor.MGV7.Formularios.Controles.Teclado
             // 2 px are taken from the size so the outline fits inside the control. It is drawn
             // only when a configuration is set.
             if (FConfiguracao != null)
+            {
                 xUtilitario.MontaRetangulo(pevent.Graphics, FConfiguracao.CorTeclado, FConfiguracao.RaioTeclado, new SizeF(FConfiguracao.TamanhoTeclado.Width - 2, FConfiguracao.TamanhoTeclado.Height - 2), 0, 0, true);
 
-            if (FConfiguracao != null)
-            {
                 Graphics g2 = pevent.Graphics;
                 ImprimeGrafico(g2, 0, 0);
             }
