@@ -228,7 +228,11 @@ namespace Alnolor.MGV7.Negocio.Persistencia
                         // NovoRegistro must be set back to true on each pass for every row to be
                         // inserted as new.
                         ramNegocio.NovoRegistro = true;
-                        ramNegocio.Salva();
+                        if (!ramNegocio.Salva())
+                        {
+                            transaction.RollBackTransaction();
+                            return false;
+                        }
                     }
 
                     cartaoSomNegocio.ExcluiPorCodigoTipoBalanca(Convert.ToInt32(this.Codigo));
@@ -238,7 +242,11 @@ namespace Alnolor.MGV7.Negocio.Persistencia
                         cartaSom.CodigoTipoBal = Convert.ToInt32(this.Codigo);
                         cartaoSomNegocio.FCartaoSomTipoBalancaTO = cartaSom;
                         cartaoSomNegocio.NovoRegistro = true;
-                        cartaoSomNegocio.Salva();
+                        if (!cartaoSomNegocio.Salva())
+                        {
+                            transaction.RollBackTransaction();
+                            return false;
+                        }
                     }
 
                     meioComunicacaoNegocio.ApagaMeiosComPorTipoBalanca(Convert.ToInt32(this.Codigo));
