@@ -1362,9 +1362,9 @@ namespace Alnolor.MGV7.Negocio.Persistencia
                 {
                     foreach (DataRow row in ds.Tables[0].Rows)
                     {
-                        // Any value of zero or more, including 0, counts as on, and NULL or a
+                        // Only a value above zero counts as on, and NULL, zero or a
                         // negative value counts as off.
-                        if (row[0] != DBNull.Value && Convert.ToInt32(row[0]) > -1)
+                        if (row[0] != DBNull.Value && Convert.ToInt32(row[0]) > 0)
                         {
                             isLigado = true;
                             break;
