@@ -204,10 +204,9 @@ namespace Alnolor.MGV6.Negocio.Persistencia {
             user.DataUltimoAcesso = (DateTime?)Metodos.DBNullAsNull(drAtual["USR_DATA_ULTIMO_ACESSO"]);
             user.DataTrocaSenha = Convert.ToDateTime(drAtual["USR_DATA_TROCA_SENHA"]);
             // Some queries return no attempt-count column, and in that case ContadorTentativas is
-            // left at its default. When the column is present, a DBNull value makes the cast to
-            // int fail.
+            // left at its default. When the column is present, a DBNull value reads as 0.
             if (drAtual.Table.Columns.Contains("USR_QTDE_TENTATIVAS"))
-                user.ContadorTentativas = (int)Metodos.DBNullAsNull(drAtual["USR_QTDE_TENTATIVAS"]);
+                user.ContadorTentativas = Convert.ToInt32(Metodos.DBNullAsNull(drAtual["USR_QTDE_TENTATIVAS"]));
 
             return user;
         }

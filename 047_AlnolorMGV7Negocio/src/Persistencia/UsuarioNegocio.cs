@@ -273,7 +273,7 @@ namespace Alnolor.MGV7.Negocio.Persistencia
                 usuarioTO.Email = CriptografiaMGV7.Descriptografa(usuarioTO.Email);
 
             if (drAtual.Table.Columns.Contains("USR_QTDE_TENTATIVAS"))
-                usuarioTO.ContadorTentativas = (int)drAtual["USR_QTDE_TENTATIVAS"].DBNullAsNull();
+                usuarioTO.ContadorTentativas = Convert.ToInt32(drAtual["USR_QTDE_TENTATIVAS"].DBNullAsNull());
 
             return usuarioTO;
         }
