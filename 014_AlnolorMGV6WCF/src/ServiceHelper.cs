@@ -305,10 +305,11 @@ namespace Alnolor.MGV6.WCF
             }
             catch (Exception erro)
             {
-                // Unlike ValidaImportacao, the full exception text including stack trace goes to
-                // the caller here.
-                var erroComunicacao = string.Format(TraducaoAlnolor.ObtemInstancia().TraduzTag(CONSTANTES_WCF.Traducao.UM_ERRO_NAO_ESPERADO_IMPOSSIBILITOU_A_REALIZACAO_DA_IMPORTACAO), erro.ToString());
+                // Like ValidaImportacao, only the exception message goes to the caller, while the
+                // full exception goes to the log.
+                var erroComunicacao = string.Format(TraducaoAlnolor.ObtemInstancia().TraduzTag(CONSTANTES_WCF.Traducao.UM_ERRO_NAO_ESPERADO_IMPOSSIBILITOU_A_REALIZACAO_DA_IMPORTACAO), erro.Message);
                 retornoExp = new ERetornoExp { Codigo = CONSTANTES_WCF.ErrorCode.ERRO_NAO_ESPERADO, Msg = erroComunicacao };
+                LoggerApp.GeraLog(CategoriaLogAplicacao.ERRO, erro, CONSTANTES_WCF.Logger.IMPORTACAO, MethodBase.GetCurrentMethod().Name, InformacoesMGV.CodigoUsuarioCorrente);
             }
             return retornoExp;
         }

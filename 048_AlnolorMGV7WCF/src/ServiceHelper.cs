@@ -346,9 +346,10 @@ namespace Alnolor.MGV7.WCF
             }
             catch (Exception ex)
             {
-                // Unlike the import wrapper, this returns ex.ToString(), including the stack
-                // trace, to the caller.
-                var msg = string.Format(TraducaoAlnolor.ObtemInstancia().TraduzTag(CONSTANTES_WCF.Traducao.UM_ERRO_NAO_ESPERADO_IMPOSSIBILITOU_A_REALIZACAO_DA_IMPORTACAO), ex.ToString());
+                // Like the import wrapper, only ex.Message is returned to the caller, while the
+                // full exception goes to the log.
+                var msg = string.Format(TraducaoAlnolor.ObtemInstancia().TraduzTag(CONSTANTES_WCF.Traducao.UM_ERRO_NAO_ESPERADO_IMPOSSIBILITOU_A_REALIZACAO_DA_IMPORTACAO), ex.Message);
+                LoggerApp.GeraLog(Componentes.Logger.CategoriaLogAplicacao.ErroControlado, ex, CONSTANTES_WCF.Logger.IMPORTACAO, MethodBase.GetCurrentMethod().Name, InformacoesMGV.CodigoUsuarioCorrente, null);
                 retorno = new ERetornoExp();
                 retorno.Codigo = CONSTANTES_WCF.ErrorCode.ERRO_NAO_ESPERADO;
                 retorno.Msg = msg;
