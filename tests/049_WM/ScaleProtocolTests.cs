@@ -28,5 +28,17 @@ namespace Tests
             Assert.Equal(new[] { "012" }, solicitacoes);
             Assert.False(protocolo.MaquinaParada);
         }
+
+        [Fact]
+        public void ARecordAfterAnErrorFrameIsAMessage()
+        {
+            ScaleProtocol protocolo = new ScaleProtocol();
+            List<string> mensagens = new List<string>();
+            protocolo.MensagemPronta += (s, e) => mensagens.Add(((ScaleProtocol)s).NovaMensagem);
+
+            protocolo.TrataDados(Encoding.ASCII.GetBytes("\u0003falha\u0003" + "\u000201000123PAO\u0003"), "127.0.0.1", 7);
+            protocolo.TrataDados(new byte[0], "127.0.0.1", 7);
+            Assert.Equal(new[] { "01000123PAO" }, mensagens);
+        }
     }
 }

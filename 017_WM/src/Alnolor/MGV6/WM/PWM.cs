@@ -201,6 +201,7 @@ namespace Alnolor.MGV6.WM
           }
 
           this.RecebeuMensagemCompleta();
+          NovoEstado = this.RotinaTrataInicio;
           MaquinaParada = true;
         }
       }

@@ -178,6 +178,7 @@ namespace Alnolor.MGV7.WM
                         MensagemErro(this, new EventArgs());
                     }
                     LimpaBufferMensagem();
+                    _processamentoStream = EsperaStart;
                     MaquinaParada = true;
                 }
             }
