@@ -138,8 +138,8 @@ namespace Alnolor.MGV7.WM
             this.listaExclusao.Clear();
         }
         /// <summary>
-        /// Queues copies of the three buffers; the buffers themselves are not cleared here, so the
-        /// same records are sent again in later batches until NotificaDesconexao clears them.
+        /// Queues copies of the three buffers and then removes the queued records from them, so
+        /// the same records are not sent again in later batches.
         /// </summary>
         internal void Realizasolicitacao(int loja, string origem)
         {
@@ -160,6 +160,10 @@ namespace Alnolor.MGV7.WM
 
                     TCPIPTOLController.Objeto(loja).AdicionaNaFila(solicitacao);
 
+                    RemoveEnfileirados(this.listaItem, solicitacao.ListaItemLocal);
+                    RemoveEnfileirados(this.listaTextoExpandido, solicitacao.ListaTextoExpandidoLocal);
+                    RemoveEnfileirados(this.listaExclusao, solicitacao.ListaExclusaoLocal);
+
 
                     // Only item and extended-text counts are logged; deletions are queued without
                     // a count.
@@ -174,6 +178,12 @@ namespace Alnolor.MGV7.WM
             {
                 LoggerApp.GeraLog(CategoriaLogAplicacao.Erro, ex, this.GetType().Name, System.Reflection.MethodInfo.GetCurrentMethod().Name);
             }
+        }
+        private void RemoveEnfileirados(ConcurrentDictionary<string, DadosRecebidosWM> lista, Dictionary<string, DadosRecebidosWM> enfileirados)
+        {
+            DadosRecebidosWM removido;
+            foreach (string chave in enfileirados.Keys)
+                lista.TryRemove(chave, out removido);
         }
         /// <summary>
         /// Answers a department query: ACK with the department number when the scale is found, NAK
