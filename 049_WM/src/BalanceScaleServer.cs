@@ -487,11 +487,12 @@ internal sealed class BalanceScaleServer
     {
         try
         {
-            // The field is read twice, here and in the call below, so a concurrent remove in
-            // between can leave it null at the call; the catch then logs that failure.
-            if (_enviaDadosEvent != null)
+            // The field is read once into a local, so a concurrent remove cannot leave it null
+            // at the call.
+            var handler = _enviaDadosEvent;
+            if (handler != null)
             {
-                _enviaDadosEvent(this, new EnvioDadosEvento(remetente, resposta));
+                handler(this, new EnvioDadosEvento(remetente, resposta));
                 LogCargaRemotaTCP.Objeto.GravaLogCargaRemotaTCP(_idServerId, balanca, handleId, resposta,
                     TipoInformacaoCargaRemotaTCP.MensagemEnviada, departamento);
             }
