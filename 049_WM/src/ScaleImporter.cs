@@ -1197,9 +1197,7 @@ internal sealed class ScaleImporter
                     retorno.QtdPorcao = Convert.ToInt32(extract);
 
                     // The serving-size number must be followed by its unit. "G" sets unit 0 and
-                    // "ML" sets unit 1, and each unit is removed from the text. The branch for 2
-                    // compares a two-character slice with "L". Substring(0, 2) throws when fewer
-                    // than two characters remain.
+                    // "ML" sets unit 1, and "L" sets unit 2. Each unit is removed from the text.
                     if (infoNutricionalConverter[0] == 'G')
                     {
                         retorno.UnidadePorcao = 0;
@@ -1207,16 +1205,16 @@ internal sealed class ScaleImporter
                     }
                     else
                     {
-                        string mlOuLEstrage = infoNutricionalConverter.Substring(0, 2);
+                        string mlOuLEstrage = infoNutricionalConverter.Substring(0, Math.Min(2, infoNutricionalConverter.Length));
                         if (mlOuLEstrage == "ML")
                         {
                             retorno.UnidadePorcao = 1;
                             infoNutricionalConverter = infoNutricionalConverter.Substring(2).Trim();
                         }
-                        else if (mlOuLEstrage == "L")
+                        else if (mlOuLEstrage.StartsWith("L", StringComparison.Ordinal))
                         {
                             retorno.UnidadePorcao = 2;
-                            infoNutricionalConverter = infoNutricionalConverter.Substring(2).Trim();
+                            infoNutricionalConverter = infoNutricionalConverter.Substring(1).Trim();
                         }
                     }
                 }
