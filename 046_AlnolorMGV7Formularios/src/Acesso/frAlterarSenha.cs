@@ -115,8 +115,16 @@ namespace Alnolor.MGV7.Formularios.Acesso
                 try
                 {
                     flag = this.Senha_Negocio.Salva();
-                    base.DialogResult = global::System.Windows.Forms.DialogResult.OK;
-                    base.Close();
+                    if (flag)
+                    {
+                        base.DialogResult = global::System.Windows.Forms.DialogResult.OK;
+                        base.Close();
+                    }
+                    else if (this.Senha_Negocio.MensagemErroCadastro != null)
+                    {
+                        this.MontaErroProvider(this.Senha_Negocio.MensagemErroCadastro);
+                        this.MostraMensagem(this.Senha_Negocio.MensagemErroCadastro);
+                    }
                 }
                 catch (global::System.Exception ex)
                 {

@@ -144,9 +144,18 @@ namespace Alnolor.MGV6.Formularios.Acesso
                 try
                 {
                     SenhaSalvaComSucesso = this.Senha_Negocio.Salva();
-                    // The dialog closes with OK whenever Salva returns without throwing.
-                    this.DialogResult = DialogResult.OK;
-                    this.Close();
+                    // The dialog closes with OK only when Salva reports success.
+                    if (SenhaSalvaComSucesso)
+                    {
+                        this.DialogResult = DialogResult.OK;
+                        this.Close();
+                    }
+                    else if (this.Senha_Negocio.MensagemErroCadastro != null)
+                    {
+                        MontaErroProvider(this.Senha_Negocio.MensagemErroCadastro);
+
+                        MostraMensagem(this.Senha_Negocio.MensagemErroCadastro);
+                    }
                 }
                 catch (Exception ex)
                 {
