@@ -59,7 +59,7 @@ namespace Alnolor.MGV7.Formularios.Acesso
 
         private void frInstandoSQL_Paint(object sender, PaintEventArgs e)
         {
-            Refresh();
+            Update();
         }
 
         private void backgroundWorker_DoWork(object sender, DoWorkEventArgs e)
@@ -98,6 +98,8 @@ namespace Alnolor.MGV7.Formularios.Acesso
 
         private void backgroundWorker_RunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e)
         {
+            if (e.Error != null)
+                LoggerApp.GeraLogCRTCP_TXT(e.Error.ToString());
             Close();
         }
 
