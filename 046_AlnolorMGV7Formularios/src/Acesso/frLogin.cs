@@ -310,13 +310,11 @@ using Logger = Alnolor.Componentes.Logger;
 
         private void frLogin_Activated(object sender, EventArgs e)
         {
-            // When both conditions hold, the second Focus wins, so the login box always ends up
-            // focused while the panel is shown.
             if (pnlUserSenha.Visible && txtSenha.Visible && txtSenha.Text.Trim().Length > 0)
             {
                 txtSenha.Focus();
             }
-            if (pnlUserSenha.Visible && txtLogin.Visible)
+            else if (pnlUserSenha.Visible && txtLogin.Visible)
             {
                 txtLogin.Focus();
             }

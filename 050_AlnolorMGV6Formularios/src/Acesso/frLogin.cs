@@ -275,7 +275,7 @@ namespace Alnolor.MGV6.Formularios.Acesso
             if (pnlUserSenha.Visible && txtSenha.Visible && (txtSenha.Text.Trim().Length > 0))
                 txtSenha.Focus();
             
-            if (pnlUserSenha.Visible && txtLogin.Visible)
+            else if (pnlUserSenha.Visible && txtLogin.Visible)
                 txtLogin.Focus();
         }
     }
