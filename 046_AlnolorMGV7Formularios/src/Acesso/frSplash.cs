@@ -179,6 +179,7 @@ namespace Alnolor.MGV7.Formularios.Acesso
                     }
                     catch(Exception exc)
                     {
+                        conexaoValida = false;
                         LoggerApp.GeraLog(Alnolor.Componentes.Logger.CategoriaLogAplicacao.ERROR, exc,
                                                               GetType().ToString(), System.Reflection.MethodBase.GetCurrentMethod().Name);
                     }
