@@ -129,7 +129,7 @@ namespace Alnolor.MGV6.Formularios {
             // new on the first check.
             DateTime dtultimaVerificacao = DateTime.Now.AddMinutes(-1);
 			//Verifica a cada minuto se a data da ultima verificacao do sistema global foi atualizada
-			while (estadoThread != EnumEstadoThreadContingencia.Inativa){
+			while (estadoThread != EnumEstadoThreadContingencia.Inativa && this.threadMonitoraContigencia == Thread.CurrentThread){
                 // The stopwatch starts stopped at zero with a wait of 0, so the first check runs
                 // immediately; after that checks come every 60000 ms.
                 if(estadoThread == EnumEstadoThreadContingencia.Ativa && sw.ElapsedMilliseconds >= tempoEntreMetodoms) {
