@@ -89,9 +89,9 @@ namespace Alnolor.MGV6.Formularios.Base
 
         protected override void Dispose(bool disposing)
         {
-            if (disposing && (FComponents != null))
+            if (disposing && (components != null))
             {
-                FComponents.Dispose();
+                components.Dispose();
             }
             base.Dispose(disposing);
         }
