@@ -390,16 +390,16 @@ namespace Alnolor.MGV6.Formularios.Base {
         /// Modal: blocks until the timed dialog closes.
         /// </summary>
         public DialogResult ExibeMensagemPersonalizada(int segundos, string mensagem, string titulo, bool erro) {
-            frMensagemComTempo frMens = new frMensagemComTempo(segundos, mensagem, titulo, erro);
-            return frMens.ShowDialog();
+            using (frMensagemComTempo frMens = new frMensagemComTempo(segundos, mensagem, titulo, erro))
+                return frMens.ShowDialog();
         }
 
         public DialogResult ExibeMensagemPersonalizada(int segundos, int tagMensagem, int tagTitulo, bool erro) {
             TraducaoAlnolor traducao = TraducaoAlnolor.ObtemInstancia();
             string tituloTraduzido = traducao.TraduzTag(tagTitulo);
             string mensagemTraduzida = traducao.TraduzTag(tagMensagem);
-            frMensagemComTempo frMens = new frMensagemComTempo(segundos, mensagemTraduzida, tituloTraduzido, erro);
-            return frMens.ShowDialog();
+            using (frMensagemComTempo frMens = new frMensagemComTempo(segundos, mensagemTraduzida, tituloTraduzido, erro))
+                return frMens.ShowDialog();
         }
 
         public DialogResult ExibeMensagemPersonalizada(int segundos, int tagMensagem, int tagTitulo, bool erro, bool exibeBotaoAlternativo, string textoBotaoAlternativo, out bool botaoAlternativoPressionado) {
@@ -411,11 +411,12 @@ namespace Alnolor.MGV6.Formularios.Base {
         public DialogResult ExibeMensagemPersonalizada(int segundos, string mensagem, int tagTitulo, bool erro, bool exibeBotaoAlternativo, string textoBotaoAlternativo, out bool botaoAlternativoPressionado) {
             TraducaoAlnolor traducao = TraducaoAlnolor.ObtemInstancia();
             string tituloTraduzido = traducao.TraduzTag(tagTitulo);
-            frMensagemComTempo frMens = new frMensagemComTempo(segundos, mensagem, tituloTraduzido, erro, exibeBotaoAlternativo, textoBotaoAlternativo);
-            DialogResult resultado = frMens.ShowDialog();
-            // Read after ShowDialog returns, once the user's choice is known.
-            botaoAlternativoPressionado = frMens.BotaoAlternativoPressionado;
-            return resultado;
+            using (frMensagemComTempo frMens = new frMensagemComTempo(segundos, mensagem, tituloTraduzido, erro, exibeBotaoAlternativo, textoBotaoAlternativo)) {
+                DialogResult resultado = frMens.ShowDialog();
+                // Read after ShowDialog returns, once the user's choice is known.
+                botaoAlternativoPressionado = frMens.BotaoAlternativoPressionado;
+                return resultado;
+            }
         }
 
         private void frBase_Load(object sender, EventArgs e) {
@@ -430,11 +431,12 @@ namespace Alnolor.MGV6.Formularios.Base {
         /// </summary>
         public bool AssociacaoManual(bool testaExistenciaBalanca) {
             if (testaExistenciaBalanca) {
-                BalancaNegocio balancaNegocio = new BalancaNegocio(InformacoesMGV.LojaLogada.CodigoInt);
-                bool existeBalancaCadastradaNaLoja = balancaNegocio.ContaRegistros() > 0;
+                using (BalancaNegocio balancaNegocio = new BalancaNegocio(InformacoesMGV.LojaLogada.CodigoInt)) {
+                    bool existeBalancaCadastradaNaLoja = balancaNegocio.ContaRegistros() > 0;
 
-                if (!existeBalancaCadastradaNaLoja)
-                    return false;
+                    if (!existeBalancaCadastradaNaLoja)
+                        return false;
+                }
             }
 
             using (BalancaNegocio bn = new BalancaNegocio(InformacoesMGV.LojaLogada.CodigoInt)) {
