@@ -16,7 +16,7 @@ namespace Alnolor.MGV7.Formularios.Base
     public partial class frCfgConexaoCentral : frBase
     {        
         private string FErroSalvarLojas;
-        private string FErroConfiguracao;
+        private string FErroConfiguracao = "A conexão com o banco central não foi configurada.";
         private string FBancoSeraAtualizado;
         private string FBancoNaoEhGlobal;
         private string FMsgMGVSeraAtualizado;
