@@ -211,6 +211,7 @@ namespace Alnolor.MGV7.Formularios.Base
                     if (!metodosBDFerramentas.EhBancoDadosLoja(strcon))
                     {
                         Mensagem.Alerta(this, FNaoEhBancoDeLoja);
+                        loja.Codigo = strCodigo;
                         // After rejecting a database that is not a store database, the connection
                         // dialog is reopened. Each further rejection nests another call.
                         btnConfigDb_Click(sender, e);
@@ -415,6 +416,7 @@ namespace Alnolor.MGV7.Formularios.Base
             if (!ValidaDados())
             {
                 MostraMensagem(FErroCampoObrigatorio);
+                return;
             }
             else
             {

@@ -279,6 +279,7 @@ namespace Alnolor.MGV6.Formularios.Base
                             if (!mbd.EhBancoDadosLoja(strConn))
                             {
                                 Mensagem.Alerta(this, FNaoEhBancoDeLoja);
+                                loja.Codigo = codLojaAux;
                                 // Reopens the database picker until a store database is chosen or
                                 // the picker is cancelled.
                                 btnConfigDb_Click(sender, e);
@@ -433,6 +434,7 @@ namespace Alnolor.MGV6.Formularios.Base
                 if (!ValidaDados())
                 {
                     MostraMensagem(FErroCampoObrigatorio);
+                    return;
                 }
                 else
                 {
@@ -453,7 +455,7 @@ namespace Alnolor.MGV6.Formularios.Base
                     Close();
                 }
 
-                // Runs in central mode after the validation branch, even once the dialog has
+                // Runs in central mode once validation has passed, even after the dialog has
                 // closed. A failure only shows an error; DialogResult stays as set.
                 if (InformacoesMGV.ModoCentral)
                 {
