@@ -105,6 +105,7 @@ using Logger = Alnolor.Componentes.Logger;
                     this.FAcessosPerfilLojaNegocio.NovoRegistro = true;
                     this.FAcessosPerfilLojaNegocio.AcessosPerfilLojaTO = acessosPerfilLojaTO;
                     this.FAcessosPerfilLojaNegocio.Salva();
+                    this.FAcessosPerfilLojaNegocio.Dispose();
                 }
             }
             catch (Exception ex)
