@@ -162,14 +162,16 @@ namespace Alnolor.MGV6.Formularios.Base
 			string codigoSelecionado = string.Empty;
 			try
 			{
-				frPesquisaAvancada pesquisa = this.CriaFormularioPesquisaAvancadaEx(pXmlPesquisa, pNegocio);
+				using (frPesquisaAvancada pesquisa = this.CriaFormularioPesquisaAvancadaEx(pXmlPesquisa, pNegocio))
+				{
 				
 
-				if (pesquisa != null)
-					if (pesquisa.ShowDialog() == DialogResult.OK)
-					{
-						codigoSelecionado = pesquisa.CodigoSelecionado;
-					}
+					if (pesquisa != null)
+						if (pesquisa.ShowDialog() == DialogResult.OK)
+						{
+							codigoSelecionado = pesquisa.CodigoSelecionado;
+						}
+				}
 			}
 			catch (Exception ex)
 			{
