@@ -109,6 +109,8 @@ namespace Alnolor.MGV7.Formularios.Base
 
         private void DefineCampoCorrente(CampoVO campoCorrente)
         {
+                    while (pControleDinamico.Controls.Count > 0)
+                        pControleDinamico.Controls[0].Dispose();
                     pControleDinamico.Controls.Clear();
                 dataGridGeneric.DataSource = null;
 
@@ -563,7 +565,7 @@ namespace Alnolor.MGV7.Formularios.Base
             if (FFiltroHerdado.Trim() != String.Empty)
             {
                 if (filtro.Trim() != String.Empty)
-                    filtroCompleto = filtroCompleto + " AND " + FFiltroHerdado;
+                    filtroCompleto = "(" + filtroCompleto + ") AND (" + FFiltroHerdado + ")";
                 else
                     filtroCompleto = FFiltroHerdado;
             }
