@@ -350,8 +350,10 @@ namespace Alnolor.MGV6.Formularios.Base
                     // for the detail form.
                     EtiquetaTO etiqueta = etiquetaNegocio.SelecionaPorCodigo(codigoEtiqueta, true);        
         
-                    frDetalheEtiqueta frDetalhe = new frDetalheEtiqueta(etiqueta);
-                    frDetalhe.ShowDialog();
+                    using (frDetalheEtiqueta frDetalhe = new frDetalheEtiqueta(etiqueta))
+                    {
+                        frDetalhe.ShowDialog();
+                    }
                 }
                 else
                 {
