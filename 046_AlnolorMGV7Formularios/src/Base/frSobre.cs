@@ -156,8 +156,10 @@ namespace Alnolor.MGV7.Formularios.Base
 
         private void lnkInfoEtq_Click(object sender, EventArgs e)
         {
-            frLojasDetalheBcoEtiqueta f = new frLojasDetalheBcoEtiqueta();
-            f.ShowDialog();
+            using (frLojasDetalheBcoEtiqueta f = new frLojasDetalheBcoEtiqueta())
+            {
+                f.ShowDialog();
+            }
         }
 
         private void lbSite_LinkClicked(object sender, LinkLabelLinkClickedEventArgs e)
