@@ -209,9 +209,11 @@ namespace Alnolor.MGV7.Formularios.Comuns.AutoManager
         {
             Type formulario = typeof(T);
             string nomeAssembly = formulario.FullName;
-            T form = (T)formulario.Assembly.CreateInstance(nomeAssembly);
-            if (form.IsDisposed == false)
-                form.ShowDialog();
+            using (T form = (T)formulario.Assembly.CreateInstance(nomeAssembly))
+            {
+                if (form.IsDisposed == false)
+                    form.ShowDialog();
+            }
         }
 
         /// <param name="sender">Sender da origem do evento.</param>
