@@ -102,8 +102,15 @@ namespace Alnolor.MGV7.Formularios.Comuns.AutoManager
                 // is ignored and the fields keep what they showed.
                 FTipoBalancaNegocio.SelecionaPorCodigo(Int32.Parse(cbTipoBalanca.SelectedValue.ToString()), true, true);
 			}
-            catch (Exception)
+            catch (FormatException)
             {
+            }
+            catch (NullReferenceException)
+            {
+            }
+            catch (Exception ex)
+            {
+                TrataException(ex);
                 
             }
         }
@@ -158,8 +165,9 @@ namespace Alnolor.MGV7.Formularios.Comuns.AutoManager
                 // so any edits are dropped.
                 FTipoBalancaNegocio.SelecionaPorCodigo(Int32.Parse(cbTipoBalanca.SelectedValue.ToString()), true, true);
             }
-            catch (Exception)
+            catch (Exception ex)
             {
+                TrataException(ex);
                 
             }            
         }
@@ -167,6 +175,8 @@ namespace Alnolor.MGV7.Formularios.Comuns.AutoManager
         private void frConfigurarHardware_OnSalvar(object sender, EventArgs e)
         {
             TraducaoAlnolor idiomaTO = TraducaoAlnolor.ObtemInstancia();
+
+            FProvedorErros.Clear();
 
             // If the base validation fails, no per-field error is set here.
             if (!ValidaDados())
