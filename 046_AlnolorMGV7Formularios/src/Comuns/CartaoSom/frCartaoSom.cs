@@ -80,7 +80,7 @@ namespace Alnolor.MGV7.Formularios.Comuns.CartaoSom
 				bool flag = !ValidaDados();
 				// Minimum stays at the default 0, so the rule that the value must be above zero is
 				// enforced here. It runs after ValidaDados so every error is marked in one pass.
-				if (txtValor.Value <= 0m)
+				if (Math.Round(txtValor.Value, MidpointRounding.AwayFromZero) <= 0m)
 				{
 					ErrorProviderCad.SetError(txtValor, instancia.TraduzTag(115042));
 					flag = true;
@@ -98,8 +98,8 @@ namespace Alnolor.MGV7.Formularios.Comuns.CartaoSom
 				FcartaoSomNegocio.cartaoSomTo.Data = DateTime.Now;
 				FcartaoSomNegocio.cartaoSomTo.Observacao = txtObservacao.Text.Trim();
 				FcartaoSomNegocio.cartaoSomTo.Descricao = txtDescricao.Text.Trim();
-				// Maximum 99999 with no decimals, so the cast to int is exact.
-				FcartaoSomNegocio.cartaoSomTo.Valor = (int)txtValor.Value;
+				// Maximum 99999 with no decimals shown, so the value is rounded as displayed before the cast to int.
+				FcartaoSomNegocio.cartaoSomTo.Valor = (int)Math.Round(txtValor.Value, MidpointRounding.AwayFromZero);
 			}
 			catch (Exception ex)
 			{
