@@ -509,10 +509,10 @@ namespace Alnolor.MGV7.Formularios.Comuns.Configuracao
                 listaComboBalanca.Add(FormataCodigoBalancaParaCombobox(balanca.Codigo));
             }
 
-            // The item is selected before the data source is assigned, while the flag is still
-            // true.
-            cbBalanca.SelectedItem = listaComboBalanca[0];
+            // The flag is cleared before the item is selected, so the selection change does not
+            // run a full reload before the direct load below.
             FFlagControleListaBalanca = false;
+            cbBalanca.SelectedItem = listaComboBalanca[0];
             cbBalanca.DataSource = listaComboBalanca;
             FFlagControleListaBalanca = true;
             FListaComboBalanca = listaComboBalanca;

@@ -48,6 +48,7 @@ namespace Alnolor.MGV6.Formularios.Comuns.Configuracao
 
             SolidBrush fillBrush = new SolidBrush(tcEntidades.TabPages[e.Index].BackColor);
             e.Graphics.FillRectangle(fillBrush, tabRect);
+            fillBrush.Dispose();
 
             float txtTamanho = e.Graphics.MeasureString(tcEntidades.TabPages[e.Index].Text, this.tcEntidades.Font).Width;
             // The text is centered horizontally; for example, a 100-pixel tab with 60 pixels of
@@ -508,9 +509,9 @@ namespace Alnolor.MGV6.Formularios.Comuns.Configuracao
                 LListaBalancaCombobox.Add(FormataCodigoBalancaParaCombobox(balanca.Codigo));
             }
 
+            FFlagControleListaBalanca = false;
             cbBalanca.SelectedItem = LListaBalancaCombobox[0];
 
-            FFlagControleListaBalanca = false;
             cbBalanca.DataSource = LListaBalancaCombobox;
             FFlagControleListaBalanca = true;
             FListaComboBalanca = LListaBalancaCombobox;
