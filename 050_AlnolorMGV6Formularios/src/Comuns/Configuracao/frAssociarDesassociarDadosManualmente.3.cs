@@ -280,6 +280,7 @@ namespace Alnolor.MGV6.Formularios.Comuns.Configuracao
             {
                 gvItensDisponiveis.DataSource = new BindingList<ItemTO>();
                 gvItensAssociados.DataSource = new BindingList<ItemTO>();
+                gvItensInativos.DataSource = new BindingList<ItemTO>();
                 gvDepartamentos.DataSource = new BindingList<DepartamentoTO>();
                 txtQuantidadePermitida.Text = string.Empty;
                 txtQuantidadeUtilizada.Text = string.Empty;
@@ -575,7 +576,8 @@ namespace Alnolor.MGV6.Formularios.Comuns.Configuracao
                     List<AbstractTO> listaADesassociar = RecuperaDadosADesassociar(FAbaGridAssociados[pAbaCorrente]);
                     // The form is checked for IsDisposed before it is shown, since creating the
                     // dialog may already have closed it.
-                    frDesassociaBal = new frAssociaDesassociaBalanca(false, listaADesassociar, FAbaEntidade[pAbaCorrente], FBalancaTO);
+                    using (frDesassociaBal = new frAssociaDesassociaBalanca(false, listaADesassociar, FAbaEntidade[pAbaCorrente], FBalancaTO))
+                    {
                     if (!frDesassociaBal.IsDisposed)
                     {
                         if (frDesassociaBal.ShowDialog() != DialogResult.Abort)
@@ -584,6 +586,7 @@ namespace Alnolor.MGV6.Formularios.Comuns.Configuracao
                         }
 
                         EfetuaConsulta(true);
+                    }
                     }
                 }
                 else
