@@ -57,7 +57,8 @@ namespace Alnolor.MGV7.Formularios.Comuns.Configuracao
                 CapacidadeTO capacidadeTO = new CapacidadeTO();
                 // Capacity is queried for sounds only; the items tab queries its own data type,
                 // and both write to the same text boxes.
-                capacidadeTO = new LimiteDadosNegocio(InformacoesMGV.LojaLogada.CodigoInt).ConsultaCapacidade(TipoDadoEnum.Som, balancaTO);
+                using (LimiteDadosNegocio limiteDadosNegocio = new LimiteDadosNegocio(InformacoesMGV.LojaLogada.CodigoInt))
+                    capacidadeTO = limiteDadosNegocio.ConsultaCapacidade(TipoDadoEnum.Som, balancaTO);
                 txtQuantidadePermitida.Text = capacidadeTO.QtdPermitida.ToString();
                 txtQuantidadeUtilizada.Text = capacidadeTO.QtdUtilizada.ToString();
                 txtEspacoLivre.Text = capacidadeTO.EspacoLivre.ToString();
@@ -316,6 +317,7 @@ namespace Alnolor.MGV7.Formularios.Comuns.Configuracao
                 // The same capacity object is reused for the special codes query; only its used
                 // count is shown.
                 capacidadeTO = LimiteDadosNegocio.ConsultaCapacidade(TipoDadoEnum.Codigos, balancaTO);
+                LimiteDadosNegocio.Dispose();
                 txtCodigosEspeciais.Text = capacidadeTO.QtdUtilizada.ToString();
             }
             else

@@ -71,6 +71,7 @@ namespace Alnolor.MGV7.Formularios.Comuns.Configuracao
                     CapacidadeTO capacidadeTO = new CapacidadeTO();
                     LimiteDadosNegocio limiteDadosNegocio = new LimiteDadosNegocio(InformacoesMGV.LojaLogada.CodigoInt);
                     capacidadeTO = limiteDadosNegocio.ConsultaCapacidade(TipoDadoEnum.IMAGEM, balancaTO);
+                    limiteDadosNegocio.Dispose();
                     txtQuantidadePermitida.Text = capacidadeTO.QtdPermitida.ToString();
                     txtQuantidadeUtilizada.Text = capacidadeTO.QtdUtilizada.ToString();
                     txtEspacoLivre.Text = capacidadeTO.EspacoLivre.ToString();
@@ -139,6 +140,7 @@ namespace Alnolor.MGV7.Formularios.Comuns.Configuracao
                     CapacidadeTO capacidadeTO = new CapacidadeTO();
                     LimiteDadosNegocio limiteDadosNegocio = new LimiteDadosNegocio(InformacoesMGV.LojaLogada.CodigoInt);
                     capacidadeTO = limiteDadosNegocio.ConsultaCapacidade(TipoDadoEnum.INFORMACAO_EXTRA, balancaTO);
+                    limiteDadosNegocio.Dispose();
                     txtQuantidadePermitida.Text = capacidadeTO.QtdPermitida.ToString();
                     txtQuantidadeUtilizada.Text = capacidadeTO.QtdUtilizada.ToString();
                     txtEspacoLivre.Text = capacidadeTO.EspacoLivre.ToString();
@@ -195,6 +197,7 @@ namespace Alnolor.MGV7.Formularios.Comuns.Configuracao
                     CapacidadeTO capacidadeTO = new CapacidadeTO();
                     LimiteDadosNegocio limiteDadosNegocio = new LimiteDadosNegocio(InformacoesMGV.LojaLogada.CodigoInt);
                     capacidadeTO = limiteDadosNegocio.ConsultaCapacidade(TipoDadoEnum.INFORMACAO_NUTRICIONAL, balancaTO);
+                    limiteDadosNegocio.Dispose();
                     txtQuantidadePermitida.Text = capacidadeTO.QtdPermitida.ToString();
                     txtQuantidadeUtilizada.Text = capacidadeTO.QtdUtilizada.ToString();
                     txtEspacoLivre.Text = capacidadeTO.EspacoLivre.ToString();
@@ -252,6 +255,7 @@ namespace Alnolor.MGV7.Formularios.Comuns.Configuracao
                     CapacidadeTO capacidadeTO = new CapacidadeTO();
                     LimiteDadosNegocio limiteDadosNegocio = new LimiteDadosNegocio(InformacoesMGV.LojaLogada.CodigoInt);
                     capacidadeTO = limiteDadosNegocio.ConsultaCapacidade(TipoDadoEnum.GRUPO_DE_FRACIONADOR, balancaTO);
+                    limiteDadosNegocio.Dispose();
                     txtQuantidadePermitida.Text = capacidadeTO.QtdPermitida.ToString();
                     txtQuantidadeUtilizada.Text = capacidadeTO.QtdUtilizada.ToString();
                     txtEspacoLivre.Text = capacidadeTO.EspacoLivre.ToString();
@@ -308,6 +312,7 @@ namespace Alnolor.MGV7.Formularios.Comuns.Configuracao
                     CapacidadeTO capacidadeTO = new CapacidadeTO();
                     LimiteDadosNegocio limiteDadosNegocio = new LimiteDadosNegocio(InformacoesMGV.LojaLogada.CodigoInt);
                     capacidadeTO = limiteDadosNegocio.ConsultaCapacidade(TipoDadoEnum.TARA, balancaTO);
+                    limiteDadosNegocio.Dispose();
                     txtQuantidadePermitida.Text = capacidadeTO.QtdPermitida.ToString();
                     txtQuantidadeUtilizada.Text = capacidadeTO.QtdUtilizada.ToString();
                     txtEspacoLivre.Text = capacidadeTO.EspacoLivre.ToString();
@@ -366,6 +371,7 @@ namespace Alnolor.MGV7.Formularios.Comuns.Configuracao
                     CapacidadeTO capacidadeTO = new CapacidadeTO();
                     LimiteDadosNegocio limiteDadosNegocio = new LimiteDadosNegocio(InformacoesMGV.LojaLogada.CodigoInt);
                     capacidadeTO = limiteDadosNegocio.ConsultaCapacidade(TipoDadoEnum.FORNECEDOR, balancaTO);
+                    limiteDadosNegocio.Dispose();
                     txtQuantidadePermitida.Text = capacidadeTO.QtdPermitida.ToString();
                     txtQuantidadeUtilizada.Text = capacidadeTO.QtdUtilizada.ToString();
                     txtEspacoLivre.Text = capacidadeTO.EspacoLivre.ToString();

@@ -723,6 +723,7 @@ namespace Alnolor.MGV6.Formularios.Comuns.Configuracao
                 // Capacity is counted for linked sounds on this scale; permitted, used and free
                 // amounts are shown exactly as returned.
                 LCapacidadeTO = LLimiteDadosNegocio.ConsultaCapacidade(TipoDadoEnum.SonAssociado, balancaTO);
+                LLimiteDadosNegocio.Dispose();
 
                 txtQuantidadePermitida.Text = LCapacidadeTO.QtdPermitida.ToString();
                 txtQuantidadeUtilizada.Text = LCapacidadeTO.QtdUtilizada.ToString();

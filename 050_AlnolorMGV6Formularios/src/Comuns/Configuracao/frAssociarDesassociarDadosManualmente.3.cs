@@ -274,6 +274,7 @@ namespace Alnolor.MGV6.Formularios.Comuns.Configuracao
                 txtEspacoLivre.Text = capBalanca.EspacoLivre.ToString();
 
                 capBalanca = limiteDadosNegocio.ConsultaCapacidade(TipoDadoEnum.QT_CODIGOS_ESPECIAIS, balancaTO);
+                limiteDadosNegocio.Dispose();
                 txtCodigosEspeciais.Text = capBalanca.QtdUtilizada.ToString();
             }
             else

@@ -69,6 +69,7 @@ namespace Alnolor.MGV6.Formularios.Comuns.Configuracao
                     // The capacity lookup is keyed by data type, so each tab reports memory for
                     // its own kind of data only.
                     capacidadeTO = limiteDadosNegocio.ConsultaCapacidade(TipoDadoEnum.ConsultaCamposExtra1, balancaTO);
+                    limiteDadosNegocio.Dispose();
 
                     txtQuantidadePermitida.Text = capacidadeTO.QtdPermitida.ToString();
                     txtQuantidadeUtilizada.Text = capacidadeTO.QtdUtilizada.ToString();
@@ -135,6 +136,7 @@ namespace Alnolor.MGV6.Formularios.Comuns.Configuracao
                     gvCamposExtra2Associados.ClearSelection();
 
                     capacidadeTO = limiteDadosNegocio.ConsultaCapacidade(TipoDadoEnum.ConsultaCamposExtra2, balancaTO);
+                    limiteDadosNegocio.Dispose();
 
                     txtQuantidadePermitida.Text = capacidadeTO.QtdPermitida.ToString();
                     txtQuantidadeUtilizada.Text = capacidadeTO.QtdUtilizada.ToString();
@@ -198,6 +200,7 @@ namespace Alnolor.MGV6.Formularios.Comuns.Configuracao
                     gvCamposExtra3Associados.ClearSelection();
 
                     capacidadeTO = limiteDadosNegocio.ConsultaCapacidade(TipoDadoEnum.ConsultaCamposExtra3, balancaTO);
+                    limiteDadosNegocio.Dispose();
 
                     txtQuantidadePermitida.Text = capacidadeTO.QtdPermitida.ToString();
                     txtQuantidadeUtilizada.Text = capacidadeTO.QtdUtilizada.ToString();
@@ -260,6 +263,7 @@ namespace Alnolor.MGV6.Formularios.Comuns.Configuracao
                     gvCamposExtra4Associados.ClearSelection();
 
                     capacidadeTO = limiteDadosNegocio.ConsultaCapacidade(TipoDadoEnum.ConsultaCamposExtra4, balancaTO);
+                    limiteDadosNegocio.Dispose();
 
                     txtQuantidadePermitida.Text = capacidadeTO.QtdPermitida.ToString();
                     txtQuantidadeUtilizada.Text = capacidadeTO.QtdUtilizada.ToString();
@@ -382,10 +386,14 @@ namespace Alnolor.MGV6.Formularios.Comuns.Configuracao
                 }
                 else
                 {
-                    // Only the available grid and the all-media grid are rebound to an empty list
-                    // here. The per-type media grids keep whatever they held before.
+                    // The available grid, the all-media grid and the per-type media grids are all
+                    // rebound to an empty list here.
                     gvMidiasDisponiveis.DataSource = new List<MidiaTO>();
                     gvMidiasAssociadas.DataSource =  new List<MidiaTO>();
+                    gvMidiasAssociadasVideosEImagens.DataSource = new List<MidiaTO>();
+                    gvMidiasAssociadasImagensPromocionais.DataSource = new List<MidiaTO>();
+                    gvMidiasAssociadasImagensPromocionaisAA.DataSource = new List<MidiaTO>();
+                    gvMidiasAssociadasImagensBotaoAA.DataSource = new List<MidiaTO>();
                   
                     txtQuantidadePermitida.Text = String.Empty;
                     txtQuantidadeUtilizada.Text = String.Empty;
@@ -441,6 +449,7 @@ namespace Alnolor.MGV6.Formularios.Comuns.Configuracao
                     gvConservacoesAssociadas.ClearSelection();
 
                     capacidadeTO = limiteDadosNegocio.ConsultaCapacidade(TipoDadoEnum.ConsultaConservacao, balancaTO);
+                    limiteDadosNegocio.Dispose();
 
                     txtQuantidadePermitida.Text = capacidadeTO.QtdPermitida.ToString();
                     txtQuantidadeUtilizada.Text = capacidadeTO.QtdUtilizada.ToString();
@@ -510,6 +519,7 @@ namespace Alnolor.MGV6.Formularios.Comuns.Configuracao
                     // Capacity is still queried when the code was empty. What it returns in that
                     // case depends on LimiteDadosNegocio.
                     capacidadeTO = limiteDadosNegocio.ConsultaCapacidade(TipoDadoEnum.ConsultaImagens, balancaTO);
+                    limiteDadosNegocio.Dispose();
 
                     txtQuantidadePermitida.Text = capacidadeTO.QtdPermitida.ToString();
                     txtQuantidadeUtilizada.Text = capacidadeTO.QtdUtilizada.ToString();

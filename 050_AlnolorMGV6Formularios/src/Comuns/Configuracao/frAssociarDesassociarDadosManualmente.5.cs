@@ -72,6 +72,7 @@ namespace Alnolor.MGV6.Formularios.Comuns.Configuracao
                     // last decides what they show, so this call must stay after the grids are
                     // filled.
                     capacidadeTO = limiteDadosNegocio.ConsultaCapacidade(TipoDadoEnum.InformacaoExtra, balancaTO);
+                    limiteDadosNegocio.Dispose();
                     txtQuantidadePermitida.Text = capacidadeTO.QtdPermitida.ToString();
                     txtQuantidadeUtilizada.Text = capacidadeTO.QtdUtilizada.ToString();
                     txtEspacoLivre.Text = capacidadeTO.EspacoLivre.ToString();
@@ -137,6 +138,7 @@ namespace Alnolor.MGV6.Formularios.Comuns.Configuracao
                     gvInformacoesNutricionaisAssociadas.ClearSelection();
                     // This overwrites the shared capacity boxes with the nutrition figures.
                     capacidadeTO = limiteDadosNegocio.ConsultaCapacidade(TipoDadoEnum.InformacaoNutricional, balancaTO);
+                    limiteDadosNegocio.Dispose();
                     txtQuantidadePermitida.Text = capacidadeTO.QtdPermitida.ToString();
                     txtQuantidadeUtilizada.Text = capacidadeTO.QtdUtilizada.ToString();
                     txtEspacoLivre.Text = capacidadeTO.EspacoLivre.ToString();
@@ -196,6 +198,7 @@ namespace Alnolor.MGV6.Formularios.Comuns.Configuracao
                     gvFracionadoresAssociados.ClearSelection();
                     // Portioning capacity fills the same shared boxes as the other tabs.
                     capacidadeTO = limiteDadosNegocio.ConsultaCapacidade(TipoDadoEnum.Fracionador, balancaTO);
+                    limiteDadosNegocio.Dispose();
                     txtQuantidadePermitida.Text = capacidadeTO.QtdPermitida.ToString();
                     txtQuantidadeUtilizada.Text = capacidadeTO.QtdUtilizada.ToString();
                     txtEspacoLivre.Text = capacidadeTO.EspacoLivre.ToString();
@@ -253,6 +256,7 @@ namespace Alnolor.MGV6.Formularios.Comuns.Configuracao
                     gvTarasAssociadas.DataSource = tarasAssociadas;
                     gvTarasAssociadas.ClearSelection();
                     capacidadeTO = limiteDadosNegocio.ConsultaCapacidade(TipoDadoEnum.Taras, balancaTO);
+                    limiteDadosNegocio.Dispose();
                     txtQuantidadePermitida.Text = capacidadeTO.QtdPermitida.ToString();
                     txtQuantidadeUtilizada.Text = capacidadeTO.QtdUtilizada.ToString();
                     txtEspacoLivre.Text = capacidadeTO.EspacoLivre.ToString();
@@ -314,6 +318,7 @@ namespace Alnolor.MGV6.Formularios.Comuns.Configuracao
                     MostraEscondeColunaArquivoTextoFornecedor();
                     gvFornecedoresAssociados.ClearSelection();
                     capacidadeTO = limiteDadosNegocio.ConsultaCapacidade(TipoDadoEnum.Fornecedor, balancaTO);
+                    limiteDadosNegocio.Dispose();
                     txtQuantidadePermitida.Text = capacidadeTO.QtdPermitida.ToString();
                     txtQuantidadeUtilizada.Text = capacidadeTO.QtdUtilizada.ToString();
                     txtEspacoLivre.Text = capacidadeTO.EspacoLivre.ToString();
