@@ -322,6 +322,10 @@ namespace Alnolor.MGV7.Formularios.Comuns.Configuracao
         private void tcMidiasAssociadas_SelectedIndexChanged(object sender, EventArgs e)
         {
             this.gvMidiasAssociadas.ClearSelection();
+            this.gvMidiasAssociadasVideosEImagens.ClearSelection();
+            this.gvMidiasAssociadasImagensPromocionais.ClearSelection();
+            this.gvMidiasAssociadasImagensPromocionaisAA.ClearSelection();
+            this.gvMidiasAssociadasImagensBotaoAA.ClearSelection();
         }
 
         private void btnMoverAcimaImagem_Click(object sender, EventArgs e)

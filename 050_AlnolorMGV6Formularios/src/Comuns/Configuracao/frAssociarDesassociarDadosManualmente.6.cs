@@ -297,6 +297,10 @@ namespace Alnolor.MGV6.Formularios.Comuns.Configuracao
     private void tcMidiasAssociadas_SelectedIndexChanged(object sender, EventArgs e)
     {
       gvMidiasAssociadas.ClearSelection();
+      gvMidiasAssociadasVideosEImagens.ClearSelection();
+      gvMidiasAssociadasImagensPromocionais.ClearSelection();
+      gvMidiasAssociadasImagensPromocionaisAA.ClearSelection();
+      gvMidiasAssociadasImagensBotaoAA.ClearSelection();
     }
 
     private void btnMoverAcimaImagem_Click(object sender, EventArgs e)
