@@ -23,7 +23,7 @@ namespace Alnolor.MGV7.Formularios.Comuns.Configuracao
         private void tcEntidades_Selecting(object sender, TabControlCancelEventArgs e)
         {
             if (cbBalanca.SelectedItem != null &&
-                    tcEntidades.SelectedTab != pItens && tcEntidades.SelectedTab != pInformacoesExtras)
+                    e.TabPage != pItens && e.TabPage != pInformacoesExtras)
             {
                 // The two family entries stand for several scale types merged into one combo item;
                 // for them only the items and extra-information tabs can be opened, so switching

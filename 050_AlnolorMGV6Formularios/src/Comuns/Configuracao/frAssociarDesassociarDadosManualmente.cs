@@ -513,12 +513,12 @@ namespace Alnolor.MGV6.Formularios.Comuns.Configuracao
 		private void tcEntidades_Selecting(object sender, TabControlCancelEventArgs e)
 		{
 			// With no scale selected (SelectedItem null), every tab can be selected.
-			if ((cbBalanca.SelectedItem != null) && (tcEntidades.SelectedTab != pItens && tcEntidades.SelectedTab != pInformacoesExtras))
+			if ((cbBalanca.SelectedItem != null) && (e.TabPage != pItens && e.TabPage != pInformacoesExtras))
 			{
 				// Only the Item and extra-info tabs can be selected while one of these two scale
 				// families is chosen. Selecting any other tab is cancelled here. The check runs
-				// when a tab is being selected, so it tests the tab about to be left
-				// (SelectedTab), not the one in e.TabPage.
+				// when a tab is being selected, so it tests the tab about to be entered
+				// (e.TabPage), not the one being left (SelectedTab).
 				if (RecuperaCodigoBalancaSelecionada() == "2090/2124/2180" || RecuperaCodigoBalancaSelecionada() == "PrixII/PrixIII")
 				{
 					e.Cancel = true;
