@@ -127,6 +127,7 @@ namespace Alnolor.MGV6.Formularios.Comuns.Configuracao
                             navGeral.EstadoInsercaoEdicao();
                         }
                     }
+                    lfrSelecionarDepartamentos.Dispose();
                 }
                 else
                 {
@@ -142,6 +143,7 @@ namespace Alnolor.MGV6.Formularios.Comuns.Configuracao
                             navGeral.EstadoInsercaoEdicao();
                         }
                     }
+                    lfrSelecionarBalancas.Dispose();
                 }
             }
             catch (Exception err) 
