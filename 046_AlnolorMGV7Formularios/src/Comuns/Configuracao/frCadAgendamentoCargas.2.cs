@@ -31,9 +31,9 @@ namespace Alnolor.MGV7.Formularios.Comuns.Configuracao
                 lbxItensSelecionados.ValueMember = "Key";
 
                 // The transmission options are disabled only when, in a scale or all-scales mode,
-                // there is at least one negative key and no positive key. Keys of zero count
-                // toward neither case. For example, keys {-3, -7} disable the options, {-3, 5}
-                // enable them, and {5} enables them. In department mode the flag stays false, so
+                // there is at least one negative key and no real scale key (0 or above). For
+                // example, keys {-1, -2} disable the options, {-1, 0} and {-1, 5} enable them,
+                // and {5} enables them. In department mode the flag stays false, so
                 // the options are always enabled.
                 bool lVarrerListaBuscandoDepartamento = false;
 
@@ -51,11 +51,11 @@ namespace Alnolor.MGV7.Formularios.Comuns.Configuracao
                         }
                     }
 
-                    // This second pass overrides the first: a single positive key anywhere clears
-                    // the flag, regardless of order.
+                    // This second pass overrides the first: a single real scale key (0 or above)
+                    // anywhere clears the flag, regardless of order.
                     foreach (int lIndiceBalanca in lListaBalancas)
                     {
-                        if (lIndiceBalanca > 0)
+                        if (lIndiceBalanca >= 0)
                         {
                             lVarrerListaBuscandoDepartamento = false;
                             break;

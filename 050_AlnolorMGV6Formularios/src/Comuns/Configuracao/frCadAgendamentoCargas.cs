@@ -662,12 +662,11 @@ namespace Alnolor.MGV6.Formularios.Comuns.Configuracao
                         }
                     }
 
-                    // Any positive code clears the flag again, so transmission options are locked
-                    // only when the list has no positive code. Code 0 neither sets nor clears the
-                    // flag.
+                    // Any real scale code (0 or above) clears the flag again, so transmission
+                    // options are locked only when the list has no real scale code.
                     foreach (int key in keys)
                     {
-                        if (key > 0)
+                        if (key >= 0)
                         {
                             temBalancaPadrao = false;
                             break;
