@@ -648,6 +648,7 @@ namespace Alnolor.MGV7.Formularios.Comuns.Configuracao
                             navGeral.EstadoInsercaoEdicao();
                         }                        
                     }
+                    lSelecionarDepartamentos.Dispose();
                 }
                 else
                 {
@@ -663,6 +664,7 @@ namespace Alnolor.MGV7.Formularios.Comuns.Configuracao
                             navGeral.EstadoInsercaoEdicao();
                         }
                     }
+                    lSelecionarBalancas.Dispose();
                 }
             }
             catch (Exception lException)
