@@ -100,6 +100,7 @@ namespace Alnolor.MGV7.Formularios.Comuns.Configuracao
             this.cbDifHorasParaMGV7Global.ItemHeight = 16;
             this.cbDifHorasParaMGV7Global.Items.AddRange(new object[] {
             "-12",
+            "-11",
             "-10",
             "-9",
             "-8",

@@ -219,6 +219,7 @@ namespace Alnolor.MGV6.Formularios.Comuns.Configuracao
             this.cbDifHorasParaMGV6Global.ItemHeight = 16;
             this.cbDifHorasParaMGV6Global.Items.AddRange(new object[] {
             "-12",
+            "-11",
             "-10",
             "-9",
             "-8",
