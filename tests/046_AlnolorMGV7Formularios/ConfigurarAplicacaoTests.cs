@@ -96,6 +96,47 @@ namespace Tests
         }
 
         /// <summary>
+        /// With the item check digit saved on, ticking the check digit on import (which clears the item's) and cancelling the
+        /// warning puts the item's back as saved, so the next save keeps it.
+        /// </summary>
+        [Fact]
+        public void ConfigurarAplicacao_CancelarOAvisoDoDvVoltaODvDoItemSalvo()
+        {
+            Altera("UPDATE tbConfiguracao SET CFG_UTILIZA_DV = 1, CFG_DV_NA_IMPORTACAO = 0");
+            try
+            {
+                var mensagens = new System.Collections.Generic.List<string>();
+                using (FechaMensagens(aberta => mensagens.Add(aberta.Text)))
+                using (var form = new frCadConfigurarAplicacao())
+                {
+                    form.Show();
+                    Application.DoEvents();
+                    CheckBox dvItem = Campo<CheckBox>(form, "ckDigitoVerificadorItem");
+                    Campo<CheckBox>(form, "ckDvNaImportacao").Checked = true;
+                    Assert.False(dvItem.Checked);
+                    Campo<Button>(form, "btnSalvar").PerformClick();
+                    Application.DoEvents();
+                    Assert.Single(mensagens);
+                    Assert.True(dvItem.Checked);
+                    Assert.False(Campo<CheckBox>(form, "ckDvNaImportacao").Checked);
+                }
+            }
+            finally
+            {
+                Altera("UPDATE tbConfiguracao SET CFG_UTILIZA_DV = 0");
+            }
+        }
+
+        private void Altera(string sql)
+        {
+            using (var conexao = new System.Data.SqlClient.SqlConnection(bancos.Loja))
+            {
+                conexao.Open();
+                new System.Data.SqlClient.SqlCommand(sql, conexao).ExecuteNonQuery();
+            }
+        }
+
+        /// <summary>
         /// Price and tares typed in by hand switched off on this screen (from the file only) lock the item screen's price, and only
         /// it, and the tare register's include button.
         /// </summary>

@@ -333,10 +333,10 @@ namespace Alnolor.MGV7.Formularios.Comuns.Configuracao
                 int codigoMensagem = Convert.ToInt32("1144");
                 if (DialogResult.Cancel == CustomMessageBox.Alerta(this, codigoMensagem, MessageBoxButtons.OKCancel))
                 {
-                    // Cancelling unchecks both options and stops the save, so the user sees them
-                    // as still off.
-                    ckDigitoVerificadorItem.Checked = false;
-                    ckDvNaImportacao.Checked = false;
+                    // Cancelling puts both options back as saved and stops the save, so the one
+                    // being turned on is off again and one cleared by it is on again.
+                    ckDigitoVerificadorItem.Checked = FConfiguracaoAplicacaoNegocio.FConfiguracaoAplicacaoTO.UtilizaDvAtual;
+                    ckDvNaImportacao.Checked = FConfiguracaoAplicacaoNegocio.FConfiguracaoAplicacaoTO.CalculaDvNaImportacao;
                     return false;
                 }
             }
