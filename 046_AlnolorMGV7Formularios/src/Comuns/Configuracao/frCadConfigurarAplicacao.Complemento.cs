@@ -587,7 +587,9 @@ namespace Alnolor.MGV7.Formularios.Comuns.Configuracao
             ofd.Filter = FTraducaoFiltroFundo;
             if (ofd.ShowDialog() == DialogResult.OK) {
                 try {
+                    System.Drawing.Image planoFundoAnterior = pbPlanoFundo.Image;
                     pbPlanoFundo.Image = System.Drawing.Image.FromFile(ofd.FileName);
+                    planoFundoAnterior?.Dispose();
                     txtCaminhoPlanoFundo.Text = ofd.FileName;
                     FArquivoPlanoFundo = Formatacao.ArquivoParaByte(txtCaminhoPlanoFundo.Text);
                 }
@@ -606,7 +608,9 @@ namespace Alnolor.MGV7.Formularios.Comuns.Configuracao
 
             // Same reset for the background; its display options are disabled with it.
             if (!planoFundo) {
+                System.Drawing.Image planoFundoAnterior = pbPlanoFundo.Image;
                 pbPlanoFundo.Image = null;
+                planoFundoAnterior?.Dispose();
                 txtCaminhoPlanoFundo.Text = String.Empty;
                 FArquivoPlanoFundo = new byte[0];
                 FProvedorErros.SetError(txtCaminhoPlanoFundo, String.Empty);
@@ -1314,7 +1318,9 @@ namespace Alnolor.MGV7.Formularios.Comuns.Configuracao
             {
                 try
                 {
+                    System.Drawing.Image logotipoAnterior = pbLogotipo.Image;
                     pbLogotipo.Image = System.Drawing.Image.FromFile(ofd.FileName);
+                    logotipoAnterior?.Dispose();
                     txtCaminhoLogotipo.Text = ofd.FileName;
                     // The file is read into memory here, so the stored setting keeps the picture
                     // even if the file later moves or is deleted.
@@ -1652,7 +1658,9 @@ namespace Alnolor.MGV7.Formularios.Comuns.Configuracao
             // Turning the logo off clears the preview, path and bytes together and removes any
             // error marker, so an empty logo is saved as an empty array rather than null.
             if (!logotipo) {
+                System.Drawing.Image logotipoAnterior = pbLogotipo.Image;
                 pbLogotipo.Image = null;
+                logotipoAnterior?.Dispose();
                 txtCaminhoLogotipo.Text = String.Empty;
                 FArquivoLogotipo = new byte[0];
                 FProvedorErros.SetError(txtCaminhoLogotipo, String.Empty);

@@ -319,7 +319,11 @@ namespace Alnolor.MGV6.Formularios.Comuns.Configuracao {
 
             if (ofd.ShowDialog() == DialogResult.OK) {
                 try {
-                    pbLogotipo.Image = Image.FromFile(ofd.FileName);
+                    Image novoLogotipo = Image.FromFile(ofd.FileName);
+                    Image logotipoAnterior = pbLogotipo.Image;
+                    pbLogotipo.Image = novoLogotipo;
+                    if (logotipoAnterior != null)
+                        logotipoAnterior.Dispose();
                     txtCaminhoLogotipo.Text = ofd.FileName;
                     // The file is read into memory here, so the stored setting keeps the picture
                     // even if the file later moves or is deleted.
@@ -337,7 +341,11 @@ namespace Alnolor.MGV6.Formularios.Comuns.Configuracao {
             ofd.Filter = FTraducaoFiltroFundo;
             if (ofd.ShowDialog() == DialogResult.OK) {
                 try {
-                    pbPlanoFundo.Image = Image.FromFile(ofd.FileName);
+                    Image novoPlanoFundo = Image.FromFile(ofd.FileName);
+                    Image planoFundoAnterior = pbPlanoFundo.Image;
+                    pbPlanoFundo.Image = novoPlanoFundo;
+                    if (planoFundoAnterior != null)
+                        planoFundoAnterior.Dispose();
                     txtCaminhoPlanoFundo.Text = ofd.FileName;
                     FArquivoPlanoFundo = Formatacao.ArquivoParaByte(txtCaminhoPlanoFundo.Text);
                 }
@@ -370,7 +378,10 @@ namespace Alnolor.MGV6.Formularios.Comuns.Configuracao {
             // Turning the logo off clears the preview, path and bytes together and removes any
             // error marker, so an empty logo is saved as an empty array rather than null.
             if (!logotipo) {
+                Image logotipoAnterior = pbLogotipo.Image;
                 pbLogotipo.Image = null;
+                if (logotipoAnterior != null)
+                    logotipoAnterior.Dispose();
                 txtCaminhoLogotipo.Text = String.Empty;
                 FArquivoLogotipo = new byte[0];
                 FProvedorErros.SetError(txtCaminhoLogotipo, String.Empty);
@@ -385,7 +396,10 @@ namespace Alnolor.MGV6.Formularios.Comuns.Configuracao {
 
             // Same reset for the background; its display options are disabled with it.
             if (!planoFundo) {
+                Image planoFundoAnterior = pbPlanoFundo.Image;
                 pbPlanoFundo.Image = null;
+                if (planoFundoAnterior != null)
+                    planoFundoAnterior.Dispose();
                 txtCaminhoPlanoFundo.Text = String.Empty;
                 FArquivoPlanoFundo = new byte[0];
                 FProvedorErros.SetError(txtCaminhoPlanoFundo, String.Empty);
