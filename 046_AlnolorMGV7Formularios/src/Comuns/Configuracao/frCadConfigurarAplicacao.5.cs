@@ -480,16 +480,16 @@ namespace Alnolor.MGV7.Formularios.Comuns.Configuracao
                 {
                     // A ticked slot with no stored schedule at that index counts as a change. An
                     // unticked slot beyond the stored list does not.
-                    if ((FListaCheckBoxAgendamento[i].Checked) && (FConfiguracaoAplicacaoNegocio.FConfiguracaoAplicacaoTO.ListaHorariosCargaRemota.Count <= i))
+                    if ((FListaCheckBoxAgendamento[i].Checked) && (configuracaoAtual.ListaHorariosCargaRemota.Count <= i))
                     {
                         return true;
                     }
 
                     // Enabled state and times are compared only for indices the stored list
                     // actually has, so a shorter stored list never indexes out of range.
-                    if (FConfiguracaoAplicacaoNegocio.FConfiguracaoAplicacaoTO.ListaHorariosCargaRemota.Count > i)
+                    if (configuracaoAtual.ListaHorariosCargaRemota.Count > i)
                     {
-                        if (FConfiguracaoAplicacaoNegocio.FConfiguracaoAplicacaoTO.ListaHorariosCargaRemota[i].Habilitado != FListaCheckBoxAgendamento[i].Checked)
+                        if (configuracaoAtual.ListaHorariosCargaRemota[i].Habilitado != FListaCheckBoxAgendamento[i].Checked)
                         {
                             return true;
                         }
@@ -498,13 +498,13 @@ namespace Alnolor.MGV7.Formularios.Comuns.Configuracao
                         // so "08:30" becomes today at 08:30. DateTime equality compares the full
                         // date and time, so a stored value only matches when its date part is also
                         // today.
-                        if ((FConfiguracaoAplicacaoNegocio.FConfiguracaoAplicacaoTO.ListaHorariosCargaRemota[i].HoraInicio) !=
+                        if ((configuracaoAtual.ListaHorariosCargaRemota[i].HoraInicio) !=
                                  Convert.ToDateTime(DateTime.Now.Date.ToString("yyyy-MM-dd") + " " + FListaTextBoxAgendamentoInicio[i].Text))
                         {
                             return true;
                         }
 
-                        if ((FConfiguracaoAplicacaoNegocio.FConfiguracaoAplicacaoTO.ListaHorariosCargaRemota[i].HoraTermino) !=
+                        if ((configuracaoAtual.ListaHorariosCargaRemota[i].HoraTermino) !=
                              Convert.ToDateTime(DateTime.Now.Date.ToString("yyyy-MM-dd") + " " + FListaTextBoxAgendamentoTermino[i].Text))
                         {
                             return true;

@@ -378,7 +378,7 @@ namespace Alnolor.MGV6.Formularios.Comuns.Configuracao
 
                 // The promotional price option is compared by combo index, so the combo items must
                 // stay in enum order.
-                if ((int)FConfiguracaoAplicacaoNegocio.FConfiguracaoAplicacaoTO.PrecoPromocional != cbOpcaoUsoPreco.SelectedIndex)
+                if ((int)configuracaoAtual.PrecoPromocional != cbOpcaoUsoPreco.SelectedIndex)
                     return true;
 
                 return false;
@@ -426,19 +426,19 @@ namespace Alnolor.MGV6.Formularios.Comuns.Configuracao
                 {
                     // A checked schedule row with no stored schedule at that index counts as a
                     // change. An unchecked row beyond the stored list does not.
-                    if (FListaCheckBoxAgendamento[i].Checked && FConfiguracaoAplicacaoNegocio.FConfiguracaoAplicacaoTO.ListaHorariosCargaRemota.Count <= i)
+                    if (FListaCheckBoxAgendamento[i].Checked && configuracaoAtual.ListaHorariosCargaRemota.Count <= i)
                         return true;
-                    if (FConfiguracaoAplicacaoNegocio.FConfiguracaoAplicacaoTO.ListaHorariosCargaRemota.Count > i)
+                    if (configuracaoAtual.ListaHorariosCargaRemota.Count > i)
                     {
-                        if (FConfiguracaoAplicacaoNegocio.FConfiguracaoAplicacaoTO.ListaHorariosCargaRemota[i].Habilitado != FListaCheckBoxAgendamento[i].Checked)
+                        if (configuracaoAtual.ListaHorariosCargaRemota[i].Habilitado != FListaCheckBoxAgendamento[i].Checked)
                             return true;
                         // The stored start time carries a full date, so the text box time is
                         // joined to today's date and parsed the same way before comparing. Text
                         // that does not parse as a time throws FormatException, which the catch
                         // below treats as a change.
-                        if (FConfiguracaoAplicacaoNegocio.FConfiguracaoAplicacaoTO.ListaHorariosCargaRemota[i].HoraInicio != Convert.ToDateTime(DateTime.Now.Date.ToString("yyyy-MM-dd") + " " + FListaTextBoxAgendamentoInicio[i].Text))
+                        if (configuracaoAtual.ListaHorariosCargaRemota[i].HoraInicio != Convert.ToDateTime(DateTime.Now.Date.ToString("yyyy-MM-dd") + " " + FListaTextBoxAgendamentoInicio[i].Text))
                             return true;
-                        if (FConfiguracaoAplicacaoNegocio.FConfiguracaoAplicacaoTO.ListaHorariosCargaRemota[i].HoraTermino != Convert.ToDateTime(DateTime.Now.Date.ToString("yyyy-MM-dd") + " " + FListaTextBoxAgendamentoTermino[i].Text))
+                        if (configuracaoAtual.ListaHorariosCargaRemota[i].HoraTermino != Convert.ToDateTime(DateTime.Now.Date.ToString("yyyy-MM-dd") + " " + FListaTextBoxAgendamentoTermino[i].Text))
                             return true;
                     }
                 }
