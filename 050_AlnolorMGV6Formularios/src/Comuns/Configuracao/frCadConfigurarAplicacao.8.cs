@@ -422,13 +422,15 @@ namespace Alnolor.MGV6.Formularios.Comuns.Configuracao
 
         private void btnIps_Click(object sender, EventArgs e)
         {
-            var frIpt = new frConsultaIps();
-            frIpt.ShowDialog();
+            using (var frIpt = new frConsultaIps())
+            {
+                frIpt.ShowDialog();
 
-            // The field is changed only when an address was chosen. An empty selection keeps the
-            // typed value.
-            if (frIpt.SelectedIp.Length > 0)
-                txtEndIpCargaRemota.Text = frIpt.SelectedIp;
+                // The field is changed only when an address was chosen. An empty selection keeps the
+                // typed value.
+                if (frIpt.SelectedIp.Length > 0)
+                    txtEndIpCargaRemota.Text = frIpt.SelectedIp;
+            }
         }
 
         /// <summary>
