@@ -1577,6 +1577,7 @@ namespace Alnolor.MGV7.Formularios.Comuns.Configuracao
                         }
                     }
                 }
+                dialog.Dispose();
             }
             catch (Exception x)
             {

@@ -322,30 +322,32 @@ namespace Alnolor.MGV6.Formularios.Comuns.Configuracao
         {
             try
             {
-                FolderBrowserDialog dialog = new FolderBrowserDialog();
-                // Opens the dialog at the current path when one is set; the text may hold a file
-                // name from an earlier choice.
-                if (!string.IsNullOrEmpty(txtPastaLogAlnolor.Text))
+                using (FolderBrowserDialog dialog = new FolderBrowserDialog())
                 {
-                    dialog.SelectedPath = txtPastaLogAlnolor.Text;
-                }
-
-                if (dialog.ShowDialog() == DialogResult.OK)
-                {
-                    txtPastaLogAlnolor.Text = dialog.SelectedPath;
-
+                    // Opens the dialog at the current path when one is set; the text may hold a file
+                    // name from an earlier choice.
                     if (!string.IsNullOrEmpty(txtPastaLogAlnolor.Text))
                     {
-                        // If LGTOLEDO.LOG already exists in the chosen folder it is used;
-                        // otherwise the text points to LGMGV6.LOG there. The field therefore holds
-                        // a file path, not a folder.
-                        if (File.Exists(Path.Combine(txtPastaLogAlnolor.Text, "LGTOLEDO.LOG")))
+                        dialog.SelectedPath = txtPastaLogAlnolor.Text;
+                    }
+
+                    if (dialog.ShowDialog() == DialogResult.OK)
+                    {
+                        txtPastaLogAlnolor.Text = dialog.SelectedPath;
+
+                        if (!string.IsNullOrEmpty(txtPastaLogAlnolor.Text))
                         {
-                            txtPastaLogAlnolor.Text = Path.Combine(txtPastaLogAlnolor.Text, "LGTOLEDO.LOG");
-                        }
-                        else
-                        {
-                            txtPastaLogAlnolor.Text = Path.Combine(txtPastaLogAlnolor.Text, "LGMGV6.LOG");
+                            // If LGTOLEDO.LOG already exists in the chosen folder it is used;
+                            // otherwise the text points to LGMGV6.LOG there. The field therefore holds
+                            // a file path, not a folder.
+                            if (File.Exists(Path.Combine(txtPastaLogAlnolor.Text, "LGTOLEDO.LOG")))
+                            {
+                                txtPastaLogAlnolor.Text = Path.Combine(txtPastaLogAlnolor.Text, "LGTOLEDO.LOG");
+                            }
+                            else
+                            {
+                                txtPastaLogAlnolor.Text = Path.Combine(txtPastaLogAlnolor.Text, "LGMGV6.LOG");
+                            }
                         }
                     }
                 }
