@@ -333,8 +333,21 @@ namespace Alnolor.MGV7.Formularios.Comuns.Configuracao
 
         private void btnTestarEnvio_Click(object sender, EventArgs e)
         {
-            // The dialog receives the business object itself. Its fields are filled from the text
-            // boxes only in navGeral_AntesDeSalvar, so edits typed since then are not in it.
+            // The dialog receives the business object itself, so the connection fields being
+            // edited are copied into it first.
+            int porta;
+            FContaEmailNegocio.ServidorEmail = txtServidorEmail.Text;
+            if (int.TryParse(txtPortaSMTP.Text, out porta))
+                FContaEmailNegocio.PortaSMTP = porta;
+            FContaEmailNegocio.Dominio = txtDominio.Text;
+            FContaEmailNegocio.ContaUsuario = txtContaUsuario.Text;
+            FContaEmailNegocio.SenhaUsuario = txtSenhaUsuario.Text;
+            FContaEmailNegocio.EmailRemetente = txtEmailRemetente.Text;
+            FContaEmailNegocio.EmailDestinatario = txtEmailDestinatario.Text.Replace(";", ",");
+            FContaEmailNegocio.Autenticacao = cbAutenticacao.Checked;
+            FContaEmailNegocio.CredenciaisUsuario = cbCredenciaisPadrao.Checked;
+            FContaEmailNegocio.NotificaEntrega = cbNotificaEntrega.Checked;
+            FContaEmailNegocio.SSL = cbSSL.Checked;
             using (frEnviaEmailTeste frEnviaEmailTeste = new frEnviaEmailTeste(FContaEmailNegocio))
             {
                 frEnviaEmailTeste.ShowDialog();
@@ -348,12 +361,14 @@ namespace Alnolor.MGV7.Formularios.Comuns.Configuracao
         /// </summary>
         private void txtEmailRemetente_TextChanged(object sender, EventArgs e)
         {
-            navGeral.EstadoInsercaoEdicao();
+            if (((Control)sender).Focused)
+                navGeral.EstadoInsercaoEdicao();
         }
 
         private void txtEmailDestinatario_TextChanged(object sender, EventArgs e)
         {
-            navGeral.EstadoInsercaoEdicao();
+            if (((Control)sender).Focused)
+                navGeral.EstadoInsercaoEdicao();
         }
 
         /// <summary>
