@@ -550,7 +550,7 @@ namespace Alnolor.MGV7.Formularios.Comuns.Configuracao
             chkModoAuditoria.Tag = "116832";
             chkModoAuditoria.Text = "Ativa Modo AuditoriaXX";
             chkModoAuditoria.UseVisualStyleBackColor = true;
-            chkModoAuditoria.CheckedChanged += new EventHandler(chkModoAuditoria_CheckedChanged);
+            chkModoAuditoria.Click += new EventHandler(chkModoAuditoria_CheckedChanged);
             // 
             // frCadDepartamento
             // 
