@@ -141,6 +141,7 @@ namespace Alnolor.MGV7.Formularios.Comuns.Configuracao
             // Index 0 in both combos is the blank entry, so the fitted preview is rebuilt only
             // when a real scale model and label are both selected; otherwise the fitted buffer is
             // emptied and MostraImagem clears the picture.
+            FImagemModificadaBytes = new byte[0];
             if (cbModeloBalanca.SelectedIndex > 0 && cbEtiqueta.SelectedIndex > 0)
                 EditaImagemParaEtiqueta(FCodigoEtiqueta);
             else
@@ -410,14 +411,14 @@ namespace Alnolor.MGV7.Formularios.Comuns.Configuracao
                     // Obtém o caminho do arquivo
                     string ArquivoSelecionado = FOfdImagem.FileName;
 
-                    // Atualiza o campo de texto da tela
-                    txtNome.Text = Path.GetFileName(ArquivoSelecionado);
-
                     // The file is read twice: once to check that it decodes as a Bitmap and once
                     // to keep its bytes. Only a file that passes the check changes FImagemBytes.
                     if (VerificaImagem(File.ReadAllBytes(ArquivoSelecionado)))
                     {
                         FImagemBytes = File.ReadAllBytes(ArquivoSelecionado);
+
+                        // Atualiza o campo de texto da tela
+                        txtNome.Text = Path.GetFileName(ArquivoSelecionado);
 
                         // Loading a valid image puts the navigator into insert/edit state, so
                         // picking a file counts as an edit even on an existing record.
@@ -432,8 +433,12 @@ namespace Alnolor.MGV7.Formularios.Comuns.Configuracao
                         MostraMensagem("6997");
                     }
                 }
-                catch (IOException)
+                catch (IOException ioe)
                 {
+                    LoggerApp.GeraLog(CategoriaLogAplicacao.Excecao, ioe, this.GetType().ToString(),
+                    System.Reflection.MethodInfo.GetCurrentMethod().Name,
+                    InformacoesMGV.CodigoUsuarioCorrente);
+                    TrataException(ioe);
                     return;
                 }
             }
@@ -750,10 +755,15 @@ namespace Alnolor.MGV7.Formularios.Comuns.Configuracao
                     txtCodigo.Enabled = false;
                     txtCodigo.Obrigatorio = false;
 
-                    AbreCaixaDialogo();
-
-                    txtCodigo.Enabled = true;
-                    txtCodigo.Obrigatorio = true;
+                    try
+                    {
+                        AbreCaixaDialogo();
+                    }
+                    finally
+                    {
+                        txtCodigo.Enabled = true;
+                        txtCodigo.Obrigatorio = true;
+                    }
 
                     txtCodigo.Focus();
                 }
