@@ -488,8 +488,10 @@ namespace Alnolor.MGV7.Formularios.Comuns.Configuracao
         {
             try
             {
-                var anvisa = new frAnvisa();
-                anvisa.ShowDialog();
+                using (var anvisa = new frAnvisa())
+                {
+                    anvisa.ShowDialog();
+                }
             }
             catch (Exception ex)
             {
