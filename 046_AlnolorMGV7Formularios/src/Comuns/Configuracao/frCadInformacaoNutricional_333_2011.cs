@@ -188,6 +188,7 @@ namespace Alnolor.MGV7.Formularios.Comuns.Configuracao
         void NgcInfoNutri_OnCadastroVazio(object sender, EventArgs e)
         {
             txtCodigo.Clear();
+            txtData.Clear();
             txtObservacao.Clear();
             txtPorcion.Clear();
             txtContiene.Clear();
