@@ -378,8 +378,8 @@ namespace Alnolor.MGV7.Formularios.Comuns.Configuracao
             try
             {
                 bool erroValidacao = false;
-                // Digits only, so a sign, space or decimal point makes the shelf-life range check
-                // below be skipped.
+                // Digits only, so a sign, space or decimal point fails the shelf-life check
+                // below.
                 Regex RegEx = new Regex("^[0-9]+$");
                 //Remove possíveis erros do provider do on top
                 FProvedorErros.Clear();
@@ -439,7 +439,7 @@ namespace Alnolor.MGV7.Formularios.Comuns.Configuracao
                 // itself.
                 if (!ckApresentacaoValidadeBalanca.Checked && !String.IsNullOrEmpty(txtDiasValidade.Text))
                 {
-                    if (RegEx.IsMatch(txtDiasValidade.Text) && !Validador.ValidaIntervalo(Convert.ToInt32(txtDiasValidade.Text), 0, 990))
+                    if (!RegEx.IsMatch(txtDiasValidade.Text) || !Validador.ValidaIntervalo(Convert.ToInt32(txtDiasValidade.Text), 0, 990))
                     {
                         erroValidacao = true;
                     }
