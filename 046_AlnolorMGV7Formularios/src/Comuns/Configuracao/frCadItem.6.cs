@@ -267,6 +267,7 @@ namespace Alnolor.MGV7.Formularios.Comuns.Configuracao
             // expected to read from these lists.
             FuncionalidadesSistemaNegocio.CarregaListas();
 
+            int altura = flpCadastros.Height;
             pnlTara.Visible = FuncionalidadesSistemaNegocio.FuncionalidadeAtiva(CadastrosSistemaEnum.Tara);
             pnlInfExtra.Visible = FuncionalidadesSistemaNegocio.FuncionalidadeAtiva(CadastrosSistemaEnum.InformacaoExtra);
             pnlInfNutri.Visible = FuncionalidadesSistemaNegocio.FuncionalidadeAtiva(CadastrosSistemaEnum.InformacaoNutricional);
@@ -286,10 +287,10 @@ namespace Alnolor.MGV7.Formularios.Comuns.Configuracao
             gbAssociacaoManualDados.Visible = FuncionalidadesSistemaNegocio.FuncionalidadeAtiva(FuncionalidadesSistemaEnum.Associação_Manual);
             btnPrecoFuturo.Visible = FuncionalidadesSistemaNegocio.FuncionalidadeAtiva(FuncionalidadesSistemaEnum.Preco_Futuro);
 
-            // The height delta reads flpCadastros.Height right after the panel visibility changes.
+            // The height delta compares flpCadastros.Height read before the panel visibility changes
+            // with its current height.
             // It is only non-zero if the flow panel has already resized to its visible children by
             // this point. Otherwise the form keeps its designer height.
-            int altura = flpCadastros.Height;
             // Shrinks the form by however much the flow panel lost when inactive register panels
             // were hidden. For example, a panel going from 400 to 310 takes 90 off the form
             // height.
@@ -373,9 +374,10 @@ namespace Alnolor.MGV7.Formularios.Comuns.Configuracao
                 (frmEscolhido as frManutencao).CodigoPesquisaAberturaTela = CodigoAberturaTela;
 
             // The new form may already be disposed, for example if its constructor closed it, so
-            // it is shown only when it is still alive. The form is not disposed after ShowDialog.
+            // it is shown only when it is still alive. The form is disposed after ShowDialog.
             if (!frmEscolhido.IsDisposed)
                 frmEscolhido.ShowDialog();
+            frmEscolhido.Dispose();
         }
 
         /// <summary>
