@@ -365,8 +365,8 @@ namespace Alnolor.MGV7.Formularios.Comuns.Configuracao
         {
             try
             {
-                OpenFileDialog lDialogSom = new OpenFileDialog();
-
+                using (OpenFileDialog lDialogSom = new OpenFileDialog())
+                {
                 lDialogSom.Filter = FTraducaoFiltroSom;
                 if (lDialogSom.ShowDialog() == DialogResult.OK)
                 {
@@ -409,6 +409,7 @@ namespace Alnolor.MGV7.Formularios.Comuns.Configuracao
                         DesabilitaBotoesPlayer();
                         DesabilitaBotoesEdicao();
                     }
+                }
                 }
             }
             catch (Exception erro)
@@ -849,9 +850,9 @@ namespace Alnolor.MGV7.Formularios.Comuns.Configuracao
 		/// </summary>
 		protected override void Dispose( bool disposing )
 		{
-			if( disposing && ( FComponents != null ) )
+			if( disposing && ( components != null ) )
 			{
-				FComponents.Dispose();
+				components.Dispose();
 			}
 			base.Dispose( disposing );
 		}
