@@ -15,9 +15,9 @@ namespace Alnolor.MGV7.Formularios.Comuns.Configuracao
 
 		protected override void Dispose(bool disposing)
 		{
-			if (disposing && FComponents != null)
+			if (disposing && components != null)
 			{
-				FComponents.Dispose();
+				components.Dispose();
 			}
 			base.Dispose(disposing);
 		}
