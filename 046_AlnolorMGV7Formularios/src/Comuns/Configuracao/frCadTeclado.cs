@@ -477,8 +477,8 @@ namespace Alnolor.MGV7.Formularios.Comuns.Configuracao
 
 			// The blank bitmap and the white rectangle clear the area before the copy at scale 1
 			// is painted in document units with a scale of 2.6352.
-			var bm = new Bitmap(tecladoImprimir.Width, tecladoImprimir.Height);
-			e.Graphics.DrawImage(bm, 0, 0);
+			using (var bm = new Bitmap(tecladoImprimir.Width, tecladoImprimir.Height))
+				e.Graphics.DrawImage(bm, 0, 0);
 			e.Graphics.FillRectangle(Brushes.White, new Rectangle(0, 0, tecladoImprimir.Width, tecladoImprimir.Height));
 
 			e.Graphics.PageUnit = GraphicsUnit.Document;
@@ -662,10 +662,10 @@ namespace Alnolor.MGV7.Formularios.Comuns.Configuracao
 					MostraMensagemExclamacao("117070");
 					cb.Checked = false;
 				}
-				// Item assignment is disabled while the best-sellers mode is on, in line with
-				// MontaTeclado.
-				btnTeclas.Enabled = !cb.Checked;
 			}
+			// Item assignment is disabled while the best-sellers mode is on, in line with
+			// MontaTeclado.
+			btnTeclas.Enabled = !cb.Checked;
 
 		}
 
