@@ -937,10 +937,12 @@ namespace Alnolor.MGV7.Formularios.Comuns.Configuracao
 		{
 			try
 			{
-				frPesquisaAvancada frPesquisaAvancada2 = CriaFormularioPesquisaAvancada(abstractNegocio);
-				if (frPesquisaAvancada2 != null && frPesquisaAvancada2.ShowDialog() == DialogResult.OK && !string.IsNullOrEmpty(frPesquisaAvancada2.CodigoSelecionado))
+				using (frPesquisaAvancada frPesquisaAvancada2 = CriaFormularioPesquisaAvancada(abstractNegocio))
 				{
-					atualizaGrid(abstractNegocio, Convert.ToInt32(frPesquisaAvancada2.CodigoSelecionado));
+					if (frPesquisaAvancada2 != null && frPesquisaAvancada2.ShowDialog() == DialogResult.OK && !string.IsNullOrEmpty(frPesquisaAvancada2.CodigoSelecionado))
+					{
+						atualizaGrid(abstractNegocio, Convert.ToInt32(frPesquisaAvancada2.CodigoSelecionado));
+					}
 				}
 			}
 			catch (Exception ex)
@@ -1009,21 +1011,25 @@ namespace Alnolor.MGV7.Formularios.Comuns.Configuracao
 					if (e.ColumnIndex == 5)
 					{
 						EtiquetaTO obj = Etiqueta.SelecionaPorCodigo(Convert.ToInt32(codEtiqueta), true);
-						frDetalheEtiqueta frDetalheEtiqueta2 = new frDetalheEtiqueta(obj);
-						frDetalheEtiqueta2.ShowDialog();
+						using (frDetalheEtiqueta frDetalheEtiqueta2 = new frDetalheEtiqueta(obj))
+						{
+							frDetalheEtiqueta2.ShowDialog();
+						}
 					}
 					// The code link opens the association screen in view-only mode. Saving and
 					// cancelling are hidden and the scale choice is locked to the clicked row.
 					if (e.ColumnIndex == 0)
 					{
 						Cursor.Current = Cursors.WaitCursor;
-						frAssociarDesassociarDadosManualmente frAssociarDesassociarDadosManualmente2 = new frAssociarDesassociarDadosManualmente(true);
-						frAssociarDesassociarDadosManualmente2.btnSalvar.Visible = false;
-						frAssociarDesassociarDadosManualmente2.btnCancelar.Visible = false;
-						frAssociarDesassociarDadosManualmente2.cbBalanca.Enabled = false;
-						frAssociarDesassociarDadosManualmente2.PreencheListaBalanca(Balanca.SelecionaPorCodigo(int.Parse(balancaTO.Codigo), true));
-						frAssociarDesassociarDadosManualmente2.Text = TraducaoAlnolor.TraduzTagCache(19086, "");
-						frAssociarDesassociarDadosManualmente2.ShowDialog();
+						using (frAssociarDesassociarDadosManualmente frAssociarDesassociarDadosManualmente2 = new frAssociarDesassociarDadosManualmente(true))
+						{
+							frAssociarDesassociarDadosManualmente2.btnSalvar.Visible = false;
+							frAssociarDesassociarDadosManualmente2.btnCancelar.Visible = false;
+							frAssociarDesassociarDadosManualmente2.cbBalanca.Enabled = false;
+							frAssociarDesassociarDadosManualmente2.PreencheListaBalanca(Balanca.SelecionaPorCodigo(int.Parse(balancaTO.Codigo), true));
+							frAssociarDesassociarDadosManualmente2.Text = TraducaoAlnolor.TraduzTagCache(19086, "");
+							frAssociarDesassociarDadosManualmente2.ShowDialog();
+						}
 					}
 				}
 				finally
@@ -1413,7 +1419,7 @@ namespace Alnolor.MGV7.Formularios.Comuns.Configuracao
 			this.pConsulta.Size = new System.Drawing.Size(1004, 49);
 			this.pConsulta.TabIndex = 155561;
 			this.TxtCmpPesquisaItem.ControleNavegacao = null;
-			this.TxtCmpPesquisaItem.ExpressaoRegular = "^((([0]*)?[1-9][0-9]?)|100)$";
+			this.TxtCmpPesquisaItem.ExpressaoRegular = "^[0]*[1-9][0-9]*$";
 			this.TxtCmpPesquisaItem.Location = new System.Drawing.Point(55, 14);
 			this.TxtCmpPesquisaItem.MaxLength = 6;
 			this.TxtCmpPesquisaItem.Name = "TxtCmpPesquisaItem";
