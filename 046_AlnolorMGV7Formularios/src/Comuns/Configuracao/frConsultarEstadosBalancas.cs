@@ -194,9 +194,7 @@ namespace Alnolor.MGV7.Formularios.Comuns.Configuracao
                             isReiniciaCounter = true;
                         }
 
-                        dr[2] = confComBalancaTOAtualizada.DescricaoEstadoBalanca;
-
-                        // Atualiza tentativas e progresso da balança
+                        // Atualiza tentativas, estado e progresso da balança
                         dgvProgresso.Invoke(new OnIncrementarDelegate(IncrementarTentativas), new object[] { index++, confComBalancaTOAtualizada });
                     }
 
@@ -219,8 +217,8 @@ namespace Alnolor.MGV7.Formularios.Comuns.Configuracao
             }
             catch (Exception ex)
             {
-                Fechar();
                 FErro = ex;
+                Fechar();
             }
         }
 
@@ -251,6 +249,7 @@ namespace Alnolor.MGV7.Formularios.Comuns.Configuracao
             {
                 ((System.Data.DataTable)dgvProgresso.DataSource).Rows[index][0] = confComBalancaTO.Codigo;
                 ((System.Data.DataTable)dgvProgresso.DataSource).Rows[index][1] = confComBalancaTO.NumeroTentativas;
+                ((System.Data.DataTable)dgvProgresso.DataSource).Rows[index][2] = confComBalancaTO.DescricaoEstadoBalanca;
                 ((System.Data.DataTable)dgvProgresso.DataSource).Rows[index][3] = confComBalancaTO.PercentualProgresso;
             }
         }
