@@ -74,7 +74,7 @@ namespace Alnolor.MGV7.Formularios.Comuns.Configuracao
 
         private DataTable PreencheDataGrid(List<HistoricoComunicacaoTO> listaHistoricoComunicacao, DataTable dataTable)
         {
-            ConsultaHistoricoBalancaNegocio confComuHisBalanNegocio = new ConsultaHistoricoBalancaNegocio(InformacoesMGV.LojaLogada.CodigoInt);
+            using (ConsultaHistoricoBalancaNegocio confComuHisBalanNegocio = new ConsultaHistoricoBalancaNegocio(InformacoesMGV.LojaLogada.CodigoInt))
             foreach (HistoricoComunicacaoTO historicoComunicacaoTO in listaHistoricoComunicacao)
             {
                 DataRow dRow = dataTable.NewRow();
@@ -107,15 +107,17 @@ namespace Alnolor.MGV7.Formularios.Comuns.Configuracao
                 // row. With none selected the double-click does nothing.
                 if (dgvHistoricoBalancas.SelectedRows != null && dgvHistoricoBalancas.SelectedRows.Count > 0)
                 {
-                    ConsultaHistoricoBalancaNegocio confComuHisBalanNegocio = new ConsultaHistoricoBalancaNegocio(InformacoesMGV.LojaLogada.CodigoInt);
-                    HistoricoComunicacaoTO histo = new HistoricoComunicacaoTO();
-                    // Only the request code is filled in, and that is all the detail query
-                    // receives from this screen.
-                    histo.CodigoSolicitacao = Convert.ToInt32(dgvHistoricoBalancas.SelectedRows[0].Cells[0].Value);
+                    using (ConsultaHistoricoBalancaNegocio confComuHisBalanNegocio = new ConsultaHistoricoBalancaNegocio(InformacoesMGV.LojaLogada.CodigoInt))
+                    {
+                        HistoricoComunicacaoTO histo = new HistoricoComunicacaoTO();
+                        // Only the request code is filled in, and that is all the detail query
+                        // receives from this screen.
+                        histo.CodigoSolicitacao = Convert.ToInt32(dgvHistoricoBalancas.SelectedRows[0].Cells[0].Value);
 
-                    List<DetalhesHistoricoComunicacaoTO> lstDetalheHistCom = confComuHisBalanNegocio.ConsultaDetalhesHistorico(histo);
-                    frConsultarDetalhesHistoricoBalancas frmDetalheHistBalanca = new frConsultarDetalhesHistoricoBalancas(lstDetalheHistCom);
-                    frmDetalheHistBalanca.ShowDialog();
+                        List<DetalhesHistoricoComunicacaoTO> lstDetalheHistCom = confComuHisBalanNegocio.ConsultaDetalhesHistorico(histo);
+                        frConsultarDetalhesHistoricoBalancas frmDetalheHistBalanca = new frConsultarDetalhesHistoricoBalancas(lstDetalheHistCom);
+                        frmDetalheHistBalanca.ShowDialog();
+                    }
                 }
             }
             catch (Exception ex)
