@@ -444,16 +444,18 @@ namespace Alnolor.MGV7.Formularios.Comuns.Configuracao
 		{
 			try
 			{
-				var aSelecionaDepartamento = new frSelecionarDepartamentos(TipoDadoEnum.Balanca);
-				// The current codes are passed in so the dialog opens with them preselected.
-				aSelecionaDepartamento.ListaSelecao = new List<int>(FListaDepartamentosSelecionados.Keys);
-
-				// Only OK replaces the selection. Cancel keeps the previous departments.
-				if (aSelecionaDepartamento.ShowDialog() == DialogResult.OK)
+				using (var aSelecionaDepartamento = new frSelecionarDepartamentos(TipoDadoEnum.Balanca))
 				{
-					FListaDepartamentosSelecionados = aSelecionaDepartamento.DepartamentosSelecionados;
-					PopulaComboDepartamentosSelecionados();
-			    }
+					// The current codes are passed in so the dialog opens with them preselected.
+					aSelecionaDepartamento.ListaSelecao = new List<int>(FListaDepartamentosSelecionados.Keys);
+
+					// Only OK replaces the selection. Cancel keeps the previous departments.
+					if (aSelecionaDepartamento.ShowDialog() == DialogResult.OK)
+					{
+						FListaDepartamentosSelecionados = aSelecionaDepartamento.DepartamentosSelecionados;
+						PopulaComboDepartamentosSelecionados();
+					}
+				}
 			}
 			catch(Exception er)
 			{
@@ -590,9 +592,12 @@ namespace Alnolor.MGV7.Formularios.Comuns.Configuracao
                     {
                         // The report receives the same configuration instance as this form.
                         // AtualizaTituloComLoja then reloads it before the report is shown.
-                        aRelatorio.ConfiguracaoAplicacao = ConfiguracaoAplicacao;
-                        AtualizaTituloComLoja(aRelatorio);
-                        aRelatorio.ShowDialog();    
+                        using (aRelatorio)
+                        {
+                            aRelatorio.ConfiguracaoAplicacao = ConfiguracaoAplicacao;
+                            AtualizaTituloComLoja(aRelatorio);
+                            aRelatorio.ShowDialog();
+                        }
                     }
                 }
             }
