@@ -573,7 +573,7 @@ namespace Alnolor.MGV7.Formularios.Comuns.Configuracao
             {
                 CheckBox checkedBox = ((CheckBox)controle);
 
-                if (checkedBox.Checked)
+                if (checkedBox.Checked && checkedBox.Enabled)
                 {
                     EntidadeExportacaoEnum entExportacao = SelecionaEntidadeExportacao(checkedBox);
                     ExportaArquivoTO exportarTo = new ExportaArquivoTO();
@@ -881,8 +881,9 @@ namespace Alnolor.MGV7.Formularios.Comuns.Configuracao
                     int count = 0;
                     foreach (KeyValuePair<EntidadeExportacaoEnum, String> keyPair in lstLog)
                     {
-                        StreamReader readerLog = new StreamReader(keyPair.Value, Encoding.Default);
-                        string contentLog = readerLog.ReadToEnd();
+                        string contentLog;
+                        using (StreamReader readerLog = new StreamReader(keyPair.Value, Encoding.Default))
+                            contentLog = readerLog.ReadToEnd();
                         // Each log becomes a block headed by the upper-cased text of tag 45, a
                         // running number starting at 1, and the checkbox text, followed by the log
                         // content.
@@ -1138,7 +1139,7 @@ namespace Alnolor.MGV7.Formularios.Comuns.Configuracao
             VerificaLog(CadastrosSistemaEnum.MensagemPublicitaria, "ErroExportacaoMensagem.log", EntidadeExportacaoEnum.Mensagem, dic);
             VerificaLog(CadastrosSistemaEnum.Teclado, "ErroExportacaoTeclas.log", EntidadeExportacaoEnum.Teclas, dic);
             VerificaLog(CadastrosSistemaEnum.Midias, "ErroExportacaoMidias.log", EntidadeExportacaoEnum.Midias, dic);
-            if (FUtilizaCadastroFornecedorLote && FUtilizaCadastroFornecedorLote != FConfiguracaoAplicacao.FConfiguracaoAplicacaoTO.UtilizaCadastroFornecedorLote)
+            if (FUtilizaCadastroFornecedorLote && FUtilizaCadastroFornecedorLote != FConfiguracaoAplicacao.FConfiguracaoAplicacaoTO.UtilizaCadastroFornecedorLote && !lstLogTodasLojas.ContainsKey(EntidadeExportacaoEnum.FornecedorREC))
                 VerificaLog(CadastrosSistemaEnum.Fornecedor, "ErroExportacaoFornecedor.log", EntidadeExportacaoEnum.FornecedorREC, dic);
             VerificaLog(CadastrosSistemaEnum.Glaciamento, "ErroExportacaoGlaciamento.log", EntidadeExportacaoEnum.Glaciamento, dic);
             VerificaLog(CadastrosSistemaEnum.Operadores, "ErroExportacaoOperador.log", EntidadeExportacaoEnum.Operador, dic);  
