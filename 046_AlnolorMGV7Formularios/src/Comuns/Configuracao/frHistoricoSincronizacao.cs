@@ -107,12 +107,13 @@ namespace Alnolor.MGV7.Formularios.Comuns.Configuracao
                 {
                     // Only the rows already shown are refreshed, in place and in their current
                     // order. Requests created after the last PreenchePedidos call appear only when
-                    // it runs again. Every code shown must still be returned by ObtemPedidos, or
-                    // First throws.
+                    // it runs again. A row whose code ObtemPedidos no longer returns keeps its last
+                    // values.
                     for (int i = 0; i < gridPedidos.Count; i++)
                     {
-                        var pedidoDoBanco = pedidosNoBanco.First(p => p.Codigo == gridPedidos[i].Codigo);
-                        gridPedidos[i] = pedidoDoBanco;
+                        var pedidoDoBanco = pedidosNoBanco.FirstOrDefault(p => p.Codigo == gridPedidos[i].Codigo);
+                        if (pedidoDoBanco != null)
+                            gridPedidos[i] = pedidoDoBanco;
                     }
 
                     // Assigning elements of a plain List raises no change notification, so the
@@ -126,7 +127,8 @@ namespace Alnolor.MGV7.Formularios.Comuns.Configuracao
                 {
                     var handle = grConfiguracaoComunicacao.GridViewAlnolor.GetSelectedRows()[0];
                     pedidoSelecionado = grConfiguracaoComunicacao.MainView.GetRow(handle) as PedidoSincronizacaoTO;
-                    MontaGridDetalhes(pedidoSelecionado.Detalhes);
+                    if (pedidoSelecionado != null)
+                        MontaGridDetalhes(pedidoSelecionado.Detalhes);
                 }
             }
             finally
