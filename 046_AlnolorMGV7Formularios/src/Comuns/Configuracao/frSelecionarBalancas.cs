@@ -125,10 +125,12 @@ namespace Alnolor.MGV7.Formularios.Comuns.Configuracao
             try
             {
                 List<AbstractTO> balancasAtivas;
-                BalancaNegocio balcNeg = new BalancaNegocio(InformacoesMGV.LojaLogada.CodigoInt);
-                // Only active scales of the logged-in store are loaded. Their codes must lie in 1
-                // to 64, because MontaCheckBox indexes FListaCheckBox by code.
-                balancasAtivas = balcNeg.SelecionaTOs(true);
+                using (BalancaNegocio balcNeg = new BalancaNegocio(InformacoesMGV.LojaLogada.CodigoInt))
+                {
+                    // Only active scales of the logged-in store are loaded. Their codes must lie in 1
+                    // to 64, because MontaCheckBox indexes FListaCheckBox by code.
+                    balancasAtivas = balcNeg.SelecionaTOs(true);
+                }
 
                 MontaCheckBox(balancasAtivas);
             }
