@@ -82,8 +82,8 @@ namespace Alnolor.MGV7.Formularios.Comuns.Configuracao
                     vMensagem = vMensagem + " " + ResultadoVerificacao.CaminhoArquivoLog + "?";
                     if (DialogResult.Yes == Controles.CustomMessageBox.Alerta(this, vMensagem, MessageBoxButtons.YesNo))
                     {
-                        frDadosAssociadosBalanca vFrDadosAssociadosBalanca = new frDadosAssociadosBalanca(ResultadoVerificacao.EntidadesNenhumaBalancaAssociada, ResultadoVerificacao.EntidadesAAssociar);
-                        vFrDadosAssociadosBalanca.ShowDialog();
+                        using (frDadosAssociadosBalanca vFrDadosAssociadosBalanca = new frDadosAssociadosBalanca(ResultadoVerificacao.EntidadesNenhumaBalancaAssociada, ResultadoVerificacao.EntidadesAAssociar))
+                            vFrDadosAssociadosBalanca.ShowDialog();
                     }
                     else
                     {
@@ -127,8 +127,8 @@ namespace Alnolor.MGV7.Formularios.Comuns.Configuracao
         {
             try
             {
-                frCadConfigurarEmailAlerta frConfigEmailAlerta = new frCadConfigurarEmailAlerta();
-                frConfigEmailAlerta.ShowDialog();
+                using (frCadConfigurarEmailAlerta frConfigEmailAlerta = new frCadConfigurarEmailAlerta())
+                    frConfigEmailAlerta.ShowDialog();
             }
             catch (Alnolor.MGV7.Comuns.Exceptions.ImpossivelAcessarBancoDeDadosException)
             {
@@ -184,10 +184,11 @@ namespace Alnolor.MGV7.Formularios.Comuns.Configuracao
         {
             try
             {
-                frCadAgendamentoCargas vFrCadAgendamentoCargas = new frCadAgendamentoCargas();
-
-                if (!vFrCadAgendamentoCargas.IsDisposed)
-                    vFrCadAgendamentoCargas.ShowDialog();
+                using (frCadAgendamentoCargas vFrCadAgendamentoCargas = new frCadAgendamentoCargas())
+                {
+                    if (!vFrCadAgendamentoCargas.IsDisposed)
+                        vFrCadAgendamentoCargas.ShowDialog();
+                }
 
             }
             catch (Alnolor.MGV7.Comuns.Exceptions.ImpossivelAcessarBancoDeDadosException)
@@ -204,8 +205,8 @@ namespace Alnolor.MGV7.Formularios.Comuns.Configuracao
         {
             try
             {
-                frConsultarHistoricoBalancas vFrmHistoricoBalancas = new frConsultarHistoricoBalancas();
-                vFrmHistoricoBalancas.ShowDialog();
+                using (frConsultarHistoricoBalancas vFrmHistoricoBalancas = new frConsultarHistoricoBalancas())
+                    vFrmHistoricoBalancas.ShowDialog();
             }
             catch (Alnolor.MGV7.Comuns.Exceptions.ImpossivelAcessarBancoDeDadosException)
             {
