@@ -105,6 +105,7 @@ namespace Alnolor.MGV7.Formularios.Comuns.Configuracao
             int.TryParse(cbFornecedor.SelectedValue?.ToString(), out LCodigoDepto);
 
             frFornecedoresAssociados LTela = new frFornecedoresAssociados(FListaFornecedoressAssociados, 115148, LCodigoFormatado, LCodigoDepto);
+            using (LTela)
             if (LTela.ShowDialog() == DialogResult.OK)
             {
                 // The selection is read again after the dialog closes. If it doesn't parse,

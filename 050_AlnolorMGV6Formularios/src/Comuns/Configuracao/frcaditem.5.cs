@@ -43,6 +43,7 @@ namespace Alnolor.MGV6.Formularios.Comuns.Configuracao
                 var frFornecedores = new frFornecedoresAssociados(FListaFornecedoressAssociados, 115148,
                     itemBalanca, codFornecedorSelecionado);
 
+                using (frFornecedores)
                 if (frFornecedores.ShowDialog() == DialogResult.OK)
                 {
                     // Read the supplier selection again, after the dialog closed, so the one kept
