@@ -498,7 +498,7 @@ namespace Alnolor.MGV6.Formularios.Comuns.Configuracao
                             listaHistoricoComunicacaoTO.Where(p => p.TipoComunicacao != (int)TipoConfiguracaoComunicacaoEnum.DownloadTill).ToList();
 
                     string mensagemCancelaCarga = TraducaoAlnolor.TraduzTagCache(CONSTANTES.TAG_CANCELARCARGA, string.Empty);
-                    for (int i = 0; i < listaHistoricoComunicacaoTO.Count; i++)
+                    for (int i = 0; (listaHistoricoComunicacaoTO != null) && (i < listaHistoricoComunicacaoTO.Count); i++)
                     {
                         //mostra apenas 1 comunicação em execução o restante mostra como não executado
                         HistoricoComunicacaoTO historico = listaHistoricoComunicacaoTO[i];
