@@ -463,7 +463,11 @@ namespace Alnolor.MGV7.Formularios.Comuns.ControleValidade
 
                 using (frMudaSituacaoTransacao formMudaSituacao = new frMudaSituacaoTransacao(currentSituacaoTransacao, usuarioAceitaAlertarSistema))
                 {
-                    if (formMudaSituacao.ShowDialog() == DialogResult.OK)
+                    bool timerAtivo = timer.Enabled;
+                    timer.Enabled = false;
+                    DialogResult resultado = formMudaSituacao.ShowDialog();
+                    timer.Enabled = timerAtivo;
+                    if (resultado == DialogResult.OK)
                     {
                         AlteraSituacaoTransacao(rowHandles, formMudaSituacao.SituacaoSelecionada);
                     }
@@ -474,7 +478,11 @@ namespace Alnolor.MGV7.Formularios.Comuns.ControleValidade
                 // altera (N) Transações 
                 using (frMudaSituacaoTransacao formMudaSituacao = new frMudaSituacaoTransacao())
                 {
-                    if (formMudaSituacao.ShowDialog() == DialogResult.OK)
+                    bool timerAtivo = timer.Enabled;
+                    timer.Enabled = false;
+                    DialogResult resultado = formMudaSituacao.ShowDialog();
+                    timer.Enabled = timerAtivo;
+                    if (resultado == DialogResult.OK)
                     {
                         AlteraSituacaoTransacao(rowHandles, formMudaSituacao.SituacaoSelecionada);
                     }

@@ -466,7 +466,11 @@ namespace Alnolor.MGV6.Formularios.Comuns.ControleValidade
 
                 using (frMudaSituacaoTransacao frAlteraSituacao = new frMudaSituacaoTransacao(situacaoAtual, situacaoUnica))
                 {
-                    if (frAlteraSituacao.ShowDialog() == DialogResult.OK)
+                    bool timerAtivo = timer.Enabled;
+                    timer.Enabled = false;
+                    DialogResult resultado = frAlteraSituacao.ShowDialog();
+                    timer.Enabled = timerAtivo;
+                    if (resultado == DialogResult.OK)
                     {
                         this.AlteraSituacaoTransacao(selectedRows, frAlteraSituacao.SituacaoSelecionada);
                     }
@@ -476,7 +480,11 @@ namespace Alnolor.MGV6.Formularios.Comuns.ControleValidade
             {
                 using (frMudaSituacaoTransacao frAlteraSituacao = new frMudaSituacaoTransacao())
                 {
-                    if (frAlteraSituacao.ShowDialog() == DialogResult.OK)
+                    bool timerAtivo = timer.Enabled;
+                    timer.Enabled = false;
+                    DialogResult resultado = frAlteraSituacao.ShowDialog();
+                    timer.Enabled = timerAtivo;
+                    if (resultado == DialogResult.OK)
                     {
                         this.AlteraSituacaoTransacao(selectedRows, frAlteraSituacao.SituacaoSelecionada);
                     }
