@@ -113,6 +113,7 @@ namespace Alnolor.MGV6.Formularios.Comuns.Etiqueta
 			try
 			{
 				bool flag = bytesImagem != null;
+				Image anterior = pImagem.Image;
 				if (flag)
 				{
 					// The stream stays open because Image.FromStream needs it for as long as the
@@ -125,6 +126,10 @@ namespace Alnolor.MGV6.Formularios.Comuns.Etiqueta
 				else
 				{
 					pImagem.Image = null;
+				}
+				if (anterior != null && anterior != pImagem.Image)
+				{
+					anterior.Dispose();
 				}
 			}
 			catch (Exception ex)
