@@ -385,7 +385,7 @@ namespace Alnolor.MGV7.Formularios.Comuns.Global
 				wizardControl1.NextButton.Enabled = true;
 			}
 			// On the last page Back and Cancel are turned off, so the only way out is Finish.
-			if (index == StepIndex(pagFim.Name))
+			if (wizardControl1.CurrentStepIndex == StepIndex(pagFim.Name))
 			{
 				wizardControl1.BackButtonEnabled = false;
 				wizardControl1.CancelButtonEnabled = false;
