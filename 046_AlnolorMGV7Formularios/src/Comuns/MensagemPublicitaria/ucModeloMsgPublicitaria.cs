@@ -155,31 +155,43 @@ namespace Alnolor.MGV7.Formularios.Comuns.MensagemPublicitaria {
                     this.Size = TamanhoModoVisualizacaoSimples;
                     // Only the font family and size carry over; the style set in the designer is
                     // not kept.
-                    lblModelo.Font = new Font(lblModelo.Font.Name, TamanhoFonteSimples);
+                    AplicaFonte(TamanhoFonteSimples);
                     pnlSelecao.Visible = false;
                     pnAlterarCor.Visible = true;
                     break;
                 case ModoEnum.VisualizacaoCheia:
                     this.Size = TamanhoModoVisualizacaoCheia;
-                    lblModelo.Font = new Font(lblModelo.Font.Name, TamanhoFonteCheia);
+                    AplicaFonte(TamanhoFonteCheia);
                     pnlSelecao.Visible = false;
                     pnAlterarCor.Visible = true;
                     break;
                 case ModoEnum.MarcacaoSimples:
                     this.Size = TamanhoModoMarcacaoSimples;
-                    lblModelo.Font = new Font(lblModelo.Font.Name, TamanhoFonteSimples);
+                    AplicaFonte(TamanhoFonteSimples);
                     pnlSelecao.Visible = true;
                     pnAlterarCor.Visible = false;
                     break;
                 case ModoEnum.MarcacaoCheia:
                     this.Size = TamanhoModoMarcacaoCheia;
-                    lblModelo.Font = new Font(lblModelo.Font.Name, TamanhoFonteCheia);
+                    AplicaFonte(TamanhoFonteCheia);
                     pnlSelecao.Visible = true;
                     pnAlterarCor.Visible = false;
                     break;
                 default:
                     break;
             }
+        }
+
+        Font _fonteModelo;
+        private void AplicaFonte(float tamanho) {
+            // An equal font would not replace the one the label shows, which would then be disposed.
+            if (_fonteModelo != null && _fonteModelo.Size == tamanho)
+                return;
+            Font anterior = _fonteModelo;
+            _fonteModelo = new Font(lblModelo.Font.Name, tamanho);
+            lblModelo.Font = _fonteModelo;
+            if (anterior != null)
+                anterior.Dispose();
         }
 
         bool processar = true;

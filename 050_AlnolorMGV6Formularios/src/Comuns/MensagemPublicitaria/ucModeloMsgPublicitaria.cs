@@ -43,6 +43,8 @@ namespace Alnolor.MGV6.Formularios.Comuns.MensagemPublicitaria
         /// </summary>
         private bool processar = true;
 
+        private Font _fonteModelo;
+
         public delegate void AposSelecaoCor(TipoOperacaoEnum tipoOperacao);
         public event AposSelecaoCor onAposSelecaoCor;
 
@@ -180,32 +182,44 @@ namespace Alnolor.MGV6.Formularios.Comuns.MensagemPublicitaria
                     this.Size = TamanhoModoVisualizacaoSimples;
                     // Only the font family is carried over. Font(string, float) gives a regular
                     // style in points, so the designer's bold is not kept.
-                    lblModelo.Font = new Font(lblModelo.Font.Name, TamanhoFonteSimples);
+                    AplicaFonte(TamanhoFonteSimples);
                     pnlSelecao.Visible = false;
                     pnAlterarCor.Visible = true;
                     break;
 
                 case ModoEnum.VisualizacaoCheia:
                     this.Size = TamanhoModoVisualizacaoCheia;
-                    lblModelo.Font = new Font(lblModelo.Font.Name, TamanhoFonteCheia);
+                    AplicaFonte(TamanhoFonteCheia);
                     pnlSelecao.Visible = false;
                     pnAlterarCor.Visible = true;
                     break;
 
                 case ModoEnum.MarcacaoSimples:
                     this.Size = TamanhoModoMarcacaoSimples;
-                    lblModelo.Font = new Font(lblModelo.Font.Name, TamanhoFonteSimples);
+                    AplicaFonte(TamanhoFonteSimples);
                     pnlSelecao.Visible = true;
                     pnAlterarCor.Visible = false;
                     break;
 
                 case ModoEnum.MarcacaoCheia:
                     this.Size = TamanhoModoMarcacaoCheia;
-                    lblModelo.Font = new Font(lblModelo.Font.Name, TamanhoFonteCheia);
+                    AplicaFonte(TamanhoFonteCheia);
                     pnlSelecao.Visible = true;
                     pnAlterarCor.Visible = false;
                     break;
             }
+        }
+
+        private void AplicaFonte(float tamanho)
+        {
+            // An equal font would not replace the one the label shows, which would then be disposed.
+            if (_fonteModelo != null && _fonteModelo.Size == tamanho)
+                return;
+            Font anterior = _fonteModelo;
+            _fonteModelo = new Font(lblModelo.Font.Name, tamanho);
+            lblModelo.Font = _fonteModelo;
+            if (anterior != null)
+                anterior.Dispose();
         }
 
         /// <summary>
