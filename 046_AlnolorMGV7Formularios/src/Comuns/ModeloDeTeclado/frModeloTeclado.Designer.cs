@@ -97,7 +97,7 @@ namespace Alnolor.MGV7.Formularios.Comuns.ModeloDeTeclado
             this.txtDataAlteracao.CausesValidation = false;
             this.txtDataAlteracao.ControleNavegacao = this.navGeral;
             this.txtDataAlteracao.Enabled = false;
-            this.txtDataAlteracao.ExpressaoRegular = "^[0-3][0-9]/[0-1][0-2]/[0-9][0-9][0-9][0-9]$";
+            this.txtDataAlteracao.ExpressaoRegular = "^[0-3][0-9]/(0[1-9]|1[0-2])/[0-9][0-9][0-9][0-9]$";
             this.txtDataAlteracao.ForeColor = System.Drawing.SystemColors.WindowText;
             this.txtDataAlteracao.Location = new System.Drawing.Point(138, 25);
             this.txtDataAlteracao.MaxLength = 0;
