@@ -52,7 +52,7 @@ namespace Alnolor.MGV6.Formularios.Comuns.Monitor
 
         private void numericUpDown1_Leave(object sender, EventArgs e)
         {
-            if (edTempo.Text.Trim().Length == 10) edTempo.Text = edTempo.Minimum.ToString();
+            if (edTempo.Text.Trim().Length == 0) edTempo.Text = edTempo.Minimum.ToString();
         }
         private void btnExportar_Click(object sender, EventArgs e)
         {
