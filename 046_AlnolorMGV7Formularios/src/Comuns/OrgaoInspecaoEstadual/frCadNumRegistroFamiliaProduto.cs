@@ -194,6 +194,7 @@ namespace Alnolor.MGV7.Formularios.Comuns.OrgaoInspecaoEstadual
             this.navGeral.Size = new System.Drawing.Size(90, 223);
             this.navGeral.OnBotaoSairPressionado += new System.EventHandler<Alnolor.Componentes.Eventos.EventoPadrao>(this.navGeral_OnBotaoSairPressionado);
             this.navGeral.AntesDeSalvar += new System.EventHandler(this.navGeral_AntesDeSalvar);
+            this.navGeral.AntesDeInserir += new System.EventHandler(this.navGeral_AntesDeInserir);
             this.navGeral.AposSalvar += new System.EventHandler(this.navGeral_AposSalvar);
             // 
             // pTraducao
