@@ -92,9 +92,11 @@ namespace Alnolor.MGV7.Formularios.Comuns.OrgaoInspecaoEstadual
 
         private void PreencherDadosDeConfiguracao()
         {
-            OrgaoInspecaoEstadualNegocio orgInspecaoNeg = new OrgaoInspecaoEstadualNegocio(InformacoesMGV.LojaLogada.CodigoInt);
             List<AbstractTO> orgInspecaoLista = new List<AbstractTO>();
-            orgInspecaoLista = orgInspecaoNeg.SelecionaTOs();
+            using (OrgaoInspecaoEstadualNegocio orgInspecaoNeg = new OrgaoInspecaoEstadualNegocio(InformacoesMGV.LojaLogada.CodigoInt))
+            {
+                orgInspecaoLista = orgInspecaoNeg.SelecionaTOs();
+            }
             if (orgInspecaoLista.Count > 0)
             {
                 this.entOrgInsEstadualTO = new OrgaoInspecaoEstadualTO();
@@ -234,13 +236,17 @@ namespace Alnolor.MGV7.Formularios.Comuns.OrgaoInspecaoEstadual
                 ucAbaPeixaria1.AtualizaTodosCombosEPreecheValorAnterior();
             }
 
+            int indiceComposicao = cbComposicao.SelectedIndex;
             PreencheComboxComposicao();
+            cbComposicao.SelectedIndex = indiceComposicao;
         }
 
         private void btnRegistro_Click(object sender, EventArgs e)
         {
-            frCadNumRegistroFamiliaProduto cadRegistro = new frCadNumRegistroFamiliaProduto();
-            cadRegistro.ShowDialog();
+            using (frCadNumRegistroFamiliaProduto cadRegistro = new frCadNumRegistroFamiliaProduto())
+            {
+                cadRegistro.ShowDialog();
+            }
         }
 
         private void btnExportar_Click(object sender, EventArgs e)
@@ -267,13 +273,17 @@ namespace Alnolor.MGV7.Formularios.Comuns.OrgaoInspecaoEstadual
         /// </summary>
         private bool ValidarExistenciaDeDados()
         {
-            FamiliaRegistroNegocio famRegistroNeg = new FamiliaRegistroNegocio(InformacoesMGV.LojaLogada.CodigoInt);
-            List<AbstractTO> famRegistroLista = famRegistroNeg.SelecionaTOs();
+            using (FamiliaRegistroNegocio famRegistroNeg = new FamiliaRegistroNegocio(InformacoesMGV.LojaLogada.CodigoInt))
+            {
+                List<AbstractTO> famRegistroLista = famRegistroNeg.SelecionaTOs();
 
-            OrgaoInspecaoEstadualNegocio orgaoNeg = new OrgaoInspecaoEstadualNegocio(InformacoesMGV.LojaLogada.CodigoInt);
-            List<AbstractTO> orgaoNegLista = orgaoNeg.SelecionaTOs();
+                using (OrgaoInspecaoEstadualNegocio orgaoNeg = new OrgaoInspecaoEstadualNegocio(InformacoesMGV.LojaLogada.CodigoInt))
+                {
+                    List<AbstractTO> orgaoNegLista = orgaoNeg.SelecionaTOs();
 
-            return famRegistroLista.Count > 0 || orgaoNegLista.Count > 0;
+                    return famRegistroLista.Count > 0 || orgaoNegLista.Count > 0;
+                }
+            }
         }
 
         private void RealizaExportacao()
@@ -299,16 +309,20 @@ namespace Alnolor.MGV7.Formularios.Comuns.OrgaoInspecaoEstadual
                             folderDialog.SelectedPath,
                             Enumerador.RecuperaDescricao(EntidadeExportacaoEnum.OrgaoInspecaoEstadual));
 
-                        OrgaoInspecaoEstadualNegocio orgaoNeg = new OrgaoInspecaoEstadualNegocio(InformacoesMGV.LojaLogada.CodigoInt);
-                        List<AbstractTO> orgaoLista = new List<AbstractTO>();
-                        orgaoLista.Add(entOrgInsEstadualTO);
-                        orgaoNeg.ExportarOrgaoInspecaoEstadual(exportArquivoTO, orgaoLista);
+                        using (OrgaoInspecaoEstadualNegocio orgaoNeg = new OrgaoInspecaoEstadualNegocio(InformacoesMGV.LojaLogada.CodigoInt))
+                        {
+                            List<AbstractTO> orgaoLista = new List<AbstractTO>();
+                            orgaoLista.Add(entOrgInsEstadualTO);
+                            orgaoNeg.ExportarOrgaoInspecaoEstadual(exportArquivoTO, orgaoLista);
+                        }
 
-                        FamiliaRegistroNegocio famRegistroNeg = new FamiliaRegistroNegocio(InformacoesMGV.LojaLogada.CodigoInt);
-                        List<AbstractTO> famRegistroLista = famRegistroNeg.SelecionaTOs();
-                        // All family registrations of the store are exported, not only those shown
-                        // here.
-                        famRegistroNeg.Exportar(exportArquivoTO, famRegistroLista);
+                        using (FamiliaRegistroNegocio famRegistroNeg = new FamiliaRegistroNegocio(InformacoesMGV.LojaLogada.CodigoInt))
+                        {
+                            List<AbstractTO> famRegistroLista = famRegistroNeg.SelecionaTOs();
+                            // All family registrations of the store are exported, not only those shown
+                            // here.
+                            famRegistroNeg.Exportar(exportArquivoTO, famRegistroLista);
+                        }
 
                         Mensagem.Alerta(this, 117109);
                     }
