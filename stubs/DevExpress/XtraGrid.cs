@@ -607,6 +607,8 @@ namespace DevExpress.XtraGrid.Views.Grid
         /// <summary>The row object: a DataRowView for tables, the item itself for lists.</summary>
         public override object GetRow(int rowHandle) { return IsValidRowHandle(rowHandle) ? Grade.Rows[rowHandle].DataBoundItem : null; }
         public object GetFocusedRow() { return GetRow(FocusedRowHandle); }
+        /// <summary>The row's index in the data source: its table row's index, or its list position.</summary>
+        public int GetDataSourceRowIndex(int rowHandle) { var linha = GetRow(rowHandle); return linha is System.Data.DataRowView drv ? drv.Row.Table.Rows.IndexOf(drv.Row) : Lista()?.IndexOf(linha) ?? -1; }
         public System.Data.DataRow GetDataRow(int rowHandle) { return (GetRow(rowHandle) as System.Data.DataRowView)?.Row; }
         public System.Data.DataRow GetFocusedDataRow() { return GetDataRow(FocusedRowHandle); }
 

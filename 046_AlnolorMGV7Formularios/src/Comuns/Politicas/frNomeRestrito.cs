@@ -216,8 +216,8 @@ namespace Alnolor.MGV7.Formularios.Comuns.Politicas
             if (this.grdNomesRestritos.GridViewAlnolor.SelectedRowsCount != 0)
             {
                 var nomesRestritos = this.grdNomesRestritos.DataSource as List<NomeRestritoTO>;
-                // Maps each row index to its item so the selected indices can be removed, then the
-                // list is rebuilt from the rows that are left.
+                // Maps each list index to its item so the selected rows' list indices can be removed,
+                // then the list is rebuilt from the rows that are left.
                 var itensPreservados = new Dictionary<int, NomeRestritoTO>();
                 for (int indice = 0; indice < nomesRestritos.Count(); indice++)
                 {
@@ -225,7 +225,7 @@ namespace Alnolor.MGV7.Formularios.Comuns.Politicas
                 }
                 foreach (int i in this.gridView1.GetSelectedRows())
                 {
-                    itensPreservados.Remove(i);
+                    itensPreservados.Remove(this.gridView1.GetDataSourceRowIndex(i));
                 }
 
                 // A new list instance is built, so MontaGrid must rebind the grid to it.
@@ -262,7 +262,7 @@ namespace Alnolor.MGV7.Formularios.Comuns.Politicas
             {
                 using (var nomeRestritoNegocio = new NomeRestritoNegocio(InformacoesMGV.CodigoLojaOuMatriz()))
                 {
-                    string[] arquivo = File.ReadAllLines(FdArquivoImportacao.FileName);
+                    string[] arquivo = File.ReadAllLines(FdArquivoImportacao.FileName, Encoding.Default);
                     String msg;
                     IEnumerable<AbstractTO> nomeRestritoTO = nomeRestritoNegocio.Importa(arquivo, out msg);
 

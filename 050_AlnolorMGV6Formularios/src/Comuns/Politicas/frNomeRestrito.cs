@@ -193,13 +193,13 @@ namespace Alnolor.MGV6.Formularios.Comuns.Politicas {
 			if (linhasSelecionadas != 0) {
 				var lista = grdNomesRestritos.DataSource as List<NomeRestritoTO>;
 				var listaExiste = new Dictionary<int, NomeRestritoTO>();
-				// Each list position is keyed by its index, and the selected row handles are
-				// removed as keys. For example, with 4 names and rows 1 and 3 selected, names 0
+				// Each list position is keyed by its index, and the list index of each selected
+				// row is removed as a key. For example, with 4 names and rows 1 and 3 selected, names 0
 				// and 2 remain.
 				for (var i = 0; i < lista.Count(); i++) listaExiste.Add(i, lista[i]);
 
 				var selectedRows = this.gridView1.GetSelectedRows();
-				foreach (var row in selectedRows) listaExiste.Remove(row);
+				foreach (var row in selectedRows) listaExiste.Remove(this.gridView1.GetDataSourceRowIndex(row));
 				_nomesRestritos = new List<NomeRestritoTO>();
 				foreach (var valor in listaExiste) _nomesRestritos.Add(valor.Value);
 				MontaGrid(_nomesRestritos);
@@ -221,7 +221,7 @@ namespace Alnolor.MGV6.Formularios.Comuns.Politicas {
 			FdArquivoImportacao.Filter = "Texto (*.txt)|*.txt";
 			if (FdArquivoImportacao.ShowDialog(this) == DialogResult.Cancel) return;
 			using (var n = new NomeRestritoNegocio(InformacoesMGV.CodigoLojaOuMatriz())) {
-				var texto = File.ReadAllLines(FdArquivoImportacao.FileName);
+				var texto = File.ReadAllLines(FdArquivoImportacao.FileName, Encoding.Default);
 				var resultado = string.Empty;
 				// Importa reports problems through resultado. These are shown after the success
 				// message, and a non-empty import replaces the list. An empty result keeps the
