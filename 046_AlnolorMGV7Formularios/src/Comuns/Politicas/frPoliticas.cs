@@ -282,9 +282,10 @@ namespace Alnolor.MGV7.Formularios.Comuns.Politicas
         /// </summary>
         public void GerenciaControlesTela()
         {
-            // Starts from hidden key and disabled folder group. With no selected value both stay
-            // that way.
+            // Starts from hidden and disabled key and disabled folder group. With no selected value
+            // they stay that way.
             txtChaveCripto.Visible = false;
+            txtChaveCripto.Enabled = false;
             grpLocal.Enabled = false;
 
             if (cbTipoIntegracao.SelectedValue != null)
@@ -305,6 +306,7 @@ namespace Alnolor.MGV7.Formularios.Comuns.Politicas
                 }
 
                 txtChaveCripto.Visible = (TipoCriptografiaEnum)cbTipoIntegracao.SelectedValue == TipoCriptografiaEnum.PRIRALIX;
+                txtChaveCripto.Enabled = (TipoCriptografiaEnum)cbTipoIntegracao.SelectedValue == TipoCriptografiaEnum.PRIRALIX;
                 lblChaveCripto.Visible = txtChaveCripto.Visible;
 
                 grpLocal.Enabled = (TipoCriptografiaEnum)cbTipoIntegracao.SelectedValue == TipoCriptografiaEnum.Mercador ||
@@ -475,7 +477,7 @@ namespace Alnolor.MGV7.Formularios.Comuns.Politicas
 
             // Each failed check stops the save at the first error. Revealing the advanced options
             // makes the hidden field and its error icon visible.
-            if (txtChaveCripto.Visible && txtChaveCripto.Text.Trim().Length == 0)
+            if (txtChaveCripto.Enabled && txtChaveCripto.Text.Trim().Length == 0)
             {
                 errorProvider1.SetError(txtChaveCripto, traducaoAlnolor.TraduzTag(20000));
                 ckExibirOpcoesAvancadas.Checked = true;
@@ -507,7 +509,7 @@ namespace Alnolor.MGV7.Formularios.Comuns.Politicas
                 }
             }
 
-            if (grpArqAtualizacao.Visible)
+            if ((TipoCriptografiaEnum)cbTipoIntegracao.SelectedValue == TipoCriptografiaEnum.ArquivoAtualizacao)
             {
                 if (!ValidaPasta(txtPastaAtualizacao))
                 {
@@ -559,6 +561,8 @@ namespace Alnolor.MGV7.Formularios.Comuns.Politicas
             if (FPoliticaSegurancaNegocio.Salva())
             {
                 GeraLogAlteracao();
+                valoresOriginais.Clear();
+                CarregaValoresTela(valoresOriginais);
                 // Enabling access control shows a warning instead of the plain success message.
                 if (to.UtilizaControleAcesso)
                 {
@@ -578,8 +582,8 @@ namespace Alnolor.MGV7.Formularios.Comuns.Politicas
         /// <summary>
         /// Rebuilds the screen values and logs one line per changed field, for example
         /// "&lt;caption&gt; De: 2305 Para: 3000". For the encryption key only its caption is
-        /// written, so key values never reach the log. valoresOriginais is not refreshed here, so a
-        /// second save in the same session compares against the values from load.
+        /// written, so key values never reach the log. valoresOriginais is taken again after each
+        /// save, so a second save in the same session compares against the values last saved.
         /// </summary>
         private void GeraLogAlteracao()
         {

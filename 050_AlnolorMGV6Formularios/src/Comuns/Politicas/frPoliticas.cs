@@ -34,7 +34,7 @@ namespace Alnolor.MGV6.Formularios.Comuns.Politicas
         private bool loading;
 
         /// <summary>
-        /// Snapshot of (control, value text, label text) filled once at the end of Load.
+        /// Snapshot of (control, value text, label text) filled at the end of Load and after each save.
         /// GeraLogAlteracao reads it by index.
         /// </summary>
         private readonly List<Tuple<Control, string, string>> valoresOriginais = new List<Tuple<Control, string, string>>();
@@ -150,15 +150,16 @@ namespace Alnolor.MGV6.Formularios.Comuns.Politicas
         /// </summary>
         public void GerenciaControlesTela()
         {
-            // Defaults for when no type is selected: key hidden and folder group disabled.
+            // Defaults for when no type is selected: key hidden and disabled, folder group disabled.
             txtChaveCripto.Visible = false;
+            txtChaveCripto.Enabled = false;
             grpLocal.Enabled = false;
 
             //Código que trata o tipo de integração (Texto, XML ou Imac ou UnixFS)
             if (cbTipoIntegracao.SelectedValue != null)
             {
                 // The update-file folder group appears only for UnixFS. Its path is validated on
-                // save only while it is visible.
+                // save only for UnixFS.
                 grpArqAtualizacao.Visible = (TipoCriptografiaEnum)cbTipoIntegracao.SelectedValue == TipoCriptografiaEnum.UnixFS;
 
                 if ((TipoCriptografiaEnum)cbTipoIntegracao.SelectedValue == TipoCriptografiaEnum.UnixFS)
@@ -169,6 +170,7 @@ namespace Alnolor.MGV6.Formularios.Comuns.Politicas
                     grpLocal.Text = TraducaoAlnolor.ObtemInstancia().TraduzTag(115226);
 
                 txtChaveCripto.Visible = (TipoCriptografiaEnum)cbTipoIntegracao.SelectedValue == TipoCriptografiaEnum.Criptografia;
+                txtChaveCripto.Enabled = (TipoCriptografiaEnum)cbTipoIntegracao.SelectedValue == TipoCriptografiaEnum.Criptografia;
                 lblChaveCripto.Visible = txtChaveCripto.Visible;
                 // This works out to: the folder group is enabled only for TXT, XML, SIMAC and
                 // UnixFS, and is disabled for every other type, including Criptografia.
@@ -281,14 +283,14 @@ namespace Alnolor.MGV6.Formularios.Comuns.Politicas
             errorProvider1.Clear();
             int porta;
 
-            // Checks run in order and stop at the first failure: connection, key when visible,
+            // Checks run in order and stop at the first failure: connection, key when in use,
             // port present, then port an int within 1024 to 10000 as checked by Validador, and
             // finally folders.
             if (!FPoliticaSegurancaNegocio.ValidaConexao(true))
             {
                 ErroConexao();
             }
-            else if (txtChaveCripto.Visible && txtChaveCripto.Text.Trim().Length == 0)
+            else if (txtChaveCripto.Enabled && txtChaveCripto.Text.Trim().Length == 0)
             {
                 errorProvider1.SetError(txtChaveCripto, traducao.TraduzTag(20000));
                 // Opening the advanced section makes the hidden key field and its error icon
@@ -310,7 +312,7 @@ namespace Alnolor.MGV6.Formularios.Comuns.Politicas
                         return;
                     }
 
-                if (grpArqAtualizacao.Visible)
+                if ((TipoCriptografiaEnum)cbTipoIntegracao.SelectedValue == TipoCriptografiaEnum.UnixFS)
                     if (!ValidaPasta(txtPastaAtualizacao))
                     {
                         ckExibirOpcoesAvancadas.Checked = true;
@@ -351,6 +353,8 @@ namespace Alnolor.MGV6.Formularios.Comuns.Politicas
                 {
                     // Logged only after Salva succeeds, so a failed save leaves no change entry.
                     GeraLogAlteracao();
+                    valoresOriginais.Clear();
+                    CarregaValoresTela(valoresOriginais);
 
                     string s7 = traducao.TraduzTag("1183");
                     string s8 = traducao.TraduzTag("1051");
