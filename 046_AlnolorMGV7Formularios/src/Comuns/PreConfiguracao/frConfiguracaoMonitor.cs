@@ -51,6 +51,7 @@ namespace Alnolor.MGV7.Formularios.Comuns.PreConfiguracao
         #region Eventos
 
         private bool exibeMsgSalvar = true;
+        private bool salvouConfiguracao;
         private void frConfiguracaoMonitor_Load(object sender, EventArgs e)
         {
             if (!DesignMode)
@@ -199,6 +200,7 @@ namespace Alnolor.MGV7.Formularios.Comuns.PreConfiguracao
 
         private void btnSalvar_Click(object sender, EventArgs e)
         {
+            salvouConfiguracao = false;
             errorProvider1.Clear();
             
             // With monitoring off, the dependent alerts are cleared before saving, so none are
@@ -279,6 +281,7 @@ namespace Alnolor.MGV7.Formularios.Comuns.PreConfiguracao
 
             if (configuracaoMonitorNegocio.Salva())
             {
+                salvouConfiguracao = true;
                 if (exibeMsgSalvar)
                 {
                     string msg = TraducaoAlnolor.ObtemInstancia().TraduzTag("1183");
@@ -322,11 +325,11 @@ namespace Alnolor.MGV7.Formularios.Comuns.PreConfiguracao
         }
 
         /// <summary>
-        /// Only the characters 0 to 9 reach the control; every other key character is swallowed.
+        /// Only the characters 0 to 9 and Backspace reach the control; every other key character is swallowed.
         /// </summary>
         private void nudIntervaloVerificaoEstado_KeyPress(object sender, KeyPressEventArgs e)
         {
-            if (e.KeyChar < '0' || e.KeyChar > '9')
+            if ((e.KeyChar < '0' || e.KeyChar > '9') && e.KeyChar != '\b')
             {
                 e.Handled = true;
             }
@@ -334,7 +337,7 @@ namespace Alnolor.MGV7.Formularios.Comuns.PreConfiguracao
 
         private void nudTempoAlertaServicos_KeyPress(object sender, KeyPressEventArgs e)
         {
-            if (e.KeyChar < '0' || e.KeyChar > '9')
+            if ((e.KeyChar < '0' || e.KeyChar > '9') && e.KeyChar != '\b')
             {
                 e.Handled = true;
             }
@@ -419,6 +422,9 @@ namespace Alnolor.MGV7.Formularios.Comuns.PreConfiguracao
             {
                 exibeMsgSalvar = true;
             }
+
+            if (!salvouConfiguracao)
+                return;
 
             // Restored in the finally block even when the update throws.
             Cursor.Current = Cursors.WaitCursor;
