@@ -977,5 +977,19 @@ namespace Tests
                 typeof(frCadItem).GetMethod("btnPrecoFuturo_Click", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(form, new object[] { null, EventArgs.Empty });
             }
         }
+
+        /// <summary>A new future price saved with the price left empty is refused; the screen does not fail.</summary>
+        [Fact]
+        public void PrecoFuturo_NovoSemPrecoNaoFalha()
+        {
+            System.Threading.Thread.CurrentThread.CurrentCulture = new System.Globalization.CultureInfo("pt-BR");
+            using (var form = new Alnolor.MGV7.Formularios.Comuns.PrecoFuturo.frMantemPrecoFuturo { SequencialPrecoFuturo = -1 })
+            {
+                form.Show();
+                Application.DoEvents();
+                Janelas.Clica(form, "btSalvar");
+                Assert.Equal(DialogResult.None, form.DialogResult);
+            }
+        }
     }
 }

@@ -111,6 +111,13 @@ namespace Alnolor.MGV7.Formularios.Comuns.PrecoFuturo
         /// <param name="e">parâmetro do evento Click</param>
         private void btSalvar_Click(object sender, EventArgs e)
         {
+            decimal preco;
+            if (!decimal.TryParse(txtPreco.Text, out preco))
+            {
+                txtPreco.Focus();
+                return;
+            }
+
             if (OnValidaDados != null)
             {
                 DateTime vigencia = Funcoes.ConvertParaDateTimeBR(txtVigencia.Text);
@@ -125,7 +132,7 @@ namespace Alnolor.MGV7.Formularios.Comuns.PrecoFuturo
                 // Both values are stored before the handler runs so that it can read them from the
                 // form.
                 DataVigencia = vigencia;
-                Preco = Convert.ToDecimal(txtPreco.Text);                
+                Preco = preco;                
 
                 // Starts as false, so a handler that never sets Valor leaves the entry rejected
                 // with message 35013.
@@ -141,7 +148,7 @@ namespace Alnolor.MGV7.Formularios.Comuns.PrecoFuturo
             {
                 // Without a handler the date is neither checked nor copied back, and only the
                 // price is returned.
-                Preco = Convert.ToDecimal(txtPreco.Text);
+                Preco = preco;
                 DialogResult = DialogResult.OK;
             }
         }
