@@ -224,7 +224,8 @@ namespace Alnolor.MGV7.Formularios.Comuns.Relatorios
                         {
                             lStrTag = "";
 
-                            lintContador = lStrLinha.IndexOf("@#") + 2;
+                            int lIntInicio = lStrLinha.IndexOf("@#", lintContador);
+                            lintContador = lIntInicio + 2;
 
                             lIntCountDig = 0;
 
@@ -245,7 +246,8 @@ namespace Alnolor.MGV7.Formularios.Comuns.Relatorios
                             if (lIntCountDig < 9)
                             {
                                 lStrTraducao = lTraducaoAlnolor.TraduzTag(lStrTag);
-                                lStrLinha = lStrLinha.Replace("@#" + lStrTag, lStrTraducao);
+                                lStrLinha = lStrLinha.Remove(lIntInicio, 2 + lStrTag.Length).Insert(lIntInicio, lStrTraducao);
+                                lintContador = lIntInicio + lStrTraducao.Length;
                             }
                         }
 
