@@ -56,8 +56,9 @@ namespace Alnolor.MGV7.Formularios.Comuns.SelecionaIdioma
 
         private void PreencheListaIdiomas()
         {
-            Persistencia.IdiomaNegocio negocio = new Persistencia.IdiomaNegocio(InformacoesMGV.CodigoLojaOuMatriz());
-            List<AbstractTO> idiomaTOs = negocio.SelecionaTOs();
+            List<AbstractTO> idiomaTOs;
+            using (Persistencia.IdiomaNegocio negocio = new Persistencia.IdiomaNegocio(InformacoesMGV.CodigoLojaOuMatriz()))
+                idiomaTOs = negocio.SelecionaTOs();
             cbIdioma.DisplayMember = "DescricaoTO";
             cbIdioma.ValueMember = "Codigo";
             cbIdioma.DataSource = idiomaTOs;
