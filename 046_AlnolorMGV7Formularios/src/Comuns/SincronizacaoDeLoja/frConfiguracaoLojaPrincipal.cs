@@ -269,9 +269,8 @@ namespace Alnolor.MGV7.Formularios.Comuns.SincronizacaoDeLoja
                             }
                         }
 
-                        negocio.Salva();
-
-                        Mensagem.Alerta(this, CONSTANTES.CONFIGURACAO_SALVA);
+                        if (negocio.Salva())
+                            Mensagem.Alerta(this, CONSTANTES.CONFIGURACAO_SALVA);
                     }
                 }
             }

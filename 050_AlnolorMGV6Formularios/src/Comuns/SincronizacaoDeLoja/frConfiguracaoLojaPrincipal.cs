@@ -251,7 +251,8 @@ namespace Alnolor.MGV6.Formularios.Comuns.SincronizacaoDeLoja
 
                     bool resultado = config.Salva();
 
-                    Mensagem.Alerta(this, (int)CONSTANTES.CONFIGURACAO_SALVA);
+                    if (resultado)
+                        Mensagem.Alerta(this, (int)CONSTANTES.CONFIGURACAO_SALVA);
                 }
             }
         }
