@@ -212,6 +212,10 @@ namespace Alnolor.MGV7.Formularios.Comuns.TiposDeBalanca
                 // the same list object as the loaded TO's ListaMeioComunicacaoTipoBal, so emptying
                 // it empties the TO's list as well. After a save, the RAM and sound-card lists are
                 // also held by FTipoBalancaNegocio, so those are emptied there too.
+                this.FListaCartoesSomTipoBalanca = this.FListaCartoesSomTipoBalanca ?? new List<CartaoSomTipoBalancaTO>();
+                this.FListaRAMsTipoBalanca = this.FListaRAMsTipoBalanca ?? new List<RamTipoBalancaTO>();
+                this.FListaMeiosComTipoBalanca = this.FListaMeiosComTipoBalanca ?? new List<MeioComunicacaoTO>();
+                this.FListaIdiomas = this.FListaIdiomas ?? new List<TipoIdiomaBalancaTO>();
                 this.FListaCartoesSomTipoBalanca.Clear();
                 this.FListaRAMsTipoBalanca.Clear();
                 this.FListaMeiosComTipoBalanca.Clear();
@@ -392,6 +396,10 @@ namespace Alnolor.MGV7.Formularios.Comuns.TiposDeBalanca
                             short.Parse(
                                 (this.cbTipoBalancaCompativel.SelectedItem as TipoBalancaTO).Codigo);
                     }
+                    else
+                    {
+                        this.FTipoBalancaNegocio.FTipoBalancaTO.TipoBalancaCompativel = null;
+                    }
 
                     this.FTipoBalancaNegocio.Codigo = this.txtCodigo.Text;
                     TOAtual.Codigo = this.txtCodigo.Text;
@@ -415,6 +423,10 @@ namespace Alnolor.MGV7.Formularios.Comuns.TiposDeBalanca
                     if (this.ckPossuiTeclado.Checked && (this.cbTeclado.SelectedIndex >= 0))
                     {
                         TOAtual.CodigoModeloTecladoAssociado = Convert.ToInt32(this.cbTeclado.SelectedValue);
+                    }
+                    else
+                    {
+                        TOAtual.CodigoModeloTecladoAssociado = null;
                     }
                 }
             }
