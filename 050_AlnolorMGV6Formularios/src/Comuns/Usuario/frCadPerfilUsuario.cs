@@ -99,6 +99,7 @@ namespace Alnolor.MGV6.Formularios.Comuns.Usuario
                 EstadoBotoesNavegacao bt = new EstadoBotoesNavegacao();
                 navGeral.ConfigBotoesNavegacao = bt;
                 navGeral.ModoReadOnly = false;
+                navGeral.EstadoNavegacao();
             }
 
             ckAcessos.Enabled = !txtCodigoPerfil.Text.Equals("ADM01");
