@@ -276,8 +276,8 @@ namespace Alnolor.MGV7.Formularios.Comuns.Usuario
             }
 
             int selectedIndex = cbPolitica.SelectedIndex;
-            Alnolor.MGV7.Formularios.Comuns.Politicas.frPoliticasUser frPoliticasUser = new Alnolor.MGV7.Formularios.Comuns.Politicas.frPoliticasUser();
-            frPoliticasUser.ShowDialog();
+            using (Alnolor.MGV7.Formularios.Comuns.Politicas.frPoliticasUser frPoliticasUser = new Alnolor.MGV7.Formularios.Comuns.Politicas.frPoliticasUser())
+                frPoliticasUser.ShowDialog();
             PreenchePoliticasUser();
             if (cbPolitica.Items.Count > 0 && selectedIndex < cbPolitica.Items.Count)
             {

@@ -291,11 +291,11 @@ namespace Alnolor.MGV6.Formularios.Comuns.Usuario
             else
             {
                 int selecionado = this.cbPolitica.SelectedIndex;
-                frPoliticasUser frPolUser = new frPoliticasUser();
-                frPolUser.ShowDialog();
+                using (frPoliticasUser frPolUser = new frPoliticasUser())
+                    frPolUser.ShowDialog();
                 this.PreenchePoliticasUser();
                 if (this.cbPolitica.Items.Count > 0)
-                    this.cbPolitica.SelectedIndex = selecionado;
+                    this.cbPolitica.SelectedIndex = Math.Min(selecionado, this.cbPolitica.Items.Count - 1);
             }
         }
 
