@@ -195,8 +195,14 @@ namespace Alnolor.MGV6.Formularios.Comuns.VisualizadorBalancas
         private void tmAtualiza_Tick(object sender, EventArgs e)
         {
             tmAtualiza.Enabled = false;
-            AtualizaGrid();
-            tmAtualiza.Enabled = true;
+            try
+            {
+                AtualizaGrid();
+            }
+            finally
+            {
+                tmAtualiza.Enabled = true;
+            }
         }
     }
 }
