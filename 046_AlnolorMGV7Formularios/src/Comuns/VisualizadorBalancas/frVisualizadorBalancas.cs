@@ -19,10 +19,9 @@ namespace Alnolor.MGV7.Formularios.Comuns.VisualizadorBalancas
         {
             this.InitializeComponent();
             Alnolor.MGV7.Comuns.Utils.TraducaoAlnolor.ObtemInstancia().RealizaTraducao(this);
-            // Binding the combo box raises cbLojas_SelectedIndexChanged, which passes the selected
-            // store to the viewer before it is initialised here.
+            // The viewer starts with the selected store, or stays stopped when there is none.
             this.CarregaLojas();
-            this.ucVizualizadorBalancas.InicializaTela();
+            this.cbLojas_SelectedIndexChanged(this.cbLojas, EventArgs.Empty);
         }
 
         /// <summary>

@@ -15,7 +15,7 @@ namespace Alnolor.MGV6.Formularios.Comuns.VisualizadorBalancas
             // Runs after InitializeComponent so the controls it translates already exist.
             TraducaoAlnolor.ObtemInstancia().RealizaTraducao(this);
             CarregaLojas();
-            ucVizualizadorBalancas.InicializaTela();
+            cbLojas_SelectedIndexChanged(cbLojas, EventArgs.Empty);
         }
 
         private void CarregaLojas()
