@@ -137,6 +137,7 @@ namespace Alnolor.MGV7.Formularios.Comuns.WizardConfigMgv
                 }
                 else
                 {
+                    MudaPage(this.pagDadosSalvarCfg, false);
                     Mensagem.Erro(this, Msg_erro_ao_salvar);
                 }
             }

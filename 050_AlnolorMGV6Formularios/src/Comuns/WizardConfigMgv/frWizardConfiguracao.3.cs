@@ -84,6 +84,7 @@ namespace Alnolor.MGV6.Formularios.Comuns.WizardConfigMgv
                     }
                     else
                     { 
+                        MudaPage(pagDadosSalvarCfg, false);
                         Mensagem.Erro(this, Msg_erro_ao_salvar);
                     }
                 }
@@ -138,11 +139,13 @@ namespace Alnolor.MGV6.Formularios.Comuns.WizardConfigMgv
             polSeguranca.CarregaPoliticaSegurancaAtual();
             if (polSeguranca.FPoliticaSegurancaTO.UtilizaControleAcesso)
             {
-                UsuarioNegocio usuario = new UsuarioNegocio(InformacoesMGV.CodigoLojaOuMatriz());
-                if (usuario.Localiza("USR_LOGIN", "ADMING", null))
+                using (UsuarioNegocio usuario = new UsuarioNegocio(InformacoesMGV.CodigoLojaOuMatriz()))
                 {
-                    if (usuario.FUsuarioTO.Senha.ToUpper() == "ADMING")
-                        senhaFraca = true;
+                    if (usuario.Localiza("USR_LOGIN", "ADMING", null))
+                    {
+                        if (usuario.FUsuarioTO.Senha.ToUpper() == "ADMING")
+                            senhaFraca = true;
+                    }
                 }
             }
             return senhaFraca;
