@@ -575,6 +575,7 @@ namespace Alnolor.MGV6.Formularios.Comuns.WizardConfigMgv
 
             // Variáveis usadas ao atualizar a tabela de etiquetas
             System.Collections.Generic.List<Comuns.TOs.EtiquetaTO> listEtqAtualizadas = new System.Collections.Generic.List<Comuns.TOs.EtiquetaTO>();
+            System.Collections.Generic.HashSet<System.Data.DataRow> confCampoRemapeados = new System.Collections.Generic.HashSet<System.Data.DataRow>();
 
             foreach (System.Data.DataRow dr in dsDados.Tables["tbEtiqueta"].Rows)
             {
@@ -596,6 +597,8 @@ namespace Alnolor.MGV6.Formularios.Comuns.WizardConfigMgv
                 System.Data.DataRow[] drsConfEtiqueta = dtConfCampo.Select("ETQ_CODIGO = " + codEtq);
                 foreach (System.Data.DataRow drConfEtiqueta in drsConfEtiqueta)
                 {
+                    if (!confCampoRemapeados.Add(drConfEtiqueta))
+                        continue;
                     // Repoints each field row to the label's database code before importing it.
                     // For example, a label saved as 5 in the file and as 12 here moves its
                     // tbConfCampo rows from ETQ_CODIGO 5 to 12.
@@ -627,6 +630,7 @@ namespace Alnolor.MGV6.Formularios.Comuns.WizardConfigMgv
             dtPoliticaSegurancaUser.Columns.Add(coluna);
 
             System.Data.DataTable dtUsuarios = dsDados.Tables["tbUsuario"];
+            System.Collections.Generic.HashSet<System.Data.DataRow> politicasRemapeadas = new System.Collections.Generic.HashSet<System.Data.DataRow>();
             foreach (System.Data.DataRow dr in dtPoliticaSegurancaUser.Rows)
             {
                 int codigoAntigo = System.Convert.ToInt32(dr["PSU_CODIGO"]);
@@ -641,7 +645,7 @@ namespace Alnolor.MGV6.Formularios.Comuns.WizardConfigMgv
                 {
                     foreach (System.Data.DataRow drUsuarios in dtUsuarios.Rows)
                     {
-                        if (System.Convert.ToInt32(drUsuarios["PSU_CODIGO"]) == codigoAntigo)
+                        if (System.Convert.ToInt32(drUsuarios["PSU_CODIGO"]) == codigoAntigo && politicasRemapeadas.Add(drUsuarios))
                         {
                             drUsuarios["PSU_CODIGO"] = System.Convert.ToInt32(dr["col_novo_codigo"]);
                         }
@@ -654,7 +658,7 @@ namespace Alnolor.MGV6.Formularios.Comuns.WizardConfigMgv
                         System.Data.DataTable dtNomeRestrito = dsDados.Tables[tabelaNomeRestrito.Nome];
                         foreach (System.Data.DataRow drNomesRestritos in dtNomeRestrito.Rows)
                         {
-                            if (System.Convert.ToInt32(drNomesRestritos["PSU_CODIGO"]) == codigoAntigo)
+                            if (System.Convert.ToInt32(drNomesRestritos["PSU_CODIGO"]) == codigoAntigo && politicasRemapeadas.Add(drNomesRestritos))
                             {
                                 drNomesRestritos["PSU_CODIGO"] = System.Convert.ToInt32(dr["col_novo_codigo"]);
                             }
@@ -675,6 +679,7 @@ namespace Alnolor.MGV6.Formularios.Comuns.WizardConfigMgv
             System.Data.DataTable dtAcessosPerfil = dsDados.Tables["tbAcessosPerfil"];
             System.Data.DataTable dtPerfisDoUsuario = dsDados.Tables["tbPerfisDoUsuario"];
             System.Data.DataTable dtAcessosLojaPerfil = dsDados.Tables["tbAcessosLojaPerfil"];
+            System.Collections.Generic.HashSet<System.Data.DataRow> perfisRemapeados = new System.Collections.Generic.HashSet<System.Data.DataRow>();
             foreach (System.Data.DataRow dr in dsDados.Tables["tbPerfilUsuario"].Rows)
             {
 
@@ -721,7 +726,7 @@ namespace Alnolor.MGV6.Formularios.Comuns.WizardConfigMgv
                 {
                     foreach (System.Data.DataRow drPerfisDoUsuario in dtPerfisDoUsuario.Rows)
                     {
-                        if (System.Convert.ToInt32(drPerfisDoUsuario["PRF_SEQUENCIAL"]) == codigoAntigo)
+                        if (System.Convert.ToInt32(drPerfisDoUsuario["PRF_SEQUENCIAL"]) == codigoAntigo && perfisRemapeados.Add(drPerfisDoUsuario))
                         {
                             drPerfisDoUsuario["PRF_SEQUENCIAL"] = System.Convert.ToInt32(dr["col_novo_codigo"]);
                         }
@@ -735,6 +740,7 @@ namespace Alnolor.MGV6.Formularios.Comuns.WizardConfigMgv
 
             coluna = new System.Data.DataColumn("col_novo_codigo", typeof(string));
             dtUsuarios.Columns.Add(coluna);
+            System.Collections.Generic.HashSet<System.Data.DataRow> usuariosRemapeados = new System.Collections.Generic.HashSet<System.Data.DataRow>();
 
             foreach (System.Data.DataRow dr in dtUsuarios.Rows)
             {
@@ -748,6 +754,8 @@ namespace Alnolor.MGV6.Formularios.Comuns.WizardConfigMgv
                 System.Data.DataRow[] drsPerfisUsuario = dtPerfisDoUsuario.Select("USR_SEQUENCIAL = " + codigoAntigo.ToString());
                 foreach (System.Data.DataRow drPerfilDoUsuario in drsPerfisUsuario)
                 {
+                    if (usuariosRemapeados.Contains(drPerfilDoUsuario))
+                        continue;
                     Comuns.TOs.PerfilUsuarioTO perfilUsuarioTO = new Comuns.TOs.PerfilUsuarioTO();
                     perfilUsuarioTO.Codigo = drPerfilDoUsuario["PRF_SEQUENCIAL"].ToString();
 
@@ -770,7 +778,7 @@ namespace Alnolor.MGV6.Formularios.Comuns.WizardConfigMgv
                 {
                     foreach (System.Data.DataRow drPerfisDoUsuario in dsDados.Tables["tbPerfisDoUsuario"].Rows)
                     {
-                        if (System.Convert.ToInt32(drPerfisDoUsuario["USR_SEQUENCIAL"]) == codigoAntigo)
+                        if (System.Convert.ToInt32(drPerfisDoUsuario["USR_SEQUENCIAL"]) == codigoAntigo && usuariosRemapeados.Add(drPerfisDoUsuario))
                         {
                             drPerfisDoUsuario["USR_SEQUENCIAL"] = System.Convert.ToInt32(dr["col_novo_codigo"]);
                         }
