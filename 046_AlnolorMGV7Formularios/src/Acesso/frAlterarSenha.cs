@@ -246,7 +246,7 @@ namespace Alnolor.MGV7.Formularios.Acesso
             {
                 this.FErrorProvider.SetError(this.txtNovaSenha, string.Empty);
             }
-            if (!string.IsNullOrEmpty(this.txtNovaSenha.Text))
+            if (error != text && !string.IsNullOrEmpty(this.txtNovaSenha.Text))
             {
                 this.FErrorProvider.SetError(this.txtNovaSenha, string.Empty);
             }
@@ -261,7 +261,7 @@ namespace Alnolor.MGV7.Formularios.Acesso
             {
                 this.FErrorProvider.SetError(this.txtConfirmacaoNovaSenha, string.Empty);
             }
-            if (!string.IsNullOrEmpty(this.txtConfirmacaoNovaSenha.Text))
+            if (error != text && !string.IsNullOrEmpty(this.txtConfirmacaoNovaSenha.Text))
             {
                 this.FErrorProvider.SetError(this.txtConfirmacaoNovaSenha, string.Empty);
             }

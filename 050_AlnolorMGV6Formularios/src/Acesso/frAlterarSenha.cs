@@ -319,8 +319,8 @@ namespace Alnolor.MGV6.Formularios.Acesso
                     FErrorProvider.SetError(this.txtNovaSenha, string.Empty);
             }
 
-            // Remove o erro do provider se houver texto
-            if (!string.IsNullOrEmpty(this.txtNovaSenha.Text))
+            // Remove qualquer outro erro do provider se houver texto
+            else if (!string.IsNullOrEmpty(this.txtNovaSenha.Text))
                 FErrorProvider.SetError(this.txtNovaSenha, string.Empty);
         }
 
@@ -342,8 +342,8 @@ namespace Alnolor.MGV6.Formularios.Acesso
                     FErrorProvider.SetError(this.txtConfirmacaoNovaSenha, string.Empty);
             }
 
-            // Remove o erro do provider se houver texto
-            if (!string.IsNullOrEmpty(this.txtConfirmacaoNovaSenha.Text))
+            // Remove qualquer outro erro do provider se houver texto
+            else if (!string.IsNullOrEmpty(this.txtConfirmacaoNovaSenha.Text))
                 FErrorProvider.SetError(this.txtConfirmacaoNovaSenha, string.Empty);
         }
 

@@ -165,8 +165,8 @@ namespace Alnolor.MGV7.Formularios.Comuns.WizardConfigMgv
             // strictly greater than TamanhoMinimo.
             if (mensagemErro == erroNenhumNumero && txtNovaSenha.Text.Length > user.TamanhoMinimo)
                 FProvedorErros.SetError(txtNovaSenha, string.Empty);
-            // Any non-empty text also clears the field's error.
-            if (!string.IsNullOrEmpty(txtNovaSenha.Text))
+            // Any non-empty text clears any other error of the field.
+            if (mensagemErro != erroNenhumNumero && !string.IsNullOrEmpty(txtNovaSenha.Text))
                 FProvedorErros.SetError(txtNovaSenha, string.Empty);
         }
 
@@ -182,7 +182,7 @@ namespace Alnolor.MGV7.Formularios.Comuns.WizardConfigMgv
             // Same rules as for txtNovaSenha, applied to the confirmation field.
             if (mensagemErro == erroNenhumNumero && txtConfirmacaoNovaSenha.Text.Length > user.TamanhoMinimo)
                 FProvedorErros.SetError(txtConfirmacaoNovaSenha, string.Empty);
-            if (!string.IsNullOrEmpty(txtConfirmacaoNovaSenha.Text))
+            if (mensagemErro != erroNenhumNumero && !string.IsNullOrEmpty(txtConfirmacaoNovaSenha.Text))
                 FProvedorErros.SetError(txtConfirmacaoNovaSenha, string.Empty);
         }
         #endregion

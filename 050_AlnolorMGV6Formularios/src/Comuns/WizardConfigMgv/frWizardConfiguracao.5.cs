@@ -169,8 +169,8 @@ namespace Alnolor.MGV6.Formularios.Comuns.WizardConfigMgv
                     FProvedorErros.SetError(txtNovaSenha, string.Empty);
                 }
             }
-            // Any non-empty text clears whatever error the field is showing.
-            if (!String.IsNullOrEmpty(txtNovaSenha.Text))
+            // Otherwise any non-empty text clears whatever error the field is showing.
+            else if (!String.IsNullOrEmpty(txtNovaSenha.Text))
             {
                 FProvedorErros.SetError(txtNovaSenha, string.Empty);
             }
@@ -184,8 +184,8 @@ namespace Alnolor.MGV6.Formularios.Comuns.WizardConfigMgv
             //quantidade de caracateres da política de usuário para não limpar a mensagem de erro que informar quantidade inválida
             string mensagemErro = FProvedorErros.GetError(txtConfirmacaoNovaSenha);
             string mensagemErroFormatado = string.Format(oTraducao.TraduzTag("40993"), oPoliticaSegurancaUserTO.TamanhoMinimo);
-            // Same rule as the new-password field: longer than the minimum, or any non-empty text,
-            // clears the error.
+            // Same rule as the new-password field: longer than the minimum clears the length
+            // error, and any non-empty text clears any other error.
             if (mensagemErro == mensagemErroFormatado)
             {
                 if (this.txtConfirmacaoNovaSenha.Text.Length > oPoliticaSegurancaUserTO.TamanhoMinimo)
@@ -193,7 +193,7 @@ namespace Alnolor.MGV6.Formularios.Comuns.WizardConfigMgv
                     FProvedorErros.SetError(txtConfirmacaoNovaSenha, string.Empty);
                 }
             }
-            if (!String.IsNullOrEmpty(txtConfirmacaoNovaSenha.Text))
+            else if (!String.IsNullOrEmpty(txtConfirmacaoNovaSenha.Text))
             {
                 FProvedorErros.SetError(txtConfirmacaoNovaSenha, string.Empty);
             }
