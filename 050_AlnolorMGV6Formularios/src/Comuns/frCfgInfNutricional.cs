@@ -65,6 +65,7 @@ namespace Alnolor.MGV6.Formularios.Comuns
             // A form that disposed itself while being constructed is not shown.
             if (!form.IsDisposed)
                 form.ShowDialog();
+            form.Dispose();
         }
 
         private void frCfgInfNutricional_Load(object sender, EventArgs e)
@@ -209,7 +210,10 @@ namespace Alnolor.MGV6.Formularios.Comuns
                         // GDI+ needs the stream to stay open for as long as the Image is used.
                         ms = new MemoryStream(informacaoNutricional.Imagem);
                         Image objImage = Image.FromStream(ms);
+                        Image imagemAnterior = pbImage.Image;
                         pbImage.Image = objImage;
+                        if (imagemAnterior != null)
+                            imagemAnterior.Dispose();
                     }
                     else
                     {
