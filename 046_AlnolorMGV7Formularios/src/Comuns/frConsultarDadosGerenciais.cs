@@ -186,6 +186,7 @@ namespace Alnolor.MGV7.Formularios.Comuns
                     fSolicitarRecepcaoDadosGerenciais.ShowDialog();
                     ExibeAbaAtual();
                 }
+                fSolicitarRecepcaoDadosGerenciais.Dispose();
             }
             catch(Exception ex)
             {
@@ -278,7 +279,10 @@ namespace Alnolor.MGV7.Formularios.Comuns
 
                 //Caso seja chamado através da tela de agendamento de exportação não deve exibir a tela do relatório
                 if (frTipoVisualizacaoRelatorio.VisualizaRelatorio())
+                {
                     relatorio.ShowDialog();
+                    relatorio.Dispose();
+                }
                 else
                 {
                     relatorio.Imprime();
@@ -286,6 +290,7 @@ namespace Alnolor.MGV7.Formularios.Comuns
                 }
             }
 
+            frTipoVisualizacaoRelatorio.Dispose();
             Cursor.Current = Cursors.Default;
         }
 
@@ -335,7 +340,7 @@ namespace Alnolor.MGV7.Formularios.Comuns
                 // codigo_E_nome is expected as "<code>-<login>". For example, "12-joao" gives code
                 // 12 and login "joao". A row matches an operator only when both the code and the
                 // trimmed, lower-cased login agree. With no match, NomeOperador stays empty.
-                if (codigoEnome.IndexOf('-') != 0)
+                if (codigoEnome.IndexOf('-') > 0)
                 {
                     int codOperador = Convert.ToInt32(codigoEnome.Substring(0, codigoEnome.IndexOf('-')));
                     string enomeOperador = codigoEnome.Substring(codigoEnome.IndexOf('-') + 1);

@@ -112,6 +112,7 @@ namespace Alnolor.MGV6.Formularios.Comuns
                     // scales is shown.
                     ExibeAbaAtual();
                 }
+                frSolicitarRecepcaoDadosGerenciais.Dispose();
             }
             catch (Exception err)
             {
@@ -195,6 +196,7 @@ namespace Alnolor.MGV6.Formularios.Comuns
                     if (frImprimirRelatorioGerencial.VisualizaRelatorio())
                     {
                         Relatorio.ShowDialog();
+                        Relatorio.Dispose();
                     }
                     else
                     {
@@ -204,6 +206,7 @@ namespace Alnolor.MGV6.Formularios.Comuns
                 }
             }
 
+            frImprimirRelatorioGerencial.Dispose();
             Cursor.Current = Cursors.Default;
         }
 
@@ -248,7 +251,7 @@ namespace Alnolor.MGV6.Formularios.Comuns
                 // codigo_E_nome is split at the first hyphen, so "12-op1" gives code 12 and login
                 // "op1". The row's login is trimmed and lowercased and the operator's login is
                 // lowercased before comparing. NomeOperador stays empty when no operator matches.
-                if (DescOperador.IndexOf('-') != 0)
+                if (DescOperador.IndexOf('-') > 0)
                 {
                     Int32 codigoOperador = Convert.ToInt32(DescOperador.Substring(0, DescOperador.IndexOf('-')));
                     String OperadorLogin = DescOperador.Substring(DescOperador.IndexOf('-') + 1);
