@@ -32,6 +32,7 @@ namespace Alnolor.MGV7.Formularios.Controles.Atributos
 		
 		public ProvedorValidacaoAttribute(Type tipoProvedorValidacao)
 		{
+			FTipoProvedorValidacao = tipoProvedorValidacao;
 			DefineProvedorValidacaoPeloTipo(tipoProvedorValidacao); // chama aqui para nao perder a assinatura do membro
 		}
 		
