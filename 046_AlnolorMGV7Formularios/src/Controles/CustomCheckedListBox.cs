@@ -26,7 +26,7 @@ namespace Alnolor.MGV7.Formularios.Controles
             switch (e.KeyValue)
             {
                 case 36: //home
-                    this.SelectedIndex = 0;
+                    if (this.Items.Count > 0) this.SelectedIndex = 0;
                     break;
                 case 35: //end
                     this.SelectedIndex = this.Items.Count - 1;
@@ -39,7 +39,8 @@ namespace Alnolor.MGV7.Formularios.Controles
                     if (this.SelectedIndex > 0) --this.SelectedIndex;
                     break;
                 case 32: //space
-                    this.SetItemChecked(this.SelectedIndex, !this.GetItemChecked(this.SelectedIndex));
+                    if (this.SelectedIndex >= 0)
+                        this.SetItemChecked(this.SelectedIndex, !this.GetItemChecked(this.SelectedIndex));
                     break;
                 case 9: //TAB
                     // TAB also has to be handled here, since the control consumes it. Focus goes
@@ -64,7 +65,7 @@ namespace Alnolor.MGV7.Formularios.Controles
                     num = num / height - 1;
                     if (this.SelectedIndex - num > -1)
                         this.SelectedIndex -= num;
-                    else
+                    else if (this.Items.Count > 0)
                         this.SelectedIndex = 0;
                     break;
                 case 37: //Left
