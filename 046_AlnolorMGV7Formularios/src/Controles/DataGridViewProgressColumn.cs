@@ -77,9 +77,10 @@ namespace Alnolor.MGV7.Formularios.Controles
                 int x = cellBounds.X + cellBounds.Width / 2 - 15;
                 // The bar is inset by 2 pixels on each side. Example: 45% of a 100-pixel cell
                 // gives 0.45 * 100 - 4 = 41 pixels wide.
-                g.FillRectangle(new SolidBrush(Color.FromArgb(163, 189, 242)),
-                    cellBounds.X + 2, cellBounds.Y + 2,
-                    Convert.ToInt32((percent * cellBounds.Width) - 4), cellBounds.Height - 4);
+                using (Brush barBrush = new SolidBrush(Color.FromArgb(163, 189, 242)))
+                    g.FillRectangle(barBrush,
+                        cellBounds.X + 2, cellBounds.Y + 2,
+                        Convert.ToInt32((percent * cellBounds.Width) - 4), cellBounds.Height - 4);
                 g.DrawString(valor.ToString() + "%", cellStyle.Font, foreColorBrush, x, cellBounds.Y + 2);
             }
             else
@@ -90,15 +91,21 @@ namespace Alnolor.MGV7.Formularios.Controles
                 if (this.DataGridView.CurrentRow != null)
                 {
                     if (this.DataGridView.CurrentRow.Index == rowIndex)
-                        g.DrawString(valor.ToString() + "%", cellStyle.Font,
-                            new SolidBrush(cellStyle.SelectionForeColor),
-                            cellBounds.X + 6, cellBounds.Y + 2);
+                    {
+                        using (Brush selectionBrush = new SolidBrush(cellStyle.SelectionForeColor))
+                            g.DrawString(valor.ToString() + "%", cellStyle.Font,
+                                selectionBrush,
+                                cellBounds.X + 6, cellBounds.Y + 2);
+                    }
                     else
                         g.DrawString(valor.ToString() + "%", cellStyle.Font,
                             foreColorBrush,
                             cellBounds.X + 6, cellBounds.Y + 2);
                 }
             }
+
+            backColorBrush.Dispose();
+            foreColorBrush.Dispose();
         }
     }
 }
