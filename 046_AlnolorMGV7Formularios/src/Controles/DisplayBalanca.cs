@@ -37,7 +37,7 @@ namespace Alnolor.MGV7.Formularios.Controles
 
             set
             {
-                if (this.PrimeiraLetra < this.Mensagem.Length)
+                if (value < this.Mensagem.Length)
                     this.FDisplayProvider.PrimeiraLetra = value;
                 else
                     this.FDisplayProvider.PrimeiraLetra = 0;
@@ -95,6 +95,8 @@ namespace Alnolor.MGV7.Formularios.Controles
             // The interval is read once here. Later changes to VelocidadeAnimacao do not reach
             // this timer.
             timer.Tick += new EventHandler(this.Display_OnTimer);
+            // Libera o timer junto com o controle
+            this.Disposed += delegate { timer.Dispose(); };
             // Draws the first frame now instead of waiting a whole interval for the first tick.
             Display_OnTimer(null, null);
         }
