@@ -93,6 +93,7 @@ namespace Alnolor.MGV7.Formularios.Controles.ProvedoresDisplay
 						
 			mensagem = TrataMensagem(mensagem);
 			DesenhaMensagem(mensagem, gDisplay, posicaoCelula, largura) ;
+			gDisplay.Dispose();
 			return FundoDisplay;
 		}
 		
@@ -114,10 +115,13 @@ namespace Alnolor.MGV7.Formularios.Controles.ProvedoresDisplay
 				posicaoCaracter.X =  Convert.ToInt32((Espacamento - larguraCaracter) / 2);
 				
 				celula = (System.Drawing.Image)CelulaDisplay.Clone();
-				Graphics.FromImage(celula).DrawString(caracter.ToString(), Fonte, FonteCor, posicaoCaracter);
-				celula = new Bitmap(celula, quocienteDivisao, celula.Height);
+				using (Graphics gCelula = Graphics.FromImage(celula))
+					gCelula.DrawString(caracter.ToString(), Fonte, FonteCor, posicaoCaracter);
+				using (Image celulaOriginal = celula)
+					celula = new Bitmap(celulaOriginal, quocienteDivisao, celulaOriginal.Height);
 				
 				gDisplay.DrawImage(celula, posicaoCelula);
+				celula.Dispose();
 				
 				posicaoCelula.X += Espacamento;
 			}			
