@@ -19,7 +19,7 @@ namespace Alnolor.Componentes.Atributos.ProvedoresValidacao
         {
             //Se o texto estiver vazio e se o caractere for uma virgula nao se aceita por que a propriedade
             //sempre retorna numeros decimais.
-            if (texto.Length == 0 && novoCaractere == ',')
+            if ((texto.Length == 0 || indice == 0) && novoCaractere == ',')
                 return texto;
 
             // && binds tighter than ||, so digits are always accepted and a comma only when none

@@ -9,7 +9,7 @@ namespace Alnolor.MGV7.Formularios.Controles.ProvedoresValidacao
         public override string ValidaEntrada(string texto, char novoCaractere, int indice)
         {
             // A leading comma is refused, so the text never starts with the separator.
-            if (texto.Length == 0 && novoCaractere == ',')
+            if ((texto.Length == 0 || indice == 0) && novoCaractere == ',')
             {
                 return texto;
             }
