@@ -63,7 +63,7 @@ namespace Alnolor.MGV6.Formularios.Controles.Teclado
             TecladoPanel tecladoPanel = new TecladoPanel(FConfiguracao);
             Controls.Clear();
             Controls.Add(tecladoPanel);
-            // SuspendLayout has no matching ResumeLayout here.
+            // SuspendLayout is matched by ResumeLayout at the end of this method.
             SuspendLayout();
 
             // With a null configuration the panel keeps its default size and location.
@@ -100,6 +100,7 @@ namespace Alnolor.MGV6.Formularios.Controles.Teclado
                     Location = new Point(x,y);
                 }
             }
+            ResumeLayout();
         }
 
         protected override void OnPaint(PaintEventArgs pevent)
@@ -147,6 +148,8 @@ namespace Alnolor.MGV6.Formularios.Controles.Teclado
                         g.DrawArc(pen, x, y, tam, tam, 0, 360);
                         break;
                 }
+                brush.Dispose();
+                pen.Dispose();
             }
         }
     }
