@@ -84,6 +84,7 @@ namespace Alnolor.MGV7.Formularios.Controles.Teclado
         /// </summary>
         private void inicializa()
         {
+            SuspendLayout();
             Location = new Point((int)FConfiguracao.PosicaoAreaTeclas.X, (int)FConfiguracao.PosicaoAreaTeclas.Y);
 
             SizeF tamanhoTecla = FConfiguracao.TamanhoTecla;
@@ -126,7 +127,6 @@ namespace Alnolor.MGV7.Formularios.Controles.Teclado
                     TeclaButton button = new TeclaButton(FConfiguracao, teclaNavegacao, new Point((int)FConfiguracao.BotaoNavegacaoPosicao[i].X, (int)FConfiguracao.BotaoNavegacaoPosicao[i].Y), FConfiguracao.BotaoNavegacao, i);
                     button.ClickTecla += new TeclaButton.OnClickTecla(teclaNavegacao_ClickTecla);
                     Controls.Add(button);
-                    this.SuspendLayout();
                 }
             }
 
@@ -148,10 +148,10 @@ namespace Alnolor.MGV7.Formularios.Controles.Teclado
                     // all keys whatever the order.
                     Controls.Add(button.Numeracao);
                     Controls.Add(button);
-                    this.SuspendLayout();
                 }
             }
             BackColor = FConfiguracao.CorTeclado;
+            ResumeLayout();
         }
 
         /// <summary>

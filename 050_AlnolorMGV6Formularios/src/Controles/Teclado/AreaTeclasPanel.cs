@@ -56,7 +56,7 @@ namespace Alnolor.MGV6.Formularios.Controles.Teclado
         }
       }
       // pinta as numerações
-      Brush b = new SolidBrush(FConfiguracao.CorNumeracao);
+      using (Brush b = new SolidBrush(FConfiguracao.CorNumeracao))
       foreach (Label label in labels)
       {
         // A left tab shifts the keys right by one radius, so the numbers shift with them.
@@ -75,6 +75,7 @@ namespace Alnolor.MGV6.Formularios.Controles.Teclado
 
     private void inicializa()
     {
+      SuspendLayout();
 
       Location = new Point((int)FConfiguracao.PosicaoAreaTeclas.X, (int)FConfiguracao.PosicaoAreaTeclas.Y);
       SizeF tTecla = FConfiguracao.TamanhoTecla;
@@ -118,7 +119,6 @@ namespace Alnolor.MGV6.Formularios.Controles.Teclado
           TeclaButton teclabtn = new TeclaButton(FConfiguracao, teclaBotao, new Point((int)FConfiguracao.BotaoNavegacaoPosicao[i].X, (int)FConfiguracao.BotaoNavegacaoPosicao[i].Y), FConfiguracao.BotaoNavegacao, i);
           teclabtn.ClickTecla += new TeclaButton.OnClickTecla(teclaNavegacao_ClickTecla);
           Controls.Add(teclabtn);
-          SuspendLayout();
         }
       }
       for (int j = 0; j < nLinhas; j++)
@@ -137,10 +137,10 @@ namespace Alnolor.MGV6.Formularios.Controles.Teclado
           // labels separately either way.
           Controls.Add(tecla.Numeracao);
           Controls.Add(tecla);
-          SuspendLayout();
         }
       }
       BackColor = FConfiguracao.CorTeclado;
+      ResumeLayout();
     }
 
     /// <summary>
