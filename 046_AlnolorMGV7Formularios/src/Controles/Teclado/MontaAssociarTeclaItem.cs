@@ -17,6 +17,7 @@ namespace Alnolor.MGV7.Formularios.Controles.Teclado
 
         public TeclaTO AbreFrAssociarTeclaItem(TeclaTO teclaTO, ModeloTecladoTO modeloTecladoTO)
         {
+            FTeclaTO = null;
             frAssociarTeclaItem xForm = new frAssociarTeclaItem(new Dictionary<string, int?>{
                                                                     {"codTeclado", teclaTO.CodTeclado},
                                                                     {"LayerTeclado", teclaTO.LayerTeclado},

@@ -17,6 +17,7 @@ namespace Alnolor.MGV6.Formularios.Controles.Teclado
         {
             // The dialog reads these back from its Parametros on close, so the keys must match the
             // lookups in OnAtualizaTeclaAlterada.
+            FTeclaTO = null;
             var parametrosForm = new Dictionary<string, int?>();
             parametrosForm["codTeclado"] = teclaTO.CodTeclado;
             parametrosForm["LayerTeclado"] = teclaTO.LayerTeclado;
@@ -33,6 +34,7 @@ namespace Alnolor.MGV6.Formularios.Controles.Teclado
             if (!frAssociarTecla.IsDisposed)
             {
                 frAssociarTecla.ShowDialog();
+                frAssociarTecla.Dispose();
             }
 
             // Null only when the close handler did not run, so the caller still gets a key
