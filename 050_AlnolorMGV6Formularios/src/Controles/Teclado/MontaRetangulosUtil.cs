@@ -62,13 +62,14 @@ namespace Alnolor.MGV6.Formularios.Controles.Teclado
                 // The outline is drawn first and the fill goes over it, so the fill covers the
                 // inner half of the pen.
                 objG.DrawPath(TecladoPen, TecladoPath);
-                objG.FillPath(new SolidBrush(CorTeclado), TecladoPath);
+                using (var TecladoBrush = new SolidBrush(CorTeclado)) objG.FillPath(TecladoBrush, TecladoPath);
             }
             else
             {
-                objG.FillPath(new SolidBrush(CorTeclado), TecladoPath);
+                using (var TecladoBrush = new SolidBrush(CorTeclado)) objG.FillPath(TecladoBrush, TecladoPath);
             }
             TecladoPath.Dispose();
+            TecladoPen.Dispose();
         }
     }
 }
