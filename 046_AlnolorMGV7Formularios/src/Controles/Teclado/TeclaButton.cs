@@ -385,6 +385,7 @@ namespace Alnolor.MGV7.Formularios.Controles.Teclado
                     g.DrawImage(x2, new RectangleF(xDeslocamentoX + xConfig.EspessuraDaBorda + 1, xDeslocamentoY + xConfig.EspessuraDaBorda + 1, this.Width / 1.5f, this.Height / 1.5f));
                 }
             }
+            xFormatoTexto.Dispose();
         }
 
         /// <summary>

@@ -216,15 +216,19 @@ namespace Alnolor.MGV6.Formularios.Controles.Teclado
                 var rect = new System.Drawing.RectangleF(p, size);
                 // The background is inset 2px on the left and narrowed to match.
                 var rec2 = new Rectangle(t_width + 2, t_heigth, (int)size.Width - 2, (int)size.Height);
-                grafico.FillRectangle(new SolidBrush(FConfiguracao.CorFundoTexto), rec2);
+                using (var fundoBrush = new SolidBrush(FConfiguracao.CorFundoTexto))
+                    grafico.FillRectangle(fundoBrush, rec2);
                 grafico.DrawString(FTecla.Descricao, FFonteBotao, System.Drawing.Brushes.Black, rect, textFormat);
 
                 if (FTecla.Imagem != null)
                 {
-                    var ms = new MemoryStream(FTecla.Imagem);
-                    Image image = Image.FromStream(ms);
-                    grafico.DrawImage(image, new RectangleF(deslocamentoX + 12, deslocamentoY + 12, this.Width / 2, this.Height / 2));
+                    using (var ms = new MemoryStream(FTecla.Imagem))
+                    using (Image image = Image.FromStream(ms))
+                        grafico.DrawImage(image, new RectangleF(deslocamentoX + 12, deslocamentoY + 12, this.Width / 2, this.Height / 2));
                 }
+
+                textBrush.Dispose();
+                textFormat.Dispose();
             }
         }
 
@@ -239,8 +243,8 @@ namespace Alnolor.MGV6.Formularios.Controles.Teclado
                 Cursor = Cursors.Hand;
             }
 
-            // The base call passes to OnMouseHover, not OnMouseMove.
-            base.OnMouseHover(e);
+            // The base call passes to OnMouseMove.
+            base.OnMouseMove(e);
         }
 
         public delegate void OnClickTecla(TipoBotaoNavegacao.TipoBotaoNavegacaoEnum tipo);
