@@ -59,7 +59,7 @@ namespace Alnolor.MGV6.Formularios.Controles.Teclado
             {
                 var teclaPanel = new AreaTeclasPanel(FConfiguracao);
                 this.Controls.Add(teclaPanel);
-                // Layout is suspended after the child is added and is not resumed in this method.
+                // Layout is suspended after the child is added and resumed at the end of this method.
                 this.SuspendLayout();
 
                 this.Size = new Size((int) FConfiguracao.TamanhoTeclado.Width, (int) FConfiguracao.TamanhoTeclado.Height);
@@ -76,6 +76,7 @@ namespace Alnolor.MGV6.Formularios.Controles.Teclado
                         this.Location = new Point(0, (int) FConfiguracao.RaioAba);
                         break;
                 }
+                this.ResumeLayout();
             }
         }
 
@@ -129,6 +130,8 @@ namespace Alnolor.MGV6.Formularios.Controles.Teclado
                     g.DrawLine(abaPen, new PointF(P1, P2), new PointF(P1 + (FConfiguracao.RaioAba * 2), P2));
                     break;
             }
+            abaPen.Dispose();
+            abaBrush.Dispose();
         }
     } 
 }
