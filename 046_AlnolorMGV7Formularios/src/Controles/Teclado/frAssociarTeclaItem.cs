@@ -375,8 +375,8 @@ namespace Alnolor.MGV7.Formularios.Controles.Teclado
                     FTeclaTeclado.LayerTeclado = RetornaLayerTeclado();
                     FTeclaTeclado.Opcao = RetornaOpcao();
 
-                    // Any loaded image wins over text here, whichever radio button is checked.
-                    if (FImagemBytes != null)
+                    // A loaded image is saved only while the figure option is checked.
+                    if (FImagemBytes != null && rbFigura.Checked)
                     {
                         FTeclaTeclado.Imagem = FImagemBytes;
 
@@ -583,9 +583,17 @@ namespace Alnolor.MGV7.Formularios.Controles.Teclado
                         AbreCaixaDialogo();
                     }
                 }
-                catch (System.IO.IOException)
+                catch (System.IO.IOException ex)
                 {
+                    LoggerApp.GeraLog(Componentes.Logger.CategoriaLogAplicacao.Exception, ex, this.GetType().ToString(),
+                        System.Reflection.MethodBase.GetCurrentMethod().Name, InformacoesMGV.CodigoUsuarioCorrente);
+
+                    TrataException(ex);
+                    FImagemBytes = null;
+                    FAbreCaixaDialogo = false;
                     gbTextoTecla.Visible = true;
+                    rbTexto.Checked = true;
+                    return;
                 }
                 catch(Exception ex)
                 {
@@ -622,18 +630,27 @@ namespace Alnolor.MGV7.Formularios.Controles.Teclado
                     if (!(image is System.Drawing.Bitmap))
                     {                        
                         MostraMensagem("20500");
+                        imageResized.Dispose();
                     }
                     else
                     {
                         picbTecla.Visible = true;
+                        System.Drawing.Image imagemAnterior = picbTecla.Image;
                         picbTecla.Image = imageResized;
+                        if (imagemAnterior != null)
+                            imagemAnterior.Dispose();
                     }
+                    image.Dispose();
+                    memoryStream.Dispose();
                 }
                 else
                 {
                     // With no image, the key falls back to the text group.
                     picbTecla.Visible = false;
+                    System.Drawing.Image imagemAnterior = picbTecla.Image;
                     picbTecla.Image = null;
+                    if (imagemAnterior != null)
+                        imagemAnterior.Dispose();
                     gbTextoTecla.Visible = true;
                 }
             }
@@ -678,6 +695,7 @@ namespace Alnolor.MGV7.Formularios.Controles.Teclado
             
             SolidBrush _backgroundBrush = new SolidBrush(tcAssociarTeclaItem.TabPages[e.Index].BackColor);
             e.Graphics.FillRectangle(_backgroundBrush, _tabBounds);
+            _backgroundBrush.Dispose();
 
             float _totalTextWidth = e.Graphics.MeasureString(tcAssociarTeclaItem.TabPages[e.Index].Text, tcAssociarTeclaItem.Font).Width;
             // Centres the caption. A tab 80 px wide with 50 px of text gives offset 15, so the
@@ -730,6 +748,7 @@ namespace Alnolor.MGV7.Formularios.Controles.Teclado
             grafico.FillPath(Brushes.White, caminho1);
 
             caminho.Dispose();
+            caminho1.Dispose();
         }
 
         private void pVisualizar_Paint(object sender, PaintEventArgs e)
@@ -783,6 +802,8 @@ namespace Alnolor.MGV7.Formularios.Controles.Teclado
                     240 + offsetLinha2, 45);
                 grafico.DrawString(txtLinha3.Text, fonteTecla, Brushes.Black,
                     240 + offsetLinha3, 65);             
+                penBorda.Dispose();
+                fonteTecla.Dispose();
             }
 
         }
