@@ -107,6 +107,7 @@ namespace Alnolor.MGV7.Formularios.Controles
                 FControleNavegacao.AposIncluir += FControleNavegacao_AposIncluir;
                 FControleNavegacao.AposIgnorar += FControleNavegacao_AposIgnorar;
             }
+            base.OnValidating(e);
         }
 
         /// <summary>
