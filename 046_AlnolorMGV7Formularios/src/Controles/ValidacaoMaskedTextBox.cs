@@ -79,7 +79,16 @@ namespace Alnolor.MGV7.Formularios.Controles
             get { return FControleNavegacao; }
             set
             {
+                if (FControleNavegacao != null)
+                {
+                    FControleNavegacao.AposIncluir -= FControleNavegacao_AposIncluir;
+                }
                 FControleNavegacao = value;
+                if (FControleNavegacao != null)
+                {
+                    FControleNavegacao.AposIncluir -= FControleNavegacao_AposIncluir;
+                    FControleNavegacao.AposIncluir += FControleNavegacao_AposIncluir;
+                }
             }
         }
 
@@ -152,6 +161,7 @@ namespace Alnolor.MGV7.Formularios.Controles
         protected override void OnValidating(System.ComponentModel.CancelEventArgs e)
         {
             this.FProvedorErros.Clear();
+            base.OnValidating(e);
             if (!this.Enabled)
             {
                 return;
@@ -353,16 +363,17 @@ namespace Alnolor.MGV7.Formularios.Controles
             {
                 string s;
                 // The integer width is the number of mask characters before the first '.'; the
-                // same index is used to cut Text, so Text must be at least that long.
+                // same index is used to cut Text, which is padded to the mask length first.
+                string texto = this.Text.PadRight(Mask.Length);
                 int parteInteiraTamanho = Mask.Substring(0, Mask.IndexOf(".")).Length;
-                string parteInteiraValue = this.Text.Substring(0, Mask.IndexOf(".")).Replace(" ", string.Empty).PadLeft(parteInteiraTamanho, '0');
+                string parteInteiraValue = texto.Substring(0, Mask.IndexOf(".")).Replace(" ", string.Empty).PadLeft(parteInteiraTamanho, '0');
                 int parteDecimalTamanho = Mask.Substring(Mask.IndexOf(".") + 1).Length;
                 // A text ending with "," has no decimal digits typed, so the decimal part becomes
                 // all zeros.
                 if (this.Text.EndsWith(","))
                     s = string.Empty.PadRight(parteDecimalTamanho, '0');
                 else
-                    s = this.Text.Substring(Mask.IndexOf(".") + 1).Replace(' ', '0').PadRight(parteDecimalTamanho, '0');
+                    s = texto.Substring(Mask.IndexOf(".") + 1).Replace(' ', '0').PadRight(parteDecimalTamanho, '0');
                 this.Text = parteInteiraValue + "," + s;
             }
             else if (FPreset == PresetProvedorValidacaoEnum.Inteiros &&

@@ -49,7 +49,16 @@ namespace Alnolor.MGV7.Formularios.Controles
             get { return FControleNavegacao; }
             set
             {
+                if (FControleNavegacao != null)
+                {
+                    FControleNavegacao.AposIncluir -= FControleNavegacao_AposIncluir;
+                }
                 FControleNavegacao = value;
+                if (FControleNavegacao != null)
+                {
+                    FControleNavegacao.AposIncluir -= FControleNavegacao_AposIncluir;
+                    FControleNavegacao.AposIncluir += FControleNavegacao_AposIncluir;
+                }
             }
         }
         public AbstractProvedorValidacao ProvedorValidacao
@@ -118,6 +127,7 @@ namespace Alnolor.MGV7.Formularios.Controles
         protected override void OnValidating(System.ComponentModel.CancelEventArgs e)
         {
             this.FProvedorErros.Clear();
+            base.OnValidating(e);
             // Unlike the masked box, a hidden control is skipped here too, and a text made only of
             // spaces counts as empty.
             if (!this.Enabled || !this.Visible)
