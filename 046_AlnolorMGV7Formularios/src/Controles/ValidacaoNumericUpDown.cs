@@ -10,6 +10,11 @@ namespace Alnolor.MGV7.Formularios.Controles
         protected override void OnTextBoxTextChanged(object source, System.EventArgs e)
         {
             base.OnTextBoxTextChanged(source, e);
+            decimal valor;
+            if (!decimal.TryParse(this.Text, out valor) || (valor >= 0 && valor <= this.Maximum))
+            {
+                return;
+            }
             if (this.Value < 0)
             {
                 this.Value = 0;
