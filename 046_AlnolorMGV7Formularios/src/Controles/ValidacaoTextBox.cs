@@ -314,10 +314,11 @@ namespace Alnolor.MGV7.Formularios.Controles
                 {
                     // Limit of the label: lines times width plus two characters for each "\r\n"
                     // between lines. Example: 3 lines of 20 give 60 + 4 = 64.
-                    if((ProvedorValidacao is EtiquetaProvedorValidacao) && this.Text.Length >= (
+                    if((ProvedorValidacao is EtiquetaProvedorValidacao) && this.SelectionLength == 0 && this.Text.Length >= (
                         ((EtiquetaProvedorValidacao)ProvedorValidacao).QuantidadeCaracteresPorLinha * ((EtiquetaProvedorValidacao)ProvedorValidacao).QuantidadeMaximaDeLinhas) + (((EtiquetaProvedorValidacao)ProvedorValidacao).QuantidadeMaximaDeLinhas - 1) * 2)
                     {
-                        Erro(FTagErro);
+                        Erro(FTagErroLimiteMaxDeCaracteresAtingido);
+                        e.Handled = true;
                     }
                         
                     if (e.Handled == false)
@@ -499,7 +500,7 @@ namespace Alnolor.MGV7.Formularios.Controles
 
         private void CopiaTexto()
         {
-            if (this.ReadOnly == true)
+            if (this.ReadOnly == true || string.IsNullOrEmpty(this.SelectedText))
                 return;
 
             System.Windows.Forms.Clipboard.SetText(this.SelectedText);
@@ -524,9 +525,13 @@ namespace Alnolor.MGV7.Formularios.Controles
                 linha = proximaLinha + t;
                 if (linha.Length > qtdCaracteresLinha)
                 {
-                    novoTexto.Append(linha.Substring(0, qtdCaracteresLinha));
-                    novoTexto.Append("\r\n");
-                    proximaLinha = linha.Substring(qtdCaracteresLinha);
+                    while (qtdCaracteresLinha > 0 && linha.Length > qtdCaracteresLinha)
+                    {
+                        novoTexto.Append(linha.Substring(0, qtdCaracteresLinha));
+                        novoTexto.Append("\r\n");
+                        linha = linha.Substring(qtdCaracteresLinha);
+                    }
+                    proximaLinha = linha;
                 }
                 else if (linha.Length > 0 || cont < textoSplit.Length)
                 {
@@ -568,10 +573,13 @@ namespace Alnolor.MGV7.Formularios.Controles
         {
             if (e.KeyCode == Keys.V && e.Modifiers == Keys.Control)
             {
-                eventoColarDisparado = true;
-                // The key press is suppressed so that the paste only goes through ValidaEntrada
-                // and is not inserted by the base control.
-                e.SuppressKeyPress = true;
+                if (ProvedorValidacao is EtiquetaProvedorValidacao)
+                {
+                    eventoColarDisparado = true;
+                    // For a label box the key press is suppressed so that the paste only goes
+                    // through ValidaEntrada and is not inserted by the base control.
+                    e.SuppressKeyPress = true;
+                }
 
                 ValidaEntrada();
             }
