@@ -117,12 +117,19 @@ namespace Alnolor.MGV7.Formularios.Controles
         /// </summary>
         private void label9_MouseEnter(object sender, EventArgs e)
         {
-            (sender as Label).Font = new System.Drawing.Font((sender as Label).Font, System.Drawing.FontStyle.Underline);
+            TrocarFonte(sender as Label, System.Drawing.FontStyle.Underline);
         }
 
         private void label9_MouseLeave(object sender, EventArgs e)
         {
-            (sender as Label).Font = new System.Drawing.Font((sender as Label).Font, System.Drawing.FontStyle.Regular);
+            TrocarFonte(sender as Label, System.Drawing.FontStyle.Regular);
+        }
+
+        private void TrocarFonte(Label label, System.Drawing.FontStyle estilo)
+        {
+            System.Drawing.Font fonteAnterior = label.Font;
+            label.Font = new System.Drawing.Font(fonteAnterior, estilo);
+            if (label.Parent != null && fonteAnterior != label.Parent.Font) fonteAnterior.Dispose();
         }
     }
 }
