@@ -283,13 +283,13 @@ namespace Alnolor.MGV7.Formularios.UserControlsDadosGerenciais
 			int indice = -1;
 
 			vetorColunas[++indice] = dxGridAlnolor1.AlnolorCriaColunaString(false, CONSTANTES.COL_OPERADOR_BD, TraducaoAlnolor.ObtemInstancia().TraduzTag(CONSTANTES.COL_OPERADOR));
-			vetorColunas[++indice] = dxGridAlnolor1.AlnolorCriaColunaData(false, CONSTANTES.COL_DATA_BD, TraducaoAlnolor.ObtemInstancia().TraduzTag(CONSTANTES.COL_DATA), "dd/MM/aaaa hh:mm:ss");
+			vetorColunas[++indice] = dxGridAlnolor1.AlnolorCriaColunaData(false, CONSTANTES.COL_DATA_BD, TraducaoAlnolor.ObtemInstancia().TraduzTag(CONSTANTES.COL_DATA), "dd/MM/yyyy HH:mm:ss");
 			vetorColunas[++indice] = dxGridAlnolor1.AlnolorCriaColunaString(false, CONSTANTES.COL_COD_ITEM_BD, TraducaoAlnolor.ObtemInstancia().TraduzTag(CONSTANTES.COL_COD_ITEM));
 			vetorColunas[++indice] = dxGridAlnolor1.AlnolorCriaColunaString(false, CONSTANTES.COL_DESCRICAO_ITEM_BD, TraducaoAlnolor.ObtemInstancia().TraduzTag(CONSTANTES.COL_DESCRICAO_ITEM));
 			vetorColunas[++indice] = dxGridAlnolor1.AlnolorCriaColunaString(false, CONSTANTES.COL_DESCRICAO_DEPTO_ITEM_BD, TraducaoAlnolor.ObtemInstancia().TraduzTag(CONSTANTES.COL_DEPTO_ITEM));
 			vetorColunas[++indice] = dxGridAlnolor1.AlnolorCriaColunaString(false, CONSTANTES.COL_BALANCA_CODIGO, TraducaoAlnolor.ObtemInstancia().TraduzTag(CONSTANTES.COL_TAG_BALANCA));
 			vetorColunas[++indice] = dxGridAlnolor1.AlnolorCriaColunaString(false, CONSTANTES.COL_DESCRICAO_DEPTO_BAL_BD, TraducaoAlnolor.ObtemInstancia().TraduzTag(CONSTANTES.COL_DEPTO_BAL));
-			vetorColunas[++indice] = dxGridAlnolor1.AlnolorCriaColunaData(false, CONSTANTES.COL_TIPOVENDA_BD, TraducaoAlnolor.ObtemInstancia().TraduzTag(CONSTANTES.COL_TIPOVENDA));
+			vetorColunas[++indice] = dxGridAlnolor1.AlnolorCriaColunaString(false, CONSTANTES.COL_TIPOVENDA_BD, TraducaoAlnolor.ObtemInstancia().TraduzTag(CONSTANTES.COL_TIPOVENDA));
 			
 			vetorColunas[++indice] = dxGridAlnolor1.AlnolorCriaColunaDefault(false, CONSTANTES.COL_PESO_TRANSACAO_BD, TraducaoAlnolor.ObtemInstancia().TraduzTag(CONSTANTES.COL_PESO));
 			vetorColunas[indice].DisplayFormat.FormatString = "{0:0.000}";

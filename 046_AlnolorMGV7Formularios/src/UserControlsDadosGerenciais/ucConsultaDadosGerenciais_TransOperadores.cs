@@ -323,12 +323,12 @@ namespace Alnolor.MGV7.Formularios.UserControlsDadosGerenciais
             Int32 posColuna = -1;
             // Only individual transactions show the time of day; summary views show the date
             // alone.
-            colunas[++posColuna] = (rbTransacoesIndividuais.Checked ? dxGridAlnolor1.AlnolorCriaColunaData(false, CONSTANTES.COL_DATA_BD, TraducaoAlnolor.ObtemInstancia().TraduzTag(CONSTANTES.COL_DATA), "dd/MM/aaaa hh:mm:ss") : dxGridAlnolor1.AlnolorCriaColunaData(false, CONSTANTES.COL_DATA_BD, TraducaoAlnolor.ObtemInstancia().TraduzTag(CONSTANTES.COL_DATA)));
+            colunas[++posColuna] = (rbTransacoesIndividuais.Checked ? dxGridAlnolor1.AlnolorCriaColunaData(false, CONSTANTES.COL_DATA_BD, TraducaoAlnolor.ObtemInstancia().TraduzTag(CONSTANTES.COL_DATA), "dd/MM/yyyy HH:mm:ss") : dxGridAlnolor1.AlnolorCriaColunaData(false, CONSTANTES.COL_DATA_BD, TraducaoAlnolor.ObtemInstancia().TraduzTag(CONSTANTES.COL_DATA)));
             colunas[++posColuna] = dxGridAlnolor1.AlnolorCriaColunaDefault(false, CONSTANTES.COL_PESO_BD, TraducaoAlnolor.ObtemInstancia().TraduzTag(CONSTANTES.COL_PESO));
             colunas[posColuna].DisplayFormat.FormatString = "{0:0.000}";
             colunas[posColuna].DisplayFormat.FormatType = FormatType.Numeric;
             colunas[++posColuna] = dxGridAlnolor1.AlnolorCriaColunaDefault(false, CONSTANTES.COL_QTDE_BD, TraducaoAlnolor.ObtemInstancia().TraduzTag(CONSTANTES.COL_QTDE));
-            colunas[++posColuna] = dxGridAlnolor1.AlnolorCriaColunaData(false, CONSTANTES.COL_TIPOVENDA_BD, TraducaoAlnolor.ObtemInstancia().TraduzTag(CONSTANTES.COL_TIPOVENDA));
+            colunas[++posColuna] = dxGridAlnolor1.AlnolorCriaColunaString(false, CONSTANTES.COL_TIPOVENDA_BD, TraducaoAlnolor.ObtemInstancia().TraduzTag(CONSTANTES.COL_TIPOVENDA));
             if (trabalhaComCentavos)
             {
                 // Two decimals when the store works with cents, none otherwise, matching the Total
