@@ -174,6 +174,7 @@ namespace Alnolor.MGV7.Formularios.UserControlsDadosGerenciais
 					NTransacaoBalanca.ExcluiDadosSemFiltro();
 					LoggerApp.GeraLog(Convert.ToInt32(TagMensagem.LimparPesquisasRelatorioTags), CategoriaLogAplicacao.Usuario, null, GetType().Name, InformacoesMGV.CodigoUsuarioCorrente, true, true);
 					Cursor.Current = Cursors.Default;
+					Consultar();
 				}
 			}
 		}
@@ -314,6 +315,7 @@ namespace Alnolor.MGV7.Formularios.UserControlsDadosGerenciais
 			else
 				vetorColunas[++indice] = dxGridAlnolor1.AlnolorCriaColunaFloat(false, CONSTANTES.COL_TOTAL_TRANSACAO_BD, TraducaoAlnolor.ObtemInstancia().TraduzTag(CONSTANTES.COL_TOTAL), false, 0);
 
+			this.dxGridAlnolor1.GridViewAlnolor.CustomColumnDisplayText -= new CustomColumnDisplayTextEventHandler(GridViewAlnolor_CustomColumnDisplayText);
 			this.dxGridAlnolor1.GridViewAlnolor.CustomColumnDisplayText += new CustomColumnDisplayTextEventHandler(GridViewAlnolor_CustomColumnDisplayText);
 			dxGridAlnolor1.AlnolorConfiguraGridNaoEditavel(vetorColunas, true);
 		}

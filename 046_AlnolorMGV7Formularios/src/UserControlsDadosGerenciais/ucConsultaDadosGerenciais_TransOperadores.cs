@@ -179,6 +179,7 @@ namespace Alnolor.MGV7.Formularios.UserControlsDadosGerenciais
                     TransBalNegocio.ExcluiDadosSemFiltro();
                     LoggerApp.GeraLog(114625, CategoriaLogAplicacao.CategInterface, null, GetType().Name, InformacoesMGV.CodigoUsuarioCorrente, true, true);
                     Cursor.Current = Cursors.Default;
+                    Consultar();
                 }
             }
         }
@@ -357,6 +358,7 @@ namespace Alnolor.MGV7.Formularios.UserControlsDadosGerenciais
             colunas[++posColuna] = dxGridAlnolor1.AlnolorCriaColunaDefault(false, CONSTANTES.COL_TRANSACOES_BD, TraducaoAlnolor.ObtemInstancia().TraduzTag(CONSTANTES.COL_TRANSACOES));
 
 
+            dxGridAlnolor1.GridViewAlnolor.CustomColumnDisplayText -= GridViewAlnolor_CustomColumnDisplayText;
             dxGridAlnolor1.GridViewAlnolor.CustomColumnDisplayText += GridViewAlnolor_CustomColumnDisplayText;
             dxGridAlnolor1.AlnolorConfiguraGridNaoEditavel(colunas, true);
                 
