@@ -128,7 +128,7 @@ namespace Alnolor.MGV7.Formularios
 
                 }
 
-                temErro = ValidaDados() == erroOperadorIgual;
+                temErro = !ValidaDados() || erroOperadorIgual;
 
                 if (!temErro)
                 {
@@ -340,7 +340,7 @@ namespace Alnolor.MGV7.Formularios
 
         private void txtOperador_TextChanged(object sender, EventArgs e)
         {
-            OperadorNegocio operadorNegocio = new OperadorNegocio(InformacoesMGV.CodigoLojaOuMatriz());
+            OperadorNegocio operadorNegocio = new OperadorNegocio(FOperadorNegocio.NumeroUnidadeNegocio);
             int qtdCadastradoNoBanco = 0;
             // This runs a database query on every keystroke in the login box.
             bool operadorExiste = operadorNegocio.ConsultaOperadorExiste(txtOperador.Text.Trim(), out qtdCadastradoNoBanco);
@@ -350,11 +350,13 @@ namespace Alnolor.MGV7.Formularios
             erroOperadorIgual = false;
 
             // A login counts as a duplicate when more than one record has it, or when any record
-            // has it while the loaded entity has no login yet, as on a new record.
+            // has it while the loaded entity has no login yet, as on a new record, or has a
+            // different login.
             if ((operadorExiste && qtdCadastradoNoBanco > 1) ||
                 (
                 operadorExiste &&
-                string.IsNullOrEmpty(FOperadorNegocio.Entidade.Operador)
+                (string.IsNullOrEmpty(FOperadorNegocio.Entidade.Operador) ||
+                 !string.Equals(FOperadorNegocio.Entidade.Operador.Trim(), txtOperador.Text.Trim(), StringComparison.OrdinalIgnoreCase))
                 )
                )
             {

@@ -360,6 +360,40 @@ namespace Tests
             Assert.Equal("Ana Souza", new OperadorNegocio(1).SelecionaTOs().Cast<OperadorTO>().Single(o => o.Codigo == "3").Nome);
         }
 
+        /// <summary>An operator's login changed on the screen to another operator's is refused, not saved twice.</summary>
+        [Fact]
+        public void Operador_EdicaoRecusaLoginDeOutro()
+        {
+            using (var janelas = new Janelas(typeof(MGV7Central.frPrincipal)))
+            using (MGV7Central.frPrincipal principal = AbrePrincipal())
+            {
+                janelas.Ao("frCadOperador", f =>
+                {
+                    foreach (string login in new[] { "CAIO", "DUDA" })
+                    {
+                        Navegador(f).FazNovo();
+                        Texto(f, "txtCodigo", login == "CAIO" ? "6" : "7");
+                        Texto(f, "txtOperador", login);
+                        Texto(f, "txtNome", login);
+                        Texto(f, "txtSenha", "1234");
+                        Texto(f, "txtSenhaConfirma", "1234");
+                        Navegador(f).FazSalvar();
+                    }
+                    Navegador(f).FazUltimo();
+                    Navegador(f).EstadoInsercaoEdicao();
+                    Texto(f, "txtOperador", "CAIO");
+                    Texto(f, "txtSenha", "1234");
+                    Texto(f, "txtSenhaConfirma", "1234");
+                    Navegador(f).FazSalvar();
+                    Navegador(f).FazIgnorar();
+                });
+                Executa(principal, "AbreOperadores");
+                principal.Close();
+                Assert.NotEmpty(janelas.Mensagens);
+            }
+            Assert.Equal("DUDA", new OperadorNegocio(1).SelecionaTOs().Cast<OperadorTO>().Single(o => o.Codigo == "7").Operador.Trim());
+        }
+
         /// <summary>The store's name edited on its details screen is saved in the store list and shown in the tree.</summary>
         [Fact]
         public void Loja_EdicaoSalvaPelaTela()
