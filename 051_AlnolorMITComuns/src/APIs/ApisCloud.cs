@@ -134,8 +134,11 @@ namespace Alnolor.MIT.Comuns.APIs
                             // Anonymous token request goes through this same method, so a token
                             // fetch never recurses into another token fetch.
                             token = await GetAuthenticationToken(clientId, clientSecret, url, proxySettings);
-                            dadosTokenCached = token;
-                            tokenCached.Restart();
+                            if (token != null)
+                            {
+                                dadosTokenCached = token;
+                                tokenCached.Restart();
+                            }
                         }
 
                         // A null token sends the request without authorization rather than failing
@@ -204,6 +207,7 @@ namespace Alnolor.MIT.Comuns.APIs
                     using (var client = HttpClientHelper.Fabrica(proxySettings))
                     using (var request = new HttpRequestMessage(HttpMethod.Post, api))
                     {
+                        client.Timeout = TimeSpan.FromSeconds(timeOutEmSegundos);
                         if (!anonymous)
                         {
                             token = await GetAuthenticationToken(clientId, clientSecret, api, proxySettings);
@@ -226,9 +230,9 @@ namespace Alnolor.MIT.Comuns.APIs
                           CategoriaLogAplicacao.JSONAuditoriaAPI);
 
                         request.Content = new StringContent(dadoSerializado, Encoding.UTF8, "application/json");
-                        // Blocks on the send; StatusCode and IsSuccessStatusCode reflect the last
+                        // Awaits the send; StatusCode and IsSuccessStatusCode reflect the last
                         // attempt made.
-                        HttpResponseMessage response = client.SendAsync(request).Result;
+                        HttpResponseMessage response = await client.SendAsync(request);
                         retorno.IsSuccessStatusCode = response.IsSuccessStatusCode;
                         retorno.StatusCode = response.StatusCode;
 
