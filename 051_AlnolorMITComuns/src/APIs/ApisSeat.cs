@@ -17,10 +17,12 @@ namespace Alnolor.MIT.Comuns.APIs
     public class ApisSeat
     {
         /// <summary>
-        /// Token cache separate from ApisCloud's, also process-wide and shared across all stores
-        /// and credentials.
+        /// Token cache separate from ApisCloud's, also process-wide; it is reused only for the
+        /// same credentials and base URL.
         /// </summary>
         private static readonly Stopwatch tokenCached = new Stopwatch();
+
+        private static string chaveTokenCached;
 
         public class RetornoApiProxima
         {
@@ -122,14 +124,19 @@ namespace Alnolor.MIT.Comuns.APIs
                         ReturnedDataFromToken token = new ReturnedDataFromToken();
                         // The check and the cache update are not synchronized, so concurrent
                         // callers may each request a token.
-                        if (tokenCached.IsRunning && tokenCached.Elapsed.TotalMinutes <= 10)
+                        string chaveToken = clientId + "\n" + clientSecret + "\n" + url;
+                        if (tokenCached.IsRunning && tokenCached.Elapsed.TotalMinutes <= 10 && chaveTokenCached == chaveToken)
                             token = dadosTokenCached; //Cachear os dados para não ser necessário ficar consumindo a API a cada execução de proxima
                         else
                         {
                             token = GetAuthenticationToken(clientId, clientSecret, url, loja);
-                            dadosTokenCached = token;
-                            tokenCached.Restart();
-                            LoggerApp.GeraLogSEAT(loja, MethodBase.GetCurrentMethod().Name, "Token adquirido");
+                            if (token != null)
+                            {
+                                dadosTokenCached = token;
+                                chaveTokenCached = chaveToken;
+                                tokenCached.Restart();
+                                LoggerApp.GeraLogSEAT(loja, MethodBase.GetCurrentMethod().Name, "Token adquirido");
+                            }
                         }
 
                         if (token != null)
@@ -153,7 +160,16 @@ namespace Alnolor.MIT.Comuns.APIs
 
                     }
 
-                    HttpResponseMessage response = client.SendAsync(request).Result;
+                    HttpResponseMessage response;
+                    try
+                    {
+                        response = client.SendAsync(request).Result;
+                    }
+                    catch (Exception)
+                    {
+                        LoggerApp.GeraLogSEAT(loja, MethodBase.GetCurrentMethod().Name, "API - chamada sem sucesso. API: " + api);
+                        continue;
+                    }
                     if (response.IsSuccessStatusCode)
                     {
                         string conteudoRetorno = response.Content.ReadAsStringAsync().Result;
