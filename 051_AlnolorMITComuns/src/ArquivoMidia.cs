@@ -197,9 +197,8 @@ namespace Alnolor.MIT.Comuns
 
         public bool SalvaRegistro(SqlTransaction transacao, SqlConnection cnx)
         {
-            // Runs on a new transaction from this instance's Conexao and commits it. The transacao
-            // and cnx arguments are not used.
-            return this.SalvaRegistro(Conexao.BeginTransaction(), Conexao, false, false);
+            // Runs on the given transaction and connection and commits it.
+            return this.SalvaRegistro(transacao, cnx, false, false);
         }
 
         /// <summary>
@@ -424,7 +423,10 @@ namespace Alnolor.MIT.Comuns
                 using (MemoryStream streamByte = new MemoryStream(arquivoMidiaBytes))
                 {
                     //returna a imagem montada a partir da conversão dos bytes passados.
-                    return Image.FromStream(streamByte);
+                    using (Image imagemStream = Image.FromStream(streamByte))
+                    {
+                        return new Bitmap(imagemStream);
+                    }
                 }
             }
             else
@@ -941,12 +943,12 @@ namespace Alnolor.MIT.Comuns
                 {
                     objmidia.Conexao = Conexao;
                     objmidia.Chave = "ARQ_SEQUENCIAL";
-                    // A missing record is only logged, and the method goes on with whatever
-                    // Entidade holds.
+                    // A missing record is logged and an empty path is returned.
                     if (!objmidia.Localiza(sequencial))
                     {
                         string erro = string.Format("O sequência {0} do registro tbArquivoMidia não existe no banco de dados.", sequencial);
                         LoggerApp.GeraLogTXT("DescompactaParaPasta", erro, CategoriaLogAplicacao.Desenvolvimento);
+                        return string.Empty;
                     }
                     arquivoMidia = objmidia.Entidade.Arquivo;
                     nome = objmidia.Entidade.NomeDoArquivo;
@@ -970,6 +972,7 @@ namespace Alnolor.MIT.Comuns
             catch (Exception ex)
             {
                 LoggerApp.GeraLogTXT(MethodBase.GetCurrentMethod().Name, ex.Message, CategoriaLogAplicacao.Erros);
+                caminhoArquivo = string.Empty;
             }
 
             return caminhoArquivo;
@@ -1374,11 +1377,18 @@ namespace Alnolor.MIT.Comuns
         {
             string query = tbArquivoMidia.QueryApagaArquivosNaoUtilizados;
 
-            this.AbreConexao();
-
-            using (SqlCommand cmd = new SqlCommand(query, Conexao))
+            try
             {
-                cmd.ExecuteNonQuery();
+                this.AbreConexao();
+
+                using (SqlCommand cmd = new SqlCommand(query, Conexao))
+                {
+                    cmd.ExecuteNonQuery();
+                }
+            }
+            finally
+            {
+                this.FechaConexao();
             }
         }
 
