@@ -137,17 +137,19 @@ namespace Alnolor.MIT.Comuns
                 // Entidade.Sequencial is not updated.
                 Entidade.Data = DateTime.Now;
 
-                SqlCommand sqlCommand = new SqlCommand(sql, Conexao);
-                sqlCommand.CommandType = CommandType.Text;
-                sqlCommand.Transaction = pTran;
+                using (SqlCommand sqlCommand = new SqlCommand(sql, Conexao))
+                {
+                    sqlCommand.CommandType = CommandType.Text;
+                    sqlCommand.Transaction = pTran;
 
-                sqlCommand.Parameters.AddWithValue("ARQ_DATA", Entidade.Data);
-                sqlCommand.Parameters.AddWithValue("ARQ_DESCRICAO", Entidade.Descricao);
-                sqlCommand.Parameters.AddWithValue("ARQ_CATEGORIA", Entidade.Categoria);
-                sqlCommand.Parameters.AddWithValue("ARQ_CONTEUDO", Entidade.Conteudo);
-                sqlCommand.Parameters.AddWithValue("ARQ_MD5", Entidade.MD5);  
+                    sqlCommand.Parameters.AddWithValue("ARQ_DATA", Entidade.Data);
+                    sqlCommand.Parameters.AddWithValue("ARQ_DESCRICAO", (object)Entidade.Descricao ?? DBNull.Value);
+                    sqlCommand.Parameters.AddWithValue("ARQ_CATEGORIA", Entidade.Categoria);
+                    sqlCommand.Parameters.Add("ARQ_CONTEUDO", SqlDbType.VarBinary).Value = (object)Entidade.Conteudo ?? DBNull.Value;
+                    sqlCommand.Parameters.AddWithValue("ARQ_MD5", Entidade.MD5);
 
-                sqlCommand.ExecuteNonQuery();
+                    sqlCommand.ExecuteNonQuery();
+                }
 
                 pTran.Commit();
                 return true;
@@ -157,6 +159,10 @@ namespace Alnolor.MIT.Comuns
                 // Rolls back so a failed insert leaves no row, then rethrows for Salva to report.
                 if (pTran != null) pTran.Rollback();
                 throw ex;
+            }
+            finally
+            {
+                pTran?.Dispose();
             }
         }
 
@@ -194,9 +200,11 @@ namespace Alnolor.MIT.Comuns
                 {
                     using (var ms = new MemoryStream(imgArray))
                     {
-                        // Graphics.FromImage throws for images with an indexed pixel format, so
-                        // such content makes this method throw.
-                        Image image = Image.FromStream(ms);
+                        // The content is copied to a new bitmap, so the image does not need the
+                        // stream and Graphics.FromImage accepts it whatever the source pixel format.
+                        Image image;
+                        using (Image original = Image.FromStream(ms))
+                            image = new Bitmap(original);
 
                         // OBTEM A COPIA DO GRAPHICS PARA EFETUAR O DESENHO DA MARCA D AGUA
                         using (Graphics graph = Graphics.FromImage(image))
@@ -225,6 +233,8 @@ namespace Alnolor.MIT.Comuns
                                 fonteDaMarcaDagua,
                                 pincelDaMarcaDagua,
                                 point);                            
+                            fonteDaMarcaDagua.Dispose();
+                            pincelDaMarcaDagua.Dispose();
                         }
 
                         return image;
@@ -279,7 +289,9 @@ namespace Alnolor.MIT.Comuns
                     {
                         using (var ms = new MemoryStream(imgArray))
                         {
-                            Image image = Image.FromStream(ms);
+                            Image image;
+                            using (Image original = Image.FromStream(ms))
+                                image = new Bitmap(original);
                             // OBTEM A COPIA DO GRAPHICS PARA EFETUAR O DESENHO DA MARCA D AGUA
                             using (Graphics graph = Graphics.FromImage(image))
                             {
@@ -298,6 +310,8 @@ namespace Alnolor.MIT.Comuns
                                     fonteDaMarcaDagua,
                                     pincelDaMarcaDagua,
                                     point);
+                                fonteDaMarcaDagua.Dispose();
+                                pincelDaMarcaDagua.Dispose();
                             }
                             return image;
                         }
@@ -309,8 +323,7 @@ namespace Alnolor.MIT.Comuns
 
         /// <summary>
         /// Writes the content into the device web folder and returns its path relative to that
-        /// folder, using '/'. On failure the error is logged. The return is empty if the error came
-        /// before the path was built, or the full local path if it came after.
+        /// folder, using '/'. On failure the error is logged and the return is empty.
         /// </summary>
         public static string ObtemCaminhoArquivoSincronizado(string macAddress, int sequencialConteudo)
         {
@@ -357,6 +370,7 @@ namespace Alnolor.MIT.Comuns
             catch (Exception ex)
             {
                 LoggerApp.GeraLogTXT(MethodBase.GetCurrentMethod().Name, ex.Message, CategoriaLogAplicacao.CategoriaError);
+                retorno = string.Empty;
             }
             return retorno;
         }
