@@ -615,14 +615,15 @@ namespace Alnolor.MGV6.Negocio.Persistencia
 					}
 				}
 			}
-			// Each captured scale is pointed back at the re-created keyboard; Salva results are
-			// not checked.
+			// Each captured scale is pointed back at the re-created keyboard; a failed Salva
+			// raises an exception.
 			foreach(BalancaTO balancaTO in listaBalanca)
 			{
 				balancaTO.CodTeclado = idTeclado;
 				balancaNegocio.AtualizaDados(balancaTO);
 				balancaNegocio.NovoRegistro = false;
-				balancaNegocio.Salva();
+				if(!balancaNegocio.Salva())
+					throw new Exception(balancaNegocio.MensagemErroCadastro);
 			}
 			}
 			finally

@@ -559,14 +559,16 @@ namespace Alnolor.MGV7.Negocio.Persistencia
             }
 
             // Restores the scale links captured before the delete, because Exclui left those
-            // scales with no layout; a failed Salva here is not checked, so a scale can stay
-            // unlinked without an exception.
+            // scales with no layout; a failed Salva here raises an exception.
             foreach (BalancaTO _balancaTO in _balancasDoTeclado)
             {
                 _balancaTO.CodTeclado = idTeclado;
                 _balancaNegocio.AtualizaDados(_balancaTO);
                 _balancaNegocio.NovoRegistro = false;
-                _balancaNegocio.Salva();
+                if (!_balancaNegocio.Salva())
+                {
+                    throw new Exception(_balancaNegocio.MensagemErroCadastro);
+                }
             }
             }
             finally
