@@ -757,13 +757,18 @@ namespace Alnolor.MGV6.WCF
 							ds.WriteXml(xml, XmlWriteMode.WriteSchema);
 						}
 
-						using (var reader = new StreamReader(@file))
+						try
 						{
-							result = ServiceHelper.Importa(importacao, negocio, reader);
+							using (var reader = new StreamReader(@file))
+							{
+								result = ServiceHelper.Importa(importacao, negocio, reader);
+							}
 						}
-
-						if (File.Exists(file))
-							File.Delete(file);
+						finally
+						{
+							if (File.Exists(file))
+								File.Delete(file);
+						}
 
 						return result;
 					}

@@ -660,13 +660,19 @@ namespace Alnolor.MGV7.WCF
 						xmlTextWriter.Formatting = Formatting.Indented;
 						ds.WriteXml(xmlTextWriter, XmlWriteMode.WriteSchema);
 					}
-					using (StreamReader streamReader = new StreamReader(text))
+					try
 					{
-						result = ServiceHelper.Importa(importacaoWsTO, configuracaoAplicacaoNegocio, streamReader);
+						using (StreamReader streamReader = new StreamReader(text))
+						{
+							result = ServiceHelper.Importa(importacaoWsTO, configuracaoAplicacaoNegocio, streamReader);
+						}
 					}
-					if (File.Exists(text))
+					finally
 					{
-						File.Delete(text);
+						if (File.Exists(text))
+						{
+							File.Delete(text);
+						}
 					}
 				}
 				return result;
@@ -1981,8 +1987,8 @@ namespace Alnolor.MGV7.WCF
 					if (flag)
 					{
 						listaPercentuais = list.Cast<EDadosPrecoPromocional>();
+						listaPercentuais = listaPercentuais.Where((EDadosPrecoPromocional p) => p.PrecoPromocional != decimal.Zero);
 					}
-					listaPercentuais = listaPercentuais.Where((EDadosPrecoPromocional p) => p.PrecoPromocional != decimal.Zero);
 				}
 			}, loja);
 			precosPromocionais = listaPercentuais;
