@@ -416,13 +416,16 @@ namespace Alnolor.MGV7.Formularios.Comuns.PreConfiguracao
                 this.ErroConexao();
                 return;
             }
-            frTimeOutPreConfiguracao tmpFrm = new frTimeOutPreConfiguracao();
-            if (tmpFrm.ShowDialog() == DialogResult.OK)
+            DialogResult resultadoTimeOut;
+            using (frTimeOutPreConfiguracao tmpFrm = new frTimeOutPreConfiguracao())
+                resultadoTimeOut = tmpFrm.ShowDialog();
+            if (resultadoTimeOut == DialogResult.OK)
             {
 
                 //Atualiza os dados no cfgtoPainelControle porem nao grava no banco de dados
-                CfgPainelControleNegocio cfgPainelNegocioLocal = new CfgPainelControleNegocio(InformacoesMGV.LojaLogada.CodigoInt);
-                CfgPainelControleNegocioTO cfgTO = cfgPainelNegocioLocal.CarregaConfiguracaoAtual();
+                CfgPainelControleNegocioTO cfgTO;
+                using (CfgPainelControleNegocio cfgPainelNegocioLocal = new CfgPainelControleNegocio(InformacoesMGV.LojaLogada.CodigoInt))
+                    cfgTO = cfgPainelNegocioLocal.CarregaConfiguracaoAtual();
 
                 FcfgPainelControleNegocio.cfgPainelControleNegocioTO.TimeoutEstadoTransceptor = cfgTO.TimeoutEstadoTransceptor;
                 FcfgPainelControleNegocio.cfgPainelControleNegocioTO.TimeoutNumCargaTerm = cfgTO.TimeoutNumCargaTerm;
@@ -587,7 +590,7 @@ namespace Alnolor.MGV7.Formularios.Comuns.PreConfiguracao
             {
                 LoggerApp.GeraLog(Alnolor.Componentes.Logger.CategoriaLogAplicacao.Erro, exc, this.GetType().ToString(),
                             System.Reflection.MethodBase.GetCurrentMethod().Name, null, null);
-                locRetorno = true;
+                locRetorno = false;
             }
             return locRetorno;
         }
@@ -618,7 +621,7 @@ namespace Alnolor.MGV7.Formularios.Comuns.PreConfiguracao
             {
                 LoggerApp.GeraLog(Alnolor.Componentes.Logger.CategoriaLogAplicacao.Erro, exc, this.GetType().ToString(),
                             System.Reflection.MethodBase.GetCurrentMethod().Name, null, null);
-                locRetorno = true;
+                locRetorno = false;
             }
             return locRetorno;
         }
