@@ -225,6 +225,7 @@ namespace Alnolor.MGV7.Formularios.Comuns.Configuracao
                                 //Pergunta se deseja acompanhar
                                 frConsultarEstadoTransmissao form = new frConsultarEstadoTransmissao(false, false);
                                 form.ShowDialog();
+                                form.Dispose();
                             }
                         }
                     }
@@ -464,6 +465,7 @@ namespace Alnolor.MGV7.Formularios.Comuns.Configuracao
         {
             frConsultarEstadoTransmissao form = new frConsultarEstadoTransmissao(false, false);
             form.ShowDialog();
+            form.Dispose();
         }
 
         #endregion Eventos
@@ -476,6 +478,7 @@ namespace Alnolor.MGV7.Formularios.Comuns.Configuracao
             {
                 frConsultarHistoricoBalancas frm = new frConsultarHistoricoBalancas();
                 frm.ShowDialog();
+                frm.Dispose();
             }
             catch (ImpossivelAcessarBancoDeDadosException)
             {
@@ -504,6 +507,7 @@ namespace Alnolor.MGV7.Formularios.Comuns.Configuracao
                 // and both status forms receive that value.
                 frConsultarEstadosBalancas frm = new frConsultarEstadosBalancas(numeroTentativas, false);
                 DialogResult retorno = frm.ShowDialog();
+                frm.Dispose();
 
                 //Lan?a a exce??o gerada no processamento da consulta de estado das balan?as...
                 if (frm.FErro != null)
@@ -518,6 +522,7 @@ namespace Alnolor.MGV7.Formularios.Comuns.Configuracao
                 {
                     frEstadosBalancas frmEstadoBalancas = new frEstadosBalancas(numeroTentativas);
                     frmEstadoBalancas.ShowDialog();
+                    frmEstadoBalancas.Dispose();
                 }
             }
             catch (ImpossivelAcessarBancoDeDadosException)
@@ -541,6 +546,7 @@ namespace Alnolor.MGV7.Formularios.Comuns.Configuracao
                 // constructor returns.
                 if (!_frAgendamentoRecepcaoDados.IsDisposed)
                     _frAgendamentoRecepcaoDados.ShowDialog();
+                _frAgendamentoRecepcaoDados.Dispose();
             }
             catch (Exception ex)
             {
@@ -556,6 +562,7 @@ namespace Alnolor.MGV7.Formularios.Comuns.Configuracao
             {
                 frConfEmailAlerta _frConfEmailAlerta = new frConfEmailAlerta();
                 _frConfEmailAlerta.ShowDialog();
+                _frConfEmailAlerta.Dispose();
             }
             catch (Exception ex)
             {
