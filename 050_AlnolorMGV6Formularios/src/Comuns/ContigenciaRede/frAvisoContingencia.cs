@@ -193,8 +193,8 @@ namespace Alnolor.MGV6.Formularios.Comuns.ContigenciaRede
                 if (appsMonitor.Any())
                     appsMonitor[0].Kill();
 
-                // The kill order depends on which application this form is running in.
-                if (InformacoesMGV.AplicacaoEmExecucao == AppsMGV6Enum.PainelControle)
+                // The other application is ended first, since ending this one stops the method.
+                if (InformacoesMGV.AplicacaoEmExecucao != AppsMGV6Enum.PainelControle)
                 {
                     if (appsPainel.Any())
                         appsPainel[0].Kill();
