@@ -190,6 +190,7 @@ namespace Alnolor.MGV7.Formularios.Comuns.Global
         private void frConfigurarContingencia_OnSalvar(object sender, EventArgs e)
         {
             this.errorProvider1.Clear();
+            _Configuracao = new ConfiguracaoContingencia();
             string vCaminhoVerificaRestoreBackup;
             if (rbModoOficial.Checked)
             {

@@ -106,8 +106,8 @@ namespace Alnolor.MGV6.Formularios.Comuns.Global
 		
 			// recupera as configurações
 			string areaDados = InfoProduto.AreaSalvacaoDadosComum();	
-			// All loading and saving on this screen goes through this one instance, so any edit
-			// made to it stays in memory until Cancel reloads it or the form closes.
+			// Save and Cancel reload this instance from the stored settings, so edits from a save
+			// that stopped at a validation check do not stay in memory.
 			_Configuracao = new ConfiguracaoContingencia(areaDados);
 
             objTrad.RealizaTraducao(this);
@@ -231,6 +231,7 @@ namespace Alnolor.MGV6.Formularios.Comuns.Global
 		private void frConfigurarContingencia_OnSalvar(object sender, EventArgs e)
 		{
 			errorProvider1.Clear ();
+			_Configuracao = new ConfiguracaoContingencia(InfoProduto.AreaSalvacaoDadosComum());
 			string pastaOficial;
 			
 			if (this.rbModoOficial.Checked)
