@@ -125,7 +125,7 @@ namespace Alnolor.MGV7.Formularios.Comuns.OrgaoInspecaoEstadual.UserControls
                     }
                 } else {
                     // When there is no image for that code, the box is left empty.
-                    pbImage.Image = null;
+                    LimparImagem(pbImage);
                 }
             } catch (Exception ex) {
                 throw ex;
@@ -136,7 +136,11 @@ namespace Alnolor.MGV7.Formularios.Comuns.OrgaoInspecaoEstadual.UserControls
         /// </summary>
         /// <param name="pbImage">PictureBox que Sofrerá Limpeza.</param>
         protected void LimparImagem(PictureBox pbImage) {
+            Image imagemAnterior = pbImage.Image;
             pbImage.Image = null;
+            if (imagemAnterior != null) {
+                imagemAnterior.Dispose();
+            }
         }
         /// <summary>
         /// Exibe um Formulário do Sistema.

@@ -98,7 +98,7 @@ namespace Alnolor.MGV6.Formularios.Comuns.OrgaoInspecaoEstadual.UserControls
                 }
                 else
                 {
-                    pbImage.Image = null;
+                    LimparImagem(pbImage);
                 }
 
             }
@@ -110,7 +110,9 @@ namespace Alnolor.MGV6.Formularios.Comuns.OrgaoInspecaoEstadual.UserControls
 
         protected void LimparImagem(PictureBox pbImage)
         {
+            System.Drawing.Image imgAnterior = pbImage.Image;
             pbImage.Image = null;
+            if (imgAnterior != null) imgAnterior.Dispose();
         }
 
         /// <summary>
