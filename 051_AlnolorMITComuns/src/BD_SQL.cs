@@ -129,7 +129,7 @@ namespace Alnolor.MIT.Comuns
                                                                         SELECT DISTINCT ARQ_SEQUENCIAL
                                                                         FROM tbTabelaPreco inner join tbConteudoGrade on tbTabelaPreco.TPR_SEQUENCIAL = tbConteudoGrade.TPR_SEQUENCIAL and grd_sequencial = @GRD_SEQUENCIAL AND tbTabelaPreco.ARQ_SEQUENCIAL IS NOT NULL)";
 
-                public static string QueryApagaArquivosNaoUtilizados = "DELETE FROM tbArquivoMidia WHERE ARQ_SEQUENCIAL IN ( SELECT ARQ_SEQUENCIAL FROM dbo.tbArquivoMidia am WHERE am.ARQ_DESCRICAO LIKE '%.zip' AND am.ARQ_SEQUENCIAL NOT IN ( SELECT ARQ_SEQUENCIAL FROM dbo.tbConteudoWeb WHERE ARQ_SEQUENCIAL IS NOT NULL UNION SELECT ARQ_SEQUENCIAL FROM dbo.tbCartaz))";
+                public static string QueryApagaArquivosNaoUtilizados = "DELETE FROM tbArquivoMidia WHERE ARQ_SEQUENCIAL IN ( SELECT ARQ_SEQUENCIAL FROM dbo.tbArquivoMidia am WHERE am.ARQ_DESCRICAO LIKE '%.zip' AND am.ARQ_SEQUENCIAL NOT IN ( SELECT ARQ_SEQUENCIAL FROM dbo.tbConteudoWeb WHERE ARQ_SEQUENCIAL IS NOT NULL UNION SELECT ARQ_SEQUENCIAL FROM dbo.tbCartaz WHERE ARQ_SEQUENCIAL IS NOT NULL))";
 
                 public static string QuerySelecionaArquivoPorSequencial = "SELECT * FROM tbArquivoMidia WHERE ARQ_SEQUENCIAL = @ARQ_SEQUENCIAL";
 
@@ -210,9 +210,9 @@ namespace Alnolor.MIT.Comuns
                 public const string QueryApagaTodasAsSenhasDiaAnterior = "DELETE tbListaSenha WHERE CAST(LIS_DATA AS DATE) < CAST(GETDATE() AS DATE);";
                 public const string QueryApagaSenhaEspecificaPorHash = "DELETE FROM tbListaSenha WHERE LIS_HASH = @LIS_HASH;";
                 public const string QueryObtemSenhaEspecificaPorHash = "SELECT * FROM tbListaSenha WHERE LIS_HASH = @LIS_HASH;";
-                public const string QueryObtemListaSenhasPorTipoAtendimento = "SELECT TOP(1) * FROM tbListaSenha WHERE LIS_TIPO = @LIS_TIPO;";
-                public const string QueryObtemListaSenhasPorTipoAtendimentoECodigoDepartamento = "SELECT TOP(1) * FROM tbListaSenha WHERE LIS_TIPO = @LIS_TIPO AND DPT_SEQUENCIAL = @DPT_SEQUENCIAL AND LIS_DATA_ATENDIMENTO_MINIMA <= @LIS_DATA_ATENDIMENTO_MINIMA;";
-                public const string QueryObtemListaSenhasPorTipoAtendimentoECodigoMIT = "SELECT TOP(1) * FROM tbListaSenha WHERE LIS_TIPO = @LIS_TIPO AND MPL_SEQUENCIAL = @MPL_SEQUENCIAL;";
+                public const string QueryObtemListaSenhasPorTipoAtendimento = "SELECT TOP(1) * FROM tbListaSenha WHERE LIS_TIPO = @LIS_TIPO ORDER BY LIS_SEQUENCIAL;";
+                public const string QueryObtemListaSenhasPorTipoAtendimentoECodigoDepartamento = "SELECT TOP(1) * FROM tbListaSenha WHERE LIS_TIPO = @LIS_TIPO AND DPT_SEQUENCIAL = @DPT_SEQUENCIAL AND LIS_DATA_ATENDIMENTO_MINIMA <= @LIS_DATA_ATENDIMENTO_MINIMA ORDER BY LIS_SEQUENCIAL;";
+                public const string QueryObtemListaSenhasPorTipoAtendimentoECodigoMIT = "SELECT TOP(1) * FROM tbListaSenha WHERE LIS_TIPO = @LIS_TIPO AND MPL_SEQUENCIAL = @MPL_SEQUENCIAL ORDER BY LIS_SEQUENCIAL;";
                 public const string QueryAtualizaAtrasar = "UPDATE tbListaSenha set LIS_ATRASAR = @LIS_ATRASAR WHERE LIS_HASH = @LIS_HASH";
                 public const string QueryZeraUltimasPosicoes = @"UPDATE dbo.tbSenhasCompartilhadas SET SCT_ULTIMA_SENHA_NORMAL = '',     SCT_ULTIMA_SENHA_PREFERENCIAL = '',     SCT_ULTIMA_SENHA_PREFERENCIAL_MAIS = '' UPDATE dbo.tbDepartamento SET DPT_ULTIMA_SENHA_NORMAL = '',     DPT_ULTIMA_SENHA_PREFERENCIAL = '',     DPT_ULTIMA_SENHA_PREFERENCIAL_MAIS = '' UPDATE dbo.tbMitPlayerLight SET MPL_ULTIMA_SENHA_NORMAL = '',     MPL_ULTIMA_SENHA_PREFERENCIAL = '',     MPL_ULTIMA_SENHA_PREFERENCIAL_MAIS = '' UPDATE dbo.tbMITCastPro SET MCP_ULTIMA_SENHA_NORMAL = '',     MCP_ULTIMA_SENHA_PREFERENCIAL = '',     MCP_ULTIMA_SENHA_PREFERENCIAL_MAIS = ''";
 
@@ -339,7 +339,7 @@ namespace Alnolor.MIT.Comuns
                     public const string QueryRelatorioRelacionalMediaEntreDatas = "SELECT CAST(HSA_DATA as Date) as HSA_DATA, COUNT({0}) as {1} FROM dbo.tbHistoricoSenhaAtendimento WHERE CAST(HSA_DATA AS Date) >= CAST(@HSA_DATA AS Date) AND CAST(HSA_DATA AS Date) <= CAST(@HSA_DATA_COMPARACAO AS Date) GROUP by CAST(HSA_DATA as Date)";
                     public const string QueryRelatorioRelacionalTempoEsperaMediaEntreDatas = "SELECT CAST(HSA_DATA as Date) as HSA_DATA, AVG({0}) as {1} FROM dbo.tbHistoricoSenhaAtendimento WHERE CAST(HSA_DATA AS Date) >= CAST(@HSA_DATA AS Date) AND CAST(HSA_DATA AS Date) <= CAST(@HSA_DATA_COMPARACAO AS Date) GROUP by CAST(HSA_DATA as Date)";
                     public const string QueryRelatorioRelacionalDataByteMediaEntreDatas = "SELECT CAST(HSA_DATA as Date) as HSA_DATA, COUNT(CASE WHEN {0} = 1 THEN 1 END) as {1} FROM dbo.tbHistoricoSenhaAtendimento WHERE CAST(HSA_DATA AS Date) >= CAST(@HSA_DATA AS Date) AND CAST(HSA_DATA AS Date) <= CAST(@HSA_DATA_COMPARACAO AS Date) GROUP by CAST(HSA_DATA as Date)";
-                    public const string QueryRelatorioRelacionalAbandonoMediaEntreDatas = "SELECT COUNT(CASE WHEN HSA_REPETICOES >= @CFG_SENHA_ABANDONO THEN 1 END) as HSA_COUNT_ABANDONO, @HSA_DATA AS HSA_DATA FROM dbo.tbHistoricoSenhaAtendimento WHERE CAST(HSA_DATA AS Date) >= CAST(@HSA_DATA AS Date) AND CAST(HSA_DATA AS Date) <= CAST(@HSA_DATA_COMPARACAO AS Date) GROUP by CAST(HSA_DATA as Date)";
+                    public const string QueryRelatorioRelacionalAbandonoMediaEntreDatas = "SELECT COUNT(CASE WHEN HSA_REPETICOES >= @CFG_SENHA_ABANDONO THEN 1 END) as HSA_COUNT_ABANDONO, CAST(HSA_DATA as Date) AS HSA_DATA FROM dbo.tbHistoricoSenhaAtendimento WHERE CAST(HSA_DATA AS Date) >= CAST(@HSA_DATA AS Date) AND CAST(HSA_DATA AS Date) <= CAST(@HSA_DATA_COMPARACAO AS Date) GROUP by CAST(HSA_DATA as Date)";
                 }
 
                 /// <summary>
@@ -1564,7 +1564,7 @@ namespace Alnolor.MIT.Comuns
                 {
                     public const string QUERY_ATUALIZA_DATA_MITPLAYER = "UPDATE tbMITCastPro SET tbMITCastPro.MCP_DATA = Getdate() FROM tbMITCastPro " +
                                                                        "INNER JOIN tbProgramacaoMITCastPro  " +
-                                                                       "ON tbMITCastPro.MCP_SEQUENCIAL = tbProgramacaoMITCastPro.MIT_SEQUENCIAL INNER JOIN tbGradeCastPro " +
+                                                                       "ON tbMITCastPro.MCP_SEQUENCIAL = tbProgramacaoMITCastPro.MCP_SEQUENCIAL INNER JOIN tbGradeCastPro " +
                                                                        "ON tbProgramacaoMITCastPro.GCP_SEQUENCIAL = tbGradeCastPro.GCP_SEQUENCIAL";
 
                     public const string REMOVE_RELACIONAMENTO_DEPART = "UPDATE tbMITCastPro SET DPT_SEQUENCIAL = NULL";
@@ -1607,7 +1607,7 @@ namespace Alnolor.MIT.Comuns
                             where 
                                 bal.BAL_CODIGO = {0}";
 
-                public const string QuerySelecionaUltimoSequencial = "select MAX(MPL_SEQUENCIAL) + 1 from tbMITCastPro";
+                public const string QuerySelecionaUltimoSequencial = "select MAX(MCP_SEQUENCIAL) + 1 from tbMITCastPro";
                 public const string ApagaTodosRegistros = "DELETE tbMitCastProBalancas";
                 public const string QueryApagaPorBalanca = "delete from tbMitCastProBalancas where BAL_CODIGO = {0} ";
                 public const string QuerySelecionaPorMITOrdemBalanca = "select * from tbMitCastProBalancas  where MCP_SEQUENCIAL = {0} order by bal_codigo";
@@ -1883,7 +1883,7 @@ namespace Alnolor.MIT.Comuns
                     ";
 
                 public const string SQL_COPIA_TAB_ARQUIVOS_BCO_OFICIAL =
-                    "IF EXISTS (SELECT * FROM sys.objects WHERE object_id = OBJECT_ID(N'[dbo].[Arquivos]') AND type in (N'U')) BEGIN   exec('drop table dbo.Arquivos') END; insert into [{0}].dbo.Arquivos select * from dbTempMIT.dbo.ArquivosTMP  GO ";
+                    "IF EXISTS (SELECT * FROM sys.objects WHERE object_id = OBJECT_ID(N'[dbo].[Arquivos]') AND type in (N'U')) BEGIN   exec('drop table dbo.Arquivos') END; select * into [{0}].dbo.Arquivos from dbTempMIT.dbo.ArquivosTMP  GO ";
 
                 public const string ComandoRestoreFilesInfo = @"RESTORE FILELISTONLY FROM DISK = '{0}'";
 
