@@ -133,9 +133,9 @@ namespace Alnolor.MIT.Comuns {
         public override bool Salva() {
             bool gravado = false;
 
-            // The result of ValidaSalvar is not checked, so returning false from an override does
-            // not stop the save.
-            ValidaSalvar();
+            // Returning false from ValidaSalvar stops the save.
+            if (!ValidaSalvar())
+                return gravado;
             try {
                 if (NovoRegistro)
                     Insere();
