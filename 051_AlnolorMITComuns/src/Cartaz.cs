@@ -97,7 +97,10 @@ namespace Alnolor.MIT.Comuns {
 
 		public bool GetData(DataRow linha) {
 			try {
-				Entidade = GetArquivoMidia((int)linha["CAR_SEQUENCIAL"]);
+				VO.CartazVO encontrado = GetArquivoMidia((int)linha["CAR_SEQUENCIAL"]);
+				if (encontrado == null)
+					return false;
+				Entidade = encontrado;
 				return true;
 			} catch { return false; }
 		}
@@ -234,11 +237,15 @@ namespace Alnolor.MIT.Comuns {
 					}
 
 					// The second save must take the update path so it writes the file id and zip
-					// path into the row inserted above. Its return value is not checked.
+					// path into the row inserted above. If it fails, the transaction is rolled back.
 					NovoRegistro = false;
 					Entidade.IdArquivo = idArquivo;
 					Entidade.Local = localCompactado;
-					base.Salva();
+					if (!base.Salva()) {
+						LoggerApp.GeraLogTXT("Salva Cartaz", "Erro ao gravar registro Cartaz", CategoriaLogAplicacao.Information);
+						transacao.Rollback();
+						return false;
+					}
 
 					transacao.Commit();
 					retorno = true;
@@ -347,6 +354,8 @@ namespace Alnolor.MIT.Comuns {
 					string msg = "Houve um erro ao criar cache local com cartaz\n" + e.Message;
 					LoggerApp.GeraLogTXT("Salva cartaz", msg, CategoriaLogAplicacao.Information);
 					return false;
+				} finally {
+					FechaConexao();
 				}
 			}
 		}
