@@ -153,7 +153,7 @@ namespace Alnolor.MIT.Comuns
         /// <summary>
         /// Replaces each "#XX_digits#" token for a known field type with that item's value. The out
         /// flag stays null when there is no token or the field type is unknown, becomes false once
-        /// an item is found, and becomes true whenever a lookup returns null.
+        /// an item is found, and becomes true, and then stays true, once any lookup returns null.
         /// </summary>
         private StringBuilder ReplaceDados(string texto, string stringConexao, out bool? excluiuItemNoBanco)
         {
@@ -184,7 +184,7 @@ namespace Alnolor.MIT.Comuns
                             var itemEncontradoBanco = item.SelecionaPeloCodigo(Convert.ToInt32(codigoItem));
                             if (itemEncontradoBanco != null)
                             {
-                                excluiuItemNoBanco = false;
+                                excluiuItemNoBanco = excluiuItemNoBanco ?? false;
                                 // StringBuilder.Replace swaps every copy of the token, so when the
                                 // same token appears twice the second match finds nothing left to
                                 // replace.
@@ -195,7 +195,7 @@ namespace Alnolor.MIT.Comuns
                         }
                     }
                 }
-                // Writes the log only when the last lookup that reached the database found
+                // Writes the log only when any lookup that reached the database found
                 // nothing.
                 if (excluiuItemNoBanco.GetValueOrDefault())
                     LoggerApp.GeraLogBD(InformacoesMIT.LojaLogadaConnectionString,
