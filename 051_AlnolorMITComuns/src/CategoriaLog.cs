@@ -189,8 +189,8 @@ namespace Alnolor.MIT.Comuns
         }
 
         /// <summary>
-        /// NovoRegistro is cleared even when SalvaRegistro returns false, so after a failed insert
-        /// the next Salva runs an update instead. OnErroCadastro fires only for exceptions that
+        /// NovoRegistro is cleared only when SalvaRegistro succeeds, so after a failed insert
+        /// the next Salva runs the insert again. OnErroCadastro fires only for exceptions that
         /// escape SalvaRegistro, such as a failed AbreConexao.
         /// </summary>
         public override bool Salva()
@@ -201,8 +201,9 @@ namespace Alnolor.MIT.Comuns
             {
                 AbreConexao();
                 vRetorno = SalvaRegistro();
-                // This runs after the save whatever its result.
-                NovoRegistro = false;
+                // This runs only after a successful save.
+                if (vRetorno)
+                    NovoRegistro = false;
             }
             catch (Exception ex)
             {
