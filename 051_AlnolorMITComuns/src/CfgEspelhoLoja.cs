@@ -186,16 +186,17 @@ namespace Alnolor.MIT.Comuns
 
                 salvou = SalvaRegistro();
 
-                // Cleared even when SalvaRegistro returned false, so a failed insert is retried as
-                // an update on the next save.
-                NovoRegistro = false;
+                // Cleared only when SalvaRegistro succeeded, so a failed insert is retried as an
+                // insert on the next save.
+                if (salvou)
+                    NovoRegistro = false;
             }
             catch (Exception ex)
             {
                 salvou = false;
                 MensagemErroCadastro = ex.Message;
-                // Only exceptions reach here; SalvaRegistro swallows its own SQL errors and just
-                // returns false, so those never raise the error event.
+                // Only exceptions reach here; SalvaRegistro reports its own SQL errors and returns
+                // false.
                 InvocaErroCadastro();
             }
             finally
@@ -213,8 +214,8 @@ namespace Alnolor.MIT.Comuns
             Codigo = string.Empty;
             IndiceAtual = string.Empty;
 
-            // The three text fields are not cleared here, so values from the previous record stay
-            // and are saved with a new one.
+            // The three text fields are cleared too, so values from the previous record are not
+            // saved with a new one.
             Entidade.Sequencial = 0;
             Entidade.LojaPrincipal = 0;
             Entidade.HabilitaReplicacaoLojaPrincipal = false;
@@ -230,6 +231,9 @@ namespace Alnolor.MIT.Comuns
             Entidade.TempoTerceiroIntervalo = DateTime.Parse("01/01/2025 00:00:00");
             Entidade.HabilitaAtualizacaoSimultanea = false;
             Entidade.NumeroLojasAtualizacao = 0;
+            Entidade.LojasGlobalSelecionadas = string.Empty;
+            Entidade.CadastrosParaEspelhamento = string.Empty;
+            Entidade.CamposParaIgnorar = string.Empty;
 
             InvocaCadastroVazio();
         }
@@ -372,11 +376,14 @@ namespace Alnolor.MIT.Comuns
             catch (Exception err)
             {
 
-                // The error is only written to the console and false is returned, so Salva's error
-                // message and event are not triggered.
+                // The error is written to the console, the error message and event are set, and
+                // false is returned.
                 Console.WriteLine(err.Message);
                 if (transaction != null)
                     transaction.Rollback();
+
+                MensagemErroCadastro = err.Message;
+                InvocaErroCadastro();
 
                 return false;
             }
