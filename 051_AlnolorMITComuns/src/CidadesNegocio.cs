@@ -70,11 +70,12 @@ namespace Alnolor.MIT.Comuns
         }
 
         /// <summary>
-        /// Leaves Codigo and CodCPTEC with their previous values, so after a miss the last loaded
-        /// city's code and CPTEC value remain.
+        /// Also clears Codigo and CodCPTEC, so after a miss no value of the last loaded city remains.
         /// </summary>
         public override void LimpaCampos()
         {
+            this.Codigo = String.Empty;
+            this.Entidade.CodCPTEC = null;
             this.Entidade.CodINMET = String.Empty;
             this.Entidade.UfCodigo = 0;
             this.Entidade.Data = DateTime.Now;
