@@ -135,12 +135,12 @@ namespace Alnolor.MIT.Comuns
                     a.Fill(data);
                 }
             }
-            // Only image, description and sigla are copied into Entidade; its other fields keep
-            // the values from the last load. When no row matches, Rows[0] throws. When several
-            // rows match, the first one is used.
-            this.Entidade.Imagem = data.Tables[0].Rows[0][BD.tbCondicaoTempo.CPT_IMAGEM].ToString();
-            this.Entidade.Descricao = data.Tables[0].Rows[0][BD.tbCondicaoTempo.CPT_SIGLA_DESCRICAO].ToString();
-            this.Entidade.Sigla = data.Tables[0].Rows[0][BD.tbCondicaoTempo.CPT_SIGLA_CONDICAO].ToString();
+            // Entidade is filled from the matching row; when no row matches, it comes back
+            // cleared. When several rows match, the first one is used.
+            if (data.Tables[0].Rows.Count > 0)
+                this.Entidade = this.MontaTo(data.Tables[0].Rows[0]);
+            else
+                LimpaCampos();
             return Entidade;
         }
 
