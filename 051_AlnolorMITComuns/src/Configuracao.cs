@@ -264,8 +264,6 @@ namespace Alnolor.MIT.Comuns
             // the UPDATE below overwrites CFG_SENHA_ATUAL; run after the save, it would always
             // find a match and report no change.
             bool senhaMudou = VerificaSeSenhaMudou(Entidade.SenhaAtual);
-            if (senhaMudou)
-                GeraLogDeMudancaDeSenha(Entidade.SenhaAtual);
 
             if (Conexao.State == ConnectionState.Closed) Conexao.Open();
             SqlTransaction transacao = Conexao.BeginTransaction();
@@ -303,6 +301,9 @@ namespace Alnolor.MIT.Comuns
                 // Se o sequencial da configuração for 0 é porque estamos inserindo um novo registro.
                 if (FuncoesGerais.ObtemConfiguracao(Conexao.ConnectionString).Sequencial == 0)
                     NovoRegistro = true;
+
+                if (senhaMudou)
+                    GeraLogDeMudancaDeSenha(Entidade.SenhaAtual);
 
                 //Não deve ser null
                 Entidade.LoginFenleLor = Entidade.LoginFenleLor ?? "";
@@ -535,6 +536,10 @@ namespace Alnolor.MIT.Comuns
             {
                 if (transacao != null) transacao.Rollback();
                 throw ex;
+            }
+            finally
+            {
+                this.FechaConexao();
             }
         }
 
@@ -795,20 +800,25 @@ namespace Alnolor.MIT.Comuns
             VO.AtivaSenhaPreferencialMais = dr.Field<bool>("CFG_ATIVA_SENHA_PREFERENCIAL_MAIS");
             VO.HabilitaAtrasarPreferencial = dr.Field<bool>("CFG_HABILITA_ATRASAR");
             VO.HabilitaDesistirPreferencial = dr.Field<bool>("CFG_HABILITA_DESISTIR");
-            VO.OpcaoAtrasarPreferencial = (EnumOpcoesAtraso)dr.Field<int>("CFG_OPCAO_ATRASO");
-            VO.TipoEnvioSenha = (TipoEnvioSenhaEnum)dr.Field<int>("CFG_TIPO_ENVIO_SENHA");
+            VO.OpcaoAtrasarPreferencial = (EnumOpcoesAtraso)Metodos.DBNullAsInt(dr["CFG_OPCAO_ATRASO"], 0);
+            if (Metodos.DBNullAsNull(dr["CFG_TIPO_ENVIO_SENHA"]) == null)
+                VO.TipoEnvioSenha = TipoEnvioSenhaEnum.PorDepto;
+            else
+                VO.TipoEnvioSenha = (TipoEnvioSenhaEnum)Convert.ToInt32(dr["CFG_TIPO_ENVIO_SENHA"]);
             VO.ControleAcessoAtivado = dr.Field<bool>("CFG_UTILIZA_CONTROLE_ACESSO");
-            VO.QtdDigitosSenha = dr.Field<int>("CFG_SENHA_QTD_DIGITOS");
-            VO.DelaySenha = dr.Field<int>("CFG_SENHA_DELAY");
+            VO.QtdDigitosSenha = Metodos.DBNullAsInt(dr["CFG_SENHA_QTD_DIGITOS"], Configuracao.QTD_SENHA_DIGITOS);
+            VO.DelaySenha = Metodos.DBNullAsInt(dr["CFG_SENHA_DELAY"], 0);
             VO.CodigoParaSenhaNormal = dr.Field<string>("CFG_COD_SENHA_NORMAL");
-            VO.UrlGerada = (EnumUrlGerada)dr.Field<int>("CFG_URL_GERADA");
-            VO.LoginFenleLor = dr.Field<string>("CFG_LOGIN_FENLELOR");
-            VO.PasswordFenleLor = dr.Field<string>("CFG_PASSWORD_FENLELOR");
-            VO.TempoEnvioFenleLor = dr.Field<int>("CFG_TEMPO_ENVIO_FENLELOR");
-            VO.PalavraChaveTotem = dr.Field<string>("CFG_PALAVRA_CHAVE_TOTEM");
-            VO.ModoPriorizacao = (EnumModoPriorizacao)dr.Field<int>("CFG_MODO_PRIORIDADE");
-            VO.ZerarFilaAutomaticamente = dr.Field<bool>("CFG_ZERAR_FILA_AUTOMATICAMENTE");
-            VO.HorarioZerarFila = dr.Field<DateTime>("CFG_HORARIO_ZERAR_FILA");
+            VO.UrlGerada = (EnumUrlGerada)Metodos.DBNullAsInt(dr["CFG_URL_GERADA"], 0);
+            VO.LoginFenleLor = Metodos.DBNullAsString(dr["CFG_LOGIN_FENLELOR"]);
+            string passwordFenleLor = dr.Field<string>("CFG_PASSWORD_FENLELOR");
+            VO.PasswordFenleLor = string.IsNullOrEmpty(passwordFenleLor) ? null : CriptografiaHelper.DescriptografaSenha(passwordFenleLor, this.StringConexao);
+            VO.TempoEnvioFenleLor = Metodos.DBNullAsInt(dr["CFG_TEMPO_ENVIO_FENLELOR"]);
+            string palavraChaveTotem = dr.Field<string>("CFG_PALAVRA_CHAVE_TOTEM");
+            VO.PalavraChaveTotem = string.IsNullOrEmpty(palavraChaveTotem) ? null : CriptografiaHelper.DescriptografaSenha(palavraChaveTotem, this.StringConexao);
+            VO.ModoPriorizacao = (EnumModoPriorizacao)Metodos.DBNullAsInt(dr["CFG_MODO_PRIORIDADE"], 0);
+            VO.ZerarFilaAutomaticamente = Metodos.DBNullAsBoolean(dr["CFG_ZERAR_FILA_AUTOMATICAMENTE"]);
+            VO.HorarioZerarFila = Metodos.DBNullAsDateTime(dr["CFG_HORARIO_ZERAR_FILA"]);
 
             return VO;
         }
@@ -850,12 +860,13 @@ namespace Alnolor.MIT.Comuns
                 {
                     throw new Exception("Erro ao salvar registro.");
                 }
-                // Reached only on success; after an exception the connection is left as it was.
+                // Reached only on success; after an exception the catch below closes the connection.
                 this.FechaConexao();
             }
             catch (Exception ex)
             {
                 LoggerApp.GeraLogTXT(MethodBase.GetCurrentMethod().Name, ex.ToString(), CategoriaLogAplicacao.Error, "");
+                this.FechaConexao();
             }
         }
 
@@ -871,10 +882,12 @@ namespace Alnolor.MIT.Comuns
             try
             {
                 if (transacao == null) return false;
-                // This return happens inside the open transaction, which is left without commit or
-                // rollback.
+                // With no configuration row the transaction is rolled back before returning.
                 if (FuncoesGerais.ObtemConfiguracao(this.Conexao.ConnectionString).Sequencial == 0)
+                {
+                    transacao.Rollback();
                     return false;
+                }
 
                 //Não deve ser null
                 Entidade.LoginFenleLor = Entidade.LoginFenleLor ?? "";
