@@ -214,7 +214,7 @@ namespace Alnolor.MIT.Comuns
                 }
                 else
                 {
-                    sqlComando.Append("update tbConteudoGrade set CGR_ORDEM = @CGR_ORDEM, MID_SEQUENCIAL = @MID_SEQUENCIAL, ");
+                    sqlComando.Append("update tbConteudoGrade set CGR_ORDEM = @CGR_ORDEM, CGR_TIPO = @CGR_TIPO, MID_SEQUENCIAL = @MID_SEQUENCIAL, ");
                     sqlComando.Append("NTC_SEQUENCIAL = @NTC_SEQUENCIAL, CGR_UTILIZA_CONTROLE_EXIBICAO = @CGR_UTILIZA_CONTROLE_EXIBICAO, ");
                     sqlComando.Append("CGR_DATA_INICIO_APRESENTACAO = @CGR_DATA_INICIO_APRESENTACAO, CGR_DATA_FIM_APRESENTACAO = @CGR_DATA_FIM_APRESENTACAO, ");
                     sqlComando.Append("GRD_SEQUENCIAL = @GRD_SEQUENCIAL, TPR_SEQUENCIAL = @TPR_SEQUENCIAL,CGR_TEMPO_APRESENTACAO = @CGR_TEMPO_APRESENTACAO, ");
@@ -230,8 +230,8 @@ namespace Alnolor.MIT.Comuns
 
 
                 // Only the update text refers to @CGR_SEQUENCIAL, so this parameter is added just
-                // for updates. The update does not set CGR_TIPO, so an existing row keeps the type
-                // it was inserted with.
+                // for updates. The update also sets CGR_TIPO, so the stored type follows the
+                // linked content.
                 if (!this.NovoRegistro)
                     execComando.Parameters.AddWithValue("@CGR_SEQUENCIAL", Entidade.Sequencial);
 
@@ -251,12 +251,14 @@ namespace Alnolor.MIT.Comuns
                 transacao.Commit();
                 return true;
             }
-            catch
+            catch (Exception ex)
             {
-                // Failures inside this method are reported only by the false return. Salva's
-                // catch, which fills MensagemErroCadastro and raises OnErroCadastro, does not run
-                // for them.
+                // Failures inside this method fill MensagemErroCadastro, raise OnErroCadastro and
+                // return false.
                 if (transacao != null) transacao.Rollback();
+                this.MensagemErroCadastro = ex.Message;
+                if (OnErroCadastro != null)
+                    OnErroCadastro(this, new EventArgs());
                 return false;
             }
         }
@@ -294,9 +296,10 @@ namespace Alnolor.MIT.Comuns
             {
                 this.AbreConexao();
                 retorno = this.SalvaRegistro();
-                // NovoRegistro is cleared after every attempt, whatever SalvaRegistro returned, so
-                // the next Salva call issues an update.
-                this.NovoRegistro = false;
+                // NovoRegistro is cleared only after a successful save, so a failed insert is
+                // retried as an insert.
+                if (retorno)
+                    this.NovoRegistro = false;
             }
             catch (Exception ex)
             {
