@@ -197,7 +197,11 @@ namespace Alnolor.MIT.Comuns
                 MensagemErroCadastro = erro.Message;
                 if (OnErroCadastro != null)
                     OnErroCadastro(this, new EventArgs());
-            }            
+            }
+            finally
+            {
+                FechaConexao();
+            }
         }
 
         public List<ConteudoTotemVO> SelecionaConteudosPorIdGrid(int idGrid)
@@ -276,8 +280,11 @@ namespace Alnolor.MIT.Comuns
 
                     return true;
                 }
-                catch
+                catch (Exception erro)
                 {
+                    MensagemErroCadastro = erro.Message;
+                    if (OnErroCadastro != null)
+                        OnErroCadastro(this, new EventArgs());
                     return false;
                 }
                 finally
