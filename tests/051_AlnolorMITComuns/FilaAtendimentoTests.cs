@@ -51,6 +51,17 @@ namespace Tests
             Assert.Equal("N002", fila.ProximaSenha(TipoEnvioSenhaEnum.PorDepto, false, conexaoLoja, 3).Senha);
         }
 
+        [Fact]
+        public void ProximaSenhaRecarregaDoBancoAFilaVaziaEmMemoria()
+        {
+            EmiteSenha("N001", EnumTipoAtendimento.Normal, 3);
+
+            FilaAtendimentoController fila = new FilaAtendimentoController();
+            fila.ConfiguraTipoSenha(new ConfiguracaoVO { TipoEnvioSenha = TipoEnvioSenhaEnum.PorDepto, QtdDigitosSenha = 3 });
+
+            Assert.Equal("N001", fila.ProximaSenha(TipoEnvioSenhaEnum.PorDepto, false, conexaoLoja, 3).Senha);
+        }
+
         public void Dispose()
         {
             bancos.Dispose();

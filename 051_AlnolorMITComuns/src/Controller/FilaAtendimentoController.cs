@@ -348,10 +348,10 @@ namespace Alnolor.MIT.Comuns.Controller
                                     // Swaps the delayed ticket with the one right behind it, e.g.
                                     // positions 3 and 4 become 4 and 3. If there is no ticket
                                     // behind it, it still moves to position + 1. The lookup spans
-                                    // all queues, not only this ticket's queue.
+                                    // only this ticket's queue.
                                     var posicaoAnteriorFilaPara = senhaHashDic.PosFila;
                                     var proximaPosicao = posicaoAnteriorFilaPara + 1;
-                                    var posicaoAnteriorFilaDe = listaFila.Where(s => s.PosFila == proximaPosicao).FirstOrDefault();
+                                    var posicaoAnteriorFilaDe = filaSenhas.Values.Where(s => s.PosFila == proximaPosicao).FirstOrDefault();
 
                                     if (posicaoAnteriorFilaDe != null)
                                     {
@@ -387,6 +387,7 @@ namespace Alnolor.MIT.Comuns.Controller
                             // database row.
                             ArmazenaNoHistoricoSenhaAtendimento(senhaHashDic, fbFilaAtendimentoMITTO, listaSenha, cnx);
                             AtualizaPosicaoAtendimentoPreferencial(filaSenhas, senhaHashDic);
+                            senhaHashDic.PosFila = 0;
 
                             // The entry stays in memory marked as served, so the next
                             // AtualizaSenhasEnviadasCloud pass can publish the withdrawal and then
@@ -447,8 +448,8 @@ namespace Alnolor.MIT.Comuns.Controller
         }
 
         /// <summary>
-        /// Both branches use the code as the first argument of ObtemFilaConfigurada, so under
-        /// PorMitPlayer the second argument, 0, selects the queue.
+        /// Both branches pass the department and player device codes to ObtemFilaConfigurada, so
+        /// the configured send type selects the queue.
         /// </summary>
         public ConcurrentDictionary<string, FilaAtendimentoMITDadosTO> RetornaFilaConfig(ListaSenhaVO listaSenha)
         {
@@ -457,11 +458,11 @@ namespace Alnolor.MIT.Comuns.Controller
 
             if (departamento.HasValue && departamento > 0)
             {
-                return ObtemFilaConfigurada(departamento.Value, 0);
+                return ObtemFilaConfigurada(departamento.Value, mitPlayerLight ?? 0);
             }
             else if (mitPlayerLight.HasValue && mitPlayerLight > 0)
             {
-                return ObtemFilaConfigurada(mitPlayerLight.Value, 0);
+                return ObtemFilaConfigurada(mitPlayerLight.Value, mitPlayerLight.Value);
             }
             else
             {
@@ -540,12 +541,14 @@ namespace Alnolor.MIT.Comuns.Controller
                 fila = ObtemFilaConfigurada(0, idMitPlayer);
             }
 
-            // The reload below replaces the queue stored under this code, but the variable still
-            // points to the old empty dictionary. A ticket is only selected from it on a later
-            // call.
+            // The reload below replaces the queue stored under this code, so the variable is
+            // pointed at the reloaded dictionary afterwards.
             if (!(fila.Keys.Count() > 0))
             {
                 PreencheDicionarioEspecifico(numeroAssociado, tipoEnvio, conexao);
+                fila = tipoEnvio == TipoEnvioSenhaEnum.Compartilhado ? ObtemFilaConfigurada(0, 0)
+                    : tipoEnvio == TipoEnvioSenhaEnum.PorDepto ? ObtemFilaConfigurada(numeroAssociado, 0)
+                    : ObtemFilaConfigurada(0, numeroAssociado);
             }
 
             // The next ticket is the waiting entry with the lowest position whose minimum service
@@ -663,7 +666,7 @@ namespace Alnolor.MIT.Comuns.Controller
                 if (!_senhas.TryGetValue(idDepartamento.Value, out fila))
                 {
                     fila = new ConcurrentDictionary<string, FilaAtendimentoMITDadosTO>();
-                    _senhas.TryAdd(idDepartamento.Value, fila);
+                    fila = _senhas.GetOrAdd(idDepartamento.Value, fila);
                 }
             }
             else if (_tipoEnvioSenha == TipoEnvioSenhaEnum.PorMitPlayer)
@@ -671,7 +674,7 @@ namespace Alnolor.MIT.Comuns.Controller
                 if (!_senhas.TryGetValue(idMitPlayer.Value, out fila))
                 {
                     fila = new ConcurrentDictionary<string, FilaAtendimentoMITDadosTO>();
-                    _senhas.TryAdd(idMitPlayer.Value, fila);
+                    fila = _senhas.GetOrAdd(idMitPlayer.Value, fila);
                 }
             }
             else
@@ -679,7 +682,7 @@ namespace Alnolor.MIT.Comuns.Controller
                 if (!_senhas.TryGetValue(0, out fila))
                 {
                     fila = new ConcurrentDictionary<string, FilaAtendimentoMITDadosTO>();
-                    _senhas.TryAdd(0, fila);
+                    fila = _senhas.GetOrAdd(0, fila);
                 }
             }
 
