@@ -438,9 +438,18 @@ namespace Alnolor.MIT.Comuns.Controller
 
             while (_threadMonitoramentoAtiva)
             {
-                configuracaoEspelhamento = FuncoesGerais.ObtemConfiguracaoEspelhamento();
-                habilitaReplicacaoViaLojaPrincipal = configuracaoEspelhamento is not null && configuracaoEspelhamento.HabilitaReplicacaoLojaPrincipal;
-                tipoDadosList = configuracaoEspelhamento is not null ? ObtemTipoDadosDaConfiguracao(configuracaoEspelhamento) : null;
+                try
+                {
+                    configuracaoEspelhamento = FuncoesGerais.ObtemConfiguracaoEspelhamento();
+                    habilitaReplicacaoViaLojaPrincipal = configuracaoEspelhamento is not null && configuracaoEspelhamento.HabilitaReplicacaoLojaPrincipal;
+                    tipoDadosList = configuracaoEspelhamento is not null ? ObtemTipoDadosDaConfiguracao(configuracaoEspelhamento) : null;
+                }
+                catch (Exception ex)
+                {
+                    LoggerApp.GeraLogTXT(MethodBase.GetCurrentMethod().Name, ex.StackTrace, CategoriaLogAplicacao.ERRO);
+                    configuracaoEspelhamento = null;
+                    tipoDadosList = null;
+                }
                 // Without configuration, with replication via the main store disabled, or with no
                 // data-type list, the pass does nothing. It waits 30000 ms and then reads the
                 // configuration again.
@@ -531,22 +540,28 @@ namespace Alnolor.MIT.Comuns.Controller
 
             // Simultaneous updating is read from the store-mirror settings only for main-store
             // requests. Any other type saves false.
-            if (tipoDeSincronizacao == EnumTipoDeSincronizacao.LojaPrincipal)
-                simutaneidade = _CfgEspelhoLoja.Entidade.HabilitaAtualizacaoSimultanea;
+            try
+            {
+                if (tipoDeSincronizacao == EnumTipoDeSincronizacao.LojaPrincipal)
+                    simutaneidade = _CfgEspelhoLoja.Entidade.HabilitaAtualizacaoSimultanea;
 
-            if (temLojaSelecionada && lojas is not null && lojas.Any())
-            {
-                iniciouComSucesso = SalvaPedidoDeSincronizacao(lojas, tipoDeSincronizacao, simutaneidade, tipoDePedidoEnum);
-                if (iniciouComSucesso)
-                    mensagem = CONSTANTES.MENSAGEM.PEDIDO_DE_SINCRONIZACAO_REALIZADO_COM_SUCESSO;
+                if (temLojaSelecionada && lojas is not null && lojas.Any())
+                {
+                    iniciouComSucesso = SalvaPedidoDeSincronizacao(lojas, tipoDeSincronizacao, simutaneidade, tipoDePedidoEnum);
+                    if (iniciouComSucesso)
+                        mensagem = CONSTANTES.MENSAGEM.PEDIDO_DE_SINCRONIZACAO_REALIZADO_COM_SUCESSO;
+                    else
+                        mensagem = CONSTANTES.MENSAGEM.ERRO_PEDIDO_DE_SINCRONIZACAO;
+                }
                 else
-                    mensagem = CONSTANTES.MENSAGEM.ERRO_PEDIDO_DE_SINCRONIZACAO;
+                {
+                    mensagem = CONSTANTES.MENSAGEM.SELECIONA_LOJA_NO_PEDIDO_DE_SINCRONIZACAO;
+                }
             }
-            else
+            finally
             {
-                mensagem = CONSTANTES.MENSAGEM.SELECIONA_LOJA_NO_PEDIDO_DE_SINCRONIZACAO;
+                _pedidoSincronizacaoNegocio.FechaConexao();
             }
-            _pedidoSincronizacaoNegocio.FechaConexao();
             return iniciouComSucesso;
         }
 
@@ -753,6 +768,10 @@ namespace Alnolor.MIT.Comuns.Controller
             catch (Exception ex)
             {
                 LoggerApp.GeraLogTXT(MethodBase.GetCurrentMethod().Name, ex.StackTrace, CategoriaLogAplicacao.ERRO);
+            }
+            finally
+            {
+                ResetarDados();
             }
             return false;
         }
