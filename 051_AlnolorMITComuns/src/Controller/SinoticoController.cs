@@ -51,6 +51,7 @@ namespace Alnolor.MIT.Comuns.Controller {
         protected void Dispose(Boolean disposing) {
             if(!disposed) {
                 if(disposing) {
+                    this.threadDisparaMensagensAtivas = false;
                     if (this.clientSinotico != null)
                         this.clientSinotico.Dispose();
 
@@ -65,6 +66,11 @@ namespace Alnolor.MIT.Comuns.Controller {
 
         public void Inicializa(string IPPlayer, int Porta) {
 
+            if (this.clientSinotico != null) {
+                this.clientSinotico.OnChegadaDadosTCP -= clientSinotico_OnChegadaDadosTCP;
+                this.clientSinotico.OnErroClient -= clientSinotico_OnErroClient;
+                this.clientSinotico.Dispose();
+            }
             this.clientSinotico = new TCPClientAlnolor();
             this.clientSinotico.Porta = Porta;
             this.clientSinotico.IP = IPPlayer;
@@ -104,7 +110,7 @@ namespace Alnolor.MIT.Comuns.Controller {
 
         private void DisparaMensagens() {
             try {
-                while (this.threadDisparaMensagensAtivas) {
+                while (this.threadDisparaMensagensAtivas && Thread.CurrentThread == this.threadDisparaMensagens) {
 
                     String msg = string.Empty;
                     // Drains the whole queue in arrival order. It stops at the first empty string,
