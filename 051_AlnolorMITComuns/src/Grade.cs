@@ -276,7 +276,7 @@ namespace Alnolor.MIT.Comuns
                 if (transacao != null)
                     transacao.Rollback();
 
-                return false;
+                throw;
             }
         }
 
@@ -417,6 +417,7 @@ namespace Alnolor.MIT.Comuns
             }
             catch (Exception ex) {
                 LoggerApp.GeraLogTXT(MethodBase.GetCurrentMethod().Name, ex.ToString(), CategoriaLogAplicacao.Erro);
+                FechaConexao();
             }
             
         }
