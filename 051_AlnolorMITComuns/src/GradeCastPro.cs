@@ -180,8 +180,8 @@ namespace Alnolor.MIT.Comuns
         }
 
         /// <summary>
-        /// NovoRegistro is reset even when SalvaRegistro returns false, so a failed first insert is
-        /// retried as an update on the next call.
+        /// NovoRegistro is reset only when SalvaRegistro succeeds, so a failed first insert is
+        /// retried as an insert on the next call.
         /// </summary>
         public override bool Salva()
         {
@@ -192,7 +192,10 @@ namespace Alnolor.MIT.Comuns
 
                 retorno = SalvaRegistro();
 
-                NovoRegistro = false;
+                if (retorno)
+                {
+                    NovoRegistro = false;
+                }
             }
             catch (Exception ex)
             {
