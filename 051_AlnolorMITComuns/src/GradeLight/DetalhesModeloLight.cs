@@ -403,7 +403,7 @@ namespace Alnolor.MIT.Comuns.GradeLight
                     r.OrdemDesenho = 3;
                     r.OrdemLinha = 2;
                     r.OrdemColuna = 0;
-                    r.AreaPercentual = new Rectangle(0, 46, 39, 12);
+                    r.AreaPercentual = new Rectangle(0, 45, 39, 12);
                     r.Cor = Color.Indigo;
                     r.ConteudosPermitidos = new TipoConteudoLight[] { TipoConteudoLight.Departamento };
                     regioesM8[2] = r;
@@ -869,7 +869,7 @@ namespace Alnolor.MIT.Comuns.GradeLight
                     r = new Regiao(modelo);
                     r.Descricao = "DATA E HORA";
                     r.OrdemDesenho = 2;
-                    r.AreaPercentual = new Rectangle(0, 0, 39, 21);
+                    r.AreaPercentual = new Rectangle(0, 0, 39, 22);
                     r.Cor = Color.Gray;
                     r.ConteudosPermitidos = new TipoConteudoLight[] { TipoConteudoLight.DataHora };
                     regioesM20[0] = r;
