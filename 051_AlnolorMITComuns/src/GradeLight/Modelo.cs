@@ -168,8 +168,7 @@ namespace Alnolor.MIT.Comuns.GradeLight
         /// </summary>
         ~Modelo()
         {
-            // Only Fonte is disposed here. Regions hold the same instance and dispose it in their
-            // own finalizer too.
+            // Only Fonte is disposed here. Regions hold the same instance and leave it undisposed.
             this.Fonte?.Dispose();
 
         }

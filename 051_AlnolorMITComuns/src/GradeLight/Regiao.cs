@@ -25,14 +25,14 @@ namespace Alnolor.MIT.Comuns.GradeLight
         }
 
         /// <summary>
-        /// Desaloca a fonte da memoria para que não ocorra nenhum vazamento de memoria
+        /// Libera as referências às fontes, sem descartá-las, pois elas podem ser compartilhadas
         /// </summary>
         ~Regiao()
         {
             // These fonts can be the same instances held by the owning layout and by sibling
-            // regions, because the layout setters share them.
-            Fonte?.Dispose(); // a fonte que informa os dados de acesso
-            FonteConteudoAssociado?.Dispose(); // a fonte para exibir a descrição
+            // regions, because the layout setters share them, so they are not disposed here.
+            Fonte = null; // a fonte que informa os dados de acesso
+            FonteConteudoAssociado = null; // a fonte para exibir a descrição
         }
 
         /// <summary>
