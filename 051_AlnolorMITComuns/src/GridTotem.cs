@@ -237,11 +237,12 @@ namespace Alnolor.MIT.Comuns
 
             try
             {
-                // The connection is closed in finally, and NovoRegistro is reset even when
-                // SalvaRegistro returned false.
+                // The connection is closed in finally, and NovoRegistro is reset only when
+                // SalvaRegistro returned true.
                 AbreConexao();
                 salvouOk = SalvaRegistro();
-                NovoRegistro = false;
+                if (salvouOk)
+                    NovoRegistro = false;
             }
             catch (Exception erro)
             {
@@ -294,7 +295,8 @@ namespace Alnolor.MIT.Comuns
                 // exists. If every region is already taken by other zones, no match is found and
                 // regiao is null.
                 var regiao = modeloCarregado.Regioes.Where(c => c.DadosConteudoAssociado.IdentificadorArea == conteudo.IdZona).FirstOrDefault();
-                regiao.DadosConteudoAssociado.ConteudoCustomizado.Add(cc);
+                if (regiao != null)
+                    regiao.DadosConteudoAssociado.ConteudoCustomizado.Add(cc);
             }
 
             return modeloCarregado;
@@ -325,7 +327,7 @@ namespace Alnolor.MIT.Comuns
 
         /// <summary>
         /// The insert or update and the identity read run in one SqlTransaction. Any exception
-        /// rolls it back and returns false, so Salva sees a failure without an error message.
+        /// rolls it back and is passed on to Salva, which records the error message.
         /// </summary>
         private bool SalvaRegistro()
         {
@@ -370,7 +372,7 @@ namespace Alnolor.MIT.Comuns
             {
                 if (trans != null) trans.Rollback();
 
-                return false;
+                throw;
             }
         }
 
