@@ -398,10 +398,9 @@ namespace Alnolor.MIT.Comuns
         /// </summary>
         private void ObtemCodigoMITDadosGestaoAtendimento(DataRow linha, out int codigoMit)
         {
-            // Both start at 0 (HasValue true). When the query lacks a column, the MPL_CODIGO one
-            // still overrides the MPL_SEQUENCIAL value with 0.
-            int? codigoMitPlayerLight = 0;
-            int? codigoMitCastPro = 0;
+            // Both start as null. When the query lacks a column, the MPL_SEQUENCIAL value is kept.
+            int? codigoMitPlayerLight = null;
+            int? codigoMitCastPro = null;
             codigoMit = 0;
 
             if (linha.Table.Columns.Contains("MPL_SEQUENCIAL"))
@@ -1605,8 +1604,8 @@ namespace Alnolor.MIT.Comuns
         private List<HistoricoSenhaAtendimentoVO> ListaHistorico(string sql, SqlParameter[] parametros)
         {
             var lstDispositivos = new List<HistoricoSenhaAtendimentoVO>();
-            // Reads every row of the table and maps each one through MontaVO.
-            DataSet ds = base.ListaRegistros("*", Tabela, "");
+            // Runs the given query with the parameters and maps each row through MontaVO.
+            DataSet ds = Seleciona(sql, parametros);
             
             if (ds.Tables.Count > 0)
             {
