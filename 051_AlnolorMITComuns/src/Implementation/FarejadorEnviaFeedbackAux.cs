@@ -169,9 +169,11 @@ namespace Alnolor.MIT.Comuns.Implementation
             if (objMensagemFeedBack.Excecao != null)
             {
                 // Grava o retorno do feedback no log.
-                this.threadsDaConversa.Where(x => x.ClientApplication.AppID == objMensagemFeedBack.AppID).First().GravaFeedbackEmLog(
-                    null, objMensagemFeedBack.DataHoraRetornoFeedBack,
-                    MotivoFalhaFeedbackEnum.ExcecaoAoTratarFeedback);
+                FarejaCentralHelper helperComExcecao = this.threadsDaConversa.Where(x => x.ClientApplication.AppID == objMensagemFeedBack.AppID).FirstOrDefault();
+                if (helperComExcecao != null)
+                    helperComExcecao.GravaFeedbackEmLog(
+                        null, objMensagemFeedBack.DataHoraRetornoFeedBack,
+                        MotivoFalhaFeedbackEnum.ExcecaoAoTratarFeedback);
 
                 return;
             }
