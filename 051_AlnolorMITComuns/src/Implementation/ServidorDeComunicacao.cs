@@ -12,9 +12,9 @@ namespace Alnolor.MIT.Comuns.Implementation
         #region [ PropertiesAndAttributes ]
 
         /// <summary>
-        /// Holds the callback of the last player that called RetornaDataHora or
-        /// SolicitacaoStatusPlayer. ComecaHabilitarServidor2Vias reuses it without fetching it
-        /// again, so it must be set before that call.
+        /// Holds the callback of the last player that called RetornaDataHora,
+        /// SolicitacaoStatusPlayer or ComecaHabilitarServidor2Vias. Each of them fetches it again
+        /// from the current OperationContext.
         /// </summary>
         private IServidorDeArquivosAppPlayer _callback;
 
@@ -63,8 +63,9 @@ namespace Alnolor.MIT.Comuns.Implementation
 
         public bool ComecaHabilitarServidor2Vias()
         {
-            // Uses the stored callback instead of the current OperationContext. If neither
-            // RetornaDataHora nor SolicitacaoStatusPlayer ran first, _callback is null here.
+            // The callback is fetched from the current OperationContext, so it does not depend on
+            // RetornaDataHora or SolicitacaoStatusPlayer having run first.
+            _callback = OperationContext.Current.GetCallbackChannel<IServidorDeArquivosAppPlayer>();
             _callback.StatusServidorHabilitado(true);
             return true;
         }
