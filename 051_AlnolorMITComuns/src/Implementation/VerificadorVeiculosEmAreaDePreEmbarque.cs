@@ -64,7 +64,7 @@ namespace Alnolor.MIT.Comuns.Implementation
             {
                 case "1":
                     // A foreground thread, so it keeps the process alive until ServidorHabilitado
-                    // turns false or the query fails.
+                    // turns false.
                     Thread c1thread = new Thread(new ThreadStart(VerificadorVeiculosEmFila1));
                     c1thread.Start();
                     break;
@@ -94,9 +94,9 @@ namespace Alnolor.MIT.Comuns.Implementation
                 catch (Exception e)
                 {
                     Log.ErrorFormat(Contexts.FarejadorDeVeiculosDePreEmbarque, Constants.ExceptionRemota, e.Message);
-                    // A failed query ends the loop for good. Polling does not restart until a new
-                    // instance is created.
-                    break;
+                    // A failed query skips this pass. Polling tries again a second later.
+                    Thread.Sleep(1000);
+                    continue;
                 }
                 finally
                 {
@@ -152,7 +152,8 @@ namespace Alnolor.MIT.Comuns.Implementation
                 catch (Exception e)
                 {
                     Log.ErrorFormat(Contexts.FarejadorDeVeiculosDePreEmbarque, Constants.ExceptionRemota, e.Message);
-                    break;
+                    Thread.Sleep(1000);
+                    continue;
                 }
                 finally
                 {
