@@ -19,6 +19,7 @@ namespace Alnolor.MIT.Comuns.Importacao
         private List<ArquivoMidiaVO> ListaArquivoMidias = new List<ArquivoMidiaVO>();
         private List<ArquivoMidiaVO> ListaArquivoMidiasTabela = new List<ArquivoMidiaVO>();
         private List<ConteudoVO> ListaConteudoGrade = new List<ConteudoVO>();
+        private Dictionary<String, HashSet<DataRow>> ConteudoReferenciaAtualizado = new Dictionary<String, HashSet<DataRow>>();
         private DataSet DadosImportacao { get; set; }
         private TipoImportacao _tipoImportacao { get; set; }
 
@@ -157,11 +158,12 @@ namespace Alnolor.MIT.Comuns.Importacao
             {
                 case TipoImportacao.Grade:
                     // Importa todos os dados da grade
+                    GeraListaDeArquivoMidiasTabela();
                     ImportaGradeMITPlayer();
                     break;
                 case TipoImportacao.TabelaDePreco:
                     // Only price tables use the separate background and title image lists, so they
-                    // are built only for this type.
+                    // are built for this type and for full grades, which include price tables.
                     GeraListaDeArquivoMidiasTabela();
                     // Importa dados referente ao item tabela preco.
                     AtulizaProcessoImportacao(EnumEtapaImportacaoGrade.ImportaTabelaPreco);
@@ -505,6 +507,7 @@ namespace Alnolor.MIT.Comuns.Importacao
                     DataRow dr = dtTabela.Rows[IRegistros];
                     DataColumnCollection drCols = dtTabela.Columns;
 
+                    MidiaCartaz = null;
                     if (drCols.Contains("ARQ_SEQUENCIAL"))
                     {
                         seq = Metodos.DBNullAsIntNullable(dr["ARQ_SEQUENCIAL"]);
@@ -610,14 +613,15 @@ namespace Alnolor.MIT.Comuns.Importacao
                     DataColumnCollection drCols = dtTabela.Columns;
 
                     //Verifica se o sequencial do arquivo existe como campo
+                    MidiaNoticia = null;
                     if (drCols.Contains("ARQ_SEQUENCIAL"))
                     {
                         int? seq = Metodos.DBNullAsIntNullable(dr["ARQ_SEQUENCIAL"]);
                         if ((seq != null) && (seq > 0))
                         {
-                            // The extension of the first row's NTC_IMAGEM decides the extension of
+                            // The extension of this row's NTC_IMAGEM decides the extension of
                             // the renamed image file.
-                            caminhoNoticia = ObtemCaminhoNoticia();
+                            caminhoNoticia = drCols.Contains("NTC_IMAGEM") ? Convert.ToString(dr["NTC_IMAGEM"]) : string.Empty;
                             MidiaNoticia = ObtemArquivoMidiaDaLista(seq.Value);
                             int sequencialNoticia = InsereArquivoDeMidiaNoBanco(MidiaNoticia);
                             dr["ARQ_SEQUENCIAL"] = sequencialNoticia;
@@ -673,6 +677,7 @@ namespace Alnolor.MIT.Comuns.Importacao
                     DataRow dr = dtTabela.Rows[IRegistros];
                     DataColumnCollection drCols = dtTabela.Columns;
 
+                    MidiaPrincipal = null;
                     //Verifica se o sequencial do arquivo Principal WEB existe como campo
                     if (drCols.Contains("ARQ_SEQUENCIAL"))
                     {
@@ -874,8 +879,9 @@ namespace Alnolor.MIT.Comuns.Importacao
                 }
                 catch (Exception ex)
                 {
-                    // Errors are only reported. The caller gets 0 as the sequential and goes on.
+                    // Errors are reported and raised again, so the whole import rolls back.
                     ErroProcessoImportacao(ex.Message);
+                    throw;
                 }
             }
             return sequencial;
@@ -947,9 +953,10 @@ namespace Alnolor.MIT.Comuns.Importacao
             }
             catch (Exception ex)
             {
-                // On failure -1 is returned and the error goes out through the event. Later
-                // references to this row then use -1.
+                // On failure the error goes out through the event and is raised again, so the
+                // whole import rolls back.
                 ErroProcessoImportacao(ex.Message);
+                throw;
             }
 
             return idInserido;
@@ -1043,12 +1050,19 @@ namespace Alnolor.MIT.Comuns.Importacao
                 // When the identity equals the old sequential, there is nothing to rewrite.
                 if ((Convert.ToInt32(valorChaveAtual) != Convert.ToInt32(valorChaveAnterior)))
                 {
+                    if (!ConteudoReferenciaAtualizado.ContainsKey(chave))
+                        ConteudoReferenciaAtualizado[chave] = new HashSet<DataRow>();
+                    HashSet<DataRow> linhasAtualizadas = ConteudoReferenciaAtualizado[chave];
+
                     foreach (DataRow drConteudo in dtConteudo.Rows)
                     {
                         // Compared as text because dataset column types depend on how the XML was
                         // read.
-                        if (drConteudo[chave].ToString().Equals(valorChaveAnterior.ToString()))
+                        if (!linhasAtualizadas.Contains(drConteudo) && drConteudo[chave].ToString().Equals(valorChaveAnterior.ToString()))
+                        {
                             drConteudo[chave] = valorChaveAtual;
+                            linhasAtualizadas.Add(drConteudo);
+                        }
                     }
                 }
             }
