@@ -143,9 +143,10 @@ namespace Alnolor.MIT.Comuns
                 AbreConexao();
 
                 success = SalvaRegistro();
-                // NovoRegistro is cleared even when SalvaRegistro returned false, so the next
-                // Salva of the same entity issues an update.
-                NovoRegistro = false;
+                // NovoRegistro is cleared only when SalvaRegistro succeeded, so a failed insert
+                // is tried again as an insert by the next Salva.
+                if (success)
+                    NovoRegistro = false;
             }
             catch (Exception ex)
             {
@@ -249,13 +250,15 @@ namespace Alnolor.MIT.Comuns
                 transacao.Commit();
                 return true;
             }
-            catch (Exception)
+            catch (Exception ex)
             {
-                // Any failure is swallowed and reported only as false. Salva then leaves
-                // NovoRegistro false even when the insert did not happen.
+                // Any failure is rolled back, reported through OnErroCadastro and returned as
+                // false. Salva then keeps NovoRegistro as it was.
                 if (transacao != null)
                     transacao.Rollback();
 
+                MensagemErroCadastro = ex.Message;
+                OnErroCadastro?.Invoke(this, new EventArgs());
                 return false;
             }
         }
@@ -362,14 +365,14 @@ namespace Alnolor.MIT.Comuns
                             //linha[1] = Código do Departamento no SL
                             int dptCodigoSL = Convert.ToInt32(linha[1]);
                             //Busca o Sequencial baseado no Codigo do SL
-                            Departamento dpt = new Departamento();
-                            int vDptSequencial = dpt.GetDptSequencialPeloDptCodigo(dptCodigoSL, null);
+                            int vDptSequencial;
+                            using (Departamento dpt = new Departamento())
+                                vDptSequencial = dpt.GetDptSequencialPeloDptCodigo(dptCodigoSL, null);
 
-                            // The duplicate check is a substring search. For example, with "13,"
-                            // already in the list, "3," is found inside it and sequential 3 is not
-                            // added. Only the departments that make it into the list are marked
-                            // for deletion.
-                            int x = lista.IndexOf(vDptSequencial.ToString() + ",");
+                            // The duplicate check searches for the whole sequential between commas,
+                            // so "3," is not matched inside "13,". Only the departments that make
+                            // it into the list are marked for deletion.
+                            int x = ("," + lista).IndexOf("," + vDptSequencial.ToString() + ",");
                             if (x == -1)
                                 lista = string.Format("{0}{1},", lista, vDptSequencial);
                         }
@@ -775,16 +778,17 @@ namespace Alnolor.MIT.Comuns
                         // The entity is replaced by the file's VO. For an existing item the
                         // sequential was copied over, so the update hits the right row. Items with
                         // no department line keep a null Departamento, their save fails, and the
-                        // failure is ignored here.
+                        // failure turns the result false.
                         Entidade = vo;
                         Codigo = vo.Codigo;
 
-                        Salva();
+                        resultado &= Salva();
                     }
 
-                    // Only the sweep decides the final result. Individual save failures are not
-                    // reflected in it.
-                    resultado = ApagaItensToDelete();
+                    // A failed save turns the result false and skips the sweep, so items left
+                    // at status 0 are kept.
+                    if (resultado)
+                        resultado = ApagaItensToDelete();
                 }
             }
             catch
@@ -1032,7 +1036,10 @@ namespace Alnolor.MIT.Comuns
                 foreach (DataRow d in ds.Tables[0].Rows)
                 {
                     ItemVO vo = MontaEntidade(d);
-                    // MontaEntidade can return null, and that would throw here.
+                    // MontaEntidade can return null, and such rows are skipped.
+                    if (vo == null)
+                        continue;
+
                     if (vo.ItemComposto && !ValidaItemComposto(vo))
                         vo.ColunaExibicaoItemPrincipal = -1;
 
@@ -1080,11 +1087,14 @@ namespace Alnolor.MIT.Comuns
                         throw new Exception("Erro ao salvar registro.");
                     }
                 }
-                FechaConexao();
             }
             catch (Exception ex)
             {
                 LoggerApp.GeraLogTXT(System.Reflection.MethodBase.GetCurrentMethod().Name, ex.ToString(), CategoriaLogAplicacao.Alerta, "");
+            }
+            finally
+            {
+                FechaConexao();
             }
 
         }
