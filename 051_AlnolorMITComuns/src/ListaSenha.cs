@@ -192,7 +192,7 @@ namespace Alnolor.MIT.Comuns
 
             // TOP(1) means the returned list holds at most one ticket, despite the list return
             // type. It is null only when no table comes back.
-            DataSet dsRetorno = Seleciona("SELECT TOP(1) * FROM tbListaSenha WHERE LIS_TIPO = @LIS_TIPO;", parametros);
+            DataSet dsRetorno = Seleciona("SELECT TOP(1) * FROM tbListaSenha WHERE LIS_TIPO = @LIS_TIPO ORDER BY LIS_SEQUENCIAL;", parametros);
 
             List<ListaSenhaVO> listaRetorno = new List<ListaSenhaVO>();
 
@@ -222,9 +222,9 @@ namespace Alnolor.MIT.Comuns
                         new SqlParameter("LIS_DATA_ATENDIMENTO_MINIMA", DateTime.Now),
                     };
                     // Only tickets whose minimum service date has passed on the local clock are
-                    // returned. Rows where LIS_DATA_ATENDIMENTO_MINIMA is NULL fail the <=
-                    // comparison in SQL, so they are never picked for a department.
-                    sql = "SELECT TOP(1) * FROM tbListaSenha WHERE LIS_TIPO = @LIS_TIPO AND DPT_SEQUENCIAL = @DPT_SEQUENCIAL AND LIS_DATA_ATENDIMENTO_MINIMA <= @LIS_DATA_ATENDIMENTO_MINIMA;";
+                    // returned. Rows where LIS_DATA_ATENDIMENTO_MINIMA is NULL have no minimum
+                    // date, so they are also picked for a department.
+                    sql = "SELECT TOP(1) * FROM tbListaSenha WHERE LIS_TIPO = @LIS_TIPO AND DPT_SEQUENCIAL = @DPT_SEQUENCIAL AND (LIS_DATA_ATENDIMENTO_MINIMA IS NULL OR LIS_DATA_ATENDIMENTO_MINIMA <= @LIS_DATA_ATENDIMENTO_MINIMA) ORDER BY LIS_SEQUENCIAL;";
                     break;
                 case TipoEnvioSenhaEnum.PorMitPlayer:
                     parametros = new SqlParameter[] {
@@ -233,13 +233,13 @@ namespace Alnolor.MIT.Comuns
                     };
                     // The player branch has no minimum-date filter, so a delayed ticket can still
                     // be returned here.
-                    sql = "SELECT TOP(1) * FROM tbListaSenha WHERE LIS_TIPO = @LIS_TIPO AND MPL_SEQUENCIAL = @MPL_SEQUENCIAL;";
+                    sql = "SELECT TOP(1) * FROM tbListaSenha WHERE LIS_TIPO = @LIS_TIPO AND MPL_SEQUENCIAL = @MPL_SEQUENCIAL ORDER BY LIS_SEQUENCIAL;";
                     break;
                 default:
                     parametros = parametros = new SqlParameter[] {
                         new SqlParameter("LIS_TIPO", tipoAtendimento),
                     };
-                    sql = "SELECT TOP(1) * FROM tbListaSenha WHERE LIS_TIPO = @LIS_TIPO;";
+                    sql = "SELECT TOP(1) * FROM tbListaSenha WHERE LIS_TIPO = @LIS_TIPO ORDER BY LIS_SEQUENCIAL;";
                     break;
             }
 
@@ -423,9 +423,10 @@ namespace Alnolor.MIT.Comuns
             {
                 AbreConexao();
                 res = SalvaRegistro();
-                // NovoRegistro is cleared even when SalvaRegistro returned false, so a retry would
-                // try an update instead of an insert.
-                NovoRegistro = false;
+                // NovoRegistro is cleared only when SalvaRegistro succeeded, so a retry after a
+                // failed insert tries the insert again.
+                if (res)
+                    NovoRegistro = false;
             }
             catch (Exception ex)
             {
