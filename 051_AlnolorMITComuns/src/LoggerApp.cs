@@ -93,13 +93,13 @@ namespace Alnolor.MIT.Comuns
                 // Faz o tratamento para evitar que todas as mensagens iguais sejam salvas.
                 // CWC159993 - Esse tratamento estava fazendo com que o arquivo de log ficasse vazio em algumas 
                 // situações onde algumas linhas tinham mensagens iguais.
-                if (LastMsg.Equals(msg))
+                if (LastMsg.Equals(msg) && LastArq.Equals(nomeArq))
                     Logger.GeraLog("Idem anterior", categoria);
                 else
                 {
-                    // LastMsg is shared by every file. A message repeated after writing to a
-                    // different file is still logged as "Idem anterior".
+                    // LastMsg is paired with LastArq, so a repeat only counts within the same file.
                     LastMsg = msg;
+                    LastArq = nomeArq;
                     Logger.GeraLog(string.Format("Método: {0} - Msg: {1}", metodo, msg), categoria);
                 }
 
@@ -255,9 +255,9 @@ namespace Alnolor.MIT.Comuns
             s.Restart();
             StringBuilder sb = new StringBuilder();
 
-            while (threadAtiva)
+            while (threadAtiva || FilaMsgLog.Count > 0)
             {
-                if (FilaMsgLog.Count > 0 && s.ElapsedMilliseconds >= 2000)
+                if (FilaMsgLog.Count > 0 && (s.ElapsedMilliseconds >= 2000 || !threadAtiva))
                 {
                     try
                     {
@@ -319,5 +319,10 @@ namespace Alnolor.MIT.Comuns
         /// Esta variável será utilizada para evitar que a função GeraLogTXT grave a mesma mensagem em linhas consecutivas.
         /// </summary>
         private static string LastMsg = string.Empty;
+
+        /// <summary>
+        /// Arquivo onde LastMsg foi gravada.
+        /// </summary>
+        private static string LastArq = string.Empty;
     }
 }
