@@ -118,24 +118,16 @@ namespace Alnolor.MIT.Comuns
                     DataAlteracaoArquivoLojas = arqCfg.LastWriteTime;
                     CacheLojasCadastradas.Clear();
                     CacheLojasCadastradas.AddRange(LojasCadastradas);
-                }
-                if (CacheLojaGlobal != null)
-                {
-                    lock (CacheLojaGlobal)
-                    {
-                        DataAlteracaoArquivoLojas = arqCfg.LastWriteTime;
-                        CacheLojaGlobal = new LojaVO();
-                        // The cache points at this instance's LojaGlobal object rather than a
-                        // copy.
-                        CacheLojaGlobal = LojaGlobal;
-                    }
+                    // The cache points at this instance's LojaGlobal object rather than a
+                    // copy.
+                    CacheLojaGlobal = LojaGlobal;
                 }
             }
-            else
+            else lock (CacheLojasCadastradas)
             {
                 // If the file is unchanged, this instance is synced from the static cache. Lists
                 // of equal length are compared by concatenated hashes, in order.
-                bool diferente = (LojasCadastradas.Count != CacheLojasCadastradas.Count);
+                bool diferente = (LojasCadastradas.Count != CacheLojasCadastradas.Count) || !object.ReferenceEquals(LojaGlobal, CacheLojaGlobal);
                 if (!diferente)
                 {
                     //Verifica item a item para ver se não está diferente uma da outra
@@ -161,8 +153,8 @@ namespace Alnolor.MIT.Comuns
                         LojasCadastradas.AddRange(CacheLojasCadastradas);
                     }
 
-                    // The global store is only refreshed when the list differs. An instance with
-                    // an identical list keeps its own LojaGlobal.
+                    // The global store is refreshed together with the list when either differs
+                    // from the cache.
                     LojaGlobal = CacheLojaGlobal;
                 }
             }

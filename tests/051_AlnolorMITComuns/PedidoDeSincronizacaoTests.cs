@@ -73,6 +73,23 @@ namespace Tests
             Assert.Equal(1, Convert.ToInt32(BancosMIT.Escalar(central, "SELECT COUNT(*) FROM tbHistoricoSincronizacao WHERE HS_SUCESSO_NA_ATUALIZACAO = 1")));
         }
 
+        [Fact]
+        public void LojaGlobalGravadaDepoisDeUmaCargaSemElaChegaAsNovasInstancias()
+        {
+            Lojas lojas = new Lojas();
+            lojas.LojasCadastradas.Add(new LojaVO { Codigo = 1, Nome = "Loja 1", Configuracao = Configuracao(lojaPrincipal) });
+            lojas.Salva(lojaPrincipal);
+            new Lojas().CarregaArquivoCFGLojas();
+
+            lojas.LojaGlobal = new LojaVO { Codigo = -1, Nome = "Global", Configuracao = Configuracao(central) };
+            lojas.Salva(lojaPrincipal);
+            new Lojas().CarregaArquivoCFGLojas();
+
+            Lojas outra = new Lojas();
+            outra.CarregaArquivoCFGLojas();
+            Assert.Equal("Global", outra.LojaGlobal?.Nome);
+        }
+
         public void Dispose()
         {
             System.IO.File.Delete(InfoProduto.AreaSalvacaoDadosComum() + "\\LOJAS.LST");
