@@ -527,9 +527,13 @@ namespace Alnolor.MIT.Comuns
                 bool alterouBalancas = false;
                 List<int> ListaBalancasAtuais = this.CarregaListaBalancas(this.Entidade.Sequencial, trans);
                 // A player loaded while the password mode is not per player has an empty scale
-                // list. Saving it here differs from any stored links, so all links for the player
-                // are deleted.
-                if(ListaBalancasAtuais.Count != Entidade.ListaBalancasAssociadas.Count)
+                // list, so the links are compared and rewritten only in per-player mode.
+                Configuracao cfg = new Configuracao();
+                cfg.StringConexao = StringConexao;
+                cfg.Primeiro();
+                if (cfg.Entidade.TipoEnvioSenha != TipoEnvioSenhaEnum.PorMitPlayer)
+                    alterouBalancas = false;
+                else if(ListaBalancasAtuais.Count != Entidade.ListaBalancasAssociadas.Count)
                     alterouBalancas = true;
                 else
                 {
@@ -628,8 +632,8 @@ namespace Alnolor.MIT.Comuns
         /// <summary>
         /// Asks the stored procedure for the last change since the given moment. The moment is sent
         /// as text in yyyy-MM-dd HH:mm:ss form. If several rows come back, the last one wins. With
-        /// no rows, data and tipo keep the caller's values. Errors are only logged, which also
-        /// leaves both values untouched.
+        /// no rows, data and tipo keep the caller's values. Errors are logged and leave data
+        /// untouched; a tipo of -1 is then set to 3, integral.
         /// </summary>
         public void UltimaAlteracaoMIT(DateTime ultimaAlteracao, ref DateTime data, ref int tipo)
         {
@@ -661,6 +665,8 @@ namespace Alnolor.MIT.Comuns
             catch (Exception ex)
             {
                 dataMin = Metodos.DateTimeMinSQL();
+                if (tipo == -1)
+                    tipo = 3;
                 LoggerApp.GeraLogTXT("UltimaAlteracaoMIT", ex.Message, Alnolor.Componentes.Logger.CategoriaLogAplicacao.SincronizacaoMidia);
 
                 if (ex is SqlException)
@@ -945,9 +951,9 @@ namespace Alnolor.MIT.Comuns
                     if (proced.Grade.Conteudo[i].Noticia != null && proced.Grade.Conteudo[i].Noticia.TipoNoticia != TipoNoticia.RSSPrevisaoDoTempo)
                     {
                         virgula = ";";
-                        if (i == proced.Grade.Conteudo.Count - 1)
+                        if (noticia == string.Empty)
                             virgula = "";
-                        noticia += proced.Grade.Conteudo[i].Noticia.Sequencial.ToString() + virgula;
+                        noticia += virgula + proced.Grade.Conteudo[i].Noticia.Sequencial.ToString();
                     }
                 }
 

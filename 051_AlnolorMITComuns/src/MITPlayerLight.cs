@@ -198,8 +198,7 @@ namespace Alnolor.MIT.Comuns
             mit.TipoMITLight = (EnumTipoMITLight)Convert.ToInt32(linha["MPL_TIPO"]);
 
             // Scale links are only loaded when tickets are sent per player. In every other mode
-            // the list is left empty, and a save made in that mode deletes any stored links
-            // because the lists differ.
+            // the list is left empty, and a save made in that mode leaves the stored links alone.
             if (cfg.Entidade.TipoEnvioSenha == TipoEnvioSenhaEnum.PorMitPlayer)
                 mit.ListaBalancasAssociadas = CarregaListaBalancas(mit.Sequencial);
             else
@@ -490,6 +489,12 @@ namespace Alnolor.MIT.Comuns
         private void GravaBalancasAssociadas(SqlCommand comando)
         {
             bool atualizaLista = false;
+            Configuracao cfg = new Configuracao();
+            cfg.StringConexao = StringConexao;
+            cfg.Primeiro();
+            if (cfg.Entidade.TipoEnvioSenha != TipoEnvioSenhaEnum.PorMitPlayer)
+                return;
+
             List<int> listaAtual = CarregaListaBalancas(Entidade.Sequencial);
             // The rows are rewritten only when the lists differ. The comparison is by position,
             // and the stored list comes back ordered by BAL_CODIGO. So an in-memory list holding
