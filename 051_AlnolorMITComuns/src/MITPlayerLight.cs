@@ -419,7 +419,7 @@ namespace Alnolor.MIT.Comuns
                 }
                 catch (Exception er)
                 {
-                    return false;
+                    throw;
                 }
                 finally
                 {
@@ -735,7 +735,7 @@ namespace Alnolor.MIT.Comuns
                 int nextCode = 1;
 
                 if (output != DBNull.Value)
-                    nextCode = Convert.ToInt16(output);
+                    nextCode = Convert.ToInt32(output);
 
                 return nextCode;
             }
@@ -761,7 +761,7 @@ namespace Alnolor.MIT.Comuns
                 int nextCode = 1;
 
                 if (output != DBNull.Value)
-                    nextCode = Convert.ToInt16(output);
+                    nextCode = Convert.ToInt32(output);
 
                 return nextCode;
             }
@@ -1119,13 +1119,25 @@ namespace Alnolor.MIT.Comuns
             {
                 foreach (string nome in nomesListados)
                 {
-                    // The player is looked up again by description, so two players with the same
-                    // description resolve to a single sequential. A name that is not found gives 0
-                    // and is skipped.
-                    int sequencialMitLight = ObtemSequencialMITPelaDescricao(nome);
-                    if (sequencialMitLight != 0)
-                        AtualizaData(sequencialMitLight);
+                    // The players are updated by description, so every player with that
+                    // description has its date bumped. A name that is not found updates nothing.
+                    AtualizaDataPelaDescricao(nome);
                 }
+            }
+        }
+
+        private void AtualizaDataPelaDescricao(string descricaoMitLight)
+        {
+            try
+            {
+                AbreConexao();
+                SqlCommand comando = new SqlCommand($@"update {Tabela} set {tbMitPlayerLight.CONSTANTES.MPL_DATA} = GETDATE() WHERE {tbMitPlayerLight.CONSTANTES.MPL_DESCRICAO} = @{tbMitPlayerLight.CONSTANTES.MPL_DESCRICAO}", Conexao);
+                comando.Parameters.Add("@" + tbMitPlayerLight.CONSTANTES.MPL_DESCRICAO, SqlDbType.VarChar).Value = descricaoMitLight;
+                comando.ExecuteNonQuery();
+            }
+            finally
+            {
+                FechaConexao();
             }
         }
 
