@@ -53,12 +53,12 @@ namespace Alnolor.MIT.Comuns
                 using (var command = new SqlCommand(queryFinal, Conexao))
                 {
                     // AddWithValue infers the SQL type from the runtime value, so a null property
-                    // becomes an untyped parameter rather than DBNull.
+                    // is passed as DBNull.
                     command.Parameters.AddWithValue("@MIT_SEQUENCIAL", mitStatusVO.Sequencial);
-                    command.Parameters.AddWithValue("@MTS_DESCRICAO", mitStatusVO.Descricao);
+                    command.Parameters.AddWithValue("@MTS_DESCRICAO", (object)mitStatusVO.Descricao ?? System.DBNull.Value);
                     command.Parameters.AddWithValue("@MTS_DATA", mitStatusVO.Data);
-                    command.Parameters.AddWithValue("@MIT_VERSAO", mitStatusVO.Versao);
-                    command.Parameters.AddWithValue("@MTS_ATUALIZADO", mitStatusVO.Atualizado);
+                    command.Parameters.AddWithValue("@MIT_VERSAO", (object)mitStatusVO.Versao ?? System.DBNull.Value);
+                    command.Parameters.AddWithValue("@MTS_ATUALIZADO", (object)mitStatusVO.Atualizado ?? System.DBNull.Value);
                     command.ExecuteNonQuery();
                 }
             }
