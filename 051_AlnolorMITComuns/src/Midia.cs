@@ -138,7 +138,7 @@ namespace Alnolor.MIT.Comuns
                 Tipo = (TipoMidia)(int)linha["MID_TIPO"],
                 Local = linha["MID_LOCAL"].ToString(),
                 Data = (DateTime)linha["MID_DATA"],
-                Duracao = (int)linha["MID_DURACAO"],
+                Duracao = Metodos.NullAsInt(linha["MID_DURACAO"], 0),
                 IdArquivo = Metodos.NullAsInt(linha["ARQ_SEQUENCIAL"], 0),
                 Largura = Metodos.NullAsInt(linha["MID_LARGURA"], 0),
                 Altura = Metodos.NullAsInt(linha["MID_ALTURA"], 0)
@@ -335,7 +335,7 @@ namespace Alnolor.MIT.Comuns
                     {
                         cmdUpdateData.CommandType = CommandType.Text;
                         cmdUpdateData.Transaction = trans;
-                        cmdUpdateData.Parameters.AddWithValue("@LTM_MID_COD_MUSICA", Codigo);
+                        cmdUpdateData.Parameters.AddWithValue("@LTM_MID_COD_MUSICA", Entidade.Sequencial);
                         cmdUpdateData.ExecuteNonQuery();
                     }
 
@@ -373,9 +373,10 @@ namespace Alnolor.MIT.Comuns
             {
                 AbreConexao();
                 ret = SalvaRegistro();
-                // NovoRegistro is cleared whatever SalvaRegistro returned, so the next Salva on
+                // NovoRegistro is cleared only when SalvaRegistro succeeded, so the next Salva on
                 // this object issues an update.
-                NovoRegistro = false;
+                if (ret)
+                    NovoRegistro = false;
 
             }
             catch (Exception error)
@@ -727,8 +728,11 @@ namespace Alnolor.MIT.Comuns
                     cmd.Parameters.AddWithValue("@MID_DESCRICAO", row["MID_DESCRICAO"]);
                     cmd.Parameters.AddWithValue("@MID_TIPO", row["MID_TIPO"]);
                     cmd.Parameters.AddWithValue("@MID_LOCAL", row["MID_LOCAL"]);
-                    cmd.Parameters.AddWithValue("@DATA", DateTime.Now);
+                    cmd.Parameters.AddWithValue("@MID_DATA", DateTime.Now);
                     cmd.Parameters.AddWithValue("@MID_DURACAO", row["MID_DURACAO"]);
+                    cmd.Parameters.AddWithValue("@ARQ_SEQUENCIAL", row["ARQ_SEQUENCIAL"]);
+                    cmd.Parameters.AddWithValue("@MID_LARGURA", row["MID_LARGURA"]);
+                    cmd.Parameters.AddWithValue("@MID_ALTURA", row["MID_ALTURA"]);
 
                     var novoCodigo = row["MID_CODIGO"].ToString();
 
@@ -844,7 +848,7 @@ namespace Alnolor.MIT.Comuns
                 var filtro = new StringBuilder();
                 filtro.AppendFormat(string.Format("MID_TIPO = {0}", (int)tipo));
                 if (extensoes.Length > 0)
-                    filtro.Append(" AND ");
+                    filtro.Append(" AND (");
 
                 for (int i = 0; i < extensoes.Length; i++)
                 {
@@ -858,6 +862,8 @@ namespace Alnolor.MIT.Comuns
                         filtro.Append(" OR ");
 
                 }
+                if (extensoes.Length > 0)
+                    filtro.Append(")");
 
                 Filtro = filtro.ToString();
                 return ListaRegistros(false);
@@ -880,12 +886,12 @@ namespace Alnolor.MIT.Comuns
 
                 // A list has no duration of its own, so it reports the sum of its songs'
                 // durations. The LEFT JOINs keep empty lists, which get a NULL duration.
-                StringBuilder SELECT = new StringBuilder("SELECT A.MID_SEQUENCIAL, A.MID_CODIGO, A.MID_DESCRICAO, A.MID_TIPO, A.MID_LOCAL, A.MID_DATA, SUM(C.MID_DURACAO) AS MID_DURACAO");
+                StringBuilder SELECT = new StringBuilder("SELECT A.MID_SEQUENCIAL, A.MID_CODIGO, A.MID_DESCRICAO, A.MID_TIPO, A.MID_LOCAL, A.MID_DATA, A.ARQ_SEQUENCIAL, A.MID_LARGURA, A.MID_ALTURA, SUM(C.MID_DURACAO) AS MID_DURACAO");
                 SELECT.AppendLine(" FROM tbMidia A ");
                 SELECT.AppendLine(" LEFT JOIN tbListaMusica B ON A.MID_SEQUENCIAL  = B.LTM_MID_COD_LISTA ");
                 SELECT.AppendLine(" LEFT JOIN tbMidia C ON B.LTM_MID_COD_MUSICA = C.MID_SEQUENCIAL");
                 SELECT.AppendLine(" WHERE A.MID_TIPO = @MID_TIPO");
-                SELECT.AppendLine(" GROUP BY A.MID_SEQUENCIAL, A.MID_CODIGO, A.MID_DESCRICAO, A.MID_TIPO, A.MID_LOCAL, A.MID_DATA");
+                SELECT.AppendLine(" GROUP BY A.MID_SEQUENCIAL, A.MID_CODIGO, A.MID_DESCRICAO, A.MID_TIPO, A.MID_LOCAL, A.MID_DATA, A.ARQ_SEQUENCIAL, A.MID_LARGURA, A.MID_ALTURA");
 
                 var comando = SELECT.ToString();
 
