@@ -165,7 +165,7 @@ namespace Alnolor.MIT.Comuns
                             // Forces an insert for each entry, since the old rows were deleted
                             // above.
                             nigAcessos.NovoRegistro = true;
-                            nigAcessos.Salva();
+                            if (!nigAcessos.Salva()) throw nigAcessos.UltimaExcecao;
                         }
 
                     }
@@ -185,7 +185,8 @@ namespace Alnolor.MIT.Comuns
             }
             catch (Exception ex)
             {
-                Transacao.Rollback();
+                if (Transacao != null && Transacao.Connection != null)
+                    Transacao.Rollback();
                 UltimaExcecao = ex;
                 ret = false;
                 MensagemErroCadastro = ex.Message;
