@@ -134,7 +134,7 @@ namespace Alnolor.MIT.Comuns.Persistencia
                 if (base.NovoRegistro)
                 {
                     sql = @"INSERT INTO [dbo].[tbHistoricoSincronizacao] (HS_TIPO_DADOS, HS_SIMULTANEIDADE, HS_DATA_SOLICITACAO, HS_SOLICITANTE, HS_TIPO_PEDIDO, HS_ID_LOJA_PRINCIPAL, HS_NUMERO_TENTATIVAS, HS_SUCESSO_NA_ATUALIZACAO, HS_DATA_ULTIMA_ATUALIZACAO, HS_LOJAS_PARA_ESPELHAMENTO, HS_ULTIMO_INTERVALO_VARIAVEL) " +
-                            "VALUES (@HS_TIPO_DADOS, @HS_SIMULTANEIDADE, @HS_DATA_SOLICITACAO, @HS_SOLICITANTE, @HS_TIPO_PEDIDO, @HS_ID_LOJA_PRINCIPAL, @HS_NUMERO_TENTATIVAS, @HS_SUCESSO_NA_ATUALIZACAO, @HS_DATA_ULTIMA_ATUALIZACAO, @HS_LOJAS_PARA_ESPELHAMENTO, @HS_ULTIMO_INTERVALO_VARIAVEL)";
+                            "VALUES (@HS_TIPO_DADOS, @HS_SIMULTANEIDADE, @HS_DATA_SOLICITACAO, @HS_SOLICITANTE, @HS_TIPO_PEDIDO, @HS_ID_LOJA_PRINCIPAL, @HS_NUMERO_TENTATIVAS, @HS_SUCESSO_NA_ATUALIZACAO, @HS_DATA_ULTIMA_ATUALIZACAO, @HS_LOJAS_PARA_ESPELHAMENTO, @HS_ULTIMO_INTERVALO_VARIAVEL); SELECT CAST(SCOPE_IDENTITY() AS int)";
                 }
                 else
                 {
@@ -152,11 +152,11 @@ namespace Alnolor.MIT.Comuns.Persistencia
                 comando.CommandType = CommandType.Text;
                 comando.Transaction = transacao;
 
-                comando.Parameters.AddWithValue("HS_TIPO_DADOS", Entidade.TipoDeDados);
+                comando.Parameters.AddWithValue("HS_TIPO_DADOS", Entidade.TipoDeDados ?? (object)DBNull.Value);
                 comando.Parameters.AddWithValue("HS_SIMULTANEIDADE", Entidade.Simultaneadade);
                 comando.Parameters.AddWithValue("HS_DATA_SOLICITACAO", Entidade.DataSolicitacao);
-                // Solicitante is sent as DBNull when null. TipoDeDados and LojasParaEspelhamento
-                // are passed as they are, and LimpaCampos sets both to null.
+                // Solicitante, TipoDeDados and LojasParaEspelhamento are sent as DBNull when null;
+                // LimpaCampos sets the last two to null.
                 comando.Parameters.AddWithValue("HS_SOLICITANTE", Entidade.Solicitante ?? (object)DBNull.Value);
                 comando.Parameters.AddWithValue("HS_TIPO_PEDIDO", Entidade.TipoPedido);
                 comando.Parameters.AddWithValue("HS_ID_LOJA_PRINCIPAL", Entidade.IdLojaPrincipal);
@@ -165,17 +165,16 @@ namespace Alnolor.MIT.Comuns.Persistencia
                 // A nullable date without a value is sent as DBNull so the column is stored as
                 // NULL.
                 comando.Parameters.AddWithValue("HS_DATA_ULTIMA_ATUALIZACAO", Entidade.DataUltimaAtualizacao.HasValue ? Entidade.DataUltimaAtualizacao.Value : (object)DBNull.Value);
-                comando.Parameters.AddWithValue("HS_LOJAS_PARA_ESPELHAMENTO", Entidade.LojasParaEspelhamento);
+                comando.Parameters.AddWithValue("HS_LOJAS_PARA_ESPELHAMENTO", Entidade.LojasParaEspelhamento ?? (object)DBNull.Value);
                 comando.Parameters.AddWithValue("HS_ULTIMO_INTERVALO_VARIAVEL", Entidade.UltimoIntervaloVariavel.HasValue ? Entidade.UltimoIntervaloVariavel.Value : (object)DBNull.Value);
                 // The key parameter is added only for UPDATE, since the INSERT text has no
                 // @HS_SEQUENCIAL.
                 if (!base.NovoRegistro) comando.Parameters.AddWithValue("HS_SEQUENCIAL", Entidade.Sequencial);
 
-                comando.ExecuteNonQuery();
+                object identidade = comando.ExecuteScalar();
 
-                // After an INSERT, Sequencial becomes 1, not the identity the database generated,
-                // so it does not identify the new row.
-                if (base.NovoRegistro) Entidade.Sequencial = 1;
+                // After an INSERT, Sequencial becomes the identity the database generated.
+                if (base.NovoRegistro) Entidade.Sequencial = Convert.ToInt32(identidade);
 
                 transacao.Commit();
                 return true;
@@ -321,7 +320,7 @@ namespace Alnolor.MIT.Comuns.Persistencia
                 comando.CommandType = CommandType.Text;
                 comando.Transaction = transacao;
 
-                comando.Parameters.AddWithValue("HS_TIPO_DADOS", registro.TipoDeDados);
+                comando.Parameters.AddWithValue("HS_TIPO_DADOS", registro.TipoDeDados ?? (object)DBNull.Value);
                 comando.Parameters.AddWithValue("HS_SIMULTANEIDADE", registro.Simultaneadade);
                 comando.Parameters.AddWithValue("HS_DATA_SOLICITACAO", registro.DataSolicitacao);
                 comando.Parameters.AddWithValue("HS_SOLICITANTE", registro.Solicitante ?? (object)DBNull.Value);
@@ -330,7 +329,7 @@ namespace Alnolor.MIT.Comuns.Persistencia
                 comando.Parameters.AddWithValue("HS_NUMERO_TENTATIVAS", registro.NumeroTentativas);
                 comando.Parameters.AddWithValue("HS_SUCESSO_NA_ATUALIZACAO", registro.SucessoNaAtualizacao);
                 comando.Parameters.AddWithValue("HS_DATA_ULTIMA_ATUALIZACAO", registro.DataUltimaAtualizacao.HasValue ? registro.DataUltimaAtualizacao.Value : (object)DBNull.Value);
-                comando.Parameters.AddWithValue("HS_LOJAS_PARA_ESPELHAMENTO", registro.LojasParaEspelhamento);
+                comando.Parameters.AddWithValue("HS_LOJAS_PARA_ESPELHAMENTO", registro.LojasParaEspelhamento ?? (object)DBNull.Value);
                 comando.Parameters.AddWithValue("HS_ULTIMO_INTERVALO_VARIAVEL", registro.UltimoIntervaloVariavel.HasValue ? registro.UltimoIntervaloVariavel.Value : (object)DBNull.Value);
                 if (!base.NovoRegistro) comando.Parameters.AddWithValue("HS_SEQUENCIAL", registro.Sequencial);
 
