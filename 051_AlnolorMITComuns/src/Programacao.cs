@@ -177,12 +177,15 @@ namespace Alnolor.MIT.Comuns
                 trans.Commit();
                 return true;
             }
-            catch (Exception)
+            catch (Exception e)
             {
-                // Any failure rolls back and returns false without raising the error event, so
-                // Salva reports only the false.
+                // Any failure rolls back, records the message, raises the error event and
+                // returns false.
                 if (trans != null)
                     trans.Rollback();
+                this.MensagemErroCadastro = e.Message;
+                if (this.OnErroCadastro != null)
+                    this.OnErroCadastro(this, new EventArgs());
                 return false;
             }
         }
@@ -197,9 +200,10 @@ namespace Alnolor.MIT.Comuns
             {
                 AbreConexao();
                 ret = this.SalvaRegistro();
-                // Cleared even when saving failed, so a retry after a failed insert would run as
-                // an update.
-                base.NovoRegistro = false;
+                // Cleared only when saving succeeded, so a retry after a failed insert runs as
+                // an insert again.
+                if (ret)
+                    base.NovoRegistro = false;
             }
             catch (Exception e)
             {
