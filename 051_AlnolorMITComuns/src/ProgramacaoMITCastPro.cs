@@ -176,10 +176,13 @@ namespace Alnolor.MIT.Comuns
                 objTransacao.Commit();
                 return true;
             }
-            catch (Exception)
+            catch (Exception e)
             {
                 // Desfaz a transação e retorna que não inseriu o registro
                 if (objTransacao != null) objTransacao.Rollback();
+                MensagemErroCadastro = e.Message;
+                if (OnErroCadastro != null)
+                    OnErroCadastro(this, new EventArgs());
                 return false;
             }
         }
@@ -197,7 +200,8 @@ namespace Alnolor.MIT.Comuns
                 AbreConexao();
 
                 retorno = SalvaRegistro();
-                NovoRegistro = false;
+                if (retorno)
+                    NovoRegistro = false;
             }
             catch (Exception e)
             {
