@@ -205,17 +205,18 @@ namespace Alnolor.MIT.Comuns
                 AbreConexao();
 
                 retorno = SalvaRegistro();
-                // SalvaRegistro catches its own errors, so this line runs after both a failed and
-                // a successful save.
-                NovoRegistro = false;
+                // SalvaRegistro catches its own errors, so the record stays new after a failed
+                // save.
+                if (retorno)
+                    NovoRegistro = false;
             }
             catch (Exception ex)
             {
                 retorno = false;
 
                 // Only exceptions thrown outside SalvaRegistro, such as when opening the
-                // connection, reach this handler. A failed insert or update just makes retorno
-                // false.
+                // connection, reach this handler. A failed insert or update is reported inside
+                // SalvaRegistro and makes retorno false.
                 MensagemErroCadastro = ex.Message;
                 if (OnErroCadastro != null)
                     OnErroCadastro(this, new System.EventArgs());
@@ -419,8 +420,11 @@ namespace Alnolor.MIT.Comuns
                     scope.Complete();
                     return true;
                 }
-                catch
+                catch (Exception ex)
                 {
+                    MensagemErroCadastro = ex.Message;
+                    if (OnErroCadastro != null)
+                        OnErroCadastro(this, new System.EventArgs());
                     return false;
                 }
                 finally
