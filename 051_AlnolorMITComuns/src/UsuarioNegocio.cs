@@ -210,6 +210,7 @@ namespace Alnolor.MIT.Comuns {
                         }
                     }
                     Transacao.Commit();
+                    Transacao = null;
                     if (!novoCadastro && Entidade.Senha != _SenhaAtual) {
                         RegistraHistoricoSenha(_SenhaAtual, Entidade.Sequencial);
                     }
@@ -344,7 +345,7 @@ namespace Alnolor.MIT.Comuns {
                 }
             }
 
-            if (validarTrocaSenha) {
+            if (trocaSenha) {
                 using (var usuarioBO = new UsuarioNegocio()) {
                     usuarioBO.StringConexao = StringConexao;
                     UsuarioVO usuarioTO = usuarioBO.ConsultaUsuarioPorLogin(login);
@@ -352,9 +353,9 @@ namespace Alnolor.MIT.Comuns {
                         if (!VerificaSenha(senhaAnterior, usuarioTO, politicasTO)) return "A senha atual informada não é valida.";
                     }
                 }
+            }
 
-
-
+            if (validarTrocaSenha) {
                 var histBO = new HistoricoSenhasUsuarioNegocio();
                 histBO.StringConexao = StringConexao;
                 var historicoTO = histBO.ConsultaHistorico(politicasTO.NumeroSenhas, login);
