@@ -15,8 +15,8 @@ namespace Alnolor.MIT.Comuns.VO
         public int Duracao { get; set; }
 
         /// <summary>
-        /// Returns 0 only when CodigoLista, CodigoMITPlayer and Ordem all match. Any difference
-        /// gives -1, and null gives 1.
+        /// Returns 0 only when CodigoLista, CodigoMITPlayer and Ordem all match. Otherwise the
+        /// first differing field, in that order, decides the result, and null gives 1.
         /// </summary>
         public int CompareTo(object obj)
         {
@@ -25,11 +25,11 @@ namespace Alnolor.MIT.Comuns.VO
             if (c != null)
             {
                 if (CodigoLista.CompareTo((c).CodigoLista) != 0)
-                    return -1;
+                    return CodigoLista.CompareTo((c).CodigoLista);
                 if (CodigoMITPlayer.CompareTo(c.CodigoMITPlayer) != 0)
-                    return -1;
+                    return CodigoMITPlayer.CompareTo(c.CodigoMITPlayer);
                 if (Ordem.CompareTo(c.Ordem) != 0)
-                    return -1;
+                    return Ordem.CompareTo(c.Ordem);
                 return 0;
             }
             else
