@@ -15,6 +15,7 @@ namespace talnevan.lmp.comuns.Erros
         private Thread _ThreadLog;
         private bool _pausada;
         private static LogHK _LogHK;
+        private readonly object _travaThreadLog = new object();
 
         /// <summary>Construtor
         /// 
@@ -47,14 +48,17 @@ namespace talnevan.lmp.comuns.Erros
 
         private void IniciaThreadLog()
         {
-            if (!_ThreadLogAtiva)
+            lock (_travaThreadLog)
             {
-                _ThreadLogAtiva = true;
+                if (!_ThreadLogAtiva)
+                {
+                    _ThreadLogAtiva = true;
 
-                _ThreadLog = new Thread(new ThreadStart(ThreadLog));
-                _ThreadLog.Name = "Comuns - LogHK";
-                _ThreadLog.IsBackground = true;
-                _ThreadLog.Start();
+                    _ThreadLog = new Thread(new ThreadStart(ThreadLog));
+                    _ThreadLog.Name = "Comuns - LogHK";
+                    _ThreadLog.IsBackground = true;
+                    _ThreadLog.Start();
+                }
             }
         }
 
@@ -95,7 +99,14 @@ namespace talnevan.lmp.comuns.Erros
                     }
                 }
             }
-            _ThreadLogAtiva = false;
+            lock (_travaThreadLog)
+            {
+                _ThreadLogAtiva = false;
+            }
+            if (_filaLog.Count != 0 && !Pausada)
+            {
+                IniciaThreadLog();
+            }
         }
 
         public void GravaLog(string mensagem)
