@@ -98,6 +98,8 @@ namespace talnevan.lmp.comuns.IoT.Threads
                                 // Stopping mid-cycle returns straight away; the finally block
                                 // still restarts the wait and unsubscribes the handler.
                                 if (!threadAtiva) return;
+                                try
+                                {
                                 //Valida se a configuração está preenchida.
                                 if (!String.IsNullOrEmpty(conexaoLMP.ConfiguracaoIntegracao) &&
                                     !String.IsNullOrEmpty(conexaoLMP.StringConexao))
@@ -136,6 +138,11 @@ namespace talnevan.lmp.comuns.IoT.Threads
 
                                         TrataResultadoExecutaConsultaVersaoSoftwareMaisNova(retornoAPI, conexaoLMP, apiCallAdmin);
                                     }
+                                }
+                                }
+                                catch (Exception erroLoja)
+                                {
+                                    LoggerLMP.GeraMonitoramentoDownload("Erro na Thread Monitora Download" + erroLoja.ToString() + Environment.NewLine, CategoriaLogAplicacao.Erro);
                                 }
                             }
                         }

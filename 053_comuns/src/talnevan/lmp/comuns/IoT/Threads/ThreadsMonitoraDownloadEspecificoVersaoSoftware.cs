@@ -443,6 +443,8 @@ namespace talnevan.lmp.comuns.IoT.Threads
                                 if (!threadAtiva)
                                     return;
 
+                                try
+                                {
                                 if (!String.IsNullOrEmpty(item.ConfiguracaoIntegracao) && !String.IsNullOrEmpty(item.StringConexao))
                                 {
                                     using (RequisicaoVerificarAtualizacaoFirmwareNegocio reqNeg = new RequisicaoVerificarAtualizacaoFirmwareNegocio())
@@ -548,6 +550,11 @@ namespace talnevan.lmp.comuns.IoT.Threads
                                             }
                                         }
                                     }
+                                }
+                                }
+                                catch (Exception erroLoja)
+                                {
+                                    LoggerLMP.GeraMonitoramentoDownload("Erro na Thread que processa as verificações de download de software" + erroLoja.ToString() + Environment.NewLine, CategoriaLogAplicacao.LogErroOuAlerta);
                                 }
                             }
                         }
@@ -802,13 +809,20 @@ namespace talnevan.lmp.comuns.IoT.Threads
                 if (!threadAtiva)
                     return;
 
-                if (!String.IsNullOrEmpty(item.ConfiguracaoIntegracao) && !String.IsNullOrEmpty(item.StringConexao))
+                try
                 {
-                    using (MonitoramentoVersaoSoftwareNegocio mvsNgc = new MonitoramentoVersaoSoftwareNegocio(item.StringConexao))
+                    if (!String.IsNullOrEmpty(item.ConfiguracaoIntegracao) && !String.IsNullOrEmpty(item.StringConexao))
                     {
-                        mvsNgc.StringConexao = item.StringConexao;
-                        VerificarSoftwaresPrecisamDonwload(mvsNgc, item.StringConexao);
+                        using (MonitoramentoVersaoSoftwareNegocio mvsNgc = new MonitoramentoVersaoSoftwareNegocio(item.StringConexao))
+                        {
+                            mvsNgc.StringConexao = item.StringConexao;
+                            VerificarSoftwaresPrecisamDonwload(mvsNgc, item.StringConexao);
+                        }
                     }
+                }
+                catch (Exception erroLoja)
+                {
+                    LoggerLMP.GeraMonitoramentoDownload("Erro na Thread que efetua Download das versões de softwares requisitadas" + erroLoja.ToString() + Environment.NewLine, CategoriaLogAplicacao.LogErroOuAlerta);
                 }
             }
         }
