@@ -123,7 +123,7 @@ namespace talnevan.lmp.comuns
 
         /// <summary>
         /// An empty or missing key is written back with the supplied default; if that write fails
-        /// the default is still not used and ret stays empty.
+        /// the default is still used.
         /// </summary>
         private static bool LeituraAuxiliar(string secao, string chave, bool valorAssumir)
         {
@@ -132,8 +132,8 @@ namespace talnevan.lmp.comuns
             {
                 try
                 {
-                    mIni.WriteValue(secao, chave, valorAssumir.ToString());
                     ret = valorAssumir.ToString();
+                    mIni.WriteValue(secao, chave, ret);
                 }
                 catch
                 {
