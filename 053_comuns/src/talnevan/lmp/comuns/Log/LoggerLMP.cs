@@ -65,10 +65,12 @@ namespace talnevan.lmp.comuns.Log
 		{
 			get
 			{
-				// Not locked; concurrent first calls can build two instances, each with its own
-				// sender thread.
-				mInstancia = mInstancia ?? new LoggerLMP();
-				return mInstancia;
+				// Locked so concurrent first calls build a single instance and sender thread.
+				lock (lockLogRefatorado)
+				{
+					mInstancia = mInstancia ?? new LoggerLMP();
+					return mInstancia;
+				}
 			}
 		}
 
@@ -81,7 +83,10 @@ namespace talnevan.lmp.comuns.Log
 
 		public void GeraLogAssincrono(string mensagem, CategoriaLogAplicacao categoria, int? periferico = null, string referencia = null, int? usuario = null, bool tentaSalvarNoBD = true)
 		{
-			ConfigLoggerB();
+			lock (lockLogRefatorado)
+			{
+				ConfigLoggerB();
+			}
 
 			GeraLogAssincrono(log =>
 			{
@@ -229,9 +234,12 @@ namespace talnevan.lmp.comuns.Log
             DirectoryInfo mDirLog = new DirectoryInfo(diretorioAplicação);
             if (!mDirLog.Exists) mDirLog.Create();
 
+            caminhoArquivoLogCompleto = Path.Combine(Path.GetDirectoryName(Assembly.GetExecutingAssembly().Location), caminhoArquivoLogCompleto);
             diretorioArquivolog = Path.GetDirectoryName(caminhoArquivoLogCompleto);
-            // A relative path with a folder, such as Log\LogLMP.txt, is used as given and so
-            // resolves against the working directory, not the assembly folder.
+            // A relative path with a folder, such as Log\LogLMP.txt, resolves against the
+            // assembly folder, not the working directory.
+            lock (lockLogRefatorado)
+            {
             if (diretorioArquivolog.Length > 0)
 			{
                 if (!Directory.Exists(diretorioArquivolog))
@@ -264,6 +272,7 @@ namespace talnevan.lmp.comuns.Log
 
 			Console.WriteLine(resultado);
 			Logger.GeraLog(resultado, categoria, null, null, null, null);
+            }
 
 			this.mFilaLogsLmp.Enqueue(new LogLMP
 			{
@@ -294,8 +303,8 @@ namespace talnevan.lmp.comuns.Log
 						this.mLogs.Add(log);
 					}
 
-					// async void: the loop does not wait, so upload errors never reach this catch
-					// and the next cycle can touch mLogs while a send is still running.
+					// The loop waits for the upload, so its errors reach this catch and the next
+					// cycle does not touch mLogs while a send is still running.
 					this.EnviaLogsLMP();
 				}
 				catch (Exception ex)
@@ -305,13 +314,13 @@ namespace talnevan.lmp.comuns.Log
 			}
 		}
 
-		private async void EnviaLogsLMP()
+		private void EnviaLogsLMP()
 		{
 			if (this.mLogs.Count == 0)
 				return;
 
-			await APICallLMP.ExecutaApiEnviaLogLMP(this.mLogs, this.mProxySettingsAPI);
-			// Clearing after the await also drops entries added to mLogs during the send.
+			APICallLMP.ExecutaApiEnviaLogLMP(this.mLogs, this.mProxySettingsAPI).GetAwaiter().GetResult();
+			// The send completes before clearing, so no entry is added to mLogs during it.
 			this.mLogs.Clear();
 		}
 				
