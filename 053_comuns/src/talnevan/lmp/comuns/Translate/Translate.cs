@@ -31,11 +31,10 @@ namespace talnevan.lmp.comuns.Translate
         /// <param name="defaultText">Texto que aparecerá caso não exista tradução para o ID desejado</param>
         public static string TraduzTag(int tag, string defaultText = "")
         {
-            // Resolves the language once. If LerConfiguracao returns null the member access
-            // throws, so a damaged configuration file makes every translation call fail.
+            // Resolves the language once. If LerConfiguracao returns null, Portuguese is used.
             if (valueLanguageFile == null)
             {
-                valueLanguageFile = LerConfiguracao().LinguagemDefault;
+                valueLanguageFile = LerConfiguracao()?.LinguagemDefault ?? Languages.PortuguesBR;
             }
             // Parses the whole JSON text again on every call, so translating a form with n tagged
             // controls parses the file n times.
@@ -137,25 +136,26 @@ namespace talnevan.lmp.comuns.Translate
             {
                 return JsonConvert.DeserializeObject<List<TextTranslate>>(valueTextsTranslate);
             }
+            var basePathLang = Path.GetDirectoryName(Assembly.GetExecutingAssembly().Location) + Path.DirectorySeparatorChar;
             if (valueLanguageFile.Equals(Languages.PortuguesBR) && valueTextsTranslate == null)
             {
-                // Unlike the other methods, these paths are relative, so they resolve against the
+                // Like the other methods, these paths come from this assembly's folder, not the
                 // working directory.
-                valueTextsTranslate = File.ReadAllText(valueLanguageFiles[0] ?? string.Empty);
+                valueTextsTranslate = File.ReadAllText(basePathLang + (valueLanguageFiles[0] ?? string.Empty));
             }
             else if (valueLanguageFile.Equals(Languages.Ingles) && valueTextsTranslate == null)
             {
-                valueTextsTranslate = File.ReadAllText(valueLanguageFiles[1] ?? string.Empty);
+                valueTextsTranslate = File.ReadAllText(basePathLang + (valueLanguageFiles[1] ?? string.Empty));
             }
             else if (valueLanguageFile.Equals(Languages.Espanhol) && valueTextsTranslate == null)
             {
-                valueTextsTranslate = File.ReadAllText(valueLanguageFiles[2] ?? string.Empty);
+                valueTextsTranslate = File.ReadAllText(basePathLang + (valueLanguageFiles[2] ?? string.Empty));
             }
             else
             {
                 // Reached only for an unrecognised language; idioma must be 0 to 2 or the array
                 // index throws.
-                valueTextsTranslate = File.ReadAllText(valueLanguageFiles[idioma] ?? string.Empty);
+                valueTextsTranslate = File.ReadAllText(basePathLang + (valueLanguageFiles[idioma] ?? string.Empty));
             }
             return JsonConvert.DeserializeObject<List<TextTranslate>>(valueTextsTranslate);
         }
