@@ -154,21 +154,23 @@ namespace talnevan.lmp.comuns
             String ServiceName = Archives.LMPServiceName;
             try
             {
-                ServiceController ServicoLMP = new ServiceController(ServiceName);
-                // A service that is missing or not allowed makes the constructor or Status throw;
-                // that error is logged, not rethrown.
-                if (ServicoLMP.Status != ServiceControllerStatus.Running)
+                using (ServiceController ServicoLMP = new ServiceController(ServiceName))
                 {
-                    LoggerLMP.GeraLog($"Iniciando o Serviço {ServiceName}...", CategoriaLogAplicacao.Informacao);
+                    // A service that is missing or not allowed makes the constructor or Status throw;
+                    // that error is logged, not rethrown.
+                    if (ServicoLMP.Status != ServiceControllerStatus.Running)
+                    {
+                        LoggerLMP.GeraLog($"Iniciando o Serviço {ServiceName}...", CategoriaLogAplicacao.Informacao);
 
-                    var timeOut = TimeSpan.FromSeconds(30);
+                        var timeOut = TimeSpan.FromSeconds(30);
 
-                    ServicoLMP.Start();
+                        ServicoLMP.Start();
 
-                    // Throws a timeout after 30 seconds, and that is logged as a start failure.
-                    ServicoLMP.WaitForStatus(ServiceControllerStatus.Running, timeOut);
+                        // Throws a timeout after 30 seconds, and that is logged as a start failure.
+                        ServicoLMP.WaitForStatus(ServiceControllerStatus.Running, timeOut);
 
-                    LoggerLMP.GeraLog($"Serviço {ServiceName} iniciado", CategoriaLogAplicacao.Informacao);
+                        LoggerLMP.GeraLog($"Serviço {ServiceName} iniciado", CategoriaLogAplicacao.Informacao);
+                    }
                 }
             }
             catch (Exception ex)
