@@ -194,6 +194,7 @@ namespace TALNEVAN.MGV.Integracao.Arquivos.Exportacao
 			catch (Exception ex)
 			{
 				LogIntegracao.GeraLog(EnumCategoriaLogAplicacao.ExceptionServico, ex, this.GetType().ToString(), MethodInfo.GetCurrentMethod().Name, LogIntegracao.CodigoUsuarioCorrente, Assinatura, NumeroUnidadeNegocio);
+				throw;
 			}
 			finally
 			{
