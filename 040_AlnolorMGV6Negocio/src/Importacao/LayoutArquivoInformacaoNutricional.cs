@@ -224,9 +224,8 @@ namespace Alnolor.MGV6.Negocio.Importacao
         {
             try
             {
-                // Takes the currency separator, while reading uses the number separator, so they
-                // match only in cultures where both are the same.
-                string ponto = System.Globalization.CultureInfo.CurrentCulture.NumberFormat.CurrencyDecimalSeparator.ToString();
+                // The number separator, the one decimal.ToString prints in the current culture.
+                string ponto = System.Globalization.CultureInfo.CurrentCulture.NumberFormat.NumberDecimalSeparator.ToString();
                 string linhaExportada = string.Empty;
                 InformacaoNutricionalTO info = (InformacaoNutricionalTO)TOParaTransformar;
 

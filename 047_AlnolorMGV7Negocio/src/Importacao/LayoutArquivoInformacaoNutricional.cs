@@ -785,9 +785,8 @@ namespace Alnolor.MGV7.Negocio.Importacao
             try
             {
                 // Number fields are turned into digits by deleting this separator from the decimal
-                // text. The separator comes from CurrencyDecimalSeparator, whereas import builds
-                // decimals with NumberDecimalSeparator.
-                String decimalSeparator = CultureInfo.CurrentCulture.NumberFormat.CurrencyDecimalSeparator.ToString();
+                // text, the one decimal.ToString prints in the current culture.
+                String decimalSeparator = CultureInfo.CurrentCulture.NumberFormat.NumberDecimalSeparator.ToString();
                 String linha = string.Empty;
 
                 if (TOParaTransformar is InformacaoNutricionalTO)

@@ -288,7 +288,7 @@ namespace TALNEVAN.MGV.Integracao.Arquivos.Layouts
             {
                 // The separator stripped here must match the one decimal.ToString prints in the
                 // current culture, or Convert.ToInt32 fails on the leftover separator.
-                string separadorDecimal = System.Globalization.CultureInfo.CurrentCulture.NumberFormat.CurrencyDecimalSeparator.ToString();
+                string separadorDecimal = System.Globalization.CultureInfo.CurrentCulture.NumberFormat.NumberDecimalSeparator.ToString();
                 string linha = string.Empty;
 
                 InformacaoNutricionalTO informacaoNutricional = (InformacaoNutricionalTO)TOParaTransformar;
