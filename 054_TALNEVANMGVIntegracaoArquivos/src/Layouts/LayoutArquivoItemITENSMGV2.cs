@@ -375,9 +375,9 @@ namespace TALNEVAN.MGV.Integracao.Arquivos.Layouts
 		{
             
 			// A leading U+FEFF byte-order mark is dropped so the department field at offset 0
-			// parses as digits. An empty line throws IndexOutOfRangeException here, which the
-			// catch below does not handle.
-			if (linha[0] == (char)65279)
+			// parses as digits. An empty line skips this step and is rejected by the field
+			// checks below.
+			if (linha.Length > 0 && linha[0] == (char)65279)
             {
                 linha = linha.Substring(1, linha.Length - 1);
             }
