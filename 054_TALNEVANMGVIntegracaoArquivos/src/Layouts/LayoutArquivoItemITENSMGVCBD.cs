@@ -459,18 +459,16 @@ namespace TALNEVAN.MGV.Integracao.Arquivos.Layouts
 
 
                 // The code is read before the length check so that every later error code can be
-                // logged against the product it belongs to. Substring throws
-                // ArgumentOutOfRangeException on a line shorter than 9 characters, and that
-                // exception is not caught here.
-                itemTO.Codigo = linha.Substring(3, 6).Trim();
+                // logged against the product it belongs to. Padding lets a line shorter than 9
+                // characters yield a short code that ValidaCodigo rejects.
+                itemTO.Codigo = linha.PadRight(9, ' ').Substring(3, 6).Trim();
                 
                 ValidaCodigo(itemTO);
 
                 // A line is accepted only if it has at most 147 characters. The later fixed-offset
-                // reads need at least 144 (132 + 12), so accepted lines are 144 to 147 characters
-                // long. Shorter lines end in an ArgumentOutOfRangeException that reaches the
-                // caller.
-                if (linha.Length > 147)
+                // reads need at least 132 (the EAN from 132 on is padded), so accepted lines are 132
+                // to 147 characters long. Shorter lines are rejected with the same code.
+                if (linha.Length > 147 || linha.Length < 132)
                 {
                     throw new ImportarException("55557", itemTO.Codigo);
                 }
