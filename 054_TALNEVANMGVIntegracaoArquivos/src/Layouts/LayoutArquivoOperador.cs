@@ -135,8 +135,7 @@ namespace TALNEVAN.MGV.Integracao.Arquivos.Layouts
                 loOperadorTO.Nome = lsNome.Trim();
                 loOperadorTO.Operador = lsOperador.Trim();
                 // Blocked, logoff and logoff time are converted without validation, so a blank or
-                // non-numeric character throws FormatException, which the ImportarException
-                // handler does not catch.
+                // non-numeric character throws FormatException, which is caught and logged below.
                 loOperadorTO.Bloqueado = Convert.ToBoolean(Convert.ToInt16(lsBloqueado));
                 loOperadorTO.Logoff = Convert.ToBoolean(Convert.ToInt16(lsLogOff));
                 loOperadorTO.Senha = lsSenha.Trim();
@@ -148,6 +147,11 @@ namespace TALNEVAN.MGV.Integracao.Arquivos.Layouts
             catch (ImportarException loException)
             {
                 LogErro.GravaLogErro(loException.Message, (new string[] { loException.InfoAuxiliar }));
+                return null;
+            }
+            catch (FormatException loFormatException)
+            {
+                LogErro.GravaLogErro(loFormatException.Message, (new string[] { String.Empty }));
                 return null;
             }
         }
