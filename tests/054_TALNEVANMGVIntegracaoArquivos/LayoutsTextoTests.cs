@@ -116,6 +116,14 @@ namespace Tests
         }
 
         [Fact]
+        public void TaraDeTipoDesconhecidoEhRejeitada()
+        {
+            var layout = new LayoutArquivoTara { LogErro = new LogErroImportacao() };
+
+            Assert.Null(layout.LeLinha("N00127001500" + "      " + "POTE PEQUENO".PadRight(20), 1));
+        }
+
+        [Fact]
         public void MensagemComCorDeTresDigitosVoltaDaExportacao()
         {
             var layout = new LayoutArquivoMensagens { LogErro = new LogErroImportacao() };

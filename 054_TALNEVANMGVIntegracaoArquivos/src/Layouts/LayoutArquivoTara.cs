@@ -43,9 +43,9 @@ namespace TALNEVAN.MGV.Integracao.Arquivos.Layouts
 
             try
             {
-                // An empty line throws ArgumentOutOfRangeException here, which the catch below
-                // does not handle.
-                string tipoLinha = linha.Substring(0, 1);
+                // An empty line is padded here so it reaches the layout check and is rejected
+                // as 50509.
+                string tipoLinha = linha.PadRight(1, ' ').Substring(0, 1);
 
                 if (tipoLinha.ToUpper().Equals("N"))
                     LayoutDois(linha, regexInteiro, objeto);
@@ -81,9 +81,8 @@ namespace TALNEVAN.MGV.Integracao.Arquivos.Layouts
 
             string tipoDeTara = string.Empty;
             tipoDeTara = linha.PadRight(6, ' ').Substring(5, 1).Trim();
-            if (!int.TryParse(tipoDeTara, out int iTipoDeTara))
-                if (iTipoDeTara >= 0 && iTipoDeTara <= 1)
-                    throw new ImportarException("116759", objeto.Codigo);
+            if (!int.TryParse(tipoDeTara, out int iTipoDeTara) || iTipoDeTara < 0 || iTipoDeTara > 1)
+                throw new ImportarException("116759", objeto.Codigo);
             objeto.TipoDeTara = (EnumTipoTara)iTipoDeTara;
 
             string tara = string.Empty;
