@@ -405,9 +405,9 @@ namespace TALNEVAN.MGV.Integracao.Arquivos.Layouts
                     qtdeTeclas = infLayerTeclado.QtdeTeclas.ToString("00");
                 }
 
-                // PadRight never returns an empty string, so this fallback only runs if the
-                // description is null, which PadRight would already have rejected.
-                if (string.IsNullOrEmpty(descricaoTeclado))
+                // PadRight never returns an empty string, so a description that is blank after
+                // padding falls back to the generated default description.
+                if (string.IsNullOrEmpty(descricaoTeclado.Trim()))
                     descricaoTeclado = InfLayerTecladoTO.MontaDescricaoTeclado(tecla.LayerTeclado).PadRight(30);
                 
                 linha = codigoTeclado + codigoTecla + codigoItem + codigoMidia + maisVendidos + qtdeTeclas + descricaoTeclado;
@@ -449,7 +449,7 @@ namespace TALNEVAN.MGV.Integracao.Arquivos.Layouts
                 descricaoTeclado = infLayerTeclado.Descricao.PadRight(30);
                 qtdeTeclas = infLayerTeclado.QtdeTeclas.ToString("00");
 
-                if (string.IsNullOrEmpty(descricaoTeclado))
+                if (string.IsNullOrEmpty(descricaoTeclado.Trim()))
                     descricaoTeclado = InfLayerTecladoTO.MontaDescricaoTeclado(infLayerTeclado.NumeroLayerTeclado).PadRight(30);
 
                 // Layer records start with "L" to tell them apart from key records.
