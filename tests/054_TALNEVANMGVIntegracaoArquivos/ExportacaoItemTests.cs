@@ -5,6 +5,7 @@ using System.Text;
 using cloud.zalvivik.MGV.Shared.Enum;
 using cloud.zalvivik.MGV.Shared.TO;
 using TALNEVAN.MGV.Integracao.Arquivos.EntidadesImportacao;
+using TALNEVAN.MGV.Integracao.Arquivos.Exceptions;
 using TALNEVAN.MGV.Integracao.Arquivos.Exportacao;
 using TALNEVAN.MGV.Integracao.Arquivos.Layouts;
 using TALNEVAN.MGV.Integracao.Arquivos.Log;
@@ -66,6 +67,16 @@ namespace Tests
             var info = new EInfoPedidoStart { TipoCriptografia = EnumTipoCriptografia.SYVITIX, LocalChaveCriptografia = chaves };
             string decifrado = new SegurancaIntegracao(79, 11).DescriptografaArquivo(arquivo, info, decifrados);
             Assert.Equal(claro, File.ReadAllText(decifrado));
+        }
+
+        [Fact]
+        public void SemAPastaDaChaveOSYVITIXNaoExportaCifradoComChaveVazia()
+        {
+            string pasta = NovaPasta();
+            var politica = new PoliticaSegurancaTO { AlgoritimoCriptografia = EnumTipoCriptografia.SYVITIX, LocalChaveCriptografia = Path.Combine(pasta, "Chaves") };
+
+            Assert.Throws<ErroCriptografiaException>(() => Exporta(pasta, 13, politica, new List<Exception>(), out _));
+            Assert.False(File.Exists(Path.Combine(pasta, "ITENSMGV.TXT")));
         }
 
         [Fact]

@@ -284,14 +284,21 @@ namespace TALNEVAN.MGV.Integracao.Arquivos.Services
 
                     string pedidoStart = ObtemPedidoStart(pastaTempDaImportacao);
 
-                    // This slot is neither released nor cleaned afterwards, so a restart request
-                    // permanently occupies one slot.
+                    // This slot is not cleaned afterwards, so the helper can still read the
+                    // restart request; the slot itself is released below.
                     File.WriteAllText(pedidoStart, JsonConvert.SerializeObject(infoEnvio), System.Text.Encoding.UTF8);
                     LogIntegracao.GeraLog(EnumCategoriaLogAplicacao.ExceptionGenerico, "Pedido para reiniciar o serviço efetuado!", this.GetType().ToString(), System.Reflection.MethodBase.GetCurrentMethod().Name, LogIntegracao.CodigoUsuarioCorrente, Assinatura, NumeroUnidadeNegocio);
                 }
                 catch (Exception e)
                 {
                     ret = "Pedido para reinício do serviço: Erro: " + e.ToString();
+                }
+                finally
+                {
+                    lock (listaPastasImportando)
+                    {
+                        listaPastasImportando.Remove(numeroPasta);
+                    }
                 }
             }
 
@@ -497,7 +504,9 @@ namespace TALNEVAN.MGV.Integracao.Arquivos.Services
 
         private bool CriptografaSYVITIX(string localChaveCriptografia, string strArquivo, string diretorio)
         {
-            string chave = RetornaChaveSYVITIX(localChaveCriptografia);
+            string chave = RetornaChaveCriptografia(localChaveCriptografia, null, cloud.zalvivik.MGV.Shared.Enum.EnumTipoCriptografia.SYVITIX);
+            if (chave == null)
+                throw new ErroCriptografiaException("53");
             if (!CriptografiaSYVITIXWrapper.CriptografaArquivo(chave, strArquivo, diretorio))
             {
                 throw new ErroCriptografiaException("50");
@@ -507,7 +516,9 @@ namespace TALNEVAN.MGV.Integracao.Arquivos.Services
 
         private bool CriptografaBrarito(string localChaveCriptografia, string strArquivo, string diretorio)
         {
-            string chave = RetornaChaveBrarito(localChaveCriptografia);
+            string chave = RetornaChaveCriptografia(localChaveCriptografia, null, cloud.zalvivik.MGV.Shared.Enum.EnumTipoCriptografia.Brarito);
+            if (chave == null)
+                throw new ErroCriptografiaException("53");
 
             if (!CriptografiaBraritoWrapper.CriptografaArquivo(chave, strArquivo, diretorio))
             {
