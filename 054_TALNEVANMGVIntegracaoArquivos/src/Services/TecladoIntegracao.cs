@@ -15,6 +15,7 @@ namespace TALNEVAN.MGV.Integracao.Arquivos.Services
 		/// </summary>
 		private static Dictionary<String /*Assinatura_Loja_Balanca_Teclado*/, List<InfLayerTecladoTO>> cacheTeclado =
 			new Dictionary<string, List<InfLayerTecladoTO>>();
+		private static readonly Object lockCacheTeclado = new Object();
 
 		/// <summary>
 		/// Adicionar item no cache de layer
@@ -30,10 +31,13 @@ namespace TALNEVAN.MGV.Integracao.Arquivos.Services
 			// its own entry; a second call with the same four values replaces the stored list
 			// instead of throwing on a duplicate key.
 			String chave = MontaChave(assinatura, loja, balanca, teclado);
-			if (cacheTeclado.ContainsKey(chave))
-				cacheTeclado[chave] = layers;
-			else
-				cacheTeclado.Add(chave, layers);
+			lock (lockCacheTeclado)
+			{
+				if (cacheTeclado.ContainsKey(chave))
+					cacheTeclado[chave] = layers;
+				else
+					cacheTeclado.Add(chave, layers);
+			}
 		}
 
 		/// <summary>
@@ -49,10 +53,13 @@ namespace TALNEVAN.MGV.Integracao.Arquivos.Services
 			// Returns null when nothing was cached for this combination, so callers must treat
 			// null as a cache miss.
 			String chave = MontaChave(assinatura, loja, balanca, teclado);
-			if (cacheTeclado.ContainsKey(chave))
-				return cacheTeclado[chave];
-			else
-				return null;
+			lock (lockCacheTeclado)
+			{
+				if (cacheTeclado.ContainsKey(chave))
+					return cacheTeclado[chave];
+				else
+					return null;
+			}
 		}
 		/// <summary>
 		/// Concatenar a chave usando os parametros
@@ -73,7 +80,10 @@ namespace TALNEVAN.MGV.Integracao.Arquivos.Services
 		public static void ClearCache()
 		{
 			// Clears every entry for every combination, not only those of one store or scale.
-			cacheTeclado.Clear();
+			lock (lockCacheTeclado)
+			{
+				cacheTeclado.Clear();
+			}
 		}
 		#endregion
 
