@@ -80,7 +80,8 @@ namespace UpdateLmpService
             // Headers are reset on every call so an earlier Bearer token is not sent to the login
             // request.
             client.DefaultRequestHeaders.Clear();
-            client.BaseAddress = urlMonitor;
+            if (client.BaseAddress != urlMonitor)
+                client.BaseAddress = urlMonitor;
             Log?.Invoke(null, "URL UTILIZADA " + urlMonitor);
             client.DefaultRequestHeaders.Accept.Clear();
             client.DefaultRequestHeaders.Accept.Add(
