@@ -78,9 +78,9 @@ namespace TALNEVAN.MGV.Integracao.Arquivos.Layouts
             if (linha.Length > 703)
                 throw new ImportarException("54508", mensagemPublicitariaTO.Codigo);
 
-            // PadLeft(1) does not lengthen a line of length 2, so Substring(2, 1) needs the line
-            // to have at least three characters.
-            string minBuyer = linha.PadLeft(1, ' ').Substring(2, 1);
+            // Padding to three characters keeps Substring(2, 1) in range for a line holding only
+            // the code; a blank flag is then rejected below.
+            string minBuyer = linha.PadRight(3, ' ').Substring(2, 1);
             if (String.IsNullOrEmpty(minBuyer))
                 throw new ImportarException("54509", mensagemPublicitariaTO.Codigo);
             // This one on/off flag at column 2 applies to every text line of the message.
