@@ -519,6 +519,21 @@ namespace Alnolor.MIT.Comuns.Controller
             return ultimaPosicao;
         }
 
+        private ConcurrentDictionary<string, FilaAtendimentoMITDadosTO> FilaDoEnvio(TipoEnvioSenhaEnum tipoEnvio, int numeroAssociado)
+        {
+            if (tipoEnvio == TipoEnvioSenhaEnum.Compartilhado)
+            {
+                return ObtemFilaConfigurada(0, 0);
+            }
+            else if (tipoEnvio == TipoEnvioSenhaEnum.PorDepto)
+                return ObtemFilaConfigurada(numeroAssociado, 0);
+            else
+            {
+                int? idMitPlayer = (int?)numeroAssociado;
+                return ObtemFilaConfigurada(0, idMitPlayer);
+            }
+        }
+
         public ListaSenhaVO ProximaSenha(TipoEnvioSenhaEnum tipoEnvio, bool atrasarAtivo, string conexao, int numeroAssociado = 0)
         {
             ListaSenhaVO senha = new ListaSenhaVO();
@@ -529,26 +544,14 @@ namespace Alnolor.MIT.Comuns.Controller
             if (!atrasarAtivo)
                 MonitoraDicionarios(numeroAssociado, tipoEnvio, conexao);
 
-            if (tipoEnvio == TipoEnvioSenhaEnum.Compartilhado)
-            {
-                fila = ObtemFilaConfigurada(0, 0);
-            }
-            else if (tipoEnvio == TipoEnvioSenhaEnum.PorDepto)
-                fila = ObtemFilaConfigurada(numeroAssociado, 0);
-            else
-            {
-                int? idMitPlayer = (int?)numeroAssociado;
-                fila = ObtemFilaConfigurada(0, idMitPlayer);
-            }
+            fila = FilaDoEnvio(tipoEnvio, numeroAssociado);
 
             // The reload below replaces the queue stored under this code, so the variable is
             // pointed at the reloaded dictionary afterwards.
             if (!(fila.Keys.Count() > 0))
             {
                 PreencheDicionarioEspecifico(numeroAssociado, tipoEnvio, conexao);
-                fila = tipoEnvio == TipoEnvioSenhaEnum.Compartilhado ? ObtemFilaConfigurada(0, 0)
-                    : tipoEnvio == TipoEnvioSenhaEnum.PorDepto ? ObtemFilaConfigurada(numeroAssociado, 0)
-                    : ObtemFilaConfigurada(0, numeroAssociado);
+                fila = FilaDoEnvio(tipoEnvio, numeroAssociado);
             }
 
             // The next ticket is the waiting entry with the lowest position whose minimum service
