@@ -356,10 +356,10 @@ namespace Alnolor.MGV6.Formularios.Comuns.Politicas
                     valoresOriginais.Clear();
                     CarregaValoresTela(valoresOriginais);
 
-                    string s7 = traducao.TraduzTag("1183");
-                    string s8 = traducao.TraduzTag("1051");
+                    string mensagem = traducao.TraduzTag("1183");
+                    string titulo = traducao.TraduzTag("1051");
 
-                    CustomMessageBox.Custom(this, s7, s8, MessageBoxButtons.OK, MessageBoxIcon.Information);
+                    CustomMessageBox.Custom(this, mensagem, titulo, MessageBoxButtons.OK, MessageBoxIcon.Information);
                 }
             }
         }
