@@ -26,12 +26,12 @@ namespace Controle.Controller
 					using (LimiteDadosNegocio limiteDadosNegocio = new LimiteDadosNegocio(CodigoLojaInt))
 					{
 						int codigoTipoBalanca = e.ObjBalanca.CodigoTipoBalanca;
-						List<AbstractTO> list = limiteDadosNegocio.ConsultaPorTipoDadoECodTipoBalanca(TipoDadoEnum.CamposExtras4, codigoTipoBalanca);
+						List<AbstractTO> limites = limiteDadosNegocio.ConsultaPorTipoDadoECodTipoBalanca(TipoDadoEnum.CamposExtras4, codigoTipoBalanca);
 						// When no limit row exists for this scale type, the sender keeps its
 						// current line limit for extra fields. Only the first row is used.
-						if (list != null && list.Count() > 0)
+						if (limites != null && limites.Count() > 0)
 						{
-							LimiteDadoTO limiteDadoTO = list[0] as LimiteDadoTO;
+							LimiteDadoTO limiteDadoTO = limites[0] as LimiteDadoTO;
 							(sender as DadosRedeFast).LimiteLinhasCampoExtra4 = limiteDadoTO.NumMaxLinhas;
 						}
 					}
@@ -44,25 +44,25 @@ namespace Controle.Controller
 						// The full list is read up front so it can replace the changed list if the
 						// threshold is reached. This costs one extra query on every incremental
 						// request.
-						List<AbstractTO> source = campoExtra4Negocio.ConsultaCamposExtras4AssociadosBalanca(e.Balanca, true, false);
+						List<AbstractTO> dadosCompletosBalanca = campoExtra4Negocio.ConsultaCamposExtras4AssociadosBalanca(e.Balanca, true, false);
 						(sender as DadosRedeFast).CamposExtra4Balanca = campoExtra4Negocio.ConsultaCamposExtras4AssociadosBalanca(e.Balanca, true, true);
 						(sender as DadosRedeFast).CamposExtra4ExcluidosBalanca = campoExtra4Negocio.ConsultaInformacaoAExcluir(e.Balanca);
-						int num = (sender as DadosRedeFast).CamposExtra4Balanca.Count + (sender as DadosRedeFast).CamposExtra4ExcluidosBalanca.Count;
+						int qtdeDadosAlterados = (sender as DadosRedeFast).CamposExtra4Balanca.Count + (sender as DadosRedeFast).CamposExtra4ExcluidosBalanca.Count;
 						// Switches to a full reload when changed plus deleted records reach half
 						// the scale's associated records. Example: 10 associated, 3 changed, 2
 						// deleted gives 10 / 2 = 5 <= 5, so the full list is sent. Dividing as
 						// double keeps odd totals exact, so 7 associated needs 4 changes, not 3.
-						// Nothing switches when num is 0, when mantemCargaDeAlterados is set, or
+						// Nothing switches when qtdeDadosAlterados is 0, when mantemCargaDeAlterados is set, or
 						// when the sender already communicates by file.
-						if (!mantemCargaDeAlterados && num > 0 && source.Count / 2d <= num && !(sender as DadosRedeFast).ComunicacaoViaArquivo)
+						if (!mantemCargaDeAlterados && qtdeDadosAlterados > 0 && dadosCompletosBalanca.Count / 2d <= qtdeDadosAlterados && !(sender as DadosRedeFast).ComunicacaoViaArquivo)
 						{
-							GeraLogMudancaAlterados(TipoDadoEnum.CamposExtras4, num, e.Balanca);
+							GeraLogMudancaAlterados(TipoDadoEnum.CamposExtras4, qtdeDadosAlterados, e.Balanca);
 							e.OpcaoComunicacao = OpcoesComunicacaoEnum.Completo;
 							// The scale's stored option is changed as well as the request's, so
 							// the rest of this exchange treats this data type as a full load for
 							// this scale.
 							e.ObjBalanca.ConfiguracaoComunicacao.ListaOpcoesComunicacao[TipoDadoEnum.CamposExtras4] = OpcoesComunicacaoEnum.Completo;
-							(sender as DadosRedeFast).CamposExtra4Balanca = source;
+							(sender as DadosRedeFast).CamposExtra4Balanca = dadosCompletosBalanca;
 							(sender as DadosRedeFast).CamposExtra4ExcluidosBalanca.Clear();
 						}
 					}
@@ -108,10 +108,10 @@ namespace Controle.Controller
 					using (LimiteDadosNegocio limiteDadosNegocio = new LimiteDadosNegocio(CodigoLojaInt))
 					{
 						int codigoTipoBalanca = e.ObjBalanca.CodigoTipoBalanca;
-						List<AbstractTO> list = limiteDadosNegocio.ConsultaPorTipoDadoECodTipoBalanca(TipoDadoEnum.Fracionadores, codigoTipoBalanca);
-						if (list != null && list.Count() > 0)
+						List<AbstractTO> limites = limiteDadosNegocio.ConsultaPorTipoDadoECodTipoBalanca(TipoDadoEnum.Fracionadores, codigoTipoBalanca);
+						if (limites != null && limites.Count() > 0)
 						{
-							LimiteDadoTO limiteDadoTO = list[0] as LimiteDadoTO;
+							LimiteDadoTO limiteDadoTO = limites[0] as LimiteDadoTO;
 							(sender as DadosRedeFast).LimiteLinhasFracionador = limiteDadoTO.NumMaxLinhas;
 						}
 					}
@@ -121,16 +121,16 @@ namespace Controle.Controller
 					}
 					else
 					{
-						List<AbstractTO> source = fracionadorNegocio.ConsultaFracionadoresAssociadasBalanca(e.Balanca, "selecionarFracionadoresAssociadosTX");
+						List<AbstractTO> dadosCompletosBalanca = fracionadorNegocio.ConsultaFracionadoresAssociadasBalanca(e.Balanca, "selecionarFracionadoresAssociadosTX");
 						(sender as DadosRedeFast).FracionadoresBalanca = fracionadorNegocio.ConsultaFracionadoresAssociadasBalanca(e.Balanca, "selecionarFracionadoresAlteradosAssociadosTX");
-						(sender as DadosRedeFast).FracionadoresExcluidosBalanca = ((AbstractNegocio)fracionadorNegocio).ConsultaInformacaoAExcluir(e.Balanca, "selecionarFracionadoresExcluidosTX");
-						int num = (sender as DadosRedeFast).FracionadoresBalanca.Count + (sender as DadosRedeFast).FracionadoresExcluidosBalanca.Count;
-						if (!mantemCargaDeAlterados && num > 0 && source.Count / 2d <= num && !(sender as DadosRedeFast).ComunicacaoViaArquivo)
+						(sender as DadosRedeFast).FracionadoresExcluidosBalanca = fracionadorNegocio.ConsultaInformacaoAExcluir(e.Balanca, "selecionarFracionadoresExcluidosTX");
+						int qtdeDadosAlterados = (sender as DadosRedeFast).FracionadoresBalanca.Count + (sender as DadosRedeFast).FracionadoresExcluidosBalanca.Count;
+						if (!mantemCargaDeAlterados && qtdeDadosAlterados > 0 && dadosCompletosBalanca.Count / 2d <= qtdeDadosAlterados && !(sender as DadosRedeFast).ComunicacaoViaArquivo)
 						{
-							GeraLogMudancaAlterados(TipoDadoEnum.Fracionadores, num, e.Balanca);
+							GeraLogMudancaAlterados(TipoDadoEnum.Fracionadores, qtdeDadosAlterados, e.Balanca);
 							e.OpcaoComunicacao = OpcoesComunicacaoEnum.Completo;
 							e.ObjBalanca.ConfiguracaoComunicacao.ListaOpcoesComunicacao[TipoDadoEnum.Fracionadores] = OpcoesComunicacaoEnum.Completo;
-							(sender as DadosRedeFast).FracionadoresBalanca = source;
+							(sender as DadosRedeFast).FracionadoresBalanca = dadosCompletosBalanca;
 							(sender as DadosRedeFast).FracionadoresExcluidosBalanca.Clear();
 						}
 					}
@@ -154,10 +154,10 @@ namespace Controle.Controller
 					using (LimiteDadosNegocio limiteDadosNegocio = new LimiteDadosNegocio(CodigoLojaInt))
 					{
 						int codigoTipoBalanca = e.ObjBalanca.CodigoTipoBalanca;
-						List<AbstractTO> list = limiteDadosNegocio.ConsultaPorTipoDadoECodTipoBalanca(TipoDadoEnum.Conservacao, codigoTipoBalanca);
-						if (list != null && list.Count() > 0)
+						List<AbstractTO> limites = limiteDadosNegocio.ConsultaPorTipoDadoECodTipoBalanca(TipoDadoEnum.Conservacao, codigoTipoBalanca);
+						if (limites != null && limites.Count() > 0)
 						{
-							LimiteDadoTO limiteDadoTO = list[0] as LimiteDadoTO;
+							LimiteDadoTO limiteDadoTO = limites[0] as LimiteDadoTO;
 							(sender as DadosRedeFast).LimiteLinhasConservacao = limiteDadoTO.NumMaxLinhas;
 						}
 					}
@@ -167,16 +167,16 @@ namespace Controle.Controller
 					}
 					else
 					{
-						List<AbstractTO> source = conservacaoNegocio.ConsultaConservacoesAssociadasBalanca(e.Balanca, "selecionarConservacoesAssociadasTX");
+						List<AbstractTO> dadosCompletosBalanca = conservacaoNegocio.ConsultaConservacoesAssociadasBalanca(e.Balanca, "selecionarConservacoesAssociadasTX");
 						(sender as DadosRedeFast).ConservacoesBalanca = conservacaoNegocio.ConsultaConservacoesAssociadasBalanca(e.Balanca, "selecionarConservacoesAlteradasAssociadasTX");
-						(sender as DadosRedeFast).ConservacoesExcluidasBalanca = ((AbstractNegocio)conservacaoNegocio).ConsultaInformacaoAExcluir(e.Balanca, "selecionarConservacoesExcluidasTX");
-						int num = (sender as DadosRedeFast).ConservacoesBalanca.Count + (sender as DadosRedeFast).ConservacoesExcluidasBalanca.Count;
-						if (!mantemCargaDeAlterados && num > 0 && source.Count / 2d <= num && !(sender as DadosRedeFast).ComunicacaoViaArquivo)
+						(sender as DadosRedeFast).ConservacoesExcluidasBalanca = conservacaoNegocio.ConsultaInformacaoAExcluir(e.Balanca, "selecionarConservacoesExcluidasTX");
+						int qtdeDadosAlterados = (sender as DadosRedeFast).ConservacoesBalanca.Count + (sender as DadosRedeFast).ConservacoesExcluidasBalanca.Count;
+						if (!mantemCargaDeAlterados && qtdeDadosAlterados > 0 && dadosCompletosBalanca.Count / 2d <= qtdeDadosAlterados && !(sender as DadosRedeFast).ComunicacaoViaArquivo)
 						{
-							GeraLogMudancaAlterados(TipoDadoEnum.Conservacao, num, e.Balanca);
+							GeraLogMudancaAlterados(TipoDadoEnum.Conservacao, qtdeDadosAlterados, e.Balanca);
 							e.OpcaoComunicacao = OpcoesComunicacaoEnum.Completo;
 							e.ObjBalanca.ConfiguracaoComunicacao.ListaOpcoesComunicacao[TipoDadoEnum.Conservacao] = OpcoesComunicacaoEnum.Completo;
-							(sender as DadosRedeFast).ConservacoesBalanca = source;
+							(sender as DadosRedeFast).ConservacoesBalanca = dadosCompletosBalanca;
 							(sender as DadosRedeFast).ConservacoesExcluidasBalanca.Clear();
 						}
 					}
@@ -200,10 +200,10 @@ namespace Controle.Controller
 					using (LimiteDadosNegocio limiteDadosNegocio = new LimiteDadosNegocio(CodigoLojaInt))
 					{
 						int codigoTipoBalanca = e.ObjBalanca.CodigoTipoBalanca;
-						List<AbstractTO> list = limiteDadosNegocio.ConsultaPorTipoDadoECodTipoBalanca(TipoDadoEnum.Fornecedor, codigoTipoBalanca);
-						if (list != null && list.Count() > 0)
+						List<AbstractTO> limites = limiteDadosNegocio.ConsultaPorTipoDadoECodTipoBalanca(TipoDadoEnum.Fornecedor, codigoTipoBalanca);
+						if (limites != null && limites.Count() > 0)
 						{
-							LimiteDadoTO limiteDadoTO = list[0] as LimiteDadoTO;
+							LimiteDadoTO limiteDadoTO = limites[0] as LimiteDadoTO;
 							(sender as DadosRedeFast).LimiteLinhasFornecedor = limiteDadoTO.NumMaxLinhas;
 						}
 					}
@@ -213,25 +213,25 @@ namespace Controle.Controller
 					}
 					else
 					{
-						bool flag = false;
+						bool mudaParaCompleto = false;
 						bool comunicacaoViaArquivo = (sender as DadosRedeFast).ComunicacaoViaArquivo;
 						if (!mantemCargaDeAlterados)
 						{
-							int num = fornecedorNegocio.ConsultaQtdInformacoesAssociadasBalanca(e.Balanca, "selecionarQtdFornecedoresAssociadosTX");
-							int num2 = fornecedorNegocio.ConsultaQtdInformacoesAssociadasBalanca(e.Balanca, "selecionarQtdFornecedoresAlteradosAssociadosTX");
-							int num3 = fornecedorNegocio.ConsultaQtdInformacoesAssociadasBalanca(e.Balanca, "selecionarQtdFornecedoresExcluidosTX");
-							int num4 = num2 + num3;
+							int qtdeAssociados = fornecedorNegocio.ConsultaQtdInformacoesAssociadasBalanca(e.Balanca, "selecionarQtdFornecedoresAssociadosTX");
+							int qtdeAlterados = fornecedorNegocio.ConsultaQtdInformacoesAssociadasBalanca(e.Balanca, "selecionarQtdFornecedoresAlteradosAssociadosTX");
+							int qtdeExcluidos = fornecedorNegocio.ConsultaQtdInformacoesAssociadasBalanca(e.Balanca, "selecionarQtdFornecedoresExcluidosTX");
+							int qtdeDadosAlterados = qtdeAlterados + qtdeExcluidos;
 							// Counts are queried first so that only one record list is loaded:
 							// either the full list or the changed and deleted ones. The rule is
 							// the same half threshold as for extra fields, where all three lists
 							// are read before deciding.
-							if (num4 > 0 && num / 2d <= num4 && !comunicacaoViaArquivo)
+							if (qtdeDadosAlterados > 0 && qtdeAssociados / 2d <= qtdeDadosAlterados && !comunicacaoViaArquivo)
 							{
-								flag = true;
-								GeraLogMudancaAlterados(TipoDadoEnum.Fornecedor, num4, e.Balanca);
+								mudaParaCompleto = true;
+								GeraLogMudancaAlterados(TipoDadoEnum.Fornecedor, qtdeDadosAlterados, e.Balanca);
 							}
 						}
-						if (flag)
+						if (mudaParaCompleto)
 						{
 							e.OpcaoComunicacao = OpcoesComunicacaoEnum.Completo;
 							// The switch is recorded on the scale before the full supplier list is
@@ -242,7 +242,7 @@ namespace Controle.Controller
 						else
 						{
 							(sender as DadosRedeFast).FornecedoresBalanca = fornecedorNegocio.ConsultaFornecedoresAssociadosBalanca(e.Balanca, "selecionarFornecedoresAlteradosAssociadosTX");
-							(sender as DadosRedeFast).FornecedoresExcluidosBalanca = ((AbstractNegocio)fornecedorNegocio).ConsultaInformacaoAExcluir(e.Balanca, "selecionarFornecedoresExcluidosTX");
+							(sender as DadosRedeFast).FornecedoresExcluidosBalanca = fornecedorNegocio.ConsultaInformacaoAExcluir(e.Balanca, "selecionarFornecedoresExcluidosTX");
 						}
 					}
 				}
@@ -283,50 +283,50 @@ namespace Controle.Controller
 			using (InformacaoNutricional_333_2011Negocio informacaoNutricional_333_2011Negocio = new InformacaoNutricional_333_2011Negocio(CodigoLojaInt))
 			{
 				LogAlnolorMessageNegocio.ObtemInstancia(CodigoLojaInt).GeraLogProcesso11((e.OpcaoComunicacao == OpcoesComunicacaoEnum.Completo) ? EventosLogEnumP11.ResgataInformacoesNutricionaisArquivo : EventosLogEnumP11.ResgataInformacoesNutricionais, RetornoMsgLogEnum.Finalizado, LogAlnolorMessageSituacaoEnum.SucessoAoEnviar, e.Balanca);
-				List<AbstractTO> list = null;
+				List<AbstractTO> informacoesNutricionais = null;
 				if (e.OpcaoComunicacao == OpcoesComunicacaoEnum.Completo)
 				{
 					// Records are ordered by IN_CODIGO on the full, changed and deleted queries
 					// alike.
-					list = informacaoNutricional_333_2011Negocio.ConsultaInformacoesAssociadasBalanca(e.Balanca, "SELECT * FROM TBSUPERVISAOINFONUTRI INF JOIN TBSUPERVISAOBALIN BALIN ON INF.IN_CODIGO = BALIN.IN_CODIGO WHERE BALIN.BAL_CODIGO = @BAL_CODIGO ORDER BY BALIN.IN_CODIGO");
+					informacoesNutricionais = informacaoNutricional_333_2011Negocio.ConsultaInformacoesAssociadasBalanca(e.Balanca, "SELECT * FROM TBSUPERVISAOINFONUTRI INF JOIN TBSUPERVISAOBALIN BALIN ON INF.IN_CODIGO = BALIN.IN_CODIGO WHERE BALIN.BAL_CODIGO = @BAL_CODIGO ORDER BY BALIN.IN_CODIGO");
 				}
 				else
 				{
-					bool flag = false;
+					bool mudaParaCompleto = false;
 					bool comunicacaoViaArquivo = (sender as DadosRedeFast).ComunicacaoViaArquivo;
 					if (!mantemCargaDeAlterados)
 					{
-						int num = informacaoNutricional_333_2011Negocio.ConsultaQtdInformacoesAssociadasBalanca(e.Balanca, "SELECT COUNT(BALIN.IN_CODIGO) FROM TBSUPERVISAOBALIN BALIN WHERE BALIN.BAL_CODIGO = @BAL_CODIGO");
+						int qtdeAssociados = informacaoNutricional_333_2011Negocio.ConsultaQtdInformacoesAssociadasBalanca(e.Balanca, "SELECT COUNT(BALIN.IN_CODIGO) FROM TBSUPERVISAOBALIN BALIN WHERE BALIN.BAL_CODIGO = @BAL_CODIGO");
 						// BIN_ESTADO = 2 marks an association as changed. The changed-list query
 						// below uses the same filter, so the count and the list agree.
-						int num2 = informacaoNutricional_333_2011Negocio.ConsultaQtdInformacoesAssociadasBalanca(e.Balanca, "SELECT COUNT(BALIN.IN_CODIGO) FROM TBSUPERVISAOBALIN BALIN WHERE BALIN.BAL_CODIGO = @BAL_CODIGO AND BALIN.BIN_ESTADO = 2");
-						int num3 = informacaoNutricional_333_2011Negocio.ConsultaQtdInformacoesAssociadasBalanca(e.Balanca, "SELECT COUNT(IN_CODIGO)  FROM tbExclusaoBalIN WHERE (BAL_CODIGO = @BAL_CODIGO)");
-						int num4 = num2 + num3;
-						if (num4 > 0 && num / 2d <= num4 && !comunicacaoViaArquivo)
+						int qtdeAlterados = informacaoNutricional_333_2011Negocio.ConsultaQtdInformacoesAssociadasBalanca(e.Balanca, "SELECT COUNT(BALIN.IN_CODIGO) FROM TBSUPERVISAOBALIN BALIN WHERE BALIN.BAL_CODIGO = @BAL_CODIGO AND BALIN.BIN_ESTADO = 2");
+						int qtdeExcluidos = informacaoNutricional_333_2011Negocio.ConsultaQtdInformacoesAssociadasBalanca(e.Balanca, "SELECT COUNT(IN_CODIGO)  FROM tbExclusaoBalIN WHERE (BAL_CODIGO = @BAL_CODIGO)");
+						int qtdeDadosAlterados = qtdeAlterados + qtdeExcluidos;
+						if (qtdeDadosAlterados > 0 && qtdeAssociados / 2d <= qtdeDadosAlterados && !comunicacaoViaArquivo)
 						{
-							flag = true;
-							GeraLogMudancaAlterados(TipoDadoEnum.InformacoesNutricionais, num4, e.Balanca);
+							mudaParaCompleto = true;
+							GeraLogMudancaAlterados(TipoDadoEnum.InformacoesNutricionais, qtdeDadosAlterados, e.Balanca);
 						}
 					}
-					if (flag)
+					if (mudaParaCompleto)
 					{
 						e.OpcaoComunicacao = OpcoesComunicacaoEnum.Completo;
 						e.ObjBalanca.ConfiguracaoComunicacao.ListaOpcoesComunicacao[TipoDadoEnum.InformacoesNutricionais] = OpcoesComunicacaoEnum.Completo;
-						list = informacaoNutricional_333_2011Negocio.ConsultaInformacoesAssociadasBalanca(e.Balanca, "SELECT * FROM TBSUPERVISAOINFONUTRI INF JOIN TBSUPERVISAOBALIN BALIN ON INF.IN_CODIGO = BALIN.IN_CODIGO WHERE BALIN.BAL_CODIGO = @BAL_CODIGO ORDER BY BALIN.IN_CODIGO");
+						informacoesNutricionais = informacaoNutricional_333_2011Negocio.ConsultaInformacoesAssociadasBalanca(e.Balanca, "SELECT * FROM TBSUPERVISAOINFONUTRI INF JOIN TBSUPERVISAOBALIN BALIN ON INF.IN_CODIGO = BALIN.IN_CODIGO WHERE BALIN.BAL_CODIGO = @BAL_CODIGO ORDER BY BALIN.IN_CODIGO");
 					}
 					else
 					{
-						list = informacaoNutricional_333_2011Negocio.ConsultaInformacoesAssociadasBalanca(e.Balanca, "SELECT * FROM TBSUPERVISAOINFONUTRI INF JOIN TBSUPERVISAOBALIN BALIN ON INF.IN_CODIGO = BALIN.IN_CODIGO WHERE BALIN.BAL_CODIGO = @BAL_CODIGO AND BALIN.BIN_ESTADO = 2 ORDER BY BALIN.IN_CODIGO");
-						(sender as DadosRedeFast).InformacoesNutricionaisExcluidasBalanca = ((AbstractNegocio)informacaoNutricional_333_2011Negocio).ConsultaInformacaoAExcluir(e.Balanca, "SELECT IN_CODIGO FROM tbExclusaoBalIN WHERE(BAL_CODIGO = @BAL_CODIGO) ORDER BY IN_CODIGO");
+						informacoesNutricionais = informacaoNutricional_333_2011Negocio.ConsultaInformacoesAssociadasBalanca(e.Balanca, "SELECT * FROM TBSUPERVISAOINFONUTRI INF JOIN TBSUPERVISAOBALIN BALIN ON INF.IN_CODIGO = BALIN.IN_CODIGO WHERE BALIN.BAL_CODIGO = @BAL_CODIGO AND BALIN.BIN_ESTADO = 2 ORDER BY BALIN.IN_CODIGO");
+						(sender as DadosRedeFast).InformacoesNutricionaisExcluidasBalanca = informacaoNutricional_333_2011Negocio.ConsultaInformacaoAExcluir(e.Balanca, "SELECT IN_CODIGO FROM tbExclusaoBalIN WHERE(BAL_CODIGO = @BAL_CODIGO) ORDER BY IN_CODIGO");
 					}
 				}
 				// The daily values are recalculated only on a list that was loaded. The result is
 				// assigned even when it is null.
-				if (list != null)
+				if (informacoesNutricionais != null)
 				{
-					informacaoNutricional_333_2011Negocio.AtualizaValoresDiarios(ref list);
+					informacaoNutricional_333_2011Negocio.AtualizaValoresDiarios(ref informacoesNutricionais);
 				}
-				(sender as DadosRedeFast).InformacoesNutricionaisBalanca = list;
+				(sender as DadosRedeFast).InformacoesNutricionaisBalanca = informacoesNutricionais;
 			}
 		}
 
@@ -335,44 +335,44 @@ namespace Controle.Controller
 			using (InformacaoNutricionalNegocio informacaoNutricionalNegocio = new InformacaoNutricionalNegocio(CodigoLojaInt))
 			{
 				LogAlnolorMessageNegocio.ObtemInstancia(CodigoLojaInt).GeraLogProcesso11((e.OpcaoComunicacao == OpcoesComunicacaoEnum.Completo) ? EventosLogEnumP11.ResgataInformacoesNutricionaisArquivo : EventosLogEnumP11.ResgataInformacoesNutricionais, RetornoMsgLogEnum.Finalizado, LogAlnolorMessageSituacaoEnum.SucessoAoEnviar, e.Balanca);
-				List<AbstractTO> list = null;
+				List<AbstractTO> informacoesNutricionais = null;
 				if (e.OpcaoComunicacao == OpcoesComunicacaoEnum.Completo)
 				{
-					list = informacaoNutricionalNegocio.ConsultaInformacoesAssociadasBalanca(e.Balanca, "selecionarInfoNutriAssociadasTX");
+					informacoesNutricionais = informacaoNutricionalNegocio.ConsultaInformacoesAssociadasBalanca(e.Balanca, "selecionarInfoNutriAssociadasTX");
 				}
 				else
 				{
-					bool flag = false;
+					bool mudaParaCompleto = false;
 					bool comunicacaoViaArquivo = (sender as DadosRedeFast).ComunicacaoViaArquivo;
 					if (!mantemCargaDeAlterados)
 					{
-						int num = informacaoNutricionalNegocio.ConsultaQtdInformacoesAssociadasBalanca(e.Balanca, "selecionarQtdInfoNutriAssociadasTX");
-						int num2 = informacaoNutricionalNegocio.ConsultaQtdInformacoesAssociadasBalanca(e.Balanca, "selecionarQtdInfoNutriAlteradasAssociadasTX");
-						int num3 = informacaoNutricionalNegocio.ConsultaQtdInformacoesAssociadasBalanca(e.Balanca, "selecionarQtdInfoNutriExcluidasTX");
-						int num4 = num2 + num3;
-						if (num4 > 0 && num / 2d <= num4 && !comunicacaoViaArquivo)
+						int qtdeAssociados = informacaoNutricionalNegocio.ConsultaQtdInformacoesAssociadasBalanca(e.Balanca, "selecionarQtdInfoNutriAssociadasTX");
+						int qtdeAlterados = informacaoNutricionalNegocio.ConsultaQtdInformacoesAssociadasBalanca(e.Balanca, "selecionarQtdInfoNutriAlteradasAssociadasTX");
+						int qtdeExcluidos = informacaoNutricionalNegocio.ConsultaQtdInformacoesAssociadasBalanca(e.Balanca, "selecionarQtdInfoNutriExcluidasTX");
+						int qtdeDadosAlterados = qtdeAlterados + qtdeExcluidos;
+						if (qtdeDadosAlterados > 0 && qtdeAssociados / 2d <= qtdeDadosAlterados && !comunicacaoViaArquivo)
 						{
-							flag = true;
-							GeraLogMudancaAlterados(TipoDadoEnum.InformacoesNutricionais, num4, e.Balanca);
+							mudaParaCompleto = true;
+							GeraLogMudancaAlterados(TipoDadoEnum.InformacoesNutricionais, qtdeDadosAlterados, e.Balanca);
 						}
 					}
-					if (flag)
+					if (mudaParaCompleto)
 					{
 						e.OpcaoComunicacao = OpcoesComunicacaoEnum.Completo;
 						e.ObjBalanca.ConfiguracaoComunicacao.ListaOpcoesComunicacao[TipoDadoEnum.InformacoesNutricionais] = OpcoesComunicacaoEnum.Completo;
-						list = informacaoNutricionalNegocio.ConsultaInformacoesAssociadasBalanca(e.Balanca, "selecionarInfoNutriAssociadasTX");
+						informacoesNutricionais = informacaoNutricionalNegocio.ConsultaInformacoesAssociadasBalanca(e.Balanca, "selecionarInfoNutriAssociadasTX");
 					}
 					else
 					{
-						list = informacaoNutricionalNegocio.ConsultaInformacoesAssociadasBalanca(e.Balanca, "selecionarInfoNutriAlteradasAssociadasTX");
-						(sender as DadosRedeFast).InformacoesNutricionaisExcluidasBalanca = ((AbstractNegocio)informacaoNutricionalNegocio).ConsultaInformacaoAExcluir(e.Balanca, "selecionarInfoNutriExcluidasTX");
+						informacoesNutricionais = informacaoNutricionalNegocio.ConsultaInformacoesAssociadasBalanca(e.Balanca, "selecionarInfoNutriAlteradasAssociadasTX");
+						(sender as DadosRedeFast).InformacoesNutricionaisExcluidasBalanca = informacaoNutricionalNegocio.ConsultaInformacaoAExcluir(e.Balanca, "selecionarInfoNutriExcluidasTX");
 					}
 				}
-				if (list != null)
+				if (informacoesNutricionais != null)
 				{
-					informacaoNutricionalNegocio.AtualizaValoresDiarios(ref list);
+					informacaoNutricionalNegocio.AtualizaValoresDiarios(ref informacoesNutricionais);
 				}
-				(sender as DadosRedeFast).InformacoesNutricionaisBalanca = list;
+				(sender as DadosRedeFast).InformacoesNutricionaisBalanca = informacoesNutricionais;
 			}
 		}
 	}
