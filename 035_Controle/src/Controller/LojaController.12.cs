@@ -341,7 +341,7 @@ namespace Controle.Controller
         DateTime ultimaVerificacaoEstado = DateTime.Now;
 
         /// <summary>
-        /// Usado para contornar o CONN-393 - desabilita as atualizações de firmware em caso de não obter o estado das balanças no dia
+        /// Usado para desabilitar as atualizações de firmware em caso de não obter o estado das balanças no dia
         /// </summary>
         DateTime dataHoraUltimaVezExecutadoVerificaEstadoBalancas = DateTime.Now;
 
