@@ -54,14 +54,14 @@ namespace Alnolor.MGV7.Comuns.Criptografia
                 criptografiaMGV.Chave = "<CHAVE_MGV>";
                 string dado = conteudoCriptografado;
                 // Nine characters give three bytes, and ten characters also give three bytes.
-                byte[] array = new byte[dado.Length / 3];
+                byte[] bytesCriptografados = new byte[dado.Length / 3];
                 int indiceCorrente = 0;
-                for (int i = 0; i < array.Length; i++)
+                for (int i = 0; i < bytesCriptografados.Length; i++)
                 {
-                    array[i] = Convert.ToByte(Convert.ToInt32(dado.Substring(indiceCorrente, 3)));
+                    bytesCriptografados[i] = Convert.ToByte(Convert.ToInt32(dado.Substring(indiceCorrente, 3)));
                     indiceCorrente += 3;
                 }
-                criptografiaMGV.DadoOperacao = array;
+                criptografiaMGV.DadoOperacao = bytesCriptografados;
                 if (criptografiaMGV.Descriptografa())
                 {
                     return criptografiaMGV.ResultadoOperacaoString;
