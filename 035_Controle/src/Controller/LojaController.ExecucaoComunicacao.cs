@@ -495,15 +495,15 @@ namespace Controle.Controller
                 try
                 {
                     this.resultadoBalancasPrix.ForEach(
-                            delegate (Alnolor.MGV7.Comunicacao.Balancas.BalancaPrix obj)
+                            delegate (Alnolor.MGV7.Comunicacao.Balancas.BalancaPrix balanca)
                             {
-                                obj.InterrompeComunicacao = true;
+                                balanca.InterrompeComunicacao = true;
                             });
                     Thread.Sleep(500);
                     this.resultadoBalancasPrix.ForEach(
-                            delegate (Alnolor.MGV7.Comunicacao.Balancas.BalancaPrix obj)
+                            delegate (Alnolor.MGV7.Comunicacao.Balancas.BalancaPrix balanca)
                             {
-                                obj.Dispose();
+                                balanca.Dispose();
                             });
                     this.resultadoBalancasPrix.Clear();
                 }
