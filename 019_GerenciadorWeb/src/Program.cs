@@ -1,113 +1,54 @@
+using Alnolor.Componentes;
 using Alnolor.Componentes.Logger;
-using GerenciadorWeb.Controller;
 using System;
-using System.ComponentModel;
+using System.Diagnostics;
+using System.IO;
 using System.ServiceProcess;
+using System.Threading;
+using System.Windows.Forms;
+using GerenciadorWeb.Controller;
+using Alnolor.MGV7.Comuns.Utils;
 
 namespace GerenciadorWeb
 {
-    /// <summary>
-    /// Windows service host. Start and continue call the controller's Inicializa, while stop, pause
-    /// and shutdown call Encerra.
-    /// </summary>
-    public class srvGerenciadorWeb : ServiceBase
+    static class Program
     {
-        private IContainer components;
-
-        public srvGerenciadorWeb()
+        static void Main()
         {
-            InitializeComponent();
-        }
+            // This is set before anything opens a connection, so a missing controlled database
+            // raises an exception.
+            ControleConexoesBancos.Objeto.GerarExcecaoSeFaltarBancoControlado = true;
+            Logger.VersaoApp = "7.5.21";
+            Logger.NomeAplicacao = "GerenciadorWeb";
+            Logger.RealizaLimpezaLogsAoLogar = false;
+            Funcoes.AssociaTraducaoLogger();
+            AppDataHelper.IsRunningAsService = true;
+            InformacoesMGV.VerificaSeEModoCentral();
 
-        /// <summary>
-        /// Exceptions are logged to the text file and rethrown, so the service fails to start
-        /// when Inicializa throws.
-        /// </summary>
-        protected override void OnStart(string[] args)
-        {
-            try
+            Application.ThreadException += new ThreadExceptionEventHandler(ApplicationThreadException);
+
+            // The program runs as a service unless a debugger is attached or the marker file
+            // exists. In that case it starts the controller directly in the console.
+            if (!Debugger.IsAttached && !File.Exists("C:\\GW.CMD"))
+            {
+                ServiceBase.Run(
+                    new ServiceBase[]
+                    {
+                        new srvGerenciadorWeb()
+                    });
+            }
+            else
             {
                 LojasController.Instancia.Inicializa();
-            }
-            catch (Exception ex)
-            {
-                LoggerApp.GeraLogTXT(System.Reflection.MethodBase.GetCurrentMethod().Name, this.GetType().Name, ex.Message, CategoriaLogAplicacao.Erro);
-                throw;
+
+                // Blocks until a key is pressed. Encerra is never called on this path.
+                Console.ReadKey();
             }
         }
 
-        protected override void OnStop()
+        private static void ApplicationThreadException(object sender, ThreadExceptionEventArgs e)
         {
-            try
-            {
-                LojasController.Instancia.Encerra();
-            }
-            catch (Exception ex)
-            {
-                LoggerApp.GeraLogTXT(System.Reflection.MethodBase.GetCurrentMethod().Name, this.GetType().Name, ex.Message, CategoriaLogAplicacao.Erro);
-            }
-        }
-
-        /// <summary>
-        /// Pause stops the controller completely, so OnContinue has to initialise it again from
-        /// scratch.
-        /// </summary>
-        protected override void OnPause()
-        {
-            try
-            {
-                LojasController.Instancia.Encerra();
-            }
-            catch (Exception ex)
-            {
-                LoggerApp.GeraLogTXT(System.Reflection.MethodBase.GetCurrentMethod().Name, this.GetType().Name, ex.Message, CategoriaLogAplicacao.Erro);
-            }
-        }
-
-        protected override void OnContinue()
-        {
-            try
-            {
-                LojasController.Instancia.Inicializa();
-            }
-            catch (Exception ex)
-            {
-                LoggerApp.GeraLogTXT(System.Reflection.MethodBase.GetCurrentMethod().Name, this.GetType().Name, ex.Message, CategoriaLogAplicacao.Erro);
-                throw;
-            }
-        }
-
-        protected override void OnShutdown()
-        {
-            try
-            {
-                LojasController.Instancia.Encerra();
-            }
-            catch (Exception ex)
-            {
-                LoggerApp.GeraLogTXT(System.Reflection.MethodBase.GetCurrentMethod().Name, this.GetType().Name, ex.Message, CategoriaLogAplicacao.Erro);
-            }
-            finally
-            {
-                // The base shutdown still runs when Encerra throws.
-                base.OnShutdown();
-            }
-        }
-
-        protected override void Dispose(bool disposing)
-        {
-            if (disposing && (components != null))
-            {
-                components.Dispose();
-            }
-            base.Dispose(disposing);
-        }
-
-        private void InitializeComponent()
-        {
-            this.CanPauseAndContinue = true;
-            this.CanShutdown = true;
-            this.ServiceName = "srvGerenciadorWeb";
+            LoggerApp.GeraLogTXT(System.Reflection.MethodBase.GetCurrentMethod().Name, "Program.cs", e.Exception.Message + " - " + e.Exception.StackTrace, CategoriaLogAplicacao.Erro);
         }
     }
 }
