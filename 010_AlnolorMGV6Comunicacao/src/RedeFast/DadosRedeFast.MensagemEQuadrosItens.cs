@@ -134,16 +134,16 @@ namespace Alnolor.MGV6.Comunicacao.RedeFast
                 // each description, whatever TipoDescritivo says.
                 HeaderFast.QtdCharDescritivo = 50;
                 HeaderFast.QtdCharNovoDescritivo = 70;
-                object numArray1 = new byte[Marshal.SizeOf(structure)];
+                object bytesIniciais = new byte[Marshal.SizeOf(structure)];
                 // The new frame is filled with ASCII '0' (byte 48) before the struct is loaded
                 // from it. Any field the loop does not write then goes out as zeros, not as binary
                 // nulls.
-                Metodos.MemSet((byte[]) numArray1, (byte) 48);
+                Metodos.MemSet((byte[]) bytesIniciais, (byte) 48);
                 object obj = structure;
                 // The zero-filled bytes are loaded into the struct on every pass. This resets
                 // every field, so nothing from the previous item carries over into fields this
                 // item leaves unwritten.
-                Metodos.ByteArrayToStructure((byte[]) numArray1, ref obj);
+                Metodos.ByteArrayToStructure((byte[]) bytesIniciais, ref obj);
                 structure = (BalancaStructs.ItemFrameNewDescription) obj;
                 // The item code is left-padded to 6 digits, so "42" becomes "000042". Only the
                 // first 6 bytes are copied into the code field.
@@ -187,35 +187,35 @@ namespace Alnolor.MGV6.Comunicacao.RedeFast
                         itemTO.PrecoPromocional = 0M;
                     }
                 }
-                int num = 0;
-                int num2 = 0;
+                int preco = 0;
+                int precoPromocional = 0;
                 if (ConfiguracaoAplicacao.TrabalharCentavos)
                 {
                     // The decimal price becomes an integer count of cents, and the cast drops
                     // anything below a cent. For example, 12.345 × 100 = 1234.5, which is sent as
                     // 1234. A value outside the int range throws OverflowException.
-                    num = (int)(itemTO.Preco * 100);
-                    num2 = (int)(itemTO.PrecoPromocional * 100);
+                    preco = (int)(itemTO.Preco * 100);
+                    precoPromocional = (int)(itemTO.PrecoPromocional * 100);
                 }
                 else
                 {
                     // Without cents, the fractional part is dropped, so 12.99 is sent as 12.
-                    num = (int)itemTO.Preco;
-                    num2 = (int)itemTO.PrecoPromocional;
+                    preco = (int)itemTO.Preco;
+                    precoPromocional = (int)itemTO.PrecoPromocional;
                 }
-                // Only the first price is replaced by the chosen effective price. num2 keeps the
+                // Only the first price is replaced by the chosen effective price. precoPromocional keeps the
                 // raw promotional value and goes into the second price field.
-                num = SelectEffectivePrice(num, num2);
-                string text2 = string.Format("{0:F0}", num);
-                byte[] buffer2 = Metodos.ConvertStringToByteList(text2);
+                preco = SelectEffectivePrice(preco, precoPromocional);
+                string textoPreco = string.Format("{0:F0}", preco);
+                byte[] buffer2 = Metodos.ConvertStringToByteList(textoPreco);
                 ScaleFileLoader.CopyArrayToPointer(structure.PrimeiroPreco.Preco, buffer2, buffer2.Length);
 
-                string strprmpcional= string.Format("{0:F0}", num2);
+                string strprmpcional= string.Format("{0:F0}", precoPromocional);
                 byte[] bytePrmocional = Metodos.ConvertStringToByteList(strprmpcional);
                 ScaleFileLoader.CopyArrayToPointer(structure.SegundoPreco.Preco, bytePrmocional, bytePrmocional.Length);
 
-                string text4 = string.Format("{0:F0}", itemTO.DiasValidade);
-                byte[] buffer3 = Metodos.ConvertStringToByteList(text4);
+                string textoValidade = string.Format("{0:F0}", itemTO.DiasValidade);
+                byte[] buffer3 = Metodos.ConvertStringToByteList(textoValidade);
                 ScaleFileLoader.CopyArrayToPointer(structure.Validade.DiasValidade, buffer3, buffer3.Length);
                 structure.TipoProduto = ScaleFileLoader.IntToAsciiDigit((int)itemTO.TipoVenda);
                 // The first character of IndicadorUso is sent as a single byte. An empty string
@@ -230,8 +230,8 @@ namespace Alnolor.MGV6.Comunicacao.RedeFast
                 string str2 = itemTO.Lote.Trim().PadLeft(12, '0');
                 byte[] buffer4 = Metodos.ConvertStringToByteList(str2);
                 ScaleFileLoader.CopyArrayToPointer(structure.Lote.NumeroLote, buffer4, buffer4.Length);
-                string text3 = GetItemSaleCode(itemTO);
-                byte[] buffer5 = Metodos.ConvertStringToByteList(text3);
+                string codigoVenda = GetItemSaleCode(itemTO);
+                byte[] buffer5 = Metodos.ConvertStringToByteList(codigoVenda);
                 ScaleFileLoader.CopyArrayToPointer(structure.DataLoteValidade.DataLoteValidade, buffer5, buffer5.Length);
                 string str3 = string.Format("{0:F0}", itemTO.CodSom);
                 numArray = Metodos.ConvertStringToByteList(str3);
@@ -360,29 +360,29 @@ namespace Alnolor.MGV6.Comunicacao.RedeFast
                         itemTO.PrecoPromocional = 0M;
                     }
                 }
-                int num = 0;
-                int num2 = 0;
+                int preco = 0;
+                int precoPromocional = 0;
                 if (ConfiguracaoAplicacao.TrabalharCentavos)
                 {
-                    num = (int)(itemTO.Preco * 100);
-                    num2 = (int)(itemTO.PrecoPromocional * 100);
+                    preco = (int)(itemTO.Preco * 100);
+                    precoPromocional = (int)(itemTO.PrecoPromocional * 100);
                 }
                 else
                 {
-                    num = (int)itemTO.Preco;
-                    num2 = (int)itemTO.PrecoPromocional;
+                    preco = (int)itemTO.Preco;
+                    precoPromocional = (int)itemTO.PrecoPromocional;
                 }
-                num = SelectEffectivePrice(num, num2);
-                string text2 = string.Format("{0:F0}", num);
-                byte[] buffer2 = Metodos.ConvertStringToByteList(text2);
+                preco = SelectEffectivePrice(preco, precoPromocional);
+                string textoPreco = string.Format("{0:F0}", preco);
+                byte[] buffer2 = Metodos.ConvertStringToByteList(textoPreco);
                 ScaleFileLoader.CopyArrayToPointer(structure.PrimeiroPreco.Preco, buffer2, buffer2.Length);
 
-                string strprmpcional = string.Format("{0:F0}", num2);
+                string strprmpcional = string.Format("{0:F0}", precoPromocional);
                 byte[] bytePrmocional = Metodos.ConvertStringToByteList(strprmpcional);
                 ScaleFileLoader.CopyArrayToPointer(structure.SegundoPreco.Preco, bytePrmocional, bytePrmocional.Length);
 
-                string text4 = string.Format("{0:F0}", itemTO.DiasValidade);
-                byte[] buffer3 = Metodos.ConvertStringToByteList(text4);
+                string textoValidade = string.Format("{0:F0}", itemTO.DiasValidade);
+                byte[] buffer3 = Metodos.ConvertStringToByteList(textoValidade);
                 ScaleFileLoader.CopyArrayToPointer(structure.Validade.DiasValidade, buffer3, buffer3.Length);
                 structure.TipoProduto = ScaleFileLoader.IntToAsciiDigit((int)itemTO.TipoVenda);
                 structure.IndicadorUso = (byte)itemTO.IndicadorUso[0];
@@ -393,8 +393,8 @@ namespace Alnolor.MGV6.Comunicacao.RedeFast
                 string str2 = itemTO.Lote.Trim().PadLeft(12, '0');
                 byte[] buffer4 = Metodos.ConvertStringToByteList(str2);
                 ScaleFileLoader.CopyArrayToPointer(structure.Lote.NumeroLote, buffer4, buffer4.Length);
-                string text3 = GetItemSaleCode(itemTO);
-                byte[] buffer5 = Metodos.ConvertStringToByteList(text3);
+                string codigoVenda = GetItemSaleCode(itemTO);
+                byte[] buffer5 = Metodos.ConvertStringToByteList(codigoVenda);
                 ScaleFileLoader.CopyArrayToPointer(structure.DataLoteValidade.DataLoteValidade, buffer5, buffer5.Length);
                 // D5 writes all five digits: 7 becomes "00007". Fields formatted with F0 write
                 // only the significant digits, and the rest of the field keeps the '0' fill.
@@ -471,7 +471,7 @@ namespace Alnolor.MGV6.Comunicacao.RedeFast
             byte[] numArray = null;
             BalancaStructs.ItemFrameShort structure = new BalancaStructs.ItemFrameShort();
 
-            List<byte[]> list2 = new List<byte[]>();
+            List<byte[]> listaRetorno = new List<byte[]>();
             HeaderFast.QtdCharFrameItens = Marshal.SizeOf(structure);
 
             if (ParametrosBalanca.TipoDescritivo == TipoDescritivoItemEnum.DescritivoCompleto)
@@ -486,11 +486,11 @@ namespace Alnolor.MGV6.Comunicacao.RedeFast
                     HeaderFast.QtdCharDescritivo += 25;
                 }
 
-                object numArray3 = new byte[Marshal.SizeOf(structure)];
-                Metodos.MemSet((byte[])numArray3, 0x30);
-                object obj2 = structure;
-                Metodos.ByteArrayToStructure((byte[])numArray3, ref obj2);
-                structure = (BalancaStructs.ItemFrameShort)obj2;
+                object bytesIniciais = new byte[Marshal.SizeOf(structure)];
+                Metodos.MemSet((byte[])bytesIniciais, 0x30);
+                object objetoEstrutura = structure;
+                Metodos.ByteArrayToStructure((byte[])bytesIniciais, ref objetoEstrutura);
+                structure = (BalancaStructs.ItemFrameShort)objetoEstrutura;
                 string s = itemTO.Codigo.Trim().PadLeft(6, '0');
 
                 numArray = Metodos.ConvertStringToByteList(s);
@@ -516,27 +516,27 @@ namespace Alnolor.MGV6.Comunicacao.RedeFast
                         itemTO.PrecoPromocional = 0M;
                     }
                 }
-                int num = 0;
-                int num2 = 0;
+                int preco = 0;
+                int precoPromocional = 0;
                 if (ConfiguracaoAplicacao.TrabalharCentavos)
                 {
-                    num = (int)(itemTO.Preco * 100);
-                    num2 = (int)(itemTO.PrecoPromocional * 100);
+                    preco = (int)(itemTO.Preco * 100);
+                    precoPromocional = (int)(itemTO.PrecoPromocional * 100);
                 }
                 else
                 {
-                    num = (int)itemTO.Preco;
-                    num2 = (int)itemTO.PrecoPromocional;
+                    preco = (int)itemTO.Preco;
+                    precoPromocional = (int)itemTO.PrecoPromocional;
                 }
 
                 // Only the effective price is sent, because this frame has no second price field.
-                num = SelectEffectivePrice(num, num2);
-                string text3 = string.Format("{0:F0}", num);
-                byte[] buffer3 = Metodos.ConvertStringToByteList(text3);
+                preco = SelectEffectivePrice(preco, precoPromocional);
+                string textoPreco = string.Format("{0:F0}", preco);
+                byte[] buffer3 = Metodos.ConvertStringToByteList(textoPreco);
                 ScaleFileLoader.CopyArrayToPointer(structure.PrimeiroPreco.Preco, buffer3, buffer3.Length);
 
-                string text5 = string.Format("{0:F0}", itemTO.DiasValidade);
-                byte[] buffer4 = Metodos.ConvertStringToByteList(text5);
+                string textoValidade = string.Format("{0:F0}", itemTO.DiasValidade);
+                byte[] buffer4 = Metodos.ConvertStringToByteList(textoValidade);
                 ScaleFileLoader.CopyArrayToPointer(structure.Validade.DiasValidade, buffer4, buffer4.Length);
                 structure.TipoProduto = ScaleFileLoader.IntToAsciiDigit((int)itemTO.TipoVenda);
                 structure.IndicadorUso = (byte)itemTO.IndicadorUso[0];
@@ -548,23 +548,23 @@ namespace Alnolor.MGV6.Comunicacao.RedeFast
                 string val = GetItemSaleCode(itemTO);
                 byte[] buffer6 = Metodos.ConvertStringToByteList(val);
                 ScaleFileLoader.CopyArrayToPointer(structure.DataLoteValidade.DataLoteValidade, buffer6, buffer6.Length);
-                string text7 = string.Format("{0:D5}", itemTO.CodSom);
-                buffer6 = Metodos.ConvertStringToByteList(text7);
+                string textoCodigo = string.Format("{0:D5}", itemTO.CodSom);
+                buffer6 = Metodos.ConvertStringToByteList(textoCodigo);
                 ScaleFileLoader.CopyArrayToPointer(structure.Som.CodigoSom, buffer6, buffer6.Length);
-                text7 = string.Format("{0:F0}", itemTO.CodInfoExtra);
-                buffer6 = Metodos.ConvertStringToByteList(text7);
+                textoCodigo = string.Format("{0:F0}", itemTO.CodInfoExtra);
+                buffer6 = Metodos.ConvertStringToByteList(textoCodigo);
                 ScaleFileLoader.CopyArrayToPointer(structure.InfoExtra.CodigoInfoExtra, buffer6, buffer6.Length);
-                text7 = string.Format("{0:D5}", itemTO.CodImagem);
-                buffer6 = Metodos.ConvertStringToByteList(text7);
+                textoCodigo = string.Format("{0:D5}", itemTO.CodImagem);
+                buffer6 = Metodos.ConvertStringToByteList(textoCodigo);
                 ScaleFileLoader.CopyArrayToPointer(structure.Imagem.CodigoImagem, buffer6, buffer6.Length);
-                text7 = string.Format("{0:F0}", itemTO.CodInfoNutricional);
-                buffer6 = Metodos.ConvertStringToByteList(text7);
+                textoCodigo = string.Format("{0:F0}", itemTO.CodInfoNutricional);
+                buffer6 = Metodos.ConvertStringToByteList(textoCodigo);
                 ScaleFileLoader.CopyArrayToPointer(structure.InfoNutricional.CodInfoNutricional, buffer6, buffer6.Length);
-                text7 = string.Format("{0:F0}", itemTO.CodTara);
-                buffer6 = Metodos.ConvertStringToByteList(text7);
+                textoCodigo = string.Format("{0:F0}", itemTO.CodTara);
+                buffer6 = Metodos.ConvertStringToByteList(textoCodigo);
                 ScaleFileLoader.CopyArrayToPointer(structure.Tara.CodigoTara, buffer6, buffer6.Length);
-                text7 = string.Format("{0:D5}", itemTO.CodFornecedor);
-                buffer6 = Metodos.ConvertStringToByteList(text7);
+                textoCodigo = string.Format("{0:D5}", itemTO.CodFornecedor);
+                buffer6 = Metodos.ConvertStringToByteList(textoCodigo);
                 ScaleFileLoader.CopyArrayToPointer(structure.Fornecedor.CodigoFornecedor, buffer6, buffer6.Length);
                 
                 byte[] myPackage = Metodos.StructureToByteArray(structure);
@@ -592,9 +592,9 @@ namespace Alnolor.MGV6.Comunicacao.RedeFast
                         HeaderFast.QtdCharDescritivo += 25;
                     }
                 }
-                list2.Add(myPackage);
+                listaRetorno.Add(myPackage);
             }
-            return list2;
+            return listaRetorno;
         }
         #endregion Metodos
     }
