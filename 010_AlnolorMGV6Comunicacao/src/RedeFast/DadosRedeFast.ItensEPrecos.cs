@@ -51,8 +51,8 @@ namespace Alnolor.MGV6.Comunicacao.RedeFast
                 System.Buffer.BlockCopy(inBytes, 25, inBytes, 0, 25);
                 System.Array.Resize(ref inBytes, 25);
                 ScaleFileLoader.CopyArrayToPointer(&itemFrame.aln.amb, inBytes, 25);
-                string text20000 = Funcoes.RemoverAcentos(itemTO.DescricaoParaComunicacao20000, TipoRemocaoAcentuacao);
-                var isBytes = Metodos.ConvertStringToByteList(text20000);
+                string descricao20000 = Funcoes.RemoverAcentos(itemTO.DescricaoParaComunicacao20000, TipoRemocaoAcentuacao);
+                var isBytes = Metodos.ConvertStringToByteList(descricao20000);
                 ScaleFileLoader.CopyArrayToPointer(&itemFrame.alo.ami, isBytes, 35);
                 // Same split as the short description, with 35-byte lines: bytes 35..69 become the
                 // second line. The converted text must be at least 70 bytes long, or BlockCopy
@@ -74,30 +74,30 @@ namespace Alnolor.MGV6.Comunicacao.RedeFast
                     itemTO.Preco = decimal.Zero;
                     itemTO.PrecoPromocional = decimal.Zero;
                 }
-                int num;
-                int num2;
+                int preco;
+                int precoPromocional;
                 if (this.ConfiguracaoAplicacao.TrabalharCentavos)
                 {
                     // TrabalharCentavos treats the decimal as currency units and sends cents, so
                     // 12.34 becomes 1234. Otherwise the value is cast directly and any fraction is
                     // truncated, so 12.99 becomes 12.
-                    num = (int)(itemTO.Preco * new decimal(100));
-                    num2 = (int)(itemTO.PrecoPromocional * new decimal(100));
+                    preco = (int)(itemTO.Preco * new decimal(100));
+                    precoPromocional = (int)(itemTO.PrecoPromocional * new decimal(100));
                 }
                 else
                 {
-                    num = (int)itemTO.Preco;
-                    num2 = (int)itemTO.PrecoPromocional;
+                    preco = (int)itemTO.Preco;
+                    precoPromocional = (int)itemTO.PrecoPromocional;
                 }
-                // Only num is replaced by the effective price. num2 still holds the raw
+                // Only preco is replaced by the effective price. precoPromocional still holds the raw
                 // promotional price and is written to its own field below.
-                num = this.SelectEffectivePrice(num, num2);
-                byte[] array2 = Metodos.ConvertStringToByteList(string.Format(EmbeddedTextResources.GetString(-1740984454), num));
-                ScaleFileLoader.CopyArrayToPointer(&itemFrame.akl.aly, array2, array2.Length);
-                byte[] array3 = Metodos.ConvertStringToByteList(string.Format(EmbeddedTextResources.GetString(-1740984454), num2));
-                ScaleFileLoader.CopyArrayToPointer(&itemFrame.alj.amc, array3, array3.Length);
-                byte[] array4 = Metodos.ConvertStringToByteList(string.Format(EmbeddedTextResources.GetString(-1740984962), itemTO.DiasValidade));
-                ScaleFileLoader.CopyArrayToPointer(&itemFrame.ako.aml, array4, array4.Length);
+                preco = this.SelectEffectivePrice(preco, precoPromocional);
+                byte[] bytesPreco = Metodos.ConvertStringToByteList(string.Format(EmbeddedTextResources.GetString(-1740984454), preco));
+                ScaleFileLoader.CopyArrayToPointer(&itemFrame.akl.aly, bytesPreco, bytesPreco.Length);
+                byte[] bytesPrecoPromocional = Metodos.ConvertStringToByteList(string.Format(EmbeddedTextResources.GetString(-1740984454), precoPromocional));
+                ScaleFileLoader.CopyArrayToPointer(&itemFrame.alj.amc, bytesPrecoPromocional, bytesPrecoPromocional.Length);
+                byte[] bytesValidade = Metodos.ConvertStringToByteList(string.Format(EmbeddedTextResources.GetString(-1740984962), itemTO.DiasValidade));
+                ScaleFileLoader.CopyArrayToPointer(&itemFrame.ako.aml, bytesValidade, bytesValidade.Length);
                 itemFrame.akm = ScaleFileLoader.IntToAsciiDigit((int)itemTO.TipoVenda);
                 if (string.IsNullOrEmpty(itemTO.IndicadorUso))
                 {
@@ -110,62 +110,61 @@ namespace Alnolor.MGV6.Comunicacao.RedeFast
                 itemFrame.aks = ScaleFileLoader.BoolToAsciiDigit(itemTO.AtivaImprDataValidade);
                 itemFrame.alk = ScaleFileLoader.BoolToAsciiDigit(itemTO.SolicitaFornecedorNaBalanca);
                 itemFrame.all = ScaleFileLoader.BoolToAsciiDigit(itemTO.SolicitaTaraOpereracao);
-                string text = this.GetItemSaleCode(itemTO);
-                byte[] array5 = Metodos.ConvertStringToByteList(text);
-                ScaleFileLoader.CopyArrayToPointer(&itemFrame.ala.alt, array5, array5.Length);
-                string text2 = itemTO.Lote.Trim().PadLeft(12, '0');
-                byte[] array6 = Metodos.ConvertStringToByteList(text2);
-                ScaleFileLoader.CopyArrayToPointer(&itemFrame.alb.alu, array6, array6.Length);
-                string text3 = string.Format(EmbeddedTextResources.GetString(-1740984454), itemTO.CodSom);
-                byte[] array7 = Metodos.ConvertStringToByteList(text3);
-                ScaleFileLoader.CopyArrayToPointer(&itemFrame.akq.amn, array7, array7.Length);
-                string text4 = string.Format(EmbeddedTextResources.GetString(-1740984454), itemTO.CodInfoExtra);
-                byte[] array8 = Metodos.ConvertStringToByteList(text4);
-                ScaleFileLoader.CopyArrayToPointer(&itemFrame.akv.alz, array8, array8.Length);
-                string text5 = string.Format(EmbeddedTextResources.GetString(-1740984454), itemTO.CodImagem);
-                byte[] array9 = Metodos.ConvertStringToByteList(text5);
-                ScaleFileLoader.CopyArrayToPointer(&itemFrame.akw.alv, array9, array9.Length);
-                string text6 = string.Format(EmbeddedTextResources.GetString(-1740984454), itemTO.CodInfoNutricional);
-                byte[] array10 = Metodos.ConvertStringToByteList(text6);
-                ScaleFileLoader.CopyArrayToPointer(&itemFrame.akx.amg, array10, array10.Length);
-                string text7 = string.Format(EmbeddedTextResources.GetString(-1740984454), itemTO.CodTara);
-                byte[] array11 = Metodos.ConvertStringToByteList(text7);
-                ScaleFileLoader.CopyArrayToPointer(&itemFrame.aky.amj, array11, array11.Length);
-                string text8 = string.Format(EmbeddedTextResources.GetString(-1740984454), itemTO.CodFornecedor);
-                byte[] array12 = Metodos.ConvertStringToByteList(text8);
-                ScaleFileLoader.CopyArrayToPointer(&itemFrame.akz.amh, array12, array12.Length);
-                string text9 = string.Format(EmbeddedTextResources.GetString(-1740984454), itemTO.CodConservacao);
-                byte[] array13 = Metodos.ConvertStringToByteList(text9);
-                ScaleFileLoader.CopyArrayToPointer(&itemFrame.alc.alr, array13, array13.Length);
-                string text10 = string.Format(EmbeddedTextResources.GetString(-1740984454), itemTO.CodFracionador);
-                byte[] array14 = Metodos.ConvertStringToByteList(text10);
-                ScaleFileLoader.CopyArrayToPointer(&itemFrame.ald.ame, array14, array14.Length);
-                string text11 = string.Format(EmbeddedTextResources.GetString(-1740984454), itemTO.CodCampoExtra1);
-                byte[] array15 = Metodos.ConvertStringToByteList(text11);
-                ScaleFileLoader.CopyArrayToPointer(&itemFrame.ale.amm, array15, array15.Length);
-                string text12 = string.Format(EmbeddedTextResources.GetString(-1740984454), itemTO.CodCampoExtra2);
-                byte[] array16 = Metodos.ConvertStringToByteList(text12);
-                ScaleFileLoader.CopyArrayToPointer(&itemFrame.alf.als, array16, array16.Length);
-                string text13 = string.Format(EmbeddedTextResources.GetString(-1740984454), itemTO.CodCampoExtra3);
-                byte[] array17 = Metodos.ConvertStringToByteList(text13);
-                ScaleFileLoader.CopyArrayToPointer(&itemFrame.alg.alw, array17, array17.Length);
-                string text14 = string.Format(EmbeddedTextResources.GetString(-1740984454), itemTO.CodCampoExtra4);
-                byte[] array18 = Metodos.ConvertStringToByteList(text14);
-                ScaleFileLoader.CopyArrayToPointer(&itemFrame.alh.ama, array18, array18.Length);
-                string text15 = string.Format(EmbeddedTextResources.GetString(-1740984454), itemTO.CodMidia);
-                byte[] array19 = Metodos.ConvertStringToByteList(text15);
-                ScaleFileLoader.CopyArrayToPointer(&itemFrame.ali.amd, array19, array19.Length);
+                string codigoVenda = this.GetItemSaleCode(itemTO);
+                byte[] bytesCodigoVenda = Metodos.ConvertStringToByteList(codigoVenda);
+                ScaleFileLoader.CopyArrayToPointer(&itemFrame.ala.alt, bytesCodigoVenda, bytesCodigoVenda.Length);
+                string lote = itemTO.Lote.Trim().PadLeft(12, '0');
+                byte[] bytesLote = Metodos.ConvertStringToByteList(lote);
+                ScaleFileLoader.CopyArrayToPointer(&itemFrame.alb.alu, bytesLote, bytesLote.Length);
+                string codigoSom = string.Format(EmbeddedTextResources.GetString(-1740984454), itemTO.CodSom);
+                byte[] bytesSom = Metodos.ConvertStringToByteList(codigoSom);
+                ScaleFileLoader.CopyArrayToPointer(&itemFrame.akq.amn, bytesSom, bytesSom.Length);
+                string codigoInfoExtra = string.Format(EmbeddedTextResources.GetString(-1740984454), itemTO.CodInfoExtra);
+                byte[] bytesInfoExtra = Metodos.ConvertStringToByteList(codigoInfoExtra);
+                ScaleFileLoader.CopyArrayToPointer(&itemFrame.akv.alz, bytesInfoExtra, bytesInfoExtra.Length);
+                string codigoImagem = string.Format(EmbeddedTextResources.GetString(-1740984454), itemTO.CodImagem);
+                byte[] bytesImagem = Metodos.ConvertStringToByteList(codigoImagem);
+                ScaleFileLoader.CopyArrayToPointer(&itemFrame.akw.alv, bytesImagem, bytesImagem.Length);
+                string codigoInfoNutricional = string.Format(EmbeddedTextResources.GetString(-1740984454), itemTO.CodInfoNutricional);
+                byte[] bytesInfoNutricional = Metodos.ConvertStringToByteList(codigoInfoNutricional);
+                ScaleFileLoader.CopyArrayToPointer(&itemFrame.akx.amg, bytesInfoNutricional, bytesInfoNutricional.Length);
+                string codigoTara = string.Format(EmbeddedTextResources.GetString(-1740984454), itemTO.CodTara);
+                byte[] bytesTara = Metodos.ConvertStringToByteList(codigoTara);
+                ScaleFileLoader.CopyArrayToPointer(&itemFrame.aky.amj, bytesTara, bytesTara.Length);
+                string codigoFornecedor = string.Format(EmbeddedTextResources.GetString(-1740984454), itemTO.CodFornecedor);
+                byte[] bytesFornecedor = Metodos.ConvertStringToByteList(codigoFornecedor);
+                ScaleFileLoader.CopyArrayToPointer(&itemFrame.akz.amh, bytesFornecedor, bytesFornecedor.Length);
+                string codigoConservacao = string.Format(EmbeddedTextResources.GetString(-1740984454), itemTO.CodConservacao);
+                byte[] bytesConservacao = Metodos.ConvertStringToByteList(codigoConservacao);
+                ScaleFileLoader.CopyArrayToPointer(&itemFrame.alc.alr, bytesConservacao, bytesConservacao.Length);
+                string codigoFracionador = string.Format(EmbeddedTextResources.GetString(-1740984454), itemTO.CodFracionador);
+                byte[] bytesFracionador = Metodos.ConvertStringToByteList(codigoFracionador);
+                ScaleFileLoader.CopyArrayToPointer(&itemFrame.ald.ame, bytesFracionador, bytesFracionador.Length);
+                string codigoCampoExtra1 = string.Format(EmbeddedTextResources.GetString(-1740984454), itemTO.CodCampoExtra1);
+                byte[] bytesCampoExtra1 = Metodos.ConvertStringToByteList(codigoCampoExtra1);
+                ScaleFileLoader.CopyArrayToPointer(&itemFrame.ale.amm, bytesCampoExtra1, bytesCampoExtra1.Length);
+                string codigoCampoExtra2 = string.Format(EmbeddedTextResources.GetString(-1740984454), itemTO.CodCampoExtra2);
+                byte[] bytesCampoExtra2 = Metodos.ConvertStringToByteList(codigoCampoExtra2);
+                ScaleFileLoader.CopyArrayToPointer(&itemFrame.alf.als, bytesCampoExtra2, bytesCampoExtra2.Length);
+                string codigoCampoExtra3 = string.Format(EmbeddedTextResources.GetString(-1740984454), itemTO.CodCampoExtra3);
+                byte[] bytesCampoExtra3 = Metodos.ConvertStringToByteList(codigoCampoExtra3);
+                ScaleFileLoader.CopyArrayToPointer(&itemFrame.alg.alw, bytesCampoExtra3, bytesCampoExtra3.Length);
+                string codigoCampoExtra4 = string.Format(EmbeddedTextResources.GetString(-1740984454), itemTO.CodCampoExtra4);
+                byte[] bytesCampoExtra4 = Metodos.ConvertStringToByteList(codigoCampoExtra4);
+                ScaleFileLoader.CopyArrayToPointer(&itemFrame.alh.ama, bytesCampoExtra4, bytesCampoExtra4.Length);
+                string codigoMidia = string.Format(EmbeddedTextResources.GetString(-1740984454), itemTO.CodMidia);
+                byte[] bytesMidia = Metodos.ConvertStringToByteList(codigoMidia);
+                ScaleFileLoader.CopyArrayToPointer(&itemFrame.ali.amd, bytesMidia, bytesMidia.Length);
                 // These repeat the writes made earlier for alk and all and give the same result.
                 itemFrame.alk = ScaleFileLoader.BoolToAsciiDigit(itemTO.SolicitaFornecedorNaBalanca);
                 itemFrame.all = ScaleFileLoader.BoolToAsciiDigit(itemTO.SolicitaTaraOpereracao);
-                byte[] array20 = Metodos.StructureToByteArray(itemFrame);
+                byte[] quadro = Metodos.StructureToByteArray(itemFrame);
                 // The buffer is sized to the frame length recorded in the header. Right now this
                 // equals the struct size set above.
-                Array.Resize<byte>(ref array20, this.HeaderFast.QtdCharFrameItens);
+                Array.Resize<byte>(ref quadro, this.HeaderFast.QtdCharFrameItens);
                 // The counters change only when TryAppendData accepts the frame. The frame is
                 // still added to the returned list either way.
-                bool flag = this.TryAppendData(array20, false, 0);
-                if (flag)
+                if (this.TryAppendData(quadro, false, 0))
                 {
                     // A full load counts the frame as an item to transmit. An incremental load
                     // counts it as an altered item and also bumps the shared changed-data counter.
@@ -184,7 +183,7 @@ namespace Alnolor.MGV6.Comunicacao.RedeFast
                     this.HeaderFast.QtdCharDescritivo = 50;
                     this.HeaderFast.QtdCharNovoDescritivo = 70;
                 }
-                list.Add(array20);
+                list.Add(quadro);
             }
             return list;
         }
@@ -196,7 +195,7 @@ namespace Alnolor.MGV6.Comunicacao.RedeFast
         /// </summary>
         private string GetItemSaleCode(ItemTO itemTO)
         {
-            string text = string.Empty;
+            string codigoVenda = string.Empty;
             TipoVendaEnum tipoVenda = itemTO.TipoVenda;
 
             switch (tipoVenda)
@@ -204,7 +203,7 @@ namespace Alnolor.MGV6.Comunicacao.RedeFast
                 case TipoVendaEnum.AITV_PRECO_FIXO_KG:
                 case TipoVendaEnum.InputNoPreco:
 
-                    text = itemTO.CodEAN.Trim().PadLeft(12, '0');
+                    codigoVenda = itemTO.CodEAN.Trim().PadLeft(12, '0');
                     break;
                 
                 case TipoVendaEnum.AITV_PESO_GLACIAMENTO:
@@ -213,12 +212,10 @@ namespace Alnolor.MGV6.Comunicacao.RedeFast
                         {
                             // Convert.ToInt32 throws if a glazing Codigo is not numeric. If
                             // several entries match, the last one wins.
-                            bool flag = Convert.ToInt32(((AbstractTO)current).Codigo) == itemTO.CodGlaciamento;
-
-                            if (flag)
+                            if (Convert.ToInt32(((AbstractTO)current).Codigo) == itemTO.CodGlaciamento)
                             {
                                 // The percentage is sent in hundredths, so 12.5 becomes 1250.
-                                text = string.Format(EmbeddedTextResources.GetString(-1740984890), (int)(current.Percentual * new decimal(100)));
+                                codigoVenda = string.Format(EmbeddedTextResources.GetString(-1740984890), (int)(current.Percentual * new decimal(100)));
                             }
                         }
                         break;
@@ -227,7 +224,7 @@ namespace Alnolor.MGV6.Comunicacao.RedeFast
                 case TipoVendaEnum.AITV_CODIGO_ESPECIAL:
                 case TipoVendaEnum.AITV_PESO_VALOR_PRECO_FIXO:
 
-                    text = itemTO.CodEspecial.Trim().PadLeft(12, '0');
+                    codigoVenda = itemTO.CodEspecial.Trim().PadLeft(12, '0');
                     break;
                
                 default:
@@ -237,22 +234,18 @@ namespace Alnolor.MGV6.Comunicacao.RedeFast
             // Codes that are already zero-padded to 12 skip this step. The glazing text and the
             // empty default are padded with spaces, left-aligned for glazing and right-aligned
             // otherwise.
-            bool flag2 = text.Length < 12;
-
-            if (flag2)
+            if (codigoVenda.Length < 12)
             {
-                bool flag3 = itemTO.TipoVenda == TipoVendaEnum.AITV_PESO_GLACIAMENTO;
-
-                if (flag3)
+                if (itemTO.TipoVenda == TipoVendaEnum.AITV_PESO_GLACIAMENTO)
                 {
-                    text = text.Trim().PadRight(12, ' ');
+                    codigoVenda = codigoVenda.Trim().PadRight(12, ' ');
                 }
                 else
                 {
-                    text = text.Trim().PadLeft(12, ' ');
+                    codigoVenda = codigoVenda.Trim().PadLeft(12, ' ');
                 }
             }
-            return text;
+            return codigoVenda;
         }
 
         /// <summary>
@@ -274,8 +267,8 @@ namespace Alnolor.MGV6.Comunicacao.RedeFast
                 Metodos.ByteArrayToStructure(array, ref obj);
                 priceFrame = (BalancaStructs.lo)obj;
                 string codigo = ((AbstractTO)itemTO).Codigo.Trim().PadLeft(6, '0');
-                byte[] array2 = Metodos.ConvertStringToByteList(codigo);
-                ScaleFileLoader.CopyArrayToPointer(&priceFrame.bmv.bmx, array2, 6);
+                byte[] bytesCodigo = Metodos.ConvertStringToByteList(codigo);
+                ScaleFileLoader.CopyArrayToPointer(&priceFrame.bmv.bmx, bytesCodigo, 6);
 
                 if (itemTO.TipoVenda == TipoVendaEnum.AITV_PRECO_FIXO_KG)
                 {
@@ -289,35 +282,33 @@ namespace Alnolor.MGV6.Comunicacao.RedeFast
                     itemTO.PrecoPromocional = decimal.Zero;
                 }
 
-                int num;
-                int num2;
+                int preco;
+                int precoPromocional;
 
                 if (this.ConfiguracaoAplicacao.TrabalharCentavos)
                 {
-                    num = (int)(itemTO.Preco * new decimal(100));
-                    num2 = (int)(itemTO.PrecoPromocional * new decimal(100));
+                    preco = (int)(itemTO.Preco * new decimal(100));
+                    precoPromocional = (int)(itemTO.PrecoPromocional * new decimal(100));
                 }
                 else
                 {
-                    num = (int)itemTO.Preco;
-                    num2 = (int)itemTO.PrecoPromocional;
+                    preco = (int)itemTO.Preco;
+                    precoPromocional = (int)itemTO.PrecoPromocional;
                 }
-                num = this.SelectEffectivePrice(num, num2);
+                preco = this.SelectEffectivePrice(preco, precoPromocional);
 
-                string str = string.Format(EmbeddedTextResources.GetString(-1740984454), num);
-                byte[] array3 = Metodos.ConvertStringToByteList(str);
-                ScaleFileLoader.CopyArrayToPointer(&priceFrame.bmw.bmy, array3, array3.Length);
-                byte[] array4 = Metodos.StructureToByteArray(priceFrame);
-                bool flag = this.TryAppendData(array4, false, 0);
-
-                if (flag)
+                string str = string.Format(EmbeddedTextResources.GetString(-1740984454), preco);
+                byte[] bytesPreco = Metodos.ConvertStringToByteList(str);
+                ScaleFileLoader.CopyArrayToPointer(&priceFrame.bmw.bmy, bytesPreco, bytesPreco.Length);
+                byte[] quadro = Metodos.StructureToByteArray(priceFrame);
+                if (this.TryAppendData(quadro, false, 0))
                 {
                     this.HeaderFast.PrecosAlteradosTransmitir++;
                     this.HeaderFast.QtdCharFramePrecosAlterados = Marshal.SizeOf<BalancaStructs.lo>(priceFrame);
                     this.controleTransmissao.QTD_DADOS_ALTERADOS++;
                 }
 
-                list.Add(array4);
+                list.Add(quadro);
             }
 
             return list;
@@ -330,21 +321,16 @@ namespace Alnolor.MGV6.Comunicacao.RedeFast
         /// </summary>
         private int SelectEffectivePrice(int preco, int precoPromocional)
         {
-            int num = preco;
-            bool flag = this.ConfiguracaoAplicacao.PrecoPromocional == PrecoPromocionalEnum.Ativado;
-
-            if (flag)
+            int precoEfetivo = preco;
+            if (this.ConfiguracaoAplicacao.PrecoPromocional == PrecoPromocionalEnum.Ativado)
 
             {
-                bool flag2 = precoPromocional > 0 && precoPromocional < preco;
-
-                if (flag2)
+                if (precoPromocional > 0 && precoPromocional < preco)
                 {
-                    num = precoPromocional;
+                    precoEfetivo = precoPromocional;
                 }
             }
-            int result = num;
-            return result;
+            return precoEfetivo;
         }
 
         /// <summary>
@@ -365,18 +351,17 @@ namespace Alnolor.MGV6.Comunicacao.RedeFast
                 Metodos.ByteArrayToStructure(array, ref obj);
                 exclusionFrame = (BalancaStructs.po)obj;
                 string str = abstractTO.Codigo.Trim().PadLeft(6, '0');
-                byte[] array2 = Metodos.ConvertStringToByteList(str);
-                ScaleFileLoader.CopyArrayToPointer(&exclusionFrame.bwn.bwo, array2, 6);
-                byte[] array3 = Metodos.StructureToByteArray(exclusionFrame);
-                bool flag = this.TryAppendData(array3, false, 0);
-                if (flag)
+                byte[] bytesCodigo = Metodos.ConvertStringToByteList(str);
+                ScaleFileLoader.CopyArrayToPointer(&exclusionFrame.bwn.bwo, bytesCodigo, 6);
+                byte[] quadro = Metodos.StructureToByteArray(exclusionFrame);
+                if (this.TryAppendData(quadro, false, 0))
                 {
                     HeaderRedeFast header = this.HeaderFast;
                     header.ItensExcluir++;
                     this.HeaderFast.QtdCharFrameExclusaoItem = Marshal.SizeOf<BalancaStructs.po>(exclusionFrame);
                     this.controleTransmissao.QTD_DADOS_ALTERADOS++;
                 }
-                list.Add(array3);
+                list.Add(quadro);
             }
             return list;
         }
@@ -387,9 +372,7 @@ namespace Alnolor.MGV6.Comunicacao.RedeFast
         /// </summary>
         private void RequestBalancaData(OpcoesComunicacaoEnum opcao)
         {
-            bool flag = !this.dataPrepared;
-
-            if (flag)
+            if (!this.dataPrepared)
 
             {
                 this.dwe();
@@ -397,9 +380,7 @@ namespace Alnolor.MGV6.Comunicacao.RedeFast
                 this.PrecosItensBalanca = null;
                 this.ItensExcluidosBalanca = null;
                 this.GlaciadosBalanca = null;
-                bool flag2 = this.itemRequestHandler != null;
-
-                if (flag2)
+                if (this.itemRequestHandler != null)
                 {
                     OpcoesComunicacaoEnum opcaoComunicacao = opcao;
                     PedidoMessage pedidoMessage = new PedidoMessage(this.Balanca, ref opcaoComunicacao, this.ObjetoBalanca);
@@ -407,9 +388,7 @@ namespace Alnolor.MGV6.Comunicacao.RedeFast
                     // The data counts as prepared only if at least one item, price or deletion
                     // list came back and both parameters and glazing data are present.
                     this.dataPrepared = (this.ItensBalanca != null || this.PrecosItensBalanca != null || this.ItensExcluidosBalanca != null) && this.ParametrosBalanca != null && this.GlaciadosBalanca != null;
-                    bool flag3 = this.dataPrepared;
-
-                    if (flag3)
+                    if (this.dataPrepared)
                     {
                         // The handler may change OpcaoComunicacao through the message. The
                         // full-load flag follows the value it returns, not the value that was
@@ -433,27 +412,24 @@ namespace Alnolor.MGV6.Comunicacao.RedeFast
 
             if (this.ComunicacaoViaArquivo)
             {
-                int num = 0;
-                bool flag = this.ItensBalanca != null && this.exportHandler != null;
-                if (flag)
+                int quantidadeRegistros = 0;
+                if (this.ItensBalanca != null && this.exportHandler != null)
                 {
-                    num += this.ItensBalanca.Count;
-                    bool flag2 = opcaoComunicacao == OpcoesComunicacaoEnum.Completa;
-                    if (flag2)
+                    quantidadeRegistros += this.ItensBalanca.Count;
+                    if (opcaoComunicacao == OpcoesComunicacaoEnum.Completa)
                     {
-                        DadosExportacao obj = new DadosExportacao(EntidadeExportacaoEnum.REDEFAST_ITENS, this.ItensBalanca, this.PastaParaSalvarArquivosFTP, DadosExportacao.TipoExportacaoEnum.Completa, this.NCargaBalanca);
-                        this.exportHandler(this, obj);
+                        DadosExportacao dadosExportacao = new DadosExportacao(EntidadeExportacaoEnum.REDEFAST_ITENS, this.ItensBalanca, this.PastaParaSalvarArquivosFTP, DadosExportacao.TipoExportacaoEnum.Completa, this.NCargaBalanca);
+                        this.exportHandler(this, dadosExportacao);
                     }
                     else
                     {
-                        DadosExportacao obj2 = new DadosExportacao(EntidadeExportacaoEnum.REDEFAST_ITENS, this.ItensBalanca, this.PastaParaSalvarArquivosFTP, DadosExportacao.TipoExportacaoEnum.Alterados, this.NCargaBalanca);
-                        this.exportHandler(this, obj2);
+                        DadosExportacao dadosExportacao = new DadosExportacao(EntidadeExportacaoEnum.REDEFAST_ITENS, this.ItensBalanca, this.PastaParaSalvarArquivosFTP, DadosExportacao.TipoExportacaoEnum.Alterados, this.NCargaBalanca);
+                        this.exportHandler(this, dadosExportacao);
                     }
                 }
-                bool flag3 = this.PrecosItensBalanca != null && this.PrecosItensBalanca.Count > 0;
-                if (flag3)
+                if (this.PrecosItensBalanca != null && this.PrecosItensBalanca.Count > 0)
                 {
-                    num += this.PrecosItensBalanca.Count;
+                    quantidadeRegistros += this.PrecosItensBalanca.Count;
                     // BuildPriceBuffers also changes header and transmission counters here, even
                     // though the frames go to a file.
                     List<byte[]> source = this.BuildPriceBuffers();
@@ -467,27 +443,23 @@ namespace Alnolor.MGV6.Comunicacao.RedeFast
                 }
                 // The extra notification fires only when items or prices were counted. Note that
                 // items are counted only when an export handler exists.
-                bool flag4 = num != 0;
-                if (flag4)
+                if (quantidadeRegistros != 0)
                 {
-                    DadosExportacao obj3 = new DadosExportacao(EntidadeExportacaoEnum.REDEFAST_ITENS, this.ItensBalanca, this.PastaParaSalvarArquivosFTP, DadosExportacao.TipoExportacaoEnum.Alterados, this.NCargaBalanca);
-                    this.cnt(this, obj3);
+                    DadosExportacao dadosExportacao = new DadosExportacao(EntidadeExportacaoEnum.REDEFAST_ITENS, this.ItensBalanca, this.PastaParaSalvarArquivosFTP, DadosExportacao.TipoExportacaoEnum.Alterados, this.NCargaBalanca);
+                    this.cnt(this, dadosExportacao);
                 }
                 result = null;
             }
             else
             {
                 List<byte[]> list = new List<byte[]>();
-                bool flag5 = this.dataPrepared;
-                if (flag5)
+                if (this.dataPrepared)
                 {
-                    bool flag6 = this.controleTransmissao.PREPARAR_TX_ITEM_COMPLETO;
-                    if (flag6)
+                    if (this.controleTransmissao.PREPARAR_TX_ITEM_COMPLETO)
                     {
                         this.HeaderFast.LimparItens = true;
                     }
-                    bool flag7 = this.ItensBalanca != null && this.ItensBalanca.Count > 0;
-                    if (flag7)
+                    if (this.ItensBalanca != null && this.ItensBalanca.Count > 0)
                     {
                         // Exactly one item layout is chosen, in this priority: H7, then 20000
                         // descriptions, then flex, then the basic layout.
@@ -514,13 +486,11 @@ namespace Alnolor.MGV6.Comunicacao.RedeFast
                             }
                         }
                     }
-                    bool flag8 = this.PrecosItensBalanca != null && this.PrecosItensBalanca.Count > 0;
-                    if (flag8)
+                    if (this.PrecosItensBalanca != null && this.PrecosItensBalanca.Count > 0)
                     {
                         list.AddRange(this.BuildPriceBuffers());
                     }
-                    bool flag9 = list.Count > 0;
-                    if (flag9)
+                    if (list.Count > 0)
                     {
                         // The load number goes out either in the last packet or in the header now.
                         // In both cases it is marked for transmission.
@@ -559,9 +529,7 @@ namespace Alnolor.MGV6.Comunicacao.RedeFast
             if (comunicacaoViaArquivo)
             {
 
-                bool flag = this.ItensExcluidosBalanca != null && this.exportHandler != null;
-
-                if (flag)
+                if (this.ItensExcluidosBalanca != null && this.exportHandler != null)
                 {
 
                     DadosExportacao obj = new DadosExportacao(EntidadeExportacaoEnum.REDEFAST_ITENS, this.ItensExcluidosBalanca, this.PastaParaSalvarArquivosFTP, DadosExportacao.TipoExportacaoEnum.Excluidos, 0);
@@ -572,11 +540,9 @@ namespace Alnolor.MGV6.Comunicacao.RedeFast
             else
             {
                 List<byte[]> list = new List<byte[]>();
-                bool flag2 = this.dataPrepared;
-                if (flag2)
+                if (this.dataPrepared)
                 {
-                    bool flag3 = this.ItensExcluidosBalanca != null && this.ItensExcluidosBalanca.Count > 0;
-                    if (flag3)
+                    if (this.ItensExcluidosBalanca != null && this.ItensExcluidosBalanca.Count > 0)
                     {
                         list.AddRange(this.BuildExclusionBuffers());
                     }
@@ -702,40 +668,37 @@ namespace Alnolor.MGV6.Comunicacao.RedeFast
                 Metodos.ByteArrayToStructure(array, ref obj);
                 extraInfoFrame = (BalancaStructs.fc)obj;
                 string str = ((AbstractTO)informacaoExtraTO).Codigo.Trim().PadLeft(6, '0');
-                byte[] array2 = Metodos.ConvertStringToByteList(str);
-                ScaleFileLoader.CopyArrayToPointer(&extraInfoFrame.azp.azr, array2, 6);
+                byte[] bytesCodigo = Metodos.ConvertStringToByteList(str);
+                ScaleFileLoader.CopyArrayToPointer(&extraInfoFrame.azp.azr, bytesCodigo, 6);
                 i += 6;
-                int num = Math.Min(informacaoExtraTO.NumeroLinhas, this.LimiteLinhasIE);
+                int numeroLinhas = Math.Min(informacaoExtraTO.NumeroLinhas, this.LimiteLinhasIE);
                 // Without the extended (flex) layout at most 5 lines are sent, whatever
                 // LimiteLinhasIE allows.
-                bool flag = !this.PossuiDadosFlex && num > 5;
-                if (flag)
+                if (!this.PossuiDadosFlex && numeroLinhas > 5)
                 {
-                    num = 5;
+                    numeroLinhas = 5;
                 }
-                string str2 = string.Format(EmbeddedTextResources.GetString(-1740982105), num);
-                byte[] array3 = Metodos.ConvertStringToByteList(str2);
-                ScaleFileLoader.CopyArrayToPointer(&extraInfoFrame.azo.azt, array3, array3.Length);
-                i += array3.Length;
-                int num2 = num * 56;
+                string str2 = string.Format(EmbeddedTextResources.GetString(-1740982105), numeroLinhas);
+                byte[] bytesNumeroLinhas = Metodos.ConvertStringToByteList(str2);
+                ScaleFileLoader.CopyArrayToPointer(&extraInfoFrame.azo.azt, bytesNumeroLinhas, bytesNumeroLinhas.Length);
+                i += bytesNumeroLinhas.Length;
+                int tamanhoTexto = numeroLinhas * 56;
                 string str3 = Funcoes.RemoverAcentos(informacaoExtraTO.InformacaoExtra, this.TipoRemocaoAcentuacao);
-                byte[] array4 = Metodos.ConvertStringToByteList(str3);
-                bool flag2 = array4.Length != num2;
-                if (flag2)
+                byte[] bytesTexto = Metodos.ConvertStringToByteList(str3);
+                if (bytesTexto.Length != tamanhoTexto)
                 {
-                    // The text is cut or grown to exactly num lines of 56 bytes, so the copy below
+                    // The text is cut or grown to exactly numeroLinhas lines of 56 bytes, so the copy below
                     // always fills the whole text area. For example, 3 lines give 168 bytes.
-                    Array.Resize<byte>(ref array4, num2);
+                    Array.Resize<byte>(ref bytesTexto, tamanhoTexto);
                 }
-                ScaleFileLoader.CopyArrayToPointer(&extraInfoFrame.azq.azs, array4, num2);
-                i += num2;
-                byte[] array5 = Metodos.StructureToByteArray(extraInfoFrame);
+                ScaleFileLoader.CopyArrayToPointer(&extraInfoFrame.azq.azs, bytesTexto, tamanhoTexto);
+                i += tamanhoTexto;
+                byte[] quadro = Metodos.StructureToByteArray(extraInfoFrame);
                 // The frame is truncated to the bytes actually filled: 6 for the code, the width
-                // of the line-count field, and num * 56 for the text. Frames with fewer lines are
+                // of the line-count field, and numeroLinhas * 56 for the text. Frames with fewer lines are
                 // therefore shorter than the struct.
-                Array.Resize<byte>(ref array5, i);
-                bool flag3 = this.TryAppendData(array5, false, 0);
-                if (flag3)
+                Array.Resize<byte>(ref quadro, i);
+                if (this.TryAppendData(quadro, false, 0))
                 {
                     if (this.controleTransmissao.PREPARAR_TX_IE_COMPLETA)
                     {
@@ -750,7 +713,7 @@ namespace Alnolor.MGV6.Comunicacao.RedeFast
                     }
                     this.HeaderFast.QtdCharFrameInforExtra = 56;
                 }
-                list.Add(array5);
+                list.Add(quadro);
             }
             return list;
         }
