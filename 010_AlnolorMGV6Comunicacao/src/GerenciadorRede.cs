@@ -498,7 +498,7 @@ namespace Alnolor.MGV6.Comunicacao
                     dados[i++] = (byte)'n';
 
                     byte[] str = null;
-                    byte[] str4 = null;
+                    byte[] nCargaBcd = null;
                     for (int ind = 1;
                          ind <= 64;
                          ind++)
@@ -516,10 +516,10 @@ namespace Alnolor.MGV6.Comunicacao
                             str = Metodos.ConvertStringToByteList(CONSTANTES.NCARGA_ZERO);
                         }
 
-                        str4 = new byte[2];
-                        Metodos.AsciiToBcd(str, 2, str4);
+                        nCargaBcd = new byte[2];
+                        Metodos.AsciiToBcd(str, 2, nCargaBcd);
 
-                        System.Buffer.BlockCopy(str4, 0, dados, i, 2);
+                        System.Buffer.BlockCopy(nCargaBcd, 0, dados, i, 2);
                         i += 2;
                     }
                     this.AdicionaNaFilaDeTransmissao(dados, i);

@@ -87,8 +87,8 @@ internal sealed class ResponseFormatter : PTOL
         int cchMultiByte = 0;
         aMensagemPrep = null;
         // length must be at least 2, or this allocation throws.
-        byte[] numArray1 = new byte[length - 2];
-        Buffer.BlockCopy((Array)numArray, 2, (Array)numArray1, 0, length - 2);
+        byte[] dadosSemOpCode = new byte[length - 2];
+        Buffer.BlockCopy((Array)numArray, 2, (Array)dadosSemOpCode, 0, length - 2);
         char alvo = (char)numArray[0];
         // Commands starting with 'U' or 'W' go to their own builders instead of the base framing.
         switch (alvo)
@@ -102,7 +102,7 @@ internal sealed class ResponseFormatter : PTOL
             default:
                 this.OpCode = ((char)numArray[0]).ToString();
                 this.OpCode = this.OpCode + ((char)numArray[1]).ToString();
-                cchMultiByte = base.GeraMensagem(numArray1, out aMensagemPrep);
+                cchMultiByte = base.GeraMensagem(dadosSemOpCode, out aMensagemPrep);
                 break;
         }
         return cchMultiByte;

@@ -209,8 +209,8 @@ namespace Alnolor.MGV6.Comunicacao.RedeFast
 				{
 					numLinhas = 5;
 				}
-				string s2 = string.Format("{0:X2}", numLinhas);
-				bytesLinhas = global::Alnolor.Componentes.Metodos.ConvertStringToByteList(s2);
+				string textoLinhas = string.Format("{0:X2}", numLinhas);
+				bytesLinhas = global::Alnolor.Componentes.Metodos.ConvertStringToByteList(textoLinhas);
 				ScaleFileLoader.CopyArrayToPointer(&tX_CAMPOS_EXTRA_4.tLinhas.tNumLinhas, bytesLinhas, bytesLinhas.Length);
 				tamanhoFrame += bytesLinhas.Length;
 				// Content is a fixed 56 characters per line, so 3 lines give 168 bytes. Longer
@@ -420,17 +420,17 @@ namespace Alnolor.MGV6.Comunicacao.RedeFast
 			{
 				TeclasBalanca = new List<AbstractTO>();
 			}
-			List<byte[]> list2 = new List<byte[]>();
+			List<byte[]> quadros = new List<byte[]>();
 			// Scales with the 60-key keyboard use their own frame layout.
 			if (PossuiTeclado60)
 			{
-				list2.AddRange(BuildKeyboard60Buffers());
+				quadros.AddRange(BuildKeyboard60Buffers());
 			}
 			else
 			{
-				list2.AddRange(BuildKeyboardBuffers());
+				quadros.AddRange(BuildKeyboardBuffers());
 			}
-			return list2;
+			return quadros;
 		}
 
 		public List<AbstractTO> ImagensBalanca

@@ -63,9 +63,9 @@ namespace Alnolor.MGV6.Comunicacao.RedeFast
                 // the count field and the text length.
                 Int32 qtdLinhas = Math.Min(informaoExtra.NumeroLinhas, LimiteLinhasIE);
 
-                String buffer2 = String.Format(EmbeddedTextResources.GetString(-1740984454), qtdLinhas);
+                String textoQtdLinhas = String.Format(EmbeddedTextResources.GetString(-1740984454), qtdLinhas);
 
-                BufferInfoEncoded = ConvertStringToByteList(buffer2);
+                BufferInfoEncoded = ConvertStringToByteList(textoQtdLinhas);
 
                 ScaleFileLoader.CopyArrayToPointer(&item.cad.cai, BufferInfoEncoded, BufferInfoEncoded.Length);
 
@@ -75,9 +75,9 @@ namespace Alnolor.MGV6.Comunicacao.RedeFast
                 // QtdCharFrameInforExtra.
                 LenInfoReal = qtdLinhas * 56;
 
-                String buffer3 = Funcoes.RemoverAcentos(informaoExtra.InformacaoExtra, TipoRemocaoAcentuacao);
+                String textoInformacaoExtra = Funcoes.RemoverAcentos(informaoExtra.InformacaoExtra, TipoRemocaoAcentuacao);
 
-                Byte[] BufferInfoExtraTemp = ConvertStringToByteList(buffer3);
+                Byte[] BufferInfoExtraTemp = ConvertStringToByteList(textoInformacaoExtra);
                 // Forces the text to exactly qtdLinhas * 56 bytes. Array.Resize pads shorter text
                 // with zero bytes and drops anything past the last line.
                 if (BufferInfoExtraTemp.Length != LenInfoReal)

@@ -170,13 +170,11 @@ namespace Alnolor.MGV6.Comunicacao.RedeFast
                     // counts it as an altered item and also bumps the shared changed-data counter.
                     if (this.controleTransmissao.PREPARAR_TX_ITEM_COMPLETO)
                     {
-                        HeaderRedeFast header = this.HeaderFast;
-                        header.ItensTransmitir++;
+                        this.HeaderFast.ItensTransmitir++;
                     }
                     else
                     {
-                        HeaderRedeFast header2 = this.HeaderFast;
-                        header2.ItensAlteradosTransmitir++;
+                        this.HeaderFast.ItensAlteradosTransmitir++;
                         this.controleTransmissao.QTD_DADOS_ALTERADOS++;
                     }
                     this.HeaderFast.QtdCharFrameItens = Marshal.SizeOf<BalancaStructs.av>(itemFrame);
@@ -356,8 +354,7 @@ namespace Alnolor.MGV6.Comunicacao.RedeFast
                 byte[] quadro = Metodos.StructureToByteArray(exclusionFrame);
                 if (this.TryAppendData(quadro, false, 0))
                 {
-                    HeaderRedeFast header = this.HeaderFast;
-                    header.ItensExcluir++;
+                    this.HeaderFast.ItensExcluir++;
                     this.HeaderFast.QtdCharFrameExclusaoItem = Marshal.SizeOf<BalancaStructs.po>(exclusionFrame);
                     this.controleTransmissao.QTD_DADOS_ALTERADOS++;
                 }
@@ -678,13 +675,13 @@ namespace Alnolor.MGV6.Comunicacao.RedeFast
                 {
                     numeroLinhas = 5;
                 }
-                string str2 = string.Format(EmbeddedTextResources.GetString(-1740982105), numeroLinhas);
-                byte[] bytesNumeroLinhas = Metodos.ConvertStringToByteList(str2);
+                string textoNumeroLinhas = string.Format(EmbeddedTextResources.GetString(-1740982105), numeroLinhas);
+                byte[] bytesNumeroLinhas = Metodos.ConvertStringToByteList(textoNumeroLinhas);
                 ScaleFileLoader.CopyArrayToPointer(&extraInfoFrame.azo.azt, bytesNumeroLinhas, bytesNumeroLinhas.Length);
                 i += bytesNumeroLinhas.Length;
                 int tamanhoTexto = numeroLinhas * 56;
-                string str3 = Funcoes.RemoverAcentos(informacaoExtraTO.InformacaoExtra, this.TipoRemocaoAcentuacao);
-                byte[] bytesTexto = Metodos.ConvertStringToByteList(str3);
+                string textoInformacaoExtra = Funcoes.RemoverAcentos(informacaoExtraTO.InformacaoExtra, this.TipoRemocaoAcentuacao);
+                byte[] bytesTexto = Metodos.ConvertStringToByteList(textoInformacaoExtra);
                 if (bytesTexto.Length != tamanhoTexto)
                 {
                     // The text is cut or grown to exactly numeroLinhas lines of 56 bytes, so the copy below
@@ -702,13 +699,11 @@ namespace Alnolor.MGV6.Comunicacao.RedeFast
                 {
                     if (this.controleTransmissao.PREPARAR_TX_IE_COMPLETA)
                     {
-                        HeaderRedeFast header = this.HeaderFast;
-                        header.InforExtrasTransmitir++;
+                        this.HeaderFast.InforExtrasTransmitir++;
                     }
                     else
                     {
-                        HeaderRedeFast header2 = this.HeaderFast;
-                        header2.InforExtrasAlteradasTransmitir++;
+                        this.HeaderFast.InforExtrasAlteradasTransmitir++;
                         this.controleTransmissao.QTD_DADOS_ALTERADOS++;
                     }
                     this.HeaderFast.QtdCharFrameInforExtra = 56;
