@@ -154,7 +154,7 @@ namespace Alnolor.MGV6.Comunicacao.RedeFast
                         Array.Resize(ref bytesAuxiliaresTx, 0);
 
                         // The formatter may write more bytes than it reads, so the output gets
-                        // twice the input size. Line 160 then cuts it down to the bytes actually
+                        // twice the input size. The Array.Resize below cuts it down to the bytes actually
                         // written.
                         teste = new byte[arquivoCompactado.Length * 2];
                         index = 0;
