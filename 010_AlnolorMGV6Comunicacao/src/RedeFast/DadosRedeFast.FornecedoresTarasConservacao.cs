@@ -68,8 +68,8 @@ namespace Alnolor.MGV6.Comunicacao.RedeFast
 
         public List<AbstractTO> ConservacoesBalanca
             {
-            get { return cos; }
-            set { cos = value; }
+            get { return conservacoesList; }
+            set { conservacoesList = value; }
             }
 
         public List<AbstractTO> ConservacoesExcluidasBalanca

@@ -443,7 +443,7 @@ namespace Alnolor.MGV6.Comunicacao.RedeFast
                 if (quantidadeRegistros != 0)
                 {
                     DadosExportacao dadosExportacao = new DadosExportacao(EntidadeExportacaoEnum.REDEFAST_ITENS, this.ItensBalanca, this.PastaParaSalvarArquivosFTP, DadosExportacao.TipoExportacaoEnum.Alterados, this.NCargaBalanca);
-                    this.cnt(this, dadosExportacao);
+                    this.exportHandler2(this, dadosExportacao);
                 }
                 result = null;
             }

@@ -296,8 +296,8 @@ namespace Alnolor.MGV6.Comunicacao.RedeFast
 
         public event ExportaDadosHandler OnPedidoExportacaoNCarga
         {
-            add { cnt += value; }
-            remove { cnt -= value; }
+            add { exportHandler2 += value; }
+            remove { exportHandler2 -= value; }
         }
 
         public event EventHandler<EventoPadrao> onSelecionaEtiquetaParaBalancaFTP
