@@ -505,10 +505,10 @@ namespace Alnolor.MGV7.Negocio.Exportacao
 		/// </summary>
 		public void ValidaExportacao(ExportaArquivoTO exportaArquivoTO, EnumTipoExportacao tipoExportacao = EnumTipoExportacao.TXT)
 		{
-			string text = string.Empty;
-			string text2 = string.Empty;
-			string text3 = string.Empty;
-			bool flag = false;
+			string nomeArquivo = string.Empty;
+			string nomeArquivoEsperado = string.Empty;
+			string caminhoArquivoCriptografado = string.Empty;
+			bool usaCriptografia = false;
 			PoliticaSegurancaNegocio politicaSegurancaNegocio = new PoliticaSegurancaNegocio(NumeroUnidadeNegocio);
 			ConfiguracaoAplicacaoNegocio configuracaoAplicacaoNegocio = new ConfiguracaoAplicacaoNegocio(NumeroUnidadeNegocio);
 			// An item export needs a department, and only a null department or an empty code is
@@ -540,17 +540,17 @@ namespace Alnolor.MGV7.Negocio.Exportacao
 			}
 			// The file name is compared in upper case, so "itens.txt" and "ITENS.TXT" are treated
 			// as the same name.
-			text = Path.GetFileName(exportaArquivoTO.CaminhoArquivo).ToUpper();
+			nomeArquivo = Path.GetFileName(exportaArquivoTO.CaminhoArquivo).ToUpper();
 			// For a Geral export of a single item, the expected name is the user's own file name,
 			// so the name check further down always passes for that case. Every other export must
 			// use the entity's description as its file name.
 			if (exportaArquivoTO.EntidadeExportacao == EntidadeExportacaoEnum.Geral && exportaArquivoTO.Geral != null && !exportaArquivoTO.Geral.TodosItens)
 			{
-				text2 = text;
+				nomeArquivoEsperado = nomeArquivo;
 			}
 			else
 			{
-				text2 = Enumerador.RecuperaDescricao(exportaArquivoTO.EntidadeExportacao);
+				nomeArquivoEsperado = Enumerador.RecuperaDescricao(exportaArquivoTO.EntidadeExportacao);
 			}
 			configuracaoAplicacaoNegocio.CarregaConfiguracaoAtual();
 			politicaSegurancaNegocio.CarregaPoliticaSegurancaAtual();
@@ -558,20 +558,20 @@ namespace Alnolor.MGV7.Negocio.Exportacao
 			// Which algorithm applies depends on whether the security report feature is active.
 			bool isEditandoPolitica = FuncionalidadesSistemaNegocio.FuncionalidadeAtiva(FuncionalidadesSistemaEnum.RelatorioGeracaoArquivosSeguranca);
 			TipoCriptografiaEnum algoritimoCriptografiaLicenca = politicaSegurancaNegocio.FPoliticaSegurancaTO.GetAlgoritimoCriptografiaLicenca(isEditandoPolitica);
-			// The flag is set for any policy that encrypts, including one that encrypts only on
+			// usaCriptografia is set for any policy that encrypts, including one that encrypts only on
 			// import. When it is set, the file name check below is skipped.
-			flag = (algoritimoCriptografiaLicenca == TipoCriptografiaEnum.Exporta || algoritimoCriptografiaLicenca == TipoCriptografiaEnum.ExportaImporta || algoritimoCriptografiaLicenca == TipoCriptografiaEnum.Importa);
-			if (flag)
+			usaCriptografia = (algoritimoCriptografiaLicenca == TipoCriptografiaEnum.Exporta || algoritimoCriptografiaLicenca == TipoCriptografiaEnum.ExportaImporta || algoritimoCriptografiaLicenca == TipoCriptografiaEnum.Importa);
+			if (usaCriptografia)
 			{
 				// This is the encrypted file that sits next to the requested one. For example,
 				// C:\Exp\ITENS.txt becomes C:\Exp\ITENS.mim.
-				text3 = Path.GetDirectoryName(exportaArquivoTO.CaminhoArquivo) + "\\" + Path.GetFileNameWithoutExtension(exportaArquivoTO.CaminhoArquivo) + ".mim";
-				text2 = Path.GetFileNameWithoutExtension(text2) + ".mim";
+				caminhoArquivoCriptografado = Path.GetDirectoryName(exportaArquivoTO.CaminhoArquivo) + "\\" + Path.GetFileNameWithoutExtension(exportaArquivoTO.CaminhoArquivo) + ".mim";
+				nomeArquivoEsperado = Path.GetFileNameWithoutExtension(nomeArquivoEsperado) + ".mim";
 			}
 			// If the user already typed a .mim name, it is turned back into the plain .txt path.
-			// The encrypted sibling in text3 was built before this step, so it keeps the .mim
+			// The encrypted sibling in caminhoArquivoCriptografado was built before this step, so it keeps the .mim
 			// extension.
-			if (flag && Path.GetExtension(exportaArquivoTO.CaminhoArquivo).ToUpper() == ".mim".ToUpper())
+			if (usaCriptografia && Path.GetExtension(exportaArquivoTO.CaminhoArquivo).ToUpper() == ".mim".ToUpper())
 			{
 				exportaArquivoTO.CaminhoArquivo = Path.GetDirectoryName(exportaArquivoTO.CaminhoArquivo) + "\\" + Path.GetFileNameWithoutExtension(exportaArquivoTO.CaminhoArquivo) + ".txt";
 			}
@@ -584,7 +584,7 @@ namespace Alnolor.MGV7.Negocio.Exportacao
 			}
 			// Without encryption, or with ExportaImporta, the plain file is the one tested. With
 			// the other encryption modes, only the .mim sibling is tested.
-			if (!flag || algoritimoCriptografiaLicenca == TipoCriptografiaEnum.ExportaImporta)
+			if (!usaCriptografia || algoritimoCriptografiaLicenca == TipoCriptografiaEnum.ExportaImporta)
 			{
 				// An existing file blocks the export only when the entity has records to write. An
 				// empty table never raises 110524.
@@ -593,13 +593,13 @@ namespace Alnolor.MGV7.Negocio.Exportacao
 					throw new ArquivoJaExisteException("110524", new string[] { exportaArquivoTO.CaminhoArquivo, null });
 				}
 			}
-			else if (File.Exists(text3) && ExisteRegistro(exportaArquivoTO))
+			else if (File.Exists(caminhoArquivoCriptografado) && ExisteRegistro(exportaArquivoTO))
 			{
-				throw new ArquivoJaExisteException("110524", new string[] { text3 });
+				throw new ArquivoJaExisteException("110524", new string[] { caminhoArquivoCriptografado });
 			}
 			// Fixed file names are enforced only when encryption is off and the configuration does
 			// not allow variable names.
-			if (!flag && !configuracaoAplicacaoNegocio.FConfiguracaoAplicacaoTO.ImportaArquivosNomeVariavel && text != text2.ToUpper())
+			if (!usaCriptografia && !configuracaoAplicacaoNegocio.FConfiguracaoAplicacaoTO.ImportaArquivosNomeVariavel && nomeArquivo != nomeArquivoEsperado.ToUpper())
 			{
 				throw new NomeArquivoException("110521");
 			}
@@ -797,19 +797,19 @@ namespace Alnolor.MGV7.Negocio.Exportacao
 				break;
 			case EntidadeExportacaoEnum.Midias:
 			{
-				List<AbstractTO> list = new List<AbstractTO>();
+				List<AbstractTO> midias = new List<AbstractTO>();
 				foreach (MidiaTO item in Midia.SelecionaTOs())
 				{
 					// Only media codes outside 1 to 500 are exported. Convert.ToInt32 throws on a
 					// code that is not a number.
 					if (Convert.ToInt32(item.Codigo) < 1 || Convert.ToInt32(item.Codigo) > 500)
 					{
-						list.Add(item);
+						midias.Add(item);
 					}
 				}
 				// Media files go to a MIDIAS subfolder beside the export file. For example,
 				// C:\Exp\M.txt writes into C:\Exp\MIDIAS\.
-				Midia.ExportaMidias(exportaArquivoTO, list, $"{Path.GetDirectoryName(exportaArquivoTO.CaminhoArquivo)}\\{"MIDIAS\\"}", false, false, false, tipoExportacao);
+				Midia.ExportaMidias(exportaArquivoTO, midias, $"{Path.GetDirectoryName(exportaArquivoTO.CaminhoArquivo)}\\{"MIDIAS\\"}", false, false, false, tipoExportacao);
 				break;
 			}
 			case EntidadeExportacaoEnum.BALAN_EXTRA:
@@ -909,7 +909,7 @@ namespace Alnolor.MGV7.Negocio.Exportacao
 		public bool ExportaConsolidadoBalancas(List<LojaBalancasTO> lojas, ExportaArquivoTO exportaArquivoTO)
 		{
 			ExportarBalanca exportarBalanca = new ExportarBalanca(exportaArquivoTO, new LayoutArquivoBalancaMGV7(NumeroUnidadeNegocio), NumeroUnidadeNegocio);
-			List<AbstractTO> list = new List<AbstractTO>();
+			List<AbstractTO> balancasConsolidadas = new List<AbstractTO>();
 			foreach (LojaBalancasTO loja in lojas)
 			{
 				using (BalancaNegocio balancaNegocio = new BalancaNegocio(loja.Loja.CodigoInt))
@@ -922,10 +922,10 @@ namespace Alnolor.MGV7.Negocio.Exportacao
 							{
 								using (TipoBalancaNegocio tipoBalancaNegocio = new TipoBalancaNegocio(loja.Loja.CodigoInt))
 								{
-									IEnumerable<BalancaTO> enumerable = from BalancaTO to in balancaNegocio.SelecionaTOs()
+									IEnumerable<BalancaTO> balancas = from BalancaTO to in balancaNegocio.SelecionaTOs()
 																		select to;
-									List<ConsolidadoBalancasTO> list2 = new List<ConsolidadoBalancasTO>();
-									foreach (BalancaTO item in enumerable)
+									List<ConsolidadoBalancasTO> balancasDaLoja = new List<ConsolidadoBalancasTO>();
+									foreach (BalancaTO item in balancas)
 									{
 										// A null code compares as not greater than zero, so scales
 										// without a label are skipped. The label number is found
@@ -960,7 +960,7 @@ namespace Alnolor.MGV7.Negocio.Exportacao
 										// InformacoesDMP is read without a null check, so every
 										// scale must carry it. Language and network type stay null
 										// when they are not set.
-										list2.Add(new ConsolidadoBalancasTO
+										balancasDaLoja.Add(new ConsolidadoBalancasTO
 										{
 											CodigoLoja = loja.Loja.CodigoInt,
 											Ativa = item.Ativa,
@@ -1000,7 +1000,7 @@ namespace Alnolor.MGV7.Negocio.Exportacao
 									}
 									// Rows are appended store by store, so the sheet keeps the
 									// order of the lojas list.
-									list.AddRange(list2);
+									balancasConsolidadas.AddRange(balancasDaLoja);
 									continue;
 								}
 							}
@@ -1010,21 +1010,21 @@ namespace Alnolor.MGV7.Negocio.Exportacao
 			}
 			// The columns come from the properties of ConsolidadoBalancasTO that carry neither
 			// ignore attribute.
-			List<PropertyInfo> source = ((IEnumerable<PropertyInfo>)typeof(ConsolidadoBalancasTO).GetProperties()).Where(delegate (PropertyInfo pi)
+			List<PropertyInfo> propriedades = typeof(ConsolidadoBalancasTO).GetProperties().Where(delegate (PropertyInfo pi)
 			{
 				return !Attribute.IsDefined(pi, typeof(IgnoreDataMemberAttribute)) && !Attribute.IsDefined(pi, typeof(IgnoraAtributoExportacaoAttribute));
 			}).ToList();
-			Dictionary<string, Type> dictionary = new Dictionary<string, Type>();
-			foreach (PropertyInfo item2 in source)
+			Dictionary<string, Type> colunas = new Dictionary<string, Type>();
+			foreach (PropertyInfo propriedade in propriedades)
 			{
 				// Strings are kept even though string implements IEnumerable. Other collection
 				// properties are left out because they cannot fill a single cell.
-				if (item2.PropertyType == typeof(string) || !typeof(IEnumerable).IsAssignableFrom(item2.PropertyType))
+				if (propriedade.PropertyType == typeof(string) || !typeof(IEnumerable).IsAssignableFrom(propriedade.PropertyType))
 				{
-					dictionary.Add(item2.Name, item2.PropertyType);
+					colunas.Add(propriedade.Name, propriedade.PropertyType);
 				}
 			}
-			exportarBalanca.ExportaExcel(list, dictionary);
+			exportarBalanca.ExportaExcel(balancasConsolidadas, colunas);
 			return true;
 		}
 	}
