@@ -437,17 +437,17 @@ namespace Alnolor.MGV7.Negocio.Persistencia
       TransactionFacade transactionFacade = TransactionFacade.ObtemInstancia((IAbstractNegocio) this);
       ItemBalancaNegocio itemBalancaNegocio = transactionFacade.Fabrica<ItemBalancaNegocio>(this.NumeroUnidadeNegocio);
       ItemBalancaMGVIIINegocio balancaMgviiiNegocio = transactionFacade.Fabrica<ItemBalancaMGVIIINegocio>(this.NumeroUnidadeNegocio);
-      List<AbstractTO> list1 = itemBalancaNegocio.ConsultaPorCodItem(Convert.ToInt32(this.Codigo));
-      List<AbstractTO> list2 = balancaMgviiiNegocio.ConsultaPorCodItem(Convert.ToInt32(this.Codigo));
-      foreach (ItemBalancaTO itemBalancaTo in list1)
+      List<AbstractTO> itensBalanca = itemBalancaNegocio.ConsultaPorCodItem(Convert.ToInt32(this.Codigo));
+      List<AbstractTO> itensBalancaMGVIII = balancaMgviiiNegocio.ConsultaPorCodItem(Convert.ToInt32(this.Codigo));
+      foreach (ItemBalancaTO itemBalancaTo in itensBalanca)
         itemBalancaNegocio.AtualizaTipoAssociacao(false, Convert.ToInt32(itemBalancaTo.Codigo));
-      if (list2 != null)
+      if (itensBalancaMGVIII != null)
       {
-        foreach (ItemBalancaMGVIIITO balancaMgviiiTo in list2)
+        foreach (ItemBalancaMGVIIITO balancaMgviiiTo in itensBalancaMGVIII)
           balancaMgviiiNegocio.AtualizaTipoAssociacao(false, Convert.ToInt32(balancaMgviiiTo.Codigo));
-        this.AlteraTipoAssociacaoEntidadesBalancaMGVIII(list2);
+        this.AlteraTipoAssociacaoEntidadesBalancaMGVIII(itensBalancaMGVIII);
       }
-      this.AlteraTipoAssociacaoEntidades(list1);
+      this.AlteraTipoAssociacaoEntidades(itensBalanca);
     }
     /// <summary>
     /// The entities this item uses (extra information, tare, sound, preservation, image, nutrition,
