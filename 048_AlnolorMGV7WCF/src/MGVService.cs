@@ -102,11 +102,9 @@ namespace Alnolor.MGV7.WCF
 			DateTime now = DateTime.Now;
 			try
 			{
-				bool flag = ServiceHelper.VerificaSeLojaExiste(loja);
-				if (flag)
+				if (ServiceHelper.VerificaSeLojaExiste(loja))
 				{
-					flag = ServiceHelper.VerificaPalavraChave(palavraChave);
-					if (flag)
+					if (ServiceHelper.VerificaPalavraChave(palavraChave))
 					{
 						using (ImportaWsNegocio importaWsNegocio = new ImportaWsNegocio(ServiceHelper.ObtemCodigoDaLoja()))
 						{
@@ -121,8 +119,7 @@ namespace Alnolor.MGV7.WCF
 								importaWsNegocio.Entidade.LojaId = loja;
 								importaWsNegocio.Entidade.CodigoDoEstadoDaImportacao = estadoImportacaoNegocio.Codigo;
 								importaWsNegocio.Entidade.Chamados = MethodBase.GetCurrentMethod().Name;
-								bool flag2 = importaWsNegocio.ValidaTipoDeImportacao(tipoDeImportacao);
-								if (flag2)
+								if (importaWsNegocio.ValidaTipoDeImportacao(tipoDeImportacao))
 								{
 									importaWsNegocio.Entidade.TipoDeImportacao = (TipoDeImportacaoEnum)tipoDeImportacao;
 									importaWsNegocio.Salva();
@@ -170,16 +167,14 @@ namespace Alnolor.MGV7.WCF
 				using (ImportaWsNegocio importaWsNegocio = new ImportaWsNegocio(ServiceHelper.ObtemCodigoDaLoja()))
 				{
 					ImportacaoWsTO importacaoWsTO = importaWsNegocio.SelecionaPorCodigo(numeroDaImportacao.ToString());
-					bool flag = importacaoWsTO != null;
-					if (flag)
+					if (importacaoWsTO != null)
 					{
 						importacaoWsTO.StatusDaImportacao = EnumStatusImportacao.IMPORTACAO_FINALIZADA;
 						importacaoWsTO.DataFinal = new DateTime?(DateTime.Now);
 						importaWsNegocio.Entidade = importacaoWsTO;
 						importaWsNegocio.Salva();
-						bool flag2 = ServiceHelper.AssociaDadosImportados(importacaoWsTO);
-						bool flag3 = flag2 && importacaoWsTO.TipoDeImportacao == TipoDeImportacaoEnum.MGV7 && !importacaoWsTO.Chamados.Contains("SolicitaCargaNaBalanca");
-						if (flag3)
+						bool dadosAssociados = ServiceHelper.AssociaDadosImportados(importacaoWsTO);
+						if (dadosAssociados && importacaoWsTO.TipoDeImportacao == TipoDeImportacaoEnum.MGV7 && !importacaoWsTO.Chamados.Contains("SolicitaCargaNaBalanca"))
 						{
 							ServiceHelper.EfetuaCarga(importacaoWsTO.LojaId);
 						}
@@ -213,8 +208,7 @@ namespace Alnolor.MGV7.WCF
 				using (ImportaWsNegocio importaWsNegocio = new ImportaWsNegocio(ServiceHelper.ObtemCodigoDaLoja()))
 				{
 					ImportacaoWsTO importacaoWsTO = importaWsNegocio.SelecionaPorCodigo(numeroDaImportacao.ToString());
-					bool flag = importacaoWsTO != null;
-					if (flag)
+					if (importacaoWsTO != null)
 					{
 						importacaoWsTO.StatusDaImportacao = EnumStatusImportacao.IMPORTACAO_CANCELADA;
 						importacaoWsTO.DataFinal = new DateTime?(DateTime.Now);
@@ -464,8 +458,7 @@ namespace Alnolor.MGV7.WCF
 					{
 						itemTO.Descricao = Metodos.NullAsString(itemTO.Descritivo1aLinha).PadRight(25).Substring(0, 25).Trim() + "$#$" + Metodos.NullAsString(itemTO.Descritivo2aLinha).PadRight(25).Substring(0, 25).Trim();
 						itemTO.DescricaoExtra = Metodos.NullAsString(itemTO.Descritivo3aLinha).PadRight(35).Substring(0, 35).Trim() + "$#$" + Metodos.NullAsString(itemTO.Descritivo4aLinha).PadRight(35).Substring(0, 35).Trim();
-						bool flag = qtdMovItemCONST;
-						if (flag)
+						if (qtdMovItemCONST)
 						{
 							itemTO.Preco *= 100m;
 							itemTO.PrecoPromocional *= 100m;
@@ -486,19 +479,17 @@ namespace Alnolor.MGV7.WCF
 			{
 				List<ERetornoImp> list2 = new List<ERetornoImp>();
 				ErrosAssociacaoNegocio errosAssociacaoNegocio = new ErrosAssociacaoNegocio(importacaoWsTO.LojaId);
-				bool flag = false;
+				bool salvaAssociacaoManual = false;
 				using (ConfiguracaoAplicacaoNegocio configuracaoAplicacaoNegocio = new ConfiguracaoAplicacaoNegocio(importacaoWsTO.LojaId))
 				{
 					configuracaoAplicacaoNegocio.CarregaConfiguracaoAtual();
-					flag = configuracaoAplicacaoNegocio.FConfiguracaoAplicacaoTO.SalvarAssociacaoRealizacaManualmente;
+					salvaAssociacaoManual = configuracaoAplicacaoNegocio.FConfiguracaoAplicacaoTO.SalvarAssociacaoRealizacaManualmente;
 				}
-				bool flag2 = flag;
-				if (flag2)
+				if (salvaAssociacaoManual)
 				{
 					using (BalancaNegocio balancaNegocio = new BalancaNegocio(importacaoWsTO.LojaId))
 					{
-						bool flag3 = balancaNegocio.Localiza(balanca, null);
-						if (flag3)
+						if (balancaNegocio.Localiza(balanca, null))
 						{
 							List<AbstractTO> list3 = new List<AbstractTO>();
 							List<BalancaTO> list4 = new List<BalancaTO>();
@@ -712,8 +703,7 @@ namespace Alnolor.MGV7.WCF
 				}
 				IEnumerable<string> msgRetorno = wizardController.Importa(dataSetGlobal);
 				List<ERetornoImp> list = new List<ERetornoImp>();
-				bool flag2 = msgRetorno != null && msgRetorno.Any<string>();
-				if (flag2)
+				if (msgRetorno != null && msgRetorno.Any<string>())
 				{
 					foreach (string text in msgRetorno)
 					{
@@ -817,24 +807,20 @@ namespace Alnolor.MGV7.WCF
 				{
 					mensagensPublicitaria.ToList<MensagemPublicitariaTO>().ForEach(delegate(MensagemPublicitariaTO p)
 					{
-						bool flag = p.ListaMensagemLinha != null && p.ListaMensagemLinha.Any<MensagemLinhaTO>();
-						if (flag)
+						if (p.ListaMensagemLinha != null && p.ListaMensagemLinha.Any<MensagemLinhaTO>())
 						{
 							for (int j = 0; j < p.ListaMensagemLinha.Count; j++)
 							{
 								p.ListaMensagemLinha[j].NumeroDaLinha = j;
-								bool flag2 = string.IsNullOrEmpty(p.ListaMensagemLinha[j].MsgCorFonte);
-								if (flag2)
+								if (string.IsNullOrEmpty(p.ListaMensagemLinha[j].MsgCorFonte))
 								{
 									p.ListaMensagemLinha[j].MsgCorFonte = "FFFFFF";
 								}
-								bool flag3 = string.IsNullOrEmpty(p.ListaMensagemLinha[j].MsgCorFundo);
-								if (flag3)
+								if (string.IsNullOrEmpty(p.ListaMensagemLinha[j].MsgCorFundo))
 								{
 									p.ListaMensagemLinha[j].MsgCorFundo = "000000";
 								}
-								bool flag4 = string.IsNullOrEmpty(p.ListaMensagemLinha[j].Codigo);
-								if (flag4)
+								if (string.IsNullOrEmpty(p.ListaMensagemLinha[j].Codigo))
 								{
 									p.ListaMensagemLinha[j].Codigo = (j + 1).ToString();
 								}
@@ -859,8 +845,7 @@ namespace Alnolor.MGV7.WCF
 					List<ERetornoImp> transacoesImp = new List<ERetornoImp>();
 					transacoesPendentes.ToList<ExportaTransacoesPendentesTO>().ForEach(delegate(ExportaTransacoesPendentesTO p)
 					{
-						bool flag = p.SituacaoTransacaoString == null || p.SituacaoTransacaoString.Length == 0 || !Enum.IsDefined(typeof(SituacaoTransacaoBalancaEnum), (int)p.SituacaoTransacaoString[0]);
-						if (flag)
+						if (p.SituacaoTransacaoString == null || p.SituacaoTransacaoString.Length == 0 || !Enum.IsDefined(typeof(SituacaoTransacaoBalancaEnum), (int)p.SituacaoTransacaoString[0]))
 						{
 							transacoesImp.Add(new ERetornoImp
 							{
@@ -870,8 +855,7 @@ namespace Alnolor.MGV7.WCF
 							});
 						}
 						string msg;
-						bool flag2 = !TransacaoBalancaNegocio.ValidaSituacao(p.SituacaoTransacao, Convert.ToInt32(p.Codigo), out msg);
-						if (flag2)
+						if (!TransacaoBalancaNegocio.ValidaSituacao(p.SituacaoTransacao, Convert.ToInt32(p.Codigo), out msg))
 						{
 							transacoesImp.Add(new ERetornoImp
 							{
@@ -881,8 +865,7 @@ namespace Alnolor.MGV7.WCF
 							});
 						}
 					});
-					bool flag3 = transacoesImp.Any<ERetornoImp>();
-					if (flag3)
+					if (transacoesImp.Any<ERetornoImp>())
 					{
 						result = transacoesImp;
 					}
@@ -909,8 +892,7 @@ namespace Alnolor.MGV7.WCF
 					});
 					IEnumerable<ERetornoImp> enumerable = teclaTecladoNegocio.ValidaSalvar(teclados);
 					List<ERetornoImp> list = ServiceHelper.Importa(importacaoWsTO, teclaTecladoNegocio, teclados.Cast<AbstractTO>().ToList<AbstractTO>()) ?? new List<ERetornoImp>();
-					bool flag = enumerable != null;
-					if (flag)
+					if (enumerable != null)
 					{
 						list.AddRange(enumerable);
 					}
@@ -928,8 +910,7 @@ namespace Alnolor.MGV7.WCF
 				IEnumerable<ERetornoImp> result;
 				using (MidiaNegocio midiaNegocio = new MidiaNegocio(importacaoWsTO.LojaId))
 				{
-					bool flag = Enum.IsDefined(typeof(TipoMidiaEnum), midia.TipoInt);
-					if (flag)
+					if (Enum.IsDefined(typeof(TipoMidiaEnum), midia.TipoInt))
 					{
 						midiaNegocio.ViaWebService = true;
 						result = ServiceHelper.Importa(importacaoWsTO, midiaNegocio, new AbstractTO[]
@@ -952,8 +933,7 @@ namespace Alnolor.MGV7.WCF
 		public IEnumerable<ERetornoImp> SolicitaCargaNaBalancaEx(string palavraChave, int loja, string balancas, string opcoes)
 		{
 			List<ERetornoImp> list = new List<ERetornoImp>();
-			bool flag = balancas.Length % 2 != 0;
-			if (flag)
+			if (balancas.Length % 2 != 0)
 			{
 				list.Add(new ERetornoImp
 				{
@@ -962,8 +942,7 @@ namespace Alnolor.MGV7.WCF
 					Msg = TraducaoAlnolor.TraduzTagCache("116949")
 				});
 			}
-			bool flag2 = opcoes.Length % 3 != 0;
-			if (flag2)
+			if (opcoes.Length % 3 != 0)
 			{
 				list.Add(new ERetornoImp
 				{
@@ -972,12 +951,10 @@ namespace Alnolor.MGV7.WCF
 					Msg = TraducaoAlnolor.TraduzTagCache("116949")
 				});
 			}
-			bool flag3 = list.Count <= 0;
-			if (flag3)
+			if (list.Count <= 0)
 			{
 				ERetornoImp eretornoImp = IniciaImportacao(loja, palavraChave, 1, 1);
-				bool flag4 = Convert.ToInt32(eretornoImp.Codigo) > 0;
-				if (flag4)
+				if (Convert.ToInt32(eretornoImp.Codigo) > 0)
 				{
 					int num = Convert.ToInt32(eretornoImp.Codigo);
 					try
@@ -1042,25 +1019,21 @@ namespace Alnolor.MGV7.WCF
 					List<ConfiguracaoComunicacaoTO> list2 = new List<ConfiguracaoComunicacaoTO>();
 					ConfiguracaoComunicacaoTO configuracaoComunicacaoTO = new ConfiguracaoComunicacaoTO();
 					List<ERetornoImp> list3 = new List<ERetornoImp>();
-					bool flag = solicitacaoCarga != null && solicitacaoCarga.OpcoesDeComunicacao != null && solicitacaoCarga.OpcoesDeComunicacao.Any<OpcaoSolicitacaoCargaTO>();
-					if (flag)
+					if (solicitacaoCarga != null && solicitacaoCarga.OpcoesDeComunicacao != null && solicitacaoCarga.OpcoesDeComunicacao.Any<OpcaoSolicitacaoCargaTO>())
 					{
 						List<OpcaoSolicitacaoCargaTO> list4 = solicitacaoCarga.OpcoesDeComunicacao.ToList<OpcaoSolicitacaoCargaTO>();
 						for (int i = 1; i <= list4.Count; i++)
 						{
 							OpcaoSolicitacaoCargaTO opcaoSolicitacaoCargaTO = list4[i - 1];
-							bool flag2 = opcaoSolicitacaoCargaTO.Valida(i.ToString(), list);
-							if (flag2)
+							if (opcaoSolicitacaoCargaTO.Valida(i.ToString(), list))
 							{
 								configuracaoComunicacaoTO.ListaOpcoesComunicacao.Add((TipoDadoEnum)opcaoSolicitacaoCargaTO.TipoDeDadoInt, (OpcoesComunicacaoEnum)opcaoSolicitacaoCargaTO.OpcoesComunicacaoInt);
 								configuracaoComunicacaoTO.Simultaneidade = opcaoSolicitacaoCargaTO.Simultaneidade;
 							}
 						}
-						bool flag3 = configuracaoComunicacaoTO.ListaOpcoesComunicacao.Count > 0;
-						if (flag3)
+						if (configuracaoComunicacaoTO.ListaOpcoesComunicacao.Count > 0)
 						{
-							bool flag4 = solicitacaoCarga.Balancas != null && solicitacaoCarga.Balancas.Any<int>();
-							if (flag4)
+							if (solicitacaoCarga.Balancas != null && solicitacaoCarga.Balancas.Any<int>())
 							{
 								configuracaoComunicacaoTO.ListaCodigosBalancas = solicitacaoCarga.Balancas.ToList<int>();
 							}
@@ -1110,8 +1083,7 @@ namespace Alnolor.MGV7.WCF
 					using (LojaNegocio lojaNegocio = new LojaNegocio())
 					{
 						LojaTO lojaTO = LojaNegocio.SelecionaLojasNoBDPeloId(codigoDaLoja, false);
-						bool flag = lojaTO != null;
-						if (flag)
+						if (lojaTO != null)
 						{
 							lojaTO.PalavraChave = palavraChave;
 							lojaTO.Porta = new int?(porta);
@@ -1180,9 +1152,8 @@ namespace Alnolor.MGV7.WCF
 		public IEnumerable<ERetornoImp> ConfirmaUsoTransacaoPorLoja(string palavraChave, int loja, IEnumerable<int> transacoes)
 		{
 			List<ERetornoImp> list = new List<ERetornoImp>();
-			bool flag = ServiceHelper.VerificaPalavraChave(palavraChave);
 			IEnumerable<ERetornoImp> result;
-			if (flag)
+			if (ServiceHelper.VerificaPalavraChave(palavraChave))
 			{
 				list.AddRange(this.ConfirmaUsoTransacaoLoja(loja, transacoes));
 				result = list;
@@ -1203,8 +1174,7 @@ namespace Alnolor.MGV7.WCF
 		public IEnumerable<ERetornoImp> ConfirmaUsoTransacaoTodasLojas(string palavraChave, List<LojaTransacaoTO> transacoeslojas)
 		{
 			List<ERetornoImp> list = new List<ERetornoImp>();
-			bool flag = ServiceHelper.VerificaPalavraChave(palavraChave);
-			if (flag)
+			if (ServiceHelper.VerificaPalavraChave(palavraChave))
 			{
 				try
 				{
@@ -1281,8 +1251,7 @@ namespace Alnolor.MGV7.WCF
 		public ERetornoExp ExportaLogsAlerta(string palavraChave, DateTime intervaloInicial, DateTime intervaloFinal, int tipoLogExportacao, out IEnumerable<ERetornoLog> log)
 		{
 			IEnumerable<ERetornoLog> retornoLogs;
-			bool flag = tipoLogExportacao == 1 || tipoLogExportacao == 9 || tipoLogExportacao == 11;
-			if (flag)
+			if (tipoLogExportacao == 1 || tipoLogExportacao == 9 || tipoLogExportacao == 11)
 			{
 				retornoLogs = null;
 				ERetornoExp eretornoExp = ServiceHelper.ValidaExportacao(palavraChave, delegate()
@@ -1397,8 +1366,7 @@ namespace Alnolor.MGV7.WCF
 				using (OperadorNegocio operadorNegocio = new OperadorNegocio(loja))
 				{
 					List<AbstractTO> list = operadorNegocio.SelecionaTOs();
-					bool flag = list != null && list.Any<AbstractTO>();
-					if (flag)
+					if (list != null && list.Any<AbstractTO>())
 					{
 						retornoOperadores = list.Cast<OperadorTO>();
 					}
@@ -1470,8 +1438,7 @@ namespace Alnolor.MGV7.WCF
 		public ERetornoExp ExportaTransacoesTodasAsLojas(string palavraChave, int tipo, out IEnumerable<TransacaoBalancaTO> transacoes, string lote, int limiteRegistrosPorLoja)
 		{
 			MgvIni.VerificaSePrecisaRecarregar();
-			bool flag = limiteRegistrosPorLoja > MgvIni.CR_Max_Transacoes_Exportar;
-			if (flag)
+			if (limiteRegistrosPorLoja > MgvIni.CR_Max_Transacoes_Exportar)
 			{
 				transacoes = new List<TransacaoBalancaTO>();
 				return new ERetornoExp
@@ -1480,8 +1447,7 @@ namespace Alnolor.MGV7.WCF
 					Msg = string.Format("Valor do parâmetro [limiteRegistrosPorLoja] superior ao permitido: [{0}]", MgvIni.CR_Max_Transacoes_Exportar)
 				};
 			}
-			bool flag2 = limiteRegistrosPorLoja == -1;
-			if (flag2)
+			if (limiteRegistrosPorLoja == -1)
 			{
 				limiteRegistrosPorLoja = MgvIni.CR_Max_Transacoes_Exportar;
 			}
@@ -1508,8 +1474,7 @@ namespace Alnolor.MGV7.WCF
 		public ERetornoExp ExportaTransacoesTodasAsLojasEx(string palavraChave, int tipo, string lote, int limiteRegistrosPorLoja, int loja, DateTime dataInicial, DateTime dataFinal, out IEnumerable<TransacaoBalancaTO> transacoes)
 		{
 			MgvIni.VerificaSePrecisaRecarregar();
-			bool flag = limiteRegistrosPorLoja > MgvIni.CR_Max_Transacoes_Exportar;
-			if (flag)
+			if (limiteRegistrosPorLoja > MgvIni.CR_Max_Transacoes_Exportar)
 			{
 				transacoes = new List<TransacaoBalancaTO>();
 				return new ERetornoExp
@@ -1518,13 +1483,11 @@ namespace Alnolor.MGV7.WCF
 					Msg = string.Format("Valor do parâmetro [limiteRegistrosPorLoja] superior ao permitido: [{0}]", MgvIni.CR_Max_Transacoes_Exportar)
 				};
 			}
-			bool flag2 = limiteRegistrosPorLoja == -1;
-			if (flag2)
+			if (limiteRegistrosPorLoja == -1)
 			{
 				limiteRegistrosPorLoja = MgvIni.CR_Max_Transacoes_Exportar;
 			}
-			bool flag3 = loja == 0;
-			if (flag3)
+			if (loja == 0)
 			{
 				loja = -1;
 			}
@@ -1532,20 +1495,17 @@ namespace Alnolor.MGV7.WCF
 			ERetornoExp eretornoExp = ServiceHelper.ValidaExportacao(palavraChave, delegate()
 			{
 				List<LojaTO> list = LojaNegocio.RetornaListaSomenteLojas(true);
-				bool flag4 = loja > 0;
-				if (flag4)
+				if (loja > 0)
 				{
 					list.RemoveAll((LojaTO l) => l.CodigoInt != loja);
 				}
 				DateTime? dtInicial = default(DateTime?);
-				bool flag5 = dataInicial != DateTime.MinValue;
-				if (flag5)
+				if (dataInicial != DateTime.MinValue)
 				{
 					dtInicial = new DateTime?(dataInicial);
 				}
 				DateTime? dtFinal = default(DateTime?);
-				bool flag6 = dataFinal != DateTime.MinValue;
-				if (flag6)
+				if (dataFinal != DateTime.MinValue)
 				{
 					dtFinal = new DateTime?(dataFinal);
 				}
@@ -1578,11 +1538,9 @@ namespace Alnolor.MGV7.WCF
 						transacaoBalancaNegocio.ObtemTransacoesPorComanda(comanda, false, out lista);
 					}
 				}, loja);
-				bool flag = eretornoExp == null;
-				if (flag)
+				if (eretornoExp == null)
 				{
-					bool flag2 = comanda > 0 && lista.Count<ComandaTO>() == 0;
-					if (flag2)
+					if (comanda > 0 && lista.Count<ComandaTO>() == 0)
 					{
 						eretornoExp = new ERetornoExp
 						{
@@ -1591,8 +1549,7 @@ namespace Alnolor.MGV7.WCF
 							Msg = TraducaoAlnolor.TraduzTagCache(110232, "")
 						};
 					}
-					bool flag3 = comanda > 0 && lista.Count<ComandaTO>() == 1;
-					if (flag3)
+					if (comanda > 0 && lista.Count<ComandaTO>() == 1)
 					{
 						eretornoExp = new ERetornoExp
 						{
@@ -1600,8 +1557,7 @@ namespace Alnolor.MGV7.WCF
 							CodigoDaLoja = loja,
 							Msg = TraducaoAlnolor.TraduzTagCache(Enumerador.RecuperaTraducaoTagAttribute(lista.FirstOrDefault<ComandaTO>().Status).ToString())
 						};
-						bool flag4 = lista.FirstOrDefault<ComandaTO>().Status != EnumStatusComanda.ABERTA;
-						if (flag4)
+						if (lista.FirstOrDefault<ComandaTO>().Status != EnumStatusComanda.ABERTA)
 						{
 							lista = new List<ComandaTO>();
 						}
@@ -1627,8 +1583,7 @@ namespace Alnolor.MGV7.WCF
 			List<ERetornoImp> list = new List<ERetornoImp>();
 			try
 			{
-				bool flag = ServiceHelper.VerificaPalavraChave(palavraChave);
-				if (flag)
+				if (ServiceHelper.VerificaPalavraChave(palavraChave))
 				{
 					using (TransacaoBalancaNegocio transacaoBalancaNegocio = new TransacaoBalancaNegocio(loja))
 					{
@@ -1679,8 +1634,7 @@ namespace Alnolor.MGV7.WCF
 				using (CampoExtra1Negocio campoExtra1Negocio = new CampoExtra1Negocio(loja))
 				{
 					List<AbstractTO> list = campoExtra1Negocio.SelecionaTOs();
-					bool flag = list != null;
-					if (flag)
+					if (list != null)
 					{
 						listaCampoExtra = list.Cast<CampoExtra1TO>();
 					}
@@ -1698,8 +1652,7 @@ namespace Alnolor.MGV7.WCF
 				using (CampoExtra2Negocio campoExtra2Negocio = new CampoExtra2Negocio(loja))
 				{
 					List<AbstractTO> list = campoExtra2Negocio.SelecionaTOs();
-					bool flag = list != null;
-					if (flag)
+					if (list != null)
 					{
 						listaCampoExtra = list.Cast<CampoExtra2TO>();
 					}
@@ -1717,8 +1670,7 @@ namespace Alnolor.MGV7.WCF
 				using (CampoExtra3Negocio campoExtra3Negocio = new CampoExtra3Negocio(loja))
 				{
 					List<AbstractTO> list = campoExtra3Negocio.SelecionaTOs();
-					bool flag = list != null;
-					if (flag)
+					if (list != null)
 					{
 						listaCampoExtra = list.Cast<CampoExtra3TO>();
 					}
@@ -1736,8 +1688,7 @@ namespace Alnolor.MGV7.WCF
 				using (CampoExtra4Negocio campoExtra4Negocio = new CampoExtra4Negocio(loja))
 				{
 					List<AbstractTO> list = campoExtra4Negocio.SelecionaTOs();
-					bool flag = list != null;
-					if (flag)
+					if (list != null)
 					{
 						listaCampoExtra = list.Cast<CampoExtra4TO>();
 					}
@@ -1755,8 +1706,7 @@ namespace Alnolor.MGV7.WCF
 				using (InformacaoExtraNegocio informacaoExtraNegocio = new InformacaoExtraNegocio(loja))
 				{
 					List<AbstractTO> list = informacaoExtraNegocio.SelecionaTOs();
-					bool flag = list != null;
-					if (flag)
+					if (list != null)
 					{
 						listaInformacaoExtra = list.Cast<InformacaoExtraTO>();
 					}
@@ -1774,8 +1724,7 @@ namespace Alnolor.MGV7.WCF
 				using (ImagemNegocio imagemNegocio = new ImagemNegocio(loja))
 				{
 					List<AbstractTO> list = imagemNegocio.SelecionaTOsExportacao();
-					bool flag = list != null;
-					if (flag)
+					if (list != null)
 					{
 						listaRetorno = list.Cast<ImagemTO>();
 					}
@@ -1793,8 +1742,7 @@ namespace Alnolor.MGV7.WCF
 				using (InformacaoNutricionalNegocio informacaoNutricionalNegocio = new InformacaoNutricionalNegocio(loja))
 				{
 					List<AbstractTO> list = informacaoNutricionalNegocio.SelecionaTOs();
-					bool flag = list != null;
-					if (flag)
+					if (list != null)
 					{
 						listaInformacaoNutricional = list.Cast<InformacaoNutricionalTO>();
 					}
@@ -1812,8 +1760,7 @@ namespace Alnolor.MGV7.WCF
 				using (DepartamentoNegocio departamentoNegocio = new DepartamentoNegocio(loja))
 				{
 					List<AbstractTO> list = departamentoNegocio.SelecionaTOs();
-					bool flag = list != null;
-					if (flag)
+					if (list != null)
 					{
 						listaDepartamento = list.Cast<DepartamentoTO>();
 					}
@@ -1831,8 +1778,7 @@ namespace Alnolor.MGV7.WCF
 				using (MensagemPublicitariaNegocio mensagemPublicitariaNegocio = new MensagemPublicitariaNegocio(loja))
 				{
 					List<AbstractTO> list = mensagemPublicitariaNegocio.SelecionaComMensagensTOs();
-					bool flag = list != null;
-					if (flag)
+					if (list != null)
 					{
 						listaMensagens = list.Cast<MensagemPublicitariaTO>();
 					}
@@ -1850,8 +1796,7 @@ namespace Alnolor.MGV7.WCF
 				using (FornecedorNegocio fornecedorNegocio = new FornecedorNegocio(loja))
 				{
 					List<AbstractTO> list = fornecedorNegocio.SelecionaTOs();
-					bool flag = list != null;
-					if (flag)
+					if (list != null)
 					{
 						listaFornecedores = list.Cast<FornecedorTO>();
 					}
@@ -1869,8 +1814,7 @@ namespace Alnolor.MGV7.WCF
 				using (ItemNegocio itemNegocio = new ItemNegocio(loja))
 				{
 					List<AbstractTO> list = itemNegocio.SelecionaTOs();
-					bool flag = list != null;
-					if (flag)
+					if (list != null)
 					{
 						listaItens = list.Cast<ItemTO>();
 					}
@@ -1888,8 +1832,7 @@ namespace Alnolor.MGV7.WCF
 				using (ConservacaoNegocio conservacaoNegocio = new ConservacaoNegocio(loja))
 				{
 					List<AbstractTO> list = conservacaoNegocio.SelecionaTOs();
-					bool flag = list != null;
-					if (flag)
+					if (list != null)
 					{
 						listaConservacoes = list.Cast<ConservacaoTO>();
 					}
@@ -1907,8 +1850,7 @@ namespace Alnolor.MGV7.WCF
 				using (FracionadorNegocio fracionadorNegocio = new FracionadorNegocio(loja))
 				{
 					List<AbstractTO> list = fracionadorNegocio.SelecionaTOs();
-					bool flag = list != null;
-					if (flag)
+					if (list != null)
 					{
 						listaFracionadores = list.Cast<FracionadorTO>();
 					}
@@ -1926,8 +1868,7 @@ namespace Alnolor.MGV7.WCF
 				using (TaraNegocio taraNegocio = new TaraNegocio(loja))
 				{
 					List<AbstractTO> list = taraNegocio.SelecionaTOs();
-					bool flag = list != null;
-					if (flag)
+					if (list != null)
 					{
 						listaTaras = list.Cast<TaraTO>();
 					}
@@ -1945,8 +1886,7 @@ namespace Alnolor.MGV7.WCF
 				using (TextoGenericoNegocio textoGenericoNegocio = new TextoGenericoNegocio(loja))
 				{
 					List<AbstractTO> list = textoGenericoNegocio.SelecionaTOs();
-					bool flag = list != null;
-					if (flag)
+					if (list != null)
 					{
 						listaRetorno = list.Cast<TextoGenericoTO>();
 					}
@@ -1964,8 +1904,7 @@ namespace Alnolor.MGV7.WCF
 				using (PercentualGlaciamentoNegocio percentualGlaciamentoNegocio = new PercentualGlaciamentoNegocio(loja))
 				{
 					List<AbstractTO> list = percentualGlaciamentoNegocio.SelecionaTOs();
-					bool flag = list != null;
-					if (flag)
+					if (list != null)
 					{
 						listaPercentuais = list.Cast<PercentualGlaciamentoTO>();
 					}
@@ -1983,8 +1922,7 @@ namespace Alnolor.MGV7.WCF
 				using (PrecoPromocionalNegocio precoPromocionalNegocio = new PrecoPromocionalNegocio(loja))
 				{
 					List<AbstractTO> list = precoPromocionalNegocio.SelecionaTOs();
-					bool flag = list != null;
-					if (flag)
+					if (list != null)
 					{
 						listaPercentuais = list.Cast<EDadosPrecoPromocional>();
 						listaPercentuais = listaPercentuais.Where((EDadosPrecoPromocional p) => p.PrecoPromocional != decimal.Zero);
@@ -2003,8 +1941,7 @@ namespace Alnolor.MGV7.WCF
 				using (ParametroBalancaNegocio parametroBalancaNegocio = new ParametroBalancaNegocio(loja))
 				{
 					List<AbstractTO> list = parametroBalancaNegocio.SelecionaTOs();
-					bool flag = list != null;
-					if (flag)
+					if (list != null)
 					{
 						listaParametros = list.Cast<ParametroBalancaTO>();
 					}
@@ -2022,8 +1959,7 @@ namespace Alnolor.MGV7.WCF
 				using (BalancaNegocio balancaNegocio = new BalancaNegocio(loja))
 				{
 					List<AbstractTO> list = balancaNegocio.SelecionaTOs(true);
-					bool flag2 = list != null;
-					if (flag2)
+					if (list != null)
 					{
 						listaBalancas = list.Cast<BalancaTO>();
 						using (EtiquetaLojaNegocio etiquetaLojaNegocio = new EtiquetaLojaNegocio(loja))
@@ -2032,29 +1968,24 @@ namespace Alnolor.MGV7.WCF
 							{
 								foreach (BalancaTO balancaTO in listaBalancas)
 								{
-									bool flag3 = balancaTO.CodEtiquetLoja != null && balancaTO.CodEtiquetLoja > 0;
-									if (flag3)
+									if (balancaTO.CodEtiquetLoja != null && balancaTO.CodEtiquetLoja > 0)
 									{
 										int codigoEtiqueta = etiquetaLojaNegocio.SelecionaEtiquetaLojaPorCodigo(balancaTO.CodEtiquetLoja.Value).CodigoEtiqueta;
 										EtiquetaTO etiquetaTO = etiquetaNegocio.SelecionaPorCodigo(codigoEtiqueta, true);
 										balancaTO.NumeroEtiqueta = etiquetaTO.Numero;
 									}
-									bool flag4 = balancaTO.CodEtiqueta2 != null;
-									if (flag4)
+									if (balancaTO.CodEtiqueta2 != null)
 									{
-										bool flag5 = balancaTO.CodEtiqueta2 != null && balancaTO.CodEtiqueta2 > 0;
-										if (flag5)
+										if (balancaTO.CodEtiqueta2 != null && balancaTO.CodEtiqueta2 > 0)
 										{
 											int codigoEtiqueta2 = etiquetaLojaNegocio.SelecionaEtiquetaLojaPorCodigo(balancaTO.CodEtiqueta2.Value).CodigoEtiqueta;
 											EtiquetaTO etiquetaTO2 = etiquetaNegocio.SelecionaPorCodigo(codigoEtiqueta2, true);
 											balancaTO.NumeroEtiqueta2 = etiquetaTO2.Numero;
 										}
 									}
-									bool flag6 = balancaTO.CodEtiqueta3 != null;
-									if (flag6)
+									if (balancaTO.CodEtiqueta3 != null)
 									{
-										bool flag7 = balancaTO.CodEtiqueta3 != null && balancaTO.CodEtiqueta3 > 0;
-										if (flag7)
+										if (balancaTO.CodEtiqueta3 != null && balancaTO.CodEtiqueta3 > 0)
 										{
 											int codigoEtiqueta3 = etiquetaLojaNegocio.SelecionaEtiquetaLojaPorCodigo(balancaTO.CodEtiqueta3.Value).CodigoEtiqueta;
 											EtiquetaTO etiquetaTO3 = etiquetaNegocio.SelecionaPorCodigo(codigoEtiqueta3, true);
@@ -2081,8 +2012,7 @@ namespace Alnolor.MGV7.WCF
 				using (MidiaNegocio midiaNegocio = new MidiaNegocio(loja))
 				{
 					List<AbstractTO> list = midiaNegocio.SelecionaTOs();
-					bool flag = list != null;
-					if (flag)
+					if (list != null)
 					{
 						listaCodigoMidias = from p in list
 						select Convert.ToInt32(p.Codigo);
@@ -2101,20 +2031,17 @@ namespace Alnolor.MGV7.WCF
 			{
 				using (MidiaNegocio midiaNegocio = new MidiaNegocio(loja))
 				{
-					bool flag = midiaNegocio.Localiza(codigo, null);
-					if (flag)
+					if (midiaNegocio.Localiza(codigo, null))
 					{
 						midiaResultado = midiaNegocio.Entidade;
 						string midiaArquivo = midiaResultado.MidiaArquivo;
 						string text = string.Format("{0}\\{1}", InfoProduto.AreaSalvacaoDadosComumInterop(), "MIDIAS\\");
 						string text2 = string.Format("{0}{1}", text, midiaArquivo);
-						bool flag2 = !string.IsNullOrEmpty(midiaResultado.MidiaDiretorio);
-						if (flag2)
+						if (!string.IsNullOrEmpty(midiaResultado.MidiaDiretorio))
 						{
 							text2 = string.Format("{0}\\{1}", midiaResultado.MidiaDiretorio, midiaResultado.MidiaArquivo);
 						}
-						bool flag3 = File.Exists(text2);
-						if (flag3)
+						if (File.Exists(text2))
 						{
 							using (FileStream fileStream = new FileStream(text2, FileMode.Open, FileAccess.Read))
 							{
@@ -2138,8 +2065,7 @@ namespace Alnolor.MGV7.WCF
 					}
 				}
 			}, loja);
-			bool flag4 = retornoAction != null;
-			if (flag4)
+			if (retornoAction != null)
 			{
 				eretornoExp = retornoAction;
 			}
@@ -2155,8 +2081,7 @@ namespace Alnolor.MGV7.WCF
 				using (TecladoNegocio tecladoNegocio = new TecladoNegocio(loja))
 				{
 					List<AbstractTO> list = tecladoNegocio.SelecionaExportacaoTO();
-					bool flag = list != null;
-					if (flag)
+					if (list != null)
 					{
 						listaTeclados = list.Cast<TecladoTO>().ToList<TecladoTO>();
 					}
@@ -2191,8 +2116,7 @@ namespace Alnolor.MGV7.WCF
 				using (ItemNegocio itemNegocio = new ItemNegocio(loja))
 				{
 					ItemTO itemTO = itemNegocio.SelecionaPorCodigo(codItem, true, true);
-					bool flag = itemTO != null && !string.IsNullOrEmpty(itemTO.Codigo);
-					if (flag)
+					if (itemTO != null && !string.IsNullOrEmpty(itemTO.Codigo))
 					{
 						objItem = new ItemTO();
 						objItem = itemTO;
@@ -2207,8 +2131,7 @@ namespace Alnolor.MGV7.WCF
 					}
 				}
 			}, loja);
-			bool flag2 = retornoAction != null;
-			if (flag2)
+			if (retornoAction != null)
 			{
 				eretornoExp = retornoAction;
 			}
@@ -2224,8 +2147,7 @@ namespace Alnolor.MGV7.WCF
 			ERetornoExp eretornoExp = ServiceHelper.ValidaExportacao(palavraChave, delegate()
 			{
 				dados = GerenciadorWebNegocio.EncontraBalancaPorIP(balanca, true);
-				bool flag = dados != null;
-				if (flag)
+				if (dados != null)
 				{
 					new GerenciadorWebNegocio(loja).Trata_NumeroDeCarga(dados, numeroDeCarga, numeroDeCarga);
 					numCarga = dados.numeroCargaPrograma;
@@ -2239,8 +2161,7 @@ namespace Alnolor.MGV7.WCF
 					};
 				}
 			}, 0);
-			bool flag2 = retornoAction != null;
-			if (flag2)
+			if (retornoAction != null)
 			{
 				eretornoExp = retornoAction;
 			}
