@@ -43,11 +43,11 @@ namespace Alnolor.MGV7.WCF
 					LoggerApp.GeraLog("O usuário " + usuario + " solicitou a criação de um token", CategoriaLogAplicacao.cat1, true, true);
 				}
 				TokenModel tokenModel;
-				string text = JwtHelper.GeraToken(usuario, senha, out tokenModel);
+				string token = JwtHelper.GeraToken(usuario, senha, out tokenModel);
 				result = new ERetornoToken
 				{
 					Sucesso = true,
-					Token = text,
+					Token = token,
 					ExpireAt = new DateTime(tokenModel.Exp).ToString("o")
 				};
 			}
@@ -69,20 +69,20 @@ namespace Alnolor.MGV7.WCF
 
 		public string Help()
 		{
-			string text = "Documentacao_WS_MGV7.html";
+			string paginaDocumentacao = "Documentacao_WS_MGV7.html";
 			string traducao = "{0}HTML_PAGES/{1}";
 			return new Dictionary<int, string> { 
 			{
 				1,
-				string.Format(traducao, "https://help.scalevendor.example/mgv7/v7_0_/", text)
+				string.Format(traducao, "https://help.scalevendor.example/mgv7/v7_0_/", paginaDocumentacao)
 			}, 
 			{
 				2,
-				string.Format("http://translate.google.com/translate?sl=pt&tl=en&u={0}", string.Format(traducao, "https://help.scalevendor.example/mgv7/v7_0_/", text))
+				string.Format("http://translate.google.com/translate?sl=pt&tl=en&u={0}", string.Format(traducao, "https://help.scalevendor.example/mgv7/v7_0_/", paginaDocumentacao))
 			}, 
 			{
 				3,
-				string.Format("http://translate.google.com/translate?sl=pt&tl=es&u={0}", string.Format(traducao, "https://help.scalevendor.example/mgv7/v7_0_/", text))
+				string.Format("http://translate.google.com/translate?sl=pt&tl=es&u={0}", string.Format(traducao, "https://help.scalevendor.example/mgv7/v7_0_/", paginaDocumentacao))
 			} }[TraducaoAlnolor.ObtemInstancia().IdiomaPadrao];
 		}
 
@@ -477,7 +477,7 @@ namespace Alnolor.MGV7.WCF
 			List<ERetornoImp> list = new List<ERetornoImp>();
 			list.AddRange(ServiceHelper.ValidaImportacao(numeroDaImportacao, out importacaoWsTO, MethodBase.GetCurrentMethod().Name, delegate()
 			{
-				List<ERetornoImp> list2 = new List<ERetornoImp>();
+				List<ERetornoImp> retornos = new List<ERetornoImp>();
 				ErrosAssociacaoNegocio errosAssociacaoNegocio = new ErrosAssociacaoNegocio(importacaoWsTO.LojaId);
 				bool salvaAssociacaoManual = false;
 				using (ConfiguracaoAplicacaoNegocio configuracaoAplicacaoNegocio = new ConfiguracaoAplicacaoNegocio(importacaoWsTO.LojaId))
@@ -491,42 +491,40 @@ namespace Alnolor.MGV7.WCF
 					{
 						if (balancaNegocio.Localiza(balanca, null))
 						{
-							List<AbstractTO> list3 = new List<AbstractTO>();
-							List<BalancaTO> list4 = new List<BalancaTO>();
-							List<FamiliaBalancaMGV3Enum> list5 = new List<FamiliaBalancaMGV3Enum>();
-							List<BalancaTO> list6 = list4;
-							BalancaTO item = new BalancaTO();
-							item.Codigo = balanca.ToString();
-							list6.Add(item);
-							foreach (int num in codItens)
+							List<AbstractTO> itens = new List<AbstractTO>();
+							List<BalancaTO> balancas = new List<BalancaTO>();
+							List<FamiliaBalancaMGV3Enum> balancasMGV3 = new List<FamiliaBalancaMGV3Enum>();
+							BalancaTO balancaTO = new BalancaTO();
+							balancaTO.Codigo = balanca.ToString();
+							balancas.Add(balancaTO);
+							foreach (int codItem in codItens)
 							{
-								List<AbstractTO> list7 = list3;
-								ItemTO item2 = new ItemTO();
-								item2.Codigo = num.ToString();
-								list7.Add(item2);
+								ItemTO itemTO = new ItemTO();
+								itemTO.Codigo = codItem.ToString();
+								itens.Add(itemTO);
 							}
-							balancaNegocio.AssociaDadosBalancas(list3, new TipoDadoEnum?(TipoDadoEnum.Item), list4, list5, AssociacaoAutomaticaEnum.NENHUMA);
-							foreach (string text in errosAssociacaoNegocio.RecuperaErrosAssociacao())
+							balancaNegocio.AssociaDadosBalancas(itens, new TipoDadoEnum?(TipoDadoEnum.Item), balancas, balancasMGV3, AssociacaoAutomaticaEnum.NENHUMA);
+							foreach (string erro in errosAssociacaoNegocio.RecuperaErrosAssociacao())
 							{
-								list2.Add(new ERetornoImp
+								retornos.Add(new ERetornoImp
 								{
 									Importado = false,
 									Codigo = "-6",
-									Msg = text
+									Msg = erro
 								});
 							}
 						}
 						else
 						{
-							list2.Add(MontaErro("-6", 106031));
+							retornos.Add(MontaErro("-6", 106031));
 						}
 					}
 				}
 				else
 				{
-					list2.Add(MontaErro("-6", 106030));
+					retornos.Add(MontaErro("-6", 106030));
 				}
-				return list2;
+				return retornos;
 			}));
 			return list;
 		}
@@ -644,8 +642,8 @@ namespace Alnolor.MGV7.WCF
 				using (ConfiguracaoAplicacaoNegocio configuracaoAplicacaoNegocio = new ConfiguracaoAplicacaoNegocio(importacaoWsTO.LojaId))
 				{
 					string caminhoArqXML = Guid.NewGuid().ToString() + ".xml";
-					string text = Funcoes.GetPreConfigPath() + caminhoArqXML;
-					using (XmlTextWriter xmlTextWriter = new XmlTextWriter(text, Encoding.UTF8))
+					string caminhoArquivoXML = Funcoes.GetPreConfigPath() + caminhoArqXML;
+					using (XmlTextWriter xmlTextWriter = new XmlTextWriter(caminhoArquivoXML, Encoding.UTF8))
 					{
 						xmlTextWriter.Indentation = 2;
 						xmlTextWriter.Formatting = Formatting.Indented;
@@ -653,16 +651,16 @@ namespace Alnolor.MGV7.WCF
 					}
 					try
 					{
-						using (StreamReader streamReader = new StreamReader(text))
+						using (StreamReader streamReader = new StreamReader(caminhoArquivoXML))
 						{
 							result = ServiceHelper.Importa(importacaoWsTO, configuracaoAplicacaoNegocio, streamReader);
 						}
 					}
 					finally
 					{
-						if (File.Exists(text))
+						if (File.Exists(caminhoArquivoXML))
 						{
-							File.Delete(text);
+							File.Delete(caminhoArquivoXML);
 						}
 					}
 				}
@@ -705,12 +703,12 @@ namespace Alnolor.MGV7.WCF
 				List<ERetornoImp> list = new List<ERetornoImp>();
 				if (msgRetorno != null && msgRetorno.Any<string>())
 				{
-					foreach (string text in msgRetorno)
+					foreach (string mensagem in msgRetorno)
 					{
 						ERetornoImp item = new ERetornoImp
 						{
 							Importado = false,
-							Msg = text
+							Msg = mensagem
 						};
 						list.Add(item);
 					}
@@ -956,31 +954,31 @@ namespace Alnolor.MGV7.WCF
 				ERetornoImp eretornoImp = IniciaImportacao(loja, palavraChave, 1, 1);
 				if (Convert.ToInt32(eretornoImp.Codigo) > 0)
 				{
-					int num = Convert.ToInt32(eretornoImp.Codigo);
+					int numeroImportacao = Convert.ToInt32(eretornoImp.Codigo);
 					try
 					{
 						SolicitaCargaTO solicitaCargaTO = new SolicitaCargaTO();
 						try
 						{
-							List<int> list2 = new List<int>();
+							List<int> codigosBalancas = new List<int>();
 							for (int i = 0; i < balancas.Length; i += 2)
 							{
-								int item = Convert.ToInt32(balancas.Substring(i, 2).Trim());
-								list2.Add(item);
+								int codigoBalanca = Convert.ToInt32(balancas.Substring(i, 2).Trim());
+								codigosBalancas.Add(codigoBalanca);
 							}
-							List<OpcaoSolicitacaoCargaTO> list3 = new List<OpcaoSolicitacaoCargaTO>();
+							List<OpcaoSolicitacaoCargaTO> opcoesComunicacao = new List<OpcaoSolicitacaoCargaTO>();
 							for (int i = 0; i < opcoes.Length; i += 3)
 							{
-								string item2 = opcoes.Substring(i, 3);
-								list3.Add(new OpcaoSolicitacaoCargaTO
+								string opcao = opcoes.Substring(i, 3);
+								opcoesComunicacao.Add(new OpcaoSolicitacaoCargaTO
 								{
-									TipoDeDadoInt = Convert.ToInt32(item2.Substring(0, 2)),
+									TipoDeDadoInt = Convert.ToInt32(opcao.Substring(0, 2)),
 									Simultaneidade = true,
-									OpcoesComunicacaoInt = Convert.ToInt32(item2.Substring(2, 1))
+									OpcoesComunicacaoInt = Convert.ToInt32(opcao.Substring(2, 1))
 								});
 							}
-							solicitaCargaTO.Balancas = list2;
-							solicitaCargaTO.OpcoesDeComunicacao = list3;
+							solicitaCargaTO.Balancas = codigosBalancas;
+							solicitaCargaTO.OpcoesDeComunicacao = opcoesComunicacao;
 						}
 						catch (Exception ex)
 						{
@@ -992,11 +990,11 @@ namespace Alnolor.MGV7.WCF
 								Importado = false
 							});
 						}
-						list.AddRange(SolicitaCargaNaBalanca(num, solicitaCargaTO).ToArray<ERetornoImp>());
+						list.AddRange(SolicitaCargaNaBalanca(numeroImportacao, solicitaCargaTO).ToArray<ERetornoImp>());
 					}
 					finally
 					{
-						FinalizaImportacao(num);
+						FinalizaImportacao(numeroImportacao);
 					}
 				}
 				else
@@ -1016,15 +1014,15 @@ namespace Alnolor.MGV7.WCF
 				IEnumerable<ERetornoImp> result;
 				using (CargaBalancaNegocio cargaBalancaNegocio = new CargaBalancaNegocio(importacaoWsTO.LojaId))
 				{
-					List<ConfiguracaoComunicacaoTO> list2 = new List<ConfiguracaoComunicacaoTO>();
+					List<ConfiguracaoComunicacaoTO> configuracoes = new List<ConfiguracaoComunicacaoTO>();
 					ConfiguracaoComunicacaoTO configuracaoComunicacaoTO = new ConfiguracaoComunicacaoTO();
-					List<ERetornoImp> list3 = new List<ERetornoImp>();
+					List<ERetornoImp> retornos = new List<ERetornoImp>();
 					if (solicitacaoCarga != null && solicitacaoCarga.OpcoesDeComunicacao != null && solicitacaoCarga.OpcoesDeComunicacao.Any<OpcaoSolicitacaoCargaTO>())
 					{
-						List<OpcaoSolicitacaoCargaTO> list4 = solicitacaoCarga.OpcoesDeComunicacao.ToList<OpcaoSolicitacaoCargaTO>();
-						for (int i = 1; i <= list4.Count; i++)
+						List<OpcaoSolicitacaoCargaTO> opcoes = solicitacaoCarga.OpcoesDeComunicacao.ToList<OpcaoSolicitacaoCargaTO>();
+						for (int i = 1; i <= opcoes.Count; i++)
 						{
-							OpcaoSolicitacaoCargaTO opcaoSolicitacaoCargaTO = list4[i - 1];
+							OpcaoSolicitacaoCargaTO opcaoSolicitacaoCargaTO = opcoes[i - 1];
 							if (opcaoSolicitacaoCargaTO.Valida(i.ToString(), list))
 							{
 								configuracaoComunicacaoTO.ListaOpcoesComunicacao.Add((TipoDadoEnum)opcaoSolicitacaoCargaTO.TipoDeDadoInt, (OpcoesComunicacaoEnum)opcaoSolicitacaoCargaTO.OpcoesComunicacaoInt);
@@ -1045,8 +1043,8 @@ namespace Alnolor.MGV7.WCF
 								};
 							}
 							configuracaoComunicacaoTO.Programa = "srvCargaRemota";
-							list2.Add(configuracaoComunicacaoTO);
-							list3 = (ServiceHelper.Importa(importacaoWsTO, cargaBalancaNegocio, list2.ToArray()) ?? new List<ERetornoImp>());
+							configuracoes.Add(configuracaoComunicacaoTO);
+							retornos = (ServiceHelper.Importa(importacaoWsTO, cargaBalancaNegocio, configuracoes.ToArray()) ?? new List<ERetornoImp>());
 						}
 						else
 						{
@@ -1065,7 +1063,7 @@ namespace Alnolor.MGV7.WCF
 							Msg = TraducaoAlnolor.TraduzTagCache("116892")
 						});
 					}
-					result = list3;
+					result = retornos;
 				}
 				return result;
 			}));
@@ -2035,15 +2033,15 @@ namespace Alnolor.MGV7.WCF
 					{
 						midiaResultado = midiaNegocio.Entidade;
 						string midiaArquivo = midiaResultado.MidiaArquivo;
-						string text = string.Format("{0}\\{1}", InfoProduto.AreaSalvacaoDadosComumInterop(), "MIDIAS\\");
-						string text2 = string.Format("{0}{1}", text, midiaArquivo);
+						string diretorioMidias = string.Format("{0}\\{1}", InfoProduto.AreaSalvacaoDadosComumInterop(), "MIDIAS\\");
+						string caminhoMidia = string.Format("{0}{1}", diretorioMidias, midiaArquivo);
 						if (!string.IsNullOrEmpty(midiaResultado.MidiaDiretorio))
 						{
-							text2 = string.Format("{0}\\{1}", midiaResultado.MidiaDiretorio, midiaResultado.MidiaArquivo);
+							caminhoMidia = string.Format("{0}\\{1}", midiaResultado.MidiaDiretorio, midiaResultado.MidiaArquivo);
 						}
-						if (File.Exists(text2))
+						if (File.Exists(caminhoMidia))
 						{
-							using (FileStream fileStream = new FileStream(text2, FileMode.Open, FileAccess.Read))
+							using (FileStream fileStream = new FileStream(caminhoMidia, FileMode.Open, FileAccess.Read))
 							{
 								using (MemoryStream memoryStream = new MemoryStream())
 								{
