@@ -686,12 +686,12 @@ namespace Alnolor.MGV7.Negocio.Importacao
         /// </summary>
         private int RetornaCampoInteiro(string codigo, string textoCampo, string erroValorNumerico)
         {
-            int num;
+            int valor;
 
-            if (!Int32.TryParse(textoCampo, out num))
+            if (!Int32.TryParse(textoCampo, out valor))
                 throw new ImportarException(erroValorNumerico, codigo);
 
-            return num;
+            return valor;
         }
 
         /// <summary>

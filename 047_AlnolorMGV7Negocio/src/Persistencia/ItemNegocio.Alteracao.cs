@@ -348,21 +348,21 @@ namespace Alnolor.MGV7.Negocio.Persistencia
       ItemBalancaNegocio itemBalancaNegocio = transactionFacade.Fabrica<ItemBalancaNegocio>(this.NumeroUnidadeNegocio);
       foreach (ItemBalancaTO itemBalancaTo in itemBalancaNegocio.ConsultaPorCodItem(Convert.ToInt32(this.Codigo)))
       {
-        bool flag = false;
+        bool estadoAtualizado = false;
         if (this.FAlterouSomenteDepartamento || this.FAlterouSomentePreco || this.FAlterouOutrasInform)
         {
           if (this.FAlterouSomentePreco && itemBalancaTo.Estado != EstadoItemBalancaEnum.AlteradoReferenciaBase)
           {
             itemBalancaNegocio.AtualizaEstado(EstadoItemBalancaEnum.AlteradoPreco, Convert.ToInt32(itemBalancaTo.Codigo));
-            flag = true;
+            estadoAtualizado = true;
           }
           else if (this.FAlterouOutrasInform)
           {
             itemBalancaNegocio.AtualizaEstado(EstadoItemBalancaEnum.AlteradoReferenciaBase, Convert.ToInt32(itemBalancaTo.Codigo));
-            flag = true;
+            estadoAtualizado = true;
           }
           // The load number is bumped only for links whose state was actually written.
-          if (flag)
+          if (estadoAtualizado)
             balancaNegocio.AtualizaNumeroCargaPrograma(itemBalancaTo.CodigoBalanca);
         }
       }

@@ -127,13 +127,13 @@ namespace Alnolor.MGV7.Negocio.Persistencia
 				// The business object is built by reflection from the type argument, so T needs a
 				// public parameterless constructor and must derive from AcessoBanco for the cast
 				// below to succeed.
-				object obj = t.Assembly.CreateInstance(t.FullName);
-				((AcessoBanco)obj).NumeroUnidadeNegocio = NumeroUnidadeNegocio;
-				((AbstractNegocio)obj).Link(this);
-				((AbstractNegocio)obj).Codigo = codigoCadastro.ToString();
+				object negocio = t.Assembly.CreateInstance(t.FullName);
+				((AcessoBanco)negocio).NumeroUnidadeNegocio = NumeroUnidadeNegocio;
+				((AbstractNegocio)negocio).Link(this);
+				((AbstractNegocio)negocio).Codigo = codigoCadastro.ToString();
 				// Link shares this object's context and the unit number is copied over before the
 				// lookup, so the check runs against the same business unit as the item.
-				return ((AbstractNegocio)obj).EntidadeExiste();
+				return ((AbstractNegocio)negocio).EntidadeExiste();
 			}
 			return true;
 		}
