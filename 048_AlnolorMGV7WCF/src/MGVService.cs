@@ -742,9 +742,9 @@ namespace Alnolor.MGV7.WCF
 					using (EstadoImportacaoNegocio estadoImportacaoNegocio = new EstadoImportacaoNegocio(importacaoWsTO.LojaId))
 					{
 						estadoImportacaoNegocio.Localiza(importacaoWsTO.CodigoDoEstadoDaImportacao);
-						IEnumerable<ERetornoImp> enumerable = midiaNegocio.Exclui(opcoesExclusaoMidia);
+						IEnumerable<ERetornoImp> retornosExclusao = midiaNegocio.Exclui(opcoesExclusaoMidia);
 						estadoImportacaoNegocio.FimArquivo(false);
-						result = enumerable;
+						result = retornosExclusao;
 					}
 				}
 				return result;
@@ -888,11 +888,11 @@ namespace Alnolor.MGV7.WCF
 					{
 						p.Observacao = (p.Observacao ?? string.Empty);
 					});
-					IEnumerable<ERetornoImp> enumerable = teclaTecladoNegocio.ValidaSalvar(teclados);
+					IEnumerable<ERetornoImp> errosValidacao = teclaTecladoNegocio.ValidaSalvar(teclados);
 					List<ERetornoImp> list = ServiceHelper.Importa(importacaoWsTO, teclaTecladoNegocio, teclados.Cast<AbstractTO>().ToList<AbstractTO>()) ?? new List<ERetornoImp>();
-					if (enumerable != null)
+					if (errosValidacao != null)
 					{
-						list.AddRange(enumerable);
+						list.AddRange(errosValidacao);
 					}
 					result = list;
 				}
@@ -1238,8 +1238,8 @@ namespace Alnolor.MGV7.WCF
 			IEnumerable<int> lojas = null;
 			ERetornoExp eretornoExp = ServiceHelper.ValidaExportacao(palavraChave, delegate()
 			{
-				IEnumerable<LojaTO> source = LojaNegocio.RetornaListaSomenteLojas(true);
-				lojas = from p in source
+				IEnumerable<LojaTO> lojasCadastradas = LojaNegocio.RetornaListaSomenteLojas(true);
+				lojas = from p in lojasCadastradas
 				select p.CodigoInt;
 			}, -1);
 			retorno = lojas;
@@ -1457,11 +1457,11 @@ namespace Alnolor.MGV7.WCF
 					using (TransacaoBalancaNegocio transacaoBalancaNegocio = new TransacaoBalancaNegocio(lojaTO.CodigoInt))
 					{
 						EnumTipoDadoTransacao tipoTransacao = (EnumTipoDadoTransacao)tipo;
-						IEnumerable<TransacaoBalancaTO> enumerable = null;
+						IEnumerable<TransacaoBalancaTO> transacoesDaLoja = null;
 						DateTime? dtInicial = null;
 						DateTime? dtFinal = null;
-						transacaoBalancaNegocio.ObtemTransacoes(tipoTransacao, out enumerable, lote, limiteRegistrosPorLoja, dtInicial, dtFinal);
-						todasTransacoes.AddRange(enumerable);
+						transacaoBalancaNegocio.ObtemTransacoes(tipoTransacao, out transacoesDaLoja, lote, limiteRegistrosPorLoja, dtInicial, dtFinal);
+						todasTransacoes.AddRange(transacoesDaLoja);
 					}
 				}
 			}, -1);
@@ -1512,9 +1512,9 @@ namespace Alnolor.MGV7.WCF
 					using (TransacaoBalancaNegocio transacaoBalancaNegocio = new TransacaoBalancaNegocio(lojaTO.CodigoInt))
 					{
 						EnumTipoDadoTransacao tipoTransacao = (EnumTipoDadoTransacao)tipo;
-						IEnumerable<TransacaoBalancaTO> enumerable = null;
-						transacaoBalancaNegocio.ObtemTransacoes(tipoTransacao, out enumerable, lote, limiteRegistrosPorLoja, dtInicial, dtFinal);
-						todasTransacoes.AddRange(enumerable);
+						IEnumerable<TransacaoBalancaTO> transacoesDaLoja = null;
+						transacaoBalancaNegocio.ObtemTransacoes(tipoTransacao, out transacoesDaLoja, lote, limiteRegistrosPorLoja, dtInicial, dtFinal);
+						todasTransacoes.AddRange(transacoesDaLoja);
 					}
 				}
 			}, loja);
