@@ -152,24 +152,24 @@ namespace Alnolor.MGV7.Negocio.Persistencia
       // themselves are iterated without a null check.
       foreach (DeptosItemTO departo in this.FListaDeptosAssociados)
       {
-        DataRow row1 = this._TabelaDeptosItemRegistroEmLote.NewRow();
-        row1["DPT_CODIGO"] = (object) departo.CodigoDepto;
-        row1["ITN_CODIGO"] = (object) departo.CodigoItem;
-        this.TabelaDeptosItemRegistroEmLote.Rows.Add(row1);
+        DataRow linhaDepto = this._TabelaDeptosItemRegistroEmLote.NewRow();
+        linhaDepto["DPT_CODIGO"] = (object) departo.CodigoDepto;
+        linhaDepto["ITN_CODIGO"] = (object) departo.CodigoItem;
+        this.TabelaDeptosItemRegistroEmLote.Rows.Add(linhaDepto);
       }
       foreach (FornecedorItemTO fornecedor in this.FListaFornecedoresAssociados)
       {
-        DataRow row2 = this._TabelaFornecedoresItemRegistroEmLote.NewRow();
-        row2["FRN_CODIGO"] = (object) fornecedor.CodigoDoFornecedor;
-        row2["ITN_CODIGO"] = (object) fornecedor.CodigoItem;
-        this.TabelaFornecedoresItemRegistroEmLote.Rows.Add(row2);
+        DataRow linhaFornecedor = this._TabelaFornecedoresItemRegistroEmLote.NewRow();
+        linhaFornecedor["FRN_CODIGO"] = (object) fornecedor.CodigoDoFornecedor;
+        linhaFornecedor["ITN_CODIGO"] = (object) fornecedor.CodigoItem;
+        this.TabelaFornecedoresItemRegistroEmLote.Rows.Add(linhaFornecedor);
       }
       foreach (TaraItemTO itemTo in this.FListaTarasAssociadas)
       {
-        DataRow row3 = this._TabelaTarasItemRegistroEmLote.NewRow();
-        row3["TAR_CODIGO"] = (object) itemTo.CodigoDaTara;
-        row3["ITN_CODIGO"] = (object) itemTo.CodigoItem;
-        this.TabelaTarasItemRegistroEmLote.Rows.Add(row3);
+        DataRow linhaTara = this._TabelaTarasItemRegistroEmLote.NewRow();
+        linhaTara["TAR_CODIGO"] = (object) itemTo.CodigoDaTara;
+        linhaTara["ITN_CODIGO"] = (object) itemTo.CodigoItem;
+        this.TabelaTarasItemRegistroEmLote.Rows.Add(linhaTara);
       }
       // Only the disabled-scale list may be null or empty. In that case the method ends here with
       // the item and the other links already buffered.
@@ -177,10 +177,10 @@ namespace Alnolor.MGV7.Negocio.Persistencia
         return;
       foreach (BalancaItemDesativadoTO itemDesativadoTo in this.FlistaBalancasDesativadas)
       {
-        DataRow row4 = this._TabelaBalancaItemDesativadoItemRegistroEmLote.NewRow();
-        row4["BAL_CODIGO"] = (object) itemDesativadoTo.CodigoDaBalanca;
-        row4["ITN_CODIGO"] = (object) itemDesativadoTo.CodigoItem;
-        this._TabelaBalancaItemDesativadoItemRegistroEmLote.Rows.Add(row4);
+        DataRow linhaBalancaDesativada = this._TabelaBalancaItemDesativadoItemRegistroEmLote.NewRow();
+        linhaBalancaDesativada["BAL_CODIGO"] = (object) itemDesativadoTo.CodigoDaBalanca;
+        linhaBalancaDesativada["ITN_CODIGO"] = (object) itemDesativadoTo.CodigoItem;
+        this._TabelaBalancaItemDesativadoItemRegistroEmLote.Rows.Add(linhaBalancaDesativada);
       }
     }
 
@@ -378,23 +378,23 @@ namespace Alnolor.MGV7.Negocio.Persistencia
       TransactionFacade transactionFacade = TransactionFacade.ObtemInstancia((IAbstractNegocio) this);
       ItemBalancaNegocio itemBalancaNegocio = transactionFacade.Fabrica<ItemBalancaNegocio>(this.NumeroUnidadeNegocio);
       ItemBalancaMGVIIINegocio balancaMGVIiiNegocio = transactionFacade.Fabrica<ItemBalancaMGVIIINegocio>(this.NumeroUnidadeNegocio);
-      List<AbstractTO> abstractTOList1 = itemBalancaNegocio.ConsultaPorCodItem(Convert.ToInt32(this.Codigo));
-      List<AbstractTO> abstractTOList2 = balancaMGVIiiNegocio.ConsultaPorCodItem(Convert.ToInt32(this.Codigo));
-      foreach (ItemBalancaTO itemBalancaTo in abstractTOList1)
+      List<AbstractTO> itensBalanca = itemBalancaNegocio.ConsultaPorCodItem(Convert.ToInt32(this.Codigo));
+      List<AbstractTO> itensBalancaMGVIII = balancaMGVIiiNegocio.ConsultaPorCodItem(Convert.ToInt32(this.Codigo));
+      foreach (ItemBalancaTO itemBalancaTo in itensBalanca)
       {
         itemBalancaNegocio.AtualizaTipoAssociacao(false, Convert.ToInt32(itemBalancaTo.Codigo));
         itemBalancaNegocio.AtualizaEstado(EstadoItemBalancaEnum.AlteradoReferenciaBase, Convert.ToInt32(itemBalancaTo.Codigo));
         transactionFacade.Fabrica<BalancaNegocio>(this.NumeroUnidadeNegocio).AtualizaNumeroCargaPrograma(itemBalancaTo.CodigoBalanca);
       }
-      if (abstractTOList2 != null)
+      if (itensBalancaMGVIII != null)
       {
-        foreach (ItemBalancaMGVIIITO balancaMgviiiTo in abstractTOList2)
+        foreach (ItemBalancaMGVIIITO balancaMgviiiTo in itensBalancaMGVIII)
           balancaMGVIiiNegocio.AtualizaTipoAssociacao(false, Convert.ToInt32(balancaMgviiiTo.Codigo));
       }
-      this.AlteraTipoAssociacaoEntidades(abstractTOList1);
-      if (abstractTOList2 == null)
+      this.AlteraTipoAssociacaoEntidades(itensBalanca);
+      if (itensBalancaMGVIII == null)
         return;
-      this.AlteraTipoAssociacaoEntidadesBalancaMGVIII(abstractTOList2);
+      this.AlteraTipoAssociacaoEntidadesBalancaMGVIII(itensBalancaMGVIII);
     }
 
     /// <summary>
@@ -407,24 +407,24 @@ namespace Alnolor.MGV7.Negocio.Persistencia
       TransactionFacade transactionFacade = TransactionFacade.ObtemInstancia((IAbstractNegocio) this);
       ItemBalancaNegocio itemBalancaNegocio = transactionFacade.Fabrica<ItemBalancaNegocio>(this.NumeroUnidadeNegocio);
       ItemBalancaMGVIIINegocio balancaMGVIiiNegocio = transactionFacade.Fabrica<ItemBalancaMGVIIINegocio>(this.NumeroUnidadeNegocio);
-      List<AbstractTO> abstractTOList1 = itemBalancaNegocio.ConsultaPorCodItem(Convert.ToInt32(this.Codigo));
-      List<AbstractTO> abstractTOList2 = balancaMGVIiiNegocio.ConsultaPorCodItem(Convert.ToInt32(this.Codigo));
-      foreach (ItemBalancaTO itemBalancaTo in abstractTOList1)
+      List<AbstractTO> itensBalanca = itemBalancaNegocio.ConsultaPorCodItem(Convert.ToInt32(this.Codigo));
+      List<AbstractTO> itensBalancaMGVIII = balancaMGVIiiNegocio.ConsultaPorCodItem(Convert.ToInt32(this.Codigo));
+      foreach (ItemBalancaTO itemBalancaTo in itensBalanca)
       {
         itemBalancaNegocio.AtualizaTipoAssociacao(false, Convert.ToInt32(itemBalancaTo.Codigo));
         if (itemBalancaTo.Estado != EstadoItemBalancaEnum.AlteradoReferenciaBase)
           itemBalancaNegocio.AtualizaEstado(EstadoItemBalancaEnum.AlteradoPreco, Convert.ToInt32(itemBalancaTo.Codigo));
         transactionFacade.Fabrica<BalancaNegocio>(this.NumeroUnidadeNegocio).AtualizaNumeroCargaPrograma(itemBalancaTo.CodigoBalanca);
       }
-      if (abstractTOList2 != null)
+      if (itensBalancaMGVIII != null)
       {
-        foreach (ItemBalancaMGVIIITO balancaMgviiiTo in abstractTOList2)
+        foreach (ItemBalancaMGVIIITO balancaMgviiiTo in itensBalancaMGVIII)
           balancaMGVIiiNegocio.AtualizaTipoAssociacao(false, Convert.ToInt32(balancaMgviiiTo.Codigo));
       }
-      this.AlteraTipoAssociacaoEntidades(abstractTOList1);
-      if (abstractTOList2 == null)
+      this.AlteraTipoAssociacaoEntidades(itensBalanca);
+      if (itensBalancaMGVIII == null)
         return;
-      this.AlteraTipoAssociacaoEntidadesBalancaMGVIII(abstractTOList2);
+      this.AlteraTipoAssociacaoEntidadesBalancaMGVIII(itensBalancaMGVIII);
     }
 
     /// <summary>
