@@ -651,7 +651,7 @@ namespace Alnolor.MGV7.Negocio.Persistencia
         public List<BalancaTO> ConsultaBalancaPorCodDepartamento(int CodDepartamento)
         {
             List<BalancaTO> balancaTOs = new List<BalancaTO>();
-            BalancaTO balancaTOs1; //TO de retorno 
+            BalancaTO balancaTO; //TO de retorno 
 
             SqlParameter[] parametros = new SqlParameter[1];
             parametros[0] = new SqlParameter("@DPT_CODIGO", CodDepartamento); //DPT_CODIGO = departamento
@@ -663,8 +663,8 @@ namespace Alnolor.MGV7.Negocio.Persistencia
             {
                 foreach (DataRow linha in tabela.Rows)
                 {
-                    balancaTOs1 = MontaTO(linha, true, null);
-                    balancaTOs.Add(balancaTOs1);
+                    balancaTO = MontaTO(linha, true, null);
+                    balancaTOs.Add(balancaTO);
                 }
                 return balancaTOs;
             }
@@ -674,7 +674,7 @@ namespace Alnolor.MGV7.Negocio.Persistencia
         public List<BalancaTO> ConsultaBalancasNaoMGVIIIPorCodDepartamento(int CodDepartamento)
         {
             List<BalancaTO> balancaTOs = new List<BalancaTO>();
-            BalancaTO balancaTOs1; //TO de retorno 
+            BalancaTO balancaTO; //TO de retorno 
 
             SqlParameter[] parametros = new SqlParameter[1];
             parametros[0] = new SqlParameter("@DPT_CODIGO", CodDepartamento); 
@@ -687,8 +687,8 @@ namespace Alnolor.MGV7.Negocio.Persistencia
             {
                 foreach (DataRow linha in tabela.Rows)
                 {
-                    balancaTOs1 = MontaTO(linha, true, null);
-                    balancaTOs.Add(balancaTOs1);
+                    balancaTO = MontaTO(linha, true, null);
+                    balancaTOs.Add(balancaTO);
                 }
                 return balancaTOs;
             }
