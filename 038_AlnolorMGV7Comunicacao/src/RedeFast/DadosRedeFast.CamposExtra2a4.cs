@@ -9,58 +9,58 @@ namespace Alnolor.MGV7.Comunicacao.RedeFast
 		/// </summary>
 		private unsafe global::System.Collections.Generic.List<byte[]> MontaRegistrosCampoExtra2()
 		{
-			byte[] array;
+			byte[] bufferInicial;
 			global::System.Collections.Generic.List<byte[]> list = new global::System.Collections.Generic.List<byte[]>();
 			global::EstruturasFast.RegistroCampoExtra2 registro = default(global::EstruturasFast.RegistroCampoExtra2);
 			this.HeaderFast.QtdCharFrameCampoExtra2 = 56;
 			foreach (global::Alnolor.MGV7.Comuns.TOs.CampoExtra2TO campoExtra2TO in this.CamposExtra2Balanca)
 			{
-				int num = 0;
-				array = new byte[global::System.Runtime.InteropServices.Marshal.SizeOf<global::EstruturasFast.RegistroCampoExtra2>(registro)];
+				int tamanhoPreenchido = 0;
+				bufferInicial = new byte[global::System.Runtime.InteropServices.Marshal.SizeOf<global::EstruturasFast.RegistroCampoExtra2>(registro)];
 				// Fill the buffer with spaces and load it into the structure, so every byte not
 				// written below stays a space rather than zero.
-				global::Alnolor.Componentes.Metodos.MemSet(array, 32);
-				object obj = registro;
-				global::Alnolor.Componentes.Metodos.ByteArrayToStructure(array, ref obj);
-				registro = (global::EstruturasFast.RegistroCampoExtra2)obj;
+				global::Alnolor.Componentes.Metodos.MemSet(bufferInicial, 32);
+				object estrutura = registro;
+				global::Alnolor.Componentes.Metodos.ByteArrayToStructure(bufferInicial, ref estrutura);
+				registro = (global::EstruturasFast.RegistroCampoExtra2)estrutura;
 				// The code is trimmed and left-padded with '0' to 4 characters. Only the first 4
 				// bytes are copied, so a longer code is cut to its leading 4 characters.
-				byte[] array2 = global::Alnolor.Componentes.Metodos.ConvertStringToByteList(campoExtra2TO.Codigo.Trim().PadLeft(4, '0'));
-				global::PRIRALIX.MGV.Comunicacao.DesktopService.ScaleUtilities.CopyBytes(&registro.ID.Valor, array2, 4);
-				num += 4;
+				byte[] codigoBytes = global::Alnolor.Componentes.Metodos.ConvertStringToByteList(campoExtra2TO.Codigo.Trim().PadLeft(4, '0'));
+				global::PRIRALIX.MGV.Comunicacao.DesktopService.ScaleUtilities.CopyBytes(&registro.ID.Valor, codigoBytes, 4);
+				tamanhoPreenchido += 4;
 				// Clamp the line count to the lower of the item's own count and the configured
 				// limit, with a hard cap of 3 for this 4-digit-code layout. The text length below
 				// follows from this value, so it must be settled before the text is sized.
-				int num2 = global::System.Math.Min(campoExtra2TO.NumeroLinhas, this.LimiteLinhasCampoExtra2);
-				if (num2 > 3)
+				int qtdLinhas = global::System.Math.Min(campoExtra2TO.NumeroLinhas, this.LimiteLinhasCampoExtra2);
+				if (qtdLinhas > 3)
 				{
-					num2 = 3;
+					qtdLinhas = 3;
 				}
-				byte[] array3 = global::Alnolor.Componentes.Metodos.ConvertStringToByteList(string.Format(global::TextosProtegidos.Obter(1150038921), num2));
-				global::PRIRALIX.MGV.Comunicacao.DesktopService.ScaleUtilities.CopyBytes(&registro.NumLinh.Valor, array3, array3.Length);
-				num += array3.Length;
+				byte[] qtdLinhasBytes = global::Alnolor.Componentes.Metodos.ConvertStringToByteList(string.Format(global::TextosProtegidos.Obter(1150038921), qtdLinhas));
+				global::PRIRALIX.MGV.Comunicacao.DesktopService.ScaleUtilities.CopyBytes(&registro.NumLinh.Valor, qtdLinhasBytes, qtdLinhasBytes.Length);
+				tamanhoPreenchido += qtdLinhasBytes.Length;
 				// Each text line is 56 bytes, so the text block is fixed by the line count. For
 				// example, 3 lines give 168 bytes and 0 lines give no text at all.
-				int num3 = num2 * 56;
-				byte[] array4 = global::Alnolor.Componentes.Metodos.ConvertStringToByteList(global::Alnolor.MGV7.Comuns.Utils.Funcoes.RemoverAcentos(campoExtra2TO.Dados, this.TipoRemocaoAcentuacao));
-				if (array4.Length != num3)
+				int tamanhoTexto = qtdLinhas * 56;
+				byte[] textoBytes = global::Alnolor.Componentes.Metodos.ConvertStringToByteList(global::Alnolor.MGV7.Comuns.Utils.Funcoes.RemoverAcentos(campoExtra2TO.Dados, this.TipoRemocaoAcentuacao));
+				if (textoBytes.Length != tamanhoTexto)
 				{
-					// Pad or truncate the text to exactly num3 bytes. Longer text is cut off and
+					// Pad or truncate the text to exactly tamanhoTexto bytes. Longer text is cut off and
 					// shorter text is zero-filled by Array.Resize, so Copiar never reads past the
 					// array.
-					global::System.Array.Resize<byte>(ref array4, num3);
+					global::System.Array.Resize<byte>(ref textoBytes, tamanhoTexto);
 				}
-				global::PRIRALIX.MGV.Comunicacao.DesktopService.ScaleUtilities.CopyBytes(&registro.Texto.Valor, array4, num3);
-				num += num3;
-				byte[] array5 = global::Alnolor.Componentes.Metodos.StructureToByteArray(registro);
+				global::PRIRALIX.MGV.Comunicacao.DesktopService.ScaleUtilities.CopyBytes(&registro.Texto.Valor, textoBytes, tamanhoTexto);
+				tamanhoPreenchido += tamanhoTexto;
+				byte[] registroBytes = global::Alnolor.Componentes.Metodos.StructureToByteArray(registro);
 				// Cut the serialized structure down to the bytes actually filled: 4 (code) + the
-				// line-count field + num2*56. For example, 2 lines with a 2-byte count field give
+				// line-count field + qtdLinhas*56. For example, 2 lines with a 2-byte count field give
 				// 4 + 2 + 112 = 118 bytes. The unused tail of the structure is never sent.
-				global::System.Array.Resize<byte>(ref array5, num);
+				global::System.Array.Resize<byte>(ref registroBytes, tamanhoPreenchido);
 				// Header counters only advance when the record passes verification. The record is
 				// still added to the list either way, so the list length and the header counts can
 				// differ.
-				if (this.AdicionaDados(array5, false, 0))
+				if (this.AdicionaDados(registroBytes, false, 0))
 				{
 					// A full load counts toward the plain transmit total. A changed-records load
 					// counts separately and also raises the shared changed-data total.
@@ -75,7 +75,7 @@ namespace Alnolor.MGV7.Comunicacao.RedeFast
 					}
 					this.HeaderFast.QtdCharFrameCampoExtra2 = 56;
 				}
-				list.Add(array5);
+				list.Add(registroBytes);
 			}
 			return list;
 		}
@@ -85,43 +85,43 @@ namespace Alnolor.MGV7.Comunicacao.RedeFast
 		/// </summary>
 		private unsafe global::System.Collections.Generic.List<byte[]> MontaRegistrosCampoExtra2Dados20000()
 		{
-			byte[] array;
+			byte[] bufferInicial;
 			global::System.Collections.Generic.List<byte[]> list = new global::System.Collections.Generic.List<byte[]>();
 			global::EstruturasFast.RegistroCampoExtra2Dados20000 registro = default(global::EstruturasFast.RegistroCampoExtra2Dados20000);
 			this.HeaderFast.QtdCharFrameCampoExtra2 = 56;
 			foreach (global::Alnolor.MGV7.Comuns.TOs.CampoExtra2TO campoExtra2TO in this.CamposExtra2Balanca)
 			{
-				int num = 0;
-				array = new byte[global::System.Runtime.InteropServices.Marshal.SizeOf<global::EstruturasFast.RegistroCampoExtra2Dados20000>(registro)];
-				global::Alnolor.Componentes.Metodos.MemSet(array, 32);
-				object obj = registro;
-				global::Alnolor.Componentes.Metodos.ByteArrayToStructure(array, ref obj);
-				registro = (global::EstruturasFast.RegistroCampoExtra2Dados20000)obj;
-				byte[] array2 = global::Alnolor.Componentes.Metodos.ConvertStringToByteList(campoExtra2TO.Codigo.Trim().PadLeft(6, '0'));
-				global::PRIRALIX.MGV.Comunicacao.DesktopService.ScaleUtilities.CopyBytes(&registro.ID.Valor, array2, 6);
-				num += 6;
-				int num2 = global::System.Math.Min(campoExtra2TO.NumeroLinhas, this.LimiteLinhasCampoExtra2);
+				int tamanhoPreenchido = 0;
+				bufferInicial = new byte[global::System.Runtime.InteropServices.Marshal.SizeOf<global::EstruturasFast.RegistroCampoExtra2Dados20000>(registro)];
+				global::Alnolor.Componentes.Metodos.MemSet(bufferInicial, 32);
+				object estrutura = registro;
+				global::Alnolor.Componentes.Metodos.ByteArrayToStructure(bufferInicial, ref estrutura);
+				registro = (global::EstruturasFast.RegistroCampoExtra2Dados20000)estrutura;
+				byte[] codigoBytes = global::Alnolor.Componentes.Metodos.ConvertStringToByteList(campoExtra2TO.Codigo.Trim().PadLeft(6, '0'));
+				global::PRIRALIX.MGV.Comunicacao.DesktopService.ScaleUtilities.CopyBytes(&registro.ID.Valor, codigoBytes, 6);
+				tamanhoPreenchido += 6;
+				int qtdLinhas = global::System.Math.Min(campoExtra2TO.NumeroLinhas, this.LimiteLinhasCampoExtra2);
 				// The 5-line cap belongs to this layout. At 56 bytes per line, the text block here
 				// holds up to 280 bytes.
-				if (num2 > 5)
+				if (qtdLinhas > 5)
 				{
-					num2 = 5;
+					qtdLinhas = 5;
 				}
-				byte[] array3 = global::Alnolor.Componentes.Metodos.ConvertStringToByteList(string.Format(global::TextosProtegidos.Obter(1150058215), num2));
-				global::PRIRALIX.MGV.Comunicacao.DesktopService.ScaleUtilities.CopyBytes(&registro.NumLinh.Valor, array3, array3.Length);
-				num += array3.Length;
-				int num3 = num2 * 56;
-				byte[] array4 = global::Alnolor.Componentes.Metodos.ConvertStringToByteList(global::Alnolor.MGV7.Comuns.Utils.Funcoes.RemoverAcentos(campoExtra2TO.Dados, this.TipoRemocaoAcentuacao));
-				if (array4.Length != num3)
+				byte[] qtdLinhasBytes = global::Alnolor.Componentes.Metodos.ConvertStringToByteList(string.Format(global::TextosProtegidos.Obter(1150058215), qtdLinhas));
+				global::PRIRALIX.MGV.Comunicacao.DesktopService.ScaleUtilities.CopyBytes(&registro.NumLinh.Valor, qtdLinhasBytes, qtdLinhasBytes.Length);
+				tamanhoPreenchido += qtdLinhasBytes.Length;
+				int tamanhoTexto = qtdLinhas * 56;
+				byte[] textoBytes = global::Alnolor.Componentes.Metodos.ConvertStringToByteList(global::Alnolor.MGV7.Comuns.Utils.Funcoes.RemoverAcentos(campoExtra2TO.Dados, this.TipoRemocaoAcentuacao));
+				if (textoBytes.Length != tamanhoTexto)
 				{
-					global::System.Array.Resize<byte>(ref array4, num3);
+					global::System.Array.Resize<byte>(ref textoBytes, tamanhoTexto);
 				}
-				global::PRIRALIX.MGV.Comunicacao.DesktopService.ScaleUtilities.CopyBytes(&registro.Texto.Valor, array4, num3);
-				num += num3;
-				byte[] array5 = global::Alnolor.Componentes.Metodos.StructureToByteArray(registro);
-				// The record length is 6 + the line-count field + num2*56 bytes.
-				global::System.Array.Resize<byte>(ref array5, num);
-				if (this.AdicionaDados(array5, false, 0))
+				global::PRIRALIX.MGV.Comunicacao.DesktopService.ScaleUtilities.CopyBytes(&registro.Texto.Valor, textoBytes, tamanhoTexto);
+				tamanhoPreenchido += tamanhoTexto;
+				byte[] registroBytes = global::Alnolor.Componentes.Metodos.StructureToByteArray(registro);
+				// The record length is 6 + the line-count field + qtdLinhas*56 bytes.
+				global::System.Array.Resize<byte>(ref registroBytes, tamanhoPreenchido);
+				if (this.AdicionaDados(registroBytes, false, 0))
 				{
 					if (this._controleTransmissao.PREPARAR_TX_CE2_COMPLETO)
 					{
@@ -134,7 +134,7 @@ namespace Alnolor.MGV7.Comunicacao.RedeFast
 					}
 					this.HeaderFast.QtdCharFrameCampoExtra2 = 56;
 				}
-				list.Add(array5);
+				list.Add(registroBytes);
 			}
 			return list;
 		}
@@ -205,8 +205,8 @@ namespace Alnolor.MGV7.Comunicacao.RedeFast
 				this.CamposExtra2ExcluidosBalanca = null;
 				if (this.diw != null)
 				{
-					global::Alnolor.MGV7.Comuns.Enums.OpcoesComunicacaoEnum opcaoComunicacao2 = opcaoComunicacao;
-					global::Alnolor.MGV7.Comunicacao.Handlers.PedidoMessage pedidoMessage = new global::Alnolor.MGV7.Comunicacao.Handlers.PedidoMessage(this.Balanca, ref opcaoComunicacao2, this.ObjetoBalanca);
+					global::Alnolor.MGV7.Comuns.Enums.OpcoesComunicacaoEnum opcaoPedido = opcaoComunicacao;
+					global::Alnolor.MGV7.Comunicacao.Handlers.PedidoMessage pedidoMessage = new global::Alnolor.MGV7.Comunicacao.Handlers.PedidoMessage(this.Balanca, ref opcaoPedido, this.ObjetoBalanca);
 					this.diw(this, pedidoMessage);
 					// The request counts as answered only if the host filled at least one list and
 					// scale parameters exist. If no handler is attached, solicitarCE2 stays false
@@ -255,53 +255,53 @@ namespace Alnolor.MGV7.Comunicacao.RedeFast
 		}
 		private unsafe global::System.Collections.Generic.List<byte[]> MontaRegistrosExclusaoCampoExtra2()
 		{
-			byte[] array;
+			byte[] bufferInicial;
 			global::System.Collections.Generic.List<byte[]> list = new global::System.Collections.Generic.List<byte[]>();
 			global::EstruturasFast.RegistroExclusaoCampoExtra2 registro = default(global::EstruturasFast.RegistroExclusaoCampoExtra2);
 			foreach (global::Alnolor.MGV7.Comuns.TOs.AbstractTO abstractTO in this.CamposExtra2ExcluidosBalanca)
 			{
-				array = new byte[global::System.Runtime.InteropServices.Marshal.SizeOf<global::EstruturasFast.RegistroExclusaoCampoExtra2>(registro)];
+				bufferInicial = new byte[global::System.Runtime.InteropServices.Marshal.SizeOf<global::EstruturasFast.RegistroExclusaoCampoExtra2>(registro)];
 				// Delete records are filled with '0' (48), not spaces, so bytes after the code
 				// read as zeros.
-				global::Alnolor.Componentes.Metodos.MemSet(array, 48);
-				object obj = registro;
-				global::Alnolor.Componentes.Metodos.ByteArrayToStructure(array, ref obj);
-				registro = (global::EstruturasFast.RegistroExclusaoCampoExtra2)obj;
-				byte[] array2 = global::Alnolor.Componentes.Metodos.ConvertStringToByteList(abstractTO.Codigo.Trim().PadLeft(4, '0'));
-				global::PRIRALIX.MGV.Comunicacao.DesktopService.ScaleUtilities.CopyBytes(&registro.ID.Valor, array2, 4);
-				byte[] array3 = global::Alnolor.Componentes.Metodos.StructureToByteArray(registro);
+				global::Alnolor.Componentes.Metodos.MemSet(bufferInicial, 48);
+				object estrutura = registro;
+				global::Alnolor.Componentes.Metodos.ByteArrayToStructure(bufferInicial, ref estrutura);
+				registro = (global::EstruturasFast.RegistroExclusaoCampoExtra2)estrutura;
+				byte[] codigoBytes = global::Alnolor.Componentes.Metodos.ConvertStringToByteList(abstractTO.Codigo.Trim().PadLeft(4, '0'));
+				global::PRIRALIX.MGV.Comunicacao.DesktopService.ScaleUtilities.CopyBytes(&registro.ID.Valor, codigoBytes, 4);
+				byte[] registroBytes = global::Alnolor.Componentes.Metodos.StructureToByteArray(registro);
 				// Unlike load records, delete records keep the full structure size and are not
 				// trimmed.
-				if (this.AdicionaDados(array3, false, 0))
+				if (this.AdicionaDados(registroBytes, false, 0))
 				{
 					this.HeaderFast.CamposExtras2Excluir += 1;
 					this._controleTransmissao.QTD_DADOS_ALTERADOS += 1;
 				}
-				list.Add(array3);
+				list.Add(registroBytes);
 			}
 			return list;
 		}
 		private unsafe global::System.Collections.Generic.List<byte[]> MontaRegistrosExclusaoCampoExtra2Dados20000()
 		{
-			byte[] array;
+			byte[] bufferInicial;
 			global::System.Collections.Generic.List<byte[]> list = new global::System.Collections.Generic.List<byte[]>();
 			global::EstruturasFast.RegistroExclusaoCampoExtra2Dados20000 registro = default(global::EstruturasFast.RegistroExclusaoCampoExtra2Dados20000);
 			foreach (global::Alnolor.MGV7.Comuns.TOs.AbstractTO abstractTO in this.CamposExtra2ExcluidosBalanca)
 			{
-				array = new byte[global::System.Runtime.InteropServices.Marshal.SizeOf<global::EstruturasFast.RegistroExclusaoCampoExtra2Dados20000>(registro)];
-				global::Alnolor.Componentes.Metodos.MemSet(array, 48);
-				object obj = registro;
-				global::Alnolor.Componentes.Metodos.ByteArrayToStructure(array, ref obj);
-				registro = (global::EstruturasFast.RegistroExclusaoCampoExtra2Dados20000)obj;
-				byte[] array2 = global::Alnolor.Componentes.Metodos.ConvertStringToByteList(abstractTO.Codigo.Trim().PadLeft(6, '0'));
-				global::PRIRALIX.MGV.Comunicacao.DesktopService.ScaleUtilities.CopyBytes(&registro.ID.Valor, array2, 6);
-				byte[] array3 = global::Alnolor.Componentes.Metodos.StructureToByteArray(registro);
-				if (this.AdicionaDados(array3, false, 0))
+				bufferInicial = new byte[global::System.Runtime.InteropServices.Marshal.SizeOf<global::EstruturasFast.RegistroExclusaoCampoExtra2Dados20000>(registro)];
+				global::Alnolor.Componentes.Metodos.MemSet(bufferInicial, 48);
+				object estrutura = registro;
+				global::Alnolor.Componentes.Metodos.ByteArrayToStructure(bufferInicial, ref estrutura);
+				registro = (global::EstruturasFast.RegistroExclusaoCampoExtra2Dados20000)estrutura;
+				byte[] codigoBytes = global::Alnolor.Componentes.Metodos.ConvertStringToByteList(abstractTO.Codigo.Trim().PadLeft(6, '0'));
+				global::PRIRALIX.MGV.Comunicacao.DesktopService.ScaleUtilities.CopyBytes(&registro.ID.Valor, codigoBytes, 6);
+				byte[] registroBytes = global::Alnolor.Componentes.Metodos.StructureToByteArray(registro);
+				if (this.AdicionaDados(registroBytes, false, 0))
 				{
 					this.HeaderFast.CamposExtras2Excluir += 1;
 					this._controleTransmissao.QTD_DADOS_ALTERADOS += 1;
 				}
-				list.Add(array3);
+				list.Add(registroBytes);
 			}
 			return list;
 		}
@@ -339,69 +339,69 @@ namespace Alnolor.MGV7.Comunicacao.RedeFast
 		{
 			add
 			{
-				global::Alnolor.MGV7.Comunicacao.Handlers.PedidoHandler pedidoHandler = this.EvtPedidoCE3;
-				global::Alnolor.MGV7.Comunicacao.Handlers.PedidoHandler pedidoHandler2;
+				global::Alnolor.MGV7.Comunicacao.Handlers.PedidoHandler atual = this.EvtPedidoCE3;
+				global::Alnolor.MGV7.Comunicacao.Handlers.PedidoHandler anterior;
 				do
 				{
-					pedidoHandler2 = pedidoHandler;
-					global::Alnolor.MGV7.Comunicacao.Handlers.PedidoHandler pedidoHandler3 = (global::Alnolor.MGV7.Comunicacao.Handlers.PedidoHandler)global::System.Delegate.Combine(pedidoHandler2, value);
-					pedidoHandler = global::System.Threading.Interlocked.CompareExchange<global::Alnolor.MGV7.Comunicacao.Handlers.PedidoHandler>(ref this.EvtPedidoCE3, pedidoHandler3, pedidoHandler2);
+					anterior = atual;
+					global::Alnolor.MGV7.Comunicacao.Handlers.PedidoHandler novo = (global::Alnolor.MGV7.Comunicacao.Handlers.PedidoHandler)global::System.Delegate.Combine(anterior, value);
+					atual = global::System.Threading.Interlocked.CompareExchange<global::Alnolor.MGV7.Comunicacao.Handlers.PedidoHandler>(ref this.EvtPedidoCE3, novo, anterior);
 				}
-				while (pedidoHandler != pedidoHandler2);
+				while (atual != anterior);
 			}
 			remove
 			{
-				global::Alnolor.MGV7.Comunicacao.Handlers.PedidoHandler pedidoHandler = this.EvtPedidoCE3;
-				global::Alnolor.MGV7.Comunicacao.Handlers.PedidoHandler pedidoHandler2;
+				global::Alnolor.MGV7.Comunicacao.Handlers.PedidoHandler atual = this.EvtPedidoCE3;
+				global::Alnolor.MGV7.Comunicacao.Handlers.PedidoHandler anterior;
 				do
 				{
-					pedidoHandler2 = pedidoHandler;
-					global::Alnolor.MGV7.Comunicacao.Handlers.PedidoHandler pedidoHandler3 = (global::Alnolor.MGV7.Comunicacao.Handlers.PedidoHandler)global::System.Delegate.Remove(pedidoHandler2, value);
-					pedidoHandler = global::System.Threading.Interlocked.CompareExchange<global::Alnolor.MGV7.Comunicacao.Handlers.PedidoHandler>(ref this.EvtPedidoCE3, pedidoHandler3, pedidoHandler2);
+					anterior = atual;
+					global::Alnolor.MGV7.Comunicacao.Handlers.PedidoHandler novo = (global::Alnolor.MGV7.Comunicacao.Handlers.PedidoHandler)global::System.Delegate.Remove(anterior, value);
+					atual = global::System.Threading.Interlocked.CompareExchange<global::Alnolor.MGV7.Comunicacao.Handlers.PedidoHandler>(ref this.EvtPedidoCE3, novo, anterior);
 				}
-				while (pedidoHandler != pedidoHandler2);
+				while (atual != anterior);
 			}
 		}
 		/// <summary>
 		/// Extra text 3 exists only in the PossuiDados20000 layout: a 6-character code, at most 5
-		/// lines of 56 bytes, and each record trimmed to 6 + count field + num2*56 bytes.
+		/// lines of 56 bytes, and each record trimmed to 6 + count field + qtdLinhas*56 bytes.
 		/// </summary>
 		private unsafe global::System.Collections.Generic.List<byte[]> MontaRegistrosCampoExtra3()
 		{
-			byte[] array;
+			byte[] bufferInicial;
 			global::System.Collections.Generic.List<byte[]> list = new global::System.Collections.Generic.List<byte[]>();
 			global::EstruturasFast.RegistroCampoExtra3Dados20000 registro = default(global::EstruturasFast.RegistroCampoExtra3Dados20000);
 			this.HeaderFast.QtdCharFrameCampoExtra3 = 56;
 			foreach (global::Alnolor.MGV7.Comuns.TOs.CampoExtra3TO campoExtra3TO in this.CamposExtra3Balanca)
 			{
-				int num = 0;
-				array = new byte[global::System.Runtime.InteropServices.Marshal.SizeOf<global::EstruturasFast.RegistroCampoExtra3Dados20000>(registro)];
-				global::Alnolor.Componentes.Metodos.MemSet(array, 32);
-				object obj = registro;
-				global::Alnolor.Componentes.Metodos.ByteArrayToStructure(array, ref obj);
-				registro = (global::EstruturasFast.RegistroCampoExtra3Dados20000)obj;
-				byte[] array2 = global::Alnolor.Componentes.Metodos.ConvertStringToByteList(campoExtra3TO.Codigo.Trim().PadLeft(6, '0'));
-				global::PRIRALIX.MGV.Comunicacao.DesktopService.ScaleUtilities.CopyBytes(&registro.ID.Valor, array2, 6);
-				num += 6;
-				int num2 = global::System.Math.Min(campoExtra3TO.NumeroLinhas, this.LimiteLinhasCampoExtra3);
-				if (num2 > 5)
+				int tamanhoPreenchido = 0;
+				bufferInicial = new byte[global::System.Runtime.InteropServices.Marshal.SizeOf<global::EstruturasFast.RegistroCampoExtra3Dados20000>(registro)];
+				global::Alnolor.Componentes.Metodos.MemSet(bufferInicial, 32);
+				object estrutura = registro;
+				global::Alnolor.Componentes.Metodos.ByteArrayToStructure(bufferInicial, ref estrutura);
+				registro = (global::EstruturasFast.RegistroCampoExtra3Dados20000)estrutura;
+				byte[] codigoBytes = global::Alnolor.Componentes.Metodos.ConvertStringToByteList(campoExtra3TO.Codigo.Trim().PadLeft(6, '0'));
+				global::PRIRALIX.MGV.Comunicacao.DesktopService.ScaleUtilities.CopyBytes(&registro.ID.Valor, codigoBytes, 6);
+				tamanhoPreenchido += 6;
+				int qtdLinhas = global::System.Math.Min(campoExtra3TO.NumeroLinhas, this.LimiteLinhasCampoExtra3);
+				if (qtdLinhas > 5)
 				{
-					num2 = 5;
+					qtdLinhas = 5;
 				}
-				byte[] array3 = global::Alnolor.Componentes.Metodos.ConvertStringToByteList(string.Format(global::TextosProtegidos.Obter(1150058215), num2));
-				global::PRIRALIX.MGV.Comunicacao.DesktopService.ScaleUtilities.CopyBytes(&registro.NumLinh.Valor, array3, array3.Length);
-				num += array3.Length;
-				int num3 = num2 * 56;
-				byte[] array4 = global::Alnolor.Componentes.Metodos.ConvertStringToByteList(global::Alnolor.MGV7.Comuns.Utils.Funcoes.RemoverAcentos(campoExtra3TO.Dados, this.TipoRemocaoAcentuacao));
-				if (array4.Length != num3)
+				byte[] qtdLinhasBytes = global::Alnolor.Componentes.Metodos.ConvertStringToByteList(string.Format(global::TextosProtegidos.Obter(1150058215), qtdLinhas));
+				global::PRIRALIX.MGV.Comunicacao.DesktopService.ScaleUtilities.CopyBytes(&registro.NumLinh.Valor, qtdLinhasBytes, qtdLinhasBytes.Length);
+				tamanhoPreenchido += qtdLinhasBytes.Length;
+				int tamanhoTexto = qtdLinhas * 56;
+				byte[] textoBytes = global::Alnolor.Componentes.Metodos.ConvertStringToByteList(global::Alnolor.MGV7.Comuns.Utils.Funcoes.RemoverAcentos(campoExtra3TO.Dados, this.TipoRemocaoAcentuacao));
+				if (textoBytes.Length != tamanhoTexto)
 				{
-					global::System.Array.Resize<byte>(ref array4, num3);
+					global::System.Array.Resize<byte>(ref textoBytes, tamanhoTexto);
 				}
-				global::PRIRALIX.MGV.Comunicacao.DesktopService.ScaleUtilities.CopyBytes(&registro.Texto.Valor, array4, num3);
-				num += num3;
-				byte[] array5 = global::Alnolor.Componentes.Metodos.StructureToByteArray(registro);
-				global::System.Array.Resize<byte>(ref array5, num);
-				if (this.AdicionaDados(array5, false, 0))
+				global::PRIRALIX.MGV.Comunicacao.DesktopService.ScaleUtilities.CopyBytes(&registro.Texto.Valor, textoBytes, tamanhoTexto);
+				tamanhoPreenchido += tamanhoTexto;
+				byte[] registroBytes = global::Alnolor.Componentes.Metodos.StructureToByteArray(registro);
+				global::System.Array.Resize<byte>(ref registroBytes, tamanhoPreenchido);
+				if (this.AdicionaDados(registroBytes, false, 0))
 				{
 					if (this._controleTransmissao.PREPARAR_TX_CE3_COMPLETO)
 					{
@@ -414,7 +414,7 @@ namespace Alnolor.MGV7.Comunicacao.RedeFast
 					}
 					this.HeaderFast.QtdCharFrameCampoExtra3 = 56;
 				}
-				list.Add(array5);
+				list.Add(registroBytes);
 			}
 			return list;
 		}
@@ -464,8 +464,8 @@ namespace Alnolor.MGV7.Comunicacao.RedeFast
 				this.CamposExtra3ExcluidosBalanca = null;
 				if (this.EvtPedidoCE3 != null)
 				{
-					global::Alnolor.MGV7.Comuns.Enums.OpcoesComunicacaoEnum opcaoComunicacao2 = opcaoComunicacao;
-					global::Alnolor.MGV7.Comunicacao.Handlers.PedidoMessage pedidoMessage = new global::Alnolor.MGV7.Comunicacao.Handlers.PedidoMessage(this.Balanca, ref opcaoComunicacao2, this.ObjetoBalanca);
+					global::Alnolor.MGV7.Comuns.Enums.OpcoesComunicacaoEnum opcaoPedido = opcaoComunicacao;
+					global::Alnolor.MGV7.Comunicacao.Handlers.PedidoMessage pedidoMessage = new global::Alnolor.MGV7.Comunicacao.Handlers.PedidoMessage(this.Balanca, ref opcaoPedido, this.ObjetoBalanca);
 					this.EvtPedidoCE3(this, pedidoMessage);
 					this.solicitarCE3 = (this.CamposExtra3Balanca != null || this.CamposExtra3ExcluidosBalanca != null) && this.ParametrosBalanca != null;
 					if (this.solicitarCE3)
@@ -499,27 +499,27 @@ namespace Alnolor.MGV7.Comunicacao.RedeFast
 		}
 		private unsafe global::System.Collections.Generic.List<byte[]> MontaRegistrosExclusaoCampoExtra3()
 		{
-			byte[] array;
+			byte[] bufferInicial;
 			global::System.Collections.Generic.List<byte[]> list = new global::System.Collections.Generic.List<byte[]>();
 			global::EstruturasFast.RegistroExclusaoCampoExtra3Dados20000 registro = default(global::EstruturasFast.RegistroExclusaoCampoExtra3Dados20000);
 			foreach (global::Alnolor.MGV7.Comuns.TOs.AbstractTO abstractTO in this.CamposExtra3ExcluidosBalanca)
 			{
-				array = new byte[global::System.Runtime.InteropServices.Marshal.SizeOf<global::EstruturasFast.RegistroExclusaoCampoExtra3Dados20000>(registro)];
+				bufferInicial = new byte[global::System.Runtime.InteropServices.Marshal.SizeOf<global::EstruturasFast.RegistroExclusaoCampoExtra3Dados20000>(registro)];
 				// The buffer is filled with '0' and uses the full structure length, matching the
 				// other delete records.
-				global::Alnolor.Componentes.Metodos.MemSet(array, 48);
-				object obj = registro;
-				global::Alnolor.Componentes.Metodos.ByteArrayToStructure(array, ref obj);
-				registro = (global::EstruturasFast.RegistroExclusaoCampoExtra3Dados20000)obj;
-				byte[] array2 = global::Alnolor.Componentes.Metodos.ConvertStringToByteList(abstractTO.Codigo.Trim().PadLeft(6, '0'));
-				global::PRIRALIX.MGV.Comunicacao.DesktopService.ScaleUtilities.CopyBytes(&registro.ID.Valor, array2, 6);
-				byte[] array3 = global::Alnolor.Componentes.Metodos.StructureToByteArray(registro);
-				if (this.AdicionaDados(array3, false, 0))
+				global::Alnolor.Componentes.Metodos.MemSet(bufferInicial, 48);
+				object estrutura = registro;
+				global::Alnolor.Componentes.Metodos.ByteArrayToStructure(bufferInicial, ref estrutura);
+				registro = (global::EstruturasFast.RegistroExclusaoCampoExtra3Dados20000)estrutura;
+				byte[] codigoBytes = global::Alnolor.Componentes.Metodos.ConvertStringToByteList(abstractTO.Codigo.Trim().PadLeft(6, '0'));
+				global::PRIRALIX.MGV.Comunicacao.DesktopService.ScaleUtilities.CopyBytes(&registro.ID.Valor, codigoBytes, 6);
+				byte[] registroBytes = global::Alnolor.Componentes.Metodos.StructureToByteArray(registro);
+				if (this.AdicionaDados(registroBytes, false, 0))
 				{
 					this.HeaderFast.CamposExtras3Excluir += 1;
 					this._controleTransmissao.QTD_DADOS_ALTERADOS += 1;
 				}
-				list.Add(array3);
+				list.Add(registroBytes);
 			}
 			return list;
 		}
@@ -549,27 +549,27 @@ namespace Alnolor.MGV7.Comunicacao.RedeFast
 		{
 			add
 			{
-				global::Alnolor.MGV7.Comunicacao.Handlers.PedidoHandler pedidoHandler = this.EvtPedidoCE4;
-				global::Alnolor.MGV7.Comunicacao.Handlers.PedidoHandler pedidoHandler2;
+				global::Alnolor.MGV7.Comunicacao.Handlers.PedidoHandler atual = this.EvtPedidoCE4;
+				global::Alnolor.MGV7.Comunicacao.Handlers.PedidoHandler anterior;
 				do
 				{
-					pedidoHandler2 = pedidoHandler;
-					global::Alnolor.MGV7.Comunicacao.Handlers.PedidoHandler pedidoHandler3 = (global::Alnolor.MGV7.Comunicacao.Handlers.PedidoHandler)global::System.Delegate.Combine(pedidoHandler2, value);
-					pedidoHandler = global::System.Threading.Interlocked.CompareExchange<global::Alnolor.MGV7.Comunicacao.Handlers.PedidoHandler>(ref this.EvtPedidoCE4, pedidoHandler3, pedidoHandler2);
+					anterior = atual;
+					global::Alnolor.MGV7.Comunicacao.Handlers.PedidoHandler novo = (global::Alnolor.MGV7.Comunicacao.Handlers.PedidoHandler)global::System.Delegate.Combine(anterior, value);
+					atual = global::System.Threading.Interlocked.CompareExchange<global::Alnolor.MGV7.Comunicacao.Handlers.PedidoHandler>(ref this.EvtPedidoCE4, novo, anterior);
 				}
-				while (pedidoHandler != pedidoHandler2);
+				while (atual != anterior);
 			}
 			remove
 			{
-				global::Alnolor.MGV7.Comunicacao.Handlers.PedidoHandler pedidoHandler = this.EvtPedidoCE4;
-				global::Alnolor.MGV7.Comunicacao.Handlers.PedidoHandler pedidoHandler2;
+				global::Alnolor.MGV7.Comunicacao.Handlers.PedidoHandler atual = this.EvtPedidoCE4;
+				global::Alnolor.MGV7.Comunicacao.Handlers.PedidoHandler anterior;
 				do
 				{
-					pedidoHandler2 = pedidoHandler;
-					global::Alnolor.MGV7.Comunicacao.Handlers.PedidoHandler pedidoHandler3 = (global::Alnolor.MGV7.Comunicacao.Handlers.PedidoHandler)global::System.Delegate.Remove(pedidoHandler2, value);
-					pedidoHandler = global::System.Threading.Interlocked.CompareExchange<global::Alnolor.MGV7.Comunicacao.Handlers.PedidoHandler>(ref this.EvtPedidoCE4, pedidoHandler3, pedidoHandler2);
+					anterior = atual;
+					global::Alnolor.MGV7.Comunicacao.Handlers.PedidoHandler novo = (global::Alnolor.MGV7.Comunicacao.Handlers.PedidoHandler)global::System.Delegate.Remove(anterior, value);
+					atual = global::System.Threading.Interlocked.CompareExchange<global::Alnolor.MGV7.Comunicacao.Handlers.PedidoHandler>(ref this.EvtPedidoCE4, novo, anterior);
 				}
-				while (pedidoHandler != pedidoHandler2);
+				while (atual != anterior);
 			}
 		}
 		/// <summary>
@@ -578,40 +578,40 @@ namespace Alnolor.MGV7.Comunicacao.RedeFast
 		/// </summary>
 		private unsafe global::System.Collections.Generic.List<byte[]> MontaRegistrosCampoExtra4()
 		{
-			byte[] array;
+			byte[] bufferInicial;
 			global::System.Collections.Generic.List<byte[]> list = new global::System.Collections.Generic.List<byte[]>();
 			global::EstruturasFast.RegistroCampoExtra4Dados20000 registro = default(global::EstruturasFast.RegistroCampoExtra4Dados20000);
 			this.HeaderFast.QtdCharFrameCampoExtra4 = 56;
 			foreach (global::Alnolor.MGV7.Comuns.TOs.CampoExtra4TO campoExtra4TO in this.CamposExtra4Balanca)
 			{
-				int num = 0;
-				array = new byte[global::System.Runtime.InteropServices.Marshal.SizeOf<global::EstruturasFast.RegistroCampoExtra4Dados20000>(registro)];
-				global::Alnolor.Componentes.Metodos.MemSet(array, 32);
-				object obj = registro;
-				global::Alnolor.Componentes.Metodos.ByteArrayToStructure(array, ref obj);
-				registro = (global::EstruturasFast.RegistroCampoExtra4Dados20000)obj;
-				byte[] array2 = global::Alnolor.Componentes.Metodos.ConvertStringToByteList(campoExtra4TO.Codigo.Trim().PadLeft(6, '0'));
-				global::PRIRALIX.MGV.Comunicacao.DesktopService.ScaleUtilities.CopyBytes(&registro.ID.Valor, array2, 6);
-				num += 6;
-				int num2 = global::System.Math.Min(campoExtra4TO.NumeroLinhas, this.LimiteLinhasCampoExtra4);
-				if (num2 > 5)
+				int tamanhoPreenchido = 0;
+				bufferInicial = new byte[global::System.Runtime.InteropServices.Marshal.SizeOf<global::EstruturasFast.RegistroCampoExtra4Dados20000>(registro)];
+				global::Alnolor.Componentes.Metodos.MemSet(bufferInicial, 32);
+				object estrutura = registro;
+				global::Alnolor.Componentes.Metodos.ByteArrayToStructure(bufferInicial, ref estrutura);
+				registro = (global::EstruturasFast.RegistroCampoExtra4Dados20000)estrutura;
+				byte[] codigoBytes = global::Alnolor.Componentes.Metodos.ConvertStringToByteList(campoExtra4TO.Codigo.Trim().PadLeft(6, '0'));
+				global::PRIRALIX.MGV.Comunicacao.DesktopService.ScaleUtilities.CopyBytes(&registro.ID.Valor, codigoBytes, 6);
+				tamanhoPreenchido += 6;
+				int qtdLinhas = global::System.Math.Min(campoExtra4TO.NumeroLinhas, this.LimiteLinhasCampoExtra4);
+				if (qtdLinhas > 5)
 				{
-					num2 = 5;
+					qtdLinhas = 5;
 				}
-				byte[] array3 = global::Alnolor.Componentes.Metodos.ConvertStringToByteList(string.Format(global::TextosProtegidos.Obter(1150058215), num2));
-				global::PRIRALIX.MGV.Comunicacao.DesktopService.ScaleUtilities.CopyBytes(&registro.NumLinh.Valor, array3, array3.Length);
-				num += array3.Length;
-				int num3 = num2 * 56;
-				byte[] array4 = global::Alnolor.Componentes.Metodos.ConvertStringToByteList(global::Alnolor.MGV7.Comuns.Utils.Funcoes.RemoverAcentos(campoExtra4TO.Dados, this.TipoRemocaoAcentuacao));
-				if (array4.Length != num3)
+				byte[] qtdLinhasBytes = global::Alnolor.Componentes.Metodos.ConvertStringToByteList(string.Format(global::TextosProtegidos.Obter(1150058215), qtdLinhas));
+				global::PRIRALIX.MGV.Comunicacao.DesktopService.ScaleUtilities.CopyBytes(&registro.NumLinh.Valor, qtdLinhasBytes, qtdLinhasBytes.Length);
+				tamanhoPreenchido += qtdLinhasBytes.Length;
+				int tamanhoTexto = qtdLinhas * 56;
+				byte[] textoBytes = global::Alnolor.Componentes.Metodos.ConvertStringToByteList(global::Alnolor.MGV7.Comuns.Utils.Funcoes.RemoverAcentos(campoExtra4TO.Dados, this.TipoRemocaoAcentuacao));
+				if (textoBytes.Length != tamanhoTexto)
 				{
-					global::System.Array.Resize<byte>(ref array4, num3);
+					global::System.Array.Resize<byte>(ref textoBytes, tamanhoTexto);
 				}
-				global::PRIRALIX.MGV.Comunicacao.DesktopService.ScaleUtilities.CopyBytes(&registro.Texto.Valor, array4, num3);
-				num += num3;
-				byte[] array5 = global::Alnolor.Componentes.Metodos.StructureToByteArray(registro);
-				global::System.Array.Resize<byte>(ref array5, num);
-				if (this.AdicionaDados(array5, false, 0))
+				global::PRIRALIX.MGV.Comunicacao.DesktopService.ScaleUtilities.CopyBytes(&registro.Texto.Valor, textoBytes, tamanhoTexto);
+				tamanhoPreenchido += tamanhoTexto;
+				byte[] registroBytes = global::Alnolor.Componentes.Metodos.StructureToByteArray(registro);
+				global::System.Array.Resize<byte>(ref registroBytes, tamanhoPreenchido);
+				if (this.AdicionaDados(registroBytes, false, 0))
 				{
 					if (this._controleTransmissao.PREPARAR_TX_CE4_COMPLETO)
 					{
@@ -624,7 +624,7 @@ namespace Alnolor.MGV7.Comunicacao.RedeFast
 					}
 					this.HeaderFast.QtdCharFrameCampoExtra4 = 56;
 				}
-				list.Add(array5);
+				list.Add(registroBytes);
 			}
 			return list;
 		}
@@ -674,8 +674,8 @@ namespace Alnolor.MGV7.Comunicacao.RedeFast
 				this.CamposExtra4ExcluidosBalanca = null;
 				if (this.EvtPedidoCE4 != null)
 				{
-					global::Alnolor.MGV7.Comuns.Enums.OpcoesComunicacaoEnum opcaoComunicacao2 = opcaoComunicacao;
-					global::Alnolor.MGV7.Comunicacao.Handlers.PedidoMessage pedidoMessage = new global::Alnolor.MGV7.Comunicacao.Handlers.PedidoMessage(this.Balanca, ref opcaoComunicacao2, this.ObjetoBalanca);
+					global::Alnolor.MGV7.Comuns.Enums.OpcoesComunicacaoEnum opcaoPedido = opcaoComunicacao;
+					global::Alnolor.MGV7.Comunicacao.Handlers.PedidoMessage pedidoMessage = new global::Alnolor.MGV7.Comunicacao.Handlers.PedidoMessage(this.Balanca, ref opcaoPedido, this.ObjetoBalanca);
 					this.EvtPedidoCE4(this, pedidoMessage);
 					this.solicitarCE4 = (this.CamposExtra4Balanca != null || this.CamposExtra4ExcluidosBalanca != null) && this.ParametrosBalanca != null;
 					if (this.solicitarCE4)
@@ -709,25 +709,25 @@ namespace Alnolor.MGV7.Comunicacao.RedeFast
 		}
 		private unsafe global::System.Collections.Generic.List<byte[]> MontaRegistrosExclusaoCampoExtra4()
 		{
-			byte[] array;
+			byte[] bufferInicial;
 			global::System.Collections.Generic.List<byte[]> list = new global::System.Collections.Generic.List<byte[]>();
 			global::EstruturasFast.RegistroExclusaoCampoExtra4Dados20000 registro = default(global::EstruturasFast.RegistroExclusaoCampoExtra4Dados20000);
 			foreach (global::Alnolor.MGV7.Comuns.TOs.AbstractTO abstractTO in this.CamposExtra4ExcluidosBalanca)
 			{
-				array = new byte[global::System.Runtime.InteropServices.Marshal.SizeOf<global::EstruturasFast.RegistroExclusaoCampoExtra4Dados20000>(registro)];
-				global::Alnolor.Componentes.Metodos.MemSet(array, 48);
-				object obj = registro;
-				global::Alnolor.Componentes.Metodos.ByteArrayToStructure(array, ref obj);
-				registro = (global::EstruturasFast.RegistroExclusaoCampoExtra4Dados20000)obj;
-				byte[] array2 = global::Alnolor.Componentes.Metodos.ConvertStringToByteList(abstractTO.Codigo.Trim().PadLeft(6, '0'));
-				global::PRIRALIX.MGV.Comunicacao.DesktopService.ScaleUtilities.CopyBytes(&registro.ID.Valor, array2, 6);
-				byte[] array3 = global::Alnolor.Componentes.Metodos.StructureToByteArray(registro);
-				if (this.AdicionaDados(array3, false, 0))
+				bufferInicial = new byte[global::System.Runtime.InteropServices.Marshal.SizeOf<global::EstruturasFast.RegistroExclusaoCampoExtra4Dados20000>(registro)];
+				global::Alnolor.Componentes.Metodos.MemSet(bufferInicial, 48);
+				object estrutura = registro;
+				global::Alnolor.Componentes.Metodos.ByteArrayToStructure(bufferInicial, ref estrutura);
+				registro = (global::EstruturasFast.RegistroExclusaoCampoExtra4Dados20000)estrutura;
+				byte[] codigoBytes = global::Alnolor.Componentes.Metodos.ConvertStringToByteList(abstractTO.Codigo.Trim().PadLeft(6, '0'));
+				global::PRIRALIX.MGV.Comunicacao.DesktopService.ScaleUtilities.CopyBytes(&registro.ID.Valor, codigoBytes, 6);
+				byte[] registroBytes = global::Alnolor.Componentes.Metodos.StructureToByteArray(registro);
+				if (this.AdicionaDados(registroBytes, false, 0))
 				{
 					this.HeaderFast.CamposExtras4Excluir += 1;
 					this._controleTransmissao.QTD_DADOS_ALTERADOS += 1;
 				}
-				list.Add(array3);
+				list.Add(registroBytes);
 			}
 			return list;
 		}

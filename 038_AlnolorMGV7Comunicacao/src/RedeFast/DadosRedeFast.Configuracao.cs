@@ -427,15 +427,15 @@ namespace Alnolor.MGV7.Comunicacao.RedeFast
             if (DadosParaRedeFast.EnviadadosMIT)
             {
                 Buffer.BlockCopy(this.EnderecoParaBytes(DadosParaRedeFast.IpMITManager, dadosRedeFast.IPMitManager.Length), 0, dadosRedeFast.IPMitManager, 0, dadosRedeFast.IPMitManager.Length);
-                int num2 = DadosParaRedeFast.PortaMitManager;
+                int porta = DadosParaRedeFast.PortaMitManager;
                 // The custom format "{0:D8}" on an int is taken literally by .NET, apart from the
                 // 0 placeholder; the result is that text, not an 8-digit number.
-                Buffer.BlockCopy(this.EnderecoParaBytes(num2.ToString("{0:D8}"), dadosRedeFast.PortaMitManager.Length), 0, dadosRedeFast.PortaMitManager, 0, dadosRedeFast.PortaMitManager.Length);
+                Buffer.BlockCopy(this.EnderecoParaBytes(porta.ToString("{0:D8}"), dadosRedeFast.PortaMitManager.Length), 0, dadosRedeFast.PortaMitManager, 0, dadosRedeFast.PortaMitManager.Length);
             }
             if (DadosParaRedeFast.EnviaDadoTCPPrix5)
             {
-                int num2 = DadosParaRedeFast.PortaTCPPrix5;
-                Buffer.BlockCopy(this.EnderecoParaBytes(num2.ToString("{0:D8}"), dadosRedeFast.PortaTCPPrix5.Length), 0, dadosRedeFast.PortaTCPPrix5, 0, dadosRedeFast.PortaTCPPrix5.Length);
+                int porta = DadosParaRedeFast.PortaTCPPrix5;
+                Buffer.BlockCopy(this.EnderecoParaBytes(porta.ToString("{0:D8}"), dadosRedeFast.PortaTCPPrix5.Length), 0, dadosRedeFast.PortaTCPPrix5, 0, dadosRedeFast.PortaTCPPrix5.Length);
             }
 
             // The scale number is cut to one byte; a number above 255 wraps around.

@@ -197,51 +197,51 @@ namespace Alnolor.MGV7.Comunicacao.RedeFast
         private unsafe List<byte[]> MontaFramesFornecedores()
         {
             List<byte[]> list = new List<byte[]>();
-            ac.bz val = default(ac.bz);
+            ac.bz registro = default(ac.bz);
             // Set before the loop so the header carries the 56-byte line width even when no frame
             // is counted.
             HeaderFast.QtdCharFrameFornecedores = 56;
             foreach (FornecedorTO fornecedorBalanca in FornecedoresBalanca)
             {
-                int num = 0;
+                int tamanhoPreenchido = 0;
                 // The structure is rebuilt from a space-filled buffer on every record. Otherwise
                 // bytes from the previous, possibly longer, record would remain in unused fields.
-                byte[] array = new byte[Marshal.SizeOf(val)];
-                Metodos.MemSet(array, (byte)32);
-                object estrutura = val;
-                Metodos.ByteArrayToStructure(array, ref estrutura);
-                val = (ac.bz)estrutura;
+                byte[] bufferInicial = new byte[Marshal.SizeOf(registro)];
+                Metodos.MemSet(bufferInicial, (byte)32);
+                object estrutura = registro;
+                Metodos.ByteArrayToStructure(bufferInicial, ref estrutura);
+                registro = (ac.bz)estrutura;
                 // The code is left-padded to at least four digits and only the first four bytes
                 // are copied. For example, "7" becomes "0007".
-                byte[] array2 = Metodos.ConvertStringToByteList(((AbstractTO)fornecedorBalanca).Codigo.Trim().PadLeft(4, '0'));
-                Marshal.Copy(array2, 0, (IntPtr)(&val.ant.anx), 4);
-                num += 4;
+                byte[] codigoBytes = Metodos.ConvertStringToByteList(((AbstractTO)fornecedorBalanca).Codigo.Trim().PadLeft(4, '0'));
+                Marshal.Copy(codigoBytes, 0, (IntPtr)(&registro.ant.anx), 4);
+                tamanhoPreenchido += 4;
                 // Line count is the record's own count, limited by the configured maximum. Without
                 // flex data it is further capped at 3. Example: 5 lines with a limit of 4 gives 4,
                 // and 3 without flex.
-                int num2 = Math.Min(((EntidadeComLinhasAbstractTO)fornecedorBalanca).NumeroLinhas, this.LimiteLinhasFornecedor);
-                if (!PossuiDadosFlex && num2 > 3)
+                int qtdLinhas = Math.Min(((EntidadeComLinhasAbstractTO)fornecedorBalanca).NumeroLinhas, this.LimiteLinhasFornecedor);
+                if (!PossuiDadosFlex && qtdLinhas > 3)
                 {
-                    num2 = 3;
+                    qtdLinhas = 3;
                 }
-                byte[] array3 = Metodos.ConvertStringToByteList(string.Format(TextosProtegidos.Obter(1150038921), num2));
-                Marshal.Copy(array3, 0, (IntPtr)(&val.ans.anw), array3.Length);
-                num += array3.Length;
+                byte[] qtdLinhasBytes = Metodos.ConvertStringToByteList(string.Format(TextosProtegidos.Obter(1150038921), qtdLinhas));
+                Marshal.Copy(qtdLinhasBytes, 0, (IntPtr)(&registro.ans.anw), qtdLinhasBytes.Length);
+                tamanhoPreenchido += qtdLinhasBytes.Length;
                 // Each line occupies 56 bytes, so 3 lines reserve 168 bytes of text.
-                int num3 = num2 * 56;
-                byte[] array4 = Metodos.ConvertStringToByteList(Funcoes.RemoverAcentos(fornecedorBalanca.Dados, TipoRemocaoAcentuacao));
+                int tamanhoTexto = qtdLinhas * 56;
+                byte[] textoBytes = Metodos.ConvertStringToByteList(Funcoes.RemoverAcentos(fornecedorBalanca.Dados, TipoRemocaoAcentuacao));
                 // Array.Resize truncates longer text and pads shorter text with zero bytes, not
-                // spaces, so exactly num3 bytes are copied into the structure.
-                if (array4.Length != num3)
+                // spaces, so exactly tamanhoTexto bytes are copied into the structure.
+                if (textoBytes.Length != tamanhoTexto)
                 {
-                    Array.Resize(ref array4, num3);
+                    Array.Resize(ref textoBytes, tamanhoTexto);
                 }
-                Marshal.Copy(array4, 0, (IntPtr)(&val.anu.anv), num3);
-                num += num3;
-                byte[] source = Metodos.StructureToByteArray((object)val);
+                Marshal.Copy(textoBytes, 0, (IntPtr)(&registro.anu.anv), tamanhoTexto);
+                tamanhoPreenchido += tamanhoTexto;
+                byte[] source = Metodos.StructureToByteArray((object)registro);
                 // The frame is cut to the bytes actually filled. Example: 4 code bytes, the label
                 // bytes and 3 × 56 text bytes. Unused trailing space in the structure is not sent.
-                Array.Resize(ref source, num);
+                Array.Resize(ref source, tamanhoPreenchido);
                 // Only frames accepted by djh are counted in the header, but every frame is still
                 // added to the returned list.
                 if (AdicionaDados(source, false, 0))
@@ -271,43 +271,43 @@ namespace Alnolor.MGV7.Comunicacao.RedeFast
         private unsafe List<byte[]> MontaFramesFornecedores20000()
         {
             List<byte[]> list = new List<byte[]>();
-            ac.ml val = default(ac.ml);
+            ac.ml registro = default(ac.ml);
             HeaderFast.QtdCharFrameFornecedores = 56;
             foreach (FornecedorTO fornecedorBalanca in FornecedoresBalanca)
             {
-                int num = 0;
+                int tamanhoPreenchido = 0;
                 // Same rebuild as the standard layout, but this layout uses a six-digit code and a
                 // different structure.
-                byte[] array = new byte[Marshal.SizeOf(val)];
-                Metodos.MemSet(array, (byte)32);
-                object estrutura = val;
-                Metodos.ByteArrayToStructure(array, ref estrutura);
-                val = (ac.ml)estrutura;
+                byte[] bufferInicial = new byte[Marshal.SizeOf(registro)];
+                Metodos.MemSet(bufferInicial, (byte)32);
+                object estrutura = registro;
+                Metodos.ByteArrayToStructure(bufferInicial, ref estrutura);
+                registro = (ac.ml)estrutura;
                 // Padded to at least six digits; only the first six bytes are copied. For example,
                 // "42" becomes "000042".
-                byte[] array2 = Metodos.ConvertStringToByteList(((AbstractTO)fornecedorBalanca).Codigo.Trim().PadLeft(6, '0'));
-                Marshal.Copy(array2, 0, (IntPtr)(&val.blt.blx), 6);
-                num += 6;
-                int num2 = Math.Min(((EntidadeComLinhasAbstractTO)fornecedorBalanca).NumeroLinhas, this.LimiteLinhasFornecedor);
+                byte[] codigoBytes = Metodos.ConvertStringToByteList(((AbstractTO)fornecedorBalanca).Codigo.Trim().PadLeft(6, '0'));
+                Marshal.Copy(codigoBytes, 0, (IntPtr)(&registro.blt.blx), 6);
+                tamanhoPreenchido += 6;
+                int qtdLinhas = Math.Min(((EntidadeComLinhasAbstractTO)fornecedorBalanca).NumeroLinhas, this.LimiteLinhasFornecedor);
                 // This layout allows up to 5 supplier lines, regardless of flex data.
-                if (num2 > 5)
+                if (qtdLinhas > 5)
                 {
-                    num2 = 5;
+                    qtdLinhas = 5;
                 }
-                byte[] array3 = Metodos.ConvertStringToByteList(string.Format(TextosProtegidos.Obter(1150058215), num2));
-                Marshal.Copy(array3, 0, (IntPtr)(&val.bls.blw), array3.Length);
-                num += array3.Length;
+                byte[] qtdLinhasBytes = Metodos.ConvertStringToByteList(string.Format(TextosProtegidos.Obter(1150058215), qtdLinhas));
+                Marshal.Copy(qtdLinhasBytes, 0, (IntPtr)(&registro.bls.blw), qtdLinhasBytes.Length);
+                tamanhoPreenchido += qtdLinhasBytes.Length;
                 // Same 56 bytes per line; 5 lines reserve 280 bytes.
-                int num3 = num2 * 56;
-                byte[] array4 = Metodos.ConvertStringToByteList(Funcoes.RemoverAcentos(fornecedorBalanca.Dados, TipoRemocaoAcentuacao));
-                if (array4.Length != num3)
+                int tamanhoTexto = qtdLinhas * 56;
+                byte[] textoBytes = Metodos.ConvertStringToByteList(Funcoes.RemoverAcentos(fornecedorBalanca.Dados, TipoRemocaoAcentuacao));
+                if (textoBytes.Length != tamanhoTexto)
                 {
-                    Array.Resize(ref array4, num3);
+                    Array.Resize(ref textoBytes, tamanhoTexto);
                 }
-                Marshal.Copy(array4, 0, (IntPtr)(&val.blu.blv), num3);
-                num += num3;
-                byte[] source = Metodos.StructureToByteArray((object)val);
-                Array.Resize(ref source, num);
+                Marshal.Copy(textoBytes, 0, (IntPtr)(&registro.blu.blv), tamanhoTexto);
+                tamanhoPreenchido += tamanhoTexto;
+                byte[] source = Metodos.StructureToByteArray((object)registro);
+                Array.Resize(ref source, tamanhoPreenchido);
                 if (AdicionaDados(source, false, 0))
                 {
                     if (_controleTransmissao.PREPARAR_TX_FORN_COMPLETO)
@@ -393,8 +393,8 @@ namespace Alnolor.MGV7.Comunicacao.RedeFast
             FornecedoresExcluidosBalanca = null;
             if (dii != null)
             {
-                OpcoesComunicacaoEnum opcaoComunicacao2 = opcaoComunicacao;
-                PedidoMessage pedidoMessage = new PedidoMessage(Balanca, ref opcaoComunicacao2, ObjetoBalanca);
+                OpcoesComunicacaoEnum opcaoPedido = opcaoComunicacao;
+                PedidoMessage pedidoMessage = new PedidoMessage(Balanca, ref opcaoPedido, ObjetoBalanca);
                 if (dii != null)
                 {
                     dii(this, pedidoMessage);
@@ -451,29 +451,29 @@ namespace Alnolor.MGV7.Comunicacao.RedeFast
         private unsafe List<byte[]> MontaFramesExclusaoFornecedores()
         {
             List<byte[]> list = new List<byte[]>();
-            ac.ez val = default(ac.ez);
+            ac.ez registro = default(ac.ez);
             // Deletion frames are sent at full structure size, so the header width is the
             // structure size, not 56.
-            HeaderFast.QtdCharFrameExclusaoFornecedor = Marshal.SizeOf(val);
+            HeaderFast.QtdCharFrameExclusaoFornecedor = Marshal.SizeOf(registro);
             foreach (AbstractTO fornecedoresExcluidosBalanca in FornecedoresExcluidosBalanca)
             {
-                byte[] array = new byte[Marshal.SizeOf(val)];
+                byte[] bufferInicial = new byte[Marshal.SizeOf(registro)];
                 // Deletion frames are filled with '0' characters instead of spaces, so every field
                 // not set below reads as zeros.
-                Metodos.MemSet(array, (byte)48);
-                object estrutura = val;
-                Metodos.ByteArrayToStructure(array, ref estrutura);
-                val = (ac.ez)estrutura;
-                byte[] array2 = Metodos.ConvertStringToByteList(fornecedoresExcluidosBalanca.Codigo.Trim().PadLeft(4, '0'));
-                Marshal.Copy(array2, 0, (IntPtr)(&val.ats.att), 4);
+                Metodos.MemSet(bufferInicial, (byte)48);
+                object estrutura = registro;
+                Metodos.ByteArrayToStructure(bufferInicial, ref estrutura);
+                registro = (ac.ez)estrutura;
+                byte[] codigoBytes = Metodos.ConvertStringToByteList(fornecedoresExcluidosBalanca.Codigo.Trim().PadLeft(4, '0'));
+                Marshal.Copy(codigoBytes, 0, (IntPtr)(&registro.ats.att), 4);
                 // The frame is not trimmed; every deletion frame has the same length.
-                byte[] item = Metodos.StructureToByteArray(val);
+                byte[] item = Metodos.StructureToByteArray(registro);
                 // Every counted deletion also raises the global altered-data counter, whether the
                 // transmission is full or changes-only.
                 if (AdicionaDados(item, false, 0))
                 {
                     HeaderFast.FornecedoresExcluir++;
-                    HeaderFast.QtdCharFrameExclusaoFornecedor = Marshal.SizeOf(val);
+                    HeaderFast.QtdCharFrameExclusaoFornecedor = Marshal.SizeOf(registro);
                     this._controleTransmissao.QTD_DADOS_ALTERADOS++;
                 }
                 list.Add(item);
@@ -487,24 +487,24 @@ namespace Alnolor.MGV7.Comunicacao.RedeFast
         private unsafe List<byte[]> MontaFramesExclusaoFornecedores20000()
         {
             List<byte[]> list = new List<byte[]>();
-            ac.vc val = default(ac.vc);
-            HeaderFast.QtdCharFrameExclusaoFornecedor = Marshal.SizeOf(val);
+            ac.vc registro = default(ac.vc);
+            HeaderFast.QtdCharFrameExclusaoFornecedor = Marshal.SizeOf(registro);
             foreach (AbstractTO fornecedoresExcluidosBalanca in FornecedoresExcluidosBalanca)
             {
-                byte[] array = new byte[Marshal.SizeOf(val)];
-                Metodos.MemSet(array, (byte)48);
-                object estrutura = val;
-                Metodos.ByteArrayToStructure(array, ref estrutura);
-                val = (ac.vc)estrutura;
+                byte[] bufferInicial = new byte[Marshal.SizeOf(registro)];
+                Metodos.MemSet(bufferInicial, (byte)48);
+                object estrutura = registro;
+                Metodos.ByteArrayToStructure(bufferInicial, ref estrutura);
+                registro = (ac.vc)estrutura;
                 // The six-digit code variant of the supplier deletion frame. Its padding and copy
                 // rule match the four-digit version.
-                byte[] array2 = Metodos.ConvertStringToByteList(fornecedoresExcluidosBalanca.Codigo.Trim().PadLeft(6, '0'));
-                Marshal.Copy(array2, 0, (IntPtr)(&val.cqb.cqc), 6);
-                byte[] item = Metodos.StructureToByteArray(val);
+                byte[] codigoBytes = Metodos.ConvertStringToByteList(fornecedoresExcluidosBalanca.Codigo.Trim().PadLeft(6, '0'));
+                Marshal.Copy(codigoBytes, 0, (IntPtr)(&registro.cqb.cqc), 6);
+                byte[] item = Metodos.StructureToByteArray(registro);
                 if (AdicionaDados(item, false, 0))
                 {
                     HeaderFast.FornecedoresExcluir++;
-                    HeaderFast.QtdCharFrameExclusaoFornecedor = Marshal.SizeOf(val);
+                    HeaderFast.QtdCharFrameExclusaoFornecedor = Marshal.SizeOf(registro);
                     this._controleTransmissao.QTD_DADOS_ALTERADOS++;
                 }
                 list.Add(item);
@@ -598,44 +598,44 @@ namespace Alnolor.MGV7.Comunicacao.RedeFast
         private unsafe List<byte[]> MontaFramesConservacoes()
         {
             List<byte[]> list = new List<byte[]>();
-            ac.pu val = default(ac.pu);
+            ac.pu registro = default(ac.pu);
             // Set up front so the header has the 56-byte line width even when no preservation
             // frame is counted.
             HeaderFast.QtdCharFrameConsevacao = 56;
             foreach (ConservacaoTO conservacaoBalanca in ConservacoesBalanca)
             {
-                int num = 0;
-                byte[] array = new byte[Marshal.SizeOf(val)];
-                Alnolor.Componentes.Metodos.MemSet(array, (byte)32);
-                object estrutura = val;
-                Alnolor.Componentes.Metodos.ByteArrayToStructure(array, ref estrutura);
-                val = (ac.pu)estrutura;
-                byte[] array2 = Alnolor.Componentes.Metodos.ConvertStringToByteList(((AbstractTO)conservacaoBalanca).Codigo.Trim().PadLeft(4, '0'));
-                Marshal.Copy(array2, 0, (IntPtr)(&val.bxe.bxi), 4);
-                num += 4;
+                int tamanhoPreenchido = 0;
+                byte[] bufferInicial = new byte[Marshal.SizeOf(registro)];
+                Alnolor.Componentes.Metodos.MemSet(bufferInicial, (byte)32);
+                object estrutura = registro;
+                Alnolor.Componentes.Metodos.ByteArrayToStructure(bufferInicial, ref estrutura);
+                registro = (ac.pu)estrutura;
+                byte[] codigoBytes = Alnolor.Componentes.Metodos.ConvertStringToByteList(((AbstractTO)conservacaoBalanca).Codigo.Trim().PadLeft(4, '0'));
+                Marshal.Copy(codigoBytes, 0, (IntPtr)(&registro.bxe.bxi), 4);
+                tamanhoPreenchido += 4;
                 // The standard layout caps preservation text at 3 lines after applying the
                 // configured limit.
-                int num2 = Math.Min(((EntidadeComLinhasAbstractTO)conservacaoBalanca).NumeroLinhas, this.LimiteLinhasConservacao);
-                if (num2 > 3)
+                int qtdLinhas = Math.Min(((EntidadeComLinhasAbstractTO)conservacaoBalanca).NumeroLinhas, this.LimiteLinhasConservacao);
+                if (qtdLinhas > 3)
                 {
-                    num2 = 3;
+                    qtdLinhas = 3;
                 }
-                byte[] array3 = Alnolor.Componentes.Metodos.ConvertStringToByteList(string.Format(TextosProtegidos.Obter(1150038921), num2));
-                Marshal.Copy(array3, 0, (IntPtr)(&val.bxd.bxh), array3.Length);
-                num += array3.Length;
+                byte[] qtdLinhasBytes = Alnolor.Componentes.Metodos.ConvertStringToByteList(string.Format(TextosProtegidos.Obter(1150038921), qtdLinhas));
+                Marshal.Copy(qtdLinhasBytes, 0, (IntPtr)(&registro.bxd.bxh), qtdLinhasBytes.Length);
+                tamanhoPreenchido += qtdLinhasBytes.Length;
                 // 56 bytes per line; the text is truncated or zero-padded to exactly this size
                 // below.
-                int num3 = num2 * 56;
-                byte[] array4 = Alnolor.Componentes.Metodos.ConvertStringToByteList(Funcoes.RemoverAcentos(conservacaoBalanca.Dados, TipoRemocaoAcentuacao));
-                if (array4.Length != num3)
+                int tamanhoTexto = qtdLinhas * 56;
+                byte[] textoBytes = Alnolor.Componentes.Metodos.ConvertStringToByteList(Funcoes.RemoverAcentos(conservacaoBalanca.Dados, TipoRemocaoAcentuacao));
+                if (textoBytes.Length != tamanhoTexto)
                 {
-                    Array.Resize(ref array4, num3);
+                    Array.Resize(ref textoBytes, tamanhoTexto);
                 }
-                Marshal.Copy(array4, 0, (IntPtr)(&val.bxf.bxg), num3);
-                num += num3;
-                byte[] source = Alnolor.Componentes.Metodos.StructureToByteArray((object)val);
+                Marshal.Copy(textoBytes, 0, (IntPtr)(&registro.bxf.bxg), tamanhoTexto);
+                tamanhoPreenchido += tamanhoTexto;
+                byte[] source = Alnolor.Componentes.Metodos.StructureToByteArray((object)registro);
                 // Trimmed to 4 code bytes, the label bytes and the text bytes actually used.
-                Array.Resize(ref source, num);
+                Array.Resize(ref source, tamanhoPreenchido);
                 if (AdicionaDados(source, false, 0))
                 {
                     // Full transmission counts toward the total preservation count. Changes-only
@@ -662,40 +662,40 @@ namespace Alnolor.MGV7.Comunicacao.RedeFast
         private unsafe List<byte[]> MontaFramesConservacoes20000()
         {
             List<byte[]> list = new List<byte[]>();
-            ac.ow val = default(ac.ow);
+            ac.ow registro = default(ac.ow);
             HeaderFast.QtdCharFrameConsevacao = 56;
             foreach (ConservacaoTO conservacaoBalanca in ConservacoesBalanca)
             {
-                int num = 0;
-                byte[] array = new byte[Marshal.SizeOf(val)];
-                Alnolor.Componentes.Metodos.MemSet(array, (byte)32);
-                object estrutura = val;
-                Alnolor.Componentes.Metodos.ByteArrayToStructure(array, ref estrutura);
-                val = (ac.ow)estrutura;
+                int tamanhoPreenchido = 0;
+                byte[] bufferInicial = new byte[Marshal.SizeOf(registro)];
+                Alnolor.Componentes.Metodos.MemSet(bufferInicial, (byte)32);
+                object estrutura = registro;
+                Alnolor.Componentes.Metodos.ByteArrayToStructure(bufferInicial, ref estrutura);
+                registro = (ac.ow)estrutura;
                 // Six-digit code layout: padded to at least six digits and only the first six
                 // bytes copied.
-                byte[] array2 = Alnolor.Componentes.Metodos.ConvertStringToByteList(((AbstractTO)conservacaoBalanca).Codigo.Trim().PadLeft(6, '0'));
-                Marshal.Copy(array2, 0, (IntPtr)(&val.buf.buj), 6);
-                num += 6;
-                int num2 = Math.Min(((EntidadeComLinhasAbstractTO)conservacaoBalanca).NumeroLinhas, this.LimiteLinhasConservacao);
+                byte[] codigoBytes = Alnolor.Componentes.Metodos.ConvertStringToByteList(((AbstractTO)conservacaoBalanca).Codigo.Trim().PadLeft(6, '0'));
+                Marshal.Copy(codigoBytes, 0, (IntPtr)(&registro.buf.buj), 6);
+                tamanhoPreenchido += 6;
+                int qtdLinhas = Math.Min(((EntidadeComLinhasAbstractTO)conservacaoBalanca).NumeroLinhas, this.LimiteLinhasConservacao);
                 // This layout allows up to 10 preservation lines, so up to 560 text bytes.
-                if (num2 > 10)
+                if (qtdLinhas > 10)
                 {
-                    num2 = 10;
+                    qtdLinhas = 10;
                 }
-                byte[] array3 = Alnolor.Componentes.Metodos.ConvertStringToByteList(string.Format(TextosProtegidos.Obter(1150058215), num2));
-                Marshal.Copy(array3, 0, (IntPtr)(&val.bue.bui), array3.Length);
-                num += array3.Length;
-                int num3 = num2 * 56;
-                byte[] array4 = Alnolor.Componentes.Metodos.ConvertStringToByteList(Funcoes.RemoverAcentos(conservacaoBalanca.Dados, TipoRemocaoAcentuacao));
-                if (array4.Length != num3)
+                byte[] qtdLinhasBytes = Alnolor.Componentes.Metodos.ConvertStringToByteList(string.Format(TextosProtegidos.Obter(1150058215), qtdLinhas));
+                Marshal.Copy(qtdLinhasBytes, 0, (IntPtr)(&registro.bue.bui), qtdLinhasBytes.Length);
+                tamanhoPreenchido += qtdLinhasBytes.Length;
+                int tamanhoTexto = qtdLinhas * 56;
+                byte[] textoBytes = Alnolor.Componentes.Metodos.ConvertStringToByteList(Funcoes.RemoverAcentos(conservacaoBalanca.Dados, TipoRemocaoAcentuacao));
+                if (textoBytes.Length != tamanhoTexto)
                 {
-                    Array.Resize(ref array4, num3);
+                    Array.Resize(ref textoBytes, tamanhoTexto);
                 }
-                Marshal.Copy(array4, 0, (IntPtr)(&val.bug.buh), num3);
-                num += num3;
-                byte[] source = Alnolor.Componentes.Metodos.StructureToByteArray((object)val);
-                Array.Resize(ref source, num);
+                Marshal.Copy(textoBytes, 0, (IntPtr)(&registro.bug.buh), tamanhoTexto);
+                tamanhoPreenchido += tamanhoTexto;
+                byte[] source = Alnolor.Componentes.Metodos.StructureToByteArray((object)registro);
+                Array.Resize(ref source, tamanhoPreenchido);
                 if (AdicionaDados(source, false, 0))
                 {
                     if (_controleTransmissao.PREPARAR_TX_CONS_COMPLETA)
@@ -776,8 +776,8 @@ namespace Alnolor.MGV7.Comunicacao.RedeFast
                 ConservacoesExcluidasBalanca = null;
                 if (din != null)
                 {
-                    OpcoesComunicacaoEnum opcaoComunicacao2 = opcaoComunicacao;
-                    PedidoMessage pedidoMessage = new PedidoMessage(Balanca, ref opcaoComunicacao2, ObjetoBalanca);
+                    OpcoesComunicacaoEnum opcaoPedido = opcaoComunicacao;
+                    PedidoMessage pedidoMessage = new PedidoMessage(Balanca, ref opcaoPedido, ObjetoBalanca);
                     if (din != null)
                     {
                         din(this, pedidoMessage);
@@ -836,27 +836,27 @@ namespace Alnolor.MGV7.Comunicacao.RedeFast
         private unsafe List<byte[]> MontaFramesExclusaoConservacoes()
         {
             List<byte[]> list = new List<byte[]>();
-            ac.cu val = default(ac.cu);
+            ac.cu registro = default(ac.cu);
             foreach (AbstractTO item in ConservacoesExcluidasBalanca)
             {
-                byte[] array = new byte[Marshal.SizeOf(val)];
+                byte[] bufferInicial = new byte[Marshal.SizeOf(registro)];
                 // Filled with '0' characters so fields not set read as zeros. The frame keeps its
                 // full structure size.
-                Alnolor.Componentes.Metodos.MemSet(array, (byte)48);
-                object estrutura = val;
-                Alnolor.Componentes.Metodos.ByteArrayToStructure(array, ref estrutura);
-                val = (ac.cu)estrutura;
-                byte[] array2 = Alnolor.Componentes.Metodos.ConvertStringToByteList(item.Codigo.Trim().PadLeft(4,'0'));
-                Marshal.Copy(array2, 0, (IntPtr)(&val.apn.apo), 4);
-                byte[] item2 = Alnolor.Componentes.Metodos.StructureToByteArray(val);
+                Alnolor.Componentes.Metodos.MemSet(bufferInicial, (byte)48);
+                object estrutura = registro;
+                Alnolor.Componentes.Metodos.ByteArrayToStructure(bufferInicial, ref estrutura);
+                registro = (ac.cu)estrutura;
+                byte[] codigoBytes = Alnolor.Componentes.Metodos.ConvertStringToByteList(item.Codigo.Trim().PadLeft(4,'0'));
+                Marshal.Copy(codigoBytes, 0, (IntPtr)(&registro.apn.apo), 4);
+                byte[] frame = Alnolor.Componentes.Metodos.StructureToByteArray(registro);
                 // Counted deletions raise both the preservation deletion count and the global
                 // altered-data counter.
-                if (AdicionaDados(item2, false, 0))
+                if (AdicionaDados(frame, false, 0))
                 {
                     HeaderFast.ConservacoesExcluir++;
                     this._controleTransmissao.QTD_DADOS_ALTERADOS++;
                 }
-                list.Add(item2);
+                list.Add(frame);
             }
             return list;
         }
@@ -867,25 +867,25 @@ namespace Alnolor.MGV7.Comunicacao.RedeFast
         private unsafe List<byte[]> MontaFramesExclusaoConservacoes20000()
         {
             List<byte[]> list = new List<byte[]>();
-            ac.uz val = default(ac.uz);
+            ac.uz registro = default(ac.uz);
             foreach (AbstractTO item in ConservacoesExcluidasBalanca)
             {
-                byte[] array = new byte[Marshal.SizeOf(val)];
-                Alnolor.Componentes.Metodos.MemSet(array, (byte)48);
-                object estrutura = val;
-                Alnolor.Componentes.Metodos.ByteArrayToStructure(array, ref estrutura);
-                val = (ac.uz)estrutura;
+                byte[] bufferInicial = new byte[Marshal.SizeOf(registro)];
+                Alnolor.Componentes.Metodos.MemSet(bufferInicial, (byte)48);
+                object estrutura = registro;
+                Alnolor.Componentes.Metodos.ByteArrayToStructure(bufferInicial, ref estrutura);
+                registro = (ac.uz)estrutura;
                 // Six-digit code variant: padded to at least six digits, with the first six bytes
                 // copied.
-                byte[] array2 = Alnolor.Componentes.Metodos.ConvertStringToByteList(item.Codigo.Trim().PadLeft(6, '0'));
-                Marshal.Copy(array2, 0, (IntPtr)(&val.cpy.cpz), 6);
-                byte[] item2 = Alnolor.Componentes.Metodos.StructureToByteArray(val);
-                if (AdicionaDados(item2, false, 0))
+                byte[] codigoBytes = Alnolor.Componentes.Metodos.ConvertStringToByteList(item.Codigo.Trim().PadLeft(6, '0'));
+                Marshal.Copy(codigoBytes, 0, (IntPtr)(&registro.cpy.cpz), 6);
+                byte[] frame = Alnolor.Componentes.Metodos.StructureToByteArray(registro);
+                if (AdicionaDados(frame, false, 0))
                 {
                     HeaderFast.ConservacoesExcluir++;
                     this._controleTransmissao.QTD_DADOS_ALTERADOS++;
                 }
-                list.Add(item2);
+                list.Add(frame);
             }
             return list;
         }
