@@ -9,22 +9,22 @@ namespace Alnolor.MGV7.Comunicacao.RedeFast
         /// </summary>
         private unsafe System.Collections.Generic.List<byte[]> MontaListaInformacaoNutricionalRDC429()
         {
-            byte[] array;
+            byte[] registroBytes;
             Alnolor.MGV7.Comuns.TOs.InformacaoNutricionalRDC429TO informacaoNutricionalRDC429;
             System.Nullable<decimal> valor;
             int index;
-            byte[] array2;
-            Alnolor.Componentes.WinApi.Cs30.STR_INFORMACAO_NUTRICIONAL_RDC429 n;
-            int num2;
+            byte[] camposAdicionais;
+            Alnolor.Componentes.WinApi.Cs30.STR_INFORMACAO_NUTRICIONAL_RDC429 registro;
+            int unidadePorcao;
 
             System.Collections.Generic.List<byte[]> list = new System.Collections.Generic.List<byte[]>();
-            array2 = new byte[56];
-            n = default(Alnolor.Componentes.WinApi.Cs30.STR_INFORMACAO_NUTRICIONAL_RDC429);
-            this.HeaderFast.QtdCharFrameInforNutricional = System.Runtime.InteropServices.Marshal.SizeOf<Alnolor.Componentes.WinApi.Cs30.STR_INFORMACAO_NUTRICIONAL_RDC429>(n);
-            byte[] array3;
-            object value;
-            byte[] array4;
-            string text;
+            camposAdicionais = new byte[56];
+            registro = default(Alnolor.Componentes.WinApi.Cs30.STR_INFORMACAO_NUTRICIONAL_RDC429);
+            this.HeaderFast.QtdCharFrameInforNutricional = System.Runtime.InteropServices.Marshal.SizeOf<Alnolor.Componentes.WinApi.Cs30.STR_INFORMACAO_NUTRICIONAL_RDC429>(registro);
+            byte[] valorBytes;
+            object estrutura;
+            byte[] codigoBytes;
+            string medidaCaseiraUnidade;
             // The foreach casts each element to InformacaoNutricionalTO. That cast runs outside
             // the try, so an element of another type ends the whole method instead of being
             // logged.
@@ -37,127 +37,116 @@ namespace Alnolor.MGV7.Comunicacao.RedeFast
                         informacaoNutricionalRDC429 = informacaoNutricionalTO.RDC429;
                         // A fresh buffer is used for every product, so no field from the previous
                         // product can carry over into the next frame.
-                        byte[] array5 = new byte[System.Runtime.InteropServices.Marshal.SizeOf<Alnolor.Componentes.WinApi.Cs30.STR_INFORMACAO_NUTRICIONAL_RDC429>(n)];
+                        byte[] bufferInicial = new byte[System.Runtime.InteropServices.Marshal.SizeOf<Alnolor.Componentes.WinApi.Cs30.STR_INFORMACAO_NUTRICIONAL_RDC429>(registro)];
                         // Every byte starts as 48 (the character '0'). Numeric text fields that
                         // are shorter than their slot therefore read as leading zeros in the
                         // frame, not as garbage.
-                        Alnolor.Componentes.Metodos.MemSet(array5, 48);
-                        value = n;
-                        Alnolor.Componentes.Metodos.ByteArrayToStructure(array5, ref value);
-                        n = (Alnolor.Componentes.WinApi.Cs30.STR_INFORMACAO_NUTRICIONAL_RDC429)value;
+                        Alnolor.Componentes.Metodos.MemSet(bufferInicial, 48);
+                        estrutura = registro;
+                        Alnolor.Componentes.Metodos.ByteArrayToStructure(bufferInicial, ref estrutura);
+                        registro = (Alnolor.Componentes.WinApi.Cs30.STR_INFORMACAO_NUTRICIONAL_RDC429)estrutura;
                         // The product code is left-padded to 6 digits, for example "42" becomes
                         // "000042". Only the first 6 bytes are copied, so a longer code is cut to
                         // its first six characters.
-                        array4 = Alnolor.Componentes.Metodos.ConvertStringToByteList(informacaoNutricionalTO.Codigo.Trim().PadLeft(6, '0'));
-                        System.Runtime.InteropServices.Marshal.Copy(array4, 0, new System.IntPtr(n.CodigoProduto), 6);
+                        codigoBytes = Alnolor.Componentes.Metodos.ConvertStringToByteList(informacaoNutricionalTO.Codigo.Trim().PadLeft(6, '0'));
+                        System.Runtime.InteropServices.Marshal.Copy(codigoBytes, 0, new System.IntPtr(registro.CodigoProduto), 6);
                         if (this.ObjetoBalanca.BalancaCompativelComFracaoMedidaCaseiraPersonalizada())
                         {
                             // When the scale supports a custom fraction for the household measure,
                             // this becomes 3 without extra fields and 4 with them. Otherwise it
                             // stays 0 or 1.
-                            n.QtdCasasDecimaisNaBalanca = System.Convert.ToByte(System.Convert.ToInt32(informacaoNutricionalTO.RDC429UtilizaCampoAdicional) + 3);
+                            registro.QtdCasasDecimaisNaBalanca = System.Convert.ToByte(System.Convert.ToInt32(informacaoNutricionalTO.RDC429UtilizaCampoAdicional) + 3);
                         }
                         else
                         {
-                            n.QtdCasasDecimaisNaBalanca = System.Convert.ToByte(informacaoNutricionalTO.RDC429UtilizaCampoAdicional);
+                            registro.QtdCasasDecimaisNaBalanca = System.Convert.ToByte(informacaoNutricionalTO.RDC429UtilizaCampoAdicional);
                         }
-                        array3 = Alnolor.Componentes.Metodos.ConvertStringToByteList(string.Format("{0}", informacaoNutricionalRDC429.QtdPorcaoEmbalagem));
-                        System.Runtime.InteropServices.Marshal.Copy(array3, 0, new System.IntPtr(n.QtdPorcaoEmbalagem), array3.Length);
-                        array3 = Alnolor.Componentes.Metodos.ConvertStringToByteList(string.Format("{0}", informacaoNutricionalRDC429.QtdPorcao));
-                        System.Runtime.InteropServices.Marshal.Copy(array3, 0, new System.IntPtr(n.QtdPorcaoTable), array3.Length);
+                        valorBytes = Alnolor.Componentes.Metodos.ConvertStringToByteList(string.Format("{0}", informacaoNutricionalRDC429.QtdPorcaoEmbalagem));
+                        System.Runtime.InteropServices.Marshal.Copy(valorBytes, 0, new System.IntPtr(registro.QtdPorcaoEmbalagem), valorBytes.Length);
+                        valorBytes = Alnolor.Componentes.Metodos.ConvertStringToByteList(string.Format("{0}", informacaoNutricionalRDC429.QtdPorcao));
+                        System.Runtime.InteropServices.Marshal.Copy(valorBytes, 0, new System.IntPtr(registro.QtdPorcaoTable), valorBytes.Length);
                         // The household measure is packed into the high 7 bits and the serving
                         // unit into the lowest bit. For example, MedidaCaseira 5 gives "00000101",
                         // dropping the first character leaves "0000101", and unit 1 makes
                         // "00001011", which is 11. Only values 0 to 255 produce 8 characters here,
                         // and the top bit is discarded. The unit must be 0 or 1, or the base-2
                         // conversion throws and the product is skipped.
-                        text = System.Convert.ToString(informacaoNutricionalRDC429.MedidaCaseira, 2).PadLeft(8, '0').ToString().Remove(0, 1);
-                        num2 = (int)informacaoNutricionalRDC429.UnidadePorcao;
-                        text += num2.ToString();
-                        n.MedidaCaseiraUnidade = System.Convert.ToByte(text, 2);
-                        n.DescricaoMedidaCaseira = (byte)informacaoNutricionalRDC429.DescricaoMedidaCaseira;
-                        n.FracaoMedidaCaseira = (byte)informacaoNutricionalRDC429.FracaoMedidaCaseira;
+                        medidaCaseiraUnidade = System.Convert.ToString(informacaoNutricionalRDC429.MedidaCaseira, 2).PadLeft(8, '0').ToString().Remove(0, 1);
+                        unidadePorcao = (int)informacaoNutricionalRDC429.UnidadePorcao;
+                        medidaCaseiraUnidade += unidadePorcao.ToString();
+                        registro.MedidaCaseiraUnidade = System.Convert.ToByte(medidaCaseiraUnidade, 2);
+                        registro.DescricaoMedidaCaseira = (byte)informacaoNutricionalRDC429.DescricaoMedidaCaseira;
+                        registro.FracaoMedidaCaseira = (byte)informacaoNutricionalRDC429.FracaoMedidaCaseira;
                         // A null energy value is sent as 0. The nutrient fields below instead read
                         // .Value directly, so a null nutrient throws and the product is skipped.
-                        array3 = Alnolor.Componentes.Metodos.ConvertStringToByteList(string.Format("{0}", Alnolor.Componentes.Metodos.NullAsInt(informacaoNutricionalRDC429.ValorEnergetico, 0)));
-                        System.Runtime.InteropServices.Marshal.Copy(array3, 0, new System.IntPtr(n.ValorCalórico), array3.Length);
-                        n.ValorCalórico_VD = (byte)informacaoNutricionalRDC429.Energetico_VD;
-                        string text2 = "{0}";
+                        valorBytes = Alnolor.Componentes.Metodos.ConvertStringToByteList(string.Format("{0}", Alnolor.Componentes.Metodos.NullAsInt(informacaoNutricionalRDC429.ValorEnergetico, 0)));
+                        System.Runtime.InteropServices.Marshal.Copy(valorBytes, 0, new System.IntPtr(registro.ValorCalórico), valorBytes.Length);
+                        registro.ValorCalórico_VD = (byte)informacaoNutricionalRDC429.Energetico_VD;
                         valor = informacaoNutricionalRDC429.Carboidrato;
                         // Quantities are sent as whole tenths, truncated rather than rounded. For
                         // example, 2.37 g becomes "23" and 0.09 g becomes "0".
-                        array3 = Alnolor.Componentes.Metodos.ConvertStringToByteList(string.Format(text2, (int)decimal.Truncate(valor.Value * new decimal(10))));
-                        System.Runtime.InteropServices.Marshal.Copy(array3, 0, new System.IntPtr(n.Carboidrato), array3.Length);
-                        n.Carboidratos_VD = (byte)informacaoNutricionalRDC429.Carboidratos_VD;
-                        string text3 = "{0}";
+                        valorBytes = Alnolor.Componentes.Metodos.ConvertStringToByteList(string.Format("{0}", (int)decimal.Truncate(valor.Value * new decimal(10))));
+                        System.Runtime.InteropServices.Marshal.Copy(valorBytes, 0, new System.IntPtr(registro.Carboidrato), valorBytes.Length);
+                        registro.Carboidratos_VD = (byte)informacaoNutricionalRDC429.Carboidratos_VD;
                         valor = informacaoNutricionalRDC429.AcucaresTotais;
-                        array3 = Alnolor.Componentes.Metodos.ConvertStringToByteList(string.Format(text3, (int)decimal.Truncate(valor.Value * new decimal(10))));
-                        System.Runtime.InteropServices.Marshal.Copy(array3, 0, new System.IntPtr(n.AcucaresTotais), array3.Length);
-                        string text4 = "{0}";
+                        valorBytes = Alnolor.Componentes.Metodos.ConvertStringToByteList(string.Format("{0}", (int)decimal.Truncate(valor.Value * new decimal(10))));
+                        System.Runtime.InteropServices.Marshal.Copy(valorBytes, 0, new System.IntPtr(registro.AcucaresTotais), valorBytes.Length);
                         valor = informacaoNutricionalRDC429.AcucaresAdicionados;
-                        array3 = Alnolor.Componentes.Metodos.ConvertStringToByteList(string.Format(text4, (int)decimal.Truncate(valor.Value * new decimal(10))));
-                        System.Runtime.InteropServices.Marshal.Copy(array3, 0, new System.IntPtr(n.AcucaresAdicionados), array3.Length);
-                        n.AcucarAdicionado_VD = (byte)informacaoNutricionalRDC429.AcucarAdicionado_VD;
-                        string text5 = "{0}";
+                        valorBytes = Alnolor.Componentes.Metodos.ConvertStringToByteList(string.Format("{0}", (int)decimal.Truncate(valor.Value * new decimal(10))));
+                        System.Runtime.InteropServices.Marshal.Copy(valorBytes, 0, new System.IntPtr(registro.AcucaresAdicionados), valorBytes.Length);
+                        registro.AcucarAdicionado_VD = (byte)informacaoNutricionalRDC429.AcucarAdicionado_VD;
                         valor = informacaoNutricionalRDC429.Proteina;
-                        array3 = Alnolor.Componentes.Metodos.ConvertStringToByteList(string.Format(text5, (int)decimal.Truncate(valor.Value * new decimal(10))));
-                        System.Runtime.InteropServices.Marshal.Copy(array3, 0, new System.IntPtr(n.Proteina), array3.Length);
-                        n.Proteina_VD = (byte)informacaoNutricionalRDC429.Proteina_VD;
-                        string text6 = "{0}";
+                        valorBytes = Alnolor.Componentes.Metodos.ConvertStringToByteList(string.Format("{0}", (int)decimal.Truncate(valor.Value * new decimal(10))));
+                        System.Runtime.InteropServices.Marshal.Copy(valorBytes, 0, new System.IntPtr(registro.Proteina), valorBytes.Length);
+                        registro.Proteina_VD = (byte)informacaoNutricionalRDC429.Proteina_VD;
                         valor = informacaoNutricionalRDC429.GorduraTotal;
-                        array3 = Alnolor.Componentes.Metodos.ConvertStringToByteList(string.Format(text6, (int)decimal.Truncate(valor.Value * new decimal(10))));
-                        System.Runtime.InteropServices.Marshal.Copy(array3, 0, new System.IntPtr(n.GorduraTotal), array3.Length);
-                        n.GorduraTotal_VD = (byte)informacaoNutricionalRDC429.GorduraTotal_VD;
-                        string text7 = "{0}";
+                        valorBytes = Alnolor.Componentes.Metodos.ConvertStringToByteList(string.Format("{0}", (int)decimal.Truncate(valor.Value * new decimal(10))));
+                        System.Runtime.InteropServices.Marshal.Copy(valorBytes, 0, new System.IntPtr(registro.GorduraTotal), valorBytes.Length);
+                        registro.GorduraTotal_VD = (byte)informacaoNutricionalRDC429.GorduraTotal_VD;
                         valor = informacaoNutricionalRDC429.GorduraSaturada;
-                        array3 = Alnolor.Componentes.Metodos.ConvertStringToByteList(string.Format(text7, (int)decimal.Truncate(valor.Value * new decimal(10))));
-                        System.Runtime.InteropServices.Marshal.Copy(array3, 0, new System.IntPtr(n.GorduraSaturada), array3.Length);
-                        n.GorduraSaturada_VD = (byte)informacaoNutricionalRDC429.GorduraSaturada_VD;
-                        string text8 = "{0}";
+                        valorBytes = Alnolor.Componentes.Metodos.ConvertStringToByteList(string.Format("{0}", (int)decimal.Truncate(valor.Value * new decimal(10))));
+                        System.Runtime.InteropServices.Marshal.Copy(valorBytes, 0, new System.IntPtr(registro.GorduraSaturada), valorBytes.Length);
+                        registro.GorduraSaturada_VD = (byte)informacaoNutricionalRDC429.GorduraSaturada_VD;
                         valor = informacaoNutricionalRDC429.GorduraTrans;
-                        array3 = Alnolor.Componentes.Metodos.ConvertStringToByteList(string.Format(text8, (int)decimal.Truncate(valor.Value * new decimal(10))));
-                        System.Runtime.InteropServices.Marshal.Copy(array3, 0, new System.IntPtr(n.GorduraTrans), array3.Length);
-                        n.GorduraTrans_VD = (byte)informacaoNutricionalRDC429.GorduraTrans_VD;
-                        string text9 = "{0}";
+                        valorBytes = Alnolor.Componentes.Metodos.ConvertStringToByteList(string.Format("{0}", (int)decimal.Truncate(valor.Value * new decimal(10))));
+                        System.Runtime.InteropServices.Marshal.Copy(valorBytes, 0, new System.IntPtr(registro.GorduraTrans), valorBytes.Length);
+                        registro.GorduraTrans_VD = (byte)informacaoNutricionalRDC429.GorduraTrans_VD;
                         valor = informacaoNutricionalRDC429.FibraAlimentar;
-                        array3 = Alnolor.Componentes.Metodos.ConvertStringToByteList(string.Format(text9, (int)decimal.Truncate(valor.Value * new decimal(10))));
-                        System.Runtime.InteropServices.Marshal.Copy(array3, 0, new System.IntPtr(n.FibraAlimentar), array3.Length);
-                        n.FibraAlimentar_VD = (byte)informacaoNutricionalRDC429.Fibra_VD;
-                        string text10 = "{0}";
+                        valorBytes = Alnolor.Componentes.Metodos.ConvertStringToByteList(string.Format("{0}", (int)decimal.Truncate(valor.Value * new decimal(10))));
+                        System.Runtime.InteropServices.Marshal.Copy(valorBytes, 0, new System.IntPtr(registro.FibraAlimentar), valorBytes.Length);
+                        registro.FibraAlimentar_VD = (byte)informacaoNutricionalRDC429.Fibra_VD;
                         valor = informacaoNutricionalRDC429.Sodio;
-                        array3 = Alnolor.Componentes.Metodos.ConvertStringToByteList(string.Format(text10, (int)decimal.Truncate(valor.Value * new decimal(10))));
-                        System.Runtime.InteropServices.Marshal.Copy(array3, 0, new System.IntPtr(n.Sodio), array3.Length);
-                        n.Sodio_VD = (byte)informacaoNutricionalRDC429.Sodio_VD;
-                        n.AltoAcucarAdicionado = System.Convert.ToByte(informacaoNutricionalRDC429.AltoAcucarAdicionado);
-                        n.AltoGorduraSaturada = System.Convert.ToByte(informacaoNutricionalRDC429.AltoGorduraSaturada);
-                        n.AltoSodio = System.Convert.ToByte(informacaoNutricionalRDC429.AltoSodio);
-                        string text11 = "{0}";
+                        valorBytes = Alnolor.Componentes.Metodos.ConvertStringToByteList(string.Format("{0}", (int)decimal.Truncate(valor.Value * new decimal(10))));
+                        System.Runtime.InteropServices.Marshal.Copy(valorBytes, 0, new System.IntPtr(registro.Sodio), valorBytes.Length);
+                        registro.Sodio_VD = (byte)informacaoNutricionalRDC429.Sodio_VD;
+                        registro.AltoAcucarAdicionado = System.Convert.ToByte(informacaoNutricionalRDC429.AltoAcucarAdicionado);
+                        registro.AltoGorduraSaturada = System.Convert.ToByte(informacaoNutricionalRDC429.AltoGorduraSaturada);
+                        registro.AltoSodio = System.Convert.ToByte(informacaoNutricionalRDC429.AltoSodio);
                         valor = informacaoNutricionalRDC429.Lactose;
-                        array3 = Alnolor.Componentes.Metodos.ConvertStringToByteList(string.Format(text11, (int)decimal.Truncate(valor.Value * new decimal(10))));
-                        System.Runtime.InteropServices.Marshal.Copy(array3, 0, new System.IntPtr(n.LactoseGlobal), array3.Length);
-                        string text12 = "{0}";
+                        valorBytes = Alnolor.Componentes.Metodos.ConvertStringToByteList(string.Format("{0}", (int)decimal.Truncate(valor.Value * new decimal(10))));
+                        System.Runtime.InteropServices.Marshal.Copy(valorBytes, 0, new System.IntPtr(registro.LactoseGlobal), valorBytes.Length);
                         valor = informacaoNutricionalRDC429.Galactose;
-                        array3 = Alnolor.Componentes.Metodos.ConvertStringToByteList(string.Format(text12, (int)decimal.Truncate(valor.Value * new decimal(10))));
-                        System.Runtime.InteropServices.Marshal.Copy(array3, 0, new System.IntPtr(n.GalactoseGlobal), array3.Length);
-                        n.CalculaPorcoesEmbalagem = System.Convert.ToByte(informacaoNutricionalRDC429.CalculaPorcoesEmbalagem);
-                        n.ImprimeLactoseEGalactose = System.Convert.ToByte(informacaoNutricionalRDC429.ImprimeLactoseEGalactose);
+                        valorBytes = Alnolor.Componentes.Metodos.ConvertStringToByteList(string.Format("{0}", (int)decimal.Truncate(valor.Value * new decimal(10))));
+                        System.Runtime.InteropServices.Marshal.Copy(valorBytes, 0, new System.IntPtr(registro.GalactoseGlobal), valorBytes.Length);
+                        registro.CalculaPorcoesEmbalagem = System.Convert.ToByte(informacaoNutricionalRDC429.CalculaPorcoesEmbalagem);
+                        registro.ImprimeLactoseEGalactose = System.Convert.ToByte(informacaoNutricionalRDC429.ImprimeLactoseEGalactose);
                         // The custom fraction bytes are forced to 0 when the fraction is not used,
                         // so stale TO values never reach the scale.
                         if (informacaoNutricionalRDC429.UtilizaFracaoMedidaCaseiraPersonalizada)
                         {
-                            n.NumeradorFracaoMedidaCaseiraPersonalizada = System.Convert.ToByte(informacaoNutricionalRDC429.NumeradorFracaoMedidaCaseiraPersonalizada);
-                            n.DenominadorFracaoMedidaCaseiraPersonalizada = System.Convert.ToByte(informacaoNutricionalRDC429.DenominadorFracaoMedidaCaseiraPersonalizada);
+                            registro.NumeradorFracaoMedidaCaseiraPersonalizada = System.Convert.ToByte(informacaoNutricionalRDC429.NumeradorFracaoMedidaCaseiraPersonalizada);
+                            registro.DenominadorFracaoMedidaCaseiraPersonalizada = System.Convert.ToByte(informacaoNutricionalRDC429.DenominadorFracaoMedidaCaseiraPersonalizada);
                         }
                         else
                         {
-                            n.NumeradorFracaoMedidaCaseiraPersonalizada = 0;
-                            n.DenominadorFracaoMedidaCaseiraPersonalizada = 0;
+                            registro.NumeradorFracaoMedidaCaseiraPersonalizada = 0;
+                            registro.DenominadorFracaoMedidaCaseiraPersonalizada = 0;
                         }
                         // This scratch area is shared across the loop. Clearing it stops a product
                         // with fewer extra fields from inheriting the tail of the previous
                         // product's fields.
-                        Alnolor.Componentes.Metodos.MemSet(array2, 0);
-                        n.QtdCamposAdicionais = 0;
+                        Alnolor.Componentes.Metodos.MemSet(camposAdicionais, 0);
+                        registro.QtdCamposAdicionais = 0;
                         if (informacaoNutricionalTO.CamposAdicionaisRDC429 != null)
                         {
                             // The list is cut to at most 8 extra fields, and the TO itself is
@@ -168,7 +157,7 @@ namespace Alnolor.MGV7.Comunicacao.RedeFast
                         // and the product is logged and skipped.
                         if (informacaoNutricionalTO.RDC429UtilizaCampoAdicional)
                         {
-                            n.QtdCamposAdicionais = (byte)informacaoNutricionalTO.CamposAdicionaisRDC429.Count;
+                            registro.QtdCamposAdicionais = (byte)informacaoNutricionalTO.CamposAdicionaisRDC429.Count;
                             index = 0;
                             // Each extra field is written as: 1 type byte, then the value in
                             // tenths as text, then 1 daily-value byte. For example, 12.5 gives
@@ -176,42 +165,38 @@ namespace Alnolor.MGV7.Comunicacao.RedeFast
                             // bytes, or the index throws and the product is skipped.
                             foreach (Alnolor.MGV7.Comuns.TOs.CampoAdicionalRDC429 campoAdicionalRDC429 in informacaoNutricionalTO.CamposAdicionaisRDC429)
                             {
-                                array2[index] = (byte)campoAdicionalRDC429.TipoCampo;
+                                camposAdicionais[index] = (byte)campoAdicionalRDC429.TipoCampo;
                                 index++;
-                                array3 = Alnolor.Componentes.Metodos.ConvertStringToByteList(string.Format("{0}", (int)decimal.Truncate(campoAdicionalRDC429.Valor * new decimal(10))));
-                                System.Array.Copy(array3, 0, array2, index, array3.Length);
-                                index += array3.Length;
-                                array2[index] = (byte)campoAdicionalRDC429.ValorDiario;
+                                valorBytes = Alnolor.Componentes.Metodos.ConvertStringToByteList(string.Format("{0}", (int)decimal.Truncate(campoAdicionalRDC429.Valor * new decimal(10))));
+                                System.Array.Copy(valorBytes, 0, camposAdicionais, index, valorBytes.Length);
+                                index += valorBytes.Length;
+                                camposAdicionais[index] = (byte)campoAdicionalRDC429.ValorDiario;
                                 index++;
                             }
                         }
                         // All 56 bytes are copied even when fewer are used. Unused bytes stay 0
                         // here, not '0', because of the MemSet above.
-                        System.Runtime.InteropServices.Marshal.Copy(array2, 0, new System.IntPtr(n.CamposAdicionais), array2.Length);
-                        array = Alnolor.Componentes.Metodos.StructureToByteArray(n);
+                        System.Runtime.InteropServices.Marshal.Copy(camposAdicionais, 0, new System.IntPtr(registro.CamposAdicionais), camposAdicionais.Length);
+                        registroBytes = Alnolor.Componentes.Metodos.StructureToByteArray(registro);
                         // The header counters only move when this check returns true. The frame is
                         // added to the list either way.
-                        if (this.AdicionaDados(array, false, 0))
+                        if (this.AdicionaDados(registroBytes, false, 0))
                         {
                             // A full transmission counts into the total. Otherwise the frame
                             // counts as a changed record and also raises the global changed-data
                             // count.
                             if (this._controleTransmissao.PREPARAR_TX_IN_COMPLETA)
                             {
-                                HeaderRedeFast headerFast = this.HeaderFast;
-                                num2 = headerFast.InforNutricionaisTransmitir;
-                                headerFast.InforNutricionaisTransmitir = num2 + 1;
+                                this.HeaderFast.InforNutricionaisTransmitir++;
                             }
                             else
                             {
-                                HeaderRedeFast headerFast2 = this.HeaderFast;
-                                num2 = headerFast2.InforNutricionaisAlteradasTransmitir;
-                                headerFast2.InforNutricionaisAlteradasTransmitir = num2 + 1;
+                                this.HeaderFast.InforNutricionaisAlteradasTransmitir++;
                                 this._controleTransmissao.QTD_DADOS_ALTERADOS++;
                             }
-                            this.HeaderFast.QtdCharFrameInforNutricional = System.Runtime.InteropServices.Marshal.SizeOf<Alnolor.Componentes.WinApi.Cs30.STR_INFORMACAO_NUTRICIONAL_RDC429>(n);
+                            this.HeaderFast.QtdCharFrameInforNutricional = System.Runtime.InteropServices.Marshal.SizeOf<Alnolor.Componentes.WinApi.Cs30.STR_INFORMACAO_NUTRICIONAL_RDC429>(registro);
                         }
-                        list.Add(array);
+                        list.Add(registroBytes);
                     }
                 }
                 catch (System.Exception ex)
@@ -228,14 +213,14 @@ namespace Alnolor.MGV7.Comunicacao.RedeFast
         /// </summary>
         private unsafe System.Collections.Generic.List<byte[]> MontaListaInformacaoNutricional333_2011()
         {
-            byte[] array;
-            Alnolor.Componentes.WinApi.Cs30.STR_INFORMACAO_NUTRICIONAL_RESOLUCAO_333_2011 str_INFORMACAO_NUTRICIONAL_RESOLUCAO_333_;
-            byte[] array2;
+            byte[] bufferInicial;
+            Alnolor.Componentes.WinApi.Cs30.STR_INFORMACAO_NUTRICIONAL_RESOLUCAO_333_2011 registro;
+            byte[] valorBytes;
             System.Collections.Generic.List<byte[]> list = new System.Collections.Generic.List<byte[]>();
-            str_INFORMACAO_NUTRICIONAL_RESOLUCAO_333_ = default(Alnolor.Componentes.WinApi.Cs30.STR_INFORMACAO_NUTRICIONAL_RESOLUCAO_333_2011);
-            this.HeaderFast.QtdCharFrameInforNutricional = System.Runtime.InteropServices.Marshal.SizeOf<Alnolor.Componentes.WinApi.Cs30.STR_INFORMACAO_NUTRICIONAL_RESOLUCAO_333_2011>(str_INFORMACAO_NUTRICIONAL_RESOLUCAO_333_);
-            byte[] array3;
-            object value;
+            registro = default(Alnolor.Componentes.WinApi.Cs30.STR_INFORMACAO_NUTRICIONAL_RESOLUCAO_333_2011);
+            this.HeaderFast.QtdCharFrameInforNutricional = System.Runtime.InteropServices.Marshal.SizeOf<Alnolor.Componentes.WinApi.Cs30.STR_INFORMACAO_NUTRICIONAL_RESOLUCAO_333_2011>(registro);
+            byte[] registroBytes;
+            object estrutura;
             // Every element must be an InformacaoNutricional_333_2011TO. The cast happens outside
             // the try, so a mismatch aborts the whole list.
             foreach (Alnolor.MGV7.Comuns.TOs.InformacaoNutricional_333_2011TO informacaoNutricional_333_2011TO in this.InformacoesNutricionaisBalanca)
@@ -244,75 +229,75 @@ namespace Alnolor.MGV7.Comunicacao.RedeFast
                 {
                     // The buffer is recreated and filled with '0' for each product, so short
                     // numeric text pads with zeros.
-                    array = new byte[System.Runtime.InteropServices.Marshal.SizeOf<Alnolor.Componentes.WinApi.Cs30.STR_INFORMACAO_NUTRICIONAL_RESOLUCAO_333_2011>(str_INFORMACAO_NUTRICIONAL_RESOLUCAO_333_)];
-                    Alnolor.Componentes.Metodos.MemSet(array, 48);
-                    value = str_INFORMACAO_NUTRICIONAL_RESOLUCAO_333_;
-                    Alnolor.Componentes.Metodos.ByteArrayToStructure(array, ref value);
-                    str_INFORMACAO_NUTRICIONAL_RESOLUCAO_333_ = (Alnolor.Componentes.WinApi.Cs30.STR_INFORMACAO_NUTRICIONAL_RESOLUCAO_333_2011)value;
-                    array2 = Alnolor.Componentes.Metodos.ConvertStringToByteList(informacaoNutricional_333_2011TO.Codigo.Trim().PadLeft(6, '0'));
-                    System.Runtime.InteropServices.Marshal.Copy(array2, 0, new System.IntPtr(str_INFORMACAO_NUTRICIONAL_RESOLUCAO_333_.CodigoProduto), 6);
+                    bufferInicial = new byte[System.Runtime.InteropServices.Marshal.SizeOf<Alnolor.Componentes.WinApi.Cs30.STR_INFORMACAO_NUTRICIONAL_RESOLUCAO_333_2011>(registro)];
+                    Alnolor.Componentes.Metodos.MemSet(bufferInicial, 48);
+                    estrutura = registro;
+                    Alnolor.Componentes.Metodos.ByteArrayToStructure(bufferInicial, ref estrutura);
+                    registro = (Alnolor.Componentes.WinApi.Cs30.STR_INFORMACAO_NUTRICIONAL_RESOLUCAO_333_2011)estrutura;
+                    valorBytes = Alnolor.Componentes.Metodos.ConvertStringToByteList(informacaoNutricional_333_2011TO.Codigo.Trim().PadLeft(6, '0'));
+                    System.Runtime.InteropServices.Marshal.Copy(valorBytes, 0, new System.IntPtr(registro.CodigoProduto), 6);
                     // The record carries the product code twice, with the characters '0' and '1'
                     // in the two marker bytes. Both copies must stay in step with each other.
-                    str_INFORMACAO_NUTRICIONAL_RESOLUCAO_333_.UtilizaInformacaoNutricional = 48;
+                    registro.UtilizaInformacaoNutricional = 48;
                     // Text fields are right-padded with NUL to 18 and 20 characters. The copy is
                     // limited to the slot size, so longer text is cut to fit.
-                    array2 = Alnolor.Componentes.Metodos.ConvertStringToByteList(informacaoNutricional_333_2011TO.Porcion.PadRight(18, '\0'));
-                    System.Runtime.InteropServices.Marshal.Copy(array2, 0, new System.IntPtr(str_INFORMACAO_NUTRICIONAL_RESOLUCAO_333_.Portion), System.Math.Min(array2.Length, 18));
-                    array2 = Alnolor.Componentes.Metodos.ConvertStringToByteList(informacaoNutricional_333_2011TO.Contiene.PadRight(20, '\0'));
-                    System.Runtime.InteropServices.Marshal.Copy(array2, 0, new System.IntPtr(str_INFORMACAO_NUTRICIONAL_RESOLUCAO_333_.Contiene), System.Math.Min(array2.Length, 20));
-                    array2 = Alnolor.Componentes.Metodos.ConvertStringToByteList(string.Format("{0}", informacaoNutricional_333_2011TO.Calorias));
-                    System.Runtime.InteropServices.Marshal.Copy(array2, 0, new System.IntPtr(str_INFORMACAO_NUTRICIONAL_RESOLUCAO_333_.Calorias), array2.Length);
-                    array2 = Alnolor.Componentes.Metodos.ConvertStringToByteList(string.Format("{0}", informacaoNutricional_333_2011TO.CalGrasa));
-                    System.Runtime.InteropServices.Marshal.Copy(array2, 0, new System.IntPtr(str_INFORMACAO_NUTRICIONAL_RESOLUCAO_333_.CalGrasa), array2.Length);
-                    array2 = Alnolor.Componentes.Metodos.ConvertStringToByteList(informacaoNutricional_333_2011TO.Codigo.Trim().PadLeft(6, '0'));
-                    System.Runtime.InteropServices.Marshal.Copy(array2, 0, new System.IntPtr(str_INFORMACAO_NUTRICIONAL_RESOLUCAO_333_.CodigoProduto2), 6);
-                    str_INFORMACAO_NUTRICIONAL_RESOLUCAO_333_.UtilizaInformacaoNutricional2 = 49;
+                    valorBytes = Alnolor.Componentes.Metodos.ConvertStringToByteList(informacaoNutricional_333_2011TO.Porcion.PadRight(18, '\0'));
+                    System.Runtime.InteropServices.Marshal.Copy(valorBytes, 0, new System.IntPtr(registro.Portion), System.Math.Min(valorBytes.Length, 18));
+                    valorBytes = Alnolor.Componentes.Metodos.ConvertStringToByteList(informacaoNutricional_333_2011TO.Contiene.PadRight(20, '\0'));
+                    System.Runtime.InteropServices.Marshal.Copy(valorBytes, 0, new System.IntPtr(registro.Contiene), System.Math.Min(valorBytes.Length, 20));
+                    valorBytes = Alnolor.Componentes.Metodos.ConvertStringToByteList(string.Format("{0}", informacaoNutricional_333_2011TO.Calorias));
+                    System.Runtime.InteropServices.Marshal.Copy(valorBytes, 0, new System.IntPtr(registro.Calorias), valorBytes.Length);
+                    valorBytes = Alnolor.Componentes.Metodos.ConvertStringToByteList(string.Format("{0}", informacaoNutricional_333_2011TO.CalGrasa));
+                    System.Runtime.InteropServices.Marshal.Copy(valorBytes, 0, new System.IntPtr(registro.CalGrasa), valorBytes.Length);
+                    valorBytes = Alnolor.Componentes.Metodos.ConvertStringToByteList(informacaoNutricional_333_2011TO.Codigo.Trim().PadLeft(6, '0'));
+                    System.Runtime.InteropServices.Marshal.Copy(valorBytes, 0, new System.IntPtr(registro.CodigoProduto2), 6);
+                    registro.UtilizaInformacaoNutricional2 = 49;
                     // Grams go out as truncated tenths, for example 3.46 becomes "34". The VD and
                     // vitamin fields next to them are sent as formatted, without scaling.
-                    array2 = Alnolor.Componentes.Metodos.ConvertStringToByteList(string.Format("{0}", (int)decimal.Truncate((decimal)informacaoNutricional_333_2011TO.Grasa * new decimal(10))));
-                    System.Runtime.InteropServices.Marshal.Copy(array2, 0, new System.IntPtr(str_INFORMACAO_NUTRICIONAL_RESOLUCAO_333_.Grasa), array2.Length);
-                    array2 = Alnolor.Componentes.Metodos.ConvertStringToByteList(string.Format("{0}", informacaoNutricional_333_2011TO.GrasaVD));
-                    System.Runtime.InteropServices.Marshal.Copy(array2, 0, new System.IntPtr(str_INFORMACAO_NUTRICIONAL_RESOLUCAO_333_.GrasaVD), array2.Length);
-                    array2 = Alnolor.Componentes.Metodos.ConvertStringToByteList(string.Format("{0}", (int)decimal.Truncate((decimal)informacaoNutricional_333_2011TO.GrasaSat * new decimal(10))));
-                    System.Runtime.InteropServices.Marshal.Copy(array2, 0, new System.IntPtr(str_INFORMACAO_NUTRICIONAL_RESOLUCAO_333_.GrasaSat), array2.Length);
-                    array2 = Alnolor.Componentes.Metodos.ConvertStringToByteList(string.Format("{0}", informacaoNutricional_333_2011TO.GrasaSatVD));
-                    System.Runtime.InteropServices.Marshal.Copy(array2, 0, new System.IntPtr(str_INFORMACAO_NUTRICIONAL_RESOLUCAO_333_.GrasaSatVD), array2.Length);
-                    array2 = Alnolor.Componentes.Metodos.ConvertStringToByteList(string.Format("{0}", (int)decimal.Truncate((decimal)informacaoNutricional_333_2011TO.Trans * new decimal(10))));
-                    System.Runtime.InteropServices.Marshal.Copy(array2, 0, new System.IntPtr(str_INFORMACAO_NUTRICIONAL_RESOLUCAO_333_.Trans), array2.Length);
-                    array2 = Alnolor.Componentes.Metodos.ConvertStringToByteList(string.Format("{0}", (int)decimal.Truncate((decimal)informacaoNutricional_333_2011TO.Colest * new decimal(10))));
-                    System.Runtime.InteropServices.Marshal.Copy(array2, 0, new System.IntPtr(str_INFORMACAO_NUTRICIONAL_RESOLUCAO_333_.Colest), array2.Length);
-                    array2 = Alnolor.Componentes.Metodos.ConvertStringToByteList(string.Format("{0}", informacaoNutricional_333_2011TO.ColestVD));
-                    System.Runtime.InteropServices.Marshal.Copy(array2, 0, new System.IntPtr(str_INFORMACAO_NUTRICIONAL_RESOLUCAO_333_.ColestVD), array2.Length);
-                    array2 = Alnolor.Componentes.Metodos.ConvertStringToByteList(string.Format("{0}", (int)decimal.Truncate((decimal)informacaoNutricional_333_2011TO.Sodio * new decimal(10))));
-                    System.Runtime.InteropServices.Marshal.Copy(array2, 0, new System.IntPtr(str_INFORMACAO_NUTRICIONAL_RESOLUCAO_333_.Sodio_S), array2.Length);
-                    array2 = Alnolor.Componentes.Metodos.ConvertStringToByteList(string.Format("{0}", informacaoNutricional_333_2011TO.SodioVD));
-                    System.Runtime.InteropServices.Marshal.Copy(array2, 0, new System.IntPtr(str_INFORMACAO_NUTRICIONAL_RESOLUCAO_333_.SodioVD), array2.Length);
-                    array2 = Alnolor.Componentes.Metodos.ConvertStringToByteList(string.Format("{0}", informacaoNutricional_333_2011TO.VitA));
-                    System.Runtime.InteropServices.Marshal.Copy(array2, 0, new System.IntPtr(str_INFORMACAO_NUTRICIONAL_RESOLUCAO_333_.VitA), array2.Length);
-                    array2 = Alnolor.Componentes.Metodos.ConvertStringToByteList(string.Format("{0}", informacaoNutricional_333_2011TO.VitC));
-                    System.Runtime.InteropServices.Marshal.Copy(array2, 0, new System.IntPtr(str_INFORMACAO_NUTRICIONAL_RESOLUCAO_333_.VitC), array2.Length);
-                    array2 = Alnolor.Componentes.Metodos.ConvertStringToByteList(string.Format("{0}", (int)decimal.Truncate((decimal)informacaoNutricional_333_2011TO.CarbTotal * new decimal(10))));
-                    System.Runtime.InteropServices.Marshal.Copy(array2, 0, new System.IntPtr(str_INFORMACAO_NUTRICIONAL_RESOLUCAO_333_.CarbTotal), array2.Length);
-                    array2 = Alnolor.Componentes.Metodos.ConvertStringToByteList(string.Format("{0}", informacaoNutricional_333_2011TO.CarbTotalVD));
-                    System.Runtime.InteropServices.Marshal.Copy(array2, 0, new System.IntPtr(str_INFORMACAO_NUTRICIONAL_RESOLUCAO_333_.CarbTotalVD), array2.Length);
-                    array2 = Alnolor.Componentes.Metodos.ConvertStringToByteList(string.Format("{0}", (int)decimal.Truncate((decimal)informacaoNutricional_333_2011TO.Fibra * new decimal(10))));
-                    System.Runtime.InteropServices.Marshal.Copy(array2, 0, new System.IntPtr(str_INFORMACAO_NUTRICIONAL_RESOLUCAO_333_.Fibra), array2.Length);
-                    array2 = Alnolor.Componentes.Metodos.ConvertStringToByteList(string.Format("{0}", informacaoNutricional_333_2011TO.FibraVD));
-                    System.Runtime.InteropServices.Marshal.Copy(array2, 0, new System.IntPtr(str_INFORMACAO_NUTRICIONAL_RESOLUCAO_333_.FibraVD), array2.Length);
-                    array2 = Alnolor.Componentes.Metodos.ConvertStringToByteList(string.Format("{0}", (int)decimal.Truncate((decimal)informacaoNutricional_333_2011TO.Azucares * new decimal(10))));
-                    System.Runtime.InteropServices.Marshal.Copy(array2, 0, new System.IntPtr(str_INFORMACAO_NUTRICIONAL_RESOLUCAO_333_.Azucares), array2.Length);
-                    array2 = Alnolor.Componentes.Metodos.ConvertStringToByteList(string.Format("{0}", (int)decimal.Truncate((decimal)informacaoNutricional_333_2011TO.Proteina * new decimal(10))));
-                    System.Runtime.InteropServices.Marshal.Copy(array2, 0, new System.IntPtr(str_INFORMACAO_NUTRICIONAL_RESOLUCAO_333_.Proteina), array2.Length);
-                    array2 = Alnolor.Componentes.Metodos.ConvertStringToByteList(string.Format("{0}", informacaoNutricional_333_2011TO.ProteinasVD));
-                    System.Runtime.InteropServices.Marshal.Copy(array2, 0, new System.IntPtr(str_INFORMACAO_NUTRICIONAL_RESOLUCAO_333_.ProteinasVD), array2.Length);
-                    array2 = Alnolor.Componentes.Metodos.ConvertStringToByteList(string.Format("{0}", informacaoNutricional_333_2011TO.Calcio));
-                    System.Runtime.InteropServices.Marshal.Copy(array2, 0, new System.IntPtr(str_INFORMACAO_NUTRICIONAL_RESOLUCAO_333_.Calcio), array2.Length);
-                    array2 = Alnolor.Componentes.Metodos.ConvertStringToByteList(string.Format("{0}", informacaoNutricional_333_2011TO.Hierro));
-                    System.Runtime.InteropServices.Marshal.Copy(array2, 0, new System.IntPtr(str_INFORMACAO_NUTRICIONAL_RESOLUCAO_333_.Hierro), array2.Length);
-                    array3 = Alnolor.Componentes.Metodos.StructureToByteArray(str_INFORMACAO_NUTRICIONAL_RESOLUCAO_333_);
+                    valorBytes = Alnolor.Componentes.Metodos.ConvertStringToByteList(string.Format("{0}", (int)decimal.Truncate((decimal)informacaoNutricional_333_2011TO.Grasa * new decimal(10))));
+                    System.Runtime.InteropServices.Marshal.Copy(valorBytes, 0, new System.IntPtr(registro.Grasa), valorBytes.Length);
+                    valorBytes = Alnolor.Componentes.Metodos.ConvertStringToByteList(string.Format("{0}", informacaoNutricional_333_2011TO.GrasaVD));
+                    System.Runtime.InteropServices.Marshal.Copy(valorBytes, 0, new System.IntPtr(registro.GrasaVD), valorBytes.Length);
+                    valorBytes = Alnolor.Componentes.Metodos.ConvertStringToByteList(string.Format("{0}", (int)decimal.Truncate((decimal)informacaoNutricional_333_2011TO.GrasaSat * new decimal(10))));
+                    System.Runtime.InteropServices.Marshal.Copy(valorBytes, 0, new System.IntPtr(registro.GrasaSat), valorBytes.Length);
+                    valorBytes = Alnolor.Componentes.Metodos.ConvertStringToByteList(string.Format("{0}", informacaoNutricional_333_2011TO.GrasaSatVD));
+                    System.Runtime.InteropServices.Marshal.Copy(valorBytes, 0, new System.IntPtr(registro.GrasaSatVD), valorBytes.Length);
+                    valorBytes = Alnolor.Componentes.Metodos.ConvertStringToByteList(string.Format("{0}", (int)decimal.Truncate((decimal)informacaoNutricional_333_2011TO.Trans * new decimal(10))));
+                    System.Runtime.InteropServices.Marshal.Copy(valorBytes, 0, new System.IntPtr(registro.Trans), valorBytes.Length);
+                    valorBytes = Alnolor.Componentes.Metodos.ConvertStringToByteList(string.Format("{0}", (int)decimal.Truncate((decimal)informacaoNutricional_333_2011TO.Colest * new decimal(10))));
+                    System.Runtime.InteropServices.Marshal.Copy(valorBytes, 0, new System.IntPtr(registro.Colest), valorBytes.Length);
+                    valorBytes = Alnolor.Componentes.Metodos.ConvertStringToByteList(string.Format("{0}", informacaoNutricional_333_2011TO.ColestVD));
+                    System.Runtime.InteropServices.Marshal.Copy(valorBytes, 0, new System.IntPtr(registro.ColestVD), valorBytes.Length);
+                    valorBytes = Alnolor.Componentes.Metodos.ConvertStringToByteList(string.Format("{0}", (int)decimal.Truncate((decimal)informacaoNutricional_333_2011TO.Sodio * new decimal(10))));
+                    System.Runtime.InteropServices.Marshal.Copy(valorBytes, 0, new System.IntPtr(registro.Sodio_S), valorBytes.Length);
+                    valorBytes = Alnolor.Componentes.Metodos.ConvertStringToByteList(string.Format("{0}", informacaoNutricional_333_2011TO.SodioVD));
+                    System.Runtime.InteropServices.Marshal.Copy(valorBytes, 0, new System.IntPtr(registro.SodioVD), valorBytes.Length);
+                    valorBytes = Alnolor.Componentes.Metodos.ConvertStringToByteList(string.Format("{0}", informacaoNutricional_333_2011TO.VitA));
+                    System.Runtime.InteropServices.Marshal.Copy(valorBytes, 0, new System.IntPtr(registro.VitA), valorBytes.Length);
+                    valorBytes = Alnolor.Componentes.Metodos.ConvertStringToByteList(string.Format("{0}", informacaoNutricional_333_2011TO.VitC));
+                    System.Runtime.InteropServices.Marshal.Copy(valorBytes, 0, new System.IntPtr(registro.VitC), valorBytes.Length);
+                    valorBytes = Alnolor.Componentes.Metodos.ConvertStringToByteList(string.Format("{0}", (int)decimal.Truncate((decimal)informacaoNutricional_333_2011TO.CarbTotal * new decimal(10))));
+                    System.Runtime.InteropServices.Marshal.Copy(valorBytes, 0, new System.IntPtr(registro.CarbTotal), valorBytes.Length);
+                    valorBytes = Alnolor.Componentes.Metodos.ConvertStringToByteList(string.Format("{0}", informacaoNutricional_333_2011TO.CarbTotalVD));
+                    System.Runtime.InteropServices.Marshal.Copy(valorBytes, 0, new System.IntPtr(registro.CarbTotalVD), valorBytes.Length);
+                    valorBytes = Alnolor.Componentes.Metodos.ConvertStringToByteList(string.Format("{0}", (int)decimal.Truncate((decimal)informacaoNutricional_333_2011TO.Fibra * new decimal(10))));
+                    System.Runtime.InteropServices.Marshal.Copy(valorBytes, 0, new System.IntPtr(registro.Fibra), valorBytes.Length);
+                    valorBytes = Alnolor.Componentes.Metodos.ConvertStringToByteList(string.Format("{0}", informacaoNutricional_333_2011TO.FibraVD));
+                    System.Runtime.InteropServices.Marshal.Copy(valorBytes, 0, new System.IntPtr(registro.FibraVD), valorBytes.Length);
+                    valorBytes = Alnolor.Componentes.Metodos.ConvertStringToByteList(string.Format("{0}", (int)decimal.Truncate((decimal)informacaoNutricional_333_2011TO.Azucares * new decimal(10))));
+                    System.Runtime.InteropServices.Marshal.Copy(valorBytes, 0, new System.IntPtr(registro.Azucares), valorBytes.Length);
+                    valorBytes = Alnolor.Componentes.Metodos.ConvertStringToByteList(string.Format("{0}", (int)decimal.Truncate((decimal)informacaoNutricional_333_2011TO.Proteina * new decimal(10))));
+                    System.Runtime.InteropServices.Marshal.Copy(valorBytes, 0, new System.IntPtr(registro.Proteina), valorBytes.Length);
+                    valorBytes = Alnolor.Componentes.Metodos.ConvertStringToByteList(string.Format("{0}", informacaoNutricional_333_2011TO.ProteinasVD));
+                    System.Runtime.InteropServices.Marshal.Copy(valorBytes, 0, new System.IntPtr(registro.ProteinasVD), valorBytes.Length);
+                    valorBytes = Alnolor.Componentes.Metodos.ConvertStringToByteList(string.Format("{0}", informacaoNutricional_333_2011TO.Calcio));
+                    System.Runtime.InteropServices.Marshal.Copy(valorBytes, 0, new System.IntPtr(registro.Calcio), valorBytes.Length);
+                    valorBytes = Alnolor.Componentes.Metodos.ConvertStringToByteList(string.Format("{0}", informacaoNutricional_333_2011TO.Hierro));
+                    System.Runtime.InteropServices.Marshal.Copy(valorBytes, 0, new System.IntPtr(registro.Hierro), valorBytes.Length);
+                    registroBytes = Alnolor.Componentes.Metodos.StructureToByteArray(registro);
                     // Counters only change when this check returns true. The frame is added
                     // regardless.
-                    if (this.AdicionaDados(array3, false, 0))
+                    if (this.AdicionaDados(registroBytes, false, 0))
                     {
                         if (this._controleTransmissao.PREPARAR_TX_IN_COMPLETA)
                         {
@@ -323,9 +308,9 @@ namespace Alnolor.MGV7.Comunicacao.RedeFast
                             this.HeaderFast.InforNutricionaisAlteradasTransmitir++;
                             this._controleTransmissao.QTD_DADOS_ALTERADOS++;
                         }
-                        this.HeaderFast.QtdCharFrameInforNutricional = System.Runtime.InteropServices.Marshal.SizeOf<Alnolor.Componentes.WinApi.Cs30.STR_INFORMACAO_NUTRICIONAL_RESOLUCAO_333_2011>(str_INFORMACAO_NUTRICIONAL_RESOLUCAO_333_);
+                        this.HeaderFast.QtdCharFrameInforNutricional = System.Runtime.InteropServices.Marshal.SizeOf<Alnolor.Componentes.WinApi.Cs30.STR_INFORMACAO_NUTRICIONAL_RESOLUCAO_333_2011>(registro);
                     }
-                    list.Add(array3);
+                    list.Add(registroBytes);
                 }
                 catch (System.Exception ex)
                 {
@@ -348,12 +333,12 @@ namespace Alnolor.MGV7.Comunicacao.RedeFast
             {
                 // Both versions are normalised the same way before comparing them, so that the
                 // scale's version text and the required version are compared in one format.
-                string valor = FormatacaoVersao.FormataVersaoFirmware(Alnolor.Componentes.Metodos.DBNullAsString(this.ObjetoBalanca.InformacoesBalanca?.Versao), this.ObjetoBalanca.DadosFast.VersaoSoftwareFormatadaComPonto);
-                string valor2 = FormatacaoVersao.FormataVersaoFirmware(Alnolor.Componentes.Metodos.DBNullAsString(this.VersaoBalancaCompativelComIN_Colombia_RES_333_2011), this.ObjetoBalanca.DadosFast.VersaoSoftwareFormatadaComPonto);
+                string versaoBalanca = FormatacaoVersao.FormataVersaoFirmware(Alnolor.Componentes.Metodos.DBNullAsString(this.ObjetoBalanca.InformacoesBalanca?.Versao), this.ObjetoBalanca.DadosFast.VersaoSoftwareFormatadaComPonto);
+                string versaoExigida = FormatacaoVersao.FormataVersaoFirmware(Alnolor.Componentes.Metodos.DBNullAsString(this.VersaoBalancaCompativelComIN_Colombia_RES_333_2011), this.ObjetoBalanca.DadosFast.VersaoSoftwareFormatadaComPonto);
                 // Colombian records are dropped entirely when the scale version is unknown, the
                 // feature is off, or the firmware is older than required. In that case the buffer
                 // comes back empty.
-                if (this.ObjetoBalanca.InformacoesBalanca == null || !this.TrabalhaComIN_Colombia_RES_333_2011 || Alnolor.Componentes.Metodos.ComparaVersoesApp(valor, valor2) < 0)
+                if (this.ObjetoBalanca.InformacoesBalanca == null || !this.TrabalhaComIN_Colombia_RES_333_2011 || Alnolor.Componentes.Metodos.ComparaVersoesApp(versaoBalanca, versaoExigida) < 0)
                 {
                     if (this.ddb && this.InformacoesNutricionaisBalanca != null && this.InformacoesNutricionaisBalanca.Count > 0)
                     {
@@ -427,8 +412,8 @@ namespace Alnolor.MGV7.Comunicacao.RedeFast
         /// </summary>
         private Alnolor.MGV7.Comuns.Enums.EnumPadraoInfoNutricional ObtemPadraoInformacaoNutricionalCompativel()
         {
-            Alnolor.MGV7.Comuns.Enums.EnumPadraoInfoNutricional pefn = this.PadraoInformacaoNutricional;
-            switch (pefn)
+            Alnolor.MGV7.Comuns.Enums.EnumPadraoInfoNutricional padrao = this.PadraoInformacaoNutricional;
+            switch (padrao)
             {
                 case Alnolor.MGV7.Comuns.Enums.EnumPadraoInfoNutricional.RDC429_2020_Arredondar_Para_Checkout:
                 case Alnolor.MGV7.Comuns.Enums.EnumPadraoInfoNutricional.RDC429_2020:
@@ -437,51 +422,51 @@ namespace Alnolor.MGV7.Comunicacao.RedeFast
                     {
                         break;
                     }
-                    if (pefn == Alnolor.MGV7.Comuns.Enums.EnumPadraoInfoNutricional.RDC429_2020_Arredondar_Para_Checkout)
+                    if (padrao == Alnolor.MGV7.Comuns.Enums.EnumPadraoInfoNutricional.RDC429_2020_Arredondar_Para_Checkout)
                     {
-                        pefn = Alnolor.MGV7.Comuns.Enums.EnumPadraoInfoNutricional.RDC360_Arredondar_Para_Checkout;
+                        padrao = Alnolor.MGV7.Comuns.Enums.EnumPadraoInfoNutricional.RDC360_Arredondar_Para_Checkout;
                     }
                     else
                     {
-                        pefn = Alnolor.MGV7.Comuns.Enums.EnumPadraoInfoNutricional.RDC360;
+                        padrao = Alnolor.MGV7.Comuns.Enums.EnumPadraoInfoNutricional.RDC360;
                     }
                     // The scale information is serialized into the alert log so the firmware
                     // details behind the downgrade can be seen later. When InformacoesBalanca is
                     // null, the version is logged empty.
-                    string generico_implmtada_com_formatacao_simples = Newtonsoft.Json.JsonConvert.SerializeObject(this.ObjetoBalanca?.InformacoesBalanca);
-                    this.GeraLogComunicacao(System.Reflection.MethodBase.GetCurrentMethod().Name, string.Format("O padrão de informação nutricional de {0} foi transformado em {0}_Formatado_Para_Checkout, pois a versão {1} da balança {2} não faz fragmentação da informação nutricional! JSON - {3}",  pefn, this.ObjetoBalanca.InformacoesBalanca?.Versao, this.VersaoBalancaCompativelComIN_RDC_429, generico_implmtada_com_formatacao_simples), Alnolor.MGV7.IP30.Resources.LogCodigoAplicacao, Alnolor.Componentes.Logger.CategoriaLogAplicacao.Alerta);
+                    string jsonInformacoesBalanca = Newtonsoft.Json.JsonConvert.SerializeObject(this.ObjetoBalanca?.InformacoesBalanca);
+                    this.GeraLogComunicacao(System.Reflection.MethodBase.GetCurrentMethod().Name, string.Format("O padrão de informação nutricional de {0} foi transformado em {0}_Formatado_Para_Checkout, pois a versão {1} da balança {2} não faz fragmentação da informação nutricional! JSON - {3}",  padrao, this.ObjetoBalanca.InformacoesBalanca?.Versao, this.VersaoBalancaCompativelComIN_RDC_429, jsonInformacoesBalanca), Alnolor.MGV7.IP30.Resources.LogCodigoAplicacao, Alnolor.Componentes.Logger.CategoriaLogAplicacao.Alerta);
                     break;
                 default:
-                    if (pefn == Alnolor.MGV7.Comuns.Enums.EnumPadraoInfoNutricional.IN_2_2021_Arredondar_Para_Checkout || pefn == Alnolor.MGV7.Comuns.Enums.EnumPadraoInfoNutricional.IN_2_2021)
+                    if (padrao == Alnolor.MGV7.Comuns.Enums.EnumPadraoInfoNutricional.IN_2_2021_Arredondar_Para_Checkout || padrao == Alnolor.MGV7.Comuns.Enums.EnumPadraoInfoNutricional.IN_2_2021)
                     {
                         if (!this.ObjetoBalanca.BalancaCompativelCom_IN_Uruguai())
                         {
-                            if (pefn == Alnolor.MGV7.Comuns.Enums.EnumPadraoInfoNutricional.IN_2_2021_Arredondar_Para_Checkout)
+                            if (padrao == Alnolor.MGV7.Comuns.Enums.EnumPadraoInfoNutricional.IN_2_2021_Arredondar_Para_Checkout)
                             {
-                                pefn = Alnolor.MGV7.Comuns.Enums.EnumPadraoInfoNutricional.RDC360_Arredondar_Para_Checkout;
+                                padrao = Alnolor.MGV7.Comuns.Enums.EnumPadraoInfoNutricional.RDC360_Arredondar_Para_Checkout;
                             }
                             else
                             {
-                                pefn = Alnolor.MGV7.Comuns.Enums.EnumPadraoInfoNutricional.RDC360;
+                                padrao = Alnolor.MGV7.Comuns.Enums.EnumPadraoInfoNutricional.RDC360;
                             }
-                            generico_implmtada_com_formatacao_simples = Newtonsoft.Json.JsonConvert.SerializeObject(this.ObjetoBalanca?.InformacoesBalanca);
-                            this.GeraLogComunicacao(System.Reflection.MethodBase.GetCurrentMethod().Name, string.Format("O padrão de informação nutricional de {0} foi transformado em RDC429, apenas para o cálculo do Valor Diário, pois a versão {1} da balança" + " não faz fragmentação da informação nutricional!", pefn, this.ObjetoBalanca.InformacoesBalanca.Versao) + " A informação nutricional será fragmentada!" + " Versão completa - " + this.ObjetoBalanca.DadosFast.VersaoBalancaCompativelComIN_Uruguai + " JSON - " + generico_implmtada_com_formatacao_simples, Alnolor.MGV7.IP30.Resources.LogCodigoAplicacao, Alnolor.Componentes.Logger.CategoriaLogAplicacao.Alerta);
+                            jsonInformacoesBalanca = Newtonsoft.Json.JsonConvert.SerializeObject(this.ObjetoBalanca?.InformacoesBalanca);
+                            this.GeraLogComunicacao(System.Reflection.MethodBase.GetCurrentMethod().Name, string.Format("O padrão de informação nutricional de {0} foi transformado em RDC429, apenas para o cálculo do Valor Diário, pois a versão {1} da balança" + " não faz fragmentação da informação nutricional!", padrao, this.ObjetoBalanca.InformacoesBalanca.Versao) + " A informação nutricional será fragmentada!" + " Versão completa - " + this.ObjetoBalanca.DadosFast.VersaoBalancaCompativelComIN_Uruguai + " JSON - " + jsonInformacoesBalanca, Alnolor.MGV7.IP30.Resources.LogCodigoAplicacao, Alnolor.Componentes.Logger.CategoriaLogAplicacao.Alerta);
                         }
                     }
-                    else if (pefn == Alnolor.MGV7.Comuns.Enums.EnumPadraoInfoNutricional.Chile)
+                    else if (padrao == Alnolor.MGV7.Comuns.Enums.EnumPadraoInfoNutricional.Chile)
                     {
                         // The Chilean fallback drops the rounding distinction, because there is
                         // only one Chilean value.
                         if (!this.ObjetoBalanca.BalancaCompativelCom_IN_Chile())
                         {
-                            pefn = Alnolor.MGV7.Comuns.Enums.EnumPadraoInfoNutricional.RDC360;
-                            generico_implmtada_com_formatacao_simples = Newtonsoft.Json.JsonConvert.SerializeObject(this.ObjetoBalanca?.InformacoesBalanca);
-                            this.GeraLogComunicacao(System.Reflection.MethodBase.GetCurrentMethod().Name, string.Format("O padrão de informação nutricional de {0} foi transformado em RDC429, apenas para o cálculo do Valor Diário, pois a versão {1} da balança" + " não faz fragmentação da informação nutricional!", pefn, this.ObjetoBalanca.InformacoesBalanca.Versao) + " A informação nutricional será fragmentada!" + " Versão completa - " + this.ObjetoBalanca.DadosFast.VersaoTrabalhaComInformacaoNutricionalChile + " JSON - " + generico_implmtada_com_formatacao_simples, Alnolor.MGV7.IP30.Resources.LogCodigoAplicacao, Alnolor.Componentes.Logger.CategoriaLogAplicacao.Alerta);
+                            padrao = Alnolor.MGV7.Comuns.Enums.EnumPadraoInfoNutricional.RDC360;
+                            jsonInformacoesBalanca = Newtonsoft.Json.JsonConvert.SerializeObject(this.ObjetoBalanca?.InformacoesBalanca);
+                            this.GeraLogComunicacao(System.Reflection.MethodBase.GetCurrentMethod().Name, string.Format("O padrão de informação nutricional de {0} foi transformado em RDC429, apenas para o cálculo do Valor Diário, pois a versão {1} da balança" + " não faz fragmentação da informação nutricional!", padrao, this.ObjetoBalanca.InformacoesBalanca.Versao) + " A informação nutricional será fragmentada!" + " Versão completa - " + this.ObjetoBalanca.DadosFast.VersaoTrabalhaComInformacaoNutricionalChile + " JSON - " + jsonInformacoesBalanca, Alnolor.MGV7.IP30.Resources.LogCodigoAplicacao, Alnolor.Componentes.Logger.CategoriaLogAplicacao.Alerta);
                         }
                     }
                     break;
             }
-            return pefn;
+            return padrao;
         }
 
         /// <summary>
@@ -492,33 +477,33 @@ namespace Alnolor.MGV7.Comunicacao.RedeFast
         private unsafe System.Collections.Generic.List<byte[]> MontaListaExclusaoInformacaoNutricional()
         {
             System.Collections.Generic.List<byte[]> list;
-            Alnolor.Componentes.WinApi.Cs30.STR_EXCLUIR_INFORMACAO_NUTRICIONAL str_EXCLUIR_INFORMACAO_NUTRICIONAL;
-            byte[] array2;
+            Alnolor.Componentes.WinApi.Cs30.STR_EXCLUIR_INFORMACAO_NUTRICIONAL registro;
+            byte[] bufferInicial;
             list = new System.Collections.Generic.List<byte[]>();
-            str_EXCLUIR_INFORMACAO_NUTRICIONAL = default(Alnolor.Componentes.WinApi.Cs30.STR_EXCLUIR_INFORMACAO_NUTRICIONAL);
-            this.HeaderFast.QtdCharFrameExclusaoInforNutricional = System.Runtime.InteropServices.Marshal.SizeOf<Alnolor.Componentes.WinApi.Cs30.STR_EXCLUIR_INFORMACAO_NUTRICIONAL>(str_EXCLUIR_INFORMACAO_NUTRICIONAL);
-            byte[] array3;
-            object value;
-            byte[] array4;
+            registro = default(Alnolor.Componentes.WinApi.Cs30.STR_EXCLUIR_INFORMACAO_NUTRICIONAL);
+            this.HeaderFast.QtdCharFrameExclusaoInforNutricional = System.Runtime.InteropServices.Marshal.SizeOf<Alnolor.Componentes.WinApi.Cs30.STR_EXCLUIR_INFORMACAO_NUTRICIONAL>(registro);
+            byte[] registroBytes;
+            object estrutura;
+            byte[] codigoBytes;
             foreach (Alnolor.MGV7.Comuns.TOs.AbstractTO abstractTO in this.InformacoesNutricionaisExcluidasBalanca)
             {
-                array2 = new byte[System.Runtime.InteropServices.Marshal.SizeOf<Alnolor.Componentes.WinApi.Cs30.STR_EXCLUIR_INFORMACAO_NUTRICIONAL>(str_EXCLUIR_INFORMACAO_NUTRICIONAL)];
-                Alnolor.Componentes.Metodos.MemSet(array2, 48);
-                value = str_EXCLUIR_INFORMACAO_NUTRICIONAL;
-                Alnolor.Componentes.Metodos.ByteArrayToStructure(array2, ref value);
-                str_EXCLUIR_INFORMACAO_NUTRICIONAL = (Alnolor.Componentes.WinApi.Cs30.STR_EXCLUIR_INFORMACAO_NUTRICIONAL)value;
-                array4 = Alnolor.Componentes.Metodos.ConvertStringToByteList(abstractTO.Codigo.Trim().PadLeft(6, '0'));
-                System.Runtime.InteropServices.Marshal.Copy(array4, 0, new System.IntPtr(str_EXCLUIR_INFORMACAO_NUTRICIONAL.CodigoProduto), 6);
-                array3 = Alnolor.Componentes.Metodos.StructureToByteArray(str_EXCLUIR_INFORMACAO_NUTRICIONAL);
+                bufferInicial = new byte[System.Runtime.InteropServices.Marshal.SizeOf<Alnolor.Componentes.WinApi.Cs30.STR_EXCLUIR_INFORMACAO_NUTRICIONAL>(registro)];
+                Alnolor.Componentes.Metodos.MemSet(bufferInicial, 48);
+                estrutura = registro;
+                Alnolor.Componentes.Metodos.ByteArrayToStructure(bufferInicial, ref estrutura);
+                registro = (Alnolor.Componentes.WinApi.Cs30.STR_EXCLUIR_INFORMACAO_NUTRICIONAL)estrutura;
+                codigoBytes = Alnolor.Componentes.Metodos.ConvertStringToByteList(abstractTO.Codigo.Trim().PadLeft(6, '0'));
+                System.Runtime.InteropServices.Marshal.Copy(codigoBytes, 0, new System.IntPtr(registro.CodigoProduto), 6);
+                registroBytes = Alnolor.Componentes.Metodos.StructureToByteArray(registro);
                 // Only frames that pass the check raise the delete and changed counters. The frame
                 // is added either way.
-                if (this.AdicionaDados(array3, false, 0))
+                if (this.AdicionaDados(registroBytes, false, 0))
                 {
                     this.HeaderFast.InforNutricionaisExcluir++;
-                    this.HeaderFast.QtdCharFrameExclusaoInforNutricional = System.Runtime.InteropServices.Marshal.SizeOf<Alnolor.Componentes.WinApi.Cs30.STR_EXCLUIR_INFORMACAO_NUTRICIONAL>(str_EXCLUIR_INFORMACAO_NUTRICIONAL);
+                    this.HeaderFast.QtdCharFrameExclusaoInforNutricional = System.Runtime.InteropServices.Marshal.SizeOf<Alnolor.Componentes.WinApi.Cs30.STR_EXCLUIR_INFORMACAO_NUTRICIONAL>(registro);
                     this._controleTransmissao.QTD_DADOS_ALTERADOS++;
                 }
-                list.Add(array3);
+                list.Add(registroBytes);
             }
             return list;
         }
