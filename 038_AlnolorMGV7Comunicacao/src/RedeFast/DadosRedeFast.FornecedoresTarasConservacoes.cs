@@ -207,19 +207,19 @@ namespace Alnolor.MGV7.Comunicacao.RedeFast
                 // The structure is rebuilt from a space-filled buffer on every record. Otherwise
                 // bytes from the previous, possibly longer, record would remain in unused fields.
                 byte[] bufferInicial = new byte[Marshal.SizeOf(registro)];
-                Metodos.MemSet(bufferInicial, (byte)32);
+                Metodos.MemSet(bufferInicial, 32);
                 object estrutura = registro;
                 Metodos.ByteArrayToStructure(bufferInicial, ref estrutura);
                 registro = (ac.bz)estrutura;
                 // The code is left-padded to at least four digits and only the first four bytes
                 // are copied. For example, "7" becomes "0007".
-                byte[] codigoBytes = Metodos.ConvertStringToByteList(((AbstractTO)fornecedorBalanca).Codigo.Trim().PadLeft(4, '0'));
+                byte[] codigoBytes = Metodos.ConvertStringToByteList(fornecedorBalanca.Codigo.Trim().PadLeft(4, '0'));
                 Marshal.Copy(codigoBytes, 0, (IntPtr)(&registro.ant.anx), 4);
                 tamanhoPreenchido += 4;
                 // Line count is the record's own count, limited by the configured maximum. Without
                 // flex data it is further capped at 3. Example: 5 lines with a limit of 4 gives 4,
                 // and 3 without flex.
-                int qtdLinhas = Math.Min(((EntidadeComLinhasAbstractTO)fornecedorBalanca).NumeroLinhas, this.LimiteLinhasFornecedor);
+                int qtdLinhas = Math.Min(fornecedorBalanca.NumeroLinhas, this.LimiteLinhasFornecedor);
                 if (!PossuiDadosFlex && qtdLinhas > 3)
                 {
                     qtdLinhas = 3;
@@ -238,7 +238,7 @@ namespace Alnolor.MGV7.Comunicacao.RedeFast
                 }
                 Marshal.Copy(textoBytes, 0, (IntPtr)(&registro.anu.anv), tamanhoTexto);
                 tamanhoPreenchido += tamanhoTexto;
-                byte[] source = Metodos.StructureToByteArray((object)registro);
+                byte[] source = Metodos.StructureToByteArray(registro);
                 // The frame is cut to the bytes actually filled. Example: 4 code bytes, the label
                 // bytes and 3 × 56 text bytes. Unused trailing space in the structure is not sent.
                 Array.Resize(ref source, tamanhoPreenchido);
@@ -279,16 +279,16 @@ namespace Alnolor.MGV7.Comunicacao.RedeFast
                 // Same rebuild as the standard layout, but this layout uses a six-digit code and a
                 // different structure.
                 byte[] bufferInicial = new byte[Marshal.SizeOf(registro)];
-                Metodos.MemSet(bufferInicial, (byte)32);
+                Metodos.MemSet(bufferInicial, 32);
                 object estrutura = registro;
                 Metodos.ByteArrayToStructure(bufferInicial, ref estrutura);
                 registro = (ac.ml)estrutura;
                 // Padded to at least six digits; only the first six bytes are copied. For example,
                 // "42" becomes "000042".
-                byte[] codigoBytes = Metodos.ConvertStringToByteList(((AbstractTO)fornecedorBalanca).Codigo.Trim().PadLeft(6, '0'));
+                byte[] codigoBytes = Metodos.ConvertStringToByteList(fornecedorBalanca.Codigo.Trim().PadLeft(6, '0'));
                 Marshal.Copy(codigoBytes, 0, (IntPtr)(&registro.blt.blx), 6);
                 tamanhoPreenchido += 6;
-                int qtdLinhas = Math.Min(((EntidadeComLinhasAbstractTO)fornecedorBalanca).NumeroLinhas, this.LimiteLinhasFornecedor);
+                int qtdLinhas = Math.Min(fornecedorBalanca.NumeroLinhas, this.LimiteLinhasFornecedor);
                 // This layout allows up to 5 supplier lines, regardless of flex data.
                 if (qtdLinhas > 5)
                 {
@@ -306,7 +306,7 @@ namespace Alnolor.MGV7.Comunicacao.RedeFast
                 }
                 Marshal.Copy(textoBytes, 0, (IntPtr)(&registro.blu.blv), tamanhoTexto);
                 tamanhoPreenchido += tamanhoTexto;
-                byte[] source = Metodos.StructureToByteArray((object)registro);
+                byte[] source = Metodos.StructureToByteArray(registro);
                 Array.Resize(ref source, tamanhoPreenchido);
                 if (AdicionaDados(source, false, 0))
                 {
@@ -460,7 +460,7 @@ namespace Alnolor.MGV7.Comunicacao.RedeFast
                 byte[] bufferInicial = new byte[Marshal.SizeOf(registro)];
                 // Deletion frames are filled with '0' characters instead of spaces, so every field
                 // not set below reads as zeros.
-                Metodos.MemSet(bufferInicial, (byte)48);
+                Metodos.MemSet(bufferInicial, 48);
                 object estrutura = registro;
                 Metodos.ByteArrayToStructure(bufferInicial, ref estrutura);
                 registro = (ac.ez)estrutura;
@@ -492,7 +492,7 @@ namespace Alnolor.MGV7.Comunicacao.RedeFast
             foreach (AbstractTO fornecedoresExcluidosBalanca in FornecedoresExcluidosBalanca)
             {
                 byte[] bufferInicial = new byte[Marshal.SizeOf(registro)];
-                Metodos.MemSet(bufferInicial, (byte)48);
+                Metodos.MemSet(bufferInicial, 48);
                 object estrutura = registro;
                 Metodos.ByteArrayToStructure(bufferInicial, ref estrutura);
                 registro = (ac.vc)estrutura;
@@ -606,16 +606,16 @@ namespace Alnolor.MGV7.Comunicacao.RedeFast
             {
                 int tamanhoPreenchido = 0;
                 byte[] bufferInicial = new byte[Marshal.SizeOf(registro)];
-                Alnolor.Componentes.Metodos.MemSet(bufferInicial, (byte)32);
+                Alnolor.Componentes.Metodos.MemSet(bufferInicial, 32);
                 object estrutura = registro;
                 Alnolor.Componentes.Metodos.ByteArrayToStructure(bufferInicial, ref estrutura);
                 registro = (ac.pu)estrutura;
-                byte[] codigoBytes = Alnolor.Componentes.Metodos.ConvertStringToByteList(((AbstractTO)conservacaoBalanca).Codigo.Trim().PadLeft(4, '0'));
+                byte[] codigoBytes = Alnolor.Componentes.Metodos.ConvertStringToByteList(conservacaoBalanca.Codigo.Trim().PadLeft(4, '0'));
                 Marshal.Copy(codigoBytes, 0, (IntPtr)(&registro.bxe.bxi), 4);
                 tamanhoPreenchido += 4;
                 // The standard layout caps preservation text at 3 lines after applying the
                 // configured limit.
-                int qtdLinhas = Math.Min(((EntidadeComLinhasAbstractTO)conservacaoBalanca).NumeroLinhas, this.LimiteLinhasConservacao);
+                int qtdLinhas = Math.Min(conservacaoBalanca.NumeroLinhas, this.LimiteLinhasConservacao);
                 if (qtdLinhas > 3)
                 {
                     qtdLinhas = 3;
@@ -633,7 +633,7 @@ namespace Alnolor.MGV7.Comunicacao.RedeFast
                 }
                 Marshal.Copy(textoBytes, 0, (IntPtr)(&registro.bxf.bxg), tamanhoTexto);
                 tamanhoPreenchido += tamanhoTexto;
-                byte[] source = Alnolor.Componentes.Metodos.StructureToByteArray((object)registro);
+                byte[] source = Alnolor.Componentes.Metodos.StructureToByteArray(registro);
                 // Trimmed to 4 code bytes, the label bytes and the text bytes actually used.
                 Array.Resize(ref source, tamanhoPreenchido);
                 if (AdicionaDados(source, false, 0))
@@ -668,16 +668,16 @@ namespace Alnolor.MGV7.Comunicacao.RedeFast
             {
                 int tamanhoPreenchido = 0;
                 byte[] bufferInicial = new byte[Marshal.SizeOf(registro)];
-                Alnolor.Componentes.Metodos.MemSet(bufferInicial, (byte)32);
+                Alnolor.Componentes.Metodos.MemSet(bufferInicial, 32);
                 object estrutura = registro;
                 Alnolor.Componentes.Metodos.ByteArrayToStructure(bufferInicial, ref estrutura);
                 registro = (ac.ow)estrutura;
                 // Six-digit code layout: padded to at least six digits and only the first six
                 // bytes copied.
-                byte[] codigoBytes = Alnolor.Componentes.Metodos.ConvertStringToByteList(((AbstractTO)conservacaoBalanca).Codigo.Trim().PadLeft(6, '0'));
+                byte[] codigoBytes = Alnolor.Componentes.Metodos.ConvertStringToByteList(conservacaoBalanca.Codigo.Trim().PadLeft(6, '0'));
                 Marshal.Copy(codigoBytes, 0, (IntPtr)(&registro.buf.buj), 6);
                 tamanhoPreenchido += 6;
-                int qtdLinhas = Math.Min(((EntidadeComLinhasAbstractTO)conservacaoBalanca).NumeroLinhas, this.LimiteLinhasConservacao);
+                int qtdLinhas = Math.Min(conservacaoBalanca.NumeroLinhas, this.LimiteLinhasConservacao);
                 // This layout allows up to 10 preservation lines, so up to 560 text bytes.
                 if (qtdLinhas > 10)
                 {
@@ -694,7 +694,7 @@ namespace Alnolor.MGV7.Comunicacao.RedeFast
                 }
                 Marshal.Copy(textoBytes, 0, (IntPtr)(&registro.bug.buh), tamanhoTexto);
                 tamanhoPreenchido += tamanhoTexto;
-                byte[] source = Alnolor.Componentes.Metodos.StructureToByteArray((object)registro);
+                byte[] source = Alnolor.Componentes.Metodos.StructureToByteArray(registro);
                 Array.Resize(ref source, tamanhoPreenchido);
                 if (AdicionaDados(source, false, 0))
                 {
@@ -842,7 +842,7 @@ namespace Alnolor.MGV7.Comunicacao.RedeFast
                 byte[] bufferInicial = new byte[Marshal.SizeOf(registro)];
                 // Filled with '0' characters so fields not set read as zeros. The frame keeps its
                 // full structure size.
-                Alnolor.Componentes.Metodos.MemSet(bufferInicial, (byte)48);
+                Alnolor.Componentes.Metodos.MemSet(bufferInicial, 48);
                 object estrutura = registro;
                 Alnolor.Componentes.Metodos.ByteArrayToStructure(bufferInicial, ref estrutura);
                 registro = (ac.cu)estrutura;
@@ -871,7 +871,7 @@ namespace Alnolor.MGV7.Comunicacao.RedeFast
             foreach (AbstractTO item in ConservacoesExcluidasBalanca)
             {
                 byte[] bufferInicial = new byte[Marshal.SizeOf(registro)];
-                Alnolor.Componentes.Metodos.MemSet(bufferInicial, (byte)48);
+                Alnolor.Componentes.Metodos.MemSet(bufferInicial, 48);
                 object estrutura = registro;
                 Alnolor.Componentes.Metodos.ByteArrayToStructure(bufferInicial, ref estrutura);
                 registro = (ac.uz)estrutura;
