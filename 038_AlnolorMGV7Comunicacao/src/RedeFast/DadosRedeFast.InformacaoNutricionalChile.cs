@@ -35,28 +35,28 @@ namespace Alnolor.MGV7.Comunicacao.RedeFast
               // all. The returned list can therefore be shorter than the input list.
               if (informacaoNutricionalChile.Porcao > 0)
               {
-                byte[] numArray = new byte[Marshal.SizeOf((object) chileInformacoesBalanca)];
+                byte[] bufferInicial = new byte[Marshal.SizeOf((object) chileInformacoesBalanca)];
                 // Fills every byte with ASCII '0' (48). Any digit cell that the copies below do
                 // not overwrite is then sent as '0', not as a binary zero.
-                Metodos.MemSet(numArray, (byte) 48);
+                Metodos.MemSet(bufferInicial, (byte) 48);
                 // Round-trips the '0'-filled buffer through the structure so that each record
                 // starts from the same blank frame. Without this, fields from the previous record
                 // in the loop would remain wherever the current record writes fewer bytes.
                 object structure = (object) chileInformacoesBalanca;
-                Metodos.ByteArrayToStructure(numArray, ref structure);
+                Metodos.ByteArrayToStructure(bufferInicial, ref structure);
                 chileInformacoesBalanca = (ProtocolosHelper.FRAME_FAST_INFORMACAO_NUTRICIONAL_CHILE) structure;
                 
                 // Pads the product code to six digits. Example: "123" becomes "000123". Exactly
                 // six bytes are copied, so only the first six characters of a longer code reach
                 // the frame.
-                byte[] bytes1 = Metodos.ConvertStringToByteList(((AbstractTO) informacoesNutricionaisBalanca).Codigo.Trim().PadLeft(6, '0'));
+                byte[] codigoBytes = Metodos.ConvertStringToByteList(((AbstractTO) informacoesNutricionaisBalanca).Codigo.Trim().PadLeft(6, '0'));
                 
-                Metodos.CopyMemory(new IntPtr((void*) &chileInformacoesBalanca.cod_plu.PLU), bytes1, 6);
+                Metodos.CopyMemory(new IntPtr((void*) &chileInformacoesBalanca.cod_plu.PLU), codigoBytes, 6);
                 chileInformacoesBalanca.flags1 = this.ObterFlagsPorcaoChile(informacoesNutricionaisBalanca);
-                string str1 = string.Format("{0:f0}", (object) informacaoNutricionalChile.PorcoesPorEmbalagem);
-                Metodos.CopyMemory(new IntPtr((void*) &chileInformacoesBalanca.porcoes_embalagem.unidades[0]), Metodos.ConvertStringToByteList(str1), str1.Length);
-                string str2 = string.Format("{0:f0}", (object) informacaoNutricionalChile.Porcao);
-                Metodos.CopyMemory(new IntPtr((void*) &chileInformacoesBalanca.porcao_info.unidades[0]), Metodos.ConvertStringToByteList(str2), str2.Length);
+                string textoPorcoesPorEmbalagem = string.Format("{0:f0}", (object) informacaoNutricionalChile.PorcoesPorEmbalagem);
+                Metodos.CopyMemory(new IntPtr((void*) &chileInformacoesBalanca.porcoes_embalagem.unidades[0]), Metodos.ConvertStringToByteList(textoPorcoesPorEmbalagem), textoPorcoesPorEmbalagem.Length);
+                string textoPorcao = string.Format("{0:f0}", (object) informacaoNutricionalChile.Porcao);
+                Metodos.CopyMemory(new IntPtr((void*) &chileInformacoesBalanca.porcao_info.unidades[0]), Metodos.ConvertStringToByteList(textoPorcao), textoPorcao.Length);
                 string strMedidaCaseira = string.Format("{0:f0}", (object) informacaoNutricionalChile.ValorMedidaCaseira);
                 Metodos.CopyMemory(new IntPtr((void*) &chileInformacoesBalanca.valor_medida_caseira.unidades[0]), Metodos.ConvertStringToByteList(strMedidaCaseira), strMedidaCaseira.Length);
                 // A null numerator or denominator is sent as 0. A value above 255 makes
@@ -71,13 +71,13 @@ namespace Alnolor.MGV7.Comunicacao.RedeFast
                 // and the remaining fraction is cut off, not rounded. Example: 12.37 becomes
                 // 123.7, which is truncated to 123. The "####0" format still writes "0" for a zero
                 // value.
-                string str3 = string.Format("{0:####0}", (object) (int) Decimal.Truncate((Decimal) informacaoNutricionalChile.ValorEnergetico * 10M));
-                byte[] source1 = Metodos.ConvertStringToByteList(str3);
+                string textoValorEnergetico = string.Format("{0:####0}", (object) (int) Decimal.Truncate((Decimal) informacaoNutricionalChile.ValorEnergetico * 10M));
+                byte[] bytesValorEnergetico = Metodos.ConvertStringToByteList(textoValorEnergetico);
                 // When printing is suppressed, the field carries 0xFF bytes instead of digits.
                 // Only as many bytes are copied as the formatted number has characters, so the
-                // number of 0xFF bytes written follows the length of str3, not the 6-byte array.
+                // number of 0xFF bytes written follows the length of textoValorEnergetico, not the 6-byte array.
                 if (informacaoNutricionalChile.NaoImprimeValorEnergetico)
-                  source1 = new byte[6]
+                  bytesValorEnergetico = new byte[6]
                   {
                     byte.MaxValue,
                     byte.MaxValue,
@@ -89,14 +89,14 @@ namespace Alnolor.MGV7.Comunicacao.RedeFast
                 
                 // The copy length comes from the formatted string, which makes the digits
                 // left-aligned in the field. Any unused trailing cells keep the '0' fill.
-                Metodos.CopyMemory(new IntPtr((void*) &chileInformacoesBalanca.valor_energetico_const.unidades_5[0]), source1, str3.Length);
+                Metodos.CopyMemory(new IntPtr((void*) &chileInformacoesBalanca.valor_energetico_const.unidades_5[0]), bytesValorEnergetico, textoValorEnergetico.Length);
                 // 0xFF is written in every per-serving decimal-position byte. The per-100g fields
                 // below leave that byte at its '0' fill.
                 chileInformacoesBalanca.decimal_valor_energetico_const = byte.MaxValue;
-                string str4 = string.Format("{0:f0}", (object) (int) Decimal.Truncate((Decimal) informacaoNutricionalChile.Proteinas * 10M));
-                byte[] source2 = Metodos.ConvertStringToByteList(str4);
+                string textoProteinas = string.Format("{0:f0}", (object) (int) Decimal.Truncate((Decimal) informacaoNutricionalChile.Proteinas * 10M));
+                byte[] bytesProteinas = Metodos.ConvertStringToByteList(textoProteinas);
                 if (informacaoNutricionalChile.NaoImprimeProteinas)
-                  source2 = new byte[4]
+                  bytesProteinas = new byte[4]
                   {
                     byte.MaxValue,
                     byte.MaxValue,
@@ -104,72 +104,72 @@ namespace Alnolor.MGV7.Comunicacao.RedeFast
                     byte.MaxValue
                   };
              
-                Metodos.CopyMemory(new IntPtr((void*) &chileInformacoesBalanca.proteinas_const.unidades[0]), source2, str4.Length);
+                Metodos.CopyMemory(new IntPtr((void*) &chileInformacoesBalanca.proteinas_const.unidades[0]), bytesProteinas, textoProteinas.Length);
                 chileInformacoesBalanca.decimal_proteinas_const = byte.MaxValue;
-                string str5 = string.Format("{0:f0}", (object) (int) Decimal.Truncate((Decimal) informacaoNutricionalChile.GordurasTotais * 10M));
-                byte[] source3 = Metodos.ConvertStringToByteList(str5);
+                string textoGordurasTotais = string.Format("{0:f0}", (object) (int) Decimal.Truncate((Decimal) informacaoNutricionalChile.GordurasTotais * 10M));
+                byte[] bytesGordurasTotais = Metodos.ConvertStringToByteList(textoGordurasTotais);
                 if (informacaoNutricionalChile.NaoImprimeGordurasTotais)
-                  source3 = new byte[4] 
+                  bytesGordurasTotais = new byte[4] 
                   {
                     byte.MaxValue,
                     byte.MaxValue,
                     byte.MaxValue,
                     byte.MaxValue
                   };
-                Metodos.CopyMemory(new IntPtr((void*) &chileInformacoesBalanca.gorduras_totais_const.unidades[0]), source3, str5.Length);
+                Metodos.CopyMemory(new IntPtr((void*) &chileInformacoesBalanca.gorduras_totais_const.unidades[0]), bytesGordurasTotais, textoGordurasTotais.Length);
                 chileInformacoesBalanca.decimal_gorduras_totais_const = byte.MaxValue;
-                string str6 = string.Format("{0:f0}", (object) (int) Decimal.Truncate((Decimal) informacaoNutricionalChile.GordurasSaturadas * 10M));
-                byte[] source4 = Metodos.ConvertStringToByteList(str6);
+                string textoGordurasSaturadas = string.Format("{0:f0}", (object) (int) Decimal.Truncate((Decimal) informacaoNutricionalChile.GordurasSaturadas * 10M));
+                byte[] bytesGordurasSaturadas = Metodos.ConvertStringToByteList(textoGordurasSaturadas);
                 if (informacaoNutricionalChile.NaoImprimeGordurasSaturadas)
-                  source4 = new byte[4] 
+                  bytesGordurasSaturadas = new byte[4] 
                   {
                     byte.MaxValue,
                     byte.MaxValue,
                     byte.MaxValue,
                     byte.MaxValue
                   };
-                Metodos.CopyMemory(new IntPtr((void*) &chileInformacoesBalanca.gorduras_saturadas_const.unidades[0]), source4, str6.Length);
+                Metodos.CopyMemory(new IntPtr((void*) &chileInformacoesBalanca.gorduras_saturadas_const.unidades[0]), bytesGordurasSaturadas, textoGordurasSaturadas.Length);
                 chileInformacoesBalanca.decimal_gorduras_saturadas_const = byte.MaxValue;
-                string str7 = string.Format("{0:f0}", (object) (int) Decimal.Truncate((Decimal) informacaoNutricionalChile.GorduraMonoinsaturadas * 10M));
-                byte[] source5 = Metodos.ConvertStringToByteList(str7);
+                string textoGorduraMonoinsaturadas = string.Format("{0:f0}", (object) (int) Decimal.Truncate((Decimal) informacaoNutricionalChile.GorduraMonoinsaturadas * 10M));
+                byte[] bytesGorduraMonoinsaturadas = Metodos.ConvertStringToByteList(textoGorduraMonoinsaturadas);
                 if (informacaoNutricionalChile.NaoImprimeGorduraMonoinsaturadas)
-                  source5 = new byte[4]
+                  bytesGorduraMonoinsaturadas = new byte[4]
                   {
                     byte.MaxValue,
                     byte.MaxValue,
                     byte.MaxValue,
                     byte.MaxValue
                   };
-                Metodos.CopyMemory(new IntPtr((void*) &chileInformacoesBalanca.gordura_monoinsaturadas_const.unidades[0]), source5, str7.Length);
+                Metodos.CopyMemory(new IntPtr((void*) &chileInformacoesBalanca.gordura_monoinsaturadas_const.unidades[0]), bytesGorduraMonoinsaturadas, textoGorduraMonoinsaturadas.Length);
                 chileInformacoesBalanca.decimal_gordura_monoinsaturadas_const = byte.MaxValue;
-                string str8 = string.Format("{0:f0}", (object) (int) Decimal.Truncate((Decimal) informacaoNutricionalChile.GorduraPoliinsaturadas * 10M));
-                byte[] source6 = Metodos.ConvertStringToByteList(str8);
+                string textoGorduraPoliinsaturadas = string.Format("{0:f0}", (object) (int) Decimal.Truncate((Decimal) informacaoNutricionalChile.GorduraPoliinsaturadas * 10M));
+                byte[] bytesGorduraPoliinsaturadas = Metodos.ConvertStringToByteList(textoGorduraPoliinsaturadas);
                 if (informacaoNutricionalChile.NaoImprimeGorduraPoliinsaturadas)
-                  source6 = new byte[4]
+                  bytesGorduraPoliinsaturadas = new byte[4]
                   {
                     byte.MaxValue,
                     byte.MaxValue,
                     byte.MaxValue,
                     byte.MaxValue
                   };
-                Metodos.CopyMemory(new IntPtr((void*) &chileInformacoesBalanca.gordura_poliinsaturadas_const.unidades[0]), source6, str8.Length);
+                Metodos.CopyMemory(new IntPtr((void*) &chileInformacoesBalanca.gordura_poliinsaturadas_const.unidades[0]), bytesGorduraPoliinsaturadas, textoGorduraPoliinsaturadas.Length);
                 chileInformacoesBalanca.decimal_gordura_poliinsaturadas_const = byte.MaxValue;
-                string str9 = string.Format("{0:f0}", (object) (int) Decimal.Truncate((Decimal) informacaoNutricionalChile.GordurasTrans * 10M));
-                byte[] source7 = Metodos.ConvertStringToByteList(str9);
+                string textoGordurasTrans = string.Format("{0:f0}", (object) (int) Decimal.Truncate((Decimal) informacaoNutricionalChile.GordurasTrans * 10M));
+                byte[] bytesGordurasTrans = Metodos.ConvertStringToByteList(textoGordurasTrans);
                 if (informacaoNutricionalChile.NaoImprimeGordurasTrans)
-                  source7 = new byte[4]
+                  bytesGordurasTrans = new byte[4]
                   {
                     byte.MaxValue,
                     byte.MaxValue,
                     byte.MaxValue,
                     byte.MaxValue
                   };
-                Metodos.CopyMemory(new IntPtr((void*) &chileInformacoesBalanca.gorduras_trans_const.unidades[0]), source7, str9.Length);
+                Metodos.CopyMemory(new IntPtr((void*) &chileInformacoesBalanca.gorduras_trans_const.unidades[0]), bytesGordurasTrans, textoGordurasTrans.Length);
                 chileInformacoesBalanca.decimal_gorduras_trans_const = byte.MaxValue;
-                string str10 = string.Format("{0:####0}", (object) (int) Decimal.Truncate((Decimal) informacaoNutricionalChile.Colesterol * 10M));
-                byte[] source8 = Metodos.ConvertStringToByteList(str10);
+                string textoColesterol = string.Format("{0:####0}", (object) (int) Decimal.Truncate((Decimal) informacaoNutricionalChile.Colesterol * 10M));
+                byte[] bytesColesterol = Metodos.ConvertStringToByteList(textoColesterol);
                 if (informacaoNutricionalChile.NaoImprimeColesterol)
-                  source8 = new byte[6]
+                  bytesColesterol = new byte[6]
                   {
                     byte.MaxValue,
                     byte.MaxValue,
@@ -178,36 +178,36 @@ namespace Alnolor.MGV7.Comunicacao.RedeFast
                     byte.MaxValue,
                     byte.MaxValue
                   };
-                Metodos.CopyMemory(new IntPtr((void*) &chileInformacoesBalanca.colesterol_const.unidades_5[0]), source8, str10.Length);
+                Metodos.CopyMemory(new IntPtr((void*) &chileInformacoesBalanca.colesterol_const.unidades_5[0]), bytesColesterol, textoColesterol.Length);
                 chileInformacoesBalanca.decimal_colesterol_const = byte.MaxValue;
-                string str11 = string.Format("{0:f0}", (object) (int) Decimal.Truncate((Decimal) informacaoNutricionalChile.HidratosDeCarbono * 10M));
-                byte[] source9 = Metodos.ConvertStringToByteList(str11);
+                string textoHidratosDeCarbono = string.Format("{0:f0}", (object) (int) Decimal.Truncate((Decimal) informacaoNutricionalChile.HidratosDeCarbono * 10M));
+                byte[] bytesHidratosDeCarbono = Metodos.ConvertStringToByteList(textoHidratosDeCarbono);
                 if (informacaoNutricionalChile.NaoImprimeHidratosDeCarbono)
-                  source9 = new byte[4]
+                  bytesHidratosDeCarbono = new byte[4]
                   {
                     byte.MaxValue,
                     byte.MaxValue,
                     byte.MaxValue,
                     byte.MaxValue
                   };
-                Metodos.CopyMemory(new IntPtr((void*) &chileInformacoesBalanca.hidratos_de_carbono_const.unidades[0]), source9, str11.Length);
+                Metodos.CopyMemory(new IntPtr((void*) &chileInformacoesBalanca.hidratos_de_carbono_const.unidades[0]), bytesHidratosDeCarbono, textoHidratosDeCarbono.Length);
                 chileInformacoesBalanca.decimal_hidratos_de_carbono_const = byte.MaxValue;
-                string str12 = string.Format("{0:f0}", (object) (int) Decimal.Truncate((Decimal) informacaoNutricionalChile.AcucaresTotais * 10M));
-                byte[] source10 = Metodos.ConvertStringToByteList(str12);
+                string textoAcucaresTotais = string.Format("{0:f0}", (object) (int) Decimal.Truncate((Decimal) informacaoNutricionalChile.AcucaresTotais * 10M));
+                byte[] bytesAcucaresTotais = Metodos.ConvertStringToByteList(textoAcucaresTotais);
                 if (informacaoNutricionalChile.NaoImprimeAcucaresTotais)
-                  source10 = new byte[4]
+                  bytesAcucaresTotais = new byte[4]
                   {
                     byte.MaxValue,
                     byte.MaxValue,
                     byte.MaxValue,
                     byte.MaxValue
                   };
-                Metodos.CopyMemory(new IntPtr((void*) &chileInformacoesBalanca.acucares_totais_const.unidades[0]), source10, str12.Length);
+                Metodos.CopyMemory(new IntPtr((void*) &chileInformacoesBalanca.acucares_totais_const.unidades[0]), bytesAcucaresTotais, textoAcucaresTotais.Length);
                 chileInformacoesBalanca.decimal_acucares_totais_const = byte.MaxValue;
-                string str13 = string.Format("{0:####0}", (object) (int) Decimal.Truncate((Decimal) informacaoNutricionalChile.Sodio * 10M));
-                byte[] source11 = Metodos.ConvertStringToByteList(str13);
+                string textoSodio = string.Format("{0:####0}", (object) (int) Decimal.Truncate((Decimal) informacaoNutricionalChile.Sodio * 10M));
+                byte[] bytesSodio = Metodos.ConvertStringToByteList(textoSodio);
                 if (informacaoNutricionalChile.NaoImprimeSodio)
-                  source11 = new byte[6]
+                  bytesSodio = new byte[6]
                   {
                     byte.MaxValue,
                     byte.MaxValue,
@@ -216,15 +216,15 @@ namespace Alnolor.MGV7.Comunicacao.RedeFast
                     byte.MaxValue,
                     byte.MaxValue
                   };
-                Metodos.CopyMemory(new IntPtr((void*) &chileInformacoesBalanca.sodio_const.unidades_5[0]), source11, str13.Length);
+                Metodos.CopyMemory(new IntPtr((void*) &chileInformacoesBalanca.sodio_const.unidades_5[0]), bytesSodio, textoSodio.Length);
                 chileInformacoesBalanca.decimal_sodio_const = byte.MaxValue;
-                string str14 = string.Format("{0:####0}", (object) (int) Decimal.Truncate((Decimal) informacaoNutricionalChile.ValorEnergetico100g * 10M));
-                byte[] source12 = Metodos.ConvertStringToByteList(str14);
+                string textoValorEnergetico100g = string.Format("{0:####0}", (object) (int) Decimal.Truncate((Decimal) informacaoNutricionalChile.ValorEnergetico100g * 10M));
+                byte[] bytesValorEnergetico100g = Metodos.ConvertStringToByteList(textoValorEnergetico100g);
                 // The per-100g energy is suppressed by the same flag as the per-serving energy, so
                 // both columns are always hidden or shown together. The same pairing holds for
                 // every nutrient below.
                 if (informacaoNutricionalChile.NaoImprimeValorEnergetico)
-                  source12 = new byte[6]
+                  bytesValorEnergetico100g = new byte[6]
                   {
                     byte.MaxValue,
                     byte.MaxValue,
@@ -233,77 +233,77 @@ namespace Alnolor.MGV7.Comunicacao.RedeFast
                     byte.MaxValue,
                     byte.MaxValue
                   };
-                Metodos.CopyMemory(new IntPtr((void*) &chileInformacoesBalanca.valor_energetico_100g_const.unidades_5[0]), source12, str14.Length);
-                string str15 = string.Format("{0:f0}", (object) (int) Decimal.Truncate((Decimal) informacaoNutricionalChile.Proteinas100g * 10M));
-                byte[] source13 = Metodos.ConvertStringToByteList(str15);
+                Metodos.CopyMemory(new IntPtr((void*) &chileInformacoesBalanca.valor_energetico_100g_const.unidades_5[0]), bytesValorEnergetico100g, textoValorEnergetico100g.Length);
+                string textoProteinas100g = string.Format("{0:f0}", (object) (int) Decimal.Truncate((Decimal) informacaoNutricionalChile.Proteinas100g * 10M));
+                byte[] bytesProteinas100g = Metodos.ConvertStringToByteList(textoProteinas100g);
                 if (informacaoNutricionalChile.NaoImprimeProteinas)
-                  source13 = new byte[4]
+                  bytesProteinas100g = new byte[4]
                   {
                     byte.MaxValue,
                     byte.MaxValue,
                     byte.MaxValue,
                     byte.MaxValue
                   };
-                Metodos.CopyMemory(new IntPtr((void*) &chileInformacoesBalanca.proteinas_100g_const.unidades[0]), source13, str15.Length);
-                string str16 = string.Format("{0:f0}", (object) (int) Decimal.Truncate((Decimal) informacaoNutricionalChile.GordurasTotais100g * 10M));
-                byte[] source14 = Metodos.ConvertStringToByteList(str16);
+                Metodos.CopyMemory(new IntPtr((void*) &chileInformacoesBalanca.proteinas_100g_const.unidades[0]), bytesProteinas100g, textoProteinas100g.Length);
+                string textoGordurasTotais100g = string.Format("{0:f0}", (object) (int) Decimal.Truncate((Decimal) informacaoNutricionalChile.GordurasTotais100g * 10M));
+                byte[] bytesGordurasTotais100g = Metodos.ConvertStringToByteList(textoGordurasTotais100g);
                 if (informacaoNutricionalChile.NaoImprimeGordurasTotais)
-                  source14 = new byte[4]
+                  bytesGordurasTotais100g = new byte[4]
                   {
                     byte.MaxValue,
                     byte.MaxValue,
                     byte.MaxValue,
                     byte.MaxValue
                   };
-                Metodos.CopyMemory(new IntPtr((void*) &chileInformacoesBalanca.gorduras_totais_100g_const.unidades[0]), source14, str16.Length);
-                string str17 = string.Format("{0:f0}", (object) (int) Decimal.Truncate((Decimal) informacaoNutricionalChile.GordurasSaturadas100g * 10M));
-                byte[] source15 = Metodos.ConvertStringToByteList(str17);
+                Metodos.CopyMemory(new IntPtr((void*) &chileInformacoesBalanca.gorduras_totais_100g_const.unidades[0]), bytesGordurasTotais100g, textoGordurasTotais100g.Length);
+                string textoGordurasSaturadas100g = string.Format("{0:f0}", (object) (int) Decimal.Truncate((Decimal) informacaoNutricionalChile.GordurasSaturadas100g * 10M));
+                byte[] bytesGordurasSaturadas100g = Metodos.ConvertStringToByteList(textoGordurasSaturadas100g);
                 if (informacaoNutricionalChile.NaoImprimeGordurasSaturadas)
-                  source15 = new byte[4]
+                  bytesGordurasSaturadas100g = new byte[4]
                   {
                     byte.MaxValue,
                     byte.MaxValue,
                     byte.MaxValue,
                     byte.MaxValue
                   };
-                Metodos.CopyMemory(new IntPtr((void*) &chileInformacoesBalanca.gorduras_saturadas_100g_const.unidades[0]), source15, str17.Length);
-                string str18 = string.Format("{0:f0}", (object) (int) Decimal.Truncate((Decimal) informacaoNutricionalChile.GorduraMonoinsaturadas100g * 10M));
-                byte[] source16 = Metodos.ConvertStringToByteList(str18);
+                Metodos.CopyMemory(new IntPtr((void*) &chileInformacoesBalanca.gorduras_saturadas_100g_const.unidades[0]), bytesGordurasSaturadas100g, textoGordurasSaturadas100g.Length);
+                string textoGorduraMonoinsaturadas100g = string.Format("{0:f0}", (object) (int) Decimal.Truncate((Decimal) informacaoNutricionalChile.GorduraMonoinsaturadas100g * 10M));
+                byte[] bytesGorduraMonoinsaturadas100g = Metodos.ConvertStringToByteList(textoGorduraMonoinsaturadas100g);
                 if (informacaoNutricionalChile.NaoImprimeGorduraMonoinsaturadas)
-                  source16 = new byte[4]
+                  bytesGorduraMonoinsaturadas100g = new byte[4]
                   {
                     byte.MaxValue,
                     byte.MaxValue,
                     byte.MaxValue,
                     byte.MaxValue
                   };
-                Metodos.CopyMemory(new IntPtr((void*) &chileInformacoesBalanca.gordura_monoinsaturadas_100g_const.unidades[0]), source16, str18.Length);
-                string str19 = string.Format("{0:f0}", (object) (int) Decimal.Truncate((Decimal) informacaoNutricionalChile.GorduraPoliinsaturadas100g * 10M));
-                byte[] source17 = Metodos.ConvertStringToByteList(str19);
+                Metodos.CopyMemory(new IntPtr((void*) &chileInformacoesBalanca.gordura_monoinsaturadas_100g_const.unidades[0]), bytesGorduraMonoinsaturadas100g, textoGorduraMonoinsaturadas100g.Length);
+                string textoGorduraPoliinsaturadas100g = string.Format("{0:f0}", (object) (int) Decimal.Truncate((Decimal) informacaoNutricionalChile.GorduraPoliinsaturadas100g * 10M));
+                byte[] bytesGorduraPoliinsaturadas100g = Metodos.ConvertStringToByteList(textoGorduraPoliinsaturadas100g);
                 if (informacaoNutricionalChile.NaoImprimeGorduraPoliinsaturadas)
-                  source17 = new byte[4]
+                  bytesGorduraPoliinsaturadas100g = new byte[4]
                   {
                     byte.MaxValue,
                     byte.MaxValue,
                     byte.MaxValue,
                     byte.MaxValue
                   };
-                Metodos.CopyMemory(new IntPtr((void*) &chileInformacoesBalanca.gordura_poliinsaturadas_100g_const.unidades[0]), source17, str19.Length);
-                string str20 = string.Format("{0:f0}", (object) (int) Decimal.Truncate((Decimal) informacaoNutricionalChile.GordurasTrans100g * 10M));
-                byte[] source18 = Metodos.ConvertStringToByteList(str20);
+                Metodos.CopyMemory(new IntPtr((void*) &chileInformacoesBalanca.gordura_poliinsaturadas_100g_const.unidades[0]), bytesGorduraPoliinsaturadas100g, textoGorduraPoliinsaturadas100g.Length);
+                string textoGordurasTrans100g = string.Format("{0:f0}", (object) (int) Decimal.Truncate((Decimal) informacaoNutricionalChile.GordurasTrans100g * 10M));
+                byte[] bytesGordurasTrans100g = Metodos.ConvertStringToByteList(textoGordurasTrans100g);
                 if (informacaoNutricionalChile.NaoImprimeGordurasTrans)
-                  source18 = new byte[4]
+                  bytesGordurasTrans100g = new byte[4]
                   {
                     byte.MaxValue,
                     byte.MaxValue,
                     byte.MaxValue,
                     byte.MaxValue
                   };
-                Metodos.CopyMemory(new IntPtr((void*) &chileInformacoesBalanca.gorduras_trans_100g_const.unidades[0]), source18, str20.Length);
-                string str21 = string.Format("{0:####0}", (object) (int) Decimal.Truncate((Decimal) informacaoNutricionalChile.Colesterol100g * 10M));
-                byte[] source19 = Metodos.ConvertStringToByteList(str21);
+                Metodos.CopyMemory(new IntPtr((void*) &chileInformacoesBalanca.gorduras_trans_100g_const.unidades[0]), bytesGordurasTrans100g, textoGordurasTrans100g.Length);
+                string textoColesterol100g = string.Format("{0:####0}", (object) (int) Decimal.Truncate((Decimal) informacaoNutricionalChile.Colesterol100g * 10M));
+                byte[] bytesColesterol100g = Metodos.ConvertStringToByteList(textoColesterol100g);
                 if (informacaoNutricionalChile.NaoImprimeColesterol)
-                  source19 = new byte[6]
+                  bytesColesterol100g = new byte[6]
                   {
                     byte.MaxValue,
                     byte.MaxValue,
@@ -312,33 +312,33 @@ namespace Alnolor.MGV7.Comunicacao.RedeFast
                     byte.MaxValue,
                     byte.MaxValue
                   };
-                Metodos.CopyMemory(new IntPtr((void*) &chileInformacoesBalanca.colesterol_100g_const.unidades_5[0]), source19, str21.Length);
-                string str22 = string.Format("{0:f0}", (object) (int) Decimal.Truncate((Decimal) informacaoNutricionalChile.HidratosDeCarbono100g * 10M));
-                byte[] source20 = Metodos.ConvertStringToByteList(str22);
+                Metodos.CopyMemory(new IntPtr((void*) &chileInformacoesBalanca.colesterol_100g_const.unidades_5[0]), bytesColesterol100g, textoColesterol100g.Length);
+                string textoHidratosDeCarbono100g = string.Format("{0:f0}", (object) (int) Decimal.Truncate((Decimal) informacaoNutricionalChile.HidratosDeCarbono100g * 10M));
+                byte[] bytesHidratosDeCarbono100g = Metodos.ConvertStringToByteList(textoHidratosDeCarbono100g);
                 if (informacaoNutricionalChile.NaoImprimeHidratosDeCarbono)
-                  source20 = new byte[4]
+                  bytesHidratosDeCarbono100g = new byte[4]
                   {
                     byte.MaxValue,
                     byte.MaxValue,
                     byte.MaxValue,
                     byte.MaxValue
                   };
-                Metodos.CopyMemory(new IntPtr((void*) &chileInformacoesBalanca.hidratos_de_carbono_100g_const.unidades[0]), source20, str22.Length);
-                string str23 = string.Format("{0:f0}", (object) (int) Decimal.Truncate((Decimal) informacaoNutricionalChile.AcucaresTotais100g * 10M));
-                byte[] source21 = Metodos.ConvertStringToByteList(str23);
+                Metodos.CopyMemory(new IntPtr((void*) &chileInformacoesBalanca.hidratos_de_carbono_100g_const.unidades[0]), bytesHidratosDeCarbono100g, textoHidratosDeCarbono100g.Length);
+                string textoAcucaresTotais100g = string.Format("{0:f0}", (object) (int) Decimal.Truncate((Decimal) informacaoNutricionalChile.AcucaresTotais100g * 10M));
+                byte[] bytesAcucaresTotais100g = Metodos.ConvertStringToByteList(textoAcucaresTotais100g);
                 if (informacaoNutricionalChile.NaoImprimeAcucaresTotais)
-                  source21 = new byte[4]
+                  bytesAcucaresTotais100g = new byte[4]
                   {
                     byte.MaxValue,
                     byte.MaxValue,
                     byte.MaxValue,
                     byte.MaxValue
                   };
-                Metodos.CopyMemory(new IntPtr((void*) &chileInformacoesBalanca.acucares_totais_100g_const.unidades[0]), source21, str23.Length);
-                string str24 = string.Format("{0:####0}", (object) (int) Decimal.Truncate((Decimal) informacaoNutricionalChile.Sodio100g * 10M));
-                byte[] source22 = Metodos.ConvertStringToByteList(str24);
+                Metodos.CopyMemory(new IntPtr((void*) &chileInformacoesBalanca.acucares_totais_100g_const.unidades[0]), bytesAcucaresTotais100g, textoAcucaresTotais100g.Length);
+                string textoSodio100g = string.Format("{0:####0}", (object) (int) Decimal.Truncate((Decimal) informacaoNutricionalChile.Sodio100g * 10M));
+                byte[] bytesSodio100g = Metodos.ConvertStringToByteList(textoSodio100g);
                 if (informacaoNutricionalChile.NaoImprimeSodio)
-                  source22 = new byte[6]
+                  bytesSodio100g = new byte[6]
                   {
                     byte.MaxValue,
                     byte.MaxValue,
@@ -347,7 +347,7 @@ namespace Alnolor.MGV7.Comunicacao.RedeFast
                     byte.MaxValue,
                     byte.MaxValue
                   };
-                Metodos.CopyMemory(new IntPtr((void*) &chileInformacoesBalanca.sodio_100g_const.unidades_5[0]), source22, str24.Length);
+                Metodos.CopyMemory(new IntPtr((void*) &chileInformacoesBalanca.sodio_100g_const.unidades_5[0]), bytesSodio100g, textoSodio100g.Length);
                 byte[] destination1 = Metodos.StructureToByteArray((object) chileInformacoesBalanca);
                 // Only records that CompararBits accepts are counted for transmission. Every built
                 // frame is still added to the list, whatever the result.
@@ -467,60 +467,60 @@ namespace Alnolor.MGV7.Comunicacao.RedeFast
         {
           // Same '0' fill and structure reset as in the Chilean builder, so each record starts
           // from a blank frame.
-          byte[] numArray = new byte[Marshal.SizeOf((object) chileInformacoesBalanca)];
-          Metodos.MemSet(numArray, (byte) 48);
+          byte[] bufferInicial = new byte[Marshal.SizeOf((object) chileInformacoesBalanca)];
+          Metodos.MemSet(bufferInicial, (byte) 48);
           object structure = (object) chileInformacoesBalanca;
-          Metodos.ByteArrayToStructure(numArray, ref structure);
+          Metodos.ByteArrayToStructure(bufferInicial, ref structure);
           chileInformacoesBalanca = (ProtocolosHelper.FRAME_FAST_INFORMACAO_NUTRICIONAL) structure;
-          byte[] bytes1 = Metodos.ConvertStringToByteList(((AbstractTO) informacoesNutricionaisBalanca).Codigo.Trim().PadLeft(6, '0'));
-          Metodos.CopyMemory(new IntPtr((void*) &chileInformacoesBalanca.cod_plu.PLU), bytes1, 6);
+          byte[] codigoBytes = Metodos.ConvertStringToByteList(((AbstractTO) informacoesNutricionaisBalanca).Codigo.Trim().PadLeft(6, '0'));
+          Metodos.CopyMemory(new IntPtr((void*) &chileInformacoesBalanca.cod_plu.PLU), codigoBytes, 6);
           // The portion field is the rounded quantity followed by the first letter of the unit
           // enum name. Example: 100 with unit G gives "100G".
-          byte[] bytes2 = Metodos.ConvertStringToByteList(string.Format("{0:f0}", (object) informacoesNutricionaisBalanca.QtdPorcao) + informacoesNutricionaisBalanca.UnidadePorcao.ToString()[0].ToString());
-          Metodos.CopyMemory(new IntPtr((void*) &chileInformacoesBalanca.porcao_info.unidades[0]), bytes2, bytes2.Length);
-          byte[] bytes3 = Metodos.ConvertStringToByteList(string.Format("{0:f0}", (object) informacoesNutricionaisBalanca.MedidaCaseira));
-          Metodos.CopyMemory(new IntPtr((void*) &chileInformacoesBalanca.valor_medida_caseira.unidades[0]), bytes3, bytes3.Length);
+          byte[] bytesQtdPorcao = Metodos.ConvertStringToByteList(string.Format("{0:f0}", (object) informacoesNutricionaisBalanca.QtdPorcao) + informacoesNutricionaisBalanca.UnidadePorcao.ToString()[0].ToString());
+          Metodos.CopyMemory(new IntPtr((void*) &chileInformacoesBalanca.porcao_info.unidades[0]), bytesQtdPorcao, bytesQtdPorcao.Length);
+          byte[] bytesMedidaCaseira = Metodos.ConvertStringToByteList(string.Format("{0:f0}", (object) informacoesNutricionaisBalanca.MedidaCaseira));
+          Metodos.CopyMemory(new IntPtr((void*) &chileInformacoesBalanca.valor_medida_caseira.unidades[0]), bytesMedidaCaseira, bytesMedidaCaseira.Length);
           // A direct cast keeps only the low 8 bits of the enum value and does not throw on
           // overflow, unlike the Convert.ToByte calls in the Chilean builder.
           chileInformacoesBalanca.unidade_medida_caseira = (byte) informacoesNutricionaisBalanca.FracaoMedidaCaseira;
           chileInformacoesBalanca.descricao_medida_caseira = (byte) informacoesNutricionaisBalanca.DescricaoMedidaCaseira;
           // Energy and the daily-value percentages are sent rounded to whole numbers with "f0",
           // with no implied decimal. The gram amounts below are multiplied by 10 and truncated.
-          byte[] bytes4 = Metodos.ConvertStringToByteList(string.Format("{0:f0}", (object) informacoesNutricionaisBalanca.ValorEnergetico));
-          Metodos.CopyMemory(new IntPtr((void*) &chileInformacoesBalanca.valor_energetico.unidades_5[0]), bytes4, bytes4.Length);
-          byte[] bytes5 = Metodos.ConvertStringToByteList(string.Format("{0:f0}", (object) informacoesNutricionaisBalanca.ValorEnergeticokJ));
-          Metodos.CopyMemory(new IntPtr((void*) &chileInformacoesBalanca.valor_energetico_kj.unidades_5[0]), bytes5, bytes5.Length);
-          byte[] bytes6 = Metodos.ConvertStringToByteList(string.Format("{0:f0}", (object) informacoesNutricionaisBalanca.ValorEnergeticoVD));
-          Metodos.CopyMemory(new IntPtr((void*) &chileInformacoesBalanca.valor_energetico_vd.unidades[0]), bytes6, bytes6.Length);
+          byte[] bytesValorEnergetico = Metodos.ConvertStringToByteList(string.Format("{0:f0}", (object) informacoesNutricionaisBalanca.ValorEnergetico));
+          Metodos.CopyMemory(new IntPtr((void*) &chileInformacoesBalanca.valor_energetico.unidades_5[0]), bytesValorEnergetico, bytesValorEnergetico.Length);
+          byte[] bytesValorEnergeticokJ = Metodos.ConvertStringToByteList(string.Format("{0:f0}", (object) informacoesNutricionaisBalanca.ValorEnergeticokJ));
+          Metodos.CopyMemory(new IntPtr((void*) &chileInformacoesBalanca.valor_energetico_kj.unidades_5[0]), bytesValorEnergeticokJ, bytesValorEnergeticokJ.Length);
+          byte[] bytesValorEnergeticoVD = Metodos.ConvertStringToByteList(string.Format("{0:f0}", (object) informacoesNutricionaisBalanca.ValorEnergeticoVD));
+          Metodos.CopyMemory(new IntPtr((void*) &chileInformacoesBalanca.valor_energetico_vd.unidades[0]), bytesValorEnergeticoVD, bytesValorEnergeticoVD.Length);
           // Value on a null nullable throws InvalidOperationException. The catch then skips the
           // record, so every gram amount must be present for a frame to be built.
-          byte[] bytes7 = Metodos.ConvertStringToByteList(string.Format("{0:f0}", (object) (int) Decimal.Truncate(informacoesNutricionaisBalanca.Carboidrato.Value * 10M)));
-          Metodos.CopyMemory(new IntPtr((void*) &chileInformacoesBalanca.carboidratos.unidades[0]), bytes7, bytes7.Length);
-          byte[] bytes8 = Metodos.ConvertStringToByteList(string.Format("{0:f0}", (object) informacoesNutricionaisBalanca.CarboidratoVD));
-          Metodos.CopyMemory(new IntPtr((void*) &chileInformacoesBalanca.carboidratos_vd.unidades[0]), bytes8, bytes8.Length);
-          byte[] bytes9 = Metodos.ConvertStringToByteList(string.Format("{0:f0}", (object) (int) Decimal.Truncate(informacoesNutricionaisBalanca.Proteina.Value * 10M)));
-          Metodos.CopyMemory(new IntPtr((void*) &chileInformacoesBalanca.proteinas.unidades[0]), bytes9, bytes9.Length);
-          byte[] bytes10 = Metodos.ConvertStringToByteList(string.Format("{0:f0}", (object) informacoesNutricionaisBalanca.ProteinaVD));
-          Metodos.CopyMemory(new IntPtr((void*) &chileInformacoesBalanca.proteinas_vd.unidades[0]), bytes10, bytes10.Length);
-          byte[] bytes11 = Metodos.ConvertStringToByteList(string.Format("{0:f0}", (object) (int) Decimal.Truncate(informacoesNutricionaisBalanca.GorduraTotal.Value * 10M)));
-          Metodos.CopyMemory(new IntPtr((void*) &chileInformacoesBalanca.gorduras_totais.unidades[0]), bytes11, bytes11.Length);
-          byte[] bytes12 = Metodos.ConvertStringToByteList(string.Format("{0:f0}", (object) informacoesNutricionaisBalanca.GorduraTotalVD));
-          Metodos.CopyMemory(new IntPtr((void*) &chileInformacoesBalanca.gorduras_totais_vd.unidades[0]), bytes12, bytes12.Length);
-          byte[] bytes13 = Metodos.ConvertStringToByteList(string.Format("{0:f0}", (object) (int) Decimal.Truncate(informacoesNutricionaisBalanca.GorduraSaturada.Value * 10M)));
-          Metodos.CopyMemory(new IntPtr((void*) &chileInformacoesBalanca.gorduras_saturadas.unidades[0]), bytes13, bytes13.Length);
-          byte[] bytes14 = Metodos.ConvertStringToByteList(string.Format("{0:f0}", (object) informacoesNutricionaisBalanca.GorduraSaturadaVD));
-          Metodos.CopyMemory(new IntPtr((void*) &chileInformacoesBalanca.gorduras_saturadas_vd.unidades[0]), bytes14, bytes14.Length);
+          byte[] bytesCarboidrato = Metodos.ConvertStringToByteList(string.Format("{0:f0}", (object) (int) Decimal.Truncate(informacoesNutricionaisBalanca.Carboidrato.Value * 10M)));
+          Metodos.CopyMemory(new IntPtr((void*) &chileInformacoesBalanca.carboidratos.unidades[0]), bytesCarboidrato, bytesCarboidrato.Length);
+          byte[] bytesCarboidratoVD = Metodos.ConvertStringToByteList(string.Format("{0:f0}", (object) informacoesNutricionaisBalanca.CarboidratoVD));
+          Metodos.CopyMemory(new IntPtr((void*) &chileInformacoesBalanca.carboidratos_vd.unidades[0]), bytesCarboidratoVD, bytesCarboidratoVD.Length);
+          byte[] bytesProteina = Metodos.ConvertStringToByteList(string.Format("{0:f0}", (object) (int) Decimal.Truncate(informacoesNutricionaisBalanca.Proteina.Value * 10M)));
+          Metodos.CopyMemory(new IntPtr((void*) &chileInformacoesBalanca.proteinas.unidades[0]), bytesProteina, bytesProteina.Length);
+          byte[] bytesProteinaVD = Metodos.ConvertStringToByteList(string.Format("{0:f0}", (object) informacoesNutricionaisBalanca.ProteinaVD));
+          Metodos.CopyMemory(new IntPtr((void*) &chileInformacoesBalanca.proteinas_vd.unidades[0]), bytesProteinaVD, bytesProteinaVD.Length);
+          byte[] bytesGorduraTotal = Metodos.ConvertStringToByteList(string.Format("{0:f0}", (object) (int) Decimal.Truncate(informacoesNutricionaisBalanca.GorduraTotal.Value * 10M)));
+          Metodos.CopyMemory(new IntPtr((void*) &chileInformacoesBalanca.gorduras_totais.unidades[0]), bytesGorduraTotal, bytesGorduraTotal.Length);
+          byte[] bytesGorduraTotalVD = Metodos.ConvertStringToByteList(string.Format("{0:f0}", (object) informacoesNutricionaisBalanca.GorduraTotalVD));
+          Metodos.CopyMemory(new IntPtr((void*) &chileInformacoesBalanca.gorduras_totais_vd.unidades[0]), bytesGorduraTotalVD, bytesGorduraTotalVD.Length);
+          byte[] bytesGorduraSaturada = Metodos.ConvertStringToByteList(string.Format("{0:f0}", (object) (int) Decimal.Truncate(informacoesNutricionaisBalanca.GorduraSaturada.Value * 10M)));
+          Metodos.CopyMemory(new IntPtr((void*) &chileInformacoesBalanca.gorduras_saturadas.unidades[0]), bytesGorduraSaturada, bytesGorduraSaturada.Length);
+          byte[] bytesGorduraSaturadaVD = Metodos.ConvertStringToByteList(string.Format("{0:f0}", (object) informacoesNutricionaisBalanca.GorduraSaturadaVD));
+          Metodos.CopyMemory(new IntPtr((void*) &chileInformacoesBalanca.gorduras_saturadas_vd.unidades[0]), bytesGorduraSaturadaVD, bytesGorduraSaturadaVD.Length);
           // Trans fat has no daily-value field in this layout, so nothing follows it here.
-          byte[] bytes15 = Metodos.ConvertStringToByteList(string.Format("{0:f0}", (object) (int) Decimal.Truncate(informacoesNutricionaisBalanca.GorduraTrans.Value * 10M)));
-          Metodos.CopyMemory(new IntPtr((void*) &chileInformacoesBalanca.gorduras_trans.unidades[0]), bytes15, bytes15.Length);
-          byte[] bytes16 = Metodos.ConvertStringToByteList(string.Format("{0:f0}", (object) (int) Decimal.Truncate(informacoesNutricionaisBalanca.FibraAlimentar.Value * 10M)));
-          Metodos.CopyMemory(new IntPtr((void*) &chileInformacoesBalanca.fibra_alimentar.unidades[0]), bytes16, bytes16.Length);
-          byte[] bytes17 = Metodos.ConvertStringToByteList(string.Format("{0:f0}", (object) informacoesNutricionaisBalanca.FibraAlimentarVD));
-          Metodos.CopyMemory(new IntPtr((void*) &chileInformacoesBalanca.fibra_alimentar_vd.unidades[0]), bytes17, bytes17.Length);
-          byte[] bytes18 = Metodos.ConvertStringToByteList(string.Format("{0:f0}", (object) (int) Decimal.Truncate(informacoesNutricionaisBalanca.Sodio.Value * 10M)));
-          Metodos.CopyMemory(new IntPtr((void*) &chileInformacoesBalanca.sodio.unidades[0]), bytes18, bytes18.Length);
-          byte[] bytes19 = Metodos.ConvertStringToByteList(string.Format("{0:f0}", (object) informacoesNutricionaisBalanca.SodioVD));
-          Metodos.CopyMemory(new IntPtr((void*) &chileInformacoesBalanca.sodio_vd.unidades[0]), bytes19, bytes19.Length);
+          byte[] bytesGorduraTrans = Metodos.ConvertStringToByteList(string.Format("{0:f0}", (object) (int) Decimal.Truncate(informacoesNutricionaisBalanca.GorduraTrans.Value * 10M)));
+          Metodos.CopyMemory(new IntPtr((void*) &chileInformacoesBalanca.gorduras_trans.unidades[0]), bytesGorduraTrans, bytesGorduraTrans.Length);
+          byte[] bytesFibraAlimentar = Metodos.ConvertStringToByteList(string.Format("{0:f0}", (object) (int) Decimal.Truncate(informacoesNutricionaisBalanca.FibraAlimentar.Value * 10M)));
+          Metodos.CopyMemory(new IntPtr((void*) &chileInformacoesBalanca.fibra_alimentar.unidades[0]), bytesFibraAlimentar, bytesFibraAlimentar.Length);
+          byte[] bytesFibraAlimentarVD = Metodos.ConvertStringToByteList(string.Format("{0:f0}", (object) informacoesNutricionaisBalanca.FibraAlimentarVD));
+          Metodos.CopyMemory(new IntPtr((void*) &chileInformacoesBalanca.fibra_alimentar_vd.unidades[0]), bytesFibraAlimentarVD, bytesFibraAlimentarVD.Length);
+          byte[] bytesSodio = Metodos.ConvertStringToByteList(string.Format("{0:f0}", (object) (int) Decimal.Truncate(informacoesNutricionaisBalanca.Sodio.Value * 10M)));
+          Metodos.CopyMemory(new IntPtr((void*) &chileInformacoesBalanca.sodio.unidades[0]), bytesSodio, bytesSodio.Length);
+          byte[] bytesSodioVD = Metodos.ConvertStringToByteList(string.Format("{0:f0}", (object) informacoesNutricionaisBalanca.SodioVD));
+          Metodos.CopyMemory(new IntPtr((void*) &chileInformacoesBalanca.sodio_vd.unidades[0]), bytesSodioVD, bytesSodioVD.Length);
           // The flags are written last. This only depends on every field being filled before the
           // structure is serialized on the next line.
           chileInformacoesBalanca.flags = this.ObterFlagsExcesso(informacoesNutricionaisBalanca);
