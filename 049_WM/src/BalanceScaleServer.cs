@@ -458,8 +458,8 @@ internal sealed class BalanceScaleServer
         do
         {
             comparand = spinner;
-            var value2 = (EventHandler<EnvioDadosEvento>) Delegate.Combine(comparand, value);
-            spinner = Interlocked.CompareExchange(ref _enviaDadosEvent, value2, comparand);
+            var updated = (EventHandler<EnvioDadosEvento>) Delegate.Combine(comparand, value);
+            spinner = Interlocked.CompareExchange(ref _enviaDadosEvent, updated, comparand);
         } while (spinner != comparand);
     }
 
@@ -473,8 +473,8 @@ internal sealed class BalanceScaleServer
         do
         {
             comparand = spinner;
-            var value2 = (EventHandler<EnvioDadosEvento>) Delegate.Remove(comparand, value);
-            spinner = Interlocked.CompareExchange(ref _enviaDadosEvent, value2, comparand);
+            var updated = (EventHandler<EnvioDadosEvento>) Delegate.Remove(comparand, value);
+            spinner = Interlocked.CompareExchange(ref _enviaDadosEvent, updated, comparand);
         } while (spinner != comparand);
     }
 
