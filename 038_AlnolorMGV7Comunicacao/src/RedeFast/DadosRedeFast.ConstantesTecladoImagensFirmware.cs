@@ -210,7 +210,7 @@ namespace Alnolor.MGV7.Comunicacao.RedeFast
             #region COMUNICACAO_VIA_ARQUIVO
             if (ComunicacaoViaArquivo)
             {
-                // Monta o arquivo, para enviar via FTP, conforme JIRA GRPRIXI-441.
+                // Monta o arquivo, para enviar via FTP.
                 StringBuilder sb = new StringBuilder();
                 foreach (byte[] imagem in result)
                     sb.AppendLine(Alnolor.MGV7.Comuns.Utils.Funcoes.ByteArrayToString(imagem));
@@ -334,7 +334,7 @@ namespace Alnolor.MGV7.Comunicacao.RedeFast
 
             if (ComunicacaoViaArquivo)
             {
-                // Monta o arquivo, para enviar via FTP, conforme JIRA GRPRIXI-441.
+                // Monta o arquivo, para enviar via FTP.
                 File.WriteAllText(Alnolor.Componentes.Metodos.CompositeFullPath(this.PastaParaSalvarArquivosFTP, ConstantesComuns.ArquivoLimpezaImagens), DateTime.Now.ToString());
             }
         }
