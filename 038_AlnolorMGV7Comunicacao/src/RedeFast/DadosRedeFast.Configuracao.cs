@@ -397,21 +397,21 @@ namespace Alnolor.MGV7.Comunicacao.RedeFast
 
             // Data sending flags are bits: 1 for GerWeb, 4 for MIT, 16 for TCP. With all three on,
             // the value is 21.
-            int num = 0;
+            int tipoAtualizacao = 0;
 
             if (DadosParaRedeFast.EnviaDadosGerWeb)
             {
-                num += 1;
+                tipoAtualizacao += 1;
             }
             if (DadosParaRedeFast.EnviadadosMIT)
             {
-                num += 4;
+                tipoAtualizacao += 4;
             }
             if (DadosParaRedeFast.EnviaDadoTCPPrix5)
             {
-                num += 16;
+                tipoAtualizacao += 16;
             }
-            dadosRedeFast.TipoAtualizacaoInformacoes = (byte)num;
+            dadosRedeFast.TipoAtualizacaoInformacoes = (byte)tipoAtualizacao;
             // Address and port fields are filled first, so services that are turned off still go
             // out with a defined content.
             Metodos.MemSet(dadosRedeFast.ChaveCripto, 32);

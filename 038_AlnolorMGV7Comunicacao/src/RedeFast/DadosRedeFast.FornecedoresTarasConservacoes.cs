@@ -560,8 +560,8 @@ namespace Alnolor.MGV7.Comunicacao.RedeFast
             TarasBalanca = null;
             if (dik != null)
             {
-                OpcoesComunicacaoEnum value = OpcoesComunicacaoEnum.AtualizarBalanca;
-                PedidoMessage pedidoMessage = new PedidoMessage(Balanca, ref value, ObjetoBalanca);
+                OpcoesComunicacaoEnum opcaoPedido = OpcoesComunicacaoEnum.AtualizarBalanca;
+                PedidoMessage pedidoMessage = new PedidoMessage(Balanca, ref opcaoPedido, ObjetoBalanca);
                 dik(this, pedidoMessage);
             }
             // When updating by file, tares are always exported as complete, together with the
