@@ -119,39 +119,37 @@ public class ProtocoloGerenciadorRede : Protocolo
     public void AddStateChanged(EventHandler aHandler)
     {
         EventHandler comparand = stateChanged;
-        EventHandler numArray;
+        EventHandler previous;
         do
         {
-            numArray = comparand;
-            EventHandler value = (EventHandler)Delegate.Combine(numArray, aHandler);
-            comparand = Interlocked.CompareExchange<EventHandler>(ref this.stateChanged, value, numArray);
+            previous = comparand;
+            EventHandler value = (EventHandler)Delegate.Combine(previous, aHandler);
+            comparand = Interlocked.CompareExchange<EventHandler>(ref this.stateChanged, value, previous);
         }
-        while (comparand != numArray);
+        while (comparand != previous);
     }
 
     public void RemoveStateChanged(EventHandler aHandler)
     {
-        EventHandler numArray;
+        EventHandler previous;
         EventHandler comparand = stateChanged;
         do
         {
-            numArray = comparand;
-            EventHandler alvo = (EventHandler)Delegate.Remove(numArray, aHandler);
-            comparand = Interlocked.CompareExchange<EventHandler>(ref this.stateChanged, alvo, numArray);
+            previous = comparand;
+            EventHandler alvo = (EventHandler)Delegate.Remove(previous, aHandler);
+            comparand = Interlocked.CompareExchange<EventHandler>(ref this.stateChanged, alvo, previous);
         }
-        while (comparand != numArray);
+        while (comparand != previous);
     }
 
     public byte[] GetReceivedMessage()
     {
-        byte[] numArray = msgRec;
-        return numArray;
+        return msgRec;
     }
 
     public int GetReceivedByteCount()
     {
-        int num = bytesMsgRec;
-        return num;
+        return bytesMsgRec;
     }
 
     /// <summary>
