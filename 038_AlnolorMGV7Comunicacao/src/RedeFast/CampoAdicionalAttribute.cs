@@ -33,17 +33,17 @@ namespace Alnolor.MGV7.Comunicacao.RedeFast
 		/// </summary>
 		public static int[] RecuperaAtributo(Enum valor)
 		{
-			CampoAdicionalAttribute[] array = new CampoAdicionalAttribute[0];
+			CampoAdicionalAttribute[] atributos = new CampoAdicionalAttribute[0];
 			FieldInfo field = valor.GetType().GetField(valor.ToString());
 			if (field != null)
 			{
-				array = (CampoAdicionalAttribute[])field.GetCustomAttributes(typeof(CampoAdicionalAttribute), inherit: false);
+				atributos = (CampoAdicionalAttribute[])field.GetCustomAttributes(typeof(CampoAdicionalAttribute), inherit: false);
 			}
-			if (array.Length == 0)
+			if (atributos.Length == 0)
 			{
 				return null;
 			}
-			return array[0].Codigo;
+			return atributos[0].Codigo;
 		}
 	}
 }

@@ -17,29 +17,29 @@ namespace Alnolor.MGV7.Comunicacao.RedeFast
 			List<byte> list = new List<byte>();
 			foreach (EnumConfiguracaoInformacaoNutricionalRDC429 item in values)
 			{
-				string text = string.Empty;
-				text += ((!item.ehInformacaoObrigatoria()) ? "1" : "0");
+				string bits = string.Empty;
+				bits += ((!item.ehInformacaoObrigatoria()) ? "1" : "0");
 				// Without the custom household-measure fraction, Colesterol is sent one indent
 				// level shallower.
 				if (item == EnumConfiguracaoInformacaoNutricionalRDC429.Colesterol)
 				{
 					if (balancaTrabalhaComFracaoMedidaCaseiraPersonalizada)
 					{
-						text += Convert.ToString(NivelIdentacaoAttribute.RecuperaAtributo(item), 2).PadLeft(2, '0');
+						bits += Convert.ToString(NivelIdentacaoAttribute.RecuperaAtributo(item), 2).PadLeft(2, '0');
 					}
 					else
 					{
-						text += Convert.ToString(NivelIdentacaoAttribute.RecuperaAtributo(item) - 1, 2).PadLeft(2, '0');
+						bits += Convert.ToString(NivelIdentacaoAttribute.RecuperaAtributo(item) - 1, 2).PadLeft(2, '0');
 					}
 				}
 				else
 				{
-					text += Convert.ToString(NivelIdentacaoAttribute.RecuperaAtributo(item), 2).PadLeft(2, '0');
+					bits += Convert.ToString(NivelIdentacaoAttribute.RecuperaAtributo(item), 2).PadLeft(2, '0');
 				}
 				// The enum value must be below 32. Otherwise the string exceeds 8 bits and
 				// Convert.ToByte throws.
-				text += Convert.ToString((int)item, 2).PadLeft(5, '0');
-				list.Add(Convert.ToByte(text, 2));
+				bits += Convert.ToString((int)item, 2).PadLeft(5, '0');
+				list.Add(Convert.ToByte(bits, 2));
 			}
 			TrataTamanhoTabelaNutricionalEmBytes(list);
 			return list.ToArray();
@@ -51,12 +51,12 @@ namespace Alnolor.MGV7.Comunicacao.RedeFast
 			List<byte> list = new List<byte>();
 			foreach (EnumConfiguracaoInformacaoNutricionalChile item in values)
 			{
-				string text = string.Empty;
+				string bits = string.Empty;
 				// Packs 2 bits of unit, 2 of indent and 4 of code, so codes must be below 16.
-				text += Convert.ToString((int)UnidadeAttribute.RecuperaAtributo(item), 2).PadLeft(2, '0');
-				text += Convert.ToString(NivelIdentacaoAttribute.RecuperaAtributo(item), 2).PadLeft(2, '0');
-				text += Convert.ToString((int)item, 2).PadLeft(4, '0');
-				list.Add(Convert.ToByte(text, 2));
+				bits += Convert.ToString((int)UnidadeAttribute.RecuperaAtributo(item), 2).PadLeft(2, '0');
+				bits += Convert.ToString(NivelIdentacaoAttribute.RecuperaAtributo(item), 2).PadLeft(2, '0');
+				bits += Convert.ToString((int)item, 2).PadLeft(4, '0');
+				list.Add(Convert.ToByte(bits, 2));
 			}
 			TrataTamanhoTabelaNutricionalEmBytes(list);
 			return list.ToArray();
