@@ -35,11 +35,11 @@ namespace Alnolor.MGV7.Comunicacao.RedeFast
 
         private unsafe static void CopiarComunicacaoTelas(ref byte* destino, ref byte* origem, cp.NumeroSerie* cabecalho)
         {
-            int num = ((*cabecalho).NumSaidas) * ((*cabecalho).TamanhoStructTComunScreen);
-            FormatacaoPrixH7.BufferCopyMemory(destino, origem, num);
-            origem += num;
-            destino += num;
-            FormatacaoPrixH7.totalBytesEnviados += (ulong)num;
+            int tamanhoTelas = ((*cabecalho).NumSaidas) * ((*cabecalho).TamanhoStructTComunScreen);
+            FormatacaoPrixH7.BufferCopyMemory(destino, origem, tamanhoTelas);
+            origem += tamanhoTelas;
+            destino += tamanhoTelas;
+            FormatacaoPrixH7.totalBytesEnviados += (ulong)tamanhoTelas;
         }
 
         private unsafe static bool CopiarInformacoesEstabilidadeHoldDin(ref byte* destino, ref byte* origem, cp.NumeroSerie* cabecalho)
@@ -71,11 +71,11 @@ namespace Alnolor.MGV7.Comunicacao.RedeFast
 
         private unsafe static void CopiarComunicacaoTelasPressaoIntermitente(ref byte* destino, ref byte* origem, cp.NumeroSerie* cabecalho)
         {
-            int num = ((*cabecalho).NumTelasPI) * ((*cabecalho).TamanhoStructTComunPreIntermitence);
-            FormatacaoPrixH7.BufferCopyMemory(destino, origem, num);
-            origem += num;
-            destino += num;
-            FormatacaoPrixH7.totalBytesEnviados += (ulong)num;
+            int tamanhoTelas = ((*cabecalho).NumTelasPI) * ((*cabecalho).TamanhoStructTComunPreIntermitence);
+            FormatacaoPrixH7.BufferCopyMemory(destino, origem, tamanhoTelas);
+            origem += tamanhoTelas;
+            destino += tamanhoTelas;
+            FormatacaoPrixH7.totalBytesEnviados += (ulong)tamanhoTelas;
         }
 
         private static bool ValidarMensagemEnvioDadosParaBalanca(byte byEndereco)
@@ -85,14 +85,14 @@ namespace Alnolor.MGV7.Comunicacao.RedeFast
 
         private static void BufferCopyMemoryBuffer(byte[] destino, byte[] origem, int byNumeroCampos)
         {
-            int num = (int)Math.Ceiling((double)byNumeroCampos / 2.0);
+            int qtdBytesBcd = (int)Math.Ceiling((double)byNumeroCampos / 2.0);
             if (Enumerable.Any(Enumerable.Take(destino, byNumeroCampos), (byte b) => b < 10))
             {
-                Metodos.AsciiToBcd(destino, num, origem);
+                Metodos.AsciiToBcd(destino, qtdBytesBcd, origem);
             }
             else
             {
-                FormatacaoPrixH7.BufferMemset(origem, byte.MaxValue, num);
+                FormatacaoPrixH7.BufferMemset(origem, byte.MaxValue, qtdBytesBcd);
             }
         }
 
@@ -175,18 +175,18 @@ namespace Alnolor.MGV7.Comunicacao.RedeFast
                 cp.TComunScreenTermometro* ptr = (cp.TComunScreenTermometro*)origem;
                 cp.TComunScreenTermometro* ptr2 = (cp.TComunScreenTermometro*)destino;
                 (*ptr2).Temperatura = (*ptr).Temperatura;
-                int num = (*ptr).TamanhoStructBSB;
-                (*ptr2).TamanhoStructBSB = num;
+                int tamanhoBsb = (*ptr).TamanhoStructBSB;
+                (*ptr2).TamanhoStructBSB = tamanhoBsb;
                 (*ptr2).NumeroMascara = (*ptr).NumeroMascara;
                 (*ptr2).CusGeral = (*ptr).CusGeral;
                 (*ptr2).CusAtivo = (*ptr).CusAtivo;
                 origem += Marshal.SizeOf(typeof(cp.TComunScreenTermometro));
                 destino += Marshal.SizeOf(typeof(cp.TComunScreenTermometro));
                 FormatacaoPrixH7.totalBytesEnviados += (ulong)Marshal.SizeOf(typeof(cp.TComunScreenTermometro));
-                FormatacaoPrixH7.BufferCopyMemory(destino, origem, num);
-                origem += num;
-                destino += num;
-                FormatacaoPrixH7.totalBytesEnviados += (ulong)num;
+                FormatacaoPrixH7.BufferCopyMemory(destino, origem, tamanhoBsb);
+                origem += tamanhoBsb;
+                destino += tamanhoBsb;
+                FormatacaoPrixH7.totalBytesEnviados += (ulong)tamanhoBsb;
             }
         }
 
