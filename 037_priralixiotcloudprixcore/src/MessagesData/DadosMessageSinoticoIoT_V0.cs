@@ -119,18 +119,16 @@ namespace priralix.iot.cloud.prix.core.MessagesData
                 // A message that parses to null, such as an empty string, makes the next line
                 // throw, which lands in the catch.
                 var dados = JsonConvert.DeserializeObject<DadosMessageSinoticoIoT_V0>(mensagem);
-                PropertyInfo[] properties1 = dados.GetType().GetProperties();
-                PropertyInfo[] properties2;
+                PropertyInfo[] propertiesDados = dados.GetType().GetProperties();
                 PropertyInfo[] propertiesThis = this.GetType().GetProperties();
-                properties2 = properties1;
-                for (int i = 0; i < properties2.Length; ++i)
+                for (int i = 0; i < propertiesDados.Length; ++i)
                 {
-                    PropertyInfo Property1 = properties2[i];
+                    PropertyInfo propriedade = propertiesDados[i];
                     // SingleOrDefault gives null when no property of this class has the name, so
                     // SetValue then throws and the whole call reports failure. Properties copied
                     // before that point stay set, so a false result can leave this object partly
                     // updated.
-                    propertiesThis.SingleOrDefault((Func<PropertyInfo, bool>)(j => j.Name == Property1.Name)).SetValue(this, Property1.GetValue(dados));
+                    propertiesThis.SingleOrDefault(j => j.Name == propriedade.Name).SetValue(this, propriedade.GetValue(dados));
                 }
                 // Reached only when every property of the parsed object found a match here.
                 retorno = true;

@@ -37,11 +37,11 @@ namespace priralix.iot.cloud.prix.core.MessagesData
         public void GeraObjeto(string mensagem)
         {
             var validacao = JsonConvert.DeserializeObject<DadosMessageSolicitacaoTemplatesCloud_V0>(mensagem);
-            PropertyInfo[] properties1 = validacao.GetType().GetProperties();
+            PropertyInfo[] propertiesValidacao = validacao.GetType().GetProperties();
             PropertyInfo[] propertiesThis = this.GetType().GetProperties();
 
-            foreach (PropertyInfo Property1 in properties1)
-                propertiesThis.SingleOrDefault((Func<PropertyInfo, bool>)(j => j.Name == Property1.Name)).SetValue(this, Property1.GetValue(validacao));
+            foreach (PropertyInfo propriedade in propertiesValidacao)
+                propertiesThis.SingleOrDefault(j => j.Name == propriedade.Name).SetValue(this, propriedade.GetValue(validacao));
         }
 
         #endregion

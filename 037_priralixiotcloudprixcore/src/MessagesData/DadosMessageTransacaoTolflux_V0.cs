@@ -110,16 +110,14 @@ namespace priralix.iot.cloud.prix.core.MessagesData
             try
             {
                 var dados = JsonConvert.DeserializeObject<DadosMessageTransacaoTolflux_V0>(mensagem);
-                PropertyInfo[] properties1 = dados.GetType().GetProperties();
-                PropertyInfo[] properties2;
+                PropertyInfo[] propertiesDados = dados.GetType().GetProperties();
                 PropertyInfo[] propertiesThis = this.GetType().GetProperties();
-                properties2 = properties1;
-                for (int i = 0; i < properties2.Length; ++i)
+                for (int i = 0; i < propertiesDados.Length; ++i)
                 {
-                    PropertyInfo Property1 = properties2[i];
+                    PropertyInfo propriedade = propertiesDados[i];
                     // When no property here has the name, SingleOrDefault returns null and
                     // SetValue throws, which ends the copy as a failure.
-                    propertiesThis.SingleOrDefault((Func<PropertyInfo, bool>)(j => j.Name == Property1.Name)).SetValue(this, Property1.GetValue(dados));
+                    propertiesThis.SingleOrDefault(j => j.Name == propriedade.Name).SetValue(this, propriedade.GetValue(dados));
                 }
                 retorno = true;
             }
