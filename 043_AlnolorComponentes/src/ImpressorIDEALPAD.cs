@@ -212,23 +212,22 @@ namespace Alnolor.Componentes
 		/// </summary>
 		internal void StatusRetornadoCabecalho(string ProtocoloRetorno)
 		{
-			string text = string.Empty;
-			int num = 0;
-			string text2 = ProtocoloRetorno;
-			for (int i = 0; i < text2.Length; i++)
+			string valorBaudrate = string.Empty;
+			int pontosLidos = 0;
+			for (int i = 0; i < ProtocoloRetorno.Length; i++)
 			{
-				char c = text2[i];
-				if (c == '.' && num < 3)
+				char c = ProtocoloRetorno[i];
+				if (c == '.' && pontosLidos < 3)
 				{
-					num++;
+					pontosLidos++;
 					continue;
 				}
-				if (num == 3)
+				if (pontosLidos == 3)
 				{
-					text += c.ToString();
+					valorBaudrate += c.ToString();
 				}
 			}
-			baudrateMaquina = Convert.ToByte(text);
+			baudrateMaquina = Convert.ToByte(valorBaudrate);
 		}
 
 		/// <summary>
@@ -239,13 +238,13 @@ namespace Alnolor.Componentes
 		internal void StatusTransmissao(string Protocolo)
 		{
 
-			bool flag = true;
-			bool flag2 = true;
-			string text = string.Empty;
-			string text2 = string.Empty;
+			bool lendoFrase = true;
+			bool lendoChave = true;
+			string chave = string.Empty;
+			string valor = string.Empty;
 			for (int i = 0; i < Protocolo.Length - 1; i++)
 			{
-				if (flag)
+				if (lendoFrase)
 				{
 					if (Protocolo[i] != ';')
 					{
@@ -253,7 +252,7 @@ namespace Alnolor.Componentes
 					}
 					else
 					{
-						flag = false;
+						lendoFrase = false;
 					}
 					continue;
 				}
@@ -261,23 +260,23 @@ namespace Alnolor.Componentes
 				switch (c)
 				{
 					case ';':
-						dic.Add(text, text2);
-						flag2 = true;
-						text = string.Empty;
-						text2 = string.Empty;
+						dic.Add(chave, valor);
+						lendoChave = true;
+						chave = string.Empty;
+						valor = string.Empty;
 						break;
 					default:
-						if (flag2)
+						if (lendoChave)
 						{
-							text += Protocolo[i].ToString();
+							chave += Protocolo[i].ToString();
 						}
 						else
 						{
-							text2 += Protocolo[i].ToString();
+							valor += Protocolo[i].ToString();
 						}
 						break;
 					case '=':
-						flag2 = false;
+						lendoChave = false;
 						break;
 				}
 			}
@@ -314,36 +313,36 @@ namespace Alnolor.Componentes
 		/// </summary>
 		internal string StatusAcao()
 		{
-			string text = string.Empty;
+			string retorno = string.Empty;
 			if (dic.Count > 0)
 			{
 
-				int num = 0;
-				byte[] array = new byte[2];
-				array[num] = 29;
-				num++;
-				array[num] = Convert.ToByte(dic.Count);
-				num++;
+				int pos = 0;
+				byte[] mensagem = new byte[2];
+				mensagem[pos] = 29;
+				pos++;
+				mensagem[pos] = Convert.ToByte(dic.Count);
+				pos++;
 				foreach (KeyValuePair<string, string> item in dic)
 				{
-					Array.Resize(ref array, array.Length + 2);
-					array[num] = Convert.ToByte(item.Key);
-					num++;
-					array[num] = Convert.ToByte(item.Value.Length);
-					num++;
+					Array.Resize(ref mensagem, mensagem.Length + 2);
+					mensagem[pos] = Convert.ToByte(item.Key);
+					pos++;
+					mensagem[pos] = Convert.ToByte(item.Value.Length);
+					pos++;
 					string value = item.Value;
 					for (int i = 0; i < value.Length; i++)
 					{
 						char c = value[i];
-						Array.Resize(ref array, array.Length + 1);
-						array[num] = Convert.ToByte(c);
-						num++;
+						Array.Resize(ref mensagem, mensagem.Length + 1);
+						mensagem[pos] = Convert.ToByte(c);
+						pos++;
 					}
 				}
-				text = Metodos.ConvertByteListToString(array);
+				retorno = Metodos.ConvertByteListToString(mensagem);
 			}
 			dic.Clear();
-			return text;
+			return retorno;
 		}
 
 		internal string StatusFinal()
