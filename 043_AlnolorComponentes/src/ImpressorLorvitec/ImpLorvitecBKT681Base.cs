@@ -360,129 +360,128 @@ namespace Alnolor.Componentes.ImpressorLorvitec
 		/// </summary>
 		private byte[] CarregaTrecho(byte[] Mensagem)
 		{
-			string text;
-			byte[] array;
-			byte[] array2;
-			bool flag;
-			string[] array3;
-			bool flag2;
-			string text2;
+			string parte;
+			byte[] bytesParte;
+			byte[] mensagemConvertida;
+			bool aguardaDadosQRCode;
+			string[] partes;
+			bool aguardaDadosCodBarras;
+			string parteLida;
 			// Holds the QR adjustment value. It starts at 8 and can be changed by a "[NN" command
 			// token, either earlier in the message or right after the QR size tag.
 			byte b = 8;
-			string[] array4 = Metodos.ConvertByteListToString(Mensagem).Replace("[n$]", "$&$&$&$&$&$&$&$&$&$&$&$&$&$&$&$&$&$&")
+			string[] trechos = Metodos.ConvertByteListToString(Mensagem).Replace("[n$]", "$&$&$&$&$&$&$&$&$&$&$&$&$&$&$&$&$&$&")
 				.Split('\n');
-			array2 = new byte[0];
-			string[] array5 = array4;
-			foreach (string trecho in array5)
+			mensagemConvertida = new byte[0];
+			foreach (string trecho in trechos)
 			{
-				array3 = trecho.Replace("\\n", '\u0003'.ToString()).Split('|');
-				flag2 = false;
-				flag = false;
-				int num2 = 0;
-				while (num2 < array3.Length)
+				partes = trecho.Replace("\\n", '\u0003'.ToString()).Split('|');
+				aguardaDadosCodBarras = false;
+				aguardaDadosQRCode = false;
+				int indice = 0;
+				while (indice < partes.Length)
 				{
-					text2 = array3[num2];
-					if (!string.IsNullOrEmpty(text2))
+					parteLida = partes[indice];
+					if (!string.IsNullOrEmpty(parteLida))
 					{
 						// After a QR tag, the data token keeps its 0x03 placeholders. Every other
 						// token has them turned back into literal "\n".
-						text = (flag ? text2 : text2.Replace('\u0003'.ToString(), "\\n"));
-						array = new byte[1];
-						if (dicCodBarras.ContainsKey(text))
+						parte = (aguardaDadosQRCode ? parteLida : parteLida.Replace('\u0003'.ToString(), "\\n"));
+						bytesParte = new byte[1];
+						if (dicCodBarras.ContainsKey(parte))
 						{
 							// A barcode tag makes the next token its data, sent with a one-byte
 							// length prefix.
-							flag2 = true;
-							array = dicCodBarras[text];
+							aguardaDadosCodBarras = true;
+							bytesParte = dicCodBarras[parte];
 						}
-						else if (dicQRCodes.ContainsKey(text))
+						else if (dicQRCodes.ContainsKey(parte))
 						{
 							// Every QR tag except "[QRErrorNivelL,M]" makes the next token raw QR
 							// data.
-							flag = text != "[QRErrorNivelL,M]";
-							array = dicQRCodes[text];
+							aguardaDadosQRCode = parte != "[QRErrorNivelL,M]";
+							bytesParte = dicQRCodes[parte];
 						}
-						else if (dicComandos.ContainsKey(text))
+						else if (dicComandos.ContainsKey(parte))
 						{
-							if (text.Replace("\\n", string.Empty).Substring(0, 3).Equals("[NN"))
+							if (parte.Replace("\\n", string.Empty).Substring(0, 3).Equals("[NN"))
 							{
-								b = dicComandos[text][0];
+								b = dicComandos[parte][0];
 							}
-							else if (text.Equals("[QRErrorNivelLTamanho]"))
+							else if (parte.Equals("[QRErrorNivelLTamanho]"))
 							{
-								array = dicComandos[text];
-								// Can consume the next token, moving num2 past it, so the size
+								bytesParte = dicComandos[parte];
+								// Can consume the next token, moving indice past it, so the size
 								// calculation looks at the token after it.
-								CalculaAjusteQRCODE(ref b, array3, ref num2);
+								CalculaAjusteQRCODE(ref b, partes, ref indice);
 								// Written into the shared dictionary array, so the value stays
 								// there for later calls.
-								array[15] = b;
+								bytesParte[15] = b;
 								// The size byte is the data length plus 3. For 20 characters of
 								// data it is 23. Convert.ToByte throws if the data has more than
 								// 252 characters.
-								array[35] = CalculaTamanhoQRCODE(array3, num2);
-								flag = true;
+								bytesParte[35] = CalculaTamanhoQRCODE(partes, indice);
+								aguardaDadosQRCode = true;
 							}
 							else
 							{
-								array = dicComandos[text];
+								bytesParte = dicComandos[parte];
 							}
 						}
-						else if (flag2)
+						else if (aguardaDadosCodBarras)
 						{
-							flag2 = false;
+							aguardaDadosCodBarras = false;
 							// The length prefix is one byte. Data longer than 255 characters
 							// overflows the cast.
-							array = new byte[text.Length + 1];
-							array[0] = (byte)text.Length;
-							byte[] array6 = Metodos.ConvertStringToByteList(text);
-							Buffer.BlockCopy(array6, 0, array, 1, array6.Length);
+							bytesParte = new byte[parte.Length + 1];
+							bytesParte[0] = (byte)parte.Length;
+							byte[] bytesTexto = Metodos.ConvertStringToByteList(parte);
+							Buffer.BlockCopy(bytesTexto, 0, bytesParte, 1, bytesTexto.Length);
 						}
-						else if (flag)
+						else if (aguardaDadosQRCode)
 						{
-							flag = false;
-							array = new byte[text.Length];
-							byte[] array6 = Metodos.ConvertStringToByteList(text);
-							Buffer.BlockCopy(array6, 0, array, 0, array6.Length);
+							aguardaDadosQRCode = false;
+							bytesParte = new byte[parte.Length];
+							byte[] bytesTexto = Metodos.ConvertStringToByteList(parte);
+							Buffer.BlockCopy(bytesTexto, 0, bytesParte, 0, bytesTexto.Length);
 						}
-						else if (dicFormatacoes.ContainsKey(text))
+						else if (dicFormatacoes.ContainsKey(parte))
 						{
-							array = dicFormatacoes[text];
+							bytesParte = dicFormatacoes[parte];
 						}
-						else if (text[0] == '[' && text.Length == 7 && text[text.Length - 1] == ']')
+						else if (parte[0] == '[' && parte.Length == 7 && parte[parte.Length - 1] == ']')
 						{
-							string k = "[" + text.Substring(1, 2) + "]";
-							string s = text.Substring(3, 3);
+							string k = "[" + parte.Substring(1, 2) + "]";
+							string s = parte.Substring(3, 3);
 							if (dicFormatacoes.ContainsKey(k))
 							{
-								array = (byte[])dicFormatacoes[k].Clone();
-								array[array.Length - 1] = (byte)Convert.ToInt32(s);
+								bytesParte = (byte[])dicFormatacoes[k].Clone();
+								bytesParte[bytesParte.Length - 1] = (byte)Convert.ToInt32(s);
 							}
 							else
 							{
-								array = Metodos.ConvertStringToByteList(text);
+								bytesParte = Metodos.ConvertStringToByteList(parte);
 							}
 						}
 						else
 						{
-							array = Metodos.ConvertStringToByteList(text);
+							bytesParte = Metodos.ConvertStringToByteList(parte);
 						}
-						Array.Resize(ref array2, array2.Length + array.Length);
-						Buffer.BlockCopy(array, 0, array2, array2.Length - array.Length, array.Length);
+						Array.Resize(ref mensagemConvertida, mensagemConvertida.Length + bytesParte.Length);
+						Buffer.BlockCopy(bytesParte, 0, mensagemConvertida, mensagemConvertida.Length - bytesParte.Length, bytesParte.Length);
 					}
 					// The checked block turns a counter overflow into an exception, which
 					// GeraMensagem reports through OnErroProtocolo.
 					checked
 					{
-						num2++;
+						indice++;
 					}
 				}
-				Array.Resize(ref array2, array2.Length + 2);
-				array2[array2.Length - 2] = 13;
-				array2[array2.Length - 1] = 10;
+				Array.Resize(ref mensagemConvertida, mensagemConvertida.Length + 2);
+				mensagemConvertida[mensagemConvertida.Length - 2] = 13;
+				mensagemConvertida[mensagemConvertida.Length - 1] = 10;
 			}
-			return array2;
+			return mensagemConvertida;
 		}
 
 		private void CalculaAjusteQRCODE(ref byte Ajuste, string[] Strings, ref int Pointer)
