@@ -230,7 +230,7 @@ namespace Alnolor.Componentes.Logger
                 // values are accepted.
                 if (!this.rdbFiltroPorData_Todos.Checked && this.dtInicial.Value > this.dtFinal.Value)
                 {
-                    int num1 = (int)MessageBox.Show(this.msgDataInvalida, InfoProduto.GetNomeProduto(), MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
+                    MessageBox.Show(this.msgDataInvalida, InfoProduto.GetNomeProduto(), MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
                 }
                 else
                 {
