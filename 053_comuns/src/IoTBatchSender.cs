@@ -76,19 +76,19 @@ internal sealed class IoTBatchSender
       string strMsgTiming = "[ExecutaProcessaFilaEnvioIot TAG:" + this.idLicenca + "] iniciando ExecutaProcessaFilaEnvioIot. ConfigIntegracao:" + this.dadosLicenca.ConfiguracaoIntegracao;
       LoggerLMP.GeraLogIoT(MethodBase.GetCurrentMethod().Name, this.GetType().Name, strMsgTiming, CategoriaLogAplicacao.ComunicacaoLicencaEspecifica);
     }
-    int num1 = 5000;
+    int tempoAgrupamento = 5000;
     if (!string.IsNullOrEmpty(this.dadosLicenca.ConfiguracaoIntegracao))
     {
       IntegrationDevice configuracoesIot = this.ObtemConfiguracao(this.dadosLicenca.ConfiguracaoIntegracao);
       if (configuracoesIot.Estado && this.PossuiOpcaoAtiva(configuracoesIot.GetIntegrationOptions()))
       {
         this.contadorInativo = 0L;
-        num1 = configuracoesIot.GetExtendedConfig().OpcoesIntegracaoExtendedObj.TempoEmMsParaAguardarAgrupamentoMsgIoT;
+        tempoAgrupamento = configuracoesIot.GetExtendedConfig().OpcoesIntegracaoExtendedObj.TempoEmMsParaAguardarAgrupamentoMsgIoT;
         // The refresh interval has a floor of 100 ms, even when the setting is zero or negative.
-        int num2 = Math.Max(num1, 100);
+        int intervaloAtualizacao = Math.Max(tempoAgrupamento, 100);
         // The table refresh, reload, filter and device registration run only once this interval
         // has elapsed. Sending from the in-memory queue runs on every call.
-        if (this.cronometroAtualizacao.ElapsedMilliseconds >= (long) num2)
+        if (this.cronometroAtualizacao.ElapsedMilliseconds >= intervaloAtualizacao)
         {
           this.AtualizaTabela();
           this.CarregaFilaMsgs(configuracoesIot);
@@ -120,20 +120,20 @@ internal sealed class IoTBatchSender
     if (qtdeMaxMbsParaEnvio <= 10)
       qtdeMaxMbsParaEnvio = 10;
     List<FilaMsgIoT> filaMsgIoTList = new List<FilaMsgIoT>();
-    int num = 0;
+    int totalBytes = 0;
     foreach (FilaMsgIoT msgsNaoEnviada in msgsNaoEnviadas)
     {
-      num += Encoding.UTF8.GetByteCount(msgsNaoEnviada.Msg.MensagemJson);
+      totalBytes += Encoding.UTF8.GetByteCount(msgsNaoEnviada.Msg.MensagemJson);
       filaMsgIoTList.Add(msgsNaoEnviada);
       // Integer division truncates, so the limit is checked in whole MB. With a limit of 10, 10.9
       // MB still passes and the loop stops only after the item that reaches 11 MB. The item that
       // crosses the limit is always included.
-      if (num / 1024 / 1024 >= qtdeMaxMbsParaEnvio)
+      if (totalBytes / 1024 / 1024 >= qtdeMaxMbsParaEnvio)
         break;
     }
     if (LMPIni.GeraLogDebug)
     {
-      string strMsg = string.Format("[gr] encontrou {0} msgs. Qtde Bytes:{1}", (object) filaMsgIoTList.Count, (object) ((double) num / 1024.0 / 1024.0));
+      string strMsg = string.Format("[gr] encontrou {0} msgs. Qtde Bytes:{1}", filaMsgIoTList.Count, (double) totalBytes / 1024.0 / 1024.0);
       LoggerLMP.GeraLogIoT(MethodBase.GetCurrentMethod().Name, this.GetType().Name, strMsg, CategoriaLogAplicacao.ComunicacaoLicencaEspecifica);
     }
     return filaMsgIoTList;
@@ -224,7 +224,7 @@ internal sealed class IoTBatchSender
         }
         else
         {
-          string str = string.Format("[ExecutaProcessaFilaEnvioIot TAG:{0}][gr]", (object) Thread.CurrentThread.ManagedThreadId) + string.Format("Erro:StatusCode {0} Erro:{1} Mensagem:{2}", (object) resultCallApi.StatusCode, (object) resultCallApi.Erro, (object) resultCallApi.MsgErro);
+          string str = string.Format("[ExecutaProcessaFilaEnvioIot TAG:{0}][gr]", Thread.CurrentThread.ManagedThreadId) + string.Format("Erro:StatusCode {0} Erro:{1} Mensagem:{2}", resultCallApi.StatusCode, resultCallApi.Erro, resultCallApi.MsgErro);
           LoggerLMP.GeraLog(str, CategoriaLogAplicacao.ComunicacaoLicencaEspecifica);
         }
       }
@@ -274,7 +274,7 @@ internal sealed class IoTBatchSender
 
   private bool CarregaFilaMsgs(IntegrationDevice dadosIotGrupo)
   {
-    bool flag1;
+    bool carregou;
     try
     {
       string stringConexao = this.dadosLicenca.StringConexao;
@@ -288,24 +288,24 @@ internal sealed class IoTBatchSender
             // Old rows are purged before the unsent ones are read, so purged messages never reach
             // the in-memory queue.
             filaMsgIoTnegocio.LimpaMensagensVelhas();
-            List<FilaMsgIoT> filaMsgIoTList1 = filaMsgIoTnegocio.SelecionaMsgsNaoEnviadas();
-            bool flag2 = false;
+            List<FilaMsgIoT> msgsNaoEnviadas = filaMsgIoTnegocio.SelecionaMsgsNaoEnviadas();
+            bool descartar = false;
             // The queue is rebuilt from scratch on each refresh, so anything still queued in
             // memory is replaced by the current table contents rather than appended to.
             this.filaEnvio = new ConcurrentQueue<FilaMsgIoT>();
-            List<FilaMsgIoT> filaMsgIoTList2 = new List<FilaMsgIoT>();
-            foreach (FilaMsgIoT msg in filaMsgIoTList1)
+            List<FilaMsgIoT> msgsDescartadas = new List<FilaMsgIoT>();
+            foreach (FilaMsgIoT msg in msgsNaoEnviadas)
             {
-              flag2 = false;
+              descartar = false;
               if (dadosIotGrupo.GetExtendedConfig().OpcoesIntegracaoExtendedObj.FiltraMsgsIot)
-                flag2 = this.DeveDescartarMsg(msg, dadosIotGrupo);
-              if (!flag2)
+                descartar = this.DeveDescartarMsg(msg, dadosIotGrupo);
+              if (!descartar)
                 this.filaEnvio.Enqueue(msg);
               else
-                filaMsgIoTList2.Add(msg);
+                msgsDescartadas.Add(msg);
             }
             StringBuilder stringBuilder = new StringBuilder();
-            foreach (FilaMsgIoT filaMsgIoT in filaMsgIoTList2)
+            foreach (FilaMsgIoT filaMsgIoT in msgsDescartadas)
             {
               if (LMPIni.GeraLogDebug)
                 stringBuilder.Append(filaMsgIoT.Codigo + ",");
@@ -313,7 +313,7 @@ internal sealed class IoTBatchSender
               // once and they do not come back on the next refresh.
               filaMsgIoTnegocio.ExcluiRegistro(Convert.ToInt64(filaMsgIoT.Codigo));
             }
-            if (LMPIni.GeraLogDebug && ArrayHelpers.ev<FilaMsgIoT>(filaMsgIoTList2))
+            if (LMPIni.GeraLogDebug && ArrayHelpers.ev<FilaMsgIoT>(msgsDescartadas))
             {
               string strMsg = this.idLicenca + "descartadas por configuracao:" + stringBuilder.ToString();
               LoggerLMP.GeraLogIoT(MethodBase.GetCurrentMethod().Name, this.GetType().Name, strMsg, CategoriaLogAplicacao.ComunicacaoLicencaEspecifica);
@@ -321,38 +321,38 @@ internal sealed class IoTBatchSender
           }
         }
       }
-      flag1 = true;
+      carregou = true;
     }
     catch (Exception ex)
     {
       LoggerLMP.GeraLog(CategoriaLogAplicacao.ExceptionLogger, ex, this.GetType().Name, MethodBase.GetCurrentMethod().Name);
-      flag1 = false;
+      carregou = false;
     }
-    return flag1;
+    return carregou;
   }
 
   private bool DeveDescartarMsg(FilaMsgIoT filaMsgIot, IntegrationDevice dadosIotGrupo)
   {
-    // The flag means "keep", so the method returns its negation.
-    bool flag = true;
+    // manter means "keep", so the method returns its negation.
+    bool manter = true;
     List<OpcodesIotParaIgnorarTO> ignorarTos = dadosIotGrupo.GetExtendedConfig()?.ListaOpcodesIotParaIgnorar;
     OpcoesIntegracaoTO opcoesIntegracaoTo = dadosIotGrupo.GetIntegrationOptions();
     DeviceDescriptor oMsg = JsonConvert.DeserializeObject<DeviceDescriptor>(filaMsgIot.Msg.MensagemJson);
     // A message whose type matches an ignored opcode is discarded. The remaining checks discard
     // messages whose category is turned off, comparing the type trimmed and upper-cased.
-    if (ignorarTos != null && ignorarTos.Any<OpcodesIotParaIgnorarTO>((Func<OpcodesIotParaIgnorarTO, bool>) (args => args.OpCodeIotParaIgnorar.ToString() == oMsg.Tipo)))
-      flag = false;
+    if (ignorarTos != null && ignorarTos.Any<OpcodesIotParaIgnorarTO>(args => args.OpCodeIotParaIgnorar.ToString() == oMsg.Tipo))
+      manter = false;
     else if (!opcoesIntegracaoTo.Manutencao && IoTBatchSender.NormalizeType(oMsg.Tipo) == "MANUTENCAO")
-      flag = false;
+      manter = false;
     else if (!opcoesIntegracaoTo.OperacoesOnLine && IoTBatchSender.NormalizeType(oMsg.Tipo) == "OP_ON_LINE")
-      flag = false;
+      manter = false;
     else if (!opcoesIntegracaoTo.Alertas && IoTBatchSender.NormalizeType(oMsg.Tipo) == "ALERTAS")
-      flag = false;
+      manter = false;
     else if (!opcoesIntegracaoTo.TempoReal && IoTBatchSender.NormalizeType(oMsg.Tipo) == "TEMPO_REAL")
-      flag = false;
+      manter = false;
     else if (!opcoesIntegracaoTo.OperacoesSintetizadas && IoTBatchSender.NormalizeType(oMsg.Tipo) == "OP_SINTETIZADA")
-      flag = false;
-    return !flag;
+      manter = false;
+    return !manter;
   }
 
   private void AtualizaTabela()
