@@ -737,10 +737,9 @@ namespace Alnolor.Componentes
 					Transacao.Rollback();
 				}
 				GeraErroCadastro(err);
-				// DEMANDA: #363888
 				// Mensagem do erro seja tratada em cada caso específico
 				// Optamos por deixar fora do GeraErroCadastro, para não
-				// afetar outros trabalhos com este método (#423038)
+				// afetar outros trabalhos com este método
 				if (expoeExcecao) {
 					// Rethrown only after the error message was set, so callers that catch get
 					// both.
@@ -787,10 +786,9 @@ namespace Alnolor.Componentes
 					transacaoIniciadaLocalmente = false;
 				}
 				GeraErroCadastro(err);
-				// DEMANDA: #363888
 				// Mensagem do erro seja tratada em cada caso específico
 				// Optamos por deixar fora do GeraErroCadastro, para não
-				// afetar outros trabalhos com este método (#423038)
+				// afetar outros trabalhos com este método
 				if (expoeExcecao) {
 					throw;
 				}
