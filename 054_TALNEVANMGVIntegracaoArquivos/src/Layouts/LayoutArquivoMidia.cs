@@ -334,7 +334,7 @@ namespace TALNEVAN.MGV.Integracao.Arquivos.Layouts
                 String lsCaminhoArquivoMidia = loMidiaExportar.ObtemNomeAtualDoArquivo(NumeroUnidaNegocio);
 
                 // O arquivo será criado com o nome da midia logica, por tanto NOVA EXTENSÂO será necessário o uso desse método em alguns tipos de extensão da midia.
-                // Ajuste Chamado 350160: Se for do tipo consumidor, e o parametro de exportar consumidor esteja(converter imagens consumidor para bmp), converte para bmp.
+                // Se for do tipo consumidor, e o parametro de exportar consumidor esteja(converter imagens consumidor para bmp), converte para bmp.
                 if (ConvertImagemConsumidorParaBmp && loMidiaExportar.Tipo == EnumTipoMidia.imagemConsumidor)
                     lsCaminhoArquivoMidia = MetodosShared.NovaExtensaoArquivo(lsCaminhoArquivoMidia, ".bmp");
 
