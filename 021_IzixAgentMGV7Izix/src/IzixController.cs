@@ -677,18 +677,18 @@ namespace IzixAgentMGV7.Izix
         /// </summary>
         private string GetIdentificadorUsuario()
         {
-            string str1 = Environment.MachineName ; //Nome da máquina
-            string str2 = AppDomain.CurrentDomain.BaseDirectory; //Caminho do EXE
-            string str3 = str1 + str2;
+            string nomeMaquina = Environment.MachineName ; //Nome da máquina
+            string caminhoExe = AppDomain.CurrentDomain.BaseDirectory; //Caminho do EXE
+            string dadosIdentificador = nomeMaquina + caminhoExe;
 
             if (!string.IsNullOrEmpty(InformacoesMGV.UsuarioLogado))
             {
-                str3 += InformacoesMGV.UsuarioLogado; //Usuário logado no MGV
+                dadosIdentificador += InformacoesMGV.UsuarioLogado; //Usuário logado no MGV
             }
 
             using (MD5 md5 = MD5.Create())
             {
-                byte[] inputBytes = Encoding.UTF8.GetBytes(str3);
+                byte[] inputBytes = Encoding.UTF8.GetBytes(dadosIdentificador);
                 byte[] hashBytes = md5.ComputeHash(inputBytes);
 
                 StringBuilder hash = new StringBuilder();
