@@ -378,10 +378,10 @@ namespace Alnolor.Componentes.Logger
         {
             // Text that is 0 or cannot be parsed skips the re-query. The control's range is 1 to
             // 10000, default 50, and any other change runs the query again at once.
-            int num = Metodos.TryConvert((sender as NumericUpDown).Text, 0);
-            if (num == 0)
+            int limiteRegistros = Metodos.TryConvert((sender as NumericUpDown).Text, 0);
+            if (limiteRegistros == 0)
                 return;
-            this.btnFiltrarPeriodo_Click((object)this.btnFiltrarPeriodo, new EventArgs());
+            this.btnFiltrarPeriodo_Click(this.btnFiltrarPeriodo, new EventArgs());
         }
 
         /// <summary>
@@ -403,12 +403,12 @@ namespace Alnolor.Componentes.Logger
             frExibeDetalhes frExibeDetalhes = new frExibeDetalhes(this.Text, this.lbInformacao_a.Text, this.txtInformacaoSelecionada.Text);
             try
             {
-                int num = (int)frExibeDetalhes.ShowDialog();
+                frExibeDetalhes.ShowDialog();
             }
             finally
             {
                 if (frExibeDetalhes != null)
-                    ((IDisposable)frExibeDetalhes).Dispose();
+                    frExibeDetalhes.Dispose();
             }
         }
 
