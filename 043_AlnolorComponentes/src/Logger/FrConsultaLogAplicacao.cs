@@ -125,11 +125,11 @@ namespace Alnolor.Componentes.Logger
                 // ValueMember "Numero" is what SelectedValue returns, and
                 // SelecionaWhereConsultaLog puts that value into the NumeroPerifericoOrigem
                 // filter.
-                this.cbPerifericos.DataSource = (object)this.listaPerifericos;
+                this.cbPerifericos.DataSource = this.listaPerifericos;
                 this.cbPerifericos.ValueMember = "Numero";
                 this.cbPerifericos.DisplayMember = "Descricao";
             }
-            this.btnFiltrarPeriodo_Click((object)this.btnFiltrarPeriodo, new EventArgs());
+            this.btnFiltrarPeriodo_Click(this.btnFiltrarPeriodo, new EventArgs());
             // Replaces the designer's Fill mode for this column once the first load has run.
             this.informacaoLogAplicacao.AutoSizeMode = DataGridViewAutoSizeColumnMode.AllCells;
         }
@@ -160,32 +160,32 @@ namespace Alnolor.Componentes.Logger
             this.matriculaMovimento.HeaderText = traducao.PegaMensagem(this.traducaoCampos.TagGrid_colCategoria);
             // Falls back to the built-in text when no translation is found for the tag.
             msgDataInvalida = traducao.PegaTexto(this.traducaoCampos.TagMsgDataInvalida.ToString(), msgDataInvalida);
-            this.lbCodigoDB_a.Tag = (object)this.traducaoCampos.TagCodigo;
-            this.lbPeriferico_a.Tag = (object)this.traducaoCampos.TagPeriferico;
-            this.lbUsuario_a.Tag = (object)this.traducaoCampos.TagUsuario;
-            this.lbReferencia_a.Tag = (object)this.traducaoCampos.TagReferencia;
-            this.lbCategoria_a.Tag = (object)this.traducaoCampos.TagCategoria;
-            this.lbInformacao_a.Tag = (object)this.traducaoCampos.TagInformacoes;
-            this.lbData_a.Tag = (object)this.traducaoCampos.TagData;
-            this.groupFiltroPorPeriferico.Tag = (object)this.traducaoCampos.TagGrpPerif;
-            this.rdbFiltroPorPeriferico_Todos.Tag = (object)this.traducaoCampos.TagGrpPerif_Todos;
-            this.rdbFiltroPorPeriferico_Selecione.Tag = (object)this.traducaoCampos.TagGrpPerif_Selecione;
-            this.groupPeriodo.Tag = (object)this.traducaoCampos.TagGrpData;
-            this.rdbFiltroPorData_Todos.Tag = (object)this.traducaoCampos.TagGrpData_Todos;
-            this.rdbFiltroPorData_Selecione.Tag = (object)this.traducaoCampos.TagGrpData_DataInicial;
-            this.lblFinal.Tag = (object)this.traducaoCampos.TagGrpData_Datafinal;
-            this.groupDetalhesLog.Tag = (object)this.traducaoCampos.TagDetalhesLog;
-            this.groupOpcaoInformacao.Tag = (object)this.traducaoCampos.TagGrpFiltroInf;
-            this.rdbFiltroTipoInformacao_InicioTexto.Tag = (object)this.traducaoCampos.TagGrpFiltroInf_Inicio;
-            this.rdbFiltroTipoInformacao_MeioTexto.Tag = (object)this.traducaoCampos.TagGrpFiltroInf_Meio;
-            this.rdbFiltroTipoInformacao_FimTexto.Tag = (object)this.traducaoCampos.TagGrpFiltroInf_Fim;
-            this.lbLimite2.Tag = (object)tagsParaTraducao.TagLimiteRegistrosLadoEsquerdo;
-            this.lbLimite1.Tag = (object)tagsParaTraducao.TagLimiteRegistrosLadoDireito;
-            this.btnFiltrarPeriodo.Tag = (object)this.traducaoCampos.TagBotaoConsultar;
-            this.btnSair.Tag = (object)this.traducaoCampos.TagBotaoSair;
-            this.Tag = (object)this.traducaoCampos.TagForm;
-            this.lbNomeApp_a.Tag = (object)this.traducaoCampos.TagNomeAplicacao;
-            this.lbVersao_a.Tag = (object)this.traducaoCampos.TagVersaoAplicacao;
+            this.lbCodigoDB_a.Tag = this.traducaoCampos.TagCodigo;
+            this.lbPeriferico_a.Tag = this.traducaoCampos.TagPeriferico;
+            this.lbUsuario_a.Tag = this.traducaoCampos.TagUsuario;
+            this.lbReferencia_a.Tag = this.traducaoCampos.TagReferencia;
+            this.lbCategoria_a.Tag = this.traducaoCampos.TagCategoria;
+            this.lbInformacao_a.Tag = this.traducaoCampos.TagInformacoes;
+            this.lbData_a.Tag = this.traducaoCampos.TagData;
+            this.groupFiltroPorPeriferico.Tag = this.traducaoCampos.TagGrpPerif;
+            this.rdbFiltroPorPeriferico_Todos.Tag = this.traducaoCampos.TagGrpPerif_Todos;
+            this.rdbFiltroPorPeriferico_Selecione.Tag = this.traducaoCampos.TagGrpPerif_Selecione;
+            this.groupPeriodo.Tag = this.traducaoCampos.TagGrpData;
+            this.rdbFiltroPorData_Todos.Tag = this.traducaoCampos.TagGrpData_Todos;
+            this.rdbFiltroPorData_Selecione.Tag = this.traducaoCampos.TagGrpData_DataInicial;
+            this.lblFinal.Tag = this.traducaoCampos.TagGrpData_Datafinal;
+            this.groupDetalhesLog.Tag = this.traducaoCampos.TagDetalhesLog;
+            this.groupOpcaoInformacao.Tag = this.traducaoCampos.TagGrpFiltroInf;
+            this.rdbFiltroTipoInformacao_InicioTexto.Tag = this.traducaoCampos.TagGrpFiltroInf_Inicio;
+            this.rdbFiltroTipoInformacao_MeioTexto.Tag = this.traducaoCampos.TagGrpFiltroInf_Meio;
+            this.rdbFiltroTipoInformacao_FimTexto.Tag = this.traducaoCampos.TagGrpFiltroInf_Fim;
+            this.lbLimite2.Tag = tagsParaTraducao.TagLimiteRegistrosLadoEsquerdo;
+            this.lbLimite1.Tag = tagsParaTraducao.TagLimiteRegistrosLadoDireito;
+            this.btnFiltrarPeriodo.Tag = this.traducaoCampos.TagBotaoConsultar;
+            this.btnSair.Tag = this.traducaoCampos.TagBotaoSair;
+            this.Tag = this.traducaoCampos.TagForm;
+            this.lbNomeApp_a.Tag = this.traducaoCampos.TagNomeAplicacao;
+            this.lbVersao_a.Tag = this.traducaoCampos.TagVersaoAplicacao;
             traducao.RealizaTraducao((Control)this);
         }
 
@@ -252,7 +252,7 @@ namespace Alnolor.Componentes.Logger
                     // With column generation off, only the four designer columns appear, matched
                     // by the DataPropertyName values set in ConfigureGrid.
                     this.dataGrid.AutoGenerateColumns = false;
-                    this.dataGrid.DataSource = (object)dataTable;
+                    this.dataGrid.DataSource = dataTable;
                     this.ConfigureGrid();
                     this.dataGrid.Refresh();
                     // Row 0 is loaded explicitly because RowEnter was suppressed while the grid
@@ -284,11 +284,11 @@ namespace Alnolor.Componentes.Logger
                 // literal.
                 string texto = this.txtInformacao.Text.Trim().Replace("'", "''");
                 if (this.rdbFiltroTipoInformacao_InicioTexto.Checked)
-                    stringBuilder.Append(string.Format("AND InformacaoLogAplicacao like '{0}%' ", (object)texto));
+                    stringBuilder.Append(string.Format("AND InformacaoLogAplicacao like '{0}%' ", texto));
                 else if (this.rdbFiltroTipoInformacao_FimTexto.Checked)
-                    stringBuilder.Append(string.Format("AND InformacaoLogAplicacao like '%{0}' ", (object)texto));
+                    stringBuilder.Append(string.Format("AND InformacaoLogAplicacao like '%{0}' ", texto));
                 else
-                    stringBuilder.Append(string.Format("AND InformacaoLogAplicacao like '%{0}%' ", (object)texto));
+                    stringBuilder.Append(string.Format("AND InformacaoLogAplicacao like '%{0}%' ", texto));
             }
             if (!this.rdbFiltroPorData_Todos.Checked)
                 stringBuilder.Append("AND (1=1) ");
