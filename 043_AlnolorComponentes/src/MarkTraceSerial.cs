@@ -76,23 +76,23 @@ public class MarkTraceSerial : Protocolo
 	{
 		// The length byte counts the command, the data and the checksum, so 2 here means command
 		// 68 plus checksum.
-		byte[] array = new byte[5] { 10, byte.MaxValue, 2, 68, 0 };
-		array[array.Length - 1] = FuncoesCalculo.CalculaCheckSum(array, array.Length - 1);
-		return array;
+		byte[] mensagem = new byte[5] { 10, byte.MaxValue, 2, 68, 0 };
+		mensagem[mensagem.Length - 1] = FuncoesCalculo.CalculaCheckSum(mensagem, mensagem.Length - 1);
+		return mensagem;
 	}
 
 	public byte[] preparaMensagemGen2MultiTagIdentify()
 	{
-		byte[] array = new byte[5] { 10, byte.MaxValue, 2, 128, 0 };
-		array[array.Length - 1] = FuncoesCalculo.CalculaCheckSum(array, array.Length - 1);
-		return array;
+		byte[] mensagem = new byte[5] { 10, byte.MaxValue, 2, 128, 0 };
+		mensagem[mensagem.Length - 1] = FuncoesCalculo.CalculaCheckSum(mensagem, mensagem.Length - 1);
+		return mensagem;
 	}
 
 	public byte[] preparaMensagemGetIDAndDelete()
 	{
-		byte[] array = new byte[6] { 10, byte.MaxValue, 3, 64, 1, 0 };
-		array[array.Length - 1] = FuncoesCalculo.CalculaCheckSum(array, array.Length - 1);
-		return array;
+		byte[] mensagem = new byte[6] { 10, byte.MaxValue, 3, 64, 1, 0 };
+		mensagem[mensagem.Length - 1] = FuncoesCalculo.CalculaCheckSum(mensagem, mensagem.Length - 1);
+		return mensagem;
 	}
 
 	/// <summary>
@@ -100,12 +100,12 @@ public class MarkTraceSerial : Protocolo
 	/// </summary>
 	internal byte[] preparaMensagemLeitura(int? valor)
 	{
-		byte[] array = new byte[7]
+		byte[] mensagem = new byte[7]
 		{
 			10, byte.MaxValue, 4, 37, ConverteParaByte(valor) ?? 24, 1, 0
 		};
-		array[array.Length - 1] = FuncoesCalculo.CalculaCheckSum(array, array.Length - 1);
-		return array;
+		mensagem[mensagem.Length - 1] = FuncoesCalculo.CalculaCheckSum(mensagem, mensagem.Length - 1);
+		return mensagem;
 	}
 
 	internal byte? ConverteParaByte(int? d)

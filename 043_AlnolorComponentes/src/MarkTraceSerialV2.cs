@@ -73,42 +73,42 @@ public class MarkTraceSerialV2 : Protocolo
 
 	public byte[] preparaMensagemClearIDBuffer()
 	{
-		byte[] array = new byte[5] { 10, byte.MaxValue, 2, 68, 0 };
-		array[array.Length - 1] = FuncoesCalculo.CalculaCheckSum(array, array.Length - 1);
-		return array;
+		byte[] mensagem = new byte[5] { 10, byte.MaxValue, 2, 68, 0 };
+		mensagem[mensagem.Length - 1] = FuncoesCalculo.CalculaCheckSum(mensagem, mensagem.Length - 1);
+		return mensagem;
 	}
 
 	public byte[] preparaMensagemGen2MultiTagInventory()
 	{
 		// Length 3 covers the command, one data byte of 0 and the checksum.
-		byte[] array = new byte[6] { 10, byte.MaxValue, 3, 128, 0, 0 };
-		array[array.Length - 1] = FuncoesCalculo.CalculaCheckSum(array, array.Length - 1);
-		return array;
+		byte[] mensagem = new byte[6] { 10, byte.MaxValue, 3, 128, 0, 0 };
+		mensagem[mensagem.Length - 1] = FuncoesCalculo.CalculaCheckSum(mensagem, mensagem.Length - 1);
+		return mensagem;
 	}
 
 	public byte[] preparaMensagemGetIDAndDelete()
 	{
-		byte[] array = new byte[6] { 10, byte.MaxValue, 3, 64, 1, 0 };
-		array[array.Length - 1] = FuncoesCalculo.CalculaCheckSum(array, array.Length - 1);
-		return array;
+		byte[] mensagem = new byte[6] { 10, byte.MaxValue, 3, 64, 1, 0 };
+		mensagem[mensagem.Length - 1] = FuncoesCalculo.CalculaCheckSum(mensagem, mensagem.Length - 1);
+		return mensagem;
 	}
 
 	internal byte[] preparaMensagemLeitura(int? valor)
 	{
 		// Length 6 covers the command, four data bytes and the checksum. A null value sends 24,
 		// and values above 255 throw.
-		byte[] array = new byte[9]
+		byte[] mensagem = new byte[9]
 		{
 			10, byte.MaxValue, 6, 37, ConverteParaByte(valor) ?? 24, 0, 0, 0, 0
 		};
-		array[array.Length - 1] = FuncoesCalculo.CalculaCheckSum(array, array.Length - 1);
-		return array;
+		mensagem[mensagem.Length - 1] = FuncoesCalculo.CalculaCheckSum(mensagem, mensagem.Length - 1);
+		return mensagem;
 	}
 
 	internal byte[] preparaMensagemListaParametros()
 	{
 		// Length 43 covers command 39, the 41 parameter codes 40 and 69..108, and the checksum.
-		byte[] array = new byte[46]
+		byte[] mensagem = new byte[46]
 		{
 			10, byte.MaxValue, 43, 39, 40, 69, 70, 71, 72, 73,
 			74, 75, 76, 77, 78, 79, 80, 81, 82, 83,
@@ -116,17 +116,17 @@ public class MarkTraceSerialV2 : Protocolo
 			94, 95, 96, 97, 98, 99, 100, 101, 102, 103,
 			104, 105, 106, 107, 108, 0
 		};
-		array[array.Length - 1] = FuncoesCalculo.CalculaCheckSum(array, array.Length - 1);
-		return array;
+		mensagem[mensagem.Length - 1] = FuncoesCalculo.CalculaCheckSum(mensagem, mensagem.Length - 1);
+		return mensagem;
 	}
 
 	internal byte[] preparaMensagemHabilita(bool habilitar)
 	{
-		byte[] array = new byte[7] { 10, byte.MaxValue, 4, 45, 2, 0, 0 };
+		byte[] mensagem = new byte[7] { 10, byte.MaxValue, 4, 45, 2, 0, 0 };
 		// Byte 5 is the on/off flag and must be set before the checksum is calculated.
-		array[5] = (byte)(habilitar ? 1 : 0);
-		array[array.Length - 1] = FuncoesCalculo.CalculaCheckSum(array, array.Length - 1);
-		return array;
+		mensagem[5] = (byte)(habilitar ? 1 : 0);
+		mensagem[mensagem.Length - 1] = FuncoesCalculo.CalculaCheckSum(mensagem, mensagem.Length - 1);
+		return mensagem;
 	}
 
 	internal byte? ConverteParaByte(int? d)
