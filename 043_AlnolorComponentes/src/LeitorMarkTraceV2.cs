@@ -188,18 +188,18 @@ namespace Alnolor.Componentes
 
         private bool VerificaDefinicaoPotencia()
         {
-            bool flag = false;
+            bool enviouPotencia = false;
 
             if (ProtocoloComunicacao is MarkTraceSerialV2)
             {
                 int? potenciaLocal = ultimaPotencia;
-                int? num = Potencia;
+                int? potenciaAtual = Potencia;
                 // Nullable equality: differs when only one side has a value or both have different
                 // values; so null to null sends nothing, and the first call with power 24 sends
                 // it.
-                if (!(potenciaLocal .GetValueOrDefault() == num .GetValueOrDefault() & potenciaLocal .HasValue == num .HasValue))
+                if (!(potenciaLocal .GetValueOrDefault() == potenciaAtual .GetValueOrDefault() & potenciaLocal .HasValue == potenciaAtual .HasValue))
                 {
-                    flag = true;
+                    enviouPotencia = true;
                     maquinaResposta = MaquinaRespostaInicializa;
                     EnvioDefinicaoPotencia();
                     // Recorded right after sending, so a failed reply is not retried by this
@@ -207,7 +207,7 @@ namespace Alnolor.Componentes
                     ultimaPotencia = Potencia;
                 }
             }
-            return flag;
+            return enviouPotencia;
         }
 
         private void EnvioDefinicaoPotencia()
