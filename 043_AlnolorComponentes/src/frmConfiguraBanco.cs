@@ -416,12 +416,12 @@ internal sealed class frmConfiguraBanco : Form
 		{
 			return 0;
 		}
-		int num = chbSQLDefineCaminhoArquivos.Height;
+		int altura = chbSQLDefineCaminhoArquivos.Height;
 		if (chbSQLDefineCaminhoArquivos.Checked)
 		{
-			num -= btnCaminhoLdf.Location.Y - lblBancoDados.Location.Y + btnCaminhoLdf.Height;
+			altura -= btnCaminhoLdf.Location.Y - lblBancoDados.Location.Y + btnCaminhoLdf.Height;
 		}
-		return num;
+		return altura;
 	}
 
 	public string GetDicaCaminhoArquivos()
