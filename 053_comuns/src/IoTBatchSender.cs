@@ -200,7 +200,7 @@ internal sealed class IoTBatchSender
         ResultCallApi resultCallApi = LMPApiCall.ExecutaApiInformaPackIotData(qtdDispositivosPorEnviar[0].Msg.DeviceId, mensagemIoTtoList, true, settingsTo);
         if (resultCallApi.IsSuccessStatusCode)
         {
-          LoggerLMP.GeraLog(string.Format("[ExecutaProcessaFilaEnvioIot TAG:{0}]Msg Enviada ao Iot:{1} qtde:{2} hora:{3}", (object) Thread.CurrentThread.ManagedThreadId, (object) qtdDispositivosPorEnviar[0].Msg.DeviceId, (object) qtdDispositivosPorEnviar.Count, (object) DateTime.Now.ToLongTimeString()), CategoriaLogAplicacao.ComunicacaoLicencaEspecifica);
+          LoggerLMP.GeraLog(string.Format("[ExecutaProcessaFilaEnvioIot TAG:{0}]Msg Enviada ao Iot:{1} qtde:{2} hora:{3}", Thread.CurrentThread.ManagedThreadId, qtdDispositivosPorEnviar[0].Msg.DeviceId, qtdDispositivosPorEnviar.Count, DateTime.Now.ToLongTimeString()), CategoriaLogAplicacao.ComunicacaoLicencaEspecifica);
           // Results are paired with the sent items by position. Each result settles the head of
           // the list and removes it, so the API is assumed to answer in send order. Surplus
           // results are ignored, and items with no result stay untouched in the table.
@@ -435,21 +435,21 @@ internal sealed class IoTBatchSender
       }
       else if (filaMsgIot.DataUltimaTentativa.Subtract(filaMsgIot.DataAdd).TotalDays >= 1.0)
       {
-        string strMsg = string.Format("[ExecutaProcessaFilaEnvioIot] Msg será reenviada por mais de {1} dias:{0}", (object) filaMsgIot.Msg.DeviceId, (object) 1);
+        string strMsg = string.Format("[ExecutaProcessaFilaEnvioIot] Msg será reenviada por mais de {1} dias:{0}", filaMsgIot.Msg.DeviceId, 1);
         LoggerLMP.GeraLogIoT(MethodBase.GetCurrentMethod().Name, this.GetType().Name, strMsg, CategoriaLogAplicacao.ComunicacaoLicencaEspecifica);
         this.ExcluiMsg(filaMsgIot, connectionString);
       }
       else
       {
         this.RegravaMsgNaoEnviada(filaMsgIot, connectionString);
-        string strMsg = string.Format("[ExecutaProcessaFilaEnvioIot] Msg será reenviada:{0} Tentativa:{1}", (object) filaMsgIot.Msg.DeviceId, (object) filaMsgIot.QtdeTentativasEnvio);
+        string strMsg = string.Format("[ExecutaProcessaFilaEnvioIot] Msg será reenviada:{0} Tentativa:{1}", filaMsgIot.Msg.DeviceId, filaMsgIot.QtdeTentativasEnvio);
         LoggerLMP.GeraLogIoT(MethodBase.GetCurrentMethod().Name, this.GetType().Name, strMsg, CategoriaLogAplicacao.ComunicacaoLicencaEspecifica);
       }
     }
     else
     {
       this.ExcluiMsg(filaMsgIot, connectionString);
-      string strMsg = string.Format("DeviceId:{0} Msg Enviada Sucesso:{1}", (object) filaMsgIot.Msg.DeviceId, (object) isSucesso);
+      string strMsg = string.Format("DeviceId:{0} Msg Enviada Sucesso:{1}", filaMsgIot.Msg.DeviceId, isSucesso);
       LoggerLMP.GeraLogIoT(MethodBase.GetCurrentMethod().Name, this.GetType().Name, strMsg, CategoriaLogAplicacao.ComunicacaoLicencaEspecifica);
     }
     // A queue-size debug log is written at most once every 10 minutes, and only when debug logging
@@ -457,7 +457,7 @@ internal sealed class IoTBatchSender
     if (this.cronometroLog.Elapsed.TotalMinutes <= 10.0 || !LMPIni.GeraLogDebug)
       return;
     this.cronometroLog.Restart();
-    string strMsgFila = string.Format("Log Y:{0}", (object) this.filaEnvio.Count);
+    string strMsgFila = string.Format("Log Y:{0}", this.filaEnvio.Count);
     LoggerLMP.GeraLogIoT(MethodBase.GetCurrentMethod().Name, this.GetType().Name, strMsgFila, CategoriaLogAplicacao.ComunicacaoLicencaEspecifica);
   }
 
