@@ -186,9 +186,9 @@ public sealed class MessageQueueForm : CadastroDialog
   private DataTable BindMessages(DataTable table)
   {
     if (table == null)
-      return (DataTable) null;
-    this.bindingSource.DataSource = (object) table;
-    this.messagesGrid.DataSource = (object) table;
+      return null;
+    this.bindingSource.DataSource = table;
+    this.messagesGrid.DataSource = table;
     this.messagesGrid.Dock = DockStyle.Fill;
     this.messagesGrid.AutoSizeColumnsMode = DataGridViewAutoSizeColumnsMode.Fill;
     this.messagesGrid.BackgroundColor = Color.White;
@@ -273,7 +273,7 @@ public sealed class MessageQueueForm : CadastroDialog
     configuracaoLmp.Le();
     this.licenseComboBox.Items.Clear();
     foreach (DadoLicencaLMP dadosLicencaLmp in configuracaoLmp.DadosLicencaLMP)
-      this.licenseComboBox.Items.Add((object) dadosLicencaLmp);
+      this.licenseComboBox.Items.Add(dadosLicencaLmp);
     this.licenseComboBox.DisplayMember = StringTable.Get(-1339077278);
   }
 
