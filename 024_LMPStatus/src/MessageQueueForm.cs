@@ -59,7 +59,7 @@ public sealed class MessageQueueForm : CadastroDialog
   /// </summary>
   public DataTable LoadMessages()
   {
-    DataTable dataTable = (DataTable) null;
+    DataTable dataTable = null;
     if (this.licenseComboBox.SelectedItem != null)
     {
       string stringConexao = ((DadoLicencaLMP) this.licenseComboBox.SelectedItem).StringConexao;
@@ -301,14 +301,14 @@ public sealed class MessageQueueForm : CadastroDialog
       return;
     try
     {
-      string str = string.Empty;
+      string stringConexao = string.Empty;
       if (this.licenseComboBox.SelectedItem == null)
         HelperLMP.MostrarMensagem(Translate.TraduzTag(199, StringTable.Get(-1339077453)), MessageBoxIcon.Exclamation);
       else
-        str = ((DadoLicencaLMP) this.licenseComboBox.SelectedItem).StringConexao;
+        stringConexao = ((DadoLicencaLMP) this.licenseComboBox.SelectedItem).StringConexao;
       // With no site picked, the warning above has been shown and an empty string stops the delete
       // here.
-      if (string.IsNullOrEmpty(str))
+      if (string.IsNullOrEmpty(stringConexao))
         return;
       FilaMsgIoTNegocio msgIoTnegocio = new FilaMsgIoTNegocio();
       try
