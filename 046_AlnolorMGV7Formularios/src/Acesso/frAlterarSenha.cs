@@ -176,24 +176,24 @@ namespace Alnolor.MGV7.Formularios.Acesso
                 this.FErrorProvider.SetError(this.txtConfirmacaoNovaSenha, text);
                 return;
             }
-            string text2 = string.Format(this.TraduzTag("40993"), this.PoliticaSeguranca.TamanhoMinimo);
-            if (mensagemErroNegocio == text2)
+            string mensagemTamanhoMinimo = string.Format(this.TraduzTag("40993"), this.PoliticaSeguranca.TamanhoMinimo);
+            if (mensagemErroNegocio == mensagemTamanhoMinimo)
             {
-                this.FErrorProvider.SetError(this.txtNovaSenha, text2);
-                this.FErrorProvider.SetError(this.txtConfirmacaoNovaSenha, text2);
+                this.FErrorProvider.SetError(this.txtNovaSenha, mensagemTamanhoMinimo);
+                this.FErrorProvider.SetError(this.txtConfirmacaoNovaSenha, mensagemTamanhoMinimo);
                 return;
             }
-            string text3 = string.Format(this.TraduzTag("41503"), this.PoliticaSeguranca.UtilizaHistoricoSenha);
-            if (mensagemErroNegocio == text3)
+            string mensagemHistoricoSenha = string.Format(this.TraduzTag("41503"), this.PoliticaSeguranca.UtilizaHistoricoSenha);
+            if (mensagemErroNegocio == mensagemHistoricoSenha)
             {
-                this.FErrorProvider.SetError(this.txtNovaSenha, text3);
-                this.FErrorProvider.SetError(this.txtConfirmacaoNovaSenha, text3);
+                this.FErrorProvider.SetError(this.txtNovaSenha, mensagemHistoricoSenha);
+                this.FErrorProvider.SetError(this.txtConfirmacaoNovaSenha, mensagemHistoricoSenha);
                 return;
             }
-            string text4 = this.TraduzTag("41501");
-            if (mensagemErroNegocio == text4)
+            string mensagemSenhaAtual = this.TraduzTag("41501");
+            if (mensagemErroNegocio == mensagemSenhaAtual)
             {
-                this.FErrorProvider.SetError(this.txtSenhaAtual, text4);
+                this.FErrorProvider.SetError(this.txtSenhaAtual, mensagemSenhaAtual);
                 return;
             }
         }
@@ -241,12 +241,12 @@ namespace Alnolor.MGV7.Formularios.Acesso
         private void txtNovaSenha_TextChanged(object sender, global::System.EventArgs e)
         {
             string error = this.FErrorProvider.GetError(this.txtNovaSenha);
-            string text = string.Format(this.TraduzTag("40993"), this.PoliticaSeguranca.TamanhoMinimo);
-            if (error == text && this.txtNovaSenha.Text.Length > this.PoliticaSeguranca.TamanhoMinimo)
+            string mensagemTamanhoMinimo = string.Format(this.TraduzTag("40993"), this.PoliticaSeguranca.TamanhoMinimo);
+            if (error == mensagemTamanhoMinimo && this.txtNovaSenha.Text.Length > this.PoliticaSeguranca.TamanhoMinimo)
             {
                 this.FErrorProvider.SetError(this.txtNovaSenha, string.Empty);
             }
-            if (error != text && !string.IsNullOrEmpty(this.txtNovaSenha.Text))
+            if (error != mensagemTamanhoMinimo && !string.IsNullOrEmpty(this.txtNovaSenha.Text))
             {
                 this.FErrorProvider.SetError(this.txtNovaSenha, string.Empty);
             }
@@ -256,12 +256,12 @@ namespace Alnolor.MGV7.Formularios.Acesso
         private void txtConfirmacaoNovaSenha_TextChanged(object sender, global::System.EventArgs e)
         {
             string error = this.FErrorProvider.GetError(this.txtConfirmacaoNovaSenha);
-            string text = string.Format(this.TraduzTag("40993"), this.PoliticaSeguranca.TamanhoMinimo);
-            if (error == text && this.txtConfirmacaoNovaSenha.Text.Length > this.PoliticaSeguranca.TamanhoMinimo)
+            string mensagemTamanhoMinimo = string.Format(this.TraduzTag("40993"), this.PoliticaSeguranca.TamanhoMinimo);
+            if (error == mensagemTamanhoMinimo && this.txtConfirmacaoNovaSenha.Text.Length > this.PoliticaSeguranca.TamanhoMinimo)
             {
                 this.FErrorProvider.SetError(this.txtConfirmacaoNovaSenha, string.Empty);
             }
-            if (error != text && !string.IsNullOrEmpty(this.txtConfirmacaoNovaSenha.Text))
+            if (error != mensagemTamanhoMinimo && !string.IsNullOrEmpty(this.txtConfirmacaoNovaSenha.Text))
             {
                 this.FErrorProvider.SetError(this.txtConfirmacaoNovaSenha, string.Empty);
             }
