@@ -40,7 +40,7 @@ namespace Alnolor.MGV7.Formularios.Comuns.Configuracao
 		}
 		private void CriaBotoesCores()
 		{
-			Color[] array = new Color[]
+			Color[] cores = new Color[]
 			{
 				Funcoes.ConvertHexToColor("0080FF"),
 				Funcoes.ConvertHexToColor("FF80C0"),
@@ -62,29 +62,28 @@ namespace Alnolor.MGV7.Formularios.Comuns.Configuracao
 				Funcoes.ConvertHexToColor("FFFFFF"),
 				Funcoes.ConvertHexToColor("000000"),
 			};
-			int num = 5;
-			int num2 = 5;
-			Color[] array2 = array;
-			for (int i = 0; i < array2.Length; i++)
+			int posicaoX = 5;
+			int posicaoY = 5;
+			for (int i = 0; i < cores.Length; i++)
 			{
-				Color cor = array2[i];
+				Color cor = cores[i];
 				var button = new Button
 				{
 					BackColor = cor,
-					Location = new System.Drawing.Point(num, num2),
+					Location = new System.Drawing.Point(posicaoX, posicaoY),
 					Size = new System.Drawing.Size(TAMANHO_BOTAO_COR, TAMANHO_BOTAO_COR)
 				};
 				button.Click += this.ColorButton_Click;
 				this.panelColors.Controls.Add(button);
 				// The 50-pixel step is one 45-pixel button plus the 5-pixel gap.
-				num += 50;
-				// The wrap test uses the panel's design width of 341: after a button at x=255, num
+				posicaoX += 50;
+				// The wrap test uses the panel's design width of 341: after a button at x=255, posicaoX
 				// becomes 305 and 305+5+45=355 overflows. That gives six buttons per row, so the
 				// 19 colours fill four rows, with one button on the last.
-				if (num + ESPACO_SEPARACAO_ENTRE_CORES + TAMANHO_BOTAO_COR > this.panelColors.Width)
+				if (posicaoX + ESPACO_SEPARACAO_ENTRE_CORES + TAMANHO_BOTAO_COR > this.panelColors.Width)
 				{
-					num = 5;
-					num2 += 50;
+					posicaoX = 5;
+					posicaoY += 50;
 				}
 			}
 		}
