@@ -65,25 +65,25 @@ public class ApiCallAdmFenleLor
 	/// </summary>
 	private static string RetornaUrlApiLocal(string endPoint, bool concatenaApi)
 	{
-		string text = string.Empty;
+		string api = string.Empty;
 		if (concatenaApi)
 		{
-			text = "api";
+			api = "api";
 		}
-		string text2 = Portal;
+		string host = Portal;
 		if (Debugger.IsAttached)
 		{
-			text2 = "api.localhost";
+			host = "api.localhost";
 		}
-		// The test reads Portal but Substring reads text2. The prefix "API." is matched ignoring
+		// The test reads Portal but Substring reads host. The prefix "API." is matched ignoring
 		// case, and the first four characters are dropped to form the "adm." host. For example,
 		// Portal "api.x.com" gives "adm.x.com". Under a debugger "api.localhost" gives
 		// "adm.localhost". Portal must not be null, or ToUpper throws.
 		if (Portal.ToUpper().StartsWith("API."))
 		{
-			text2 = "adm." + text2.Substring(4);
+			host = "adm." + host.Substring(4);
 		}
-		return text2 + text + endPoint;
+		return host + api + endPoint;
 	}
 
 	/// <summary>

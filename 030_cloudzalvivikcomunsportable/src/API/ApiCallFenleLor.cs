@@ -65,17 +65,17 @@ public class ApiCallFenleLor
 	/// </summary>
 	private static string RetornaUrlApiLocal(string endPoint, bool concatenaApi)
 	{
-		string text = string.Empty;
+		string api = string.Empty;
 		if (concatenaApi)
 		{
-			text = "api";
+			api = "api";
 		}
-		string text2 = Portal;
+		string host = Portal;
 		if (Portal.ToUpper().StartsWith("API."))
 		{
-			text2 = "adm.localhost" + text2.Substring(5);
+			host = "adm.localhost" + host.Substring(5);
 		}
-		return text2 + text + endPoint;
+		return host + api + endPoint;
 	}
 
 	/// <summary>
