@@ -1,9 +1,7 @@
 namespace Alnolor.MGV7.Formularios.Acesso
 {
-    // Token: 0x02000470 RID: 1136
     public class frAlterarSenha : Alnolor.MGV7.Formularios.Acesso.frAcessoBase
     {
-        // Token: 0x0600B3FB RID: 46075 RVA: 0x001DE1D0 File Offset: 0x001DC3D0
         public frAlterarSenha()
         {
             try
@@ -18,8 +16,6 @@ namespace Alnolor.MGV7.Formularios.Acesso
             }
         }
 
-        // Token: 0x17002290 RID: 8848
-        // (get) Token: 0x0600B3FC RID: 46076 RVA: 0x001DE264 File Offset: 0x001DC464
         public global::Alnolor.MGV7.Comuns.TOs.PoliticaSegurancaUserTO PoliticaSeguranca
         {
             get
@@ -35,8 +31,6 @@ namespace Alnolor.MGV7.Formularios.Acesso
             }
         }
 
-        // Token: 0x17002291 RID: 8849
-        // (get) Token: 0x0600B3FD RID: 46077 RVA: 0x001DE2B0 File Offset: 0x001DC4B0
         public global::Alnolor.MGV7.Negocio.Persistencia.SenhaNegocio Senha_Negocio
         {
             get
@@ -49,13 +43,11 @@ namespace Alnolor.MGV7.Formularios.Acesso
             }
         }
 
-        // Token: 0x0600B3FE RID: 46078 RVA: 0x001DE2D0 File Offset: 0x001DC4D0
         private void SenhaNegocio_OnErroConexao(object sender, global::System.EventArgs e)
         {
             this.ErroConexao();
         }
 
-        // Token: 0x0600B3FF RID: 46079 RVA: 0x001DE2D8 File Offset: 0x001DC4D8
         private void InicializaControles()
         {
             try
@@ -79,7 +71,6 @@ namespace Alnolor.MGV7.Formularios.Acesso
             }
         }
 
-        // Token: 0x0600B400 RID: 46080 RVA: 0x001DE3B1 File Offset: 0x001DC5B1
         private void btnOK_Click(object sender, global::System.EventArgs e)
         {
             try
@@ -166,7 +157,6 @@ namespace Alnolor.MGV7.Formularios.Acesso
             }
         }
 
-        // Token: 0x0600B402 RID: 46082 RVA: 0x001DE66C File Offset: 0x001DC86C
         private void MontaErroProvider(string mensagemErroNegocio)
         {
             string text = this.TraduzTag("41500");
@@ -198,7 +188,6 @@ namespace Alnolor.MGV7.Formularios.Acesso
             }
         }
 
-        // Token: 0x0600B403 RID: 46083 RVA: 0x001DE762 File Offset: 0x001DC962
         private void btnCancelar_Click(object sender, global::System.EventArgs e)
         {
             try
@@ -213,7 +202,6 @@ namespace Alnolor.MGV7.Formularios.Acesso
             }
         }
 
-        // Token: 0x0600B405 RID: 46085 RVA: 0x001DE7E4 File Offset: 0x001DC9E4
         private void frAlterarSenha_Load(object sender, global::System.EventArgs e)
         {
             try
@@ -237,7 +225,6 @@ namespace Alnolor.MGV7.Formularios.Acesso
             }
         }
 
-        // Token: 0x0600B406 RID: 46086 RVA: 0x001DE8B8 File Offset: 0x001DCAB8
         private void txtNovaSenha_TextChanged(object sender, global::System.EventArgs e)
         {
             string error = this.FErrorProvider.GetError(this.txtNovaSenha);
@@ -252,7 +239,6 @@ namespace Alnolor.MGV7.Formularios.Acesso
             }
         }
 
-        // Token: 0x0600B407 RID: 46087 RVA: 0x001DE95C File Offset: 0x001DCB5C
         private void txtConfirmacaoNovaSenha_TextChanged(object sender, global::System.EventArgs e)
         {
             string error = this.FErrorProvider.GetError(this.txtConfirmacaoNovaSenha);
@@ -267,7 +253,6 @@ namespace Alnolor.MGV7.Formularios.Acesso
             }
         }
 
-        // Token: 0x0600B408 RID: 46088 RVA: 0x001DEA00 File Offset: 0x001DCC00
         private void txtSenhaAtual_TextChanged(object sender, global::System.EventArgs e)
         {
             if (string.IsNullOrEmpty(this.txtSenhaAtual.Text))
@@ -280,7 +265,6 @@ namespace Alnolor.MGV7.Formularios.Acesso
             }
         }
 
-        // Token: 0x0600B409 RID: 46089 RVA: 0x001DEA58 File Offset: 0x001DCC58
         private void txtNovaSenha_KeyPress(object sender, global::System.Windows.Forms.KeyPressEventArgs e)
         {
             if (e.KeyChar == global::System.Convert.ToChar(" "))
@@ -291,7 +275,6 @@ namespace Alnolor.MGV7.Formularios.Acesso
             }
         }
 
-        // Token: 0x0600B40A RID: 46090 RVA: 0x001DEA98 File Offset: 0x001DCC98
         private void txtConfirmacaoNovaSenha_KeyPress(object sender, global::System.Windows.Forms.KeyPressEventArgs e)
         {
             if (e.KeyChar == global::System.Convert.ToChar(" "))
@@ -302,7 +285,6 @@ namespace Alnolor.MGV7.Formularios.Acesso
             }
         }
 
-        // Token: 0x0600B40B RID: 46091 RVA: 0x001DEAD8 File Offset: 0x001DCCD8
         protected override void Dispose(bool disposing)
         {
             if (disposing && this.components != null)
@@ -312,7 +294,6 @@ namespace Alnolor.MGV7.Formularios.Acesso
             base.Dispose(disposing);
         }
 
-        // Token: 0x0600B40C RID: 46092 RVA: 0x001DEAF4 File Offset: 0x001DCCF4
         private void InitializeComponent()
         {
             this.components = new global::System.ComponentModel.Container();
@@ -455,52 +436,36 @@ namespace Alnolor.MGV7.Formularios.Acesso
             base.PerformLayout();
         }
 
-        // Token: 0x04005ECF RID: 24271
         private global::Alnolor.MGV7.Comuns.TOs.PoliticaSegurancaUserTO FPoliticaSeguranca;
 
-        // Token: 0x04005ED0 RID: 24272
         private global::Alnolor.MGV7.Negocio.Persistencia.SenhaNegocio FSenhaNegocio;
 
-        // Token: 0x04005ED1 RID: 24273
         private global::System.ComponentModel.IContainer components;
 
-        // Token: 0x04005ED2 RID: 24274
         private global::System.Windows.Forms.Button btnCancelar;
 
-        // Token: 0x04005ED3 RID: 24275
         private global::System.Windows.Forms.Button btnOK;
 
-        // Token: 0x04005ED4 RID: 24276
         private global::System.Windows.Forms.Label lbLoja;
 
-        // Token: 0x04005ED5 RID: 24277
         private global::System.Windows.Forms.Label lbSenhaAtual;
 
-        // Token: 0x04005ED6 RID: 24278
         private global::System.Windows.Forms.Label lbUsuario;
 
-        // Token: 0x04005ED7 RID: 24279
         private global::System.Windows.Forms.Label lbConfirmar;
 
-        // Token: 0x04005ED8 RID: 24280
         private global::System.Windows.Forms.Label lbNovaSenha;
 
-        // Token: 0x04005ED9 RID: 24281
         private global::System.Windows.Forms.TextBox txtLogin;
 
-        // Token: 0x04005EDA RID: 24282
         private global::System.Windows.Forms.TextBox txtSenhaAtual;
 
-        // Token: 0x04005EDB RID: 24283
         private global::System.Windows.Forms.TextBox txtLoja;
 
-        // Token: 0x04005EDC RID: 24284
         private global::System.Windows.Forms.TextBox txtNovaSenha;
 
-        // Token: 0x04005EDD RID: 24285
         private global::System.Windows.Forms.TextBox txtConfirmacaoNovaSenha;
 
-        // Token: 0x04005EDE RID: 24286
         private global::System.Windows.Forms.ErrorProvider FProvedorErros;
     }
 }
