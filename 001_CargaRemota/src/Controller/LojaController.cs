@@ -712,11 +712,11 @@ namespace CargaRemota.Controller
                     // folder into its log file when one exists there; otherwise LGMGV7.LOG goes in it.
                     if (string.IsNullOrEmpty(nomeArquivo) || !(Directory.Exists(nomeArquivo) || File.Exists(nomeArquivo)))
                     {
-                        nomeArquivo = ((string)Metodos.CompositeFullPath(ProgramDataHelper.GetMGV7ProgramDataPath(), "LGMGV7.LOG"));
+                        nomeArquivo = (Metodos.CompositeFullPath(ProgramDataHelper.GetMGV7ProgramDataPath(), "LGMGV7.LOG"));
                     }
                     else if (Directory.Exists(nomeArquivo))
                     {
-                        nomeArquivo = ((string)Metodos.CompositeFullPath(nomeArquivo, "LGMGV7.LOG"));
+                        nomeArquivo = (Metodos.CompositeFullPath(nomeArquivo, "LGMGV7.LOG"));
                     }
                     try
                     {
