@@ -45,7 +45,7 @@ namespace CargaRemota
         {
             // Port 9300 stays in use unless Porta is changed before Inicializa. The URI and the
             // certificate binding both read this value.
-            this.Porta = (int)CONSTANTES_WFC.PORTA_PADRAO;
+            this.Porta = CONSTANTES_WFC.PORTA_PADRAO;
         }
 
         /// <summary>
@@ -103,7 +103,7 @@ namespace CargaRemota
                     {
                         this.InicializaWCF();
                     }
-                    Thread.Sleep((int)CONSTANTES_WFC._timeOut);
+                    Thread.Sleep(CONSTANTES_WFC._timeOut);
                 }
             }
             finally
@@ -129,7 +129,7 @@ namespace CargaRemota
             {
                 Uri uri = ObtemUri(this.Protocolo);
                 // TimeOut is taken as minutes: 5 gives 00:05:00.
-                TimeSpan timeout = new TimeSpan(0, (int)this.TimeOut, 0);
+                TimeSpan timeout = new TimeSpan(0, this.TimeOut, 0);
                 // An unsupported protocol gives no URI, so no host opens and no log is written.
                 // The check repeats on every tick.
                 if (uri != null)
@@ -219,7 +219,7 @@ namespace CargaRemota
                 // Abort.
                 this._threadMonitoramentoAtiva = false;
 
-                Thread.Sleep((int)CONSTANTES_WFC._timeOutAbort);
+                Thread.Sleep(CONSTANTES_WFC._timeOutAbort);
                 this._threadMonitoramento.Abort();
             }
         }
