@@ -415,7 +415,7 @@ namespace Alnolor.MGV6.Comunicacao
                                             _tabelaFastBalencas.Add(codBalanca, new List<byte[]>());
                                         }
                                         lock (_tabelaFastBalencas)
-                                        ((List<byte[]>)_tabelaFastBalencas[codBalanca]).Add((byte[])Entr);
+                                        ((List<byte[]>)_tabelaFastBalencas[codBalanca]).Add(Entr);
                                     }
                                     break;
                                 default:
