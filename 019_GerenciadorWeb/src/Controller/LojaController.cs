@@ -678,7 +678,7 @@ namespace GerenciadorWeb.Controller
 
                 using (BalancaNegocio bn = new BalancaNegocio(dadosLojaBalanca.loja.CodigoInt))
                 {
-                    bn.MarcaSituacaoLoginBalanca(codigoBalanca, (int)situacao);
+                    bn.MarcaSituacaoLoginBalanca(codigoBalanca, situacao);
                 }
 
                 
