@@ -128,7 +128,7 @@ namespace GerenciadorWeb.Controller
             
             // A null IP becomes an empty string so the log messages below never fail on it.
             IP = Metodos.NullAsString(IP).Trim();
-            string op = LojaController.Formata((int)opCode, (int)CONSTANTES.TAM_OPCODE);
+            string op = LojaController.Formata((int)opCode, CONSTANTES.TAM_OPCODE);
 
             // Each char is truncated to its low byte, so only characters up to 255 survive intact;
             // e.g. "AB" becomes { 65, 66 }.
