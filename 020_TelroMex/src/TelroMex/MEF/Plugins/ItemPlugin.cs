@@ -274,7 +274,7 @@ namespace TelroMex.MEF.Plugins
             // return value reflects only Salva.
             itemNegocio.AtualizaDados(itemEncotrado);
             itemNegocio.AlteraEstadoItemBalanca();
-            return ((ICadastro)itemNegocio).Salva();
+            return itemNegocio.Salva();
         }
 
         [KernelFunction]
@@ -343,7 +343,7 @@ namespace TelroMex.MEF.Plugins
             itemNegocio.AtualizaDados(itemEncotrado);
             itemNegocio.AlteraEstadoItemBalanca();
             
-            bool successfull = ((ICadastro)itemNegocio).Salva();
+            bool successfull = itemNegocio.Salva();
             // Scales are contacted only after a successful save, so a failed save sends nothing.
             if (successfull)
             {
@@ -374,7 +374,7 @@ namespace TelroMex.MEF.Plugins
                         Tipo = TipoConfiguracaoComunicacaoEnum.Carga
                     };
                     IConfiguracaoComunicacaoNegocio conguracaoComunicacaoNegocio = validacao.DicionarioIntanciasNegocio[typeof(IConfiguracaoComunicacaoNegocio)].InstanciaNegocio as IConfiguracaoComunicacaoNegocio;
-                    ((ICadastro)conguracaoComunicacaoNegocio).NovoRegistro = true;
+                    conguracaoComunicacaoNegocio.NovoRegistro = true;
                     // The overall result becomes the load request's result, so a saved
                     // deactivation can still return false.
                     successfull = conguracaoComunicacaoNegocio.SolicitarCargaBalancas(configComunicacao);
