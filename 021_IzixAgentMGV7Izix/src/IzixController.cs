@@ -284,7 +284,7 @@ namespace IzixAgentMGV7.Izix
                         // The key is derived from the same product, version, device and shared key
                         // that were sent in the request. If any of those values change, every
                         // decrypt below stops matching.
-                        string chaveCriptografia = ServiceCriptografia.GerarChaveCriptografiaIzixMGV((int)credenciais.Produto, credenciais.VersaoDoProduto, credenciais.DeviceID, credenciais.SharedKey);
+                        string chaveCriptografia = ServiceCriptografia.GerarChaveCriptografiaIzixMGV(credenciais.Produto, credenciais.VersaoDoProduto, credenciais.DeviceID, credenciais.SharedKey);
                         // Fields arrive as base64 of a zipped payload whose content is encrypted,
                         // so they are unzipped first and decrypted second.
                         credenciaisIzixObtidas.PromptProduto = ServiceCriptografia.Decrypt(MetodosShared.UnzipObjFromBase64<string>(credenciaisIzixObtidas.PromptProduto), chaveCriptografia);
