@@ -591,7 +591,7 @@ namespace LMPStatus
             else
             {
                 //!IMPORTANTE O ESTADO JÁ VIRÁ COERENTE COM O ESQUEMA DE LEITURA->CONECTANDO|?
-                string[] litletxt = ((string)texto).Split(';');
+                string[] litletxt = texto.Split(';');
 
                 // Every caller passes at least one ';', so field 1 exists.
                 label.Text = litletxt[1];
