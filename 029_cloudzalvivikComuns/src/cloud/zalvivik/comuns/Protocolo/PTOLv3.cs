@@ -107,13 +107,13 @@ namespace cloud.zalvivik.comuns.Protocolo
                 //coloca bytes de escape para caractere DLE quando há dados binários
                 if (_ptolController.Cfg.PossuiDadosBinarios && bufferSaida[bufferSaida.Count - 1] == HelperProtocolo.CONSTANTES.DLE)
                 {
-                    bufferSaida.Add((byte)HelperProtocolo.CONSTANTES.DLE);
+                    bufferSaida.Add(HelperProtocolo.CONSTANTES.DLE);
                 }
             }
             //marca de finalização do DLE quando há dados binários
             if (_ptolController.Cfg.PossuiDadosBinarios)
             {
-                bufferSaida.Add((byte)HelperProtocolo.CONSTANTES.DLE);
+                bufferSaida.Add(HelperProtocolo.CONSTANTES.DLE);
             }
             bufferSaida.Add(HelperProtocolo.CONSTANTES.ETX);
             // The checksum follows ETX raw and unescaped; the receiver's AguardaCKS takes whatever
@@ -223,7 +223,7 @@ namespace cloud.zalvivik.comuns.Protocolo
                     maquina = new FuncaoMaquinaEstado(AguardaDLE);
                     // The DLE is stored here and the state moves to AguardaDLE. A following DLE
                     // only returns to AguardaETX, which leaves one DLE per doubled pair.
-                    _msgRecebida.Add((byte)HelperProtocolo.CONSTANTES.DLE);
+                    _msgRecebida.Add(HelperProtocolo.CONSTANTES.DLE);
                 }
                 else
                 {
