@@ -28,10 +28,10 @@ namespace cloud.zalvivik.MGV.Shared.TO
         public const int VALOR_PADRAO = 56;
 
         [JsonProperty("textoGenerico")]
-        public int TextoGenerico { get; set; } = (int)VALOR_PADRAO;
+        public int TextoGenerico { get; set; } = VALOR_PADRAO;
 
         [JsonProperty("informacaoExtra")]
-        public int InformacaoExtra { get; set; } = (int)VALOR_PADRAO;
+        public int InformacaoExtra { get; set; } = VALOR_PADRAO;
 
         [JsonProperty("campoExtra1")]
         public int CampoExtra1 { get; set; } = VALOR_PADRAO;
