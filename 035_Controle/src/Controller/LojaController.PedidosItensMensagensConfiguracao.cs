@@ -310,7 +310,7 @@ namespace Controle.Controller
                     // Only the first value of the returned tuple is used, as the scale's load
                     // number.
                     int nCarga = balancaNegocio.SelecionaNumeroCargaProgramaPorBalancaTabelaSupervisao(e.Balanca, true).Item1;
-                    BalancaTO balancaTO = (BalancaTO)balancaNegocio.SelecionaPorCodigo(e.Balanca);
+                    BalancaTO balancaTO = balancaNegocio.SelecionaPorCodigo(e.Balanca);
 
                     // For an unknown scale no output is set at all.
                     if (balancaTO != null)
@@ -509,7 +509,7 @@ namespace Controle.Controller
 
                 using (ParametroBalancaNegocio parametroBalNegocio = new ParametroBalancaNegocio(CodigoLojaInt))
                 {
-                    ParametroBalancaTO parametroBal = (ParametroBalancaTO)parametroBalNegocio.SelecionaPorCodigo(codigoBal);
+                    ParametroBalancaTO parametroBal = parametroBalNegocio.SelecionaPorCodigo(codigoBal);
 
                     // Per-parameter barcode fields are used only when both the security policy and
                     // the scale parameter allow it. Otherwise the store-wide setting applies. The

@@ -71,7 +71,7 @@ namespace Controle.Controller
 
                                 // When Localiza finds no record, no state is set and nothing is
                                 // saved. The load number written above still stands.
-                                if (((Cadastro)balancaNegocio).Localiza(((BalancaPrixRedeFast)(sender)).Codigo, null))
+                                if (balancaNegocio.Localiza(((BalancaPrixRedeFast)(sender)).Codigo, null))
                                 {
                                     // The load is OK only when the program's counter equals the
                                     // scale's counter. Any mismatch, in either direction, marks
@@ -85,7 +85,7 @@ namespace Controle.Controller
                                         balancaNegocio.EstadoUltimaCom = EstadoBalancaControleEnum.IntegridadeCargaComPendencia;
                                     }
 
-                                    ((Cadastro)balancaNegocio).Salva();
+                                    balancaNegocio.Salva();
                                 }
 
                             }

@@ -397,7 +397,7 @@ namespace Controle.Controller
                                             // therefore count as a duplicate, and the store code
                                             // shows up twice in the list.
                                             if (hashBalancasPorIP.ContainsKey(balanca.EnderecoIP))
-                                                (hashBalancasPorIP[balanca.EnderecoIP] as List<LojaTO>).Add(loja);
+                                                hashBalancasPorIP[balanca.EnderecoIP].Add(loja);
                                             else
                                             {
                                                 var listaLojas2 = new List<LojaTO>();
