@@ -25,7 +25,7 @@ namespace priralix.iot.cloud.prix.core.Messages
 
         public override IDadosMessageIoT ConstroiObjetoDados()
         {
-            return (IDadosMessageIoT)new MessagesData.DadosMessageRetornoOperacaoTotem_V0();
+            return new MessagesData.DadosMessageRetornoOperacaoTotem_V0();
         }
     }
 }
