@@ -253,7 +253,7 @@ namespace Alnolor.MGV7.Comunicacao.Balancas
                 // Multiplying before dividing keeps progress rising even with more than 100
                 // commands; with 3 commands this gives 33, 66, 100.
                 var porcentagem = (100 * linhaAtual) / listaComando.Count;
-                MarcaEstadoBalanca(Tentativa, (int)porcentagem, EstadoComunicacaoBalancaEnum.Enviando);
+                MarcaEstadoBalanca(Tentativa, porcentagem, EstadoComunicacaoBalancaEnum.Enviando);
 
                 // Pause between commands, using the command's own delay or two seconds by default.
                 if (item.DelayEnvio > 0)
