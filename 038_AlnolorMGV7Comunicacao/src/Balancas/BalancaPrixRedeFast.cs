@@ -944,7 +944,7 @@ namespace Alnolor.MGV7.Comunicacao.Balancas
                         // FalhaCKS, and the block is asked for again.
                         if (!_dadosFast.ValidaBCCNaRecepcaoAcumulados || VerificaValidadeBCC(valores, estruturaRXByteMGV.Bcc, valores.Length))
                         {
-                            _retornoRedeFastRx = ReceberItensAcumulados(estruturaRXByteMGV.Itens, (int)estruturaRXByteMGV.QuantidadeItens);
+                            _retornoRedeFastRx = ReceberItensAcumulados(estruturaRXByteMGV.Itens, estruturaRXByteMGV.QuantidadeItens);
                         }
                         else
                         {
@@ -1198,7 +1198,7 @@ namespace Alnolor.MGV7.Comunicacao.Balancas
                 //Auxilia no cálculo do tempo decorrido frente ao último status da balança.
                 _tickHoraInicioGeracaoAcumulados = DateTime.Now.Ticks;
                 // Responde para aplicação
-                MarcaEstadoBalanca(acumuladosTemp, (int)Percent, EstadoComunicacaoBalancaEnum.Recebimento_Acumulado);
+                MarcaEstadoBalanca(acumuladosTemp, Percent, EstadoComunicacaoBalancaEnum.Recebimento_Acumulado);
 
                 EstruturasRedeFast.ContadorHora TmpData = noStruc.Hoje[indx];
                 // Index 0 to 23 is the hour of the day. The Hoje counters are dated today and the
@@ -1227,7 +1227,7 @@ namespace Alnolor.MGV7.Comunicacao.Balancas
                 //Auxilia no cálculo do tempo decorrido frente ao último status da balança.
                 _tickHoraInicioGeracaoAcumulados = DateTime.Now.Ticks;
                 // Responde para aplicação
-                MarcaEstadoBalanca(acumuladosTemp, (int)Percent, EstadoComunicacaoBalancaEnum.Recebimento_Acumulado);
+                MarcaEstadoBalanca(acumuladosTemp, Percent, EstadoComunicacaoBalancaEnum.Recebimento_Acumulado);
 
                 bufferTmp = ObtemValorDoBinario(noStruc.Hoje[indx].Valor);
                 tamTotal += BitConverter.ToInt16(bufferTmp, 0);
