@@ -179,7 +179,7 @@ public class ProtocoloGerenciadorRede : Protocolo
             bytesMsgRec = 0;
             // Clearing here, not after a frame completes, keeps the last message readable until
             // the next frame's address byte arrives.
-            Array.Clear((Array)msgRec, 0, msgRec.Length);
+            Array.Clear(msgRec, 0, msgRec.Length);
             maquina = new FuncaoMaquinaEstado(ReadData);
             escapePending = false;
         }
@@ -257,7 +257,7 @@ public class ProtocoloGerenciadorRede : Protocolo
             else if (bytesMsgRec > 0)
                 responseCode = (byte)21;
             if (stateChanged != null)
-                stateChanged((object)this, new EventArgs());
+                stateChanged(this, new EventArgs());
             maquina = new FuncaoMaquinaEstado(WaitForStart);
         }
         catch
