@@ -62,7 +62,7 @@ namespace Alnolor.MGV7.Comunicacao.RedeFast
 
                 // The PLU is right-aligned in six digits, for example "42" becomes "000042". A
                 // code longer than six characters is not shortened here.
-                buffer = Metodos.ConvertStringToByteList(((AbstractTO)itemTO).Codigo.Trim().PadLeft(6, '0'));
+                buffer = Metodos.ConvertStringToByteList(itemTO.Codigo.Trim().PadLeft(6, '0'));
                 ScaleUtilities.CopyBytes(&item.pluRedeFast.Valor, buffer, 6);
 
                 // The description is split across two 25-byte fields. The first 25 bytes go to
@@ -251,7 +251,7 @@ namespace Alnolor.MGV7.Comunicacao.RedeFast
                 Metodos.ByteArrayToStructure(itemBuffer, ref itemObj);
                 item = (RedeFastItemTOCOMDESCRITIVO50)itemObj;
 
-                buffer = Metodos.ConvertStringToByteList(((AbstractTO)itemTO).Codigo.Trim().PadLeft(6, '0'));
+                buffer = Metodos.ConvertStringToByteList(itemTO.Codigo.Trim().PadLeft(6, '0'));
                 ScaleUtilities.CopyBytes(&item.pluRedeFast.Valor, buffer, 6);
 
                 descricao = Metodos.ConvertStringToByteList(Funcoes.RemoverAcentos(itemTO.DescricaoParaComunicacao, TipoRemocaoAcentuacao));
@@ -425,7 +425,7 @@ namespace Alnolor.MGV7.Comunicacao.RedeFast
                 Metodos.ByteArrayToStructure(itemBuffer, ref itemObj);
                 item = (RedeFastItemTOCOMMIDIA)itemObj;
 
-                buffer = Metodos.ConvertStringToByteList(((AbstractTO)itemTO).Codigo.Trim().PadLeft(6, '0'));
+                buffer = Metodos.ConvertStringToByteList(itemTO.Codigo.Trim().PadLeft(6, '0'));
                 ScaleUtilities.CopyBytes(&item.pluRedeFast.Valor, buffer, 6);                
 
                 item.departamento = (byte)itemTO.CodDepartamento;
@@ -599,7 +599,7 @@ namespace Alnolor.MGV7.Comunicacao.RedeFast
                     {
                         // The percentage is scaled by 100 and truncated, so 12.5 becomes 1250
                         // before padding.
-                        if (Convert.ToInt32(((AbstractTO)percentualGlaciamento).Codigo) == itemTO.CodGlaciamento)
+                        if (Convert.ToInt32(percentualGlaciamento.Codigo) == itemTO.CodGlaciamento)
                             codigoBarras = string.Format(Resources.PadCorpoItem_4d, (Int32)(percentualGlaciamento.Percentual * 100));
                     }
 
@@ -654,7 +654,7 @@ namespace Alnolor.MGV7.Comunicacao.RedeFast
                 Metodos.ByteArrayToStructure(precoBuffer, ref precoObj);
                 precoFrame = (RedeFastPrecoTO)precoObj;
                 
-                var pluBytes = Metodos.ConvertStringToByteList(((AbstractTO)itemTO).Codigo.Trim().PadLeft(6, '0'));
+                var pluBytes = Metodos.ConvertStringToByteList(itemTO.Codigo.Trim().PadLeft(6, '0'));
                 ScaleUtilities.CopyBytes(&precoFrame.pluRedeFast.Valor, pluBytes, 6);
                 
                 // The same EAN-13 price policy as the full records applies, so a price update

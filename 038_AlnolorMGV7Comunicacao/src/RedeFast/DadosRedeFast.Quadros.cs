@@ -43,7 +43,7 @@ namespace Alnolor.MGV7.Comunicacao.RedeFast
                 Metodos.ByteArrayToStructure(itemBuffer, ref itemObj);
                 item = (Estruturas.BUFFER_ITEM)itemObj;
 
-                byte[] buffer = Metodos.ConvertStringToByteList(((AbstractTO)itemTO).Codigo.Trim().PadLeft(6, '0'));
+                byte[] buffer = Metodos.ConvertStringToByteList(itemTO.Codigo.Trim().PadLeft(6, '0'));
                 ScaleUtilities.CopyBytes(&item.CodigoDoItem.FixedElementField, buffer, 6);
 
                 byte[] descricao = Metodos.ConvertStringToByteList(Funcoes.RemoverAcentos(itemTO.DescricaoParaComunicacao, TipoRemocaoAcentuacao));
@@ -98,7 +98,7 @@ namespace Alnolor.MGV7.Comunicacao.RedeFast
 
             foreach (TaraTO tara in TarasBalanca)
             {
-                int posicao = Convert.ToInt32(((AbstractTO)tara).Codigo) - 1;
+                int posicao = Convert.ToInt32(tara.Codigo) - 1;
                 if (posicao < 0 || posicao >= quantidade)
                     continue;
                 byte[] valor = Metodos.ConvertStringToByteList(string.Format(CONSTANTES.FORMATO_6B, (int)(tara.Tara * 1000)));
