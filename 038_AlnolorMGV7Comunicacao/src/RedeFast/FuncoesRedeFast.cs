@@ -236,7 +236,7 @@ namespace Alnolor.MGV7.Comunicacao.RedeFast
                 // The 512-byte block taken is the one just before the trailing CRC bytes. For a
                 // 10000-byte file it starts at 10000 - 512 - 4 = 9484 and covers bytes 9484 to
                 // 9995, leaving the last 4 bytes out.
-                Buffer.BlockCopy(dadosArquivo, (int)(dadosArquivo.Length - blocoFirmwareValidar.Length - NUM_BYTES_CRC), blocoFirmwareValidar, 0, (int)blocoFirmwareValidar.Length);
+                Buffer.BlockCopy(dadosArquivo, (dadosArquivo.Length - blocoFirmwareValidar.Length - NUM_BYTES_CRC), blocoFirmwareValidar, 0, blocoFirmwareValidar.Length);
 
                 String MEnsagemValidaFirmware = String.Empty;
 
