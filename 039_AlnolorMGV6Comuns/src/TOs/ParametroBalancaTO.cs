@@ -512,9 +512,7 @@ namespace Alnolor.MGV6.Comuns.TOs
         [IgnoreDataMember]
         public TempoVisualizacaoDisplayEnum TempoVisualizacaoPreco
         {
-            // The cast is redundant because the field already has the enum type; the getter
-            // returns the stored value unchanged.
-            get { return (TempoVisualizacaoDisplayEnum)FTempoVisualizacaoPreco; }
+            get { return FTempoVisualizacaoPreco; }
             set { FTempoVisualizacaoPreco = value; }
         }
 
@@ -536,7 +534,7 @@ namespace Alnolor.MGV6.Comuns.TOs
         [IgnoreDataMember]
         public TempoVisualizacaoDisplayEnum TempoVisualizacaoDescritivo
         {
-            get { return (TempoVisualizacaoDisplayEnum)FTempoVisualizacaoDescritivo; }
+            get { return FTempoVisualizacaoDescritivo; }
             set { FTempoVisualizacaoDescritivo = value; }
         }
 
@@ -589,7 +587,7 @@ namespace Alnolor.MGV6.Comuns.TOs
         [IgnoreDataMember]
         public TipoControleSupervisaoEnum ControleSupervisao
         {
-            get { return (TipoControleSupervisaoEnum)FControleSupervisao; }
+            get { return FControleSupervisao; }
             set { FControleSupervisao = value; }
         }
 
