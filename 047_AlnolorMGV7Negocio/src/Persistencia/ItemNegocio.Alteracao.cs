@@ -75,100 +75,100 @@ namespace Alnolor.MGV7.Negocio.Persistencia
       if (this.TabelaRegistrosEmLote == null)
         return;
       DataRow row = this.TabelaRegistrosEmLote.NewRow();
-      row["ITN_CODIGO"] = (object) this.Codigo;
-      row["ITN_TIPO"] = (object) this.TipoVenda;
-      row["ITN_PRECO"] = (object) this.Preco;
-      row["ITN_PROMOCAO"] = (object) this.PrecoPromocional;
-      row["ITN_PRECO_3"] = (object) this.Preco3;
-      row["DPT_CODIGO"] = (object) this.CodDepartamento;
-      row["ITN_DESCRITIVO"] = (object) this.Descricao;
-      row["ITN_DESCRITIVO_EXTRA"] = (object) this.DescricaoExtra;
-      row["ITN_DATA"] = (object) this.Data;
-      row["ITN_VALIDADE_BALANCA"] = (object) this.AtivaValidadeBalanca;
-      row["ITN_VALIDADE"] = (object) this.DiasValidade;
-      row["ITN_IMP_EMBALAGEM"] = (object) this.AtivaImprDataEmbalagem;
-      row["ITN_IMP_VALIDADE"] = (object) this.AtivaImprDataValidade;
-      row["ITN_EAN"] = (object) this.CodEAN;
-      row["ITN_VS_PRECO_IU"] = (object) this.IndicadorUso;
-      row["ITN_CODIGO_ESPECIAL"] = (object) this.CodEspecial;
+      row["ITN_CODIGO"] = this.Codigo;
+      row["ITN_TIPO"] = this.TipoVenda;
+      row["ITN_PRECO"] = this.Preco;
+      row["ITN_PROMOCAO"] = this.PrecoPromocional;
+      row["ITN_PRECO_3"] = this.Preco3;
+      row["DPT_CODIGO"] = this.CodDepartamento;
+      row["ITN_DESCRITIVO"] = this.Descricao;
+      row["ITN_DESCRITIVO_EXTRA"] = this.DescricaoExtra;
+      row["ITN_DATA"] = this.Data;
+      row["ITN_VALIDADE_BALANCA"] = this.AtivaValidadeBalanca;
+      row["ITN_VALIDADE"] = this.DiasValidade;
+      row["ITN_IMP_EMBALAGEM"] = this.AtivaImprDataEmbalagem;
+      row["ITN_IMP_VALIDADE"] = this.AtivaImprDataValidade;
+      row["ITN_EAN"] = this.CodEAN;
+      row["ITN_VS_PRECO_IU"] = this.IndicadorUso;
+      row["ITN_CODIGO_ESPECIAL"] = this.CodEspecial;
       // Lote is formatted only when it has text. A null lote is written as DBNull.
       string s = this.Lote;
       if (!string.IsNullOrEmpty(s))
         s = ItemTO.FormataLote(s);
-      row["ITN_LOTE"] = (object) Metodos.NullAsDBNull((object) s);
-      row["IET_CODIGO"] = (object) Metodos.NullAsDBNull((object) this.CodInfoExtra);
+      row["ITN_LOTE"] = Metodos.NullAsDBNull(s);
+      row["IET_CODIGO"] = Metodos.NullAsDBNull(this.CodInfoExtra);
       // Each Utiliza flag is overwritten from whether its code has a value. For example, CodTara =
       // null gives UtilizaTara = false and TAR_CODIGO = DBNull. The flags are assigned before
       // being copied into the ITN_UTILIZA_* columns below, so the row and the object always agree.
       this.UtilizaInfoExtra = this.CodInfoExtra.HasValue;
-      row["IMG_CODIGO"] = (object) Metodos.NullAsDBNull((object) this.CodImagem);
+      row["IMG_CODIGO"] = Metodos.NullAsDBNull(this.CodImagem);
       this.UtilizaImagem = this.CodImagem.HasValue;
-      row["TAR_CODIGO"] = (object) Metodos.NullAsDBNull((object) this.CodTara);
+      row["TAR_CODIGO"] = Metodos.NullAsDBNull(this.CodTara);
       this.UtilizaTara = this.CodTara.HasValue;
-      row["FRN_CODIGO"] = (object) Metodos.NullAsDBNull((object) this.CodFornecedor);
+      row["FRN_CODIGO"] = Metodos.NullAsDBNull(this.CodFornecedor);
       this.UtilizaFornecedor = this.CodFornecedor.HasValue;
-      row["SOM_CODIGO"] = (object) Metodos.NullAsDBNull((object) this.CodSom);
+      row["SOM_CODIGO"] = Metodos.NullAsDBNull(this.CodSom);
       this.UtilizaSom = this.CodSom.HasValue;
-      row["FRC_CODIGO"] = (object) Metodos.NullAsDBNull((object) this.CodFracionador);
+      row["FRC_CODIGO"] = Metodos.NullAsDBNull(this.CodFracionador);
       this.UtilizaFracionador = this.CodFracionador.HasValue;
-      row["CNS_CODIGO"] = (object) Metodos.NullAsDBNull((object) this.CodConservacao);
+      row["CNS_CODIGO"] = Metodos.NullAsDBNull(this.CodConservacao);
       this.UtilizaConservacao = this.CodConservacao.HasValue;
-      row["CE1_CODIGO"] = (object) Metodos.NullAsDBNull((object) this.CodCampoExtra1);
+      row["CE1_CODIGO"] = Metodos.NullAsDBNull(this.CodCampoExtra1);
       this.UtilizaCampoExtra1 = this.CodCampoExtra1.HasValue;
-      row["CE2_CODIGO"] = (object) Metodos.NullAsDBNull((object) this.CodCampoExtra2);
+      row["CE2_CODIGO"] = Metodos.NullAsDBNull(this.CodCampoExtra2);
       this.UtilizaCampoExtra2 = this.CodCampoExtra2.HasValue;
-      row["IN_CODIGO"] = (object) Metodos.NullAsDBNull((object) this.CodInfoNutricional);
+      row["IN_CODIGO"] = Metodos.NullAsDBNull(this.CodInfoNutricional);
       this.UtilizaInfoNutricional = this.CodInfoNutricional.HasValue;
-      row["PGL_CODIGO"] = (object) Metodos.NullAsDBNull((object) this.CodGlaciamento);
+      row["PGL_CODIGO"] = Metodos.NullAsDBNull(this.CodGlaciamento);
       this.UtilizaGlaciamento = this.CodGlaciamento.HasValue;
-      row["MID_CODIGO"] = (object) Metodos.NullAsDBNull((object) this.CodMidia);
+      row["MID_CODIGO"] = Metodos.NullAsDBNull(this.CodMidia);
       this.UtilizaMidia = this.CodMidia.HasValue;
-      row["CE3_CODIGO"] = (object) Metodos.NullAsDBNull((object) this.CodCampoExtra3);
+      row["CE3_CODIGO"] = Metodos.NullAsDBNull(this.CodCampoExtra3);
       this.UtilizaCampoExtra3 = this.CodCampoExtra3.HasValue;
-      row["CE4_CODIGO"] = (object) Metodos.NullAsDBNull((object) this.CodCampoExtra4);
+      row["CE4_CODIGO"] = Metodos.NullAsDBNull(this.CodCampoExtra4);
       this.UtilizaCampoExtra4 = this.CodCampoExtra4.HasValue;
-      row["ITN_UTILIZA_IET_CODIGO"] = (object) this.UtilizaInfoExtra;
-      row["ITN_UTILIZA_IMG_CODIGO"] = (object) this.UtilizaImagem;
-      row["ITN_UTILIZA_TAR_CODIGO"] = (object) this.UtilizaTara;
-      row["ITN_UTILIZA_FRN_CODIGO"] = (object) this.UtilizaFornecedor;
-      row["ITN_UTILIZA_SOM_CODIGO"] = (object) this.UtilizaSom;
-      row["ITN_UTILIZA_FRC_CODIGO"] = (object) this.UtilizaFracionador;
-      row["ITN_UTILIZA_CNS_CODIGO"] = (object) this.UtilizaConservacao;
-      row["ITN_UTILIZA_CE1_CODIGO"] = (object) this.UtilizaCampoExtra1;
-      row["ITN_UTILIZA_CE2_CODIGO"] = (object) this.UtilizaCampoExtra2;
-      row["ITN_UTILIZA_IN_CODIGO"] = (object) this.UtilizaInfoNutricional;
-      row["ITN_UTILIZA_PGL_CODIGO"] = (object) this.UtilizaGlaciamento;
-      row["ITN_UTILIZA_MID_CODIGO"] = (object) this.UtilizaMidia;
-      row["ITN_UTILIZA_CE3_CODIGO"] = (object) this.UtilizaCampoExtra3;
-      row["ITN_UTILIZA_CE4_CODIGO"] = (object) this.UtilizaCampoExtra4;
-      row["ITN_ATIVO"] = (object) this.Ativo;
-      row["ITN_SOLICITA_FORN_BAL"] = (object) this.SolicitaFornecedorNaBalanca;
-      row["ITN_SOLICITA_TARA_OPERACAO"] = (object) this.FSolicitaTaraOpereracao;
-      row["ITN_INFO_PLU"] = (object) Metodos.NullAsDBNull((object) this.InfoPlu1);
-      row["ITN_INFO_PLU2"] = (object) Metodos.NullAsDBNull((object) this.InfoPlu2);
-      row["ITN_INDUSTRIALIZADO"] = (object) this.ItemIndustrializado;
+      row["ITN_UTILIZA_IET_CODIGO"] = this.UtilizaInfoExtra;
+      row["ITN_UTILIZA_IMG_CODIGO"] = this.UtilizaImagem;
+      row["ITN_UTILIZA_TAR_CODIGO"] = this.UtilizaTara;
+      row["ITN_UTILIZA_FRN_CODIGO"] = this.UtilizaFornecedor;
+      row["ITN_UTILIZA_SOM_CODIGO"] = this.UtilizaSom;
+      row["ITN_UTILIZA_FRC_CODIGO"] = this.UtilizaFracionador;
+      row["ITN_UTILIZA_CNS_CODIGO"] = this.UtilizaConservacao;
+      row["ITN_UTILIZA_CE1_CODIGO"] = this.UtilizaCampoExtra1;
+      row["ITN_UTILIZA_CE2_CODIGO"] = this.UtilizaCampoExtra2;
+      row["ITN_UTILIZA_IN_CODIGO"] = this.UtilizaInfoNutricional;
+      row["ITN_UTILIZA_PGL_CODIGO"] = this.UtilizaGlaciamento;
+      row["ITN_UTILIZA_MID_CODIGO"] = this.UtilizaMidia;
+      row["ITN_UTILIZA_CE3_CODIGO"] = this.UtilizaCampoExtra3;
+      row["ITN_UTILIZA_CE4_CODIGO"] = this.UtilizaCampoExtra4;
+      row["ITN_ATIVO"] = this.Ativo;
+      row["ITN_SOLICITA_FORN_BAL"] = this.SolicitaFornecedorNaBalanca;
+      row["ITN_SOLICITA_TARA_OPERACAO"] = this.FSolicitaTaraOpereracao;
+      row["ITN_INFO_PLU"] = Metodos.NullAsDBNull(this.InfoPlu1);
+      row["ITN_INFO_PLU2"] = Metodos.NullAsDBNull(this.InfoPlu2);
+      row["ITN_INDUSTRIALIZADO"] = this.ItemIndustrializado;
       this.TabelaRegistrosEmLote.Rows.Add(row);
       // The three link loops below rely on their buffer tables having loaded above. The lists
       // themselves are iterated without a null check.
       foreach (DeptosItemTO departo in this.FListaDeptosAssociados)
       {
         DataRow linhaDepto = this._TabelaDeptosItemRegistroEmLote.NewRow();
-        linhaDepto["DPT_CODIGO"] = (object) departo.CodigoDepto;
-        linhaDepto["ITN_CODIGO"] = (object) departo.CodigoItem;
+        linhaDepto["DPT_CODIGO"] = departo.CodigoDepto;
+        linhaDepto["ITN_CODIGO"] = departo.CodigoItem;
         this.TabelaDeptosItemRegistroEmLote.Rows.Add(linhaDepto);
       }
       foreach (FornecedorItemTO fornecedor in this.FListaFornecedoresAssociados)
       {
         DataRow linhaFornecedor = this._TabelaFornecedoresItemRegistroEmLote.NewRow();
-        linhaFornecedor["FRN_CODIGO"] = (object) fornecedor.CodigoDoFornecedor;
-        linhaFornecedor["ITN_CODIGO"] = (object) fornecedor.CodigoItem;
+        linhaFornecedor["FRN_CODIGO"] = fornecedor.CodigoDoFornecedor;
+        linhaFornecedor["ITN_CODIGO"] = fornecedor.CodigoItem;
         this.TabelaFornecedoresItemRegistroEmLote.Rows.Add(linhaFornecedor);
       }
       foreach (TaraItemTO itemTo in this.FListaTarasAssociadas)
       {
         DataRow linhaTara = this._TabelaTarasItemRegistroEmLote.NewRow();
-        linhaTara["TAR_CODIGO"] = (object) itemTo.CodigoDaTara;
-        linhaTara["ITN_CODIGO"] = (object) itemTo.CodigoItem;
+        linhaTara["TAR_CODIGO"] = itemTo.CodigoDaTara;
+        linhaTara["ITN_CODIGO"] = itemTo.CodigoItem;
         this.TabelaTarasItemRegistroEmLote.Rows.Add(linhaTara);
       }
       // Only the disabled-scale list may be null or empty. In that case the method ends here with
@@ -178,8 +178,8 @@ namespace Alnolor.MGV7.Negocio.Persistencia
       foreach (BalancaItemDesativadoTO itemDesativadoTo in this.FlistaBalancasDesativadas)
       {
         DataRow linhaBalancaDesativada = this._TabelaBalancaItemDesativadoItemRegistroEmLote.NewRow();
-        linhaBalancaDesativada["BAL_CODIGO"] = (object) itemDesativadoTo.CodigoDaBalanca;
-        linhaBalancaDesativada["ITN_CODIGO"] = (object) itemDesativadoTo.CodigoItem;
+        linhaBalancaDesativada["BAL_CODIGO"] = itemDesativadoTo.CodigoDaBalanca;
+        linhaBalancaDesativada["ITN_CODIGO"] = itemDesativadoTo.CodigoItem;
         this._TabelaBalancaItemDesativadoItemRegistroEmLote.Rows.Add(linhaBalancaDesativada);
       }
     }
@@ -210,17 +210,17 @@ namespace Alnolor.MGV7.Negocio.Persistencia
           if (this.AlterouSomenteDepartamentos)
           {
             this.AlteraComMudancaDept();
-            stringBuilder.AppendFormat(TraducaoAlnolor.TraduzTagCache(8095, ""), (object) this.Codigo, (object) this.NumeroUnidadeNegocio);
+            stringBuilder.AppendFormat(TraducaoAlnolor.TraduzTagCache(8095, ""), this.Codigo, this.NumeroUnidadeNegocio);
           }
           else if (this.AlterouSomenteDeptEPrecos)
           {
             this.AlteraComMudancaDeptEPreco();
-            stringBuilder.AppendFormat(TraducaoAlnolor.TraduzTagCache(8096, ""), (object) this.Codigo, (object) this.NumeroUnidadeNegocio);
+            stringBuilder.AppendFormat(TraducaoAlnolor.TraduzTagCache(8096, ""), this.Codigo, this.NumeroUnidadeNegocio);
           }
           else if (this.AlterouDeptOutrasInform)
           {
             this.AlteraComMudancaDeptOutrasInf();
-            stringBuilder.AppendFormat(TraducaoAlnolor.TraduzTagCache(8097, ""), (object) this.Codigo, (object) this.NumeroUnidadeNegocio);
+            stringBuilder.AppendFormat(TraducaoAlnolor.TraduzTagCache(8097, ""), this.Codigo, this.NumeroUnidadeNegocio);
           }
           // The new department becomes the baseline, so a second save without edits does not take
           // this branch again.
@@ -234,22 +234,22 @@ namespace Alnolor.MGV7.Negocio.Persistencia
           base.Atualiza();
           this.AlteraSemMudancaDept();
           if (alterou)
-            stringBuilder = stringBuilder.AppendFormat(TraducaoAlnolor.TraduzTagCache(8098, ""), (object) this.Codigo, (object) this.Descricao, (object) this.NumeroUnidadeNegocio);
+            stringBuilder = stringBuilder.AppendFormat(TraducaoAlnolor.TraduzTagCache(8098, ""), this.Codigo, this.Descricao, this.NumeroUnidadeNegocio);
         }
         // Keys 1, 2 and 3 must exist in the legend dictionary. A missing key throws inside the try
         // block and rolls the whole save back.
         if (this.FAlterouPreco)
-          stringBuilder.AppendFormat(TraducaoAlnolor.TraduzTagCache(123008, ""), (object) dicionarioLegendasCached[1], (object) this.PrecoAntigo, (object) this.Preco);
+          stringBuilder.AppendFormat(TraducaoAlnolor.TraduzTagCache(123008, ""), dicionarioLegendasCached[1], this.PrecoAntigo, this.Preco);
         if (this.FAlterouPrecoPromocional)
-          stringBuilder.AppendFormat(TraducaoAlnolor.TraduzTagCache(123008, ""), (object) dicionarioLegendasCached[2], (object) this.PrecoPromocionalAntigo, (object) this.PrecoPromocional);
+          stringBuilder.AppendFormat(TraducaoAlnolor.TraduzTagCache(123008, ""), dicionarioLegendasCached[2], this.PrecoPromocionalAntigo, this.PrecoPromocional);
         if (this.FAlterouPreco3)
-          stringBuilder.AppendFormat(TraducaoAlnolor.TraduzTagCache(123008, ""), (object) dicionarioLegendasCached[3], (object) this.Preco3Antigo, (object) this.Preco3);
+          stringBuilder.AppendFormat(TraducaoAlnolor.TraduzTagCache(123008, ""), dicionarioLegendasCached[3], this.Preco3Antigo, this.Preco3);
         if (this.alterouDiasValidade)
-          stringBuilder.AppendFormat(TraducaoAlnolor.TraduzTagCache(2002226, ""), (object) this.diasValidadeAntigo, (object) this.DiasValidade);
+          stringBuilder.AppendFormat(TraducaoAlnolor.TraduzTagCache(2002226, ""), this.diasValidadeAntigo, this.DiasValidade);
         if (this.alterouFlagUtilizaValidade)
-          stringBuilder.AppendFormat(TraducaoAlnolor.TraduzTagCache(2002228, ""), (object) this.flagUtilizaValidadeAntigo, (object) this.AtivaImprDataValidade);
+          stringBuilder.AppendFormat(TraducaoAlnolor.TraduzTagCache(2002228, ""), this.flagUtilizaValidadeAntigo, this.AtivaImprDataValidade);
         if (this.FAlterouItemIndustrializado)
-          stringBuilder.AppendFormat(TraducaoAlnolor.TraduzTagCache(2002785, ""), (object) this.Codigo, (object) ItemIndustrializadoAntigo, (object) ItemIndustrializado);
+          stringBuilder.AppendFormat(TraducaoAlnolor.TraduzTagCache(2002785, ""), this.Codigo, ItemIndustrializadoAntigo, ItemIndustrializado);
         // The lists are rebuilt before saving. Duplicate departments are removed before
         // SalvaListaDeptosItem receives the list.
         this.PreencheListaDepartamento();
