@@ -52,12 +52,12 @@ namespace Alnolor.MGV7.Negocio.Persistencia
             // array does not matter.
             return new SqlParameter[] 
 			{
-				new SqlParameter(TabelaBase.GetParametro((string) "FAR_CODIGO"), ((AbstractTO)Entidade).Codigo),
-				new SqlParameter(TabelaBase.GetParametro((string) "FAR_FAMILIA_PRODUTO"), (object) Entidade.FamiliaProduto),
-                new SqlParameter(TabelaBase.GetParametro((string) "FAR_NUM_REGISTRO"), (object) Entidade.NumeroRegistro),
-				new SqlParameter(TabelaBase.GetParametro((string) "FAR_IMPRIME_ROTULO"), (object) Entidade.ImprimeRotulo),
-				new SqlParameter(TabelaBase.GetParametro((string) "FAR_DATA"), (object) Entidade.DataAtualizacao),
-				new SqlParameter(TabelaBase.GetParametro((string) "FAR_LINHA2"),  Metodos.NullAsDBNull((object) Entidade.Linha2)),
+				new SqlParameter(TabelaBase.GetParametro("FAR_CODIGO"), ((AbstractTO)Entidade).Codigo),
+				new SqlParameter(TabelaBase.GetParametro("FAR_FAMILIA_PRODUTO"), Entidade.FamiliaProduto),
+                new SqlParameter(TabelaBase.GetParametro("FAR_NUM_REGISTRO"), Entidade.NumeroRegistro),
+				new SqlParameter(TabelaBase.GetParametro("FAR_IMPRIME_ROTULO"), Entidade.ImprimeRotulo),
+				new SqlParameter(TabelaBase.GetParametro("FAR_DATA"), Entidade.DataAtualizacao),
+				new SqlParameter(TabelaBase.GetParametro("FAR_LINHA2"),  Metodos.NullAsDBNull(Entidade.Linha2)),
 			};
         }
 
@@ -135,7 +135,7 @@ namespace Alnolor.MGV7.Negocio.Persistencia
             FamiliaRegistroTO to = null;
             SqlParameter[] param = new SqlParameter[] 
 			{
-				new SqlParameter("FAR_CODIGO", (object) codigo)
+				new SqlParameter("FAR_CODIGO", codigo)
 			};
 
             // The parameter is named by the bare column name, with no GetParametro prefix as
