@@ -241,9 +241,7 @@ namespace Alnolor.MGV7.Negocio.Persistencia
 
             SqlParameter[] parms = new SqlParameter[1];
             
-            // Cast to object so the constructor that takes a value is used instead of the overload
-            // that takes a SqlDbType.
-            parms[0] = new SqlParameter(TabelaBase.GetParametro("ITN_CODIGO"), (object) codigoItem);
+            parms[0] = new SqlParameter(TabelaBase.GetParametro("ITN_CODIGO"), codigoItem);
 
             using (DataSet dbTransfere = Seleciona(aux, parms))
             {
@@ -275,7 +273,7 @@ namespace Alnolor.MGV7.Negocio.Persistencia
 
             SqlParameter[] parms = new SqlParameter[1];
 
-            parms[0] = new SqlParameter(TabelaBase.GetParametro("FRN_CODIGO"), (object) codigoFornecedor);
+            parms[0] = new SqlParameter(TabelaBase.GetParametro("FRN_CODIGO"), codigoFornecedor);
 
             using (DataSet dbTransfere = Seleciona(aux, parms))
             {
@@ -306,8 +304,8 @@ namespace Alnolor.MGV7.Negocio.Persistencia
 
             SqlParameter[] parms = new SqlParameter[2];
 
-            parms[0] = new SqlParameter(TabelaBase.GetParametro("ITN_CODIGO"), (object) codigoItem);
-            parms[1] = new SqlParameter(TabelaBase.GetParametro("FRN_CODIGO"), (object) codigoFornecedor);
+            parms[0] = new SqlParameter(TabelaBase.GetParametro("ITN_CODIGO"), codigoItem);
+            parms[1] = new SqlParameter(TabelaBase.GetParametro("FRN_CODIGO"), codigoFornecedor);
 
             DataSet dbTransfere = Seleciona(aux, parms);
             // A missing table counts the same as no match.
