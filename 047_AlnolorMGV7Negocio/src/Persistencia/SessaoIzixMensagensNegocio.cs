@@ -72,7 +72,7 @@ namespace Alnolor.MGV7.Negocio.Persistencia
             {
                 SqlParameter[] parametros = new SqlParameter[2];
                 parametros[0] = new SqlParameter("SIC_GUID_CONVERSA", guidConversa);
-                parametros[1] = new SqlParameter("SIM_TIPO_MENSAGEM_IZIX", (object)1);
+                parametros[1] = new SqlParameter("SIM_TIPO_MENSAGEM_IZIX", 1);
 
                 conjDDos = Seleciona("Select * from " + Tabela + " where SIC_GUID_CONVERSA = @SIC_GUID_CONVERSA" +
                                                                    " AND SIM_TIPO_MENSAGEM_IZIX = @SIM_TIPO_MENSAGEM_IZIX", parametros);
