@@ -50,8 +50,8 @@ namespace Alnolor.MGV7.Negocio.Persistencia
 
             SqlParameter[] parametros =
             {
-                new SqlParameter("@NTA_TEXTO", (object)texto ?? string.Empty),
-                new SqlParameter("@NTA_EMISSOR", (object)emissor ?? string.Empty),
+                new SqlParameter("@NTA_TEXTO", texto ?? string.Empty),
+                new SqlParameter("@NTA_EMISSOR", emissor ?? string.Empty),
                 new SqlParameter("@NTA_CRITICIDADE", (int)criticidade),
                 new SqlParameter("@NTA_CATEGORIA", (int)categoria),
                 new SqlParameter("@NTA_DATA", DateTime.Now)
@@ -118,8 +118,8 @@ namespace Alnolor.MGV7.Negocio.Persistencia
         {
             return new[]
             {
-                new SqlParameter("@NTA_TEXTO", (object)NotificacaoAlertaTO.Texto ?? string.Empty),
-                new SqlParameter("@NTA_EMISSOR", (object)NotificacaoAlertaTO.Emissor ?? string.Empty),
+                new SqlParameter("@NTA_TEXTO", NotificacaoAlertaTO.Texto ?? string.Empty),
+                new SqlParameter("@NTA_EMISSOR", NotificacaoAlertaTO.Emissor ?? string.Empty),
                 new SqlParameter("@NTA_CRITICIDADE", (int)NotificacaoAlertaTO.Criticidade),
                 new SqlParameter("@NTA_CATEGORIA", (int)NotificacaoAlertaTO.Categoria),
                 new SqlParameter("@NTA_DATA", NotificacaoAlertaTO.Data)
