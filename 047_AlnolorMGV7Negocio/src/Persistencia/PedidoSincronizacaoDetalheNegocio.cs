@@ -198,7 +198,7 @@ namespace Alnolor.MGV7.Negocio.Persistencia
         {
             List<SqlParameter> parametros = new List<SqlParameter>
             {
-                new SqlParameter("@PSD_MENSAGEM", (object)pedidoSincronizacaoDetalheTO.Mensagem ?? string.Empty),
+                new SqlParameter("@PSD_MENSAGEM", pedidoSincronizacaoDetalheTO.Mensagem ?? string.Empty),
                 new SqlParameter("@PSD_SEQUENCIAL", (object)pedidoSincronizacaoDetalheTO.Codigo ?? DBNull.Value)
             };
             this.ExecutaComando("UPDATE tbPedidoSincronizacaoDetalhe SET PSD_MENSAGEM = @PSD_MENSAGEM WHERE PSD_SEQUENCIAL = @PSD_SEQUENCIAL", parametros);
@@ -208,7 +208,7 @@ namespace Alnolor.MGV7.Negocio.Persistencia
         {
             List<SqlParameter> parametros = new List<SqlParameter>
             {
-                new SqlParameter("@PSD_MENSAGEM", (object)mensagem ?? string.Empty),
+                new SqlParameter("@PSD_MENSAGEM", mensagem ?? string.Empty),
                 new SqlParameter("@PSD_SEQUENCIAL", (object)codigo ?? DBNull.Value)
             };
             this.ExecutaComando("UPDATE tbPedidoSincronizacaoDetalhe SET PSD_MENSAGEM = @PSD_MENSAGEM WHERE PSD_SEQUENCIAL = @PSD_SEQUENCIAL", parametros);
