@@ -320,7 +320,7 @@ namespace Alnolor.MGV7.Negocio.Persistencia
             // CodConfComunicacao. The other five entries still carry this instance's current
             // values. The new parameter is named without the leading "@" used everywhere else in
             // this class.
-            parametros[1] = new SqlParameter("CCO_CODIGO", (object)codigoConfiguracaoComunicacao);
+            parametros[1] = new SqlParameter("CCO_CODIGO", codigoConfiguracaoComunicacao);
             DataSet ds = Seleciona("consultaConfComunicacaoBalancaPorCodigoComunicacao", parametros);
 
             if (ds.Tables.Count > 0 && ds.Tables[0].Rows.Count > 0)
