@@ -1285,7 +1285,7 @@ namespace Alnolor.MGV7.Negocio.Persistencia
             if (itensExistenteList != null && itensExistenteList.Count > 0)
             {
                 // Only the first matching promotion is used.
-                PromocaoInteligenteTO promocaoInteligenteTONoBanco = (PromocaoInteligenteTO)(object)itensExistenteList[0];
+                PromocaoInteligenteTO promocaoInteligenteTONoBanco = (PromocaoInteligenteTO)itensExistenteList[0];
                 return VerificarSeAtualizaOuExcluiPromocao(histPrecoTO, promocaoInteligenteTONoBanco, itemTO);
             }
 
