@@ -124,9 +124,9 @@ namespace Alnolor.MGV6.Negocio.Importacao
 
             int qtdLinha;
             if (dadoMensagem.Length % 60 == 0)
-                qtdLinha = (int)dadoMensagem.Length / 60;
+                qtdLinha = dadoMensagem.Length / 60;
             else
-                qtdLinha = (int)(dadoMensagem.Length / 60) + 1;
+                qtdLinha = (dadoMensagem.Length / 60) + 1;
 
             mensagemTO.ListaMensagemLinha = new List<MensagemLinhaTO>();
             for (int nroDaLinha = 0; nroDaLinha < qtdLinha; nroDaLinha++)
@@ -193,9 +193,9 @@ namespace Alnolor.MGV6.Negocio.Importacao
             // Trailing spaces are trimmed first, so a last block with a blank background color is
             // shorter than 163 and is padded back to full width after counting.
             if (dadoMensagem.Length % 163 == 0)
-                qtdLinha = (int)dadoMensagem.Length / 163;
+                qtdLinha = dadoMensagem.Length / 163;
             else
-                qtdLinha = (int)(dadoMensagem.Length / 163) + 1;
+                qtdLinha = (dadoMensagem.Length / 163) + 1;
             dadoMensagem = dadoMensagem.PadRight(qtdLinha * 163, ' ');
 
             mensagemTO.ListaMensagemLinha = new List<MensagemLinhaTO>();
