@@ -3549,7 +3549,7 @@ namespace Alnolor.MGV6.Negocio.Persistencia
         /// </remarks>
         private void AtualizaTipoDeBalanca(BalancaTO balanca, int tipoCompativel)
         {
-            var parametro = new List<SqlParameter>() { new SqlParameter("@TPB_CODIGO", (int)tipoCompativel), new SqlParameter("@BAL_CODIGO", (string)balanca.Codigo) };
+            var parametro = new List<SqlParameter>() { new SqlParameter("@TPB_CODIGO", tipoCompativel), new SqlParameter("@BAL_CODIGO", balanca.Codigo) };
             this.ExecutaEscalar("atualizaTipoDeBalanca", parametro.ToArray(), false, false);
         }
 
