@@ -835,7 +835,7 @@ namespace Alnolor.Componentes.Logger
             this.btnFiltrarPeriodo.Name = "btnFiltrarPeriodo";
             this.btnFiltrarPeriodo.Size = new Size(75, 24);
             this.btnFiltrarPeriodo.TabIndex = 52;
-            this.btnFiltrarPeriodo.Tag = (object)"TRADUTOR=S;";
+            this.btnFiltrarPeriodo.Tag = "TRADUTOR=S;";
             this.btnFiltrarPeriodo.Text = "Consultar";
             this.btnFiltrarPeriodo.TextImageRelation = TextImageRelation.ImageBeforeText;
             this.btnFiltrarPeriodo.UseVisualStyleBackColor = true;
@@ -846,7 +846,7 @@ namespace Alnolor.Componentes.Logger
             this.btnSair.Name = "btnSair";
             this.btnSair.Size = new Size(75, 24);
             this.btnSair.TabIndex = 51;
-            this.btnSair.Tag = (object)"TRADUTOR=S;";
+            this.btnSair.Tag = "TRADUTOR=S;";
             this.btnSair.Text = "Sair";
             this.btnSair.TextImageRelation = TextImageRelation.ImageBeforeText;
             this.btnSair.UseVisualStyleBackColor = true;
