@@ -896,7 +896,7 @@ namespace Alnolor.Componentes.SQLite
             TipoNVS loNVS = (TipoNVS)tipo.Assembly.CreateInstance(tipo.FullName);
             try
             {
-                retorno = loNVS.RetornaCodigo((int)sequencial);
+                retorno = loNVS.RetornaCodigo(sequencial);
             }
             finally
             {
