@@ -225,7 +225,7 @@ namespace Alnolor.Componentes
 			// after translation.
 			for (int i=0; i < cbo.Items.Count; i++)
 			{
-				cbo.Items[i] = (object) PegaTexto(cbo.Items[i].ToString(),cbo.Items[i].ToString());
+				cbo.Items[i] = PegaTexto(cbo.Items[i].ToString(),cbo.Items[i].ToString());
 			}
 		}
 
@@ -314,7 +314,7 @@ namespace Alnolor.Componentes
 					{
 						if(int.TryParse((column as DataGridViewComboBoxColumn).Items[j].ToString() ,out codigo))
 						{
-							(column as DataGridViewComboBoxColumn).Items[j] = (object) PegaTexto(codigo.ToString(), (column as DataGridViewComboBoxColumn).Items[j].ToString());
+							(column as DataGridViewComboBoxColumn).Items[j] = PegaTexto(codigo.ToString(), (column as DataGridViewComboBoxColumn).Items[j].ToString());
 						}
 					}
 				}
