@@ -194,7 +194,7 @@ namespace Alnolor.MGV7.Formularios.Base
                 // test and is searched after trimming.
                 if (txtCmpPesquisa.Text == string.Empty)
                 {
-                    txtCmpPesquisa.ProvedorErros.SetError(txtCmpPesquisa, TraducaoAlnolor.ObtemInstancia().TraduzTag((int)MensagensEnum.haCampoEmBranco));
+                    txtCmpPesquisa.ProvedorErros.SetError(txtCmpPesquisa, TraducaoAlnolor.ObtemInstancia().TraduzTag(MensagensEnum.haCampoEmBranco));
 
                     MostraMensagem(MensagensEnum.haCampoEmBranco);
                 }
