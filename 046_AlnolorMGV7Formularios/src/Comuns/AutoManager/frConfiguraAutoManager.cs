@@ -57,7 +57,7 @@ namespace Alnolor.MGV7.Formularios.Comuns.AutoManager
             // Opens at the current path, and the title is translated on every open, replacing the
             // designer text.
             FOfdArquivo.FileName = txtArquivoAutoManager.Text;
-            FOfdArquivo.Title = TraducaoAlnolor.TraduzTagCache((int)CONSTANTES.TAG_TITULO_PESQUISA);
+            FOfdArquivo.Title = TraducaoAlnolor.TraduzTagCache(CONSTANTES.TAG_TITULO_PESQUISA);
 
             // Cancelling keeps the current text. MaxLength limits only typed input, so a chosen
             // path may be longer than 20 characters.
