@@ -345,7 +345,7 @@ namespace Alnolor.MGV7.Formularios.Comuns.Configuracao
 					{
 						// A non-numeric Codigo throws here and ends in etapa 4. The reload gives
 						// the DMP check the stored values.
-						this.Balanca = bn.SelecionaPorCodigo((short)Int16.Parse(this.Balanca.Codigo), false);
+						this.Balanca = bn.SelecionaPorCodigo(Int16.Parse(this.Balanca.Codigo), false);
 						if (!BalancaNegocio.VerificaSeBalancaEstaAutorizadaParaComunicar(this.Balanca.PossuiDadosDMP, this.Balanca.InformacoesDMP, InformacoesMGV.LojaLogada.CodigoInt))
 						{
 							msgErro = string.Format(TraducaoAlnolor.TraduzTagCache(115669), this.Balanca.Codigo);
