@@ -406,7 +406,7 @@ namespace Alnolor.MGV7.Formularios.Comuns.Configuracao
                 dgvSolicitacoes.Columns["clData"].HeaderText = TraducaoAlnolor.ObtemInstancia().TraduzTag("43004");
                 dgvSolicitacoes.Columns["clSituacao"].HeaderText = TraducaoAlnolor.ObtemInstancia().TraduzTag("43006");
                 dgvSolicitacoes.Columns["colBalancas"].HeaderText = TraducaoAlnolor.ObtemInstancia().TraduzTag(19003);
-                colCancelaCarga.HeaderText = TraducaoAlnolor.ObtemInstancia().TraduzTag((int)ucEstadoTransmissao.CONSTANTES.TAG_CANCELARCARGA);
+                colCancelaCarga.HeaderText = TraducaoAlnolor.ObtemInstancia().TraduzTag(ucEstadoTransmissao.CONSTANTES.TAG_CANCELARCARGA);
 
 
                 dtSolicitacao = PreparaDataGridSolicitacoes();
@@ -474,7 +474,7 @@ namespace Alnolor.MGV7.Formularios.Comuns.Configuracao
                         listaHistoricoComunicacaoTO = listaHistoricoComunicacaoTO.Where(p => p.TipoComunicacao != 8).ToList();
                     }
 
-                    string cancelaCarga = TraducaoAlnolor.TraduzTagCache((int)ucEstadoTransmissao.CONSTANTES.TAG_CANCELARCARGA, "");
+                    string cancelaCarga = TraducaoAlnolor.TraduzTagCache(ucEstadoTransmissao.CONSTANTES.TAG_CANCELARCARGA, "");
                     for (int count = 0; count < listaHistoricoComunicacaoTO.Count; count++)
                     {
                         HistoricoComunicacaoTO historicoTO = listaHistoricoComunicacaoTO[count];
