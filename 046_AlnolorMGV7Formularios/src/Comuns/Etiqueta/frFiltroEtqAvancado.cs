@@ -153,7 +153,7 @@ namespace Alnolor.MGV7.Formularios.Comuns.Etiqueta
             cbPrecoTotal.SelectedIndex = (int)DadosFiltroAvancado.PrecoTotal;
             // LinhasDescritivo round-trips through the position because the entry coded n sits at
             // index n. For example, 3 selects the entry coded "3". Zero selects the "any" entry.
-            cbDescritivo.SelectedIndex = (int)DadosFiltroAvancado.LinhasDescritivo;
+            cbDescritivo.SelectedIndex = DadosFiltroAvancado.LinhasDescritivo;
             cbDadosFlexiveis.SelectedIndex = (int) DadosFiltroAvancado.EtiquetaComDadosFlexiveis;
 
             // Index 0 holds the "-1" entry, so -1 or a code not in the list leaves "any" selected.
