@@ -78,15 +78,15 @@ namespace Alnolor.MGV7.Formularios.Comuns.OrgaoInspecaoEstadual
             cbComposicao.Items.Clear();
             if (tcConfiguracao.SelectedTab == tcConfiguracao.TabPages[tpDELI.Name])
             {
-                cbComposicao.Items.Add(TraducaoAlnolor.TraduzTagCache((int)TagTela.TAG_DELI_QUARTA_QUINTA_LINHA_OR, "4ª {0}, 6º dígito ou {0}, 5ª {1} e 5º dígito para Orgão Responsável (default)"));
-                cbComposicao.Items.Add(TraducaoAlnolor.TraduzTagCache((int)TagTela.TAG_DELI_QUINTA_LINHA_OR, "5ª {0}, {1} e dígito verificador para Orgão Responsável"));
-                cbComposicao.Items.Add(TraducaoAlnolor.TraduzTagCache((int)TagTela.TAG_CONCATENARINFO, "Concatenar Informações das 2 colunas"));
+                cbComposicao.Items.Add(TraducaoAlnolor.TraduzTagCache(TagTela.TAG_DELI_QUARTA_QUINTA_LINHA_OR, "4ª {0}, 6º dígito ou {0}, 5ª {1} e 5º dígito para Orgão Responsável (default)"));
+                cbComposicao.Items.Add(TraducaoAlnolor.TraduzTagCache(TagTela.TAG_DELI_QUINTA_LINHA_OR, "5ª {0}, {1} e dígito verificador para Orgão Responsável"));
+                cbComposicao.Items.Add(TraducaoAlnolor.TraduzTagCache(TagTela.TAG_CONCATENARINFO, "Concatenar Informações das 2 colunas"));
             }
             else
             {
-                cbComposicao.Items.Add(TraducaoAlnolor.TraduzTagCache((int)LeitorAtributo.RecuperaTraducaoTagAttribute((EnumComposicaoFamProd)EnumComposicaoFamProd.TerceiraLinhaFamilia)));
-                cbComposicao.Items.Add(TraducaoAlnolor.TraduzTagCache((int)LeitorAtributo.RecuperaTraducaoTagAttribute((EnumComposicaoFamProd)EnumComposicaoFamProd.TerceiraQuartaLinhaFamilia)));
-                cbComposicao.Items.Add(TraducaoAlnolor.TraduzTagCache((int)LeitorAtributo.RecuperaTraducaoTagAttribute((EnumComposicaoFamProd)EnumComposicaoFamProd.ConcatenarLinhasFamilia)));
+                cbComposicao.Items.Add(TraducaoAlnolor.TraduzTagCache((int)LeitorAtributo.RecuperaTraducaoTagAttribute(EnumComposicaoFamProd.TerceiraLinhaFamilia)));
+                cbComposicao.Items.Add(TraducaoAlnolor.TraduzTagCache((int)LeitorAtributo.RecuperaTraducaoTagAttribute(EnumComposicaoFamProd.TerceiraQuartaLinhaFamilia)));
+                cbComposicao.Items.Add(TraducaoAlnolor.TraduzTagCache((int)LeitorAtributo.RecuperaTraducaoTagAttribute(EnumComposicaoFamProd.ConcatenarLinhasFamilia)));
             }
         }
 
@@ -224,14 +224,14 @@ namespace Alnolor.MGV7.Formularios.Comuns.OrgaoInspecaoEstadual
         {
             if (tcConfiguracao.SelectedTab == tcConfiguracao.TabPages[tpDELI.Name])
             {
-                lbl4Linha.Text = TraducaoAlnolor.TraduzTagCache((int)TagTela.TAG_14_LINHA, "14ª Linha");
-                lbl5linha.Text = TraducaoAlnolor.TraduzTagCache((int)TagTela.TAG_15_LINHA, "15ª Linha");
+                lbl4Linha.Text = TraducaoAlnolor.TraduzTagCache(TagTela.TAG_14_LINHA, "14ª Linha");
+                lbl5linha.Text = TraducaoAlnolor.TraduzTagCache(TagTela.TAG_15_LINHA, "15ª Linha");
                 ucAbaDeli1.AtualizaTodosCombosEPreecheValorAnterior();
             }
             else
             {
-                lbl4Linha.Text = TraducaoAlnolor.TraduzTagCache((int)TagTela.TAG_4_LINHA, "4ª Linha");
-                lbl5linha.Text = TraducaoAlnolor.TraduzTagCache((int)TagTela.TAG_5_LINHA, "5ª Linha");
+                lbl4Linha.Text = TraducaoAlnolor.TraduzTagCache(TagTela.TAG_4_LINHA, "4ª Linha");
+                lbl5linha.Text = TraducaoAlnolor.TraduzTagCache(TagTela.TAG_5_LINHA, "5ª Linha");
                 ucAbaAcougue1.AtualizaTodosCombosEPreecheValorAnterior();
                 ucAbaPeixaria1.AtualizaTodosCombosEPreecheValorAnterior();
             }
