@@ -48,8 +48,8 @@ namespace Alnolor.MGV7.Formularios.Comuns.SincronizacaoDeLoja
             // designer texts.
             if (_TipoDeSincronizacao == TipoDeSincronizacaoEnum.ContingenciaEmRede)
             {
-                Text = TraducaoAlnolor.TraduzTagCache((int)CONSTANTES.SINCRONIZACAO_DE_DADOS_POR_CONTINGENCIA);
-                lblMsgLista.Text = TraducaoAlnolor.TraduzTagCache((int)CONSTANTES.LIST_LOJAS_COM_WS_CONFIGURADO);
+                Text = TraducaoAlnolor.TraduzTagCache(CONSTANTES.SINCRONIZACAO_DE_DADOS_POR_CONTINGENCIA);
+                lblMsgLista.Text = TraducaoAlnolor.TraduzTagCache(CONSTANTES.LIST_LOJAS_COM_WS_CONFIGURADO);
             }
         }
 
