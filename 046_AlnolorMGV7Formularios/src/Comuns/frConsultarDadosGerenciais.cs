@@ -722,7 +722,7 @@ namespace Alnolor.MGV7.Formularios.Comuns
                         // Failures with this HResult are swallowed without a log entry. Any other
                         // failure is logged. Either way the loop goes on to the next report, so
                         // one failed export does not stop the rest.
-                        if (ex.HResult != (int)CONSTANTES.HR_ERRO_EXPORTACAO_DEV_EXPRESS)
+                        if (ex.HResult != CONSTANTES.HR_ERRO_EXPORTACAO_DEV_EXPRESS)
                             LoggerApp.GeraLog(CategoriaLogAplicacao.Linha, ex,
                                                       this.GetType().Name, MethodBase.GetCurrentMethod().Name,
                                                       true, true);
