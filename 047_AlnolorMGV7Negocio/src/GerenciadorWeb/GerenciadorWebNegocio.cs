@@ -390,7 +390,7 @@ namespace Alnolor.MGV7.Negocio.GerenciadorWeb
                 //de  um objeto que recebe o valor default do parametro generico e passa
                 //como parametro seu endereço de memória é isso que a variavel muda em nada afeta a referencia 
                 //de retorno
-                object retornoResultado = (Object)retorno;
+                object retornoResultado = retorno;
 
                 Metodos.ByteArrayToStructure(tmpArray, ref retornoResultado);
 
@@ -608,7 +608,7 @@ namespace Alnolor.MGV7.Negocio.GerenciadorWeb
 
                     //Prepara a estrutura para ser convertida para string de bytes novamente
                     byte[] tmpArray = new byte[Marshal.SizeOf(typeof(Estrutura.EstruturasGW.InfoTransacaoRaw))];
-                    object retornoResultado = (Object)infoTransacaoRaw;
+                    object retornoResultado = infoTransacaoRaw;
                     Metodos.ByteArrayToStructure(tmpArray, ref retornoResultado);
 
                     infoTransacaoRaw = (Estrutura.EstruturasGW.InfoTransacaoRaw)retornoResultado;
@@ -723,7 +723,7 @@ namespace Alnolor.MGV7.Negocio.GerenciadorWeb
         {
             var retorno = new Estrutura.EstruturasGW.InfoTransacaoRaw();
 
-            object retornoResultado = (Object)retorno;
+            object retornoResultado = retorno;
 
             // The byte array is taken as given, with no decryption or length cap, unlike
             // MontaEstruturaTransacao.
