@@ -1350,7 +1350,7 @@ namespace Alnolor.MGV7.Negocio.Importacao
                 if (negociodb.ListaDeptosAssociados.Count == 0)
                 {
                     DeptosBalancaTO deptoBalancaTO = new DeptosBalancaTO();
-                    deptoBalancaTO.CodigoBalanca = (int)Convert.ToInt32(negociodb.Codigo);
+                    deptoBalancaTO.CodigoBalanca = Convert.ToInt32(negociodb.Codigo);
                     deptoBalancaTO.CodigoDepto = negociodb.CodDepartamento;
                     negociodb.ListaDeptosAssociados.Add(deptoBalancaTO);
                 }
