@@ -322,13 +322,13 @@ namespace Alnolor.MGV7.Negocio.Importacao
             switch (LeitorAtributoMGV.RecuperaCategoriaMidiaAttribute(tipo))
             {
                 case TipoMidiaAttribute.CategoriaMidiaEnum.Imagem:
-                    filtro = TraducaoAlnolor.TraduzTagCache((int)ImportacaoMidia.CONSTANTES.TAG_FILTRO_IMAGEM);
+                    filtro = TraducaoAlnolor.TraduzTagCache(ImportacaoMidia.CONSTANTES.TAG_FILTRO_IMAGEM);
                     break;
                 case TipoMidiaAttribute.CategoriaMidiaEnum.Som:
-                    filtro = TraducaoAlnolor.TraduzTagCache((int)ImportacaoMidia.CONSTANTES.TAG_FILTRO_SOM);
+                    filtro = TraducaoAlnolor.TraduzTagCache(ImportacaoMidia.CONSTANTES.TAG_FILTRO_SOM);
                     break;
                 case TipoMidiaAttribute.CategoriaMidiaEnum.Video:
-                    filtro = TraducaoAlnolor.TraduzTagCache((int)ImportacaoMidia.CONSTANTES.TAG_FILTRO_VIDEO);
+                    filtro = TraducaoAlnolor.TraduzTagCache(ImportacaoMidia.CONSTANTES.TAG_FILTRO_VIDEO);
                     break;
             }
 
