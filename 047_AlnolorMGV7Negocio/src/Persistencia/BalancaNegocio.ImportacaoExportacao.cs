@@ -621,7 +621,7 @@ namespace Alnolor.MGV7.Negocio.Persistencia
                         // Code "70" maps to two different models depending on the default language
                         // of the translation instance. The same firmware version can therefore
                         // give a different model on another installation.
-                        if (TraducaoAlnolor.ObtemInstancia().IdiomaPadrao == (int)Idioma.LITUANO)
+                        if (TraducaoAlnolor.ObtemInstancia().IdiomaPadrao == Idioma.LITUANO)
                         {
                             return TipoBalancaEnum._3S5040_3S500_Prix;
                         }
