@@ -65,7 +65,7 @@ namespace Alnolor.MGV7.Negocio.Persistencia
         public string Exibe(string codigo)
         {
             if (FTextoGenDetalhado.ContainsKey(codigo))
-                return (string)FTextoGenDetalhado[codigo];
+                return FTextoGenDetalhado[codigo];
 
             TextoGenericoTO textoGenericoTO = SelecionaPorCodigo(Convert.ToInt32(codigo));
             // A missing record gives a null TO and an empty text is returned.
