@@ -93,8 +93,8 @@ namespace Alnolor.MIT.Comuns
             try
             {
                 Entidade.Sequencial = (int)linha["GRD_SEQUENCIAL"];
-                Codigo = (string)linha["GRD_CODIGO"].ToString();
-                Entidade.Descricao = (string)linha["GRD_DESCRICAO"].ToString();
+                Codigo = linha["GRD_CODIGO"].ToString();
+                Entidade.Descricao = linha["GRD_DESCRICAO"].ToString();
                 Entidade.Modelo = (ModeloGrade)(int)linha["GRD_MODELO"];
                 Entidade.Data = (DateTime)linha["GRD_DATA"];
 
