@@ -25,7 +25,7 @@ namespace talnevan.lmp.comuns.Backup
 
             // The newline goes on the message, so each event ends its own line in the file. The
             // file is written last, so if the write throws, both logs already hold the event.
-            LoggerEventoBackup.GeraEventoNoArquivo(string.Format("{0} - id Assinatura: {1} - Mensagem: {2}", (object)DateTime.Now, (object)idAssinatura, (object)(mensagem + Environment.NewLine)));
+            LoggerEventoBackup.GeraEventoNoArquivo(string.Format("{0} - id Assinatura: {1} - Mensagem: {2}", DateTime.Now, idAssinatura, (mensagem + Environment.NewLine)));
         }
 
         private static void GeraEventoNoArquivo(string s)
