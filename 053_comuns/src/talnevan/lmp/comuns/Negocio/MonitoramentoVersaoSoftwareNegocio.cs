@@ -112,7 +112,7 @@ namespace talnevan.lmp.comuns.Negocio
         /// </summary>
         public MonitoramentoDownloadTO EncontraSoftwaresMonitorados(int loja, int assinatura, int enderecoBalanca, EnumStatusMonitoramentoDonwloadSoftware status)
         {
-            DataSet query = this.ListaRegistros(string.Format("where tipoMonitoramento={0} and Loja={1} and assinatura={2} and enderecoBalancaLoja={3} AND statusMonitoramento={4}", (int)2, loja, assinatura, enderecoBalanca, (int)status), false);
+            DataSet query = this.ListaRegistros(string.Format("where tipoMonitoramento={0} and Loja={1} and assinatura={2} and enderecoBalancaLoja={3} AND statusMonitoramento={4}", 2, loja, assinatura, enderecoBalanca, (int)status), false);
 
             if (query.Tables.Count > 0 && query.Tables[0].Rows.Count > 0)
             {
@@ -133,7 +133,7 @@ namespace talnevan.lmp.comuns.Negocio
             DataSet query;
             List<MonitoramentoDownloadTO> lista = new List<MonitoramentoDownloadTO>();
 
-            query = this.ListaRegistros(string.Format("where tipoMonitoramento = {0} and statusMonitoramento={1}", (int)2, (int)status), false);
+            query = this.ListaRegistros(string.Format("where tipoMonitoramento = {0} and statusMonitoramento={1}", 2, (int)status), false);
 
             if (query.Tables.Count > 0 && query.Tables[0].Rows.Count > 0)
             {
@@ -157,7 +157,7 @@ namespace talnevan.lmp.comuns.Negocio
 
             // The filter is built by string formatting. loja and the enum values are integers, so
             // only numeric text reaches the WHERE clause.
-            query = this.ListaRegistros(string.Format("where tipoMonitoramento = {0} and statusMonitoramento={1} and Loja={2}", (int)2, (int)status, loja.ToString()), false);
+            query = this.ListaRegistros(string.Format("where tipoMonitoramento = {0} and statusMonitoramento={1} and Loja={2}", 2, (int)status, loja.ToString()), false);
 
             if (query.Tables.Count > 0 && query.Tables[0].Rows.Count > 0)
             {
@@ -182,7 +182,7 @@ namespace talnevan.lmp.comuns.Negocio
             // The status column is qualified with the table name here, unlike in the sibling
             // queries. The filter is otherwise equivalent: tipoMonitoramento 2 and the given loja,
             // assinatura and status.
-            query = this.ListaRegistros(string.Format("where tipoMonitoramento = {0} and loja ={1} and assinatura={2} and tbMonitoramentoDownload.statusMonitoramento= {3}", (int)2, loja.ToString(), assinatura.ToString(), (int)status), false);
+            query = this.ListaRegistros(string.Format("where tipoMonitoramento = {0} and loja ={1} and assinatura={2} and tbMonitoramentoDownload.statusMonitoramento= {3}", 2, loja.ToString(), assinatura.ToString(), (int)status), false);
 
             if (query.Tables.Count > 0 && query.Tables[0].Rows.Count > 0)
             {
@@ -206,7 +206,7 @@ namespace talnevan.lmp.comuns.Negocio
         public MonitoramentoDownloadTO ProcuraSoftwaresMonitoradosVersaoEspecifica(int loja, int assinatura, int enderecoBalanca, EnumStatusMonitoramentoDonwloadSoftware status, bool verificaIntegridadeTabela = false)
         {
 
-            DataSet query = this.ListaRegistros(string.Format("where tipoMonitoramento={0} and Loja={1} and assinatura={2} and enderecoBalancaLoja={3} AND statusMonitoramento={4}", (int)2, loja, assinatura, enderecoBalanca, (int)status), false);
+            DataSet query = this.ListaRegistros(string.Format("where tipoMonitoramento={0} and Loja={1} and assinatura={2} and enderecoBalancaLoja={3} AND statusMonitoramento={4}", 2, loja, assinatura, enderecoBalanca, (int)status), false);
 
             if (query.Tables.Count > 0 && query.Tables[0].Rows.Count > 0)
             {
@@ -252,7 +252,7 @@ namespace talnevan.lmp.comuns.Negocio
                 }
             }
 
-            string filtro = string.Format("where tipoMonitoramento={0} and Loja={1} and assinatura={2} and enderecoBalancaLoja={3} AND statusMonitoramento in ({4})", (int)2, loja, assinatura, enderecoBalanca, strStatus);
+            string filtro = string.Format("where tipoMonitoramento={0} and Loja={1} and assinatura={2} and enderecoBalancaLoja={3} AND statusMonitoramento in ({4})", 2, loja, assinatura, enderecoBalanca, strStatus);
 
             DataSet query = this.ListaRegistros(filtro, false);
 
