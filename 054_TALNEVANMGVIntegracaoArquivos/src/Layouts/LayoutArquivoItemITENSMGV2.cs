@@ -359,7 +359,7 @@ namespace TALNEVAN.MGV.Integracao.Arquivos.Layouts
 			if (deptosItemTO == null)
 			{
 				deptosItemTO = new DeptosItemTO();
-				deptosItemTO.CodigoDepto = (int)itemTO.CodDepartamento;
+				deptosItemTO.CodigoDepto = itemTO.CodDepartamento;
 				// Codigo is digits-only with at most six characters, so it always fits in an int.
 				deptosItemTO.CodigoItem = Convert.ToInt32(itemTO.Codigo);
 				itemTO.ListaDeptosAssociados.Add(deptosItemTO);
