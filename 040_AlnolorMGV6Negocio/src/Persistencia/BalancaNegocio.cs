@@ -3651,7 +3651,7 @@ namespace Alnolor.MGV6.Negocio.Persistencia
             {
                 // The label list is copied and passed in, and the copy is cached back, because the
                 // lookup may change the list.
-                var lsttemp = (System.Collections.Generic.List<EtiquetaTO>)ListaEtiquetasCadastradas.Cast<EtiquetaTO>().ToList();
+                var lsttemp = ListaEtiquetasCadastradas.Cast<EtiquetaTO>().ToList();
                 codigoEtiqueta = etiquetaNegocio.LocalizaCodigoEtiqueta(etqNum, lsttemp);
                 FListaEtiquetasCadastradas = lsttemp;
             }
