@@ -207,7 +207,7 @@ namespace Alnolor.MGV6.Negocio.Persistencia
         {
             // The selection procedure only needs the configuration code; the type and value passed
             // here are placeholders required by the shared parameter builder.
-            SqlParameter[] parametrosCentralizacao = ObtemParametrosCentralizacao((TipoDadoEnum)TipoDadoEnum.comSetoresCentralizados, false);
+            SqlParameter[] parametrosCentralizacao = ObtemParametrosCentralizacao(TipoDadoEnum.comSetoresCentralizados, false);
             DataSet dstCentralizacao = Seleciona("selecionarCentralizacaoPorConfiguracao", parametrosCentralizacao);
             return RecuperaListaCentralizacao(dstCentralizacao.Tables[0]);
         }
@@ -1504,7 +1504,7 @@ namespace Alnolor.MGV6.Negocio.Persistencia
             FConfiguracaoAplicacaoTO.NomeCliente = "Alnolor do Brasil";
             FConfiguracaoAplicacaoTO.UtilizaLogo = false;
             FConfiguracaoAplicacaoTO.CaminhoLogotipo = string.Empty;
-            FConfiguracaoAplicacaoTO.Logotipo = (byte[])new Byte[0];
+            FConfiguracaoAplicacaoTO.Logotipo = new Byte[0];
             FConfiguracaoAplicacaoTO.TrabalharCentavos = true;
             FConfiguracaoAplicacaoTO.UtilizaDv = false;
             FConfiguracaoAplicacaoTO.CargaRemotaInibida = false;
@@ -1522,7 +1522,7 @@ namespace Alnolor.MGV6.Negocio.Persistencia
             FConfiguracaoAplicacaoTO.UtilizaCadastroFornecedorLote = true;
             FConfiguracaoAplicacaoTO.UtilizaPlanoFundo = false;
             FConfiguracaoAplicacaoTO.CaminhoPlanoFundo = string.Empty;
-            FConfiguracaoAplicacaoTO.PlanoFundo = (byte[])new Byte[0];
+            FConfiguracaoAplicacaoTO.PlanoFundo = new Byte[0];
             FConfiguracaoAplicacaoTO.ApresentacaoPlanoFundo = ApresentacaoPlanoFundoEnum.Original;
             FConfiguracaoAplicacaoTO.Data = DateTime.Now;
             FConfiguracaoAplicacaoTO.Estado = 0;
