@@ -113,7 +113,7 @@ namespace Alnolor.MGV7.Formularios.Controles.Teclado
                 {
                     if (dicIndicesPosicoes.ContainsKey(t.Indice))
                     {
-                        Point pontoPosicao = (Point)dicIndicesPosicoes[t.Indice];
+                        Point pontoPosicao = dicIndicesPosicoes[t.Indice];
                         m[pontoPosicao.X, pontoPosicao.Y] = t;
                     }
                 }
