@@ -479,7 +479,7 @@ namespace Alnolor.MGV7.Negocio.Importacao
                 // association. The clone is not used afterwards.
                 if (itemCadastrado.CodDepartamento != itemTO.CodDepartamento)
                 {
-                    ItemTO clonaItem = (ItemTO)itemCadastrado.CopiaTO();
+                    ItemTO clonaItem = itemCadastrado.CopiaTO();
                     clonaItem.CodDepartamento = itemTO.CodDepartamento;
                     VerificaAssociacaoComDepto(itemTO);
                 }
