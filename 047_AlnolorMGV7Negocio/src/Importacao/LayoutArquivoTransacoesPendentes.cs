@@ -167,7 +167,7 @@ namespace Alnolor.MGV7.Negocio.Importacao
                     string situacaoTransacaoStr = linha.PadRight(1, ' ').Substring(0, 1);
 
                     //VALIDANDO OS CAMPOS
-                    if (!expNum.IsMatch(codBanStr) || !ListaBalancasExistentes.Contains((Int16)Convert.ToInt16(codBanStr)))
+                    if (!expNum.IsMatch(codBanStr) || !ListaBalancasExistentes.Contains(Convert.ToInt16(codBanStr)))
                     {
                         throw new ImportarException(CONSTANTES.TAG_CODIGO_BAL_INVALIDO, codBanStr);
                     }
