@@ -1006,39 +1006,39 @@ namespace Alnolor.MGV7.Negocio.Persistencia
 
             if (dadosFiltro.EnderecodaBalanca == CamposBoolPesqAvancadaEnum.NaoContem)
             {
-                query.Append(MontaFiltroPorTipoCampo((CamposBoolPesqAvancadaEnum)dadosFiltro.EnderecodaBalanca, EnderecoBalancaEnum));
+                query.Append(MontaFiltroPorTipoCampo(dadosFiltro.EnderecodaBalanca, EnderecoBalancaEnum));
             }
             if (dadosFiltro.Glaciados == CamposBoolPesqAvancadaEnum.NaoContem)
             {
-                query.Append(MontaFiltroPorTipoCampo((CamposBoolPesqAvancadaEnum)dadosFiltro.Glaciados, GlaciadoEnum));
+                query.Append(MontaFiltroPorTipoCampo(dadosFiltro.Glaciados, GlaciadoEnum));
             }
             if (dadosFiltro.Departamento_OU_Operador == CamposBoolPesqAvancadaEnum.NaoContem)
             {
-                query.Append(MontaFiltroPorTipoCampo((CamposBoolPesqAvancadaEnum)dadosFiltro.Departamento_OU_Operador, OperDepartamentoEnum));
+                query.Append(MontaFiltroPorTipoCampo(dadosFiltro.Departamento_OU_Operador, OperDepartamentoEnum));
             }
             if (dadosFiltro.PrecoTotal == CamposBoolPesqAvancadaEnum.NaoContem)
             {
-                query.Append(MontaFiltroPorTipoCampo((CamposBoolPesqAvancadaEnum)dadosFiltro.PrecoTotal, PrecoTotalEnum));
+                query.Append(MontaFiltroPorTipoCampo(dadosFiltro.PrecoTotal, PrecoTotalEnum));
             }
             if (dadosFiltro.PrecoPromocional == CamposBoolPesqAvancadaEnum.NaoContem)
             {
-                query.Append(MontaFiltroPorTipoCampo((CamposBoolPesqAvancadaEnum)dadosFiltro.PrecoPromocional, PrecoTotalPromocional));
+                query.Append(MontaFiltroPorTipoCampo(dadosFiltro.PrecoPromocional, PrecoTotalPromocional));
             }
             if (dadosFiltro.TextoGenerico == CamposBoolPesqAvancadaEnum.NaoContem)
             {
-                query.Append(MontaFiltroPorTipoCampo((CamposBoolPesqAvancadaEnum)dadosFiltro.TextoGenerico, TextoGenericoLinha1Enum, TextoGenericoLinha2Enum, TextoGenericoLinha3Enum, TextoGenericoLinha4Enum, TextoGenericoLinha5Enum, TextoGenericoLinha6Enum));
+                query.Append(MontaFiltroPorTipoCampo(dadosFiltro.TextoGenerico, TextoGenericoLinha1Enum, TextoGenericoLinha2Enum, TextoGenericoLinha3Enum, TextoGenericoLinha4Enum, TextoGenericoLinha5Enum, TextoGenericoLinha6Enum));
             }
             if (dadosFiltro.Lote == CamposBoolPesqAvancadaEnum.NaoContem)
             {
-                query.Append(MontaFiltroPorTipoCampo((CamposBoolPesqAvancadaEnum)dadosFiltro.Lote, LoteEnum));
+                query.Append(MontaFiltroPorTipoCampo(dadosFiltro.Lote, LoteEnum));
             }
             if (dadosFiltro.InformacaoNutricional == CamposBoolPesqAvancadaEnum.NaoContem)
             {
-                query.Append(MontaFiltroPorTipoCampo((CamposBoolPesqAvancadaEnum)dadosFiltro.InformacaoNutricional, InformacaoNutricionalEnum));
+                query.Append(MontaFiltroPorTipoCampo(dadosFiltro.InformacaoNutricional, InformacaoNutricionalEnum));
             }
             if (dadosFiltro.InformacaoExtra == CamposBoolPesqAvancadaEnum.NaoContem)
             {
-                query.Append(MontaFiltroPorTipoCampo((CamposBoolPesqAvancadaEnum)dadosFiltro.InformacaoExtra,
+                query.Append(MontaFiltroPorTipoCampo(dadosFiltro.InformacaoExtra,
                     InformacaoExtra1Enum, InformacaoExtra2Enum, InformacaoExtra3Enum, InformacaoExtra4Enum, InformacaoExtra5Enum, InformacaoExtra6Enum,
                     InformacaoExtra7Enum, InformacaoExtra8Enum, InformacaoExtra9Enum, InformacaoExtra10Enum, InformacaoExtra11Enum,
                     InformacaoExtra12Enum, InformacaoExtra13Enum, InformacaoExtra14Enum, InformacaoExtra15Enum, InformacaoExtra16Enum,
@@ -1046,46 +1046,46 @@ namespace Alnolor.MGV7.Negocio.Persistencia
             }
             if (dadosFiltro.Fracionador == CamposBoolPesqAvancadaEnum.NaoContem)
             {
-                query.Append(MontaFiltroPorTipoCampo((CamposBoolPesqAvancadaEnum)dadosFiltro.Fracionador, NumeradorEnum, NomeVendedorEnum, PrecoUnitarioEnum, DescontoEnum, ValorAPagarEnum));
+                query.Append(MontaFiltroPorTipoCampo(dadosFiltro.Fracionador, NumeradorEnum, NomeVendedorEnum, PrecoUnitarioEnum, DescontoEnum, ValorAPagarEnum));
             }
             if (dadosFiltro.Fornecedor == CamposBoolPesqAvancadaEnum.NaoContem)
             {
-                query.Append(MontaFiltroPorTipoCampo((CamposBoolPesqAvancadaEnum)dadosFiltro.Fornecedor, FornecedorEnum1, FornecedorEnum2, FornecedorEnum3, FornecedorEnum4, FornecedorEnum5));
+                query.Append(MontaFiltroPorTipoCampo(dadosFiltro.Fornecedor, FornecedorEnum1, FornecedorEnum2, FornecedorEnum3, FornecedorEnum4, FornecedorEnum5));
             }
             if (dadosFiltro.Conservacao == CamposBoolPesqAvancadaEnum.NaoContem)
             {
-                query.Append(MontaFiltroPorTipoCampo((CamposBoolPesqAvancadaEnum)dadosFiltro.Conservacao, ConservacaoNumeroGondolaEnum, ConservacaoInicioEnum, ConservacaoFimEnum, ConservacaoModoEnum, ConservacaoExtra1Enum, ConservacaoExtra2Enum, ConservacaoExtra3Enum, ConservacaoExtra4Enum, ConservacaoExtra5Enum, ConservacaoExtra6Enum));
+                query.Append(MontaFiltroPorTipoCampo(dadosFiltro.Conservacao, ConservacaoNumeroGondolaEnum, ConservacaoInicioEnum, ConservacaoFimEnum, ConservacaoModoEnum, ConservacaoExtra1Enum, ConservacaoExtra2Enum, ConservacaoExtra3Enum, ConservacaoExtra4Enum, ConservacaoExtra5Enum, ConservacaoExtra6Enum));
             }
             if (dadosFiltro.CampoExtra1 == CamposBoolPesqAvancadaEnum.NaoContem)
             {
-                query.Append(MontaFiltroPorTipoCampo((CamposBoolPesqAvancadaEnum)dadosFiltro.CampoExtra1, CampoExtra1Enum, CampoExtra2Enum, CampoExtra3Enum, CampoExtra4Enum, CampoExtra5Enum));
+                query.Append(MontaFiltroPorTipoCampo(dadosFiltro.CampoExtra1, CampoExtra1Enum, CampoExtra2Enum, CampoExtra3Enum, CampoExtra4Enum, CampoExtra5Enum));
             }
             if (dadosFiltro.CampoExtra2 == CamposBoolPesqAvancadaEnum.NaoContem)
             {
-                query.Append(MontaFiltroPorTipoCampo((CamposBoolPesqAvancadaEnum)dadosFiltro.CampoExtra2, CampoExtra6Enum, CampoExtra7Enum, CampoExtra8Enum, CampoExtra9Enum, CampoExtra10Enum));
+                query.Append(MontaFiltroPorTipoCampo(dadosFiltro.CampoExtra2, CampoExtra6Enum, CampoExtra7Enum, CampoExtra8Enum, CampoExtra9Enum, CampoExtra10Enum));
             }
             if (dadosFiltro.CampoExtra3 == CamposBoolPesqAvancadaEnum.NaoContem)
             {
-                query.Append(MontaFiltroPorTipoCampo((CamposBoolPesqAvancadaEnum)dadosFiltro.CampoExtra3, CampoExtra11Enum, CampoExtra12Enum, CampoExtra13Enum, CampoExtra14Enum, CampoExtra15Enum));
+                query.Append(MontaFiltroPorTipoCampo(dadosFiltro.CampoExtra3, CampoExtra11Enum, CampoExtra12Enum, CampoExtra13Enum, CampoExtra14Enum, CampoExtra15Enum));
             }
             if (dadosFiltro.CampoExtra4 == CamposBoolPesqAvancadaEnum.NaoContem)
             {
-                query.Append(MontaFiltroPorTipoCampo((CamposBoolPesqAvancadaEnum)dadosFiltro.CampoExtra4, CampoExtra16Enum, CampoExtra17Enum, CampoExtra18Enum, CampoExtra19Enum, CampoExtra20Enum));
+                query.Append(MontaFiltroPorTipoCampo(dadosFiltro.CampoExtra4, CampoExtra16Enum, CampoExtra17Enum, CampoExtra18Enum, CampoExtra19Enum, CampoExtra20Enum));
             }
             if (dadosFiltro.Drenados == CamposBoolPesqAvancadaEnum.NaoContem)
             {
-                query.Append(MontaFiltroPorTipoCampo((CamposBoolPesqAvancadaEnum)dadosFiltro.Drenados, DrenadoEnum));
+                query.Append(MontaFiltroPorTipoCampo(dadosFiltro.Drenados, DrenadoEnum));
             }
             if (dadosFiltro.Hora == CamposBoolPesqAvancadaEnum.NaoContem)
             {
-                query.Append(MontaFiltroPorTipoCampo((CamposBoolPesqAvancadaEnum)dadosFiltro.Hora, HoraEnum));
+                query.Append(MontaFiltroPorTipoCampo(dadosFiltro.Hora, HoraEnum));
             }
 
             if (dadosFiltro.CodigoBarrasRotacionado == CamposBoolPesqAvancadaEnum.NaoContem)
             {
                 // Field type 0 combined with the rotated-barcode flag in the field configuration.
                 string filtroConf = "CFC_IMPRIME_ROTACIONADO_CODIGO_BARRAS=1";
-                query.Append(MontaFiltroPorTipoCampo((CamposBoolPesqAvancadaEnum)dadosFiltro.CodigoBarrasRotacionado, filtroConf, 0));
+                query.Append(MontaFiltroPorTipoCampo(dadosFiltro.CodigoBarrasRotacionado, filtroConf, 0));
             }
             if (dadosFiltro.ImpressaoRotacionada == CamposBoolPesqAvancadaEnum.NaoContem)
             {
