@@ -11,8 +11,8 @@ namespace Alnolor.MGV7.Formularios.Acesso
             }
             catch (global::System.Data.SqlClient.SqlException ex)
             {
-                global::Alnolor.MGV7.Comuns.LoggerApp.GeraLog(global::Alnolor.Componentes.Logger.CategoriaLogAplicacao.Erro, (global::System.Exception)ex, base.GetType().ToString(), global::System.Reflection.MethodBase.GetCurrentMethod().Name, global::Alnolor.MGV7.Comuns.Utils.InformacoesMGV.CodigoUsuarioCorrente, null);
-                global::Alnolor.MGV7.Comuns.Mensagem.Erro(this, global::Alnolor.MGV7.Comuns.Utils.Funcoes.TrataErro((global::System.Exception)ex));
+                global::Alnolor.MGV7.Comuns.LoggerApp.GeraLog(global::Alnolor.Componentes.Logger.CategoriaLogAplicacao.Erro, ex, base.GetType().ToString(), global::System.Reflection.MethodBase.GetCurrentMethod().Name, global::Alnolor.MGV7.Comuns.Utils.InformacoesMGV.CodigoUsuarioCorrente, null);
+                global::Alnolor.MGV7.Comuns.Mensagem.Erro(this, global::Alnolor.MGV7.Comuns.Utils.Funcoes.TrataErro(ex));
             }
         }
 
