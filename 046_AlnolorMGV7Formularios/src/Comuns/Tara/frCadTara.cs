@@ -128,7 +128,7 @@ namespace Alnolor.MGV7.Formularios.Comuns.Tara
             if (valor == TipoDeTaraEnum.TaraVariavel && !Validador.ValidaIntervalo(tara, new decimal(0.002), new decimal(99.995)))
             {
                 taraFixaValida = false;
-                ErrorProviderCad.SetError((System.Windows.Forms.Control)txtTara, TraducaoAlnolor.ObtemInstancia().PegaMensagem(Convert.ToInt32(16502)));
+                ErrorProviderCad.SetError(txtTara, TraducaoAlnolor.ObtemInstancia().PegaMensagem(Convert.ToInt32(16502)));
                 this.navGeral.CancelaProximaAcao = true;
             }
 
@@ -158,7 +158,7 @@ namespace Alnolor.MGV7.Formularios.Comuns.Tara
             if(valor != TipoDeTaraEnum.TaraFixa && tara >= taraMaxima)
             {
                 taraVariavelValida = false;
-                ErrorProviderCad.SetError((System.Windows.Forms.Control)txtTara, TraducaoAlnolor.ObtemInstancia().PegaMensagem(Convert.ToInt32(116756)));
+                ErrorProviderCad.SetError(txtTara, TraducaoAlnolor.ObtemInstancia().PegaMensagem(Convert.ToInt32(116756)));
                 this.navGeral.CancelaProximaAcao = true;
             }
             
@@ -167,7 +167,7 @@ namespace Alnolor.MGV7.Formularios.Comuns.Tara
             if(taraVariavelValida && valor != TipoDeTaraEnum.TaraFixa && (!Validador.ValidaIntervalo(tara, new decimal(0.002), new decimal(99.995)) || !Validador.ValidaIntervalo(taraMaxima, new decimal(0.002), new decimal(99.995))))
             {
                 taraVariavelValida = false;
-                ErrorProviderCad.SetError((System.Windows.Forms.Control)txtTara, TraducaoAlnolor.ObtemInstancia().PegaMensagem(Convert.ToInt32(16502)));
+                ErrorProviderCad.SetError(txtTara, TraducaoAlnolor.ObtemInstancia().PegaMensagem(Convert.ToInt32(16502)));
                 this.navGeral.CancelaProximaAcao = true;
             }
 
