@@ -257,23 +257,23 @@ namespace Alnolor.MGV7.Negocio.Persistencia
         this.PreencheListaFornecedor();
         this.PreencheListaTara();
         DeptosItemNegocio deptosItemNegocio = transactionFacade.Fabrica<DeptosItemNegocio>(this.NumeroUnidadeNegocio);
-        deptosItemNegocio.Link((AbstractNegocio) this);
+        deptosItemNegocio.Link(this);
         // Codigo is converted with Convert.ToInt32, so a value that does not fit in an int throws
         // and the save rolls back.
         deptosItemNegocio.SalvaListaDeptosItem(this.FListaDeptosAssociados, Convert.ToInt32(this.Codigo));
         using (FornecedorItemNegocio fornecedorItemNegocio = transactionFacade.Fabrica<FornecedorItemNegocio>(this.NumeroUnidadeNegocio))
         {
-          fornecedorItemNegocio.Link((AbstractNegocio) this);
+          fornecedorItemNegocio.Link(this);
           fornecedorItemNegocio.SalvaListaFornecedoresItem(this.FListaFornecedoresAssociados, Convert.ToInt32(this.Codigo));
         }
         using (TaraItemNegocio taraItemNegocio = transactionFacade.Fabrica<TaraItemNegocio>(this.NumeroUnidadeNegocio))
         {
-          taraItemNegocio.Link((AbstractNegocio) this);
+          taraItemNegocio.Link(this);
           taraItemNegocio.SalvaListaTarasItem(this.FListaTarasAssociadas, Convert.ToInt32(this.Codigo));
         }
         using (BalancaItemDesativadoNegocio itemDesativadoNegocio = transactionFacade.Fabrica<BalancaItemDesativadoNegocio>(this.NumeroUnidadeNegocio))
         {
-          itemDesativadoNegocio.Link((AbstractNegocio) this);
+          itemDesativadoNegocio.Link(this);
           itemDesativadoNegocio.SalvaListaDeItensDesativados(this.FlistaBalancasDesativadas, Convert.ToInt32(this.Codigo));
         }
         // A description change is copied to price history and smart promotions inside the same
@@ -282,12 +282,12 @@ namespace Alnolor.MGV7.Negocio.Persistencia
         {
           using (HistPrecoNegocio histPrecoNegocio = transactionFacade.Fabrica<HistPrecoNegocio>(this.NumeroUnidadeNegocio))
           {
-            histPrecoNegocio.Link((AbstractNegocio) this);
+            histPrecoNegocio.Link(this);
             histPrecoNegocio.AlterarDescricaoItem(Convert.ToInt32(this.Codigo), this.Descricao);
           }
           using (PromocoesInteligentesNegocio promocoesInteligentesNegocio = transactionFacade.Fabrica<PromocoesInteligentesNegocio>(this.NumeroUnidadeNegocio))
           {
-            promocoesInteligentesNegocio.Link((AbstractNegocio) this);
+            promocoesInteligentesNegocio.Link(this);
             promocoesInteligentesNegocio.AlterarDescricaoItem(Convert.ToInt32(this.Codigo), this.Descricao);
           }
         }
