@@ -103,7 +103,7 @@ namespace Alnolor.MGV7.Negocio.Persistencia
                 // Linking makes the feature object use this instance's connection, as set through
                 // Link, instead of opening its own. The using block disposes the feature object
                 // after the single query.
-                negocio.Link((DadosParaExportarNegocio)this);
+                negocio.Link(this);
                 return negocio.FuncionalidadeAtivaThsafe(FuncionalidadesSistemaEnum.PortalAlnolor);
             }
         }
