@@ -571,11 +571,11 @@ internal sealed class LoadProcessor
                 if (Convert.ToInt32(Metodos.ConvertByteListToString(pDadosProd.WeighedFlag)) != 0)
                 {
                     itemNegocio.TipoVenda = TipoVendaEnum.KG;
+                    itemNegocio.CodTara = ProcessaTaraBaseDados(pCodigoLoja, codTara);
                 } /* if */
                 else
                 {
                     itemNegocio.TipoVenda = TipoVendaEnum.UNIDADE;
-                    itemNegocio.CodTara = ProcessaTaraBaseDados(pCodigoLoja, codTara);
                 } /* else */
 
                 // Verifica se existe um indicativo de informação extra //

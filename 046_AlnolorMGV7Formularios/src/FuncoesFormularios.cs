@@ -114,9 +114,11 @@ namespace Alnolor.MGV7.Formularios
             {
                 UsuarioNegocio usuNegocio = new UsuarioNegocio(InformacoesMGV.CodigoLojaOuMatriz());
                 UsuarioTO usu = usuNegocio.ConsultaUsuarioPorLogin(InformacoesMGV.UsuarioLogado);
-                // The password read from the user record is passed on the command line, so the
-                // panel can start already logged in with the same user.
-                parametros = parametros + "USER=\"" + InformacoesMGV.UsuarioLogado + "\" SENHA=" + usu.Senha;
+                // The password read from the user record goes to the panel through the
+                // environment, not the command line, so it can start already logged in with the
+                // same user.
+                parametros = parametros + "USER=\"" + InformacoesMGV.UsuarioLogado + "\" SENHA=";
+                Environment.SetEnvironmentVariable(InformacoesMGV.VariavelAmbienteSenha, usu.Senha);
             }
             // Contingency authorization is suspended only when it was active, and restarted only
             // in that case once ExecutaPrograma returns.
@@ -125,6 +127,7 @@ namespace Alnolor.MGV7.Formularios
             if (autoriza )
                 AutorizaUsoEmContingenciaController.Instancia.Suspende();
             Metodos.ExecutaPrograma(executavel, parametros, true, true, true, ProcessWindowStyle.Normal);
+            Environment.SetEnvironmentVariable(InformacoesMGV.VariavelAmbienteSenha, null);
             if (autoriza)
                 AutorizaUsoEmContingenciaController.Instancia.Inicia();
             

@@ -219,9 +219,9 @@ public class InfoVideo : CadastroBaseMIT
 
     public List<ResumoInfoVideoVO> ConsultaSomaTempoTotalExibicao(string desc)
     {
-        // Single quotes are doubled because the description is placed inside the query text rather
-        // than passed as a parameter; a null description becomes an empty string.
-        var dados = Seleciona(string.Format(tbInfoVideo.QUERY.QuerySomaTempoExibicaoPorMidiaComDescricao, (desc ?? string.Empty).Replace("'", "''")), null);
+        // A null description becomes an empty string.
+        var parametros = new[] { new SqlParameter("@MID_DESCRICAO", desc ?? string.Empty) };
+        var dados = Seleciona(tbInfoVideo.QUERY.QuerySomaTempoExibicaoPorMidiaComDescricao, parametros);
         return TrataDadosResumoTotal(dados);
     }
 

@@ -35,6 +35,17 @@ namespace Tests
         }
 
         [Fact]
+        public void BufferComOutraChaveNaoDescriptografa()
+        {
+            var cripto = new CriptografiaTALNEVAN { Chave = "AB12" };
+            cripto.ConfiguraStringParaDadoOperacao("usuario=mgv");
+            Assert.True(cripto.Criptografa());
+
+            var volta = new CriptografiaTALNEVAN { Chave = "XY98", DadoOperacao = cripto.ResultadoOperacao };
+            Assert.False(volta.Descriptografa());
+        }
+
+        [Fact]
         public void StringDeConexaoComLoginDesmascaraASenha()
         {
             var cripto = new CriptografiaTALNEVAN();

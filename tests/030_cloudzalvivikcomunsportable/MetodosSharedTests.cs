@@ -4,6 +4,7 @@ using System.IO;
 using System.Net;
 using System.Text;
 using cloud.zalvivik.comuns.portable.API;
+using cloud.zalvivik.comuns.portable.Helper;
 using cloud.zalvivik.comuns.portable.Implementation;
 using cloud.zalvivik.comuns.portable.Static;
 using cloud.zalvivik.comuns.portable.TO;
@@ -145,6 +146,37 @@ namespace Tests
 
                 Assert.Equal("Bearer abc", servidor.Pedidos[0].Cabecalhos["Authorization"]);
                 Assert.Null(servidor.Pedidos[1].Cabecalhos["Authorization"]);
+            }
+        }
+
+        private const string CertificadoPem =
+            "-----BEGIN CERTIFICATE-----\n" +
+            "MIIBfDCCASOgAwIBAgIUPARSDOvQn1CUwToD8LNrwVpQdQwwCgYIKoZIzj0EAwIw\n" +
+            "EzERMA8GA1UEAwwIY2EubG9jYWwwIBcNMjYxMjE4MjIzNDAzWhgPMjEyNjExMjQy\n" +
+            "MjM0MDNaMBMxETAPBgNVBAMMCGNhLmxvY2FsMFkwEwYHKoZIzj0CAQYIKoZIzj0D\n" +
+            "AQcDQgAEGRTgldR9eosWt59hCHxaAMZEJVK4tlhqLyuZCMCqzSeHLwgeA4vygeAI\n" +
+            "7Tw+P2nCGnHWTpIhq6cdOz3Yq7TxiaNTMFEwHQYDVR0OBBYEFJo/X/jz/h1GnD2B\n" +
+            "gE59XNXOXEviMB8GA1UdIwQYMBaAFJo/X/jz/h1GnD2BgE59XNXOXEviMA8GA1Ud\n" +
+            "EwEB/wQFMAMBAf8wCgYIKoZIzj0EAwIDRwAwRAIgIzNqn0L4QgCCHSsRuFaOoyVl\n" +
+            "ydbuKPfrLIP4z1ZRGnYCIGkgJkhCFEkcJ/D3CTpDU+AvvO8qSmpDGKlnW/cBRcd1\n" +
+            "-----END CERTIFICATE-----\n";
+
+        [Fact]
+        public void FabricaLeOBundlePemDaAutoridade()
+        {
+            string arquivo = Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString("N") + ".pem");
+            try
+            {
+                File.WriteAllText(arquivo, CertificadoPem + CertificadoPem);
+
+                using (var cliente = HttpClientHelper.Fabrica(new ProxySettingsTO { PathBundleCA = arquivo }))
+                {
+                    Assert.NotNull(cliente);
+                }
+            }
+            finally
+            {
+                File.Delete(arquivo);
             }
         }
     }

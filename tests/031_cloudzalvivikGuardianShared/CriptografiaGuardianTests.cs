@@ -1,3 +1,5 @@
+using System.Collections.Generic;
+using System.ComponentModel.DataAnnotations;
 using System.IO;
 using System.Runtime.Serialization;
 using cloud.zalvivik.Guardian.Shared.Entidade;
@@ -34,6 +36,16 @@ namespace Tests
 
             Assert.Equal(EnumErrosOperacaoDetalhe.MediaUtimasNAtualizacoesTara, Volta(detalhe).TipoDetalhe);
             Assert.Equal(EnumErrosOperacao.VeiculoNaoEncontrado, Volta(EnumErrosOperacao.VeiculoNaoEncontrado));
+        }
+
+        [Fact]
+        public void ValidacaoDoItemAceitaFatorDeCorrecao()
+        {
+            var item = new EItem { Codigo = "10", Tipo = 20, Nome = "Areia", Estado = 1, FatorCorrecao = 3 };
+            var erros = new List<ValidationResult>();
+
+            Assert.True(Validator.TryValidateObject(item, new ValidationContext(item), erros, true));
+            Assert.Empty(erros);
         }
 
         private static T Volta<T>(T valor)

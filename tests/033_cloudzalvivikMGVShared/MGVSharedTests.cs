@@ -2,8 +2,10 @@ using System;
 using System.Collections.Generic;
 using cloud.zalvivik.comuns.portable.EventArgsShared;
 using cloud.zalvivik.comuns.portable.Static;
+using cloud.zalvivik.comuns.portable.Traducao;
 using cloud.zalvivik.MGV.Shared.API;
 using cloud.zalvivik.MGV.Shared.AtualizacaoFirmware;
+using cloud.zalvivik.MGV.Shared.Enum;
 using cloud.zalvivik.MGV.Shared.Integracao;
 using cloud.zalvivik.MGV.Shared.Integracao.ParametrosIntegracaoAPI;
 using cloud.zalvivik.MGV.Shared.TO;
@@ -62,6 +64,15 @@ namespace Tests
             Assert.Null(atualizador.VerificaVersaoMaisAtualizada(new DadosDMPTO { VersaoBalanca = "1.0", VersaoPlacaBalanca = "P2" }, cadastradas, EnumProdutoTALNEVAN.MGV7));
             Assert.Equal("{\"tipoBalanca\":3,\"versaoBalanca\":\"1.0\",\"versaoPlacaBalanca\":\"P2\"}",
                 atualizador.GetDadosRelevantesDMP(EnumProdutoTALNEVAN.LoggerIOT, "{\"TipoBalanca\":3,\"VersaoBalanca\":\"1.0\",\"VersaoPlacaBalanca\":\"P2\"}"));
+        }
+
+        [Fact]
+        public void FalhaNaRecepcaoDaBalancaTemOTextoDeFalha()
+        {
+            Assert.Equal(LeitorAtributo.RecuperaTraducaoTagAttribute(EnumEstadoComunicacao.FalhaRecepcao),
+                LeitorAtributo.RecuperaTraducaoTagAttribute(EnumEstadoComunicacaoBalanca.FalhaRecepcao));
+            Assert.NotEqual(LeitorAtributo.RecuperaTraducaoTagAttribute(EnumEstadoComunicacaoBalanca.SucessoRecepcao),
+                LeitorAtributo.RecuperaTraducaoTagAttribute(EnumEstadoComunicacaoBalanca.FalhaRecepcao));
         }
     }
 

@@ -119,6 +119,47 @@ namespace Tests
         }
 
         /// <summary>
+        /// A load job's e-mail alert set to errors only: the job that ends well queues no e-mail,
+        /// the job that fails queues the alert.
+        /// </summary>
+        [Fact]
+        public void AlertaDeErroDaCargaSaiSoNaFalha()
+        {
+            Executa("DELETE FROM tbEmailAlerta; DELETE FROM tbContaEmail WHERE CNT_CODIGO = 900");
+            var conta = new ContaEmailNegocio(1) { Codigo = "900", Descricao = "Alertas", ServidorEmail = "127.0.0.1", ContaUsuario = "loja", SenhaUsuario = "s",
+                EmailRemetente = "loja@exemplo.com", EmailDestinatario = "gerente@exemplo.com", Data = DateTime.Now, Dominio = "" };
+            conta.NovoRegistro = true;
+            Assert.True(conta.Salva(), conta.MensagemErroCadastro);
+            Executa("INSERT INTO tbEmailAlerta (CNT_CODIGO, EAL_TIPO_COMUNICACAO, EAL_TIPO_EMAIL_ALERTA, EAL_ASSUNTO, EAL_MENSAGEM, EAL_DATA_HORA, EAL_CARGA_MANUAL, EAL_CARGA_REMOTA, EAL_CARGA_AUTOMATICA) VALUES (900, '"
+                + (int)EnumTipoEmailComunicao.COMUNICACAO + "', '" + (int)TipoEmailEnum.ERRO + "', 'Carga', 'Resultado', GETDATE(), 'True', 'True', 'True')");
+
+            Type tipo = typeof(Controle.srvControle).Assembly.GetType("Controle.Controller.LojaController");
+            object loja = Activator.CreateInstance(tipo, true);
+            tipo.GetField("_CodigoLoja", BindingFlags.NonPublic | BindingFlags.Instance).SetValue(loja, "1");
+            var job = new ConfiguracaoComunicacaoTO { Codigo = "900", Tipo = TipoConfiguracaoComunicacaoEnum.ENVIA_CARGA_TODA, Programa = "MGV7" };
+            tipo.GetField("cfgComunicacao", BindingFlags.NonPublic | BindingFlags.Instance).SetValue(loja, job);
+            Func<bool, int> emails = sucesso =>
+            {
+                using (var conexao = new SqlConnection(bancos.Loja))
+                {
+                    conexao.Open();
+                    int antes = Convert.ToInt32(new SqlCommand("SELECT COUNT(*) FROM tbFilaMail", conexao).ExecuteScalar());
+                    tipo.GetMethod("VerificaSeEnviaEMail", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(loja, new object[] { sucesso, job });
+                    return Convert.ToInt32(new SqlCommand("SELECT COUNT(*) FROM tbFilaMail", conexao).ExecuteScalar()) - antes;
+                }
+            };
+            try
+            {
+                Assert.Equal(0, emails(true));
+                Assert.NotEqual(0, emails(false));
+            }
+            finally
+            {
+                Executa("DELETE FROM tbEmailAlerta; DELETE FROM tbContaEmail WHERE CNT_CODIGO = 900");
+            }
+        }
+
+        /// <summary>
         /// The central's start and its connection screen (LOJAS.LST and tbLojas) with store 1,
         /// chosen in the main window; the store's department and scale settings registers.
         /// </summary>

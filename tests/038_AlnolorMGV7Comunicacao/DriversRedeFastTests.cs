@@ -188,5 +188,19 @@ namespace Tests
             Assert.Equal(0, dados.HeaderFast.Teclado2Transmitir);
             Assert.Equal(1, dados.HeaderFast.Teclado3Transmitir);
         }
+
+        /// <summary>
+        /// Only the firmware table puts a file-transfer scale on the firmware-only path; any other
+        /// pending table keeps the data batch.
+        /// </summary>
+        [Fact]
+        public void TabelaPendenteSemFirmwareNaoMarcaAtualizacaoDeFirmware()
+        {
+            var balanca = new BalancaPrixFTP();
+            var prepara = typeof(BalancaPrixTransferenciaArquivo).GetMethod("PreparaTabelaPendente", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic);
+
+            Assert.True((bool)prepara.Invoke(balanca, new object[] { TipoDadoEnum.ArquivoFirmware, OpcoesComunicacaoEnum.TransmitirItensCompleto }));
+            Assert.False(balanca.DadosFast.AtualizaFirmwareBalanca);
+        }
     }
 }

@@ -39,6 +39,24 @@ namespace Tests
         }
 
         [Fact]
+        public void SenhaVaziaVemDoAmbiente()
+        {
+            try
+            {
+                System.Environment.SetEnvironmentVariable(InformacoesMGV.VariavelAmbienteSenha, "123");
+                InformacoesMGV.DefineInformacoesMGV(new[] { "AUTENTICADO", "USER=\"admin\"", "SENHA=" });
+
+                Assert.Equal("admin", InformacoesMGV.UsuarioLogin);
+                Assert.Equal("123", InformacoesMGV.SenhaLogin);
+            }
+            finally
+            {
+                System.Environment.SetEnvironmentVariable(InformacoesMGV.VariavelAmbienteSenha, null);
+                InformacoesMGV.AutenticacaoAutomatica = false;
+            }
+        }
+
+        [Fact]
         public void SemLicencaOProgramaNaoEstaAtivo()
         {
             Assert.False(InformacoesMGV.ProgramaAtivo());

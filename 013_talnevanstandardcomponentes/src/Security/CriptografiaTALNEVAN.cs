@@ -277,7 +277,8 @@ namespace talnevan.standard.componentes.Security
 
                     Emb1406 oEmbCriptografia = new Emb1406();
 
-                    TamanhoBuffer = oEmbCriptografia.DesCriptografaMensagem(pByteChave, pByteAuxiliar, pByteEntrada, TamanhoBuffer);
+                    if (oEmbCriptografia.DesCriptografaMensagem(pByteChave, pByteAuxiliar, pByteEntrada, TamanhoBuffer) == 0)
+                        return false;
                     TamanhoBuffer = this.DadoOperacao.Length - 8; // Remover complemento
 
                     if (TamanhoBuffer > 0)

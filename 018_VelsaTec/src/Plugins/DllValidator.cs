@@ -16,11 +16,6 @@ namespace VelsaTec.Plugins
 
         public static bool ValidarDLL(string caminhoDll, List<IzixDadosCertificadoTO> certificados)
         {
-            // Com debugger anexado, libera a DLL da validação de certificado
-            if (Debugger.IsAttached)
-            {
-                return true;
-            }
             return ExecutarValidarDLL(caminhoDll, certificados);
         }
 

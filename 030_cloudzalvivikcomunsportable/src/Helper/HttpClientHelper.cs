@@ -247,7 +247,7 @@ namespace cloud.zalvivik.comuns.portable.Helper
 
 				// This skips past the BEGIN marker. Any dashes or marker text left in the slice
 				// are stripped below, and Trim removes surrounding line breaks.
-				var certStart = certLocation + 27;
+				var certStart = certLocation + "BEGIN CERTIFICATE".Length;
 
 				var certString64 = certString.Substring(certStart, certDataEnd - certStart)
 					.Replace("-----", string.Empty)
@@ -265,7 +265,7 @@ namespace cloud.zalvivik.comuns.portable.Helper
 				}
 
 				// The next search starts past the END marker, so each block is read only once.
-				certLocation = certDataEnd + 25;
+				certLocation = certDataEnd + "END CERTIFICATE".Length;
 			}
 
 			return laReturn;

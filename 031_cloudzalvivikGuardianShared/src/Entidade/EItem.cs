@@ -36,7 +36,6 @@ namespace cloud.zalvivik.Guardian.Shared.Entidade
         DateTime _data;
         int _estado;
         /// <summary>
-        /// int, yet it carries [StringLength(20)], which validates strings only.
         /// CodigoFatorCorrecao holds the code as text.
         /// </summary>
         int _fatorCorrecao;
@@ -270,7 +269,6 @@ namespace cloud.zalvivik.Guardian.Shared.Entidade
         /// Codigo de fator de correção a ser utilizado quando a pesagem estiver correta.
         /// </summary>
         [DataMember]
-        [StringLength(20)]
         [SwaggerSchema(Description = "Código do Fator de Correção associado.")]
         public int FatorCorrecao
         {

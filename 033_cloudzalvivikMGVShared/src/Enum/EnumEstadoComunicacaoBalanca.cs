@@ -57,7 +57,7 @@ public enum EnumEstadoComunicacaoBalanca
     [Description("Sucesso na recepção")]
     SucessoRecepcao = 11,
 
-    [TraducaoTag(926)]
+    [TraducaoTag(927)]
     [Description("Falha na recepção")]
     FalhaRecepcao = 12,
 

@@ -767,7 +767,7 @@ namespace Controle.Controller
                             {
                                 case TipoEmailEnum.ERRO:
                                     {
-                                        if (retornoExecucao)
+                                        if (!retornoExecucao)
                                         {
                                             FazEnvioEmail(confEmail.Entidade,
                                                 MontaCorpoEmail(confEmail, configuracao));
@@ -776,7 +776,7 @@ namespace Controle.Controller
                                     }
                                 case TipoEmailEnum.SUCESSO:
                                     {
-                                        if (!retornoExecucao)
+                                        if (retornoExecucao)
                                         {
                                             FazEnvioEmail(confEmail.Entidade,
                                                 MontaCorpoEmail(confEmail, configuracao));

@@ -70,15 +70,15 @@ namespace Alnolor.MGV7.Comunicacao.Balancas
         }
 
         /// <summary>
-        /// AtualizaFirmwareBalanca is set before the type check, so it is true after any call here.
+        /// AtualizaFirmwareBalanca is set only for the firmware type.
         /// BalancaPrix_RtornaVerificaValidadeHeaderESendFin reads this flag to choose the firmware-only path.
         /// </summary>
         internal override bool PreparaTabelaPendente(TipoDadoEnum dado, OpcoesComunicacaoEnum operacao)
         {
-            DadosFast.AtualizaFirmwareBalanca = true;
-
             if (dado == TipoDadoEnum.Firmware)
             {
+                DadosFast.AtualizaFirmwareBalanca = true;
+
                 if (File.Exists(ObtemCaminhoCompletoFirmwareBalanca()))
                 {
                     // File.Copy does not overwrite an existing file. It relies on

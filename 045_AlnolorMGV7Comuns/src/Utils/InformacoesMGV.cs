@@ -13,7 +13,8 @@ namespace Alnolor.MGV7.Comuns.Utils
     /// compartilhados pelas threads dos serviços.
     /// Parâmetros lidos da linha de comando por DefineInformacoesMGV (sem distinção de caixa):
     /// CENTRAL, CENTRALLOJA, SETUP, PAINELCONTROLE, INSTALASQL, UNINSTALL, TESTEVERSAO=versão,
-    /// AUTENTICADO, USER="login", SENHA=senha.
+    /// AUTENTICADO, USER="login", SENHA=senha. Com SENHA vazio, a senha vem da variável de
+    /// ambiente VariavelAmbienteSenha, se houver.
     /// </summary>
     public static class InformacoesMGV
     {
@@ -21,6 +22,9 @@ namespace Alnolor.MGV7.Comuns.Utils
 
         /// <summary>Nome da chave de desinstalação do MGV 7 no registro, também exibido no título.</summary>
         public const string ChaveRegistroMGV = "MGV7";
+
+        /// <summary>Variável de ambiente com a senha de quem abre o painel de controle já autenticado.</summary>
+        public const string VariavelAmbienteSenha = "MGV7_SENHA";
 
         public static readonly int CodigoProdutoCloudMGV7 = (int)EnumProdutoTALNEVAN.MGV7;
 
@@ -178,6 +182,8 @@ namespace Alnolor.MGV7.Comuns.Utils
 
             if (autenticado)
             {
+                if (senha == string.Empty)
+                    senha = Environment.GetEnvironmentVariable(VariavelAmbienteSenha) ?? senha;
                 AutenticacaoAutomatica = true;
                 UsuarioLogin = usuario ?? string.Empty;
                 SenhaLogin = senha ?? string.Empty;
