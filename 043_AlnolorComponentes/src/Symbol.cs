@@ -29,7 +29,7 @@ namespace Alnolor.Componentes
         /// <summary>
         /// Delegate do evento de leitura pronta.
         /// </summary>
-        private LeitorEventHandler OnLeituraProntaHandler;
+        protected LeitorEventHandler OnLeituraProntaHandler;
         #endregion
         #region Eventos Publicos
         /// <summary>

@@ -15,22 +15,16 @@ namespace Alnolor.Componentes
         {
         }
         #endregion
-        #region Delegates
-        /// <summary>
-        /// Método delegate
-        /// </summary>
-        private LeitorEventHandler OnLeituraProntaHandler;
-        #endregion
         #region Eventos Publicos
         /// <summary>
         /// Eventos publicos a ser tratado pela aplicação que utilizar o protocolo.
         /// </summary>
         public new event LeitorEventHandler OnLeituraPronta
         {
-            // This hides the base event with its own delegate field. Handlers attached through a
-            // Symbol-typed reference go to the base field, which this override never raises.
-            add { this.OnLeituraProntaHandler += value; }
-            remove { this.OnLeituraProntaHandler -= value; }
+            // The handlers are kept in Symbol's field, so those attached through a Symbol-typed
+            // reference are raised by this override too.
+            add { base.OnLeituraPronta += value; }
+            remove { base.OnLeituraPronta -= value; }
         }
         #endregion
         /// <summary>

@@ -190,6 +190,27 @@ namespace Tests
         }
 
         /// <summary>
+        /// The settings block carries the MIT manager's and the Prix 5 TCP ports as digits in their
+        /// 5-byte fields, and the price band limits (kg) as grams in 3 BCD bytes.
+        /// </summary>
+        [Fact]
+        public void PortasEFaixasDePrecoSaemEmDigitos()
+        {
+            var dados = Dados();
+            dados.PossuiDadosFlex = true;
+            dados.PossuiOperadores = true;
+            dados.UnidadeMonetaria = "R$";
+            dados.ParametrosBalanca.Faixa1 = 1.5;
+            dados.ParametrosBalanca.Faixa2 = 2.25;
+            dados.DadosParaRedeFast = new DadosParaRedeFastTO { EnviadadosMIT = true, IpMITManager = "127.0.0.1", PortaMitManager = 9000, EnviaDadoTCPPrix5 = true, PortaTCPPrix5 = 4001 };
+
+            var bloco = (byte[])typeof(DadosRedeFast).GetMethod("BytesDadosRedeFast", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).Invoke(dados, null);
+
+            Assert.Contains("127.0.0.1      0900004001", Texto(bloco));
+            Assert.Contains("00-15-00-00-22-50", System.BitConverter.ToString(bloco));
+        }
+
+        /// <summary>
         /// Only the firmware table puts a file-transfer scale on the firmware-only path; any other
         /// pending table keeps the data batch.
         /// </summary>

@@ -167,5 +167,51 @@ namespace Tests
             protocolo.TrataDados(quadro.Concat(quadro).ToArray());
             Assert.Equal(2, avisos);
         }
+
+        [Fact]
+        public void McaArmSaidaTemporizadaLevaEstadoETempoNosSeusCampos()
+        {
+            TcpListener equipamento = new TcpListener(IPAddress.Loopback, 0);
+            equipamento.Start();
+            Alnolor.Componentes.MCA.MCA_ARM mca = new Alnolor.Componentes.MCA.MCA_ARM { MeioComunicacao = MeioComunicacao.EthernetClient, IP = "127.0.0.1", PortaEthernet = ((IPEndPoint)equipamento.LocalEndpoint).Port };
+            string comando = null;
+            try
+            {
+                Assert.True(mca.Abre(), "Abre: " + mca.UltimaExcecao);
+                using (TcpClient conexao = equipamento.AcceptTcpClient())
+                {
+                    NetworkStream canal = conexao.GetStream();
+                    PTOL leitor = new PTOL { NumBytesOpCode = 1, ComCriptografia = true };
+                    // The output module answers ">", so the call does not wait out its 5 s.
+                    leitor.OnMensagemPTOLValida += (s, e) =>
+                    {
+                        if (e.Opcode != ">")
+                            return;
+                        comando = e.DadoProntoAsString;
+                        byte[] resposta;
+                        int tamanho = new PTOL { OpCode = ">", NumBytesOpCode = 1, ComCriptografia = true }.GeraMensagem(Encoding.ASCII.GetBytes("OK"), out resposta);
+                        canal.Write(resposta, 0, tamanho);
+                    };
+                    new Thread(() =>
+                    {
+                        byte[] lido = new byte[1024];
+                        int quantidade;
+                        try
+                        {
+                            while ((quantidade = canal.Read(lido, 0, lido.Length)) > 0)
+                                leitor.TrataDados(lido.Take(quantidade).ToArray());
+                        }
+                        catch (Exception) { }
+                    }) { IsBackground = true }.Start();
+                    Assert.True(mca.AcionaSaida(3, 1, 500));
+                }
+            }
+            finally
+            {
+                mca.Fecha();
+                equipamento.Stop();
+            }
+            Assert.Equal("&ADANS1E0T500A3", comando.Trim());
+        }
     }
 }

@@ -1,3 +1,5 @@
+using System;
+using System.IO;
 using System.Reflection;
 using Alnolor.MGV7.Formularios.Base;
 using Alnolor.MGV7.Formularios.Controles;
@@ -11,6 +13,17 @@ namespace Tests
         private static T Campo<T>(object form, string nome) where T : class
         {
             return form.GetType().GetField(nome, BindingFlags.Instance | BindingFlags.NonPublic).GetValue(form) as T;
+        }
+
+        // The image viewer opens on the path of an image that is not there.
+        [Fact]
+        public void VisualizadorDeImagem_AbreSemOArquivo()
+        {
+            using (var form = new frVizualidadorDeImagemcs("Etiqueta", 300, Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString("N") + ".png")))
+            {
+                form.Show();
+                Assert.Equal("Etiqueta", form.Text);
+            }
         }
 
         // frBase screens: the e-mail test screen of the e-mail account register refuses an empty recipient.

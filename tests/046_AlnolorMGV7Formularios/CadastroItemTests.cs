@@ -463,6 +463,46 @@ namespace Tests
         }
 
         /// <summary>
+        /// A store made by the program with scale 57 taken by 001's folder import: in central mode, the firmware update screen
+        /// opened for the chosen stores and its send button pressed queue the request in that store, for its scale.
+        /// </summary>
+        [Fact]
+        public void AtualizacaoDeFirmware_PorLojaChegaNaFilaDaLoja()
+        {
+            using (var nova = LojaComABalanca57())
+            {
+                int pedidos = new FilaComunicacaoNegocio(1).SelecionaPendencias().Count;
+                var lojas = new System.Collections.Generic.Dictionary<string, LojaBalancasTO>
+                {
+                    { "1", new LojaBalancasTO { Loja = new LojaTO { Codigo = "1", Nome = "Loja 1", StringConexaoSenhaDesmascarada = nova.Loja } } }
+                };
+                InformacoesMGV.MaxLojasLMP = 1;
+                try
+                {
+                    NaListaDeLojas(nova, () =>
+                    {
+                        // the central as the logged store, with no description
+                        InformacoesMGV.LojaLogada = new LojaTO { Codigo = "-1" };
+                        using (new Janelas(typeof(frSolicitarAtualizacaoBalancas)))
+                        using (var form = new frSolicitarAtualizacaoBalancas(lojas))
+                        {
+                            form.Show();
+                            Application.DoEvents();
+                            Janelas.Clica(form, "btnSolicitaCarga");
+                        }
+                    });
+                }
+                finally
+                {
+                    InformacoesMGV.MaxLojasLMP = 0;
+                }
+                Conecta(nova);
+                Assert.Equal(pedidos + 1, new FilaComunicacaoNegocio(1).SelecionaPendencias().Count);
+            }
+            Conecta(bancos);
+        }
+
+        /// <summary>
         /// A store made by the program with the media and extra-field-1 registers marked, and scale 57, item 901, media 1025
         /// and 1026 taken by 001's folder import, extra field 81 saved by its register and manual association on, with six more
         /// registers marked so that the media panel is the first of the second column: the item register, laid out for the font

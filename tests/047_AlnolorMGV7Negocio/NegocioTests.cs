@@ -87,6 +87,32 @@ namespace Tests
             Assert.Equal("HORTIFRUTI", negocio.SelecionaPorCodigo(8).Descricao);
         }
 
+        /// <summary>A fractioner text (4-digit code, 100-column note, text) imported with fractioner centring on is stored centred on its 56 columns.</summary>
+        [Fact]
+        public void ImportacaoFracionador_ComCentralizacao_GravaOTextoCentrado()
+        {
+            using (var conexao = new SqlConnection(bancos.Loja))
+            {
+                conexao.Open();
+                // the fractioner register switched on (as the wizard does) and its centring box ticked
+                new SqlCommand("UPDATE tbFuncionalidadesMGV SET FCD_ATIVA = 1 WHERE FCD_CODIGO = " + (int)CadastrosSistemaEnum.Fracionador
+                    + "; UPDATE tbCfgCentralizacao SET CFC_VALOR = 1 WHERE TPD_CODIGO = " + (int)TipoDadoEnum.Fracionador, conexao).ExecuteNonQuery();
+            }
+            string pasta = Directory.CreateDirectory(Path.Combine(Path.GetTempPath(), "imp047_" + Guid.NewGuid().ToString("N"), "FRACIONA")).FullName;
+            string arquivo = pasta.Substring(0, pasta.Length - 9) + "\\FRACIONA/FRACIONA.TXT";
+            File.WriteAllText(arquivo, "0005" + "BALCAO FRIOS".PadRight(100) + "MANTER REFRIGERADO\r\n");
+            var estado = new EstadoImportacaoNegocio(1);
+            estado.MarcaInicioImportacao(1);
+
+            new ImportarArquivo { NumeroUnidadeNegocio = 1 }.RealizaImportacao(EntidadeImportacaoEnum.Fracionador, arquivo, 0, estado, false);
+
+            using (var conexao = new SqlConnection(bancos.Loja))
+            {
+                conexao.Open();
+                Assert.Equal("MANTER REFRIGERADO".PadLeft(56 / 2 + 18 / 2), new SqlCommand("SELECT FRC_DADOS FROM tbFracionador WHERE FRC_CODIGO = 5", conexao).ExecuteScalar());
+            }
+        }
+
         /// <summary>An ITENSMGV line (111 columns) imported through ImportarArquivo lands in the item register.</summary>
         [Fact]
         public void ImportacaoItensMGV_GravaOItemDoArquivo()
@@ -266,6 +292,68 @@ namespace Tests
             new BalancaCampoExtra3Negocio(1).AssociaBalanca(new EntidadeAssociavelTO { CodBalanca = 4, CodEntidade = 9, Manual = true });
 
             Assert.NotNull(new BalancaCampoExtra3Negocio(1).ConsultaPorCodEntidadeCodBalanca(9, 4));
+        }
+
+        /// <summary>In central mode the contingency keyword is loaded with the settings, so loading and saving them again keeps it.</summary>
+        [Fact]
+        public void ModoCentral_CarregarESalvarAConfiguracaoMantemAPalavraChaveDeContingencia()
+        {
+            using (var configuracao = new ConfiguracaoSistemaNegocio(-1))
+            {
+                configuracao.CarregaConfiguracaoAtual();
+                configuracao.PalavraChaveContingencia = "CHAVE";
+                Assert.True(configuracao.Salva());
+            }
+            InformacoesMGV.ModoCentral = true;
+            try
+            {
+                using (var configuracao = new ConfiguracaoSistemaNegocio(-1))
+                {
+                    configuracao.CarregaConfiguracaoAtual();
+                    Assert.True(configuracao.Salva());
+                }
+                using (var configuracao = new ConfiguracaoSistemaNegocio(-1))
+                {
+                    configuracao.CarregaConfiguracaoAtual();
+                    Assert.Equal("CHAVE", configuracao.PalavraChaveContingencia);
+                }
+            }
+            finally
+            {
+                InformacoesMGV.ModoCentral = false;
+            }
+        }
+
+        /// <summary>A language code that is not in the table leaves the default language as it was.</summary>
+        [Fact]
+        public void DefineIdioma_CodigoInexistenteMantemOIdiomaPadrao()
+        {
+            Assert.ThrowsAny<Exception>(() => new IdiomaNegocio(1).DefineIdioma("99"));
+
+            Assert.Equal("1", new IdiomaNegocio(1).SelecionaDefault()?.Codigo);
+        }
+
+        /// <summary>Two backups compressed one after the other into the same zip file both stay in it.</summary>
+        [Fact]
+        public void FazBackupBD_DoisBackupsNoMesmoZipFicamOsDois()
+        {
+            string pasta = Directory.CreateDirectory(Path.Combine(Path.GetTempPath(), "bkp047_" + Guid.NewGuid().ToString("N"))).FullName;
+            string zip = Path.Combine(pasta, "Backup.zip");
+            try
+            {
+                // as the connection screen saves a store's connection (the password stays in the open connection's string)
+                string conexao = bancos.Loja + ";Persist Security Info=True";
+                new MetodosBD(1).FazBackupBD(pasta, "LOJA_A.BAK", "MGV7_0001", true, zip, conexao);
+                new MetodosBD(1).FazBackupBD(pasta, "LOJA_B.BAK", "MGV7_0001", true, zip, conexao);
+
+                var nomes = ZipUtil.ListZipFiles(zip, string.Empty);
+                Assert.Contains(nomes, n => n.EndsWith("LOJA_A.BAK"));
+                Assert.Contains(nomes, n => n.EndsWith("LOJA_B.BAK"));
+            }
+            finally
+            {
+                Directory.Delete(pasta, true);
+            }
         }
 
         /// <summary>An item found with Localiza reads its glazing flag from its own column, and one set from a TO takes the TO's PLU texts.</summary>

@@ -428,14 +428,13 @@ namespace Alnolor.MGV7.Comunicacao.RedeFast
             {
                 Buffer.BlockCopy(this.EnderecoParaBytes(DadosParaRedeFast.IpMITManager, dadosRedeFast.IPMitManager.Length), 0, dadosRedeFast.IPMitManager, 0, dadosRedeFast.IPMitManager.Length);
                 int porta = DadosParaRedeFast.PortaMitManager;
-                // The custom format "{0:D8}" on an int is taken literally by .NET, apart from the
-                // 0 placeholder; the result is that text, not an 8-digit number.
-                Buffer.BlockCopy(this.EnderecoParaBytes(porta.ToString("{0:D8}"), dadosRedeFast.PortaMitManager.Length), 0, dadosRedeFast.PortaMitManager, 0, dadosRedeFast.PortaMitManager.Length);
+                // Ports go as decimal digits, zero-padded to the 5 bytes of their fields.
+                Buffer.BlockCopy(this.EnderecoParaBytes(porta.ToString("D5"), dadosRedeFast.PortaMitManager.Length), 0, dadosRedeFast.PortaMitManager, 0, dadosRedeFast.PortaMitManager.Length);
             }
             if (DadosParaRedeFast.EnviaDadoTCPPrix5)
             {
                 int porta = DadosParaRedeFast.PortaTCPPrix5;
-                Buffer.BlockCopy(this.EnderecoParaBytes(porta.ToString("{0:D8}"), dadosRedeFast.PortaTCPPrix5.Length), 0, dadosRedeFast.PortaTCPPrix5, 0, dadosRedeFast.PortaTCPPrix5.Length);
+                Buffer.BlockCopy(this.EnderecoParaBytes(porta.ToString("D5"), dadosRedeFast.PortaTCPPrix5.Length), 0, dadosRedeFast.PortaTCPPrix5, 0, dadosRedeFast.PortaTCPPrix5.Length);
             }
 
             // The scale number is cut to one byte; a number above 255 wraps around.
@@ -512,13 +511,12 @@ namespace Alnolor.MGV7.Comunicacao.RedeFast
             PrecoPromoPorFaixa = PrecoPromoPorFaixa && ParametrosBalanca.HabilitaPrecoPorFaixa;
 
             byte[] Faixa1 = new byte[3];
-            // A custom format like "{0:d3}" on a double is mostly literal text, not 3 digits; the
-            // ASCII result is packed into 3 BCD bytes.
-            Metodos.AsciiToBcd(Encoding.ASCII.GetBytes((ParametrosBalanca.Faixa1 * 1000d).ToString("{0:d3}")), 3, Faixa1);
+            // Each band limit goes as 6 digits packed into 3 BCD bytes.
+            Metodos.AsciiToBcd(Encoding.ASCII.GetBytes((ParametrosBalanca.Faixa1 * 1000d).ToString("000000")), 3, Faixa1);
             dadosRedeFast.ValorMaximoFaixaPreco1 = Faixa1;
 
             byte[] Faixa2 = new byte[3];
-            Metodos.AsciiToBcd(Encoding.ASCII.GetBytes((ParametrosBalanca.Faixa2 * 1000d).ToString("{0:d3}")), 3, Faixa2);
+            Metodos.AsciiToBcd(Encoding.ASCII.GetBytes((ParametrosBalanca.Faixa2 * 1000d).ToString("000000")), 3, Faixa2);
             dadosRedeFast.ValorMaximoFaixaPreco2 = Faixa2;
 
             dadosRedeFast.HabilitaSelecaoFaixaDePreco = Convert.ToByte(PrecoPromoPorFaixa);

@@ -389,20 +389,14 @@ namespace Alnolor.MGV6.Negocio.Persistencia
 
 				#region Contingencia
 				PortaContingencia = row[tbConfiguracaoSistema.colPORTA_CONTINGENCIA.NomeCampo].DBNullAsInt();
-				// The contingency keyword is only loaded in store mode. In any other mode
-				// PalavraChaveContingencia keeps whatever it already held, and ObtemParametros
-				// writes that value back on the next save.
-				if (InformacoesMGV.ModoLoja)
+				try
 				{
-					try
-					{
-						if (row[tbConfiguracaoSistema.colPALAVRA_CHAVE_CONTINGENCIA.NomeCampo] != DBNull.Value && row[tbConfiguracaoSistema.colPALAVRA_CHAVE_CONTINGENCIA.NomeCampo].ToString() != string.Empty)
-							PalavraChaveContingencia = CriptografiaMGV6.Descriptografa(row[tbConfiguracaoSistema.colPALAVRA_CHAVE_CONTINGENCIA.NomeCampo].ToString());
-					}
-					catch
-					{
-						PalavraChaveContingencia = row[tbConfiguracaoSistema.colPALAVRA_CHAVE_CONTINGENCIA.NomeCampo].DBNullAsString();
-					}
+					if (row[tbConfiguracaoSistema.colPALAVRA_CHAVE_CONTINGENCIA.NomeCampo] != DBNull.Value && row[tbConfiguracaoSistema.colPALAVRA_CHAVE_CONTINGENCIA.NomeCampo].ToString() != string.Empty)
+						PalavraChaveContingencia = CriptografiaMGV6.Descriptografa(row[tbConfiguracaoSistema.colPALAVRA_CHAVE_CONTINGENCIA.NomeCampo].ToString());
+				}
+				catch
+				{
+					PalavraChaveContingencia = row[tbConfiguracaoSistema.colPALAVRA_CHAVE_CONTINGENCIA.NomeCampo].DBNullAsString();
 				}
 
 				Int32 protocoloContigenciaNumero = row[tbConfiguracaoSistema.colPROTOCOLO_CONTINGENCIA.NomeCampo].DBNullAsInt();

@@ -89,16 +89,12 @@ namespace Alnolor.MGV6.Negocio.Persistencia
 
         #region Metodos Privados
 
-        /// <summary>
-        /// All three parameters are named after IDM_CODIGO, so Descricao and Default are bound
-        /// under that same name.
-        /// </summary>
         protected override SqlParameter[] ObtemParametros()
         {
             SqlParameter[] parametros = new SqlParameter[3];
             parametros[0] = new SqlParameter(TabelaBase.GetParametro(CONSTANTES.IDM_CODIGO), this.FIdiomaTO.Codigo);
-            parametros[1] = new SqlParameter(TabelaBase.GetParametro(CONSTANTES.IDM_CODIGO), this.FIdiomaTO.Descricao);
-            parametros[2] = new SqlParameter(TabelaBase.GetParametro(CONSTANTES.IDM_CODIGO), this.FIdiomaTO.Default);
+            parametros[1] = new SqlParameter(TabelaBase.GetParametro("IDM_DESCRICAO"), this.FIdiomaTO.Descricao);
+            parametros[2] = new SqlParameter(TabelaBase.GetParametro("IDM_DEFAULT"), this.FIdiomaTO.Default);
 
             return parametros;
         }
@@ -114,15 +110,32 @@ namespace Alnolor.MGV6.Negocio.Persistencia
             SqlParameter[] parametros = new SqlParameter[1];
             parametros[0] = new SqlParameter("@IDM_CODIGO", codigoIdioma);
 
-            //Setando o default pra zero pois os outros podem estar ligados
-            this.Executa("UPDATE TBIDIOMA SET IDM_DEFAULT = 0");
+            TransactionFacade transacao = TransactionFacade.ObtemInstancia(this);
+            try
+            {
+                this.AbreConexao();
+                transacao.BeginTransaction();
 
-            // Salva o idioma default
-            int retorno = this.Executa("UPDATE TBIDIOMA SET IDM_DEFAULT = 1 WHERE IDM_CODIGO = @IDM_CODIGO", parametros, false);
-            // No matching row means no language is default now, because the flags were already
-            // cleared; this throws.
-            if (retorno == 0)
-                throw new Exception("Não foi possível salvar o idioma padrão!");
+                //Setando o default pra zero pois os outros podem estar ligados
+                this.Executa("UPDATE TBIDIOMA SET IDM_DEFAULT = 0");
+
+                // Salva o idioma default
+                int retorno = this.Executa("UPDATE TBIDIOMA SET IDM_DEFAULT = 1 WHERE IDM_CODIGO = @IDM_CODIGO", parametros, false);
+                // No matching row: the rollback below restores the flags cleared above.
+                if (retorno == 0)
+                    throw new Exception("Não foi possível salvar o idioma padrão!");
+
+                transacao.CommitTransaction();
+            }
+            catch
+            {
+                transacao.RollBackTransaction();
+                throw;
+            }
+            finally
+            {
+                this.FinalizaConexao();
+            }
 
             TraducaoAlnolor.LimpaTraduzTagCache();
         }

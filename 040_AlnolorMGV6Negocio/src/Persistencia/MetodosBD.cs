@@ -187,10 +187,6 @@ namespace Alnolor.MGV6.Negocio.Persistencia
 
                 if (compacta)
                 {
-                    // Any existing zip is deleted first, so the archive ends up holding only this
-                    // backup.
-                    if (File.Exists(nomeArqZip))
-                        File.Delete(nomeArqZip);
                     List<string> listaArq = new List<string>();
                     // The folder already ends with a backslash, so this path contains a doubled
                     // separator, which Windows path handling accepts.

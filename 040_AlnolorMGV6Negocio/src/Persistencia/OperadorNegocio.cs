@@ -253,10 +253,10 @@ namespace Alnolor.MGV6.Negocio.Persistencia
             if (!int.TryParse(Entidade.Codigo, out codigoOperador))
                 throw new DadosInvalidosException("116800", Entidade.Codigo);
 
-            if (codigoOperador > TIME_OUT_CMD_SQL || codigoOperador < 1)
+            if (codigoOperador > ConstantesComuns.CODIGO_MAXIMO_OPERADORES || codigoOperador < 1)
                 throw new DadosInvalidosException("1500", codigoOperador);
 
-            if (codigoOperador > TIME_OUT_CMD_SQL || codigoOperador < 1)
+            if (codigoOperador > ConstantesComuns.CODIGO_MAXIMO_OPERADORES || codigoOperador < 1)
                 throw new DadosInvalidosException("1500", codigoOperador);
 
             // The name must be 1..40 characters and the operator 1..12, both measured after

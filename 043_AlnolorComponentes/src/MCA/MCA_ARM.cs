@@ -103,8 +103,9 @@ namespace Alnolor.Componentes.MCA
         #region Aciona a saída do digital do Módulo de Digital
         /// <summary>
         /// A zero tempoAcionamento sends a plain set command (&amp;SDANS...). Any other value sends
-        /// the timed form (&amp;ADANS...), which carries the time before the state and the output.
-        /// Example: saida 3, estado 1, tempo 0 gives "&amp;SDANS1EA3".
+        /// the timed form (&amp;ADANS...), which carries the state, then the time after T, then the
+        /// output. Example: saida 3, estado 1, tempo 0 gives "&amp;SDANS1EA3"; tempo 500 gives
+        /// "&amp;ADANS1E0T500A3".
         /// </summary>
         public bool AcionaSaida(int saida, int estado, int tempoAcionamento = 0)
         {
@@ -116,7 +117,7 @@ namespace Alnolor.Componentes.MCA
             }
             else
             {
-                comandoSaida = string.Format("&ADANS{0}E0T{1}A{2}", tempoAcionamento, estado, saida);
+                comandoSaida = string.Format("&ADANS{0}E0T{1}A{2}", estado, tempoAcionamento, saida);
             }
 
             return acionaSaida(comandoSaida);

@@ -83,9 +83,14 @@ using Logger = Alnolor.Componentes.Logger;
 
         private void Salva()
         {
+            AcessosPerfilLojaNegocio acessosPerfilLojaNegocio = new AcessosPerfilLojaNegocio();
+            TransactionFacade transFacade = null;
             try
             {
-                this.FAcessosPerfilLojaNegocio = new AcessosPerfilLojaNegocio();
+                this.FAcessosPerfilLojaNegocio = acessosPerfilLojaNegocio;
+                transFacade = TransactionFacade.ObtemInstancia(acessosPerfilLojaNegocio);
+                acessosPerfilLojaNegocio.TrabalharDesconectado = false;
+                transFacade.BeginTransaction();
                 // All existing profile links of the store are deleted before any insert, so the
                 // checked items fully replace them. With nothing checked, the store keeps no
                 // profiles. FLoja.Codigo must parse as an int.
@@ -94,9 +99,9 @@ using Logger = Alnolor.Componentes.Logger;
 
                 foreach (PerfilUsuarioTO perfilUsuarioTO in this.ckPerfisUsuarios.CheckedItems)
                 {
-                    // A new business object is created for each profile, and NovoRegistro set to
-                    // true makes each Salva an insert.
-                    this.FAcessosPerfilLojaNegocio = new AcessosPerfilLojaNegocio();
+                    // A new business object on the transaction is created for each profile, and
+                    // NovoRegistro set to true makes each Salva an insert.
+                    this.FAcessosPerfilLojaNegocio = transFacade.Fabrica<AcessosPerfilLojaNegocio>();
                     AcessosPerfilLojaTO acessosPerfilLojaTO = new AcessosPerfilLojaTO();
                     acessosPerfilLojaTO.Loja = this.FLoja;
                     acessosPerfilLojaTO.SequenciaPerfil = int.Parse(perfilUsuarioTO.Codigo);
@@ -104,16 +109,26 @@ using Logger = Alnolor.Componentes.Logger;
 
                     this.FAcessosPerfilLojaNegocio.NovoRegistro = true;
                     this.FAcessosPerfilLojaNegocio.AcessosPerfilLojaTO = acessosPerfilLojaTO;
-                    this.FAcessosPerfilLojaNegocio.Salva();
+                    if (!this.FAcessosPerfilLojaNegocio.Salva())
+                        throw new Exception(this.FAcessosPerfilLojaNegocio.MensagemErroCadastro);
                     this.FAcessosPerfilLojaNegocio.Dispose();
                 }
+                transFacade.CommitTransaction();
             }
             catch (Exception ex)
             {
-                // Errors are logged and reported here, not rethrown, so the caller cannot tell
-                // that a save failed.
+                // A failed delete or insert rolls the whole save back, so the store keeps its
+                // former profiles. Errors are logged and reported here, not rethrown, so the
+                // caller cannot tell that a save failed.
+                if (transFacade != null)
+                    transFacade.RollBackTransaction();
                 LoggerApp.GeraLog(Logger.CategoriaLogAplicacao.ERRO, ex, this.GetType().ToString(), System.Reflection.MethodBase.GetCurrentMethod().Name, InformacoesMGV.CodigoUsuarioCorrente, null);
                 MessageBox.Show(this.FErroSalvarDados, this.FCaptionErro);
+            }
+            finally
+            {
+                acessosPerfilLojaNegocio.TrabalharDesconectado = true;
+                acessosPerfilLojaNegocio.FinalizaConexao();
             }
         }
 

@@ -29,11 +29,11 @@ namespace Alnolor.MGV7.Formularios.Base
             InitializeComponent();
             this.Text = textoTela;            
             pictureBox1.ImageLocation = imagem;
-            // The image is loaded synchronously, so its size can be read below.
-            pictureBox1.Load();
             this.Height = alturaForm;
             if (File.Exists(imagem))
             {
+                // The image is loaded synchronously, so its size can be read below.
+                pictureBox1.Load();
                 Double Width = pictureBox1.Image.PhysicalDimension.Width;
                 Double Height = pictureBox1.Image.PhysicalDimension.Height;
                 Double divisor = Width / Height;

@@ -192,11 +192,11 @@ namespace Alnolor.MGV7.Negocio.Importacao
                 bool salvar = true;
 
                 // Reflowing applies only when centralisation is on: the text is broken into
-                // NumeroLinhas lines of 56 columns, left-aligned and padded right.
+                // NumeroLinhas lines of 56 columns, centred and padded right.
                 if (!string.IsNullOrEmpty(fracionadorTO.Dados) && ConfiguracaoApp.FConfiguracaoAplicacaoTO.ListaCentralizacao[TipoDadoEnum.Fracionador])
                 {
                     fracionadorTO.Dados = Formatacao.InsereQuebraDeLinha(fracionadorTO.Dados, 56, fracionadorTO.NumeroLinhas, "\r\n");
-                    fracionadorTO.Dados = Formatacao.AlinharTexto(fracionadorTO.Dados, 56, TipoAlinhamentoEnum.Esquerda, "\r\n");
+                    fracionadorTO.Dados = Formatacao.AlinharTexto(fracionadorTO.Dados, 56, TipoAlinhamentoEnum.Centralizado, "\r\n");
                     fracionadorTO.Dados = Formatacao.PreencheEspacoBrancoDireitaLinha(fracionadorTO.Dados, 56, "\r\n");
                 }
 

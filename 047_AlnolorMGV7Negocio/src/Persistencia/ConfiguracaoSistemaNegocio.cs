@@ -425,22 +425,17 @@ namespace Alnolor.MGV7.Negocio.Persistencia
 
                 PortaContingencia = Metodos.DBNullAsInt(row["CSI_PORTA_CONTINGENCIA"], 0);
 
-                // The contingency keyword is read only in store mode. In other modes the property
-                // keeps whatever it held before, and the next Salva writes that value back.
-                if (InformacoesMGV.ModoLoja)
+                try
                 {
-                    try
+                    if (row["CSI_PALAVRA_CHAVE_CONTINGENCIA"] != DBNull.Value &&
+                        row["CSI_PALAVRA_CHAVE_CONTINGENCIA"].ToString() != string.Empty)
                     {
-                        if (row["CSI_PALAVRA_CHAVE_CONTINGENCIA"] != DBNull.Value &&
-                            row["CSI_PALAVRA_CHAVE_CONTINGENCIA"].ToString() != string.Empty)
-                        {
-                            PalavraChaveContingencia = CriptografiaMGV7.Descriptografa(row["CSI_PALAVRA_CHAVE_CONTINGENCIA"].ToString());
-                        }
+                        PalavraChaveContingencia = CriptografiaMGV7.Descriptografa(row["CSI_PALAVRA_CHAVE_CONTINGENCIA"].ToString());
                     }
-                    catch
-                    {
-                        PalavraChaveContingencia = Metodos.DBNullAsString(row["CSI_PALAVRA_CHAVE_CONTINGENCIA"]);
-                    }
+                }
+                catch
+                {
+                    PalavraChaveContingencia = Metodos.DBNullAsString(row["CSI_PALAVRA_CHAVE_CONTINGENCIA"]);
                 }
 
 

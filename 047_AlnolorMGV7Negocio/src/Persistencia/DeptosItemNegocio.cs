@@ -130,8 +130,8 @@ namespace Alnolor.MGV7.Negocio.Persistencia
         public void SalvaListaDeptosItem(List<DeptosItemTO> lista, int codigoItem)
         {
             // Old links are removed first, so after this call the item has exactly the departments
-            // in the list; an empty list leaves it with none. The delete and the inserts are
-            // separate calls, so a failure partway leaves only the rows written so far.
+            // in the list; an empty list leaves it with none. An insert that fails throws, so the
+            // caller's transaction also undoes the delete.
             ApagaTodosDeptosItem(codigoItem);
 
             foreach (DeptosItemTO itemDepto in lista)
@@ -144,7 +144,8 @@ namespace Alnolor.MGV7.Negocio.Persistencia
                 // Marked as new so Salva inserts rather than updates, since the old rows for this
                 // item were just deleted.
                 NovoRegistro = true;
-                this.Salva();
+                if (!this.Salva())
+                    throw new Exception(MensagemErroCadastro);
             }
         }
 

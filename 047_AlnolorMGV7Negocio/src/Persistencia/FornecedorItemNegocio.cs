@@ -198,9 +198,10 @@ namespace Alnolor.MGV7.Negocio.Persistencia
                     // Forces an insert for every entry, even when the TO already has a key from an
                     // earlier load.
                     NovoRegistro = true;
-                    // The return value of Salva is ignored. A link that fails validation is
-                    // skipped silently, and the deletion above still stands.
-                    Salva();
+                    // A link that fails to save throws, so the caller's transaction also undoes
+                    // the deletion above.
+                    if (!Salva())
+                        throw new Exception(MensagemErroCadastro);
                 }
             }
 

@@ -125,16 +125,32 @@ namespace Alnolor.MGV7.Negocio.Persistencia
             SqlParameter[] parametros = new SqlParameter[1];
             parametros[0] = new SqlParameter("@IDM_CODIGO", codigoIdioma);
 
-            // Clears the flag on every row first so at most one language ends up marked as
-            // default; reversing the two updates would leave the chosen row cleared as well.
-            Executa("UPDATE TBIDIOMA SET IDM_DEFAULT = 0");
-            // A zero row count means no language has this code; by then every row has already been
-            // cleared, so the table is left with no default when the exception below is thrown.
-            int result = Executa("UPDATE TBIDIOMA SET IDM_DEFAULT = 1 WHERE IDM_CODIGO = @IDM_CODIGO", parametros, false);
-
-            if (result == 0)
+            TransactionFacade transacao = TransactionFacade.ObtemInstancia(this);
+            try
             {
-                throw new Exception("Não foi possível salvar o idioma padrão!");
+                AbreConexao();
+                transacao.BeginTransaction();
+                // Clears the flag on every row first so at most one language ends up marked as
+                // default; reversing the two updates would leave the chosen row cleared as well.
+                Executa("UPDATE TBIDIOMA SET IDM_DEFAULT = 0");
+                // A zero row count means no language has this code; the rollback below then
+                // restores the flags cleared above.
+                int result = Executa("UPDATE TBIDIOMA SET IDM_DEFAULT = 1 WHERE IDM_CODIGO = @IDM_CODIGO", parametros, false);
+
+                if (result == 0)
+                {
+                    throw new Exception("Não foi possível salvar o idioma padrão!");
+                }
+                transacao.CommitTransaction();
+            }
+            catch
+            {
+                transacao.RollBackTransaction();
+                throw;
+            }
+            finally
+            {
+                FinalizaConexao();
             }
             // Runs only after the default has changed, so cached tag translations in the old
             // language are not served again.

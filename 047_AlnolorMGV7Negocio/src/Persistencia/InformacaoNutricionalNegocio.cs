@@ -2764,7 +2764,7 @@ namespace Alnolor.MGV7.Negocio.Persistencia
             {
                 DataSet dsInfo = configuracaoNegocio.Seleciona("selecionarTodos");
 
-                if (dsInfo != null && dsInfo.Tables != null && dsInfo.Tables[0] != null && dsInfo.Tables[0].Rows != null && dsInfo.Tables[0].Rows[0] != null)
+                if (dsInfo != null && dsInfo.Tables != null && dsInfo.Tables[0] != null && dsInfo.Tables[0].Rows != null && dsInfo.Tables[0].Rows.Count > 0)
                 {
                     configuracoesLoja = configuracaoNegocio.MontaTO(dsInfo.Tables[0].Rows[0]);
                 }

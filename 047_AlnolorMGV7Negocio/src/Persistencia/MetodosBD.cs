@@ -123,13 +123,6 @@ namespace Alnolor.MGV7.Negocio.Persistencia
 
                 if (compacta)
                 {
-                    // Any existing zip is deleted first so the archive holds only this backup
-                    // instead of adding to an older one.
-                    if (System.IO.File.Exists(nomeArqZip))
-                    {
-                        System.IO.File.Delete(nomeArqZip);
-                    }
-
                     List<string> filenames = new List<string>();
                     // diretorio already ends in a backslash, so this produces a doubled separator.
                     // Windows accepts that as a path.

@@ -233,7 +233,7 @@ namespace Alnolor.MGV7.Negocio.Persistencia
             {
                 throw new DadosInvalidosException("116800", new object[] { this.Entidade.Codigo });
             }
-            else if (codigo > AbstractNegocio.TIME_OUT_CMD_SQL || codigo < 1)
+            else if (codigo > ConstantesComuns.CODIGO_MAXIMO_OPERADORES || codigo < 1)
             {
                 throw new DadosInvalidosException("1500", new object[] { codigo });
             }

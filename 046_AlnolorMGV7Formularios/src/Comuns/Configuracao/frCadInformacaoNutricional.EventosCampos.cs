@@ -204,7 +204,7 @@ namespace Alnolor.MGV7.Formularios.Comuns.Configuracao
 			using (ConfiguracaoAplicacaoNegocio configNegocio = new ConfiguracaoAplicacaoNegocio(InformacoesMGV.LojaLogada.CodigoInt))
 			{
 				DataSet ds = configNegocio.Seleciona("selecionarTodos");
-				if (ds != null && ds.Tables != null && ds.Tables[0] != null && ds.Tables[0].Rows != null && ds.Tables[0].Rows[0] != null)
+				if (ds != null && ds.Tables != null && ds.Tables[0] != null && ds.Tables[0].Rows != null && ds.Tables[0].Rows.Count > 0)
 				{
 					// When no row is read, configuracaoLoja keeps whatever value it held before.
 					configuracaoLoja = configNegocio.MontaTO(ds.Tables[0].Rows[0]);

@@ -535,18 +535,21 @@ namespace Alnolor.MGV7.Formularios.Comuns.Configuracao
         {
             this.Cursor = Cursors.WaitCursor;
             // Multi-store mode needs three things: central mode, no store description on the
-            // logged store, and the store list from the second constructor. In that mode the list
-            // is rebuilt with CarregaTodasBalancas and one request is sent per store. The store
+            // logged store, and the store list from the second constructor. In that mode each
+            // store in turn becomes the logged store, its list is rebuilt with CarregaTodasBalancas
+            // and its own request is sent; the logged store is restored afterwards. The store
             // name is shown in the title meanwhile.
             if (InformacoesMGV.ModoCentral && String.IsNullOrEmpty(InformacoesMGV.LojaLogada.DescricaoTO) && FListaLojaBalancas != null)
             {
                 string tituloOriginal = this.Text;
+                LojaTO lojaOriginal = InformacoesMGV.LojaLogada;
 
                 foreach (KeyValuePair<string, LojaBalancasTO> itemDicionario in FListaLojaBalancas)
                 {
                     try
                     {
                         this.Text = tituloOriginal + " [" + itemDicionario.Value.Loja.DescricaoTO + "]";
+                        InformacoesMGV.LojaLogada = itemDicionario.Value.Loja;
                         CarregaTodasBalancas();
                         SolicitaCarga();
                     }
@@ -556,6 +559,7 @@ namespace Alnolor.MGV7.Formularios.Comuns.Configuracao
                     }
                 }
                 this.Text = tituloOriginal;
+                InformacoesMGV.LojaLogada = lojaOriginal;
             }
             else
             {
