@@ -304,6 +304,10 @@ namespace MGV7Central
                 LoggerApp.GeraLog(CategoriaLogAplicacao.EXCESSOES, Ex, GetType().ToString(), System.Reflection.MethodBase.GetCurrentMethod().Name, InformacoesMGV.CodigoUsuarioCorrente);
                 TrataException(Ex);
             }
+            finally
+            {
+                if (confComunicacaoBalancaNegocio != null) confComunicacaoBalancaNegocio.Dispose();
+            }
         }
 
 

@@ -664,12 +664,13 @@ namespace MGV7Central
         private void SetEstadoBalancasLoja(LojaTO lojaTO)
         {
             SPEstadoComunicacaoTO estadoComunicacao = null;
+            ConfComunicacaoBalancaNegocio confComunicacaoNegocio = null;
             object[] linha = null;
             try
             {
                 // The connection is opened with the store's own code, so each store's state is
                 // read from that store.
-                ConfComunicacaoBalancaNegocio confComunicacaoNegocio = new ConfComunicacaoBalancaNegocio(lojaTO.CodigoInt);
+                confComunicacaoNegocio = new ConfComunicacaoBalancaNegocio(lojaTO.CodigoInt);
                 confComunicacaoNegocio.AbreConexao();
                 estadoComunicacao = confComunicacaoNegocio.selecionaEstadoComunicacao();
 
@@ -714,6 +715,10 @@ namespace MGV7Central
                 timerEstadoLoja.Stop();
                 LoggerApp.GeraLog(CategoriaLogAplicacao.Aplicacao, ex, GetType().ToString(), MethodBase.GetCurrentMethod().Name, InformacoesMGV.CodigoUsuarioCorrente, null);
                 TrataException(ex);
+            }
+            finally
+            {
+                if (confComunicacaoNegocio != null) confComunicacaoNegocio.Dispose();
             }
         }
 

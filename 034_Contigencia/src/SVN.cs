@@ -329,11 +329,11 @@ namespace Contigencia
 
                     CfgBackupNegocio.AdicionaArquivoDeVerificacao(_PastaBackupTemporario);
 
-                    // Old zip archives are deleted before the new one is written, so between this
-                    // call and the end of compaction the backup folder holds no archive at all.
-                    ApagaTodosBackups();
-
                     var arqZip = CompactaArquivoBackup();
+
+                    // Old zip archives are deleted only once the new one is written, so a failed
+                    // compaction leaves the previous backup in place.
+                    ApagaTodosBackups(arqZip);
 
                     // With no second folder configured this returns false, and the flag step below
                     // decides backupOk anyway.
@@ -390,11 +390,14 @@ namespace Contigencia
             return true;
         }
 
-        private void ApagaTodosBackups()
+        private void ApagaTodosBackups(string arqZipNovo)
         {
             foreach (var file in Directory.GetFiles(_PastaBackup, "*.zip"))
             {
-                File.Delete(file);
+                if (Path.GetFileName(file) != Path.GetFileName(arqZipNovo))
+                {
+                    File.Delete(file);
+                }
             }
         }
 

@@ -346,9 +346,7 @@ namespace Alnolor.Componentes
 
                             if (sCheckScriptoUTF8.ToUpper().Contains("##NOMEBANCO##".ToUpper()))
                             {
-                                // The whole line is uppercased here, so the database name taken
-                                // from it is uppercase unless it came from Banco.
-                                sCheckScriptoUTF8 = line.ToUpper().Replace("##NOMEBANCO##".ToUpper(), Banco);
+                                sCheckScriptoUTF8 = Metodos.ReplaceEx(line, "##NOMEBANCO##".ToUpper(), Banco);
                             }
 
                             Match match = Regex.Match(sCheckScriptoUTF8, @"--fixfile(.*?)--endfixfile", RegexOptions.IgnoreCase);
@@ -382,30 +380,27 @@ namespace Alnolor.Componentes
 
                             if (sq.Contains("##NOMEBANCO##".ToUpper()))
                             {
-                                // Each replacement uppercases the entire command, including
-                                // literals and identifiers. Only the inserted values keep their
-                                // own case.
-                                sCmdSql = sCmdSql.ToUpper().Replace("##NOMEBANCO##".ToUpper(), Banco);
+                                sCmdSql = Metodos.ReplaceEx(sCmdSql, "##NOMEBANCO##".ToUpper(), Banco);
                             }
 
                             if (sq.Contains("##pasta_mdf##".ToUpper()))
                             {
-                                sCmdSql = sCmdSql.ToUpper().Replace("##pasta_mdf##".ToUpper(), PastaArqMDF);
+                                sCmdSql = Metodos.ReplaceEx(sCmdSql, "##pasta_mdf##".ToUpper(), PastaArqMDF);
                             }
 
                             if (sq.Contains("##pasta_ldf##".ToUpper()))
                             {
-                                sCmdSql = sCmdSql.ToUpper().Replace("##pasta_ldf##".ToUpper(), PastaArqLDF);
+                                sCmdSql = Metodos.ReplaceEx(sCmdSql, "##pasta_ldf##".ToUpper(), PastaArqLDF);
                             }
 
                             if (sq.Contains("##pasta_aplicacao##".ToUpper()))
                             {
-                                sCmdSql = sCmdSql.ToUpper().Replace("##pasta_aplicacao##".ToUpper(), m_PastaAplicacao);
+                                sCmdSql = Metodos.ReplaceEx(sCmdSql, "##pasta_aplicacao##".ToUpper(), m_PastaAplicacao);
                             }
 
                             if (sq.Contains("##flag_pasta_default##".ToUpper()))
                             {
-                                sCmdSql = sCmdSql.ToUpper().Replace("##flag_pasta_default##".ToUpper(), Convert.ToInt32(UtilizaPastasDefaultParaArquivosDoBanco).ToString());
+                                sCmdSql = Metodos.ReplaceEx(sCmdSql, "##flag_pasta_default##".ToUpper(), Convert.ToInt32(UtilizaPastasDefaultParaArquivosDoBanco).ToString());
                             }
 
                             m_InsertCommand.CommandText = sCmdSql;

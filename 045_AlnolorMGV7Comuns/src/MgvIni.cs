@@ -220,8 +220,8 @@ namespace Alnolor.MGV7.Comuns
 
         /// <summary>
         /// A missing or empty key is written back with its default, so the file documents every key
-        /// after one load. If that write throws, the default is still not used: valor stays empty
-        /// and the conversion below throws.
+        /// after one load. The default is taken before that write, so it is used even if the write
+        /// throws.
         /// </summary>
         private static bool ReadBool(string secao, string chave, bool valorDefault = false)
         {
@@ -230,10 +230,10 @@ namespace Alnolor.MGV7.Comuns
             {
                 try
                 {
+                    valor = valorDefault.ToString();
                     // bool.ToString writes "True" or "False", which Convert.ToBoolean reads back
                     // case-insensitively.
                     arquivoIni.WriteValue(secao, chave, valorDefault.ToString());
-                    valor = valorDefault.ToString();
                 }
                 catch { }
             }
@@ -249,8 +249,8 @@ namespace Alnolor.MGV7.Comuns
             {
                 try
                 {
-                    arquivoIni.WriteValue(secao, chave, valorDefault.ToString());
                     valor = valorDefault.ToString();
+                    arquivoIni.WriteValue(secao, chave, valorDefault.ToString());
                 }
                 catch { }
             }
@@ -266,13 +266,12 @@ namespace Alnolor.MGV7.Comuns
             {
                 try
                 {
-                    arquivoIni.WriteValue(secao, chave, valorDefault.ToString());
                     valor = valorDefault.ToString();
+                    arquivoIni.WriteValue(secao, chave, valorDefault.ToString());
                 }
                 catch { }
             }
-            // Unlike the other readers, a failed write of the default returns the empty string
-            // rather than throwing.
+            // Like the other readers, a failed write of the default still returns the default.
             return valor;
         }
 

@@ -232,6 +232,14 @@ namespace Alnolor.MIT.Comuns
                         cmd.ExecuteNonQuery();
                     }
 
+                    query = "delete from tbMitLightBalancas where BAL_CODIGO = @BAL_CODIGO ";
+                    using (SqlCommand cmd = new SqlCommand(query, Conexao, transacao))
+                    {
+                        cmd.CommandType = CommandType.Text;
+                        cmd.Parameters.AddWithValue("@BAL_CODIGO", Codigo);
+                        cmd.ExecuteNonQuery();
+                    }
+
                     query = "delete from tbMitCastProBalancas where BAL_CODIGO = @BAL_CODIGO ";
                     using (SqlCommand cmd = new SqlCommand(query, Conexao, transacao))
                     {

@@ -116,9 +116,6 @@ namespace Alnolor.MIT.Comuns
                     using (var cmd = new SqlCommand(query, conn))
                     {
                         DataTable ds = new DataTable();
-                        // ExecuteNonQuery and adapter.Fill each run the DELETE batch, so one call
-                        // can remove up to twenty rows.
-                        cmd.ExecuteNonQuery();
                         using (var adapter = new SqlDataAdapter(cmd))
                         {
                             adapter.Fill(ds);

@@ -219,6 +219,35 @@ namespace Tests
             }
         }
 
+        /// <summary>
+        /// The chain's state grid, refreshed at each tick of its timer, reads each store's state on a connection of the store:
+        /// each refresh lets it go, so with the store's pool at one connection the next refresh reads the store again.
+        /// </summary>
+        [Fact]
+        public void EstadoDasLojas_CadaAtualizacaoDevolveAConexaoDaLoja()
+        {
+            string conexao = ControleConexoesBancos.Objeto.ObtemConexaoUN(1);
+            using (var janelas = new Janelas(typeof(MGV7Central.frPrincipal)))
+            using (MGV7Central.frPrincipal principal = AbrePrincipal())
+            {
+                MethodInfo atualiza = principal.GetType().GetMethod("ExibeEstadoTodasLojas", BindingFlags.Instance | BindingFlags.NonPublic);
+                ControleConexoesBancos.Objeto.AdicionaConexaoUN(1, conexao + ";Pooling=true;Max Pool Size=1;Connect Timeout=2");
+                try
+                {
+                    atualiza.Invoke(principal, null);
+                    atualiza.Invoke(principal, null);
+                }
+                finally
+                {
+                    ControleConexoesBancos.Objeto.AdicionaConexaoUN(1, conexao);
+                }
+                var grade = (DataGridView)Campo(principal, "dtGrdEstadoOperacao");
+                Assert.Contains(grade.Rows.Cast<DataGridViewRow>(), linha => "1".Equals(Convert.ToString(linha.Cells[0].Value)));
+                Assert.Empty(janelas.Mensagens);
+                principal.Close();
+            }
+        }
+
         /// <summary>A scale type's picture larger than the tree's 32-pixel icon is shrunk into it, not drawn at its own size and cut.</summary>
         [Fact]
         public void IconeDaBalanca_FotoMaiorQueOIconeCabeNele()

@@ -200,4 +200,29 @@ namespace Tests
             Assert.Equal("Espanol", banco.Escalar("SELECT descricao FROM idiomas WHERE ididioma = @v", 2));
         }
     }
+
+    /// <summary>Um lote do ScriptExec com ##NOMEBANCO## grava os textos do script como estão.</summary>
+    public class ScriptExecTests : IClassFixture<BancoLoja043>
+    {
+        private readonly BancoLoja043 banco;
+
+        public ScriptExecTests(BancoLoja043 banco) { this.banco = banco; }
+
+        [Fact]
+        public void LoteComNomeDoBancoMantemMaiusculasEMinusculasDosTextos()
+        {
+            var script = new ScriptExec
+            {
+                StrConexao = banco.Conexao,
+                Banco = "MGV7_0043",
+                ConteudoScript = new[] { "USE [##NOMEBANCO##]", "INSERT INTO idiomas (ididioma, descricao, padrao) VALUES (3, 'Frances', 0)", "FIM" }
+            };
+            // ScriptExec makes a (hidden) progress form, which puts a WinForms context on the thread.
+            var contexto = System.Threading.SynchronizationContext.Current;
+            try { Assert.True(script.Run(), script.LastException?.Message); }
+            finally { System.Threading.SynchronizationContext.SetSynchronizationContext(contexto); }
+
+            Assert.Equal("Frances", banco.Escalar("SELECT descricao FROM idiomas WHERE ididioma = @v", 3));
+        }
+    }
 }

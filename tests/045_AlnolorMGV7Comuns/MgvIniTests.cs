@@ -36,5 +36,32 @@ namespace Tests
                 MgvIni.CarregaIni();
             }
         }
+
+        [Fact]
+        public void CarregaIniUsaOPadraoQuandoNaoConsegueGravarNoArquivo()
+        {
+            string arquivo = Funcoes.GetMGVINIPath();
+            string original = File.Exists(arquivo) ? File.ReadAllText(arquivo) : null;
+            try
+            {
+                File.WriteAllText(arquivo, "[CargaRemota]\r\nCR_TotalImportacoesSimultaneas=9\r\n");
+                MgvIni.CarregaIni();
+                Assert.Equal(9, MgvIni.CR_TotalImportacoesSimultaneas);
+
+                // A folder in the file's place reads as an empty file and, like a read-only file,
+                // cannot be written: every key is missing and no default can be written back.
+                File.Delete(arquivo);
+                Directory.CreateDirectory(arquivo);
+                MgvIni.CarregaIni();
+
+                Assert.Equal(5, MgvIni.CR_TotalImportacoesSimultaneas);
+            }
+            finally
+            {
+                if (Directory.Exists(arquivo)) Directory.Delete(arquivo);
+                if (original == null) File.Delete(arquivo); else File.WriteAllText(arquivo, original);
+                MgvIni.CarregaIni();
+            }
+        }
     }
 }

@@ -502,6 +502,39 @@ namespace Tests
             Conecta(bancos);
         }
 
+        /// <summary>In central mode, the Carga screen opened for the chosen stores and its request button pressed leave the central the logged store.</summary>
+        [Fact]
+        public void CargaPorLoja_DeixaACentralLogada()
+        {
+            var lojas = new System.Collections.Generic.Dictionary<string, LojaBalancasTO>
+            {
+                { "1", new LojaBalancasTO { Loja = new LojaTO { Codigo = "1", Nome = "Loja 1", StringConexaoSenhaDesmascarada = bancos.Loja } } }
+            };
+            InformacoesMGV.MaxLojasLMP = 1;
+            try
+            {
+                NaListaDeLojas(bancos, () =>
+                {
+                    var central = new LojaTO { Codigo = "-1" };
+                    InformacoesMGV.LojaLogada = central;
+                    using (new Janelas(typeof(frSolicitarCargaBalancas)))
+                    using (var form = new frSolicitarCargaBalancas(lojas))
+                    {
+                        form.Show();
+                        Application.DoEvents();
+                        Campo<RadioButton>(form, "rbOTItemCompleta").Checked = true;
+                        Janelas.Clica(form, "btnSolicitaCarga");
+                    }
+                    Assert.Same(central, InformacoesMGV.LojaLogada);
+                });
+            }
+            finally
+            {
+                InformacoesMGV.MaxLojasLMP = 0;
+            }
+            Conecta(bancos);
+        }
+
         /// <summary>
         /// A store made by the program with the media and extra-field-1 registers marked, and scale 57, item 901, media 1025
         /// and 1026 taken by 001's folder import, extra field 81 saved by its register and manual association on, with six more

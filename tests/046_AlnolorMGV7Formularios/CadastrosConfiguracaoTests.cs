@@ -107,6 +107,32 @@ namespace Tests
             }
         }
 
+        // The central-communication settings that the database refuses to write are not reported saved.
+        [Fact]
+        public void ComunicacaoMatriz_GravacaoRecusadaNaoDaComoSalva()
+        {
+            foreach (string evento in new[] { "INSERT", "UPDATE" })
+                Consulta("CREATE TRIGGER trRecusa" + evento + " ON tbConfiguracaoSistema AFTER " + evento + " AS INSERT INTO tbSemTabela (CODIGO) VALUES (1)");
+            try
+            {
+                using (var form = new Form())
+                using (var controle = new Alnolor.MGV7.Formularios.Controles.ContingenciaDeRede.ucConfiguracaoComunicacaoMatriz())
+                {
+                    form.Controls.Add(controle);
+                    form.Show();
+                    Campo<CheckBox>(controle, "ckHabilitaContingecia").Checked = true;
+                    Campo<Control>(controle, "txtEnderecoDoWebService").Text = "127.0.0.1";
+                    Campo<Control>(controle, "txtPalavraChave").Text = "chave";
+                    string titulo, mensagem;
+                    Assert.False(controle.Salva(out titulo, out mensagem));
+                }
+            }
+            finally
+            {
+                Consulta("DROP TRIGGER trRecusaINSERT; DROP TRIGGER trRecusaUPDATE");
+            }
+        }
+
         // The break-mode query shows one transaction per row, a weighed sale as well as a counted one.
         [Fact]
         public void ConsultaModoQuebra_ContaUmaTransacaoPorLinha()

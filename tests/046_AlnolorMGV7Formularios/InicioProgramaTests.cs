@@ -67,6 +67,31 @@ namespace Tests
             return mensagem;
         }
 
+        /// <summary>
+        /// The central's database update of one store, with no translation file beside the program: a store whose database
+        /// cannot be reached fails, and the message names the log folder.
+        /// </summary>
+        [Fact]
+        public void AtualizacaoDoBanco_FalhaNomeiaAPastaDeLog()
+        {
+            InformacoesMGV.ModoCentral = true;
+            try
+            {
+                LacoDoPrograma.NestaThread();
+                using (var janelas = new Janelas(typeof(Alnolor.MGV7.Formularios.Comuns.UpdateBD.frMainUpdate)))
+                using (var form = new Alnolor.MGV7.Formularios.Comuns.UpdateBD.frMainUpdate { AtualizarApenas1Loja = true })
+                {
+                    form.LojaParaAtualizar = new LojaTO { Codigo = "1", Nome = "Loja 1", StringConexaoSenhaDesmascarada = "Data Source=127.0.0.1,1;Initial Catalog=MGV7;User ID=sa;Password=sa" };
+                    form.ShowDialog();
+                    Assert.Contains(janelas.Mensagens, mensagem => mensagem.Contains(System.IO.Path.Combine(Environment.CurrentDirectory, "LOG")));
+                }
+            }
+            finally
+            {
+                InformacoesMGV.ModoCentral = false;
+            }
+        }
+
         /// <summary>A user saved in the store database logs in with its password and not with another.</summary>
         [Fact]
         public void Login_RecusaSenhaErradaEAdmiteOUsuarioDaLoja()

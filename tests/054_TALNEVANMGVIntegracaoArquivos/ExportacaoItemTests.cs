@@ -89,5 +89,25 @@ namespace Tests
             Assert.Empty(erros);
             Assert.Equal(claro, File.ReadAllText(arquivo));
         }
+
+        [Fact]
+        public void MidiaExportadaDeNovoSubstituiACopiaNaPastaDeMidiasAoLadoDoArquivo()
+        {
+            string pasta = NovaPasta();
+            StaticData.AreaSalvacaoDadosComum = Path.Combine(pasta, "Dados");
+            StaticData.InformacaoLoja(79, 14).PoliticaSeguranca = new PoliticaSegurancaTO { AlgoritimoCriptografia = EnumTipoCriptografia.NaoUtiliza };
+            var layout = new LayoutArquivoMidia { LogErro = new LogErroImportacao() };
+            // Codes above 500 are the store's own media, which the scale does not hold.
+            var midia = new MidiaTO { Codigo = "601", Descricao = "BANNER DO ACOUGUE", DiasString = "1111111", MidiaDiretorio = pasta, MidiaArquivo = "banner.jpg", CampoMidiaAlteradoNaBalanca = true };
+
+            // The second export finds the first one's copy in the media folder.
+            foreach (string conteudo in new[] { "primeira", "segunda" })
+            {
+                File.WriteAllText(Path.Combine(pasta, "banner.jpg"), conteudo);
+                new ExportacaoMidia(new ExportaArquivoTO { CaminhoArquivo = Path.Combine(pasta, "MIDIAS.TXT") }, layout, 14, 79).Exporta(new List<AbstractTO> { midia });
+            }
+
+            Assert.Equal("segunda", File.ReadAllText(Path.Combine(pasta, "PastaMidias", midia.ObtemNomeAtualDoArquivo(14))));
+        }
     }
 }

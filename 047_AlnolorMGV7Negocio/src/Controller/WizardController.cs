@@ -19,6 +19,7 @@ namespace Alnolor.MGV7.Negocio.Controller
     public class WizardController
     {
         private static object lockExportaWizard = new object();
+        private static object lockImportaWizard = new object();
 
         private string _stringDeConexao;
 
@@ -168,12 +169,17 @@ namespace Alnolor.MGV7.Negocio.Controller
                     stream.Flush();
                 }
 
-                ZipUtil.UnZipFiles(arquivo, pastaTemp, "ZIP_PASSWORD_PLACEHOLDER", false, true, false, null);
+                // DADOSCFG.XML has one fixed name in the folder, so one import at a time unzips
+                // and reads it.
+                lock (lockImportaWizard)
+                {
+                    ZipUtil.UnZipFiles(arquivo, pastaTemp, "ZIP_PASSWORD_PLACEHOLDER", false, true, false, null);
 
-                string nomeArquivoDados = pastaTemp + "DADOSCFG.XML";
-                
-                ds = new DataSet();
-                ds.ReadXml(nomeArquivoDados);
+                    string nomeArquivoDados = pastaTemp + "DADOSCFG.XML";
+
+                    ds = new DataSet();
+                    ds.ReadXml(nomeArquivoDados);
+                }
             }
 
             return ds;

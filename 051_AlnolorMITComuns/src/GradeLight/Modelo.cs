@@ -164,12 +164,12 @@ namespace Alnolor.MIT.Comuns.GradeLight
         }
 
         /// <summary>
-        /// Destrutor da classe, limpa toda a memoria alocada para as fontes que podem ser criadas
+        /// Destrutor da classe, libera a referência à fonte sem descartá-la, pois as regiões a compartilham
         /// </summary>
         ~Modelo()
         {
-            // Only Fonte is disposed here. Regions hold the same instance and leave it undisposed.
-            this.Fonte?.Dispose();
+            // Regions hold the same Font instance and may outlive the layout, so it is not disposed here.
+            this.fonte = null;
 
         }
 

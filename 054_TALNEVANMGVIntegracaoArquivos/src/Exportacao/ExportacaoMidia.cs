@@ -53,7 +53,7 @@ namespace TALNEVAN.MGV.Integracao.Arquivos.Exportacao
 			base.Exporta(listaTOs);
 
 			string diretorioDestino = Path.GetDirectoryName(this.exportarArquivoTO.CaminhoArquivo);
-			string pastaMidias = Path.Combine(diretorioDestino, ConstantesComuns.PastaMidias);
+			string pastaMidias = diretorioDestino + ConstantesComuns.PastaMidias;
 
             if (!Directory.Exists(pastaMidias))
 				Directory.CreateDirectory(pastaMidias);
@@ -109,7 +109,7 @@ namespace TALNEVAN.MGV.Integracao.Arquivos.Exportacao
 				{
 					if (File.Exists(midia.MidiaPath))
 					{
-						File.Copy(midia.MidiaPath, destinoMidia);
+						File.Copy(midia.MidiaPath, destinoMidia, true);
 
 						// tirar o Read Only dos arquivos que são copiados da pasta de origem para a pasta de midias !
 						TiraReadOnlyArquivo(destinoMidia);

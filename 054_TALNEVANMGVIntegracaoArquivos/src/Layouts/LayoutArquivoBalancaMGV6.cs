@@ -145,6 +145,7 @@ namespace TALNEVAN.MGV.Integracao.Arquivos.Layouts
 				// "0" or "1" is first turned into a number so that Convert.ToBoolean yields false
 				// or true.
 				TO.Ativa = Convert.ToBoolean(Convert.ToInt16(strAtivo));
+				TO.ListaMidias = lstMidiaAssociadas;
 
 				return TO;
 

@@ -36,12 +36,13 @@ namespace Alnolor.MGV7.Formularios.Comuns.Configuracao
                 // In central mode with a store list, each store in turn becomes LojaLogada, its
                 // full scale list is reloaded, and the load is requested with the options already
                 // on screen. The title shows the current store, and Refresh repaints it before the
-                // request runs.
+                // request runs. The logged store is restored afterwards.
                 if (InformacoesMGV.ModoCentral && FListaLojaBalancas != null)
                 {
                     TraducaoAlnolor traducaoAlnolor = TraducaoAlnolor.ObtemInstancia();
 
                     String tituloIncial = traducaoAlnolor.TraduzTag(22000);
+                    LojaTO lojaOriginal = InformacoesMGV.LojaLogada;
 
                     foreach (KeyValuePair<String, LojaBalancasTO> loja in FListaLojaBalancas)
                     {
@@ -67,6 +68,7 @@ namespace Alnolor.MGV7.Formularios.Comuns.Configuracao
                         }
                     }
                     Text = tituloIncial;
+                    InformacoesMGV.LojaLogada = lojaOriginal;
                     ApresentaMensagemSucessoSolicitacao();
                 }
                 else

@@ -124,8 +124,8 @@ namespace Alnolor.MGV7.Formularios.Comuns.Tara
             ItemComboBoxVO itemSelecionado = (ItemComboBoxVO)this.cbTipoDeTara.SelectedItem;
             TipoDeTaraEnum valor = (TipoDeTaraEnum)System.Enum.Parse(typeof(TipoDeTaraEnum), itemSelecionado.Valor.ToString());
 
-            // The 0.002 to 99.995 range is enforced here only for the Variavel type.
-            if (valor == TipoDeTaraEnum.TaraVariavel && !Validador.ValidaIntervalo(tara, new decimal(0.002), new decimal(99.995)))
+            // The 0.002 to 99.995 range is enforced here for the Fixa type.
+            if (valor == TipoDeTaraEnum.TaraFixa && !Validador.ValidaIntervalo(tara, new decimal(0.002), new decimal(99.995)))
             {
                 taraFixaValida = false;
                 ErrorProviderCad.SetError(txtTara, TraducaoAlnolor.ObtemInstancia().PegaMensagem(Convert.ToInt32(16502)));

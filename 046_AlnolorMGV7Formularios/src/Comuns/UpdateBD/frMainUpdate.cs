@@ -72,10 +72,9 @@ namespace Alnolor.MGV7.Formularios.Comuns.UpdateBD
 
                 bancoCentral = traducao.PegaTexto("116518", bancoCentral);
                 msgErroUpdt = traducao.PegaTexto("116517", msgErroUpdt);
-                // The log folder is put into the translated text, so the translation must keep the
-                // {0} placeholder.
-                msgErroUpdt = String.Format(msgErroUpdt, ObtemPastaLog());
             }
+            // The log folder is put into the text, so a translation must keep the {0} placeholder.
+            msgErroUpdt = String.Format(msgErroUpdt, ObtemPastaLog());
 
             InformacoesMGV.VerificaSeEModoCentral();
             LojaNegocio.ObtemLojasConfiguradas(MainDir);

@@ -233,8 +233,8 @@ namespace Alnolor.MGV7.Formularios.Controles.ContingenciaDeRede
                 {
                     // Subscribers are notified only when persistence reports success.
                     EnviaConfiguracaoWS(neg.EnderecoWSGlobal, neg.PortaWS, protocolo, txtPalavraChave.Text);
+                    salvo = true;
                 }
-                salvo = true;
             }
             return salvo;
         }

@@ -535,16 +535,19 @@ namespace Alnolor.MGV6.Formularios.Comuns.Configuracao
         {
             Cursor = Cursors.WaitCursor;
             // The multi-store path runs only in central mode, when the logged store has no
-            // description and a store list was given. Each store gets its own request, with all
-            // scales reloaded first.
+            // description and a store list was given. Each store in turn becomes the logged store
+            // (the one of its code) and gets its own request, with all its scales reloaded first;
+            // the logged store is restored afterwards.
             if (InformacoesMGV.ModoCentral && string.IsNullOrEmpty(InformacoesMGV.LojaLogada.DescricaoTO) && FListaLojaBalancas != null)
             {
                 string textoFormulario = this.Text;
+                var lojaOriginal = InformacoesMGV.LojaLogada;
                 foreach (var item in FListaLojaBalancas)
                 {
                     try
                     {
                         Text = textoFormulario + " [" + item.Value.Loja.DescricaoTO + "]";
+                        InformacoesMGV.LojaLogada = LojaNegocio.RetornaLoja(item.Value.Loja.CodigoInt);
                         CarregaTodasBalancas();
                         SolicitaCarga();
                     }
@@ -556,6 +559,7 @@ namespace Alnolor.MGV6.Formularios.Comuns.Configuracao
                     }
                 }
                 Text = textoFormulario;
+                InformacoesMGV.LojaLogada = lojaOriginal;
             }
             else
             {

@@ -451,7 +451,7 @@ namespace talnevan.lmp.comuns.Backup
                 // default branch.
                 switch (configuracaoLMP.AmbienteIoT)
                 {
-                    case "OFICIAL":
+                    case "DEV":
                         resultado = LMPApiCall.ExecutaApiRecebeArquivoIntermediario(Constantes.RecebeBackupIntermediarioFunctionTokenDev, comprimidoEnvio, proxy);
                         break;
                     case "HOMOLOG":
@@ -494,7 +494,7 @@ namespace talnevan.lmp.comuns.Backup
 
                 switch (configuracaoLMP.AmbienteIoT)
                 {
-                    case "OFICIAL":
+                    case "DEV":
                         returnFrame = LMPApiCall.ExecutaApiPostaPedidoSalvarBackup(Constantes.PedidoSalvaBackupFunctionTokenDev, comprimidoEnvio, proxy);
                         break;
                     case "HOMOLOG":
@@ -548,7 +548,7 @@ namespace talnevan.lmp.comuns.Backup
 
                 switch (configuracaoLMP.AmbienteIoT)
                 {
-                    case "OFICIAL":
+                    case "DEV":
                         resultado = LMPApiCall.ExecutaApiConsultaHistoricoBackupSalvo(Constantes.ConsultaHistoricoTarefaSalvaBackupFunctionTokenDev, pedidoBackup, proxy);
                         break;
                     case "HOMOLOG":
