@@ -362,7 +362,7 @@ public sealed partial class HardKeyStatusForm : talnevan.lmp.comuns.Translate.fr
                             estado = talnevan.lmp.comuns.Enums.EnumEstadoConexaoCloud.COM_CONEXAO;
                         }
 
-                        tooltip += mensagem + AppPath.SepararoDeInformacoes + talnevan.lmp.comuns.Translate.Translate.TraduzTag(150, AppPath.MensagemComConexao) + Environment.NewLine;
+                        tooltip += mensagem + AppPath.SepararoDeInformacoes + talnevan.lmp.comuns.Translate.Translate.TraduzTag(151, AppPath.MensagemComConexao) + Environment.NewLine;
                     }
                 }
             }

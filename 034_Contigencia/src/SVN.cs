@@ -322,10 +322,16 @@ namespace Contigencia
 
                     CfgBackupNegocio.RelizaBackupArquivoLojas(_PastaBackupTemporario);
 
-                    // backupOk is overwritten at each step, so only the result of the final
-                    // assignment reaches the success e-mail check; earlier failures are only
-                    // logged.
-                    backupOk = RealizaBackupBancos();
+                    // A failed temporary folder or store database backup ends the run here as a
+                    // backup error, before the old archives are deleted; later steps overwrite
+                    // backupOk, so the last one decides the success e-mail.
+                    backupOk = backupOk && RealizaBackupBancos();
+                    if (!backupOk)
+                    {
+                        if (Directory.Exists(_PastaBackupTemporario))
+                            ApagaPastaTemporaria();
+                        throw new Exception("Falha ao criar a pasta temporária ou no backup dos bancos das lojas.");
+                    }
 
                     CfgBackupNegocio.AdicionaArquivoDeVerificacao(_PastaBackupTemporario);
 
@@ -464,14 +470,16 @@ namespace Contigencia
             {
                 var daoloja = new LojaNegocio();
                 var lojas = daoloja.SelecionaTOs();
+                bool retorno = true;
                 foreach (LojaTO loja in lojas)
                 {
-                    // The return value is ignored, so a failing store is logged and the loop goes
-                    // on to the next store.
-                    ExecutaBackup(loja);
+                    // A failing store is logged and the loop goes on to the next store; the result
+                    // then reports the failure.
+                    if (!ExecutaBackup(loja))
+                        retorno = false;
                     Thread.Sleep(500);
                 }
-                return true;
+                return retorno;
             }
             catch (Exception exc)
             {

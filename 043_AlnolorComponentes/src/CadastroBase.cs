@@ -729,12 +729,19 @@ namespace Alnolor.Componentes
 						sqlCommand.Parameters.AddRange(AdicionaSomenteParametrosNecessarios(parametros, query));
 					}
 					registrosAfetados = sqlCommand.ExecuteNonQuery();
+					// Commits only on request, for callers that handed in their own transaction.
+					if (Transacao != null && confirmaTransacao) {
+						Transacao.Commit();
+						Transacao = null;
+						transacaoIniciadaLocalmente = false;
+					}
 				}
 			} catch (System.Exception err) {
-				// Rolls back only when the caller asked for it, and it does not reset Transacao or
-				// the local flag.
+				// Rolls back only when the caller asked for it.
 				if (Transacao != null && confirmaTransacao) {
 					Transacao.Rollback();
+					Transacao = null;
+					transacaoIniciadaLocalmente = false;
 				}
 				GeraErroCadastro(err);
 				// Mensagem do erro seja tratada em cada caso específico

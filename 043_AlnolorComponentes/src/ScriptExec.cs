@@ -229,12 +229,11 @@ namespace Alnolor.Componentes
         }
 
         /// <summary>
-        /// This only strips the folder when the assembly file is named exactly "ScriptExec.exe".
-        /// Any other name leaves the full file path.
+        /// The folder of this component's assembly, ending in a separator.
         /// </summary>
         private String GetStrPastaAplicacao()
         {
-            return System.Reflection.Assembly.GetExecutingAssembly().Location.ToString().Replace("ScriptExec.exe", String.Empty);
+            return Path.GetDirectoryName(System.Reflection.Assembly.GetExecutingAssembly().Location) + Path.DirectorySeparatorChar;
         }
 
         /// <summary>

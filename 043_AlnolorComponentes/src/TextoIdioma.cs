@@ -70,17 +70,17 @@ namespace Alnolor.Componentes
                 }
 
                 // Cria DataTable a partir da query
-                DataTable table = this.ListaRegistros("tbTexto", "numero", wheresql, OrdemAlfabetica ? "texto" : "numero", false).Tables[0];
+                DataTable table = this.ListaRegistros("*", "tbTexto", wheresql, OrdemAlfabetica ? "texto" : "numero", false).Tables[0];
 
-                // Errors are swallowed, so after a failure the array may still hold the previous
-                // load or be partly filled.
+                // Errors pass out to the caller; after a failure the array may still hold the
+                // previous load or be partly filled.
                 this._textosIdioma = new InfoTextoIdioma[table.Rows.Count];
 
                 int i = 0;
                 foreach (DataRow row in table.Rows)
                 {
-                    // Converting through ToString makes a NULL column throw, and the catch stops
-                    // the load at that row.
+                    // Converting through ToString makes a NULL column throw, which stops the load at
+                    // that row.
                     this._textosIdioma[i].Numero = Convert.ToInt32(row["numero"].ToString());
                     this._textosIdioma[i].Referencia = Convert.ToInt32(row["referencia"].ToString());
                     this._textosIdioma[i].Texto = row["texto"].ToString();
@@ -89,7 +89,7 @@ namespace Alnolor.Componentes
                 }
             }
             catch (System.Exception)
-            { }
+            { throw; }
             finally
             {
                 FechaConexao();
@@ -405,7 +405,7 @@ namespace Alnolor.Componentes
 
             // A null filter selects the whole table. The conversions throw on NULL numero or
             // idioma.
-            using (DataSet resultado = this.ListaRegistros("tbTexto", "texto", null, "numero", false))
+            using (DataSet resultado = this.ListaRegistros("*", "tbTexto", null, "numero", false))
             {
                 // Tables[0] is read without checking Count, so a DataSet with no table throws.
                 if (resultado.Tables != null && resultado.Tables[0].Rows.Count > 0)

@@ -75,8 +75,10 @@ namespace Alnolor.MGV7.Negocio
                     configuracaoAplicacaoNegocio.FConfiguracaoAplicacaoTO.ListaOpcoesIgnorarArqTexto = configuracaoAplicacaoNegocio.RecuperaListaOpcoesIgnorarArqTexto(null);
                 }
 
-                // Saved only after every list has been assigned.
-                configuracaoAplicacaoNegocio.Salva();
+                // Saved only after every list has been assigned. A failed save is reported among
+                // the import's messages.
+                if (!configuracaoAplicacaoNegocio.Salva())
+                    AdicionaMensagem(configuracaoAplicacaoNegocio.MensagemErroCadastro);
             }
         }
     }

@@ -62,15 +62,16 @@ namespace Alnolor.MIT.Comuns
         }
 
         /// <summary>
-        /// Returns false when MontaTO returned null, because reading Sequencial on the null entity
-        /// throws and is caught here.
+        /// Returns false when MontaTO returned null, because reading Sequencial on the null result
+        /// throws and is caught here; the entity then keeps its previous value.
         /// </summary>
         private bool GetData(DataRow linha)
         {
             try
             {
-                Entidade = MontaTO(linha);
-                Codigo = Entidade.Sequencial.ToString();
+                BalancaVO to = MontaTO(linha);
+                Codigo = to.Sequencial.ToString();
+                Entidade = to;
                 IndiceAtual = Codigo;
                 NovoRegistro = false;
                 return true;

@@ -412,8 +412,8 @@ namespace Alnolor.MIT.Comuns
         
 
         /// <summary>
-        /// NovoRegistro is cleared after the call even when SalvaRegistro returns false. A failed
-        /// first save is therefore retried as an update.
+        /// NovoRegistro is cleared only when SalvaRegistro succeeds, so a failed first save is
+        /// retried as an insert.
         /// </summary>
         public override bool Salva()
         {
@@ -422,7 +422,8 @@ namespace Alnolor.MIT.Comuns
             {
                 this.AbreConexao();
                 retorno = SalvaRegistro();                
-                this.NovoRegistro = false;
+                if (retorno)
+                    this.NovoRegistro = false;
             }
             catch (Exception e)
             {

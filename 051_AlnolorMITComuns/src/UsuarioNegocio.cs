@@ -303,7 +303,7 @@ namespace Alnolor.MIT.Comuns {
             var dataAtual = DateTime.Now;
 
             if (data.Hour - dataAtual.Hour <= 0
-                && !data.Date.Equals(dataAtual.Date))
+                && !data.Date.Equals(dataAtual.Date) || data.Date < dataAtual.Date.AddDays(-1))
                 return !(data.Date > dataAtual.Date);
 
             return false;

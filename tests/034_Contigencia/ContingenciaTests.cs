@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.Data.SqlClient;
 using System.IO;
 using System.IO.Compression;
@@ -116,6 +117,36 @@ namespace Tests
                 Ciclo(new MonitorRestore());
 
                 Assert.Equal("Rotisseria", Departamento(64));
+            }
+            finally
+            {
+                InformacoesMGV.ModoCentral = false;
+                File.Delete(Funcoes.GetConfiguracaoContingenciaPath());
+                File.Delete(Funcoes.GetLojasLSTPath());
+                File.Delete(Path.Combine(InfoProduto.AreaSalvacaoDadosComum(), "LOJAS.LST"));
+                Directory.Delete(pasta, true);
+            }
+        }
+
+        /// <summary>A store whose database backup fails stops the cycle, so the previous archive is kept.</summary>
+        [Fact]
+        public void Backup_ComBancoDeLojaQueFalhaMantemOBackupAnterior()
+        {
+            InformacoesMGV.ModoCentral = true;
+            LojaNegocio.Salva(new List<LojaTO>
+            {
+                new LojaTO { Codigo = "-1", Nome = "Central", StringConexaoSenhaDesmascarada = bancos.Central + ";Persist Security Info=True" },
+                new LojaTO { Codigo = "2", Nome = "Loja 2", StringConexaoSenhaDesmascarada = bancos.Servidor.StringConexao("MGV7_0002") + ";Persist Security Info=True" }
+            }, DateTime.Now, true, false);
+            LojaNegocio.ObtemLojasConfiguradas();
+            string anterior = Path.Combine(pasta, "backup", "Backup_010124_0000.zip");
+            try
+            {
+                SalvaConfiguracao("O");
+                File.WriteAllText(anterior, string.Empty);
+                Ciclo(new MonitorBackup());
+
+                Assert.True(File.Exists(anterior));
             }
             finally
             {

@@ -61,6 +61,13 @@ namespace Tests
             Assert.False(ComVersao<BalancaPrix7E>("VC16.0300r01").BalancaCompativelCom_IN_Uruguai());
         }
 
+        /// <summary>A model that takes the lot from the barcode reader is found able to once its version is known.</summary>
+        [Fact]
+        public void LoteDoLeitorDeCodigoDeBarrasComVersaoConhecida()
+        {
+            Assert.True(ComVersao<BalancaPrix7T>("VC16.0314r20").BalancaCompativelComLoteLeitorCodigoBarras());
+        }
+
         static DadosRedeFast Dados()
         {
             var dados = new DadosRedeFast

@@ -26,7 +26,7 @@ namespace Tests
         {
             Executa(Servidor.StringConexao("master"), "CREATE DATABASE MGV7_0043");
             Conexao = Servidor.StringConexao("MGV7_0043");
-            string[] objetos = { "idiomas", "sp_ID_IDIOMAS_GRAVA", "tbFilaMail", "tbAnexoMail", "spIdentificaAplicativo" };
+            string[] objetos = { "idiomas", "sp_ID_IDIOMAS_GRAVA", "tbFilaMail", "tbAnexoMail", "spIdentificaAplicativo", "tbTexto" };
             string script = File.ReadAllText(Path.Combine(SchemaTests.PastaParte(), "Scripts", "MGV7.SQL"));
             foreach (string lote in Regex.Split(script, @"^\s*FIM\s*$", RegexOptions.Multiline))
                 if (!lote.Contains("CREATE VIEW") && objetos.Any(o => Regex.IsMatch(lote, @"\b" + o + @"\b")))
@@ -96,6 +96,23 @@ namespace Tests
                 Assert.Equal(1, idioma.QuantidadeRegistros());
             }
         }
+
+        [Fact]
+        public void TextosDoIdiomaSaoCarregadosEUmaFalhaChegaAQuemChama()
+        {
+            banco.Escalar("INSERT INTO tbTexto (idioma, referencia, numero, texto) VALUES (@v, 10, 20, 'Balança')", 1);
+            using (var textos = new TextoIdioma { StringConexao = banco.Conexao })
+            {
+                textos.CarregaTextos(1);
+                InfoTextoIdioma texto = Assert.Single(textos.TextosIdioma);
+                Assert.Equal((20, 10, "Balança"), (texto.Numero, texto.Referencia, texto.Texto));
+                Assert.Equal("Balança", Assert.Single(textos.ObtemTodosTraducoes()).Texto);
+
+                // A row with no reference cannot be loaded, and the caller must learn it.
+                banco.Escalar("INSERT INTO tbTexto (idioma, referencia, numero, texto) VALUES (@v, NULL, 21, 'Tara')", 1);
+                Assert.ThrowsAny<Exception>(() => textos.CarregaTextos(1));
+            }
+        }
     }
 
     /// <summary>A fila de e-mails (FilaMailNegocio, MailController) no SQL Server.</summary>
@@ -155,6 +172,31 @@ namespace Tests
             }
         }
 
+        /// <summary>The generic command of CadastroBase, in a transaction the caller asks it to confirm.</summary>
+        private class FilaMailComando : FilaMailNegocio
+        {
+            public FilaMailComando() : base(BancoLoja043.UnidadeNegocio) { }
+
+            public void ExecutaConfirmando(string comando)
+            {
+                AbreConexao();
+                TrabalharDesconectado = false;
+                BeginTransaction(null);
+                ExecutaComandoSQL(comando, null, true);
+                // Whatever the transaction still holds is dropped; confirmed work must stay.
+                RoolbackTransaction();
+            }
+        }
+
+        [Fact]
+        public void ComandoComTransacaoConfirmadaFicaGravado()
+        {
+            using (var fila = new FilaMailComando())
+                fila.ExecutaConfirmando("INSERT INTO idiomas (ididioma, descricao, padrao) VALUES (5, 'Alemao', 0)");
+
+            Assert.Equal("Alemao", banco.Escalar("SELECT descricao FROM idiomas WHERE ididioma = @v", 5));
+        }
+
         /// <summary>
         /// Só a limpeza que abre cada passada é verificada: o filtro dos pendentes vem de um texto
         /// oculto (bt.xx) e não é um filtro SQL.
@@ -201,7 +243,7 @@ namespace Tests
         }
     }
 
-    /// <summary>Um lote do ScriptExec com ##NOMEBANCO## grava os textos do script como estão.</summary>
+    /// <summary>Os lotes do ScriptExec com seus marcadores (##NOMEBANCO##, ##pasta_aplicacao##), no SQL Server.</summary>
     public class ScriptExecTests : IClassFixture<BancoLoja043>
     {
         private readonly BancoLoja043 banco;
@@ -223,6 +265,22 @@ namespace Tests
             finally { System.Threading.SynchronizationContext.SetSynchronizationContext(contexto); }
 
             Assert.Equal("Frances", banco.Escalar("SELECT descricao FROM idiomas WHERE ididioma = @v", 3));
+        }
+
+        [Fact]
+        public void PastaDaAplicacaoEhAPastaDoComponente()
+        {
+            string pasta = Path.GetDirectoryName(typeof(ScriptExec).Assembly.Location) + Path.DirectorySeparatorChar;
+            var script = new ScriptExec
+            {
+                StrConexao = banco.Conexao,
+                ConteudoScript = new[] { "INSERT INTO idiomas (ididioma, descricao, padrao) VALUES (4, REPLACE('##pasta_aplicacao##', '" + pasta + "', 'pasta'), 0)", "FIM" }
+            };
+            var contexto = System.Threading.SynchronizationContext.Current;
+            try { Assert.True(script.Run(), script.LastException?.Message); }
+            finally { System.Threading.SynchronizationContext.SetSynchronizationContext(contexto); }
+
+            Assert.Equal("pasta", banco.Escalar("SELECT descricao FROM idiomas WHERE ididioma = @v", 4));
         }
     }
 }

@@ -536,6 +536,59 @@ namespace Tests
         }
 
         /// <summary>
+        /// In central mode, the load asked for two stores, the first with only the PrixII/PrixIII group among its scales: the
+        /// second store's request carries the items "Completa" chosen on the screen.
+        /// </summary>
+        [Fact]
+        public void CargaPorLoja_LojaSoComOGrupoNaoTiraAsOpcoesDasSeguintes()
+        {
+            using (var generica = new SchemaTests.Bancos())
+            using (var outra = new SchemaTests.Bancos())
+            {
+                Executa(generica.Loja, "INSERT INTO tbBalanca (BAL_CODIGO, BAL_ATIVA) VALUES (-1, 1)");
+                Executa(outra.Loja, "INSERT INTO tbBalanca (BAL_CODIGO, BAL_ATIVA) VALUES (5, 1)");
+                var lojas = new System.Collections.Generic.Dictionary<string, LojaBalancasTO>
+                {
+                    { "1", new LojaBalancasTO { Loja = new LojaTO { Codigo = "1", Nome = "Loja 1", StringConexaoSenhaDesmascarada = generica.Loja } } },
+                    { "2", new LojaBalancasTO { Loja = new LojaTO { Codigo = "2", Nome = "Loja 2", StringConexaoSenhaDesmascarada = outra.Loja } } }
+                };
+                InformacoesMGV.MaxLojasLMP = 2;
+                try
+                {
+                    NaListaDeLojas(generica, () =>
+                    {
+                        ControleConexoesBancos.Objeto.AdicionaConexaoUN(2, outra.Loja);
+                        InformacoesMGV.LojaLogada = new LojaTO { Codigo = "-1" };
+                        using (new Janelas(typeof(frSolicitarCargaBalancas)))
+                        using (var form = new frSolicitarCargaBalancas(lojas))
+                        {
+                            form.Show();
+                            Application.DoEvents();
+                            Campo<RadioButton>(form, "rbOTItemCompleta").Checked = true;
+                            Janelas.Clica(form, "btnSolicitaCarga");
+                        }
+                    });
+                }
+                finally
+                {
+                    InformacoesMGV.MaxLojasLMP = 0;
+                }
+                var pedido = new FilaComunicacaoNegocio(2).SelecionaPendencias().Cast<FilaComunicacaoTO>().Last();
+                Assert.Equal(OpcoesComunicacaoEnum.Completo, new ConfiguracaoComunicacaoNegocio(2).SelecionaPorCodigo(pedido.CodigoConfComunicacao).ListaOpcoesComunicacao[TipoDadoEnum.Item]);
+            }
+            Conecta(bancos);
+        }
+
+        private static void Executa(string banco, string sql)
+        {
+            using (var conexao = new System.Data.SqlClient.SqlConnection(banco))
+            {
+                conexao.Open();
+                new System.Data.SqlClient.SqlCommand(sql, conexao).ExecuteNonQuery();
+            }
+        }
+
+        /// <summary>
         /// A store made by the program with the media and extra-field-1 registers marked, and scale 57, item 901, media 1025
         /// and 1026 taken by 001's folder import, extra field 81 saved by its register and manual association on, with six more
         /// registers marked so that the media panel is the first of the second column: the item register, laid out for the font

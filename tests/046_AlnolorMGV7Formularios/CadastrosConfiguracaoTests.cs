@@ -133,6 +133,22 @@ namespace Tests
             }
         }
 
+        // The portion cleared with nutrients filled: once a portion is typed again the per-100 g values follow it.
+        [Fact]
+        public void InformacaoNutricional_AceitaAPorcaoApagada()
+        {
+            using (var form = new frCadInformacaoNutricional())
+            {
+                form.Show();
+                Campo<Control>(form, "txtQtdPorcoesN").Text = "50";
+                Campo<Control>(form, "txtValorEnergeticoN").Text = "100";
+                Campo<Control>(form, "txtAcucarTotalN").Text = "10";
+                Campo<Control>(form, "txtQtdPorcoesN").Text = "";
+                Campo<Control>(form, "txtQtdPorcoesN").Text = "25";
+                Assert.Equal("400", Campo<Control>(form, "txtValorEnergeticoNCalc").Text);
+            }
+        }
+
         // The break-mode query shows one transaction per row, a weighed sale as well as a counted one.
         [Fact]
         public void ConsultaModoQuebra_ContaUmaTransacaoPorLinha()

@@ -80,5 +80,46 @@ namespace Tests
             Assert.StartsWith("PRESUNTO 000911", itens.SelecionaPorCodigo(911).Descricao);
             Assert.StartsWith("PRESUNTO 000912", itens.SelecionaPorCodigo(912).Descricao);
         }
+
+        /// <summary>
+        /// In central mode for all stores, tares ticked while the central's tare register is off, Importar, the folder chosen:
+        /// the store's import reports it in the tare log, and the boxes are free again afterwards.
+        /// </summary>
+        [Fact]
+        public void ImportarArquivo_TodasAsLojasAcusaOCadastroDesligado()
+        {
+            string pasta = Directory.CreateDirectory(Path.Combine(Path.GetTempPath(), "imp046_" + Guid.NewGuid().ToString("N"))).FullName;
+            var lojas = new Dictionary<string, LojaBalancasTO> { { "1", new LojaBalancasTO { Loja = new LojaTO { Codigo = "1", Nome = "Loja 1", StringConexaoSenhaDesmascarada = bancos.Loja } } } };
+            InformacoesMGV.ModoCentral = true;
+            InformacoesMGV.LojaLogada = null;
+            // a user who may import
+            InformacoesMGV.FuncionalidadesSistemaHabilitadas = new List<TipoAcessoEnum> { TipoAcessoEnum.ImportarArquivos };
+            try
+            {
+                using (var janelas = new Janelas(typeof(frImportarArquivo)))
+                using (var form = new frImportarArquivo(lojas))
+                {
+                    janelas.Ao("DialogForm", f =>
+                    {
+                        ((FolderBrowserDialog)Janelas.Campo(form, "FdPastaImportacao")).SelectedPath = pasta;
+                        ((Button)f.AcceptButton).PerformClick();
+                    });
+                    form.Show();
+                    Application.DoEvents();
+                    ((CheckBox)Janelas.Campo(form, "ckTaras")).Checked = true;
+                    Janelas.Clica(form, "btnSalvar");
+                    Assert.Contains(janelas.Mensagens, mensagem => mensagem.Contains("ErroExportacaoTara.log"));
+                    // a box left unticked can be ticked for the next import
+                    var glaciamento = (CheckBox)Janelas.Campo(form, "ckArquivoGlaciamento");
+                    Assert.True(glaciamento.Enabled && !glaciamento.Checked);
+                }
+            }
+            finally
+            {
+                InformacoesMGV.ModoCentral = false;
+                InformacoesMGV.FuncionalidadesSistemaHabilitadas = null;
+                InformacoesMGV.LojaLogada = new LojaTO { Codigo = "1", StringConexaoSenhaDesmascarada = bancos.Loja };
+            }
+        }
     }
 }

@@ -91,5 +91,21 @@ namespace Tests
 
             Assert.Equal(0, System.Convert.ToInt32(Le("SELECT COUNT(*) FROM tbTara WHERE TAR_CODIGO = 73")));
         }
+
+        // A fixed tare saved after the type was switched to variable and back, with the hidden maximum left empty, is stored.
+        [Fact]
+        public void CadastroTara_SalvaTaraFixaAposTrocarOTipo()
+        {
+            using (new Janelas(typeof(frCadTara)))
+            using (var form = new frCadTara())
+            {
+                form.Show();
+                Preenche(form, "74", "0,020", "Copo", TipoDeTaraEnum.TaraVariavel, "");
+                Campo<System.Windows.Forms.ComboBox>(form, "cbTipoDeTara").SelectedValue = TipoDeTaraEnum.TaraFixa;
+                form.navGeral.FazSalvar();
+            }
+
+            Assert.Equal(1, System.Convert.ToInt32(Le("SELECT COUNT(*) FROM tbTara WHERE TAR_CODIGO = 74")));
+        }
     }
 }

@@ -160,6 +160,20 @@ namespace Tests
             Assert.True(layout.LogErro.ExisteErro);
         }
 
+        /// <summary>A 60-column message line as long as a colour-layout line (102 + 163) is read as 60 columns.</summary>
+        [Fact]
+        public void LayoutMensagens_LinhaDe60ColunasComTamanhoDoLayoutColoridoEhLidaEm60Colunas()
+        {
+            var tipo = typeof(LayoutArquivoBalancaMGV7).Assembly.GetType("Alnolor.MGV7.Negocio.Importacao.LayoutArquivoMensagens");
+            var layout = (ILayoutArquivo)Activator.CreateInstance(tipo, true);
+            layout.LogErro = new LogErroImportacao();
+
+            var mensagem = (MensagemPublicitariaTO)layout.LeLinha("12" + "1" + "OFERTAS".PadRight(100) + "PAO FRANCES".PadRight(162, '.'), 1);
+
+            Assert.Equal("OFERTAS", mensagem.Observacao);
+            Assert.Equal(3, mensagem.ListaMensagemLinha.Count);
+        }
+
         /// <summary>The configuration wizard's data set (departments) is saved in one transaction through every wizard importer.</summary>
         [Fact]
         public void WizardDeConfiguracao_ImportaOsDepartamentosDoArquivo()

@@ -37,6 +37,20 @@ namespace Tests
             Assert.Equal(0, Convert.ToInt32(BancosMIT.Escalar(conexaoLoja, "SELECT COUNT(*) FROM tbMitLightBalancas")));
         }
 
+        [Fact]
+        public void NovoDepoisDeUmaBalancaSemDataLimpaOsCampos()
+        {
+            BancosMIT.Escalar(conexaoLoja, "INSERT INTO tbBalanca (BAL_CODIGO, DPT_SEQUENCIAL, LOJA_COD, BAL_DESCRICAO, BAL_IP, BAL_STATUS) VALUES (5, 1, 1, 'Frios', '10.0.0.5', 1)");
+
+            using (Balanca balanca = new Balanca())
+            {
+                balanca.StringConexao = conexaoLoja;
+                balanca.Localiza(5);
+                balanca.Novo();
+                Assert.Equal(string.Empty, balanca.Entidade.Descricao);
+            }
+        }
+
         public void Dispose()
         {
             bancos.Dispose();

@@ -109,5 +109,20 @@ namespace Tests
 
             Assert.Equal("segunda", File.ReadAllText(Path.Combine(pasta, "PastaMidias", midia.ObtemNomeAtualDoArquivo(14))));
         }
+
+        [Fact]
+        public void MidiasParaBalancaSemVideoNaoListamOVideo()
+        {
+            string pasta = NovaPasta();
+            StaticData.AreaSalvacaoDadosComum = Path.Combine(pasta, "Dados");
+            StaticData.InformacaoLoja(79, 15).PoliticaSeguranca = new PoliticaSegurancaTO { AlgoritimoCriptografia = EnumTipoCriptografia.NaoUtiliza };
+            var imagem = new MidiaTO { Codigo = "601", Descricao = "BANNER", DiasString = "1111111", MidiaArquivo = "banner.jpg", Tipo = EnumTipoMidia.imagemConsumidor };
+            var video = new MidiaTO { Codigo = "602", Descricao = "FILME", DiasString = "1111111", MidiaArquivo = "filme.mp4", Tipo = EnumTipoMidia.videoConsumidor };
+
+            new ExportacaoMidia(new ExportaArquivoTO { CaminhoArquivo = Path.Combine(pasta, "MIDIAS.TXT") }, new LayoutArquivoMidia { LogErro = new LogErroImportacao() }, 15, 79)
+                .Exporta(new List<AbstractTO> { imagem, video });
+
+            Assert.StartsWith("000601", Assert.Single(File.ReadAllLines(Path.Combine(pasta, "MIDIAS.TXT"))));
+        }
     }
 }

@@ -46,6 +46,7 @@ namespace Tests
             yield return new object[] { new LayoutArquivoInformacaoExtra(), "000012" + obs + Texto(1120, "INGREDIENTES"), "12" };
             yield return new object[] { new LayoutArquivoTara(), "N00121001500002000" + "POTE GRANDE".PadRight(20), "12" };
             yield return new object[] { new LayoutArquivoDepartamento(), "07" + "ACOUGUE".PadRight(40) + "1", "7" };
+            yield return new object[] { new LayoutArquivoOperador(), "007" + "JOAO".PadRight(12) + "1" + "0" + "1234" + "1" + "030" + "JOAO DA SILVA".PadRight(40), "7" };
         }
 
         [Theory]
@@ -133,6 +134,17 @@ namespace Tests
             var lida = (MensagemPublicitariaTO)layout.LeLinha(Escreve(layout, mensagem), 1);
 
             Assert.Equal("000", Assert.Single(lida.ListaMensagemLinha).MsgCorFundo);
+        }
+
+        [Fact]
+        public void MensagemDe60ColunasComTamanhoDoLayoutColoridoEhLidaEm60Colunas()
+        {
+            var layout = new LayoutArquivoMensagens { LogErro = new LogErroImportacao() };
+
+            var lida = (MensagemPublicitariaTO)layout.LeLinha("12" + "1" + "OFERTAS".PadRight(100) + "PAO FRANCES".PadRight(162, '.'), 1);
+
+            Assert.Equal("OFERTAS", lida.Observacao);
+            Assert.Equal(3, lida.ListaMensagemLinha.Count);
         }
     }
 }

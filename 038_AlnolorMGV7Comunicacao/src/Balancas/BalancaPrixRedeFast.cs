@@ -1718,9 +1718,9 @@ namespace Alnolor.MGV7.Comunicacao.Balancas
                     && (DadosFast.TrabalhaComLoteLeitorCodigoBarras)
                     && (!String.IsNullOrEmpty(InformacoesBalanca.Versao)))
                 {
-                    // The check is against the value of TrabalhaComLoteLeitorCodigoBarras. Other
-                    // checks use a version setting at this point.
-                    result_ = (Metodos.DBNullAsString(InformacoesBalanca.Versao).CompareTo(DadosFast.TrabalhaComLoteLeitorCodigoBarras) >= 0);
+                    // No version setting limits this feature: a model that works with it takes it
+                    // once its version is known.
+                    result_ = DadosFast.TrabalhaComLoteLeitorCodigoBarras;
                 }
 
             }

@@ -51,9 +51,11 @@ namespace Alnolor.MGV6.Negocio.Importacao
                 int tamDescricaoLayout150 = 163;
 
                 // The 163-per-line layout has a 102-char header (2 code + 100 observation) and
-                // 163-char blocks, e.g. length 428 = 102 + 2×163 selects it; any other length,
-                // including 102 itself, goes to the 60 layout only if the remainder is nonzero.
-                if ((linha.Length - tamDescricaoLayout60) % tamDescricaoLayout150 == 0)
+                // 163-char blocks, each opening with its 0/1 status, e.g. length 428 = 102 + 2×163
+                // selects it. A 60-layout line of such a length has the observation's last
+                // character there instead, so it still goes to the 60 layout.
+                if ((linha.Length - tamDescricaoLayout60) % tamDescricaoLayout150 == 0
+                    && (linha.Length == tamDescricaoLayout60 || linha[tamDescricaoLayout60] == '0' || linha[tamDescricaoLayout60] == '1'))
                 {
                     mensagemTO = LeLinhaLayout150(linha);
 

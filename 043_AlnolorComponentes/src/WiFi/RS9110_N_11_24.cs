@@ -2,6 +2,7 @@ namespace Alnolor.Componentes.WiFi
 {
     #region Usings
     using System;
+    using System.Collections.Concurrent;
     using System.Collections.Generic;
     using System.Linq;
     using System.Threading;
@@ -45,7 +46,10 @@ namespace Alnolor.Componentes.WiFi
         int tcpIDAux = 1;
         List<DadosClienteTCP> clientesTCP = new List<DadosClienteTCP>();
         Thread threadAdministrador = null;
-        Queue<ComandoTCP> filaComandosTCP = new Queue<ComandoTCP>();
+        // The receive handler, the caller's thread and the administrator thread all use the queue
+        // and the list, so the list is locked on itself and a command is sent under travaComando.
+        ConcurrentQueue<ComandoTCP> filaComandosTCP = new ConcurrentQueue<ComandoTCP>();
+        object travaComando = new object();
 
         EnumCmdRS9110_N_11_24 ultimoComandoEnviado;
         bool baudSincronizadoAutomaticamente = false;
@@ -471,11 +475,16 @@ namespace Alnolor.Componentes.WiFi
         /// </summary>
         private void FechaConexoes(EnumTipoconexao tipo)
         {
-            for (int count = 0; count < clientesTCP.Count; count++)
+            DadosClienteTCP[] clientes;
+            lock (clientesTCP)
             {
-                if (clientesTCP[count].TipoConexao == tipo)
+                clientes = clientesTCP.ToArray();
+            }
+            for (int count = 0; count < clientes.Length; count++)
+            {
+                if (clientes[count].TipoConexao == tipo)
                 {
-                    this.FechaSocket(clientesTCP[count].Handle, false);
+                    this.FechaSocket(clientes[count].Handle, false);
                 }
             }
 
@@ -504,27 +513,33 @@ namespace Alnolor.Componentes.WiFi
 
         private DadosClienteTCP RemoveCliente(int handle)
         {
-            var result = clientesTCP.Find(delegate(DadosClienteTCP cliente) { return cliente.Handle == handle; });
-            if (result != null)
+            lock (clientesTCP)
             {
-                clientesTCP.Remove(result);
-            }
+                var result = clientesTCP.Find(delegate(DadosClienteTCP cliente) { return cliente.Handle == handle; });
+                if (result != null)
+                {
+                    clientesTCP.Remove(result);
+                }
 
-            return result;
+                return result;
+            }
         }
 
         private void AtualizaClienteServidor(int handle)
         {
-            var existe = clientesTCP.Find(delegate(DadosClienteTCP cliente) { return cliente.Handle == handle; });
-            if (existe == null)
+            lock (clientesTCP)
             {
-                var dado = new DadosClienteTCP(handle, EnumTipoconexao.servidor);
-                dado.DataUltimaComunicacao = DateTime.Now;
-                clientesTCP.Add(dado);
-            }
-            else
-            {
-                existe.DataUltimaComunicacao = DateTime.Now;
+                var existe = clientesTCP.Find(delegate(DadosClienteTCP cliente) { return cliente.Handle == handle; });
+                if (existe == null)
+                {
+                    var dado = new DadosClienteTCP(handle, EnumTipoconexao.servidor);
+                    dado.DataUltimaComunicacao = DateTime.Now;
+                    clientesTCP.Add(dado);
+                }
+                else
+                {
+                    existe.DataUltimaComunicacao = DateTime.Now;
+                }
             }
 
 
@@ -552,7 +567,7 @@ namespace Alnolor.Componentes.WiFi
                         {
                             if (this.filaComandosTCP != null && this.filaComandosTCP.Any())
                             {
-                                ComandoTCP info = this.filaComandosTCP.Dequeue();
+                                this.filaComandosTCP.TryDequeue(out ComandoTCP info);
                                 if (info != null)
                                 {
                                     if (info.Comando == EnumCmdRS9110_N_11_24.OPEN_TCP_SOCKET)
@@ -608,13 +623,20 @@ namespace Alnolor.Componentes.WiFi
             if (this.PermiteApenasUmaConexaoSimultanea)
             {
                 //Nao deixa mais do que uma comunicaçao servidor ativa
-                var servidores = this.clientesTCP.Where(q => q.Conectada && q.TipoConexao == EnumTipoconexao.servidor).OrderByDescending(q => q.DataUltimaComunicacao).ToList();
+                List<DadosClienteTCP> servidores;
+                lock (clientesTCP)
+                {
+                    servidores = this.clientesTCP.Where(q => q.Conectada && q.TipoConexao == EnumTipoconexao.servidor).OrderByDescending(q => q.DataUltimaComunicacao).ToList();
+                }
                 if (servidores.Count(x => x.TipoConexao == EnumTipoconexao.servidor) > 1)
                 {
                     for (int count = 1; count < servidores.Count; count++)
                     {
                         this.FechaSocket(servidores[count].Handle, false);
-                        this.clientesTCP.Remove(servidores[count]);
+                        lock (clientesTCP)
+                        {
+                            this.clientesTCP.Remove(servidores[count]);
+                        }
                     }
 
 
@@ -623,7 +645,12 @@ namespace Alnolor.Componentes.WiFi
 
             }
 
-            if (this.clientesTCP.Count(x => x.TipoConexao == EnumTipoconexao.servidor) == 0)
+            int qtdServidores;
+            lock (clientesTCP)
+            {
+                qtdServidores = this.clientesTCP.Count(x => x.TipoConexao == EnumTipoconexao.servidor);
+            }
+            if (qtdServidores == 0)
             {
                 this.AbreSocketServidor();
             }
@@ -635,9 +662,14 @@ namespace Alnolor.Componentes.WiFi
             bool ret = true;
             if (clientesTCP != null)
             {
-                for (int count = 0; count < clientesTCP.Count; count++)
+                DadosClienteTCP[] clientes;
+                lock (clientesTCP)
                 {
-                    string dados = "handle=" + clientesTCP[count].Handle.ToString();
+                    clientes = clientesTCP.ToArray();
+                }
+                for (int count = 0; count < clientes.Length; count++)
+                {
+                    string dados = "handle=" + clientes[count].Handle.ToString();
                     if (!this.EnviaComandoAguardaResposta(EnumCmdRS9110_N_11_24.QUERY_CX_STATUS, dados, out foundQueryStatus, 1, 500))
                     {
                         ret = false;
@@ -660,7 +692,11 @@ namespace Alnolor.Componentes.WiFi
 
 
                 // Only handles already tracked are updated; unknown handles are ignored.
-                DadosClienteTCP existe = this.clientesTCP.Find(delegate(DadosClienteTCP cliente) { return cliente.Handle == handle; });
+                DadosClienteTCP existe;
+                lock (clientesTCP)
+                {
+                    existe = this.clientesTCP.Find(delegate(DadosClienteTCP cliente) { return cliente.Handle == handle; });
+                }
 
                 if (existe != null)
                 {
@@ -864,27 +900,32 @@ namespace Alnolor.Componentes.WiFi
         {
             Stopwatch timer = new Stopwatch();
 
-            // Clearing the field before sending keeps a success left over from an earlier command
-            // from being taken as this reply.
-            achou = false;
-            for (int count = 1; count <= maxTentativas; count++)
+            // Held until the reply or the last timeout, so a command from another thread waits
+            // instead of replacing the pending one.
+            lock (travaComando)
             {
-                // EnviaComando records this as the last command sent. Replies are matched to that
-                // value, not to their content, so only one command can be waiting at a time.
-                this.EnviaComando(enviar, dado);
-                timer.Restart();
-                while (timer.ElapsedMilliseconds <= msTimeOut && achou == false)
+                // Clearing the field before sending keeps a success left over from an earlier command
+                // from being taken as this reply.
+                achou = false;
+                for (int count = 1; count <= maxTentativas; count++)
                 {
-                    Thread.Sleep(10);
-                }
-                timer.Stop();
+                    // EnviaComando records this as the last command sent. Replies are matched to that
+                    // value, not to their content, so only one command can be waiting at a time.
+                    this.EnviaComando(enviar, dado);
+                    timer.Restart();
+                    while (timer.ElapsedMilliseconds <= msTimeOut && achou == false)
+                    {
+                        Thread.Sleep(10);
+                    }
+                    timer.Stop();
 
-                if (achou == true)
-                {
-                    break;
-                }
+                    if (achou == true)
+                    {
+                        break;
+                    }
 
-                Thread.Sleep(500);
+                    Thread.Sleep(500);
+                }
             }
 
 
@@ -1170,7 +1211,10 @@ namespace Alnolor.Componentes.WiFi
                 dadosTCP.IP = ip;
                 dadosTCP.porta = porta;
                 dadosTCP.DataUltimaComunicacao = DateTime.Now;
-                clientesTCP.Add(dadosTCP);
+                lock (clientesTCP)
+                {
+                    clientesTCP.Add(dadosTCP);
+                }
             }
 
             return tcpHandle;
@@ -1462,7 +1506,10 @@ namespace Alnolor.Componentes.WiFi
             }
 
 
-            this.clientesTCP.RemoveAll(cliente => cliente.Conectada == false);
+            lock (clientesTCP)
+            {
+                this.clientesTCP.RemoveAll(cliente => cliente.Conectada == false);
+            }
             return this.AbreSocketServidor() != -1;
         }
 
@@ -1476,7 +1523,10 @@ namespace Alnolor.Componentes.WiFi
                 result = this.AbreSocketTCP(this.tcpPortaServidor);
                 if (result != -1)
                 {
-                    clientesTCP.Add(new DadosClienteTCP(result, EnumTipoconexao.servidor));
+                    lock (clientesTCP)
+                    {
+                        clientesTCP.Add(new DadosClienteTCP(result, EnumTipoconexao.servidor));
+                    }
                 }
             }
 
@@ -1496,7 +1546,10 @@ namespace Alnolor.Componentes.WiFi
             Thread.Sleep(200);
             tcpPortaServidor = -1;
 
-            clientesTCP.RemoveAll(cliente => cliente.Conectada == false);
+            lock (clientesTCP)
+            {
+                clientesTCP.RemoveAll(cliente => cliente.Conectada == false);
+            }
 
         }
         #endregion

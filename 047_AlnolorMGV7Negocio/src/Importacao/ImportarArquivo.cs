@@ -962,6 +962,11 @@ namespace Alnolor.MGV7.Negocio.Importacao
                     LoggerApp.GeraLogCRBD(this.NumeroUnidadeNegocio, MethodBase.GetCurrentMethod().Name, this.GetType().Name, error, Alnolor.Componentes.Logger.CategoriaLogAplicacao.All);
                 else
                     LoggerApp.GeraLog(error, Alnolor.Componentes.Logger.CategoriaLogAplicacao.All, false, true);
+
+                // A file that failed stays where it is and does not become the backup, so the
+                // same file is imported when it is sent again.
+                estadoImportacaoNegocio.FimArquivo(false);
+                return;
             }
             #endregion
 
@@ -1059,6 +1064,11 @@ namespace Alnolor.MGV7.Negocio.Importacao
                     LoggerApp.GeraLogCRBD(this.NumeroUnidadeNegocio, MethodBase.GetCurrentMethod().Name, this.GetType().Name, error, Alnolor.Componentes.Logger.CategoriaLogAplicacao.All);
                 else
                     LoggerApp.GeraLog(error, Alnolor.Componentes.Logger.CategoriaLogAplicacao.All, false, true);
+
+                // A file that failed stays where it is and does not become the backup, so the
+                // same file is imported when it is sent again.
+                estadoImportacaoNegocio.FimArquivo(false);
+                return;
             }
             #endregion
 

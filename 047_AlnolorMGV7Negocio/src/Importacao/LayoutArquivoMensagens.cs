@@ -82,10 +82,12 @@ namespace Alnolor.MGV7.Negocio.Importacao
                     int tamanhoFixo = 102;
                     int tamanhoDinamico = 163;
 
-                    // A 150-layout line is 102 header characters plus whole 163-character blocks.
-                    // For example, 102 + 2×163 = 428 gives remainder 0. Any other length is read
-                    // as the 60-layout.
-                    if ((linha.Length - tamanhoFixo) % tamanhoDinamico == 0)
+                    // A 150-layout line is 102 header characters plus whole 163-character blocks,
+                    // each opening with its 0/1 status. For example, 102 + 2×163 = 428 gives
+                    // remainder 0. Any other length, or another character where the first status
+                    // goes, is read as the 60-layout.
+                    if ((linha.Length - tamanhoFixo) % tamanhoDinamico == 0
+                        && (linha.Length == tamanhoFixo || linha[tamanhoFixo] == '0' || linha[tamanhoFixo] == '1'))
                     {
                         objeto = LeLinhaLayout150(linha);
                     }

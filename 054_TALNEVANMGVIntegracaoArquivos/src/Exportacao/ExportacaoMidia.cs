@@ -50,6 +50,9 @@ namespace TALNEVAN.MGV.Integracao.Arquivos.Exportacao
 
 		public override void Exporta(List<AbstractTO> listaTOs)
 		{
+            if (!exportarArquivoTO.BalancaSuportaVideo)
+                listaTOs.RemoveAll(obj => obj is MidiaTO && ((MidiaTO)obj).Tipo == EnumTipoMidia.videoConsumidor);
+
 			base.Exporta(listaTOs);
 
 			string diretorioDestino = Path.GetDirectoryName(this.exportarArquivoTO.CaminhoArquivo);
@@ -59,9 +62,6 @@ namespace TALNEVAN.MGV.Integracao.Arquivos.Exportacao
 				Directory.CreateDirectory(pastaMidias);
 
             
-            if (!exportarArquivoTO.BalancaSuportaVideo)
-                listaTOs.RemoveAll(obj => obj is MidiaTO && ((MidiaTO)obj).Tipo == EnumTipoMidia.videoConsumidor);
-
 
             if (this.exportarArquivoTO.ConverteImgConsumidorParaBmp)
                 ExportaMidias(exportarArquivoTO, listaTOs, pastaMidias, true, true, exportarArquivoTO.ResolucaoMaxImgConsumidor);

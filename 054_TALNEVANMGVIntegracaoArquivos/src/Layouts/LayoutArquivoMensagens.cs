@@ -25,7 +25,8 @@ namespace TALNEVAN.MGV.Integracao.Arquivos.Layouts
 
         /// <summary>
         /// Chooses the layout from the length: 102 fixed characters plus a whole number of 163-char
-        /// blocks means the colour layout; anything else is read as the 60-column layout.
+        /// blocks, the first opening with its 0/1 flag, means the colour layout; anything else is
+        /// read as the 60-column layout.
         /// </summary>
         public AbstractTO LeLinha(String linha, int unidadeNegocio)
         {
@@ -34,11 +35,13 @@ namespace TALNEVAN.MGV.Integracao.Arquivos.Layouts
             {
                 
                 // 102 = 2-char code plus 100-char note; 163 = flag(1) + text(150) + text colour(6)
-                // + background colour(6).
+                // + background colour(6). A 60-column line of such a length has the note's last
+                // character where the first flag goes, so it is read as the 60-column layout.
                 int minLinhaLayout15 = 102;
                 int comprimentoLinhaLayout16 = 163;
 
-                if((linha.Length - minLinhaLayout15) % comprimentoLinhaLayout16 == 0)
+                if((linha.Length - minLinhaLayout15) % comprimentoLinhaLayout16 == 0
+                    && (linha.Length == minLinhaLayout15 || linha[minLinhaLayout15] == '0' || linha[minLinhaLayout15] == '1'))
                 {
                     mensagemPublicitariaTO = LeLinhaLayout150(linha);
                 }

@@ -134,8 +134,9 @@ namespace TALNEVAN.MGV.Integracao.Arquivos.Layouts
                 loOperadorTO.Codigo = Convert.ToInt16(lsCodigo).ToString();
                 loOperadorTO.Nome = lsNome.Trim();
                 loOperadorTO.Operador = lsOperador.Trim();
-                // Blocked, logoff and logoff time are converted without validation, so a blank or
-                // non-numeric character throws FormatException, which is caught and logged below.
+                // Type, blocked, logoff and logoff time are converted without validation, so a blank
+                // or non-numeric character throws FormatException, which is caught and logged below.
+                loOperadorTO.TipoUsuario = Convert.ToInt16(lsTipoOperador);
                 loOperadorTO.Bloqueado = Convert.ToBoolean(Convert.ToInt16(lsBloqueado));
                 loOperadorTO.Logoff = Convert.ToBoolean(Convert.ToInt16(lsLogOff));
                 loOperadorTO.Senha = lsSenha.Trim();

@@ -530,6 +530,8 @@ namespace Alnolor.MGV7.Formularios.Comuns.Configuracao
             // The unit labels are refreshed before the values, and only when the current-rule
             // licence feature is active.
             ModificaUnidadeColunasIN(FuncionalidadesSistemaNegocio.FuncionalidadeAtiva(FuncionalidadesSistemaEnum.LicencaRdcVigente));
+            // With the portion cleared, the values wait until a number is typed in it again.
+            if (string.IsNullOrEmpty(txtQtdPorcoesN.Text)) return;
             txtValorEnergeticoN_TextChanged(sender, e);
             txtCarboidratoN_TextChanged(sender, e);
             txtAcucarTotalN_TextChanged(sender, e);

@@ -32,6 +32,7 @@ namespace Alnolor.MGV7.Formularios.Comuns.Configuracao
         private Dictionary<String, LojaBalancasTO> FListaLojaBalancas;
         private Dictionary<CadastrosSistemaEnum, Boolean> dicSelecaoPadrao;
         private Boolean FUtilizaCadastroFornecedorLote;
+        private Boolean FImportacaoTodasLojas;
         private ConfiguracaoAplicacaoNegocio FConfiguracaoAplicacao;
 
         #endregion
@@ -465,6 +466,7 @@ namespace Alnolor.MGV7.Formularios.Comuns.Configuracao
                         // The user's choices are captured once, before LojaLogada is switched to
                         // each store in turn.
                         VerificaSelecaoPadrao ();
+                        FImportacaoTodasLojas = true;
                         foreach (LojaBalancasTO item in FListaLojaBalancas.Values)
                         {
                             try
@@ -489,6 +491,8 @@ namespace Alnolor.MGV7.Formularios.Comuns.Configuracao
                             }
                         }
                         InformacoesMGV.LojaLogada = null;
+                        FImportacaoTodasLojas = false;
+                        HabilitaSelecaoPadrao ();
                         this.Text = tituloForm;
                     }
                 }
@@ -535,10 +539,10 @@ namespace Alnolor.MGV7.Formularios.Comuns.Configuracao
             this.ckMensagens.Enabled = true;
             this.ckTeclas.Enabled = true;
             this.ckFornecedores.Enabled = true;
-            this.ckArquivoGlaciamento.Checked = true;
-            this.ckArquivoOperadores.Checked = true;
-            this.ckMidias.Checked = true;
-            this.ckExclusaoItem.Checked = true;
+            this.ckArquivoGlaciamento.Enabled = true;
+            this.ckArquivoOperadores.Enabled = true;
+            this.ckMidias.Enabled = true;
+            this.ckExclusaoItem.Enabled = true;
         }
 
         /// <summary>
@@ -619,7 +623,7 @@ namespace Alnolor.MGV7.Formularios.Comuns.Configuracao
                         }
                     }
 
-                    if (InformacoesMGV.ModoCentral && InformacoesMGV.LojaLogada == null)
+                    if (FImportacaoTodasLojas)
                         ValidaSelecaoParaLoja();
 
                     foreach (Control control in pOpcoesCadastro.Controls)
@@ -1095,7 +1099,7 @@ namespace Alnolor.MGV7.Formularios.Comuns.Configuracao
                 estadoNegocio.IncrementaProcesso ();
                 estadoNegocio.FimArquivo (false);
 
-                if (InformacoesMGV.ModoCentral && InformacoesMGV.LojaLogada == null) {
+                if (FImportacaoTodasLojas) {
                     foreach (KeyValuePair<EntidadeImportacaoEnum, String> par in lstLogTodasLojas)
                         dcLog.Add(par.Key, par.Value);
                 }

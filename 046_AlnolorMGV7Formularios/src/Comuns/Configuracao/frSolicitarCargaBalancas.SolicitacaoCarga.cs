@@ -34,8 +34,8 @@ namespace Alnolor.MGV7.Formularios.Comuns.Configuracao
                 string tituloPadrao = Text;
 
                 // In central mode with a store list, each store in turn becomes LojaLogada, its
-                // full scale list is reloaded, and the load is requested with the options already
-                // on screen. The title shows the current store, and Refresh repaints it before the
+                // full scale list is reloaded, and the load is requested with the options chosen
+                // before the loop. The title shows the current store, and Refresh repaints it before the
                 // request runs. The logged store is restored afterwards.
                 if (InformacoesMGV.ModoCentral && FListaLojaBalancas != null)
                 {
@@ -43,6 +43,7 @@ namespace Alnolor.MGV7.Formularios.Comuns.Configuracao
 
                     String tituloIncial = traducaoAlnolor.TraduzTag(22000);
                     LojaTO lojaOriginal = InformacoesMGV.LojaLogada;
+                    Dictionary<TipoDadoEnum, OpcoesComunicacaoEnum> opcoesEscolhidas = OpcoesComunicacoesSelecionados();
 
                     foreach (KeyValuePair<String, LojaBalancasTO> loja in FListaLojaBalancas)
                     {
@@ -54,6 +55,7 @@ namespace Alnolor.MGV7.Formularios.Comuns.Configuracao
                             LojaNegocio.MarcaLojaSelecionada(loja.Value.Loja);
 
                             InformacoesMGV.LojaLogada = loja.Value.Loja;
+                            PreencheListaDeOpcaoDeComunicacao(opcoesEscolhidas);
                             CarregaTodasBalancas();
                             Refresh();
 

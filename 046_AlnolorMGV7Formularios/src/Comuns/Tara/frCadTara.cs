@@ -150,9 +150,10 @@ namespace Alnolor.MGV7.Formularios.Comuns.Tara
             bool taraVariavelValida = true;
 
             decimal tara = Convert.ToDecimal(this.txtTara.Text);
-            decimal taraMaxima = Convert.ToDecimal(this.txtTaraMaxima.Text);
             ItemComboBoxVO itemSelecionado = (ItemComboBoxVO)this.cbTipoDeTara.SelectedItem;
             TipoDeTaraEnum valor = (TipoDeTaraEnum)System.Enum.Parse(typeof(TipoDeTaraEnum), itemSelecionado.Valor.ToString());
+            // A fixed tare has no maximum; its hidden field may be empty.
+            decimal taraMaxima = valor == TipoDeTaraEnum.TaraFixa ? 0 : Convert.ToDecimal(this.txtTaraMaxima.Text);
 
             // The maximum must be strictly greater than the tare; 5,000 against 5,000 is rejected.
             if(valor != TipoDeTaraEnum.TaraFixa && tara >= taraMaxima)

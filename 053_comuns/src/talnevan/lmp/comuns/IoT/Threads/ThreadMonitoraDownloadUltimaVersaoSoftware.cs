@@ -235,13 +235,13 @@ namespace talnevan.lmp.comuns.IoT.Threads
                                 if (!salvou)
                                     Log.LoggerLMP.GeraMonitoramentoDownload(string.Format("Houve um erro ao salvar o software versão {0}, {1}  {2} {3}", versaoSoftware.VersaoSoftwareId, vsfNgc.MsgErroNaoTratado, vsfNgc.MsgErroConcorrencia, vsfNgc.MensagemErroCadastro), Alnolor.Componentes.Logger.CategoriaLogAplicacao.LOG);
 
-                                // The product's last downloaded version is updated even when Salva
-                                // above returned false, so that version will not be requested
-                                // again.
+                                // The product's last downloaded version is updated only when Salva
+                                // above succeeded, so a package that was not stored is requested
+                                // again on the next pass.
                                 using (var mvsNgc = new MonitoramentoVersaoSoftwareNegocio(conexaoLMP.StringConexao))
                                 {
                                     mvsNgc.StringConexao = conexaoLMP.StringConexao;
-                                    if (mvsNgc.Localiza("MVS_PRODUTO_ID", ((int)versaoSoftware.Produto).ToString(), true))
+                                    if (salvou && mvsNgc.Localiza("MVS_PRODUTO_ID", ((int)versaoSoftware.Produto).ToString(), true))
                                     {
                                         mvsNgc.Entidade.UltimaVersaoDownload = fileContainer.Versao;
                                         mvsNgc.Salva();
